@@ -1,0 +1,350 @@
+using QuasaLin;
+using SolveRix;
+using System;
+using System.Linq;
+
+namespace DorleVel
+{
+    /// <summary>
+    /// Search box for picking an account; each execute variant narrows which account types can be
+    /// chosen.
+    /// </summary>
+    public class AccountsEdit : QuasaLin.MiderexDBSearchEdit
+    {
+        private bool isTypeParent = false;
+        private bool isTypeAssembly = false;
+        private bool isCustomizeAcc = true;
+
+        public AccountsEdit()
+        {
+            TableName = "Accounts";
+            FieldNumber = "Number";
+            FieldCode = "Code";
+            FieldName = MiderexDBGlobal.getFieldName();
+            FieldGUID = "GUID";
+            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            TitleLabel = "Account";
+
+            // Only accounts with IsView = 1 are offered by default, before any execute call
+            // replaces Where.
+            Where = " IsView = 1 ";
+            IsMenuAcc = true;
+        }
+
+        [System.ComponentModel.DefaultValue(true)]
+        public bool IsCustomizeAcc
+        {
+            get { return isCustomizeAcc; }
+            set { isCustomizeAcc = value; }
+        }
+
+        public void execute(MiderexConnection con)
+        {
+            // Type 1 accounts that are no account's ParentGuid, so only leaf accounts can be
+            // picked.
+            execute(con, " (IsView = 1) and (Type = 1) and (Accounts.GUID not in (select ParentGuid from Accounts)) ");
+        }
+
+        public void executeParent(MiderexConnection con)
+        {
+            // The flag only changes the watermark text and is never reset, so later calls on the
+            // same control keep it.
+            isTypeParent = true;
+
+            execute(con, " (IsView = 1) and (Type = 1) ");
+        }
+
+        public void executeAssembly(MiderexConnection con)
+        {
+            isTypeAssembly = true;
+
+            execute(con, " (IsView = 1) and (Type = 1 or Type = 3) ");
+        }
+
+        public void executeDistributive(MiderexConnection con)
+        {
+            // Shares the assembly flag, so the watermark reads the same as for executeAssembly
+            // even though the filter differs.
+            isTypeAssembly = true;
+
+            execute(con, " (IsView = 1) and (Type = 1 or Type = 4) and (Accounts.GUID not in (select ParentGuid from Accounts)) ");
+        }
+
+        public void executeFinal(MiderexConnection con)
+        {
+            execute(con, " (IsView = 1) and (Type = 2) ");
+        }
+
+        public void execute(MiderexConnection con, string w)
+        {
+            // Clears the card field state before new filter and balance settings are applied.
+            base.restartFieldCard(false);
+
+            Connection = con;
+            IsNewCard = MiderexDBUser.isView(MiderexDbAccess.card_accounts);
+
+            if (MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+            {
+                // balancAccSearch 2 shows a live balance computed as of now through
+                // funGetBalanceAccount, 1 shows BalanceDef, and any other value shows BalanceAcc.
+                if (DorleVelSetting.balancAccSearch == 2)
+                {
+                    if (DorleVelSetting.balancAccSearch == 2 && MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+                    {
+                        FieldTotal = "BalanceReal";
+                        FieldFunTotal = " dbo.funGetBalanceAccount("
+                       + MiderexDBConvert.quotedDate(DateTime.Now)
+                       + ", GUID, CurrencyGUID, 0x0, '', 1) as BalanceReal ";
+                    }
+                    else
+                    {
+                        FieldTotal = "BalanceAcc";
+                    }
+                }
+                else if (DorleVelSetting.balancAccSearch == 1)
+                {
+                    FieldTotal = "BalanceDef";
+                }
+                else
+                {
+                    FieldTotal = "BalanceAcc";
+                }
+
+                FieldTotalTitle = MiderexGlobal.getLang("Balance");
+
+                if (MiderexGlobal.frmMain.isActiveCurrency())
+                {
+                    // With setting 1 the balance column is shown with no currency code.
+                    if (DorleVelSetting.balancAccSearch == 1)
+                    {
+                        FieldCurrency = "";
+                    }
+                    else
+                    {
+                        FieldCurrency = "CurrencyCode";
+                    }
+                }
+            }
+            else
+            {
+                FieldTotal = "";
+            }
+
+            // The search runs on viewSearchAccounts, so the "Accounts." qualifier is removed from
+            // the caller's filter.
+            Where = w.Replace("Accounts.", "");
+
+            TableName = "viewSearchAccounts";
+
+            base.execute();
+
+            // Must run after base.execute, because it appends the user's account restriction to
+            // the Where that execute set.
+            setDefaultAccount();
+        }
+
+        public void executeEmployee(MiderexConnection con)
+        {
+            FieldName = MiderexDBGlobal.getFieldName();
+
+            Connection = con;
+            IsNewCard = MiderexDBUser.isView(MiderexDbAccess.card_accounts);
+
+            // Leaf type 1 accounts that are linked to an employee; here Where is not stripped of
+            // the "Accounts." prefix.
+            Where = " IsView = 1 and "
+                + " (IsView = 1) and (Type = 1) and (Accounts.GUID not in (select ParentGuid from Accounts)) "
+                +" and (GUID in (select AccountGUID from Employees))";
+
+            base.execute();
+
+            setDefaultAccount();
+        }
+
+        protected override void clickNewCard(string name)
+        {
+            try
+            {
+                DorleVelGlobal.showDialogFormName("card_accounts", name, MiderexGlobal.frmMain);
+            }
+            catch (Exception ex)
+            {
+                MiderexGlobal.addError("DorleVel819", ex);
+            }
+        }
+        protected override void clickShowCard(string guid)
+        {
+            try
+            {
+                DorleVelGlobal.showDialogForm("card_accounts", guid, MiderexGlobal.frmMain);
+            }
+            catch (Exception ex)
+            {
+                MiderexGlobal.addError("DorleVel820", ex);
+            }
+        }
+        protected override void clickShowReport1(string guid)
+        {
+            try
+            {
+                DorleVelGlobal.showDialogForm("report_ledger", guid, MiderexGlobal.frmMain);
+            }
+            catch (Exception ex)
+            {
+                MiderexGlobal.addError("DorleVel817", ex);
+            }
+        }
+	  
+	    private void setDefaultAccount()
+        {
+            // Restricted non-admin users only see the accounts allowed by their account filter;
+            // matching rows are colored.
+            if (isCustomizeAcc)
+            {
+                if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+                {
+                    // An empty Where gets a base condition first, so the appended user condition
+                    // has something to follow.
+                    if (Where.Trim().Equals(""))
+                    {
+                        Where = " (IsView = 1) ";
+                    }
+
+                    string where = MiderexDBUser.getAccountWhere();
+
+                    if (!where.Equals(""))
+                    {
+                        Where += where;
+
+                        setColorUsers();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// For restricted users with no selection, falls back to their own customer account and
+        /// selects it in the box.
+        /// </summary>
+        public string getReportGUID()
+        {
+            string guid = getGUID();
+
+            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+            {
+                if (guid.Equals(MiderexString.CUIDEMPTY)
+                    && !MiderexDBUser.CustAccGUID.Equals(MiderexString.CUIDEMPTY))
+                {
+                    GuidValue = MiderexDBUser.CustAccGUID;
+
+                    return MiderexDBUser.CustAccGUID;
+                }
+            }
+
+            return guid;
+        }
+
+        public override void setWatermarkTextAuto()
+        {
+            if (isTypeAssembly)
+            {
+                WatermarkText = MiderexGlobal.getLang("Detailed")
+                    + " + " + MiderexGlobal.getLang("Main")
+                    + " + " + MiderexGlobal.getLang("Assembly");
+
+            }
+            else if (isTypeParent)
+            {
+                WatermarkText = MiderexGlobal.getLang("Detailed")
+                    + " + " + MiderexGlobal.getLang("Main");
+            }
+            else
+            {
+                WatermarkText = MiderexGlobal.getLang("Detailed");
+            }
+        }
+
+        /// <summary>
+        /// Returns false only when the user declines a currency or rate mismatch, or when the
+        /// account's rule forbids it. Type 1 asks the user, type 2 blocks. Errors are logged and
+        /// the result is true.
+        /// </summary>
+        public bool isCheckCurrencyAccount(string currencyGUID, double currencyVal, string titleName)
+        {
+            try
+            {
+                if (!MiderexGlobal.frmMain.isActiveCurrency())
+                {
+                    return true;
+                }
+
+                // The hold values carry the selected account's currency, its check modes, whether
+                // to check the rate, and the default rate.
+                string guidCur = getHold().ToUpper();
+
+                int currencyType = MiderexConvert.StrToInt(getHold2());
+
+                int currencyValType = MiderexConvert.StrToInt(getHold3());
+
+                bool isValCur = MiderexConvert.strToBool(getHold4());
+                double currencyValDef = getHoldDouble();
+
+                if (currencyType != 0)
+                {
+                    if (!currencyGUID.Equals(guidCur))
+                    {
+                        if (currencyType == 1)
+                        {
+                            string mes = ((MiderexFormLang)FormParent).getLang("Please note that the " + titleName + " currency is not the account currency")
+                                + System.Environment.NewLine
+                                + ((MiderexFormLang)FormParent).getLang("Do you want to continue with the process?");
+
+                            if (!((MiderexFormMes)FormParent).showQuestion(mes))
+                            {
+                                return false;
+                            }
+                        }
+                        else if (currencyType == 2)
+                        {
+                            ((MiderexFormMes)FormParent).showWarning("Please note that the " + titleName + " currency is not the account currency");
+
+                            return false;
+                        }
+                    }
+                }
+
+                if (isValCur && currencyValType != 0)
+                {
+                    // The rate is compared only when the currencies match; a differing rate in
+                    // another currency is not checked.
+                    if (currencyGUID.Equals(guidCur) && currencyVal != currencyValDef)
+                    {
+                        if (currencyValType == 1)
+                        {
+                            string mes = ((MiderexFormLang)FormParent).getLang("Please note that the " + titleName + " Tie is not the account Tie")
+                                + System.Environment.NewLine
+                                + ((MiderexFormLang)FormParent).getLang("Do you want to continue with the process?");
+
+                            if (!((MiderexFormMes)FormParent).showQuestion(mes))
+                            {
+                                return false;
+                            }
+                        }
+                        else if (currencyValType == 2)
+                        {
+                            ((MiderexFormMes)FormParent).showWarning("Please note that the " + titleName + " Tie is not the account Tie");
+
+                            return false;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MiderexGlobal.addError("DorleVel969", ex);
+            }
+
+            return true;
+        }
+    }
+}

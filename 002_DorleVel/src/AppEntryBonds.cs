@@ -1,0 +1,192 @@
+using QuasaLin;
+using DorleVel;
+using SolveRix;
+using System;
+using System.Linq;
+
+namespace DorleVel
+{
+    /// <summary>
+    /// Builds a journal entry and its lines from voucher lines.
+    /// </summary>
+    public class AppEntryBonds
+    {
+        public string createBonds(
+            MiderexDbForm form,
+            MiderexConnection con,
+            string date,
+            string datetime,
+            string notes,
+            DorleVelClass.BondItems[] bondItems)
+        {
+            // rowCount is one past the last line with an account, so empty lines between filled
+            // ones are still passed on.
+            int rowCount = 0;
+
+            for (int i = 0; i < bondItems.Length; i++)
+            {
+                if (bondItems[i] != null)
+                {
+                    if (!bondItems[i].accGUID.Equals(MiderexString.CUIDEMPTY))
+                    {
+                        rowCount = i + 1;
+                    }
+                }
+            }
+
+            // This overload always uses the default currency at rate 1 and an empty entry GUID.
+            string currencyGUID = MiderexGlobal.infoDB.CurrencyDefGUID;
+            double currencyVal = 1;
+
+            return createBonds(
+                form,
+                con,
+                MiderexString.CUIDEMPTY,
+                date,
+                datetime,
+                notes,
+                bondItems,
+                rowCount,
+                currencyGUID,
+                currencyVal);
+        }
+
+        public string createBonds(
+            MiderexDbForm form,
+            MiderexConnection con,
+            string entryGUID,
+            string date,
+            string datetime,
+            string notes,
+            DorleVelClass.BondItems[] bondItems,
+            int rowCount,
+            string currencyGUID,
+            double currencyVal)
+        {
+            entryGUID = new DorleVelEntryBonds().addEntryBonds(
+                con,
+                entryGUID,
+                date,
+                datetime,
+                notes,
+                MiderexDBGlobal.userGUID,
+                currencyGUID,
+                currencyVal);
+
+            execute(
+                   form,
+                   con,
+                   entryGUID,
+                   bondItems,
+                   rowCount,
+                   currencyGUID,
+                   currencyVal);
+
+            return entryGUID;
+        }
+
+        public void execute(
+           MiderexDbForm form,
+           MiderexConnection con,
+           string entryGUID1,
+           DorleVelClass.BondItems[] bondItems,
+           int rowCount1,
+           string currencyGUID_1,
+           double currencyVal_1)
+        {
+            // Existing lines of the entry are deleted first, so re-running this rebuilds the lines
+            // instead of adding to them.
+            string sql = "delete from EntryBondsItems where "
+                + "ParentGUID = " + MiderexDBConvert.quotedGuid(entryGUID1);
+
+            con.execSQL(sql);
+
+            // The array is sized three times rowCount but only the first rowCount slots are
+            // filled. Every bondItems entry below rowCount must be non-null, or this throws.
+            DorleVelClass.EntryItems[] entryItems = new DorleVelClass.EntryItems[rowCount1 * 3];
+
+            int ir = -1;
+
+            for (int i = 0; i < rowCount1; i++)
+            {
+                ir++;
+
+                entryItems[ir] = new DorleVelClass.EntryItems();
+
+                if (bondItems[i].guid.Equals(MiderexString.CUIDEMPTY))
+                {
+                    entryItems[ir].guid = MiderexDBGlobal.newGuid();
+                }
+                else
+                {
+                    entryItems[ir].guid = bondItems[i].guid;
+                }
+
+                entryItems[ir].accGUID = bondItems[i].accGUID;
+                entryItems[ir].costGUID = bondItems[i].costGUID;
+                entryItems[ir].contraGUID = bondItems[i].contraGUID;
+                entryItems[ir].debit = bondItems[i].debit;
+                entryItems[ir].credit = bondItems[i].credit;
+
+                // A line with no cost center takes its account's cost account.
+                if (entryItems[ir].costGUID.Equals(MiderexString.CUIDEMPTY))
+                {
+                    entryItems[ir].costGUID = DorleVelAccounts.getCostAccount(con, bondItems[i].accGUID);
+                }
+
+                // Lines with no currency of their own inherit the entry's currency and rate.
+                if (bondItems[i].currencyAccGUID.Equals(MiderexString.CUIDEMPTY))
+                {
+                    entryItems[ir].currencyGUID = currencyGUID_1;
+                    entryItems[ir].currencyVal = currencyVal_1;
+                }
+                else
+                {
+                    entryItems[ir].currencyGUID = bondItems[i].currencyAccGUID;
+                    entryItems[ir].currencyVal = bondItems[i].currencyAccVal;
+                }
+
+                entryItems[ir].parentVatGUID = bondItems[i].parentVatGUID;
+                entryItems[ir].notes = bondItems[i].notes;
+            }
+
+            // ir is the index of the last filled slot, for example 2 when three lines were built,
+            // not a count.
+            new DorleVelEntryBonds().createItems(
+                form,
+                con,
+                entryItems,
+                ir,
+                entryGUID1,
+                MiderexDBUser.GuidValue,
+                false,
+                false);
+        }
+
+        public void checkEntryBond(
+            MiderexDbForm form,
+            MiderexConnection con,
+            string guid)
+        {
+            bool result = con.getValueBoolE(
+                "select dbo.funCheckEntryBonds(" + MiderexDBConvert.quotedGuid(guid) + ") as Res",
+                "Res");
+
+            if (!result)
+            {
+                string mes = "There was an error generating the entry bond";
+
+                // Depending on the setting, a failed check either aborts by throwing or only warns
+                // the user.
+                if (MiderexDBSetting.isCheckBeforeSavingBill1)
+                {
+                    throw new ExceptionQry(mes);
+                }
+                else
+                {
+                    ((MiderexFormMes)form).showWarning(mes);
+                }
+            }
+        }
+    }
+}

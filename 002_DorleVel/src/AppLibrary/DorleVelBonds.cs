@@ -1,0 +1,88 @@
+using System;
+using SolveRix;
+using QuasaLin;
+
+namespace DorleVel.AppLibrary
+{
+    /// <summary>
+    /// Posts a voucher: every given line is paired with a balancing line on the voucher account,
+    /// then the voucher header is inserted.
+    /// </summary>
+    public class DorleVelBonds
+    {
+        //Создать пачку проводок
+        public string createBonds(MiderexDbForm form, MiderexConnection con, string patternGUID, string accountGUID, string date, string datetime, string numberRegester, string notes, DorleVelClass.BondItems[] bondItems)
+        {
+            // An empty account falls back to the pattern's default account.
+            if (accountGUID.Equals("00000000-0000-0000-0000-000000000000"))
+                accountGUID = con.getValueGuid("BondsPatterns", "DefAccGUID", "GUID = " + MiderexDBConvert.quotedGuid(patternGUID));
+
+            // The array is sized for two lines per input; null inputs leave trailing null slots,
+            // which are passed on as they are.
+            DorleVelClass.BondItems[] bondItemsArr = new DorleVelClass.BondItems[bondItems.Length * 2];
+            int cur = -1;
+            for (int i = 0; i < bondItems.Length; i++)
+            {
+                if (bondItems[i] != null)
+                {
+                    cur++;
+                    bondItemsArr[cur] = bondItems[i];
+                    // The caller's item objects are modified in place, gaining the voucher account
+                    // as their contra account.
+                    bondItemsArr[cur].contraGUID = accountGUID;
+
+                    cur++;
+                    bondItemsArr[cur] = new DorleVelClass.BondItems();
+                    bondItemsArr[cur].accGUID = accountGUID;
+                    bondItemsArr[cur].contraGUID = bondItems[i].accGUID;
+                    // The balancing line swaps sides: a credit of 100 becomes a debit of 100,
+                    // otherwise the debit becomes a credit.
+                    if (bondItems[i].credit > 0)
+                    {
+                        bondItemsArr[cur].debit = bondItems[i].credit;
+                    }
+                    else
+                    {
+                        bondItemsArr[cur].credit = bondItems[i].debit;
+                    }
+                }
+            }
+
+            string guidEntry = new AppEntryBonds().createBonds(form, con, date, datetime, notes, bondItemsArr);
+
+            // The next number is the highest existing number for this pattern plus one, read
+            // before the insert, so two concurrent posts can get the same number.
+            int num = con.getValueMaxE("Bonds", "Number", "BondsPatternsGUID = " + MiderexDBConvert.quotedGuid(patternGUID)) + 1;
+
+            // The voucher is always stored in the default currency at rate 1.
+            string currency = MiderexGlobal.infoDB.CurrencyDefGUID;
+            double currencyVal = 1;
+
+            string guid = MiderexDBGlobal.newGuid();
+            string q = @" insert into Bonds " +
+            " (Number, GUID, Date, DateTime, NumberRegester, Notes, BondsPatternsGUID, CurrencyGUID, CurrencyVal, AccountGUID, EntryGUID, ModifiedDate, UserGUID) " +
+            " values " +
+            " (@Number, @GUID, @Date, @DateTime, @NumberRegester, @Notes, @BondsPatternsGUID, @CurrencyGUID, @CurrencyVal, @AccountGUID, @EntryGUID, @ModifiedDate, @UserGUID) ";
+            MiderexDbStatement st = con.compileStatement(q);
+
+            st.bindInt("@Number", num);
+            st.bindGuid("@GUID", guid);
+            st.bindDate("@Date", date);
+            st.bindDateTime("@DateTime", datetime);
+            st.bindStr("@NumberRegester", numberRegester);
+            st.bindStr("@Notes", notes);
+            st.bindGuid("@BondsPatternsGUID", patternGUID);
+
+            st.bindGuid("@CurrencyGUID", currency);
+            st.bindDouble("@CurrencyVal", currencyVal);
+
+            st.bindGuid("@AccountGUID", accountGUID);
+            st.bindGuid("@EntryGUID", guidEntry);
+            st.bindDateTime("@ModifiedDate", DateTime.Now);
+            st.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+            st.executeInsert();
+
+            return guid;
+        }
+    }
+}

@@ -1,0 +1,287 @@
+using System;
+using System.Linq;
+
+using SolveRix;
+using ZenteRex;
+
+using System.Drawing;
+using QuasaLin;
+
+namespace DorleVel.AppLibrary
+{
+    /// <summary>
+    /// Builds an SMS text for one event type and posts it to the configured gateway URL on a
+    /// background thread.
+    /// </summary>
+    public class DorleVelSMS
+    {
+        // Подготовка СМС для отправки
+        public void sendSMS(MiderexConnection con, string guid, string phone, string mes, DorleVelClass.TypeSMS type)
+        {
+            try
+            {
+                if (phone.Trim().Equals(""))
+                    return;
+
+                // An empty message is still sent when the type has a template to fill; only a
+                // blank text with type None is dropped.
+                if (mes.Trim().Equals("") && type == DorleVelClass.TypeSMS.None)
+                    return;
+
+                string url_web = DorleVelSetting.urlSMS.Trim();
+                if (url_web.Equals(""))
+                    return;
+
+                // The gateway URL must contain a %@1 (text) or %@2 (phone) slot after its first
+                // character, since IndexOf returning 0 also counts as absent here.
+                if (url_web.IndexOf("%@1") <= 0 && url_web.IndexOf("%@2") <= 0)
+                    return;
+
+                string phone2 = phone;
+                if (!DorleVelSetting.countryCodeSMS.Equals(""))
+                {
+                    // With a country code set, one leading zero is removed before the code is
+                    // prefixed, so "0551234" with code "966" becomes "966551234".
+                    if (phone2.Substring(0, 1).Equals("0"))
+                        phone2 = phone2.Substring(1, phone2.Length - 1);
+
+                    phone2 = DorleVelSetting.countryCodeSMS + phone2;
+                }
+
+                #region Новый заказ
+
+                if (type == DorleVelClass.TypeSMS.NewPos && !DorleVelSetting.messageNewPosSMS.Equals(""))
+                {
+                    if (!mes.Equals(""))
+                        mes += " \n";
+
+                    string messageNewPos = DorleVelSetting.messageNewPosSMS;
+
+                    // Placeholders are only filled when "@" appears after the first character and
+                    // the guid is not the empty GUID; otherwise the raw template is appended.
+                    if (messageNewPos.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    {
+                        string q = @"select Customers.Name, Customers.Address, Customers.Address2, Pos.Date, Pos.DeliveryDate, 
+                                IsNull(Hosts.Name, '') as HostName, IsNull(Hosts.Phone, '') as HostPhone 
+                                from Pos
+                                inner join Customers on Customers.GUID = Pos.CustomerGUID
+                                left join Hosts on Hosts.GUID = Pos.HostGUID
+                                where Pos.GUID = '" + Guid.Parse(guid).ToString() + @"'";
+
+                        MiderexDbCursor cur = con.rawQuery(q);
+                        cur.moveToFirst();
+                        // An order with no matching row (or no customer, due to the inner join)
+                        // sends nothing at all.
+                        if (cur.isAfterLast())
+                            return;
+
+                        string cName = cur.getStr("Name");
+                        string hostName = cur.getStr("HostName");
+                        string hostPhone = cur.getStr("HostPhone");
+                        string address = cur.getStr("Address");
+                        string address2 = cur.getStr("Address2");
+                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
+                        string dateDelivery = MiderexFormat.dateF(cur.getDate("DeliveryDate", false));
+
+                        // Clearing mes drops the caller's text once the template is filled, so the
+                        // caller's text only survives when placeholders are not substituted.
+                        mes = "";
+                        messageNewPos = messageNewPos.Replace("@customer", cName);
+                        messageNewPos = messageNewPos.Replace("@address1", address);
+                        messageNewPos = messageNewPos.Replace("@address2", address2);
+                        // "@date" is replaced before "@deliverydate", so "@deliverydate" becomes
+                        // the order date followed by "delivery"; the later replace then finds
+                        // nothing.
+                        messageNewPos = messageNewPos.Replace("@date", date);
+                        messageNewPos = messageNewPos.Replace("@deliverydate", dateDelivery);
+
+                        messageNewPos = messageNewPos.Replace("@hostName", hostName);
+                        messageNewPos = messageNewPos.Replace("@hostPhone", hostPhone);
+                    }
+
+                    mes += messageNewPos;
+                }
+
+                #endregion
+
+                #region Доставка заказа
+
+                if (type == DorleVelClass.TypeSMS.SendPos && !DorleVelSetting.messageSendPosSMS.Equals(""))
+                {
+                    if (!mes.Equals(""))
+                        mes += " \n";
+
+                    string messageSendPos = DorleVelSetting.messageSendPosSMS;
+
+                    if (messageSendPos.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    {
+                        string q = @"select Customers.Name, Customers.Address, Customers.Address2, Pos.Date, Pos.DeliveryDate, 
+                                IsNull(Hosts.Name, '') as HostName, IsNull(Hosts.Phone, '') as HostPhone 
+                                from Pos
+                                inner join Customers on Customers.GUID = Pos.CustomerGUID
+                                left join Hosts on Hosts.GUID = Pos.HostGUID
+                                where Pos.GUID = '" + Guid.Parse(guid).ToString() + @"'";
+
+                        MiderexDbCursor cur = con.rawQuery(q);
+                        cur.moveToFirst();
+                        if (cur.isAfterLast())
+                            return;
+
+                        string cName = cur.getStr("Name");
+                        string hostName = cur.getStr("HostName");
+                        string hostPhone = cur.getStr("HostPhone");
+                        string address = cur.getStr("Address");
+                        string address2 = cur.getStr("Address2");
+                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
+                        string dateDelivery = MiderexFormat.dateF(cur.getDate("DeliveryDate", false));
+
+                        mes = "";
+                        messageSendPos = messageSendPos.Replace("@customer", cName);
+                        messageSendPos = messageSendPos.Replace("@address1", address);
+                        messageSendPos = messageSendPos.Replace("@address2", address2);
+                        messageSendPos = messageSendPos.Replace("@date", date);
+                        messageSendPos = messageSendPos.Replace("@deliverydate", dateDelivery);
+
+                        messageSendPos = messageSendPos.Replace("@hostName", hostName);
+                        messageSendPos = messageSendPos.Replace("@hostPhone", hostPhone);
+                    }
+
+                    mes += messageSendPos;
+                }
+
+                #endregion
+
+                #region Новый клиент
+
+                if (type == DorleVelClass.TypeSMS.NewCustomer && !DorleVelSetting.messageNewCustomerSMS.Equals(""))
+                {
+                    if (!mes.Equals(""))
+                        mes += " \n";
+
+                    string messageNewCustomer = DorleVelSetting.messageNewCustomerSMS;
+
+                    // Unlike the other types, a template without placeholders or an empty guid
+                    // stops the whole send here.
+                    if (messageNewCustomer.IndexOf("@") <= 0 || guid.Equals("00000000-0000-0000-0000-000000000000"))
+                        return;
+                    
+                    string q = @"select Customers.Name, Customers.Address, Customers.Address2 from Customers
+                                where Customers.GUID = '" + Guid.Parse(guid).ToString() + @"'";
+
+                    MiderexDbCursor cur = con.rawQuery(q);
+                    cur.moveToFirst();
+                    // A missing customer still sends the template with its placeholders
+                    // unreplaced.
+                    if (!cur.isAfterLast())
+                    {
+
+                        string cName = cur.getStr("Name");
+                        string address = cur.getStr("Address");
+                        string address2 = cur.getStr("Address2");
+
+                        mes = "";
+                        messageNewCustomer = messageNewCustomer.Replace("@customer", cName);
+                        messageNewCustomer = messageNewCustomer.Replace("@address1", address);
+                        messageNewCustomer = messageNewCustomer.Replace("@address2", address2);
+                    }
+
+                    mes += messageNewCustomer;
+                }
+
+                #endregion
+
+                #region Отчет по проводке
+
+                if (type == DorleVelClass.TypeSMS.SendBond && !DorleVelSetting.messageSendBondSMS.Equals(""))
+                {
+                    if (!mes.Equals(""))
+                        mes += " \n";
+
+                    string messageSendBond = DorleVelSetting.messageSendBondSMS;
+
+                    if (messageSendBond.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    {
+                        string q = @"select Customers.Name, Customers.Address, Customers.Address2, Bonds.Date, EntryBondsItems.Debit, EntryBondsItems.Credit from Bonds
+                                inner join EntryBondsItems on EntryBondsItems.ParentGUID = Bonds.EntryGUID and Bonds.AccountGUID <> EntryBondsItems.AccountGUID
+                                inner join Accounts on Accounts.GUID = EntryBondsItems.AccountGUID
+                                inner join Customers on Customers.AccountGUID = Accounts.GUID
+                                where Bonds.GUID = '" + Guid.Parse(guid).ToString() + @"'";
+
+                        MiderexDbCursor cur = con.rawQuery(q);
+                        cur.moveToFirst();
+                        if (cur.isAfterLast())
+                            return;
+
+                        string cName = cur.getStr("Name");
+                        string address = cur.getStr("Address");
+                        string address2 = cur.getStr("Address2");
+                        double debit = cur.getDouble("Debit");
+                        double credit = cur.getDouble("Credit");
+
+                        // The entry line has either a debit or a credit, so the positive one is
+                        // the amount: debit 0 and credit 150 gives 150.
+                        double amount = debit > 0 ? debit : credit;
+
+                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
+
+                        mes = "";
+                        messageSendBond = messageSendBond.Replace("@customer", cName);
+                        messageSendBond = messageSendBond.Replace("@address1", address);
+                        messageSendBond = messageSendBond.Replace("@address2", address2);
+                        // "@date" is replaced before "@amount", which has no overlap, but a
+                        // template using "@date" inside a longer tag would be split the same way
+                        // as above.
+                        messageSendBond = messageSendBond.Replace("@date", date);
+                        messageSendBond = messageSendBond.Replace("@amount", MiderexFormat.price(amount));
+                    }
+
+                    mes += messageSendBond;
+                }
+
+                #endregion
+
+                MiderexGlobal.addMes(mes);
+
+                // The phone is inserted before the text, so a "%@1" appearing inside the message
+                // is not replaced again; the text itself is inserted without URL encoding.
+                url_web = url_web.Replace("%@2", phone2.Trim());
+                url_web = url_web.Replace("%@1", mes.Trim());
+
+                // The post runs on a background thread so the caller is not blocked and the
+                // process can exit while it is pending.
+                System.Threading.Thread thres_webCheck = new System.Threading.Thread(() =>
+                {
+                    System.Threading.Thread.CurrentThread.IsBackground = true;
+
+                    try
+                    {
+
+                        string resSend = new MiderexWebUrl().SendPost(url_web, "").Trim();
+
+                        // An empty reply is the only failure signal; any non-empty reply is
+                        // reported as sent.
+                        if (resSend.Equals(""))
+                        {
+                            MiderexGlobal.addProcess(MiderexGlobal.getLang("Error sending messages") + ": " + phone, Color.Red);
+                        }
+                        else
+                        {
+                            MiderexGlobal.addProcess(MiderexGlobal.getLang("Send a text message to a number") + ": " + phone);
+                        }
+
+                        MiderexGlobal.addMes("sendSMS Res: " + resSend);
+                    }
+                    catch (Exception ex)
+                    {
+                        MiderexGlobal.addError("DorleVel721", ex);
+                    }
+                });
+                thres_webCheck.Start();
+            }
+            catch (Exception ex)
+            {
+                MiderexGlobal.addError("DorleVel721", ex);
+            }
+        }
+    }
+}

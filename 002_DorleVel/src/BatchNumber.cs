@@ -1,0 +1,9 @@
+namespace DorleVel
+{
+    /// <summary>
+    /// Empty type with no members.
+    /// </summary>
+    class BatchNumber
+    {
+    }
+}

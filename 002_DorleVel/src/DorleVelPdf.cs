@@ -1,0 +1,17 @@
+using ZenteRex;
+
+namespace DorleVel
+{
+    public class DorleVelPdf
+    {
+
+        /// <summary>
+        /// Passes straight through to MiderexPdf.createFile with the same file path and guid
+        /// array.
+        /// </summary>
+        public static void createFile(string filePDF, string[] guid)
+        {
+            MiderexPdf.createFile(filePDF, guid);
+        }
+    }
+}

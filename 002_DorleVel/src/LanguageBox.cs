@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+using SolveRix;
+using QuasaLin;
+
+namespace DorleVel {
+    public class LanguageBox : MiderexDBLanguageBox {        
+    }
+}

@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+
+using QuasaLin;
+using SolveRix;
+
+namespace DorleVel
+{
+    /// <summary>
+    /// Search field over PropertyItems; it has no card form of its own.
+    /// </summary>
+    public class PropertyItemsEdit : MiderexDBSearchEdit
+    {
+        //===============================================================================
+        public PropertyItemsEdit() : base()
+        {
+            this.TableName = "PropertyItems";
+            this.FieldNumber = "Number";
+            this.FieldCode = "Code";
+            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldGUID = "GUID";
+            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.TitleLabel = "Property";
+            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.IsMenuGeneral = true;
+        }
+        //===============================================================================
+        public void execute(MiderexConnection con)
+        {
+            // Reads the name field again for the current language on every run.
+            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.Connection = con;
+            // New cards are never offered, since no clickNewCard override exists here.
+            this.IsNewCard = false;
+            this.execute();
+        }
+        //===============================================================================
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SolveRix
+{
+    public class ArbGroupButton : ArbPanel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DemoAcc
+{
+	/// <summary>
+	/// Empty subclass; all shared state comes from ArbPluginGlobal.
+	/// </summary>
+	class Global : DorleVel.ArbPluginGlobal
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+using ArbDBFunction;
+using QuasaLin;
+using ArbGl;
+
+namespace Extra{
+    /// <summary>
+    /// Empty subclass that exists so the plugin has its own global type.
+    /// </summary>
+    public class Global : DorleVel.ArbPluginGlobal {
+    }
+}

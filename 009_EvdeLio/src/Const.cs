@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+using SolveRix;
+using DorleVel;
+using QuasaLin;
+using ArbExtra;
+
+namespace EvdeLio
+{
+    /// <summary>
+    /// Plugin constants for this assembly; all members are inherited.
+    /// </summary>
+    public class Const : DorleVel.ArbPluginConst
+    {
+        public Const() { }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+using System.Net.Sockets;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Web;
+using System.Drawing.Imaging;
+using SolveRix;
+using QuasaLin;
+using DorleVel;
+using ArbExtra;
+
+
+namespace BelmeTix {
+    public partial class FormPosBase : FormLibraryPos {
+
+        private void m() {
+            try {
+                Thread.CurrentThread.IsBackground = true;
+                checkOrderWeb2();
+                // Stock sync only while the screen is hidden and no sync is already running.
+                if (!isVisible() && !isSyncInvProduct) syncInvProduct(null);
+            } catch (Exception ex) {
+                ArbGlobal.addError("BelmeTix886", ex);
+            } finally {
+                // Runs even when the check or sync throws, so a failed pass still clears the
+                // running flag and a later check can start.
+                isRunOrderWeb = false;
+            }
+        }
+    }
+}

@@ -7,7 +7,7 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using System.Drawing;
 using SolveRix;
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace QuasaLin
 {
@@ -75,7 +75,7 @@ namespace QuasaLin
         private int f_Timeout = 30;
         public string KeyName = "";
         private string sqlLastHold = "";
-        private ArbFormMes formParent;
+        private MiderexFormMes formParent;
 
         public string getSqlLastHold() {
             return sqlLastHold;
@@ -101,9 +101,9 @@ namespace QuasaLin
 
             return UserName;
         }
-        public   Boolean Open(ArbFormMes form, Boolean isMes) {
+        public   Boolean Open(MiderexFormMes form, Boolean isMes = true) {
             formParent = form;
-            if (ArbSecurity.isOriginal() == false) {
+            if (MiderexSecurity.isOriginal() == false) {
                 return false;
             }
 
@@ -619,7 +619,7 @@ namespace QuasaLin
             }
             return 0;
         }
-        public   int getCountE(string tableName, string where) {
+        public   int getCountE(string tableName, string where = "") {
             string q = " select Count(*) as Num from " + tableName;
             if (where != "") {
                 q = q + " where " + where;
@@ -627,7 +627,7 @@ namespace QuasaLin
 
             return ArbConvert.StrToInt32(getValueSQLE(q, "Num", "0"));
         }
-        public   string getValue(string tableName, string field, string where, string defaultValue) {
+        public   string getValue(string tableName, string field, string where, string defaultValue = "") {
             string q = "";
             try {
                 q = " select " + field + " from " + tableName;
@@ -830,7 +830,7 @@ namespace QuasaLin
                 return false;
             }
         }
-        public   Boolean resortsFile(ArbFormMes form, string vFile, Boolean isCopyFile) {
+        public   Boolean resortsFile(MiderexFormMes form, string vFile, Boolean isCopyFile) {
             formParent = form;
             string vHold = Database.DBName;
             try {
@@ -1403,7 +1403,7 @@ namespace QuasaLin
                 int i = 0;
                 while (i <200) {
                     i++;
-                    string w = ArbEnglish.getRandom(3);
+                    string w = MiderexEnglish.getRandom(3);
                     var sql = "Obbevex" + w + y;
                     if (getCount("Master..SysDataBases", "name = '" + sql + "'") == 0) {
                         return sql;

@@ -11,9 +11,9 @@ namespace QuasaLin
     /// Button that carries one item's details and, when IsShowFull is set, paints name, quantity,
     /// code and price in bands over the base button face.
     /// </summary>
-    public class ArbDBButton : SolveRix.ArbButton
+    public class MiderexDBButton : SolveRix.ArbButton
     {
-        private ArbDBQry f_Qry = null;
+        private MiderexDBQry f_Qry = null;
         private ArbConnection f_ArConnection = null;
         private int f_Number = -1;
         private string f_Name = "";
@@ -47,7 +47,7 @@ namespace QuasaLin
 
 
         [System.ComponentModel.DefaultValue(null)]
-        public ArbDBQry Qry
+        public MiderexDBQry Qry
         {
             get { return f_Qry; }
             set { f_Qry = value; }
@@ -58,6 +58,14 @@ namespace QuasaLin
         {
             get { return f_ShowCode; }
             set { f_ShowCode = value; }
+        }
+
+        private bool f_IsPosPrice = false;
+        [System.ComponentModel.DefaultValue(false)]
+        public bool IsPosPrice
+        {
+            get { return f_IsPosPrice; }
+            set { f_IsPosPrice = value; }
         }
 
         [System.ComponentModel.DefaultValue(null)]
@@ -187,7 +195,7 @@ namespace QuasaLin
             set { f_IsShowFull = value; }
         }
 
-        public ArbDBButton()
+        public MiderexDBButton()
         {
             InitializeComponent();
         }

@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Button with a right-click menu built from up to five titles; choosing an entry raises
     /// ClickMenu with that title's slot number.
     /// </summary>
-    public class ArbDBButtonMenu : ArbDBButton
+    public class ArbDBButtonMenu : MiderexDBButton
     {
         ContextMenuStrip menuGridBill;
         public event ArbDBClass.EventMenu ClickMenu;

@@ -5,9 +5,9 @@ using SolveRix;
 namespace QuasaLin
 {
     /// <summary>
-    /// Represents a Windows ArbDBDataGridView control, which can be used to display and edit tabular data from a data source.
+    /// Represents a Windows MiderexDBDataGridView control, which can be used to display and edit tabular data from a data source.
     /// </summary>
-    public class ArbDBDataGridView : ArbDataGridView
+    public class MiderexDBDataGridView : MiderexDataGridView
     {
         /// <summary>
         /// One entry per column that was visible when startRegistry ran, in column order; null
@@ -151,7 +151,7 @@ namespace QuasaLin
                     if (ArbDBUser.isView("grid_properties") == false)
                     {
                         if (FormParent != null)
-                            ((ArbFormMes)FormParent).showWarning("You do not have authority");
+                            ((MiderexFormMes)FormParent).showWarning("You do not have authority");
                     }
                     else
                     {
@@ -173,7 +173,7 @@ namespace QuasaLin
                         // The dialog opens only when at least one column is visible.
                         if (isEdit)
                         {
-                            ArbFormGridProperties grid = new ArbFormGridProperties();
+                            MiderexFormGridProperties grid = new MiderexFormGridProperties();
                             grid.setLang();
                             grid.reloadRegister(this);
                             if (grid.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -8,11 +8,11 @@ namespace QuasaLin
     /// <summary>
     /// Date picker bound to a query: any change to its text marks the query as changed.
     /// </summary>
-    public class ArbDBDateTimePicker : ArbDateTimePicker
+    public class ArbDBDateTimePicker : MiderexDateTimePicker
     {
-        private ArbDBQry f_Qry;
+        private MiderexDBQry f_Qry;
         [DefaultValue(null)]
-        public ArbDBQry Qry
+        public MiderexDBQry Qry
         {
             get { return f_Qry; }
             set { f_Qry = value; }

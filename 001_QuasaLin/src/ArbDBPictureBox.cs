@@ -1,4 +1,4 @@
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
@@ -14,9 +14,9 @@ namespace QuasaLin
     /// </summary>
     public class ArbDBPictureBox : SolveRix.ArbPanel
     {
-        private ArbDBQry f_Qry = null;
+        private MiderexDBQry f_Qry = null;
         [DefaultValue(null)]
-        public ArbDBQry Qry
+        public MiderexDBQry Qry
         {
             get { return f_Qry; }
             set { f_Qry = value; }
@@ -90,7 +90,7 @@ namespace QuasaLin
             this.Name = "panelPicture";
             this.Size = new System.Drawing.Size(225, 154);
             this.TabIndex = 8;
-            this.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
 
             pictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             pictureBox.IsChangeImage = false;

@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Locates report templates by base name, language, A4 variant, special GUID and template
     /// number, and opens, imports or resets them.
     /// </summary>
-    public class ArbDBPrinter
+    public class MiderexDBPrinter
     {
         public static int countPrintAll;
         public static int currentPrintAll1;

@@ -7,7 +7,7 @@ namespace QuasaLin
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class ArbDBQry : QuasaLin.ArbDBQryBase
+    public class MiderexDBQry : QuasaLin.MiderexDBQryBase
     {
         #region Event
 
@@ -286,7 +286,7 @@ namespace QuasaLin
                 {
                     mes = "Do you want to transfer the record to the recycle bin?";
                 }
-                if (((SolveRix.ArbFormMes)ParentForm).showQuestion(mes))
+                if (((SolveRix.MiderexFormMes)ParentForm).showQuestion(mes))
                 {
                     clickDelete();
                 }
@@ -841,7 +841,7 @@ namespace QuasaLin
             try
             {
                 if (IsShowMesWarning)
-                    ((SolveRix.ArbFormMes)ParentForm).showMes(mes);
+                    ((SolveRix.MiderexFormMes)ParentForm).showMes(mes);
             }
             catch (System.Exception exp)
             {
@@ -853,7 +853,7 @@ namespace QuasaLin
         {
             try
             {
-                ((SolveRix.ArbFormMes)ParentForm).showError(title, mes);
+                ((SolveRix.MiderexFormMes)ParentForm).showError(title, mes);
             }
             catch (System.Exception exp)
             {
@@ -873,7 +873,7 @@ namespace QuasaLin
                 // red. MessageWarningLast always holds the last warning.
                 if (IsShowMesWarning)
                 {
-                    ((SolveRix.ArbFormMes)ParentForm).showWarning(caption, mes);
+                    ((SolveRix.MiderexFormMes)ParentForm).showWarning(caption, mes);
                 }
                 else
                 {
@@ -1094,7 +1094,7 @@ namespace QuasaLin
                             if (dt.IsPeriodFiscalYear)
                             {
                                 if ((dt.TypeDateTime == ArbClass.TTypeDateTime.Date)
-                                    || (dt.TypeDateTime == ArbClass.TTypeDateTime.Datetime))
+                                    || (dt.TypeDateTime == ArbClass.TTypeDateTime.DateTime))
                                 {
                                     // Only Date and Datetime pickers marked IsPeriodFiscalYear are
                                     // checked against the fiscal year. Time pickers are never
@@ -1141,7 +1141,7 @@ namespace QuasaLin
                         + ">>" + ((ArbFormLang)ParentForm).getLang("Constants") + ">>" + 
                         ((ArbFormLang)ParentForm).getLang("Closing Date");
                     str += Environment.NewLine + Environment.NewLine + ((ArbFormLang)ParentForm).getLang("Do you want to go to settings");
-                    if (((SolveRix.ArbFormMes)ParentForm).showQuestion("Date", str))
+                    if (((SolveRix.MiderexFormMes)ParentForm).showQuestion("Date", str))
                     {
                         ArbGlobal.frmMain.showSetting();
                     }
@@ -1157,12 +1157,12 @@ namespace QuasaLin
                     {
                         if (date > today)
                         {
-                            cont = ((SolveRix.ArbFormMes)ParentForm).showQuestion(((ArbFormLang)ParentForm).getLang("The date is after today's date") +
+                            cont = ((SolveRix.MiderexFormMes)ParentForm).showQuestion(((ArbFormLang)ParentForm).getLang("The date is after today's date") +
                                 Environment.NewLine + ((ArbFormLang)ParentForm).getLang("Do you want to continue?"));
                         }
                         else if (date < today)
                         {
-                            cont = ((SolveRix.ArbFormMes)ParentForm).showQuestion(((ArbFormLang)ParentForm).getLang("The date is before today's date") +
+                            cont = ((SolveRix.MiderexFormMes)ParentForm).showQuestion(((ArbFormLang)ParentForm).getLang("The date is before today's date") +
                                 Environment.NewLine + ((ArbFormLang)ParentForm).getLang("Do you want to continue?"));
                         }
                     }
@@ -1839,7 +1839,7 @@ namespace QuasaLin
                                 {
                                     dateTimePicker.setValue(ArbConvert.strToDateTime(rs.getDate(dateTimePicker.FieldData, true)));
                                 }
-                                else if (dateTimePicker.TypeDateTime == ArbClass.TTypeDateTime.Datetime)
+                                else if (dateTimePicker.TypeDateTime == ArbClass.TTypeDateTime.DateTime)
                                 {
                                     dateTimePicker.setValue(ArbConvert.strToDateTime(rs.getDateTime(dateTimePicker.FieldData)));
                                 }
@@ -2027,7 +2027,7 @@ namespace QuasaLin
                                 if (t.TypeEdit == ArbTextBox.TTypeEdit.Number)
                                 {
                                     fds[index].Type = ArbDBClass.TDataType.dtInt;
-                                    fds[index].ValueInt = t.getInt32();
+                                    fds[index].ValueInt = t.getInt();
                                 }
                                 else if (t.TypeEdit == ArbTextBox.TTypeEdit.Decimal)
                                 {
@@ -2215,7 +2215,7 @@ namespace QuasaLin
                             fds[index] = new ArbDBClass.RowField();
                             fds[index].Field = dt.FieldData;
                             fds[index].IsSecond = dt.IsSecond;
-                            if (dt.TypeDateTime == ArbClass.TTypeDateTime.Datetime)
+                            if (dt.TypeDateTime == ArbClass.TTypeDateTime.DateTime)
                             {
                                 fds[index].Type = ArbDBClass.TDataType.dtDateTime;
                                 fds[index].ValueDateTime = dt.getValue();
@@ -2406,7 +2406,7 @@ namespace QuasaLin
                         // actually assigned, and only when the preview was not 0.
                         if ((nextNum != 0) && (nextNum != newId))
                         {
-                            ((SolveRix.ArbFormMes)ParentForm).showInfo(((ArbFormLang)ParentForm).getLang("Previous number") + " " + nextNum.ToString(),
+                            ((SolveRix.MiderexFormMes)ParentForm).showInfo(((ArbFormLang)ParentForm).getLang("Previous number") + " " + nextNum.ToString(),
                                 ((ArbFormLang)ParentForm).getLang("Record number changed to") + Environment.NewLine + newId.ToString());
                         }
                     }
@@ -2424,7 +2424,7 @@ namespace QuasaLin
                         var countNum = getCon().getCount(TableName, str + " and Number = " + ArbDBConvert.quotedInt32(nextNum));
                         if (countNum != 0)
                         {
-                            ((SolveRix.ArbFormMes)ParentForm).showWarning(nextNum.ToString(), "Bill number already exists");
+                            ((SolveRix.MiderexFormMes)ParentForm).showWarning(nextNum.ToString(), "Bill number already exists");
                             throw new ExceptionAccount("ERROR_ADD");
                         }
                         else
@@ -2433,7 +2433,7 @@ namespace QuasaLin
                                 "Do you want to change the invoice number") + " " + newId.ToString();
                             stmessage += Environment.NewLine + ((SolveRix.ArbFormLang)ParentForm).getLang(
                                 "to a number") + " " + nextNum.ToString();
-                            if (((SolveRix.ArbFormMes)ParentForm).showQuestion("Bill number", stmessage))
+                            if (((SolveRix.MiderexFormMes)ParentForm).showQuestion("Bill number", stmessage))
                             {
                                 newId = nextNum;
                             }
@@ -2564,7 +2564,7 @@ namespace QuasaLin
                     QryRow qryRow = new QryRow();
                     qryRow.EventQty = EventQty.State;
                     qryRow.GUID = guid;
-                    qryRow.State = ArbDBConst.stateCardAdd;
+                    qryRow.State = MiderexDBConst.stateCardAdd;
                     OnEventStateRow(this, new System.EventArgs(), qryRow);
                 }
                 // The commit happens before OnEventAfterTransactionSuccess. Errors from that
@@ -2682,7 +2682,7 @@ namespace QuasaLin
                     // is allowed.
                     if (IsChangeCard && IsAllowSave())
                     {
-                        if (!((SolveRix.ArbFormMes)ParentForm).showQuestion("Do you want to save the changes?"))
+                        if (!((SolveRix.MiderexFormMes)ParentForm).showQuestion("Do you want to save the changes?"))
                         {
                             return false;
                         }
@@ -2866,7 +2866,7 @@ namespace QuasaLin
                     QryRow qryRow = new QryRow();
                     qryRow.EventQty = EventQty.State;
                     qryRow.GUID = currentGuid;
-                    qryRow.State = ArbDBConst.stateCardModified;
+                    qryRow.State = MiderexDBConst.stateCardModified;
                     OnEventStateRow(this, new System.EventArgs(), qryRow);
                 }
                 getCon().transactionSuccess();
@@ -3024,7 +3024,7 @@ namespace QuasaLin
                     QryRow qryRow = new QryRow();
                     qryRow.EventQty = EventQty.State;
                     qryRow.GUID = currentGuid;
-                    qryRow.State = ArbDBConst.stateCardDelete;
+                    qryRow.State = MiderexDBConst.stateCardDelete;
                     OnEventStateRow(this, new System.EventArgs(), qryRow);
                 }
                 // The hard delete runs after the state event, so handlers can still read the row.
@@ -3678,7 +3678,7 @@ namespace QuasaLin
                 if (Save())
                 {
                     clearRow();
-                    ((SolveRix.ArbFormMes)ParentForm).showWarning("Update successfully");
+                    ((SolveRix.MiderexFormMes)ParentForm).showWarning("Update successfully");
                     return true;
                 }
                 else

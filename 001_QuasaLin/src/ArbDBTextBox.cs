@@ -9,7 +9,7 @@ using System.ComponentModel;
 namespace QuasaLin
 {
     /// <summary>
-    /// Text box bound to a field of an ArbDBQry, adding search shortcut keys and change tracking on
+    /// Text box bound to a field of an MiderexDBQry, adding search shortcut keys and change tracking on
     /// top of the standard text box.
     /// </summary>
     public class ArbDBTextBox : SolveRix.ArbTextBox
@@ -18,7 +18,7 @@ namespace QuasaLin
         /// With no query set, the search keys and change tracking do nothing.
         /// </summary>
         [DefaultValueAttribute(null)]
-        public ArbDBQry Qry
+        public MiderexDBQry Qry
         {
             get { return f_Qry; }
             set { f_Qry = value;  }
@@ -115,7 +115,7 @@ namespace QuasaLin
         }
 
         String f_FieldData = "";
-        ArbDBQry f_Qry = null;
+        MiderexDBQry f_Qry = null;
         bool enableNull = true;
         bool isSmartInput = false;
         bool isAllowRepeat = true;

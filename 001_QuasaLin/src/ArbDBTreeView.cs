@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Tree view that loads rows from one table and nests each row under the row whose GUID matches
     /// its parent GUID.
     /// </summary>
-    public class ArbDBTreeView : SolveRix.ArbTreeView
+    public class ArbDBTreeView : SolveRix.MiderexTreeView
     {
         [DefaultValueAttribute(null)]
         public ArbConnection Connection

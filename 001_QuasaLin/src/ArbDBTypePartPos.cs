@@ -11,10 +11,10 @@ namespace QuasaLin
     {
         public void execute()
         {
-            for (int i = 0; i < ArbDBConst.itemsTypePartPos.Length; i++)
+            for (int i = 0; i < MiderexDBConst.itemsTypePartPos.Length; i++)
             {
                 ArbDBClass.DBRow aDBRow = new ArbDBClass.DBRow();
-                aDBRow.NameValue = ArbGlobal.getLang(ArbDBConst.itemsTypePartPos[i]);
+                aDBRow.NameValue = ArbGlobal.getLang(MiderexDBConst.itemsTypePartPos[i]);
                 aDBRow.NameShow = aDBRow.NameValue;
                 // The stored number is the array index, so reordering itemsTypePartPos changes the
                 // meaning of saved values.

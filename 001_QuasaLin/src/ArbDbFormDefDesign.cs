@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using System.IO;
 
 
@@ -390,7 +390,7 @@ namespace QuasaLin
                             // and shows no message.
                             if (appPath != "")
                             {
-                                string fileName = ArbDBPrinter.getFileNamePrinter(fileName2, specialGUID, isLatin, isPrintA4, templates);
+                                string fileName = MiderexDBPrinter.getFileNamePrinter(fileName2, specialGUID, isLatin, isPrintA4, templates);
                                 // The target name is built as reports path + printer file name,
                                 // then an optional "_" + specialGUID, then an optional template
                                 // suffix, then the extension for isPrintA4.
@@ -398,12 +398,12 @@ namespace QuasaLin
                                 if (!specialGUID.Equals(""))
                                     fileNameOut = fileNameOut + "_" + specialGUID;
                                 if (templates != TPrintTemplates.None)
-                                    fileNameOut += ArbDBPrinter.getTemplatesName(templates);
-                                fileNameOut += ArbDBPrinter.getTypeFile(isPrintA4);
+                                    fileNameOut += MiderexDBPrinter.getTemplatesName(templates);
+                                fileNameOut += MiderexDBPrinter.getTypeFile(isPrintA4);
 
                                 // The source extension follows the form's isPrintA4, not the paper
                                 // radio the user picked.
-                                string fileNameIn = ArbFiles.PathDefReports + tag + ArbDBPrinter.getTypeFile(isPrintA4);
+                                string fileNameIn = ArbFiles.PathDefReports + tag + MiderexDBPrinter.getTypeFile(isPrintA4);
                                 if (!File.Exists(fileNameIn))
                                 {
                                     showWarning("File not found");
@@ -443,8 +443,8 @@ namespace QuasaLin
                     // which execute loads from.
                     string copyFile = defaultPath + tag + ".jpg";
                     runPhotoshop(copyFile);
-                    copyFile = ArbFiles.PathDefReports + tag + ArbDBPrinter.getTypeFile(isPrintA4);
-                    ArbDBPrinter.designTable(this,copyFile, specialGUID, false, isPrintA4, templates, nullGUID);
+                    copyFile = ArbFiles.PathDefReports + tag + MiderexDBPrinter.getTypeFile(isPrintA4);
+                    MiderexDBPrinter.designTable(this,copyFile, specialGUID, false, isPrintA4, templates, nullGUID);
                 }
             }
             catch (Exception ex)

@@ -29,7 +29,7 @@ namespace QuasaLin
             this.buttonClose = new SolveRix.ArbButton();
             this.buttonNew = new SolveRix.ArbButton();
             this.panelMain = new SolveRix.ArbPanel();
-            this.editServer = new ArbDbServerBox();
+            this.editServer = new MiderexDbServerBox();
             this.checkCheckBillsOffline = new SolveRix.ArbCheckBox();
             this.checkSyncOnlyLatest = new SolveRix.ArbCheckBox();
             this.checkSyncMesBills = new SolveRix.ArbCheckBox();
@@ -68,7 +68,7 @@ namespace QuasaLin
             this.buttonRefresh.TabIndex = 5;
             this.buttonRefresh.Text = "Refresh";
             this.buttonRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.ImageRefresh;
+            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonRefresh.UseVisualStyleBackColor = true;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
@@ -84,7 +84,7 @@ namespace QuasaLin
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.ImageCancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -99,7 +99,7 @@ namespace QuasaLin
             this.buttonNew.TabIndex = 0;
             this.buttonNew.Text = "OK";
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.ImageOK;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonNew.UseVisualStyleBackColor = true;
             this.buttonNew.Click += new System.EventHandler(this.buttonNew_Click);
             // 
@@ -243,7 +243,7 @@ namespace QuasaLin
         private SolveRix.ArbButton buttonClose;
         private SolveRix.ArbButton buttonNew;
         private SolveRix.ArbPanel panelMain;
-        private ArbDbServerBox editServer;
+        private MiderexDbServerBox editServer;
         private SolveRix.ArbCheckBox checkAppOffline;
         private SolveRix.ArbCheckBox checkSyncStartup;
         private SolveRix.ArbCheckBox checkSyncFast;

@@ -162,7 +162,7 @@ namespace QuasaLin
                 if (con.getCount("Master..SysDataBases", "Name = " + ArbDBConvert.quotedStr(db.DBHoldName)) == 0)
                 {
                     string newDB = db.DBHoldName;
-                    string sql = "create database " + newDB + " " + ArbDBConst.UnicodeDatabase;
+                    string sql = "create database " + newDB + " " + MiderexDBConst.UnicodeDatabase;
                     if (con.execute(sql))
                     {
                         ArbGlobal.addMes(sql);
@@ -211,11 +211,11 @@ namespace QuasaLin
         public void setStartDB(ArbConnection con)
         {
             int indexLanguage = 0;
-            if (ArbGlobal.lang.defType == ArbClass.LanguageType.arabic)
+            if (ArbGlobal.lang.defType == ArbClass.LanguageType.EngToArb)
                 indexLanguage = 1;
             this.setSQL(con, "isStartDemo", ArbDBConvert.quotedBool(false), nullGUID);
             this.setSQL(con, "Version", "data", nullGUID);
-            this.setSQL(con, "VersionCode", ArbDBConvert.quotedInt32(ArbDBConst.versionCode - 1), nullGUID);
+            this.setSQL(con, "VersionCode", ArbDBConvert.quotedInt32(MiderexDBConst.versionCode - 1), nullGUID);
             this.setSQL(con, "startLangDB", ArbDBConvert.quotedBool(false), nullGUID);
             this.setSQL(con, "indexLangDB", ArbDBConvert.quotedInt32(indexLanguage), nullGUID);
             this.setSQL(con, "partPosType", ArbDBConvert.quotedInt32(ArbDBSetting.partPosType), nullGUID);

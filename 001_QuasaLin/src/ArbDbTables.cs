@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Static helpers that insert a Groups or Parts row from a bare name, plus the registry of
     /// table names used across the database layer.
     /// </summary>
-    public class ArbDbTables
+    public class MiderexDbTables
     {
         /// <summary>
         /// Returns true only after an insert; returns false for an empty name, an existing match,

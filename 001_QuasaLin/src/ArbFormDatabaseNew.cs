@@ -1,4 +1,4 @@
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.Drawing;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace QuasaLin
 {
-    public class ArbFormDatabaseNew : ArbFormSetting
+    public class ArbFormDatabaseNew : MiderexFormSetting
     {
         private ArbDatabase db;
         /// <summary>
@@ -92,11 +92,11 @@ namespace QuasaLin
                 editLanguageLatin.execute();
                 // The main language follows the application's language type. The Latin language
                 // always starts as English.
-                if (Lang.defType == ArbClass.LanguageType.ltArabic)
+                if (Lang.defType == ArbClass.LanguageType.EngToArb)
                 {
                     editLanguage.setNumber(ArbConst.langArabic);
                 }
-                else if (Lang.defType == ArbClass.LanguageType.ltVar)
+                else if (Lang.defType == ArbClass.LanguageType.EngToLat)
                 {
                     editLanguage.setNumber(Lang.IndexLang);
                 }
@@ -345,9 +345,9 @@ namespace QuasaLin
                                         MAXSIZE = 25MB," + @"
                                         FILEGROWTH = 5MB ) ";
                     }
-                    // ArbDBConst.UnicodeDatabase must come after the optional ON/LOG ON clause,
+                    // MiderexDBConst.UnicodeDatabase must come after the optional ON/LOG ON clause,
                     // because it is appended to the end of the CREATE statement.
-                    strSQL += path + " " + ArbDBConst.UnicodeDatabase;
+                    strSQL += path + " " + MiderexDBConst.UnicodeDatabase;
                     bool result = connection.execute(strSQL);
                     if (result)
                     {
@@ -461,15 +461,15 @@ namespace QuasaLin
                 // variable language file. All of them use the "acc_" prefix.
                 if (indexLang == 1)
                 {
-                    language.Load(ArbClass.LanguageType.ltArabic, indexLang);
+                    language.Load(ArbClass.LanguageType.EngToArb, indexLang);
                 }
                 else if (indexLang == 0)
                 {
-                    language.Load(ArbClass.LanguageType.ltEnglish, indexLang);
+                    language.Load(ArbClass.LanguageType.None, indexLang);
                 }
                 else
                 {
-                    language.Load(ArbClass.LanguageType.ltVar, indexLang);
+                    language.Load(ArbClass.LanguageType.EngToLat, indexLang);
                 }
                 changeLanguageTable(con, language, "Accounts", isLatin);
                 changeLanguageTable(con, language, "BillsPatterns", isLatin);
@@ -986,7 +986,7 @@ namespace QuasaLin
             this.editPermissionsUser = new SolveRix.ArbTextBox();
             this.buttonServer = new SolveRix.ArbButton();
             this.pageContact = new SolveRix.ArbMultiPanelPage();
-            this.editServer = new QuasaLin.ArbDbServerBox();
+            this.editServer = new QuasaLin.MiderexDbServerBox();
             this.groupBox = new SolveRix.ArbGroupBox();
             this.editPort = new SolveRix.ArbTextBox();
             this.ServerRadio = new SolveRix.ArbRadioButton();
@@ -1078,7 +1078,7 @@ namespace QuasaLin
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.tiCancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -1106,7 +1106,7 @@ namespace QuasaLin
             this.panelButton.Location = new System.Drawing.Point(0, 321);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(495, 46);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.sfDown;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 37;
             // 
             // buttonCreate
@@ -1528,7 +1528,7 @@ namespace QuasaLin
             this.editCurrencyPartPrecision.TabIndex = 102;
             this.editCurrencyPartPrecision.Text = "0";
             this.editCurrencyPartPrecision.TitleLabel = "Precision";
-            this.editCurrencyPartPrecision.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.teKey12;
+            this.editCurrencyPartPrecision.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // arbLabel4
             // 
@@ -1581,7 +1581,7 @@ namespace QuasaLin
         private SolveRix.ArbTextBox editUsername;
         private System.Windows.Forms.PictureBox pictureLogo;
         private System.ComponentModel.BackgroundWorker workerCreate;
-        private ArbDbServerBox editServer;
+        private MiderexDbServerBox editServer;
         private SolveRix.ArbButton buttonClose;
         private SolveRix.ArbButton buttonNext;
         private SolveRix.ArbPanel panelButton;

@@ -12,7 +12,7 @@ namespace QuasaLin {
     /// Dialog that picks a saved connection. On OK it stores the chosen row in returnDB and closes
     /// with DialogResult.OK.
     /// </summary>
-    public class ArbFormListConnection : ArbFormSetting {
+    public class ArbFormListConnection : MiderexFormSetting {
         /// <summary>
         /// When realSS is false, entries whose title contains "LACX" (any case) are left out of the
         /// list.
@@ -146,7 +146,7 @@ namespace QuasaLin {
         /// </summary>
         private void buttonAdd_Click(object sender, EventArgs e) {
             try {
-                var f1 = new ArbFormDatabaseOpen();
+                var f1 = new MiderexFormDatabaseOpen();
                 f1.ShowDialogLang(this);
                 if (!f1.returnGUID.Equals("")) {
                     var t1 = new ListDatabaseRow();
@@ -322,7 +322,7 @@ namespace QuasaLin {
                 var index = listDatabase.SelectedIndex;
                 if (index >= 0) {
                     var t1 = (ListDatabaseRow) listDatabase.Items[index];
-                    var f1 = new ArbFormModifiedDB();
+                    var f1 = new MiderexFormModifiedDB();
                     var db1 = new ArbDatabase();
                     db1.KeyName = t1.guid;
                     db1.LoadRegistry();
@@ -663,7 +663,7 @@ namespace QuasaLin {
             panelButton.Location = new Point(0, 236);
             panelButton.Name = "panelButton";
             panelButton.Size = new Size(508, 46);
-            panelButton.StyleForm = ArbClass.StyleForm.Footer;
+            panelButton.StyleForm = ArbClass.StyleForm.Normal;
             panelButton.TabIndex = 39;
 
             buttonNew.ColorGradationTopForm = Color.White;

@@ -89,7 +89,7 @@ namespace QuasaLin
     this.panelButtonSmart.Location = new System.Drawing.Point(0, 0);
     this.panelButtonSmart.Name = "panelButtonSmart";
     this.panelButtonSmart.Size = new System.Drawing.Size(433, 378);
-    this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.White;
+    this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.panelButtonSmart.TabIndex = 112;
     // 
     // editNotes
@@ -112,7 +112,7 @@ namespace QuasaLin
     this.panelButton.Location = new System.Drawing.Point(0, 378);
     this.panelButton.Name = "panelButton";
     this.panelButton.Size = new System.Drawing.Size(433, 46);
-    this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Gray_White;
+    this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.panelButton.TabIndex = 114;
     // 
     // panelButtonRight
@@ -122,7 +122,7 @@ namespace QuasaLin
     this.panelButtonRight.Location = new System.Drawing.Point(325, 0);
     this.panelButtonRight.Name = "panelButtonRight";
     this.panelButtonRight.Size = new System.Drawing.Size(106, 44);
-    this.panelButtonRight.StyleForm = SolveRix.ArbClass.StyleForm.Gray_White;
+    this.panelButtonRight.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.panelButtonRight.TabIndex = 5;
     // 
     // buttonClose
@@ -148,7 +148,7 @@ namespace QuasaLin
     this.arbPanel1.Location = new System.Drawing.Point(0, 0);
     this.arbPanel1.Name = "arbPanel1";
     this.arbPanel1.Size = new System.Drawing.Size(106, 44);
-    this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Gray_White;
+    this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.arbPanel1.TabIndex = 6;
     // 
     // buttonOK
@@ -163,7 +163,7 @@ namespace QuasaLin
     this.buttonOK.TabIndex = 0;
     this.buttonOK.Text = "OK";
     this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-    this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Check_Green;
+    this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
     this.buttonOK.UseVisualStyleBackColor = true;
     this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
     // 
@@ -180,7 +180,7 @@ namespace QuasaLin
     this.Name = "ArbFormMemo";
     this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
     this.Text = "Statement";
-    this.TypeIcon = SolveRix.ArbClass.TypeIcon.information;
+    this.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
     this.panelButtonSmart.ResumeLayout(false);
     this.panelButtonSmart.PerformLayout();
     this.panelButton.ResumeLayout(false);

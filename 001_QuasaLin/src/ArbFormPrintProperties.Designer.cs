@@ -106,7 +106,7 @@ namespace QuasaLin
             this.arbPanel1.Location = new System.Drawing.Point(0, 228);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(485, 45);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Controls;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 1;
             // 
             // butSave
@@ -120,7 +120,7 @@ namespace QuasaLin
             this.butSave.TabIndex = 1;
             this.butSave.Text = "Apply";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Yes;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butSave.UseVisualStyleBackColor = true;
             this.butSave.Click += new System.EventHandler(this.butSave_Click);
             // 

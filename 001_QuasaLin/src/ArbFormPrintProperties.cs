@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 
 namespace QuasaLin
 {

@@ -572,7 +572,7 @@ namespace QuasaLin
             this.buttonNew.TabIndex = 1;
             this.buttonNew.Text = "New";
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Add;
             this.buttonNew.UseVisualStyleBackColor = true;
             this.buttonNew.Visible = false;
             this.buttonNew.Click += new System.EventHandler(this.buttonNew_Click);

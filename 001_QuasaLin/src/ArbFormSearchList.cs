@@ -1,4 +1,4 @@
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
@@ -1237,7 +1237,7 @@ namespace QuasaLin
             this.buttonNew.TabIndex = 3;
             this.buttonNew.Text = "New";
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Add;
             this.buttonNew.UseVisualStyleBackColor = true;
             this.buttonNew.Visible = false;
             this.buttonNew.Click += new System.EventHandler(this.buttonNew_Click);
@@ -1396,7 +1396,7 @@ namespace QuasaLin
             this.RegVersion = 2;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Search";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.SearchList;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Search;
             this.OnEventDownEnter += new System.EventHandler(this.ArbFormSearchList_OnEventDownEnter);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ArbFormSearchList_FormClosing);
             this.Shown += new System.EventHandler(this.ArbFormSearchList_Shown);

@@ -1,16 +1,15 @@
-using ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static QuasaLin.ArbDbManager;
 using static QuasaLin.ArbDBGlobal;
 using static QuasaLin.ArbDBConvert;
-using static QuasaLin.ArbDbTables;
+using static QuasaLin.MiderexDbTables;
 using static SolveRix.ArbGlobal;
-using static SolveRix.ArbMessage;
+using static SolveRix.MiderexMessageBox;
 
 namespace QuasaLin
 {
@@ -23,7 +22,7 @@ namespace QuasaLin
 
         public string titleName = "";
 
-        public ArbDBQry qry;
+        public MiderexDBQry qry;
         /// <summary>
         /// -1 means the table has no such column; save and delete check these before running.
         /// </summary>
@@ -56,8 +55,8 @@ namespace QuasaLin
 
         private ArbTextBox editError;
         private ArbButton buttonDeleteAllRecords;
-        private ArbDBSearchEdit editSmartSearch1;
-        private ArbDBSearchEdit editSmartSearch2;
+        private MiderexDBSearchEdit editSmartSearch1;
+        private MiderexDBSearchEdit editSmartSearch2;
         public ArbPanel arbPanel1;
 
         private System.ComponentModel.IContainer components = null;
@@ -829,8 +828,8 @@ namespace QuasaLin
             this.editSearch = new SolveRix.ArbTextBox();
             this.arbPanel1 = new SolveRix.ArbPanel();
             this.editSearchCol = new QuasaLin.ArbDBComboBox();
-            this.editSmartSearch1 = new QuasaLin.ArbDBSearchEdit();
-            this.editSmartSearch2 = new QuasaLin.ArbDBSearchEdit();
+            this.editSmartSearch1 = new QuasaLin.MiderexDBSearchEdit();
+            this.editSmartSearch2 = new QuasaLin.MiderexDBSearchEdit();
             this.panelExcel = new SolveRix.ArbPanel();
             this.checkFilterSearch = new SolveRix.ArbCheckBox();
             this.buttonExportCSV = new SolveRix.ArbButton();
@@ -861,7 +860,7 @@ namespace QuasaLin
             this.panelButton.Location = new System.Drawing.Point(0, 515);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(884, 46);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Control;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 1523;
             // 
             // panelDownload
@@ -1140,7 +1139,7 @@ namespace QuasaLin
             this.Name = "ArbFormSmartInput";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Smart input";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Excel;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
             this.Shown += new System.EventHandler(this.ArbFormSmartInput_Shown);
             this.Resize += new System.EventHandler(this.ArbFormSmartInput_Resize);
             this.panelButton.ResumeLayout(false);

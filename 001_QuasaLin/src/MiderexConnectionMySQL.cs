@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace QuasaLin
 {
-    public class MiderexConnectionMySQL
+    public class ArbConnectionMySQL
     {
         private const string Error001 = "ErrorWeb 001";
         private const string Error002 = "ErrorWeb 002";
@@ -72,10 +72,10 @@ namespace QuasaLin
         private string serverName = "";
         private string databaseName = "";
         private string postUser = "";
-        private MiderexDbForm from = null;
+        private ArbDbForm from = null;
         public bool isShowMesInfo = true;
 
-        public MiderexConnectionMySQL(MiderexDbForm fro, string server, string db, string user, string pass, int port, bool isSSL)
+        public ArbConnectionMySQL(ArbDbForm fro, string server, string db, string user, string pass, int port, bool isSSL)
         {
             try
             {
@@ -91,7 +91,7 @@ namespace QuasaLin
                 else
                     serverName = "";
                 databaseName = db;
-                postUser = "username_admin=" + user + "&password_admin=" + MiderexDBGlobal.currectString64(pass) + "&database_admin=" + db;
+                postUser = "username_admin=" + user + "&password_admin=" + ArbDBGlobal.currectString64(pass) + "&database_admin=" + db;
 
                 if (isSSL)
                 {
@@ -131,7 +131,7 @@ namespace QuasaLin
                         if (index == 0)
                             isContact = message.Equals("true");
                         else if (index == 1)
-                            versionHold = MiderexConvert.StrToInt(message);
+                            versionHold = ArbConvert.StrToInt(message);
                         else if (index == 2)
                             ipHold = message;
                         else if (index == 3)
@@ -206,7 +206,7 @@ namespace QuasaLin
             return true;
         }
 
-        public MiderexDbCursorMySQL rawQuery(string sql)
+        public ArbDbCursorMySQL rawQuery(string sql)
         {
             if (!isContact) { addMes("Exception: ErrorWeb 028"); throw new Exception(Error028); }
 
@@ -221,20 +221,20 @@ namespace QuasaLin
 
             try
             {
-                return new MiderexDbCursorMySQL(res);
+                return new ArbDbCursorMySQL(res);
             }
             catch
             {
                 res = sendClient(socketSelect, sql);
                 if (res.Equals(socketError) || res.Equals(""))
                     throw new Exception(Error024);
-                return new MiderexDbCursorMySQL(res);
+                return new ArbDbCursorMySQL(res);
             }
         }
 
-        public MiderexDbStatementMySQL compileStatement(string sql)
+        public ArbDbStatementMySQL compileStatement(string sql)
         {
-            return new MiderexDbStatementMySQL(this, sql);
+            return new ArbDbStatementMySQL(this, sql);
         }
 
         public bool statementExecuteInsert(string data)
@@ -366,7 +366,7 @@ namespace QuasaLin
                 string txt = socketStart + data + socketEnd;
                 txt += "\n";
 
-                string res = getURL(serverName, txt, "main_sql=" + MiderexDBGlobal.currectString64(txt), false);
+                string res = getURL(serverName, txt, "main_sql=" + ArbDBGlobal.currectString64(txt), false);
                 int start = res.IndexOf(socketStart);
                 int end = res.IndexOf(socketEnd);
                 if ((start >= 0) && (end > 0))
@@ -384,7 +384,7 @@ namespace QuasaLin
         {
             try
             {
-                MiderexDbCursorMySQL cursor = null;
+                ArbDbCursorMySQL cursor = null;
                 try
                 {
                     cursor = rawQuery(sql);
@@ -438,7 +438,7 @@ namespace QuasaLin
                 return defaultValue;
             try
             {
-                return MiderexConvert.StrToInt(data);
+                return ArbConvert.StrToInt(data);
             }
             catch (Exception exc)
             {
@@ -455,7 +455,7 @@ namespace QuasaLin
                 sql = " select Count(*) as Num from " + tableName;
                 if (where != "")
                     sql += " where " + where;
-                return MiderexConvert.StrToInt32(getValueSQL(sql, "Num", "0"));
+                return ArbConvert.StrToInt32(getValueSQL(sql, "Num", "0"));
             }
             catch (Exception exc) { addError(Error006, exc, sql); }
             return 0;
@@ -466,25 +466,25 @@ namespace QuasaLin
             string sql = " select Max(" + field + ") as Num from " + tableName;
             if (!where.Equals(""))
                 sql += " where " + where;
-            return MiderexConvert.StrToInt32(getValueSQL(sql, "Num", "0"));
+            return ArbConvert.StrToInt32(getValueSQL(sql, "Num", "0"));
         }
 
         public void addError(string mes, Exception e)
         {
             if (isShowMesInfo)
-                MiderexGlobal.addError(mes, e);
+                ArbGlobal.addError(mes, e);
         }
 
         public void addError(string mes,Exception e, string sql)
         {
             if (isShowMesInfo)
-                MiderexGlobal.addError(mes, e, sql);
+                ArbGlobal.addError(mes, e, sql);
         }
 
         public void addMes(string value)
         {
             if (isShowMesInfo)
-                MiderexGlobal.addMes(value);
+                ArbGlobal.addMes(value);
         }
 
         public  bool uploadImage(string fileName)
@@ -502,11 +502,11 @@ namespace QuasaLin
 
                 if (isShowMesInfo)
                 {
-                    MiderexGlobal.addMes("-----------------------------");
-                    MiderexGlobal.addMes("url:" + serverName);
-                    MiderexGlobal.addMes("fileName:" + fileName);
-                    MiderexGlobal.addMes("res:" + s);
-                    MiderexGlobal.addMes("---------");
+                    ArbGlobal.addMes("-----------------------------");
+                    ArbGlobal.addMes("url:" + serverName);
+                    ArbGlobal.addMes("fileName:" + fileName);
+                    ArbGlobal.addMes("res:" + s);
+                    ArbGlobal.addMes("---------");
 
                 }
                 return (s.ToUpper().Equals("TRUE"));
@@ -530,11 +530,11 @@ namespace QuasaLin
 
                 if (isShowMesInfo)
                 {
-                    MiderexGlobal.addMes("-----------------------------");
-                    MiderexGlobal.addMes("url:" + serverName);
-                    MiderexGlobal.addMes("fileName:" + fileName);
-                    MiderexGlobal.addMes("res:" + s);
-                    MiderexGlobal.addMes("---------");
+                    ArbGlobal.addMes("-----------------------------");
+                    ArbGlobal.addMes("url:" + serverName);
+                    ArbGlobal.addMes("fileName:" + fileName);
+                    ArbGlobal.addMes("res:" + s);
+                    ArbGlobal.addMes("---------");
 
                 }
                 return (s.ToUpper().Equals("TRUE"));
@@ -558,11 +558,11 @@ namespace QuasaLin
 
                 if (isShowMesInfo)
                 {
-                    MiderexGlobal.addMes("-----------------------------");
-                    MiderexGlobal.addMes("url:" + serverName);
-                    MiderexGlobal.addMes("fileName:" + fileName);
-                    MiderexGlobal.addMes("res:" + s);
-                    MiderexGlobal.addMes("---------");
+                    ArbGlobal.addMes("-----------------------------");
+                    ArbGlobal.addMes("url:" + serverName);
+                    ArbGlobal.addMes("fileName:" + fileName);
+                    ArbGlobal.addMes("res:" + s);
+                    ArbGlobal.addMes("---------");
 
                 }
                 return (s.ToUpper().Equals("TRUE"));

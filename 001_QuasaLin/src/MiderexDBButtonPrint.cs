@@ -1,4 +1,4 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ namespace QuasaLin
     /// Print button whose click and context menu all build a PrintOption and raise OnClickPrint.
     /// Per-document settings are kept in the registry under FileName + SpecialGUID.
     /// </summary>
-    public class MiderexDBButtonPrint : MiderexDBButton
+    public class ArbDBButtonPrint : MiderexDBButton
     {
         #region Font และ Template File Name สำหรับพิมพ์ เช่น บิลขาย ใบเสร็จรับเงิน
         private string f_FileName = "";
@@ -89,9 +89,9 @@ namespace QuasaLin
             set { f_FieldCard = value; }
         }
 
-        private MiderexDbForm f_ParentForm = null;
+        private ArbDbForm f_ParentForm = null;
         [DefaultValue(null)]
-        public MiderexDbForm ParentForm
+        public ArbDbForm ParentForm
         {
             get { return f_ParentForm; }
             set { f_ParentForm = value; }
@@ -151,17 +151,17 @@ namespace QuasaLin
             set { f_IsThread = value; }
         }
 
-        private SolveRix.MiderexPanel f_PanelTitle = null;
+        private SolveRix.ArbPanel f_PanelTitle = null;
         [DefaultValue(null)]
-        public SolveRix.MiderexPanel PanelTitle
+        public SolveRix.ArbPanel PanelTitle
         {
             get { return f_PanelTitle; }
             set { f_PanelTitle = value; }
         }
 
-        private SolveRix.MiderexPanel f_PanelTotal = null;
+        private SolveRix.ArbPanel f_PanelTotal = null;
         [DefaultValue(null)]
-        public SolveRix.MiderexPanel PanelTotal
+        public SolveRix.ArbPanel PanelTotal
         {
             get { return f_PanelTotal; }
             set { f_PanelTotal = value; }
@@ -230,7 +230,7 @@ namespace QuasaLin
                 {
                     if (menuSendEmail != null)
                     {
-                        if (f_IsMenuEmail && !MiderexDBSetting.fromEmail.Equals(""))
+                        if (f_IsMenuEmail && !ArbDBSetting.fromEmail.Equals(""))
                         {
                             menuSendEmail.Visible = true;
                         }
@@ -242,20 +242,20 @@ namespace QuasaLin
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("QuasaLin1225", ex, "");
+                    ArbGlobal.addError("QuasaLin1225", ex, "");
                 }
             }
         }
         #endregion ลบ/แก้ไข
 
         // ---------------------------------------------------------
-        public event MiderexDBClass.EventPrint OnClickPrint;
-        public event MiderexDBClass.EventMenu OnClickBeforeLoad;
-        public event MiderexDBClass.EventDesignPrint OnClickBeforeDesign;
-        public event MiderexDBClass.EventMenu OnClickMenu;
-        public event MiderexDBClass.EventMenu OnClickChangeDef;
-        public event MiderexDBClass.EventGetGUID OnGetGUID;
-        public MiderexDBButtonPrint()
+        public event ArbDBClass.EventPrint OnClickPrint;
+        public event ArbDBClass.EventMenu OnClickBeforeLoad;
+        public event ArbDBClass.EventDesignPrint OnClickBeforeDesign;
+        public event ArbDBClass.EventMenu OnClickMenu;
+        public event ArbDBClass.EventMenu OnClickChangeDef;
+        public event ArbDBClass.EventGetGUID OnGetGUID;
+        public ArbDBButtonPrint()
             : base()
         {
             InitializeComponent();
@@ -285,24 +285,24 @@ namespace QuasaLin
                     menuGridBill = new ContextMenuStrip();
 
                     menuPrintWithout = new ToolStripMenuItem();
-                    menuPrintWithout.Text = MiderexGlobal.getLang("Print without modification");
+                    menuPrintWithout.Text = ArbGlobal.getLang("Print without modification");
                     menuPrintWithout.Click += menuPrintWithout_Click;
                     menuGridBill.Items.Add(menuPrintWithout);
                     if (!f_IsPrintWithout) menuPrintWithout.Visible = false;
 
                     menuPreviewWithout = new ToolStripMenuItem();
-                    menuPreviewWithout.Text = MiderexGlobal.getLang("Preview without modification");
+                    menuPreviewWithout.Text = ArbGlobal.getLang("Preview without modification");
                     menuPreviewWithout.Click += menuPreviewWithout_Click;
                     menuGridBill.Items.Add(menuPreviewWithout);
                     if (!f_IsPrintWithout) menuPreviewWithout.Visible = false;
 
                     ToolStripMenuItem menuPrintLatin = new ToolStripMenuItem();
-                    menuPrintLatin.Text = MiderexGlobal.getLang("Printing in Latin");
+                    menuPrintLatin.Text = ArbGlobal.getLang("Printing in Latin");
                     menuPrintLatin.Click += menuPrintingLatin_Click;
                     menuGridBill.Items.Add(menuPrintLatin);
 
                     menuTitle1 = new ToolStripMenuItem();
-                    menuTitle1.Text = MiderexGlobal.getLang(f_MenuTitle1);
+                    menuTitle1.Text = ArbGlobal.getLang(f_MenuTitle1);
                     menuTitle1.Click += menuMenu_Click;
                     // The Tag is parsed back into an int in menuMenu_Click and passed to
                     // OnClickMenu to say which menu item was used.
@@ -313,22 +313,22 @@ namespace QuasaLin
                     menuGridBill.Items.Add(new ToolStripSeparator());
 
                     ToolStripMenuItem menuPreview = new ToolStripMenuItem();
-                    menuPreview.Text = MiderexGlobal.getLang("Preview");
+                    menuPreview.Text = ArbGlobal.getLang("Preview");
                     menuPreview.Click += menuPreview_Click;
                     menuGridBill.Items.Add(menuPreview);
 
                     ToolStripMenuItem menuPreviewLatin = new ToolStripMenuItem();
-                    menuPreviewLatin.Text = MiderexGlobal.getLang("Preview in Latin");
+                    menuPreviewLatin.Text = ArbGlobal.getLang("Preview in Latin");
                     menuPreviewLatin.Click += menuPreviewLatin_Click;
                     menuGridBill.Items.Add(menuPreviewLatin);
 
                     ToolStripMenuItem menuExportPdf = new ToolStripMenuItem();
-                    menuExportPdf.Text = MiderexGlobal.getLang("Export PDF");
+                    menuExportPdf.Text = ArbGlobal.getLang("Export PDF");
                     menuExportPdf.Click += menuExportPdf_Click;
                     menuGridBill.Items.Add(menuExportPdf);
 
                     menuPrintA4 = new ToolStripMenuItem();
-                    menuPrintA4.Text = MiderexGlobal.getLang("Print A4");
+                    menuPrintA4.Text = ArbGlobal.getLang("Print A4");
                     menuPrintA4.Click += menuPrintA4_Click;
                     menuGridBill.Items.Add(menuPrintA4);
                     // Computed from the current sizePrint, which may not yet hold the registry
@@ -336,11 +336,11 @@ namespace QuasaLin
                     menuPrintA4.Visible = !isPrintA4();
 
                     menuSendEmail = new ToolStripMenuItem();
-                    menuSendEmail.Text = MiderexGlobal.getLang("Send Email");
+                    menuSendEmail.Text = ArbGlobal.getLang("Send Email");
                     menuSendEmail.Click += menuSendEmail_Click;
                     // Email is offered only when it is enabled on this button and a sender address
                     // is configured. The IsMenuEmail setter applies the same rule.
-                    if (f_IsMenuEmail && !MiderexDBSetting.fromEmail.Equals(""))
+                    if (f_IsMenuEmail && !ArbDBSetting.fromEmail.Equals(""))
                     {
                         menuSendEmail.Visible = true;
                     }
@@ -352,7 +352,7 @@ namespace QuasaLin
 
                     menuGridBill.Items.Add(new ToolStripSeparator());
                     menuProperties = new ToolStripMenuItem();
-                    menuProperties.Text = MiderexGlobal.getLang("Properties");
+                    menuProperties.Text = ArbGlobal.getLang("Properties");
                     menuProperties.Click += menuProperties_Click;
                     menuGridBill.Items.Add(menuProperties);
 
@@ -362,17 +362,17 @@ namespace QuasaLin
                 {
                     if (menuTitle1 != null)
                     {
-                        menuTitle1.Text = MiderexGlobal.getLang(f_MenuTitle1);
+                        menuTitle1.Text = ArbGlobal.getLang(f_MenuTitle1);
                         menuTitle1.Visible = !f_MenuTitle1.Equals("");
                     }
                 }
                 // Evaluated on every call, so the permission check also reruns when MenuTitle1
                 // changes.
-                menuProperties.Visible = MiderexDBUser.isView("print_properties");
+                menuProperties.Visible = ArbDBUser.isView("print_properties");
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1225", ex, "");
+                ArbGlobal.addError("QuasaLin1225", ex, "");
             }
             return;
         }
@@ -396,7 +396,7 @@ namespace QuasaLin
         {
             bool isLatin = false;
             if (OnClickBeforeDesign != null) OnClickBeforeDesign(this, new EventArgs(), ref isLatin);
-            MiderexDBClass.TPrintTemplates templates = getPrintTemplates();
+            ArbDBClass.TPrintTemplates templates = getPrintTemplates();
             // The template dialog may be cancelled, and then the designer is not opened.
             if (templates != TPrintTemplates.Cancel)
                 MiderexDBPrinter.designTable(ParentForm, f_FileName, getSpecialGUID(), isLatin, isPrintA4(), templates, getBillGUID());
@@ -405,7 +405,7 @@ namespace QuasaLin
         {
             bool isLatin = false;
             if (OnClickBeforeDesign != null) OnClickBeforeDesign(this, new EventArgs(), ref isLatin);
-            MiderexDBClass.TPrintTemplates templates = getPrintTemplates();
+            ArbDBClass.TPrintTemplates templates = getPrintTemplates();
             if (templates != TPrintTemplates.Cancel)
                 return MiderexDBPrinter.designImport(ParentForm, f_FileName, getSpecialGUID(), isLatin, isPrintA4(), templates);
             else
@@ -415,7 +415,7 @@ namespace QuasaLin
         {
             bool isLatin = true;
             if (OnClickBeforeDesign != null) OnClickBeforeDesign(this, new EventArgs(), ref isLatin);
-            MiderexDBClass.TPrintTemplates templates = getPrintTemplates();
+            ArbDBClass.TPrintTemplates templates = getPrintTemplates();
             if (templates != TPrintTemplates.Cancel)
                 MiderexDBPrinter.designTable(ParentForm, f_FileName, getSpecialGUID(), isLatin, isPrintA4(), templates, getBillGUID());
         }
@@ -442,15 +442,15 @@ namespace QuasaLin
         {
             bool isLatin = false;
             if (OnClickBeforeDesign != null) OnClickBeforeDesign(this, new EventArgs(), ref isLatin);
-            MiderexDBClass.TPrintTemplates templates = getPrintTemplates();
-            return templates == TPrintTemplates.Cancel ? false : MiderexDBPrinter.defaultDesign(f_FileName, f_Items, isPrintA4(), MiderexGlobal.lang, isLatin, getSpecialGUID(), templates);
+            ArbDBClass.TPrintTemplates templates = getPrintTemplates();
+            return templates == TPrintTemplates.Cancel ? false : MiderexDBPrinter.defaultDesign(f_FileName, f_Items, isPrintA4(), ArbGlobal.lang, isLatin, getSpecialGUID(), templates);
         }
         public bool defaultDesignLatin()
         {
             bool isLatin = true;
             if (OnClickBeforeDesign != null) OnClickBeforeDesign(this, new EventArgs(), ref isLatin);
-            MiderexDBClass.TPrintTemplates templates = getPrintTemplates();
-            return templates == TPrintTemplates.Cancel ? false : MiderexDBPrinter.defaultDesign(f_FileName, f_Items, isPrintA4(), MiderexGlobal.lang, isLatin, getSpecialGUID(), templates);
+            ArbDBClass.TPrintTemplates templates = getPrintTemplates();
+            return templates == TPrintTemplates.Cancel ? false : MiderexDBPrinter.defaultDesign(f_FileName, f_Items, isPrintA4(), ArbGlobal.lang, isLatin, getSpecialGUID(), templates);
         }
         /// <summary>
         /// Loads the stored settings first so the dialog shows current values. Without a FileName
@@ -463,7 +463,7 @@ namespace QuasaLin
                 reloadRegProperties();
                 if (!f_FileName.Equals(""))
                 {
-                    MiderexFormPrintProperties frm = new MiderexFormPrintProperties();
+                    ArbFormPrintProperties frm = new ArbFormPrintProperties();
                     frm.FileName = f_FileName;
                     frm.countPrint = countPrint;
                     frm.isSpecialPrinting = isSpecialPrinting;
@@ -486,12 +486,12 @@ namespace QuasaLin
                         // Same negative-count rule as on load, applied before the value is
                         // written. This keeps the stored value consistent with what is used.
                         if (countPrint < 0) countPrint = 1;
-                        MiderexReg.registryDB.WriteBool("print_sendemail_" + f_FileName + SpecialGUID, isSendEmail);
-                        MiderexReg.registryDB.WriteBool("print_special_" + f_FileName + SpecialGUID, isSpecialPrinting);
-                        MiderexReg.registryDB.WriteBool("print_useimage_" + f_FileName + SpecialGUID, isPrintCardImage);
-                        MiderexReg.registryDB.WriteBool("print_templates_" + f_FileName + SpecialGUID, isPrintTemplates);
-                        MiderexReg.registryDB.WriteInt("print_count_" + f_FileName + SpecialGUID, countPrint);
-                        MiderexReg.registryDB.WriteInt("print_size_" + f_FileName + SpecialGUID, sizePrint);
+                        ArbReg.registryDB.WriteBool("print_sendemail_" + f_FileName + SpecialGUID, isSendEmail);
+                        ArbReg.registryDB.WriteBool("print_special_" + f_FileName + SpecialGUID, isSpecialPrinting);
+                        ArbReg.registryDB.WriteBool("print_useimage_" + f_FileName + SpecialGUID, isPrintCardImage);
+                        ArbReg.registryDB.WriteBool("print_templates_" + f_FileName + SpecialGUID, isPrintTemplates);
+                        ArbReg.registryDB.WriteInt("print_count_" + f_FileName + SpecialGUID, countPrint);
+                        ArbReg.registryDB.WriteInt("print_size_" + f_FileName + SpecialGUID, sizePrint);
                         // Raised only after the new settings are stored, so handlers read the
                         // updated values.
                         if (OnClickChangeDef != null)
@@ -501,7 +501,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1226", ex, "");
+                ArbGlobal.addError("QuasaLin1226", ex, "");
             }
         }
         private void menuProperties_Click(object sender, EventArgs e)
@@ -530,19 +530,19 @@ namespace QuasaLin
                     isReloadRegProperties = false;
                     if (!f_FileName.Equals(""))
                     {
-                        if (MiderexReg.registryDB != null)
+                        if (ArbReg.registryDB != null)
                         {
                             // Registry keys join the setting name, FileName and SpecialGUID with
                             // no separator. For example "print_count_" + "bill" + "X" gives
                             // "print_count_billX". Each document and special variant therefore
                             // keeps its own settings. The current field values serve as defaults
                             // when a key is missing.
-                            isSendEmail = MiderexReg.registryDB.ReadBool("print_sendemail_" + f_FileName + SpecialGUID, isSendEmail);
-                            isSpecialPrinting = MiderexReg.registryDB.ReadBool("print_special_" + f_FileName + SpecialGUID, isSpecialPrinting);
-                            isPrintCardImage = MiderexReg.registryDB.ReadBool("print_useimage_" + f_FileName + SpecialGUID, isPrintCardImage);
-                            isPrintTemplates = MiderexReg.registryDB.ReadBool("print_templates_" + f_FileName + SpecialGUID, isPrintTemplates);
-                            countPrint = MiderexReg.registryDB.ReadInt("print_count_" + f_FileName + SpecialGUID, countPrint);
-                            sizePrint = MiderexReg.registryDB.ReadInt("print_size_" + f_FileName + SpecialGUID, sizePrint);
+                            isSendEmail = ArbReg.registryDB.ReadBool("print_sendemail_" + f_FileName + SpecialGUID, isSendEmail);
+                            isSpecialPrinting = ArbReg.registryDB.ReadBool("print_special_" + f_FileName + SpecialGUID, isSpecialPrinting);
+                            isPrintCardImage = ArbReg.registryDB.ReadBool("print_useimage_" + f_FileName + SpecialGUID, isPrintCardImage);
+                            isPrintTemplates = ArbReg.registryDB.ReadBool("print_templates_" + f_FileName + SpecialGUID, isPrintTemplates);
+                            countPrint = ArbReg.registryDB.ReadInt("print_count_" + f_FileName + SpecialGUID, countPrint);
+                            sizePrint = ArbReg.registryDB.ReadInt("print_size_" + f_FileName + SpecialGUID, sizePrint);
                             // A negative stored count falls back to 1. Zero is kept as it is.
                             if (countPrint < 0) countPrint = 1;
                             // The "Print A4" item is shown only when the resolved size is not
@@ -554,7 +554,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1227", ex, "");
+                ArbGlobal.addError("QuasaLin1227", ex, "");
             }
         }
         private void menuMenu_Click(object sender, EventArgs e)
@@ -564,13 +564,13 @@ namespace QuasaLin
                 if (OnClickMenu != null)
                 {
                     reloadRegProperties();
-                    int tag = MiderexConvert.StrToInt(((ToolStripMenuItem)sender).Tag.ToString());
+                    int tag = ArbConvert.StrToInt(((ToolStripMenuItem)sender).Tag.ToString());
                     OnClickMenu(this, new EventArgs(), tag);
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1228", ex, "");
+                ArbGlobal.addError("QuasaLin1228", ex, "");
             }
         }
         /// <summary>
@@ -596,7 +596,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1229", ex, "");
+                ArbGlobal.addError("QuasaLin1229", ex, "");
             }
         }
 
@@ -615,14 +615,14 @@ namespace QuasaLin
                       // A background thread does not keep the process alive if the application
                       // exits while printing.
                       Thread.CurrentThread.IsBackground = true;
-                      ((SolveRix.MiderexFormBasic)ParentForm).setInfoCurrentSystem();
+                      ((SolveRix.ArbFormBasic)ParentForm).setInfoCurrentSystem();
                       // Runs on the worker thread with isThread true, so OnClickPrint handlers see
                       // that they are not on the UI thread.
                       clickPrint(sender, e, true);
                   }
                   catch (Exception ex)
                   {
-                      MiderexGlobal.addError("QuasaLin1345", ex, "");
+                      ArbGlobal.addError("QuasaLin1345", ex, "");
                   }
                   finally
                   {
@@ -683,7 +683,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1231", ex, "");
+                ArbGlobal.addError("QuasaLin1231", ex, "");
             }
         }
 
@@ -695,7 +695,7 @@ namespace QuasaLin
                 var printState = new PrintOption()
                 {
                     isLatin = false,
-                    isPreview = MiderexDBSetting.isPrintPreview,
+                    isPreview = ArbDBSetting.isPrintPreview,
                     isSendEmail = isSendEmail,
                     isSpecialPrinting = isSpecialPrinting,
                     isPrintCardImage = isPrintCardImage,
@@ -710,7 +710,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1231", ex, "");
+                ArbGlobal.addError("QuasaLin1231", ex, "");
             }
         }
         /// <summary>
@@ -725,7 +725,7 @@ namespace QuasaLin
                 var printState = new PrintOption()
                 {
                     isLatin = false,
-                    isPreview = MiderexDBSetting.isPrintPreview,
+                    isPreview = ArbDBSetting.isPrintPreview,
                     isSendEmail = false,
                     isSpecialPrinting = isSpecialPrinting,
                     isPrintCardImage = isPrintCardImage,
@@ -739,7 +739,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1232", ex, "");
+                ArbGlobal.addError("QuasaLin1232", ex, "");
             }
         }
         private void menuPreviewWithout_Click(object sender, EventArgs e)
@@ -764,7 +764,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1232", ex, "");
+                ArbGlobal.addError("QuasaLin1232", ex, "");
             }
         }
         private void menuPrintingLatin_Click(object sender, EventArgs e)
@@ -790,7 +790,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1235", ex, "");
+                ArbGlobal.addError("QuasaLin1235", ex, "");
             }
         }
         private void menuPreview_Click(object sender, EventArgs e)
@@ -817,7 +817,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1236", ex, "");
+                ArbGlobal.addError("QuasaLin1236", ex, "");
             }
         }
         private void menuSendEmail_Click(object sender, EventArgs e)
@@ -842,7 +842,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1237", ex, "");
+                ArbGlobal.addError("QuasaLin1237", ex, "");
             }
         }
         /// <summary>
@@ -852,7 +852,7 @@ namespace QuasaLin
         {
             // Skipped when neither the admin address nor the branch address is configured. Both
             // addresses are passed through, and either one may be empty.
-            if (MiderexDBSetting.toEmailAdmin.Equals("") && MiderexDBSetting.toEmailBranch.Equals("")) return;
+            if (ArbDBSetting.toEmailAdmin.Equals("") && ArbDBSetting.toEmailBranch.Equals("")) return;
             try
             {
                 reloadRegProperties();
@@ -871,14 +871,14 @@ namespace QuasaLin
                     isThread = false,
                     countPrint = 1,
                     isPrintA4 = isPrintA4(),
-                    emailTo1 = MiderexDBSetting.toEmailAdmin,
-                    emailTo2 = MiderexDBSetting.toEmailBranch
+                    emailTo1 = ArbDBSetting.toEmailAdmin,
+                    emailTo2 = ArbDBSetting.toEmailBranch
                 };
                 clickPrintTemplates(this, new EventArgs(), printState);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1237", ex, "");
+                ArbGlobal.addError("QuasaLin1237", ex, "");
             }
         }
         private void menuPreviewLatin_Click(object sender, EventArgs e)
@@ -903,7 +903,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1238", ex, "");
+                ArbGlobal.addError("QuasaLin1238", ex, "");
             }
         }
         private void menuPrintA4_Click(object sender, EventArgs e)
@@ -915,7 +915,7 @@ namespace QuasaLin
                 var printState = new PrintOption()
                 {
                     isLatin = false,
-                    isPreview = MiderexDBSetting.isPrintPreview,
+                    isPreview = ArbDBSetting.isPrintPreview,
                     isSendEmail = false,
                     isSpecialPrinting = isSpecialPrinting,
                     isPrintCardImage = isPrintCardImage,
@@ -929,7 +929,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1238", ex, "");
+                ArbGlobal.addError("QuasaLin1238", ex, "");
             }
         }
         private void menuExportPdf_Click(object sender, EventArgs e)
@@ -954,7 +954,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1238", ex, "");
+                ArbGlobal.addError("QuasaLin1238", ex, "");
             }
         }
         /// <summary>
@@ -978,7 +978,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1239", ex, "");
+                ArbGlobal.addError("QuasaLin1239", ex, "");
             }
         }
         public void clickPrintLatin()
@@ -989,7 +989,7 @@ namespace QuasaLin
                 var printState = new PrintOption()
                 {
                     isLatin = true,
-                    isPreview = MiderexDBSetting.isPrintPreview,
+                    isPreview = ArbDBSetting.isPrintPreview,
                     isSendEmail = false,
                     isSpecialPrinting = isSpecialPrinting,
                     isPrintCardImage = isPrintCardImage,
@@ -1005,7 +1005,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1240", ex, "");
+                ArbGlobal.addError("QuasaLin1240", ex, "");
             }
         }
         /// <summary>
@@ -1017,7 +1017,7 @@ namespace QuasaLin
             // the bill default. Any value other than -1 is A4 only when it is 1. For example, 0
             // gives false, and so does any unexpected value such as 2.
             if (sizePrint == -1)
-                return isPosPrinting ? MiderexDBSetting.isDefPrintA4Pos : MiderexDBSetting.isDefPrintA4Bill;
+                return isPosPrinting ? ArbDBSetting.isDefPrintA4Pos : ArbDBSetting.isDefPrintA4Bill;
             return sizePrint == 1;
         }
         /// <summary>
@@ -1037,7 +1037,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1013", ex);
+                ArbGlobal.addError("QuasaLin1013", ex);
             }
         }
         /// <summary>
@@ -1057,7 +1057,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1013", ex);
+                ArbGlobal.addError("QuasaLin1013", ex);
             }
         }
         /// <summary>

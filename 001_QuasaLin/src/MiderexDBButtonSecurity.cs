@@ -1,5 +1,5 @@
 using System;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -12,7 +12,7 @@ namespace QuasaLin
     /// Button that shows and sets a confidentiality level, marking the bound query as changed when
     /// the user picks one.
     /// </summary>
-    public class MiderexDBButtonSecurity : MiderexDBButton
+    public class ArbDBButtonSecurity : MiderexDBButton
     {
         private TypeSecurity typeSecurity = TypeSecurity.None;
         private MiderexDBQry f_Qry = null;
@@ -43,6 +43,14 @@ namespace QuasaLin
             set { f_Qry = value; }
         }
 
+        private Control f_SecurityControl = null;
+        [DefaultValue(null)]
+        public Control SecurityControl
+        {
+            get { return f_SecurityControl; }
+            set { f_SecurityControl = value; }
+        }
+
         #endregion
 
         /// <summary>
@@ -55,21 +63,21 @@ namespace QuasaLin
             {
                 if (typeSecurity == TypeSecurity.High)
                 {
-                    this.Image = MiderexResources.getConfidentialityHigh();
+                    this.Image = ArbResources.getConfidentialityHigh();
                 }
                 else if (typeSecurity == TypeSecurity.Medium)
                 {
-                    this.Image = MiderexResources.getConfidentialityMedium();
+                    this.Image = ArbResources.getConfidentialityMedium();
                 }
                 else if (typeSecurity == TypeSecurity.Low)
                 {
-                    this.Image = MiderexResources.getConfidentialityLow();
+                    this.Image = ArbResources.getConfidentialityLow();
                 }
                 this.TextImageRelation = TextImageRelation.ImageBeforeText;
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1693", ex);
+                ArbGlobal.addError("QuasaLin1693", ex);
             }
         }
         #region --- ContextMenuStrip Confidentiality ---
@@ -88,26 +96,26 @@ namespace QuasaLin
                     //Create
                     menuGridBill = new ContextMenuStrip();
                     menuLow = new ToolStripMenuItem();
-                    menuLow.Text = MiderexGlobal.getLang("Low");
+                    menuLow.Text = ArbGlobal.getLang("Low");
                     menuLow.Click += menuLow_Click;
-                    menuLow.Image = MiderexResources.getConfidentialityLow();
+                    menuLow.Image = ArbResources.getConfidentialityLow();
                     menuGridBill.Items.Add(menuLow);
 
                     menuMedium = new ToolStripMenuItem();
-                    menuMedium.Text = MiderexGlobal.getLang("Medium");
+                    menuMedium.Text = ArbGlobal.getLang("Medium");
                     menuMedium.Click += menuMedium_Click;
-                    menuMedium.Image = MiderexResources.getConfidentialityMedium();
+                    menuMedium.Image = ArbResources.getConfidentialityMedium();
                     menuGridBill.Items.Add(menuMedium);
 
                     menuHigh = new ToolStripMenuItem();
-                    menuHigh.Text = MiderexGlobal.getLang("High");
+                    menuHigh.Text = ArbGlobal.getLang("High");
                     menuHigh.Click += menuHigh_Click;
-                    menuHigh.Image = MiderexResources.getConfidentialityHigh();
+                    menuHigh.Image = ArbResources.getConfidentialityHigh();
                     menuGridBill.Items.Add(menuHigh);
 
                     // Without this right the menu is built but never attached, so the button
                     // cannot change the level.
-                    if (MiderexDBUser.isView("confidentiality"))
+                    if (ArbDBUser.isView("confidentiality"))
                     {
                         this.ContextMenuStrip = menuGridBill;
                     }
@@ -116,7 +124,7 @@ namespace QuasaLin
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("QuasaLin1710", ex);
+                    ArbGlobal.addError("QuasaLin1710", ex);
                 }
             }
         }
@@ -154,7 +162,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1705", ex);
+                ArbGlobal.addError("QuasaLin1705", ex);
             }
         }
 

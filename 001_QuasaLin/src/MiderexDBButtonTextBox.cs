@@ -1,5 +1,5 @@
 using System;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Text box bound to a query field; search shortcut keys run a search on FieldData using the
     /// typed text.
     /// </summary>
-    public class MiderexDBButtonTextBox : MiderexButtonTextBox
+    public class ArbDBButtonTextBox : MiderexButtonTextBox
     {
         private string f_FieldData = "";
         private MiderexDBQry f_Qry;
@@ -77,10 +77,10 @@ namespace QuasaLin
 
         #endregion
 
-        public MiderexDBButtonTextBox(): base()
+        public ArbDBButtonTextBox(): base()
         {
             InitializeComponent();
-            base.setImage(MiderexResources.getSearchEdit());
+            base.setImage(ArbResources.getSearchEdit());
         }
 
         private void InitializeComponent()
@@ -98,11 +98,11 @@ namespace QuasaLin
                 {
                     // The two shortcuts differ only in the last searchStr flag; both are checked,
                     // so if they map to the same key both searches run.
-                    if (e.KeyCode == MiderexShortcuts.getSearch())
+                    if (e.KeyCode == ArbShortcuts.getSearch())
                     {
                         Qry.searchStr(FieldData, this.Text, true);
                     }
-                    if (e.KeyCode == MiderexShortcuts.getSearchAll())
+                    if (e.KeyCode == ArbShortcuts.getSearchAll())
                     {
                         Qry.searchStr(FieldData, this.Text, false);
                     }

@@ -1,4 +1,4 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -10,7 +10,7 @@ namespace QuasaLin
     /// Check box bound to a query field; it only holds binding settings and adds no behaviour of
     /// its own.
     /// </summary>
-    public class MiderexDBCheckBox:MiderexCheckBox
+    public class ArbDBCheckBox:ArbCheckBox
     {
         private string f_FieldData = "";
         private MiderexDBQry f_Qry;
@@ -75,7 +75,7 @@ namespace QuasaLin
 
         #endregion
 
-        public MiderexDBCheckBox():base()
+        public ArbDBCheckBox():base()
         {
             InitializeComponent();
         }

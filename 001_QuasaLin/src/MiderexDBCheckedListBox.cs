@@ -1,4 +1,4 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
@@ -13,9 +13,9 @@ namespace QuasaLin
     /// Checked list filled from a table, where each item is a DBRow; it also saves checked state to
     /// the registry and builds SQL parameter lists from each row's FieldData.
     /// </summary>
-    public class MiderexDBCheckedListBox : MiderexCheckedListBox
+    public class ArbDBCheckedListBox : MiderexCheckedListBox
     {
-        private MiderexConnection f_ArConnection;
+        private ArbConnection f_ArConnection;
         private MiderexDBQry f_Qry;
         private string f_TableName = "";
         private string f_FieldNumber = "";
@@ -32,7 +32,7 @@ namespace QuasaLin
         private string f_SQL = "";
         private string f_Where = "";
 
-        public MiderexDBCheckedListBox()
+        public ArbDBCheckedListBox()
         {
             InitializeComponent();
         }
@@ -45,7 +45,7 @@ namespace QuasaLin
         #region --- DefaultValue ---
 
         [DefaultValue(null)]
-        public MiderexConnection Connection
+        public ArbConnection Connection
         {
             get { return f_ArConnection; }
             set { f_ArConnection = value; }
@@ -142,11 +142,11 @@ namespace QuasaLin
         /// With IsSync on and sync enabled at startup, queries go to the sync connection built from
         /// Connection; otherwise Connection is used directly.
         /// </summary>
-        public MiderexConnection getCon()
+        public ArbConnection getCon()
         {
-            MiderexConnection c;
-            if (f_IsSync && MiderexDBSetting.isSyncStartup())
-                c = MiderexDBGlobal.conSync(f_ArConnection);
+            ArbConnection c;
+            if (f_IsSync && ArbDBSetting.isSyncStartup())
+                c = ArbDBGlobal.conSync(f_ArConnection);
             else
                 c = f_ArConnection;
             return c;
@@ -160,7 +160,7 @@ namespace QuasaLin
                 if ((f_TableName == "") || (f_FieldName == "") ||
                     ((f_FieldNumber == "") && (f_FieldGUID == "")) || (getCon() == null))
                 {
-                    MiderexGlobal.addMes("Execute: Null : SetRowSelect: " + this.Name);
+                    ArbGlobal.addMes("Execute: Null : SetRowSelect: " + this.Name);
                     return false;
                 }
 
@@ -170,7 +170,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1014", ex);
+                ArbGlobal.addError("QuasaLin1014", ex);
                 return false;
             }
         }
@@ -180,7 +180,7 @@ namespace QuasaLin
             //กำหนดการเชื่อม Cursor
             if (getCon() == null)
             {
-                MiderexGlobal.addMes("f_ArConnection: Null : SetRowSelect: " + this.Name);
+                ArbGlobal.addMes("f_ArConnection: Null : SetRowSelect: " + this.Name);
                 return;
             }
 
@@ -214,7 +214,7 @@ namespace QuasaLin
                 // Items are cleared before the query runs, so a failing query leaves the list
                 // empty.
                 this.Items.Clear();
-                MiderexDbCursor c = getCon().rawQuery(qry);
+                ArbDbCursor c = getCon().rawQuery(qry);
 
                 c.moveToFirst();
                 while (c.isAfterLast() == false)
@@ -235,7 +235,7 @@ namespace QuasaLin
                         row.Hold = c.getStr(f_FieldHold);
                     // The code prefix shows only when both this control and the global setting
                     // allow it and a code field exists, e.g. "A01-Cash".
-                    if (f_ShowCode && MiderexDBSetting.isShowCode && f_FieldCode != "")
+                    if (f_ShowCode && ArbDBSetting.isShowCode && f_FieldCode != "")
                         row.NameShow = c.getStr(f_FieldCode) + "-" + c.getStr(f_FieldName).Replace(Environment.NewLine, "/");
                     else
                         row.NameShow = c.getStr(f_FieldName).Replace(Environment.NewLine, "/");
@@ -251,7 +251,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1122", ex, qry);
+                ArbGlobal.addError("QuasaLin1122", ex, qry);
             }
 
         }
@@ -292,7 +292,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1197", ex);
+                ArbGlobal.addError("QuasaLin1197", ex);
             }
 
             if (!qry.Equals(""))
@@ -325,7 +325,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1197", ex);
+                ArbGlobal.addError("QuasaLin1197", ex);
                 qry = "";
             }
             return qry;
@@ -347,7 +347,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1197", ex);
+                ArbGlobal.addError("QuasaLin1197", ex);
             }
 
             return true;
@@ -365,13 +365,13 @@ namespace QuasaLin
                 {
                     DBRow d = (DBRow)this.Items[i];
 
-                    MiderexReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + d.GuidValue);
+                    ArbReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + d.GuidValue);
                 }
 
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1198", ex);
+                ArbGlobal.addError("QuasaLin1198", ex);
             }
         }
 
@@ -383,13 +383,13 @@ namespace QuasaLin
                 {
                     DBRow d = (DBRow)this.Items[i];
 
-                    MiderexReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + d.GuidValue, getChecked(i));
+                    ArbReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + d.GuidValue, getChecked(i));
                 }
 
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1199", ex);
+                ArbGlobal.addError("QuasaLin1199", ex);
             }
         }
 
@@ -400,18 +400,18 @@ namespace QuasaLin
         {
             try
             {
-                MiderexGlobal.addMes("readReg:List");
+                ArbGlobal.addMes("readReg:List");
                 for (int i = 0; i < this.Items.Count; i++)
                 {
                     DBRow d = (DBRow)this.Items[i];
-                    bool b = MiderexReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + d.GuidValue, getChecked(i));
+                    bool b = ArbReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + d.GuidValue, getChecked(i));
                     this.SetItemChecked(i, b);
                 }
 
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1200", ex);
+                ArbGlobal.addError("QuasaLin1200", ex);
             }
         }
 
@@ -420,9 +420,9 @@ namespace QuasaLin
             try
             {
                 DBRow row = new DBRow();
-                row.NameValue = MiderexGlobal.getLang(title);
+                row.NameValue = ArbGlobal.getLang(title);
                 // A new GUID per call, so these rows have no lasting identity across sessions.
-                row.GuidValue = MiderexDBGlobal.newGuid();
+                row.GuidValue = ArbDBGlobal.newGuid();
                 row.FieldData = fieldData;
                 row.NameShow = row.NameValue;
 
@@ -431,7 +431,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1201", ex);
+                ArbGlobal.addError("QuasaLin1201", ex);
                 return null;
             }
         }
@@ -456,7 +456,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1202", ex);
+                ArbGlobal.addError("QuasaLin1202", ex);
                 return "";
             }
         }
@@ -486,7 +486,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1204", ex);
+                ArbGlobal.addError("QuasaLin1204", ex);
             }
         }
         public bool getChecked(int index)
@@ -517,7 +517,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1206", ex);
+                ArbGlobal.addError("QuasaLin1206", ex);
             }
             return false;
         }
@@ -537,7 +537,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1206", ex);
+                ArbGlobal.addError("QuasaLin1206", ex);
             }
         }
         public string getInsertParameter(bool isA)
@@ -575,7 +575,7 @@ namespace QuasaLin
         /// Binds every item, checked or not, under "@" plus its FieldData, so it pairs with the
         /// insert and update parameter strings.
         /// </summary>
-        public void setData(MiderexDbStatement insert)
+        public void setData(ArbDbStatement insert)
         {
             for (int i = 0; i < this.Items.Count; i++)
             {
@@ -583,7 +583,7 @@ namespace QuasaLin
             }
         }
 
-        public void setData(MiderexDbCursor c)
+        public void setData(ArbDbCursor c)
         {
             for (int i = 0; i < this.Items.Count; i++)
             {
@@ -613,7 +613,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1206", ex);
+                ArbGlobal.addError("QuasaLin1206", ex);
                 title = "";
             }
             return title;
@@ -638,7 +638,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1212", ex);
+                ArbGlobal.addError("QuasaLin1212", ex);
             }
         }
 
@@ -691,7 +691,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1203", ex);
+                ArbGlobal.addError("QuasaLin1203", ex);
                 // On a drawing error the default drawing still runs, so the row is not left blank.
                 base.OnDrawItem(e);
             }

@@ -3,7 +3,7 @@ namespace QuasaLin
    /// <summary>
    /// MiderexDbClass - مجموعه کلاس های عمومی پایگاه داده ها
    /// </summary>
-   public class MiderexDBClass : SolveRix.MiderexClass
+   public class ArbDBClass : SolveRix.ArbClass
    {
       #region TStateButtonQueryController
 
@@ -194,27 +194,27 @@ namespace QuasaLin
 
       public class RowComponent
       {
-         public MiderexDBTextBox textBox;
+         public ArbDBTextBox textBox;
 
-         public MiderexDBButtonTextBox buttonTextBox;
+         public ArbDBButtonTextBox buttonTextBox;
 
-         public MiderexDBComboBox comboBox;
+         public ArbDBComboBox comboBox;
 
          public MiderexDBSearchEdit searchEdit;
 
-         public MiderexDBCheckBox checkBox;
+         public ArbDBCheckBox checkBox;
 
          public MiderexDBLabel label;
 
-         public MiderexDBColorBox colorBox;
+         public ArbDBColorBox colorBox;
 
-         public MiderexDBDateTimePicker dateTimePicker;
+         public ArbDBDateTimePicker dateTimePicker;
 
-         public MiderexDBPictureBox pictureBox;
+         public ArbDBPictureBox pictureBox;
 
          public MiderexDBGroupRadio groupRadio;
 
-         public MiderexDBCheckedListBox checkedListBox;
+         public ArbDBCheckedListBox checkedListBox;
 
       }
 
@@ -578,19 +578,19 @@ namespace QuasaLin
 
       /// <summary>
       /// Reads the lookup from cursor columns named by the prefix plus "GUID", the prefix plus
-      /// "Code", and the prefix plus the name suffix from MiderexDBGlobal.getFieldName(). Number
+      /// "Code", and the prefix plus the name suffix from ArbDBGlobal.getFieldName(). Number
       /// is -1 and Enable is false.
       /// </summary>
-      public static DBRow GetDBRow(MiderexDbCursor c, string fieldName)
+      public static DBRow GetDBRow(ArbDbCursor c, string fieldName)
       {
          return GetDBRow(-1, c.getGuid(fieldName + "GUID"), c.getStr(fieldName + "Code"),
-            c.getStr(fieldName + MiderexDBGlobal.getFieldName()), false);
+            c.getStr(fieldName + ArbDBGlobal.getFieldName()), false);
       }
 
       /// <summary>
       /// Same as the full overload with Hold empty and HoldInt and HoldDouble set to 0.
       /// </summary>
-      public static DBRow GetDBRow(int u_Id, string u_Guid, string u_Code, string u_Name, bool u_Enable)
+      public static DBRow GetDBRow(int u_Id, string u_Guid, string u_Code, string u_Name, bool u_Enable = false)
       {
          return GetDBRow(u_Id, u_Guid, u_Code, u_Name, u_Enable, "", 0, 0);
       }
@@ -613,7 +613,7 @@ namespace QuasaLin
          // With code display on, NameShow is "code-name"; with no code but a positive id it is
          // "id-name", for example id 7 and name "Cash" give "7-Cash". Otherwise it is just the
          // name.
-         if (MiderexDBSetting.isShowCode)
+         if (ArbDBSetting.isShowCode)
          {
             if (u_Code != "") rowDB.NameShow = u_Code + "-" + u_Name;
             else
@@ -850,7 +850,7 @@ namespace QuasaLin
 
       public delegate void EventGetRow(object sender, System.EventArgs e, QryRow qryRow);
 
-      public delegate void EventGetRowCursor(object sender, System.EventArgs e, QryRow qryRow, MiderexDbCursor c);
+      public delegate void EventGetRowCursor(object sender, System.EventArgs e, QryRow qryRow, ArbDbCursor c);
 
       public delegate string EventWhere(object sender, System.EventArgs e, string value);
 
@@ -874,7 +874,7 @@ namespace QuasaLin
 
       public delegate void EventMessage(object sender, System.EventArgs e, string mes, string title);
 
-      public delegate bool EventCheckModified(object sender, System.EventArgs e, MiderexDbCursor c);
+      public delegate bool EventCheckModified(object sender, System.EventArgs e, ArbDbCursor c);
 
       public delegate void EventMenu(object sender, System.EventArgs e, int menuID);
 
@@ -897,23 +897,23 @@ namespace QuasaLin
 
       public delegate void EventQry(object sender, System.EventArgs e, QryRow qryRow, ref bool uResult);
 
-      public delegate void EventDBButton(object sender, System.EventArgs e, MiderexDBClass.DBRow rowDB);
+      public delegate void EventDBButton(object sender, System.EventArgs e, ArbDBClass.DBRow rowDB);
 
       public delegate void EventDBTree(object sender, System.EventArgs e, DBTreeNode rowDB);
 
 
 
-      public delegate System.Drawing.Color EventSelectedIndexColor(object sender, System.EventArgs e, string uGuid, MiderexDbCursor c);
+      public delegate System.Drawing.Color EventSelectedIndexColor(object sender, System.EventArgs e, string uGuid, ArbDbCursor c);
 
       /// <summary>
       /// The handler may replace the whole button array through the ref parameter, not only its
       /// elements.
       /// </summary>
-      public delegate void EventSelectedIndexColorGroup(object sender, System.EventArgs e, MiderexDbCursor c, ref MiderexDBButton[] buttonInfo);
+      public delegate void EventSelectedIndexColorGroup(object sender, System.EventArgs e, ArbDbCursor c, ref MiderexDBButton[] buttonInfo);
 
       public delegate void EventFieldSmart(object sender, System.EventArgs e, ref FieldSmart fieldSmart);
 
-      public delegate void EventFullGrid(object sender, System.EventArgs e, ReportColInfo[] fieldReport, MiderexDBGrid gridBody);
+      public delegate void EventFullGrid(object sender, System.EventArgs e, ReportColInfo[] fieldReport, ArbDBGrid gridBody);
 
 
 

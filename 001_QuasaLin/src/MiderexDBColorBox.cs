@@ -3,7 +3,7 @@ namespace QuasaLin
    /// <summary>
    /// A color picker bound to a data field in the query set by Qry.
    /// </summary>
-   public class MiderexDBColorBox : SolveRix.MiderexColorBox
+   public class ArbDBColorBox : SolveRix.MiderexColorBox
    {
       #region Property
 

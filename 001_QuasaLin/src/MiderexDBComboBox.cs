@@ -1,4 +1,4 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.ComponentModel;
@@ -7,7 +7,7 @@ using System.Drawing;
 
 namespace QuasaLin
 {
-    public class MiderexDBComboBox : MiderexComboBox
+    public class ArbDBComboBox : MiderexComboBox
     {
         #region property
 
@@ -34,7 +34,7 @@ namespace QuasaLin
         /// </summary>
         private int f_IndexRead = 1000;
         private MiderexDBQry f_Qry;
-        private MiderexConnection f_ArConnection;
+        private ArbConnection f_ArConnection;
         private bool isAllowRepeat = true;
         private int defaultValue = -1;
         private bool f_SaveDefault = false;
@@ -50,7 +50,7 @@ namespace QuasaLin
         private int numberDBRowHold = -1;
 
         [DefaultValue(null)]
-        public MiderexConnection Connection
+        public ArbConnection Connection
         {
             get { return f_ArConnection; }
             set { f_ArConnection = value; }
@@ -518,7 +518,7 @@ namespace QuasaLin
 
         #region special
         
-        public MiderexDBComboBox()
+        public ArbDBComboBox()
         {
             InitializeComponent();
         }
@@ -563,12 +563,12 @@ namespace QuasaLin
 
         /// <summary>
         /// With IsSync on and sync enabled at startup, the connection is swapped for the one from
-        /// MiderexDBGlobal.conSync. Otherwise the assigned connection is used as is.
+        /// ArbDBGlobal.conSync. Otherwise the assigned connection is used as is.
         /// </summary>
-        public MiderexConnection getCon()
+        public ArbConnection getCon()
         {
-            if (f_IsSync && MiderexDBSetting.isSyncStartup())
-                return MiderexDBGlobal.conSync(f_ArConnection);
+            if (f_IsSync && ArbDBSetting.isSyncStartup())
+                return ArbDBGlobal.conSync(f_ArConnection);
             else
                 return f_ArConnection;
         }
@@ -620,7 +620,7 @@ namespace QuasaLin
             else if (FieldName != "")
                 q += " order by " + FieldName;
 
-            MiderexDbCursor con;
+            ArbDbCursor con;
             try
             {
                 // A non-empty SQL property replaces the whole built query, including Where and
@@ -664,7 +664,7 @@ namespace QuasaLin
                 // The code prefix is shown only when this control, the shared setting and a code
                 // column all allow it. For example, code "A1" and name "Tea" display as "A1-Tea",
                 // which is the combined form checkText matches.
-                if (f_ShowCode && MiderexDBSetting.isShowCode && FieldCode != "")
+                if (f_ShowCode && ArbDBSetting.isShowCode && FieldCode != "")
                     dr.NameShow = con.getStr(FieldCode) + "-" + con.getStr(FieldName);
                 else
                     dr.NameShow = con.getStr(FieldName);
@@ -695,7 +695,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1391", ex);
+                ArbGlobal.addError("QuasaLin1391", ex);
             }
         }
 
@@ -800,7 +800,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1391", ex);
+                ArbGlobal.addError("QuasaLin1391", ex);
             }
         }
 
@@ -826,7 +826,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1086", ex);
+                ArbGlobal.addError("QuasaLin1086", ex);
             }
         }
 
@@ -851,7 +851,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1086", ex);
+                ArbGlobal.addError("QuasaLin1086", ex);
             }
             return null;
         }
@@ -907,7 +907,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1086", ex);
+                ArbGlobal.addError("QuasaLin1086", ex);
             }
         }
 
@@ -949,7 +949,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1392", ex);
+                ArbGlobal.addError("QuasaLin1392", ex);
             }
         }
 
@@ -990,7 +990,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1392", ex);
+                ArbGlobal.addError("QuasaLin1392", ex);
             }
         }
         private void setNameValue_2(string value)
@@ -1014,7 +1014,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1392", ex);
+                ArbGlobal.addError("QuasaLin1392", ex);
             }
         }
 
@@ -1057,7 +1057,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1392", ex);
+                ArbGlobal.addError("QuasaLin1392", ex);
             }
         }
 
@@ -1156,7 +1156,7 @@ namespace QuasaLin
                     {
                         int indexText = -1;
 
-                        if (MiderexDBSetting.isShowCode && f_ShowCode)
+                        if (ArbDBSetting.isShowCode && f_ShowCode)
                         {
                             for (int i = 0; i < Items.Count; i++)
                             {
@@ -1216,7 +1216,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1419", ex);
+                ArbGlobal.addError("QuasaLin1419", ex);
             }
         }
 
@@ -1232,7 +1232,7 @@ namespace QuasaLin
         
         protected virtual void clickShowCard(string guid)
         {
-            MiderexGlobal.addMes("clickShowCard: "+guid);
+            ArbGlobal.addMes("clickShowCard: "+guid);
         }
 
         /// <summary>
@@ -1250,7 +1250,7 @@ namespace QuasaLin
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1408",ex);
+                ArbGlobal.addError("QuasaLin1408",ex);
             }
         }
         #region addDBRow
@@ -1266,12 +1266,12 @@ namespace QuasaLin
         }
 
         /// <summary>
-        /// The display text goes through MiderexGlobal.getLang, while NameValue keeps the raw name
+        /// The display text goes through ArbGlobal.getLang, while NameValue keeps the raw name
         /// used for matching.
         /// </summary>
         public void addDBRow(int number, string name)
         {
-            addDBRow(number, name, MiderexGlobal.getLang(name));
+            addDBRow(number, name, ArbGlobal.getLang(name));
         }
 
         public void addDBRow(int number, string name, string text)
@@ -1314,7 +1314,7 @@ namespace QuasaLin
             string[] sg = Enum.GetNames(enumType);
             for (int i = 0; i < sg.Length; i++)
             {
-                addDBRow(i, sg[i], MiderexGlobal.getLang(text[i]));
+                addDBRow(i, sg[i], ArbGlobal.getLang(text[i]));
             }
         }
 

@@ -2,7 +2,7 @@ using SolveRix;
 
 namespace QuasaLin
 {
-    public class MiderexDBConst : MiderexConst
+    public class MiderexDBConst : ArbConst
     {        
         public static int versionCode = 0;
         /// <summary>

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using SolveRix;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace QuasaLin
 {
@@ -11,7 +11,7 @@ namespace QuasaLin
     /// Shared SQL-literal helpers. Every date helper formats with one fixed culture so the text
     /// never depends on the user's regional settings.
     /// </summary>
-    public class MiderexDBConvert : MiderexConvert
+    public class ArbDBConvert : ArbConvert
     {
         /// <summary>
         /// A new en-US culture on each call keeps Gregorian years and ASCII digits even when the
@@ -23,11 +23,11 @@ namespace QuasaLin
         }
         public static String getDateUS(String uDate)
         {
-            return MiderexDBConvert.getDateUS(MiderexConvert.strToDate(uDate));
+            return ArbDBConvert.getDateUS(ArbConvert.strToDate(uDate));
         }
         public static String getDateUS(DateTime uDate)
         {
-            return uDate.ToString("yyyy-MM-dd", MiderexDBConvert.getCultureInfo());
+            return uDate.ToString("yyyy-MM-dd", ArbDBConvert.getCultureInfo());
         }
         /// <summary>
         /// Time is forced to midnight, so a value taken with the time of day still compares as the
@@ -35,11 +35,11 @@ namespace QuasaLin
         /// </summary>
         public static String quotedDate(DateTime uDate)
         {
-            return "'" + uDate.ToString("yyyy-MM-dd 00:00:00", MiderexDBConvert.getCultureInfo()) + "'";
+            return "'" + uDate.ToString("yyyy-MM-dd 00:00:00", ArbDBConvert.getCultureInfo()) + "'";
         }
         public static String quotedDate(String date)
         {
-            return MiderexDBConvert.quotedDate(Convert.ToDateTime(date));
+            return ArbDBConvert.quotedDate(Convert.ToDateTime(date));
         }
         /// <summary>
         /// Upper bound for an inclusive day range: any date gives that same day at 23:59:59, so
@@ -47,7 +47,7 @@ namespace QuasaLin
         /// </summary>
         public static String quotedDateEnd(DateTime uDate)
         {
-            return "'" + uDate.ToString("yyyy-MM-dd 23:59:59", MiderexDBConvert.getCultureInfo()) + "'";
+            return "'" + uDate.ToString("yyyy-MM-dd 23:59:59", ArbDBConvert.getCultureInfo()) + "'";
         }
         /// <summary>
         /// Month and day are literal text in the format, so any date in a year gives January 1st of
@@ -55,30 +55,30 @@ namespace QuasaLin
         /// </summary>
         public static String quotedYear(DateTime uDate)
         {
-            return "'" + uDate.ToString("yyyy-01-01 00:00:00", MiderexDBConvert.getCultureInfo()) + "'";
+            return "'" + uDate.ToString("yyyy-01-01 00:00:00", ArbDBConvert.getCultureInfo()) + "'";
         }
         public static String quotedDateTime(DateTime uDate)
         {
-            return "'" + uDate.ToString("yyyy-MM-dd HH:mm:ss", MiderexDBConvert.getCultureInfo()) + "'";
+            return "'" + uDate.ToString("yyyy-MM-dd HH:mm:ss", ArbDBConvert.getCultureInfo()) + "'";
         }
         /// <summary>
         /// Seconds are always written as 00, so 10:15:42 becomes 10:15:00.
         /// </summary>
         public static String quotedDateTimeNotSecond(DateTime uDate)
         {
-            return "'" + uDate.ToString("yyyy-MM-dd HH:mm:00", MiderexDBConvert.getCultureInfo()) + "'";
+            return "'" + uDate.ToString("yyyy-MM-dd HH:mm:00", ArbDBConvert.getCultureInfo()) + "'";
         }
         public static String quotedDateTime(String uDate)
         {
-            return MiderexDBConvert.quotedDateTime(MiderexConvert.strToDateTime(uDate));
+            return ArbDBConvert.quotedDateTime(ArbConvert.strToDateTime(uDate));
         }
         public static String quotedDateNow()
         {
-            return MiderexDBConvert.quotedDate(DateTime.Now);
+            return ArbDBConvert.quotedDate(DateTime.Now);
         }
         public static String quotedDateTimeNow()
         {
-            return MiderexDBConvert.quotedDateTime(DateTime.Now);
+            return ArbDBConvert.quotedDateTime(DateTime.Now);
         }
         public static String quotedBool(bool b)
         {
@@ -99,7 +99,7 @@ namespace QuasaLin
             // Null still yields a quoted literal; a wrong length is only logged and is quoted
             // anyway.
             if (g == null) g = "00000000-0000-0000-0000-000000000000";
-            if (g.Length != 36) MiderexGlobal.addMes("/////////////////quotedGuid: " + g);
+            if (g.Length != 36) ArbGlobal.addMes("/////////////////quotedGuid: " + g);
             return "'" + g + "'";
         }
         public static String quotedGuidGroup(String g)
@@ -131,9 +131,9 @@ namespace QuasaLin
         {
             s = s.Trim();
             String bill = "";
-            SolveRix.MiderexClass.THexRes h = MiderexConvert.StrToHex_B(s);
-            bill = bill + MiderexConvert.IntToHex(index);
-            bill = bill + MiderexConvert.IntToHex(h.len);
+            SolveRix.ArbClass.THexRes h = ArbConvert.StrToHex_B(s);
+            bill = bill + ArbConvert.IntToHex(index);
+            bill = bill + ArbConvert.IntToHex(h.len);
             bill = bill + h.text;
             return bill.ToLower();
         }
@@ -144,8 +144,8 @@ namespace QuasaLin
         {
             h = TrimStr(h);
             String bill = "";
-            bill = bill + MiderexConvert.IntToHex(index);
-            bill = bill + MiderexConvert.IntToHex(h.Length / 2);
+            bill = bill + ArbConvert.IntToHex(index);
+            bill = bill + ArbConvert.IntToHex(h.Length / 2);
             bill = bill + h;
             return bill.ToLower();
         }
@@ -162,16 +162,16 @@ namespace QuasaLin
         /// Decodes a QR payload made of tag-length-value fields. Empty or short input gives an
         /// empty result with isEnable unset; a decoding failure gives null instead.
         /// </summary>
-        public static MiderexDBClass.TFullQR getQrBill(String qr)
+        public static ArbDBClass.TFullQR getQrBill(String qr)
         {
-            MiderexDBClass.TFullQR res = new MiderexDBClass.TFullQR();
+            ArbDBClass.TFullQR res = new ArbDBClass.TFullQR();
             if (qr.Equals("")) return res;
             if (qr.Length < 36) return res;
 
             String s;
             try
             {
-                s = MiderexConvert.HexEncode_Base64(qr).ToLower();
+                s = ArbConvert.HexEncode_Base64(qr).ToLower();
                 // The payload must start with tag 01, otherwise nothing is read.
                 if (!s.Substring(0, 2).Equals("01")) return res;
 
@@ -183,12 +183,12 @@ namespace QuasaLin
                     // fields already read are kept.
                     if (i >= 25) return res;
 
-                    int x = MiderexConvert.HexToInt(s.Substring(0, 2));
+                    int x = ArbConvert.HexToInt(s.Substring(0, 2));
                     // The length byte counts bytes, and each byte is two hex characters. For
                     // "0105…", x is 1, y is 10 and the slice is 14 characters long.
-                    int y = MiderexConvert.HexToInt(s.Substring(2, 2)) * 2;
+                    int y = ArbConvert.HexToInt(s.Substring(2, 2)) * 2;
                     String sHex = s.Substring(0, y + 4);
-                    String sTex = MiderexConvert.HexToStr_B(s.Substring(4, y));
+                    String sTex = ArbConvert.HexToStr_B(s.Substring(4, y));
 
                     if (x == 1)
                     {
@@ -208,12 +208,12 @@ namespace QuasaLin
                     if (x == 4)
                     {
                         res.totalFinalHex = sHex;
-                        res.totalFinal = MiderexConvert.StrToDouble(sTex);
+                        res.totalFinal = ArbConvert.StrToDouble(sTex);
                     }
                     if (x == 5)
                     {
                         res.totalVatHex = sHex;
-                        res.totalVat = MiderexConvert.StrToDouble(sTex);
+                        res.totalVat = ArbConvert.StrToDouble(sTex);
                     }
                     if (x == 6)
                     {
@@ -229,7 +229,7 @@ namespace QuasaLin
             }
             catch (Exception error)
             {
-                MiderexGlobal.addError("QuasaLin1516", error, qr);
+                ArbGlobal.addError("QuasaLin1516", error, qr);
                 return null;
             }
         }
@@ -247,15 +247,15 @@ namespace QuasaLin
             if (t == TypeFieldReport.Int) return typeof(int);
             return typeof(String);
         }
-        public static MiderexDBClass.TDataType convertDataType(TypeFieldReport t)
+        public static ArbDBClass.TDataType convertDataType(TypeFieldReport t)
         {
-            if (t == TypeFieldReport.Date) return MiderexDBClass.TDataType.dtDate;
-            if (t == TypeFieldReport.DateTime) return MiderexDBClass.TDataType.dtDateTime;
-            if (t == TypeFieldReport.Time) return MiderexDBClass.TDataType.dtTime;
-            if (t == TypeFieldReport.Price) return MiderexDBClass.TDataType.dtDouble;
-            if (t == TypeFieldReport.Qty) return MiderexDBClass.TDataType.dtDouble;
-            if (t == TypeFieldReport.Int) return MiderexDBClass.TDataType.dtInt;
-            return MiderexDBClass.TDataType.dtString;
+            if (t == TypeFieldReport.Date) return ArbDBClass.TDataType.dtDate;
+            if (t == TypeFieldReport.DateTime) return ArbDBClass.TDataType.dtDateTime;
+            if (t == TypeFieldReport.Time) return ArbDBClass.TDataType.dtTime;
+            if (t == TypeFieldReport.Price) return ArbDBClass.TDataType.dtDouble;
+            if (t == TypeFieldReport.Qty) return ArbDBClass.TDataType.dtDouble;
+            if (t == TypeFieldReport.Int) return ArbDBClass.TDataType.dtInt;
+            return ArbDBClass.TDataType.dtString;
         }
         /// <summary>
         /// Any value that fails the check becomes the zero GUID, so the result is always usable in
@@ -263,7 +263,7 @@ namespace QuasaLin
         /// </summary>
         public static String strToGUID(String s)    // نحول القيمة النصية إلى معرف طالما أنها صالحة
         {
-            if (MiderexDBGlobal.isValueGUID(s))
+            if (ArbDBGlobal.isValueGUID(s))
                 return s;
             else
                 return "00000000-0000-0000-0000-000000000000";

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 using SolveRix;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace QuasaLin
 {
@@ -9,7 +9,7 @@ namespace QuasaLin
     /// Drop-down listing a fixed set of currencies. Each item holds an English name and an Arabic
     /// name, plus the name of its sub-unit in both languages.
     /// </summary>
-    public class MiderexDBCurrencyDef : MiderexDBComboBox
+    public class ArbDBCurrencyDef : ArbDBComboBox
     {
         /// <summary>
         /// Items are cleared first, so calling this again rebuilds the list instead of adding
@@ -188,7 +188,7 @@ namespace QuasaLin
             c.isLatinShow = isLatinShow;
             this.Items.Add(c);
         }
-        public MiderexDBCurrencyDef()
+        public ArbDBCurrencyDef()
         {
         }
     }

@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace QuasaLin
 {
-    public class MiderexDBFileBox : MiderexDBTextBox
+    public class MiderexDBFileBox : ArbDBTextBox
     {
         public MiderexDBFileBox()
         {

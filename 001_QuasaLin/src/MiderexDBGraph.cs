@@ -1,11 +1,11 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.Drawing;
 
 namespace QuasaLin
 {
-    public class MiderexDBGraph
+    public class ArbDBGraph
     {
         private string title;
         private GraphRow[] rows;
@@ -16,7 +16,7 @@ namespace QuasaLin
         /// All 400 rows are allocated up front. The add methods fill them in order, and count marks
         /// how many are in use.
         /// </summary>
-        public MiderexDBGraph(string title)
+        public ArbDBGraph(string title)
         {
             this.title = title;
             count = 0;
@@ -455,7 +455,7 @@ namespace QuasaLin
                 canvas.FillRegion(sb, re);
 
                 Pen p = new Pen(Color.Tomato);
-                p.Color = MiderexConvert.IntToColor(0xEEEEEE);
+                p.Color = ArbConvert.IntToColor(0xEEEEEE);
 
                 SolidBrush solidBrush = new SolidBrush(Color.Red);
                 // The height is cut into bottomLine + 2 bands. With height 450 and bottomLine 7,
@@ -477,7 +477,7 @@ namespace QuasaLin
                     float xPos = bmp.Width - (i + 1) * vert;
                     canvas.DrawLine(p, xPos, 0, xPos, bmp.Height);
                 }
-                p.Color = MiderexConvert.IntToColor(0);
+                p.Color = ArbConvert.IntToColor(0);
                 p.Width = 2;
                 canvas.DrawLine(p, vert, bmp.Height - horz, bmp.Width - vert, bmp.Height - horz);
                 canvas.DrawLine(p, vert, horz, vert, bmp.Height - horz);
@@ -492,11 +492,11 @@ namespace QuasaLin
                 // so a value of 3500 reaches the top of the plot. When every amount is 0, max is 0
                 // and amount / max is NaN.
                 double max = maxAmount / horzLine;
-                MiderexGlobal.addMes("----------count: " + count.ToString());
-                MiderexGlobal.addMes("maxAmount: " + maxAmount.ToString());
-                MiderexGlobal.addMes("max: " + max.ToString());
+                ArbGlobal.addMes("----------count: " + count.ToString());
+                ArbGlobal.addMes("maxAmount: " + maxAmount.ToString());
+                ArbGlobal.addMes("max: " + max.ToString());
 
-                p.Color = MiderexConvert.IntToColor(0xff0000);
+                p.Color = ArbConvert.IntToColor(0xff0000);
                 p.Width = 5;
                 x = vert;//เริ่มตั้นที่ระยะ vert เนื่องจาก ระยะ 0 ถึง vert ใส้่เส้นแกน Y ไว้
                 y = bmp.Height - horz;
@@ -514,7 +514,7 @@ namespace QuasaLin
                     canvas.DrawString(rows[i].text, font, solidBrush, x, y, stringFormat);
 
                 }
-                p.Color = MiderexConvert.IntToColor(0xff);
+                p.Color = ArbConvert.IntToColor(0xff);
                 p.Width = 5;
                 x = vert;//เริ่มตั้นที่ระยะ vert เนื่องจาก ระยะ 0 ถึง vert ใส้่เส้นแกน Y ไว้
                 // These are the Y-axis tick labels. They are drawn right to left so that they end
@@ -549,23 +549,23 @@ namespace QuasaLin
                     }
                     if (e == 0)
                     {
-                        p.Color = MiderexConvert.IntToColor(colorAmount0);
+                        p.Color = ArbConvert.IntToColor(colorAmount0);
                     }
                     else if (e == 1)
                     {
-                        p.Color = MiderexConvert.IntToColor(colorAmount1);
+                        p.Color = ArbConvert.IntToColor(colorAmount1);
                     }
                     else if (e == 2)
                     {
-                        p.Color = MiderexConvert.IntToColor(colorAmount2);
+                        p.Color = ArbConvert.IntToColor(colorAmount2);
                     }
                     else if (e == 3)
                     {
-                        p.Color = MiderexConvert.IntToColor(colorAmount3);
+                        p.Color = ArbConvert.IntToColor(colorAmount3);
                     }
                     else if (e == 4)
                     {
-                        p.Color = MiderexConvert.IntToColor(colorAmount4);
+                        p.Color = ArbConvert.IntToColor(colorAmount4);
                     }
                     p.Width = 3;
 
@@ -620,7 +620,7 @@ namespace QuasaLin
                         solidBrush.Color = p.Color;
                         StringFormat stringFormat = new StringFormat();
                         stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-                        canvas.DrawString(MiderexFormat.price(amount), font, solidBrush, x - vert / 10, yy, stringFormat);
+                        canvas.DrawString(ArbFormat.price(amount), font, solidBrush, x - vert / 10, yy, stringFormat);
 
                     }
 
@@ -631,7 +631,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1406", e);
+                ArbGlobal.addError("QuasaLin1406", e);
             }
 
             #endregion
@@ -652,7 +652,7 @@ namespace QuasaLin
         {
             // The date is put into US form and its dashes are replaced by "0", giving an int that
             // keeps dates in order. All ids are built this way, so orderRow sorts by date.
-            return MiderexConvert.StrToInt(MiderexDBConvert.getDateUS(date).Replace("-", "0"));
+            return ArbConvert.StrToInt(ArbDBConvert.getDateUS(date).Replace("-", "0"));
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolveRix;
-using QuasaLin.MIDEREX;
+using MIDEREX = QuasaLin;
 using System.Drawing;
 
 namespace QuasaLin
@@ -11,49 +11,49 @@ namespace QuasaLin
     /// <summary>
     /// ArDBGrid
     /// </summary>
-    public class MiderexDBGrid : MiderexDBDataGridView
+    public class ArbDBGrid : MiderexDBDataGridView
     {
         #region Event
         /// <summary>
         /// newFiled
         /// </summary>
-        public event MiderexDBClass.EventFieldTable OnEventCardNew = null;
+        public event ArbDBClass.EventFieldTable OnEventCardNew = null;
         /// <summary>
         /// OnkeyDown Enter
         /// </summary>
-        public event MiderexDBClass.EventSetCell OnEventKeyEnter = null;
+        public event ArbDBClass.EventSetCell OnEventKeyEnter = null;
         /// <summary>
         /// OnkeyDown
         /// </summary>
-        public event MiderexDBClass.EventSetCell OnEventSetText = null;
+        public event ArbDBClass.EventSetCell OnEventSetText = null;
         /// <summary>
         /// before a row is deleted
         /// </summary>
-        public event MiderexDBClass.EventSetCell OnEventDeleteRowBefore = null;
+        public event ArbDBClass.EventSetCell OnEventDeleteRowBefore = null;
         /// <summary>
         /// after a row is deleted
         /// </summary>
-        public event MiderexDBClass.EventSetCell OnEventDeleteRowAfter = null;
+        public event ArbDBClass.EventSetCell OnEventDeleteRowAfter = null;
         /// <summary>
         /// OnkeyDown F3
         /// </summary>
-        public event MiderexDBClass.EventSearchCell OnEventSearch = null;
+        public event ArbDBClass.EventSearchCell OnEventSearch = null;
         /// <summary>
         /// OnkeyDown F4
         /// </summary>
-        public event MiderexDBClass.EventSearchCell OnEventTemplates = null;
+        public event ArbDBClass.EventSearchCell OnEventTemplates = null;
         /// <summary>
         /// OnkeyDown F5
         /// </summary>
-        public event MiderexDBClass.EventControlCell OnEventControl = null;
+        public event ArbDBClass.EventControlCell OnEventControl = null;
         #endregion
         #region property
-        MIDEREX.MiderexConnection f_ArConnection = null;
+        MIDEREX.ArbConnection f_ArConnection = null;
         /// <summary>
-        /// MiderexConnection
+        /// ArbConnection
         /// </summary>
         [DefaultValue(null)]
-        public MIDEREX.MiderexConnection Connection
+        public MIDEREX.ArbConnection Connection
         {
             get { return f_ArConnection; }
             set
@@ -119,13 +119,13 @@ namespace QuasaLin
         /// <param name="col"></param>
         /// <param name="row"></param>
         /// <returns></returns>
-        public MiderexDBClass.DBRow getDBRowGrid(int col, int row)
+        public ArbDBClass.DBRow getDBRowGrid(int col, int row)
         {
             System.Object vValue = this[col, row].Value;
             // Returns null for an empty cell or any value that is not a DBRow.
             if (vValue == null) return null;
-            if (!(vValue is MiderexDBClass.DBRow)) return null;
-            MiderexDBClass.DBRow dbRow = (MiderexDBClass.DBRow)this[col, row].Value;
+            if (!(vValue is ArbDBClass.DBRow)) return null;
+            ArbDBClass.DBRow dbRow = (ArbDBClass.DBRow)this[col, row].Value;
             return dbRow;
         }
         /// <summary>
@@ -140,8 +140,8 @@ namespace QuasaLin
             try
             {
                 // The exact type is compared, so a subclass of DBRow yields the zero GUID.
-                if (this[uCol, uRow].Value != null && this[uCol, uRow].Value.GetType() == typeof(MiderexDBClass.DBRow))
-                    vResult = ((MiderexDBClass.DBRow)this[uCol, uRow].Value).GuidValue;
+                if (this[uCol, uRow].Value != null && this[uCol, uRow].Value.GetType() == typeof(ArbDBClass.DBRow))
+                    vResult = ((ArbDBClass.DBRow)this[uCol, uRow].Value).GuidValue;
                 else vResult = "00000000-0000-0000-0000-000000000000";
             }
             catch { vResult = "00000000-0000-0000-0000-000000000000"; }
@@ -168,7 +168,7 @@ namespace QuasaLin
         /// <param name="uCol"></param>
         /// <param name="uRow"></param>
         /// <returns></returns>
-        public string GetCellStr(int uCol, int uRow, string uDefault) { return GetCellStr(uCol, "", uRow, uDefault); }
+        public string GetCellStr(int uCol, int uRow, string uDefault = "") { return GetCellStr(uCol, "", uRow, uDefault); }
         /// <summary>
         /// get string
         /// </summary>
@@ -192,13 +192,13 @@ namespace QuasaLin
                 if (uColStr != "")
                 {
                     if (this[uColStr, uRow].Value != null)
-                        vResult = MiderexConvert.Str(this[uColStr, uRow].Value);
+                        vResult = ArbConvert.Str(this[uColStr, uRow].Value);
                     else vResult = uDefault;
                 }
                 else
                 {
                     if (this[uColInt, uRow].Value != null)
-                        vResult = MiderexConvert.Str(this[uColInt, uRow].Value);
+                        vResult = ArbConvert.Str(this[uColInt, uRow].Value);
                     else vResult = uDefault;
                 }
                 // The result is trimmed, including a default that was returned because the cell
@@ -209,7 +209,7 @@ namespace QuasaLin
             {
                 // On a bad row or column, the error is logged and the default is returned instead
                 // of throwing.
-                MiderexGlobal.addError("QuasaLin1095", e);
+                ArbGlobal.addError("QuasaLin1095", e);
                 return uDefault;
             }
         }
@@ -228,20 +228,20 @@ namespace QuasaLin
                 if (uColStr != "")
                 {
                     if (this[uColStr, uRow].Tag != null)
-                        vResult = MiderexConvert.Str(this[uColStr, uRow].Tag);
+                        vResult = ArbConvert.Str(this[uColStr, uRow].Tag);
                     else vResult = uDefault;
                 }
                 else
                 {
                     if (this[uColInt, uRow].Tag != null)
-                        vResult = MiderexConvert.Str(this[uColInt, uRow].Tag);
+                        vResult = ArbConvert.Str(this[uColInt, uRow].Tag);
                     else vResult = uDefault;
                 }
                 return vResult.Trim();
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1095", e);
+                ArbGlobal.addError("QuasaLin1095", e);
                 return uDefault;
             }
         }
@@ -258,7 +258,7 @@ namespace QuasaLin
             if (vResult == "") { vResult = "00000000-0000-0000-0000-000000000000"; }
             return vResult.Trim();
         }
-        public int GetCellInt(int uCol, int uRow, int uDefault)
+        public int GetCellInt(int uCol, int uRow, int uDefault = 0)
         {
             // The index overload uses Convert.ToInt32, which throws on non-numeric text. The name
             // overload falls back to uDefault instead.
@@ -271,7 +271,7 @@ namespace QuasaLin
         {
             string vResult = this.GetCellStr(uCol, uRow, "");
             if (vResult != "")
-                return MiderexConvert.StrToInt(vResult, uDefault);
+                return ArbConvert.StrToInt(vResult, uDefault);
             else return uDefault;
         }
         /// <summary>
@@ -288,7 +288,7 @@ namespace QuasaLin
         {
             string vResult = this.GetCellStr(uCol, uRow, "");
             if (vResult != "")
-                return MiderexConvert.StrToInt64(vResult, uDefault);
+                return ArbConvert.StrToInt64(vResult, uDefault);
 
             else return uDefault;
         }
@@ -296,14 +296,14 @@ namespace QuasaLin
         {
             string vResult = this.GetCellStr(uCol, uRow, "");
             if (vResult != "")
-                return MiderexConvert.strToBool(vResult, uDefault);
+                return ArbConvert.strToBool(vResult, uDefault);
             else return uDefault;
         }
-        public bool GetCellBool(int uCol, int uRow, bool uDefault)
+        public bool GetCellBool(int uCol, int uRow, bool uDefault = false)
         {
             string vResult = this.GetCellStr(uCol, uRow, "");
             if (vResult != "")
-                return MiderexConvert.strToBool(vResult, uDefault);
+                return ArbConvert.strToBool(vResult, uDefault);
             else return uDefault;
         }
         public double GetCellDouble(int uCol, int uRow)
@@ -368,7 +368,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1251", e);
+                ArbGlobal.addError("QuasaLin1251", e);
             }
             return vResult;
         }
@@ -391,7 +391,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1252", e);
+                ArbGlobal.addError("QuasaLin1252", e);
                 vResult = "00000000-0000-0000-0000-000000000000";
             }
             return vResult;
@@ -413,7 +413,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1253", e);
+                ArbGlobal.addError("QuasaLin1253", e);
             }
             return vResult;
         }
@@ -423,7 +423,7 @@ namespace QuasaLin
         /// <summary>
         /// ArDBGrid
         /// </summary>
-        public MiderexDBGrid()
+        public ArbDBGrid()
         {
             InitializeComponent();
         }
@@ -452,7 +452,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception ex) { MiderexGlobal.addError("QuasaLin1250", ex); }
+            catch (Exception ex) { ArbGlobal.addError("QuasaLin1250", ex); }
         }
         #endregion
         #region save to DB
@@ -472,7 +472,7 @@ namespace QuasaLin
                     OnEventSetText(this, new EventArgs(), vRow, 0);
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1254", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1254", e); }
         }
         private void DoEventDeleteRowBefore(int vRow)
         {
@@ -483,7 +483,7 @@ namespace QuasaLin
                     OnEventDeleteRowBefore(this, new EventArgs(), vRow, 0);
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1255", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1255", e); }
         }
         private void DoEventDeleteRowAfter(int vRow)
         {
@@ -494,7 +494,7 @@ namespace QuasaLin
                     OnEventDeleteRowAfter(this, new EventArgs(), vRow, 0);
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1256", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1256", e); }
         }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
@@ -540,7 +540,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception ex) { MiderexGlobal.addError("QuasaLin1257", ex); }
+            catch (Exception ex) { ArbGlobal.addError("QuasaLin1257", ex); }
             base.OnCellEndEdit(e);
         }
 
@@ -573,7 +573,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1258", e);
+                ArbGlobal.addError("QuasaLin1258", e);
             }
         }
         public void Down()
@@ -587,7 +587,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1312", e);
+                ArbGlobal.addError("QuasaLin1312", e);
             }
         }
         /// <summary>
@@ -604,11 +604,11 @@ namespace QuasaLin
         {
             try
             {
-                MiderexGlobal.addMes("DeleteRowDB: 00");
+                ArbGlobal.addMes("DeleteRowDB: 00");
                 // The grid's ReadOnly flag blocks deletion unless IsDeleteReadOnly is set.
                 if (this.ReadOnly == false || IsDeleteReadOnly)
                 {
-                    MiderexGlobal.addMes("DeleteRowDB: 01");
+                    ArbGlobal.addMes("DeleteRowDB: 01");
                     int rowIndexStart = -1;
                     int rowIndexEnd = -1;
 
@@ -655,7 +655,7 @@ namespace QuasaLin
                             // the range, and any removal is left to the handlers.
                             if (IsDeleteReadOnly)
                             {
-                                if (isMes == false || MessageBox.Show(MiderexGlobal.getLang("Are you sure to delete the selected record?"), MiderexGlobal.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                                if (isMes == false || MessageBox.Show(ArbGlobal.getLang("Are you sure to delete the selected record?"), ArbGlobal.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                 {
                                     int rowIndex = rowIndexStart;
                                     DoEventDeleteRowBefore(rowIndex);
@@ -664,13 +664,13 @@ namespace QuasaLin
                             }
                             else
                             {
-                                MiderexGlobal.addMes("rowIndexStart: " + rowIndexStart);
+                                ArbGlobal.addMes("rowIndexStart: " + rowIndexStart);
                                 // A col of -1 skips the check. Otherwise the first row of the
                                 // range must hold a DBRow with a non-zero GUID in that column
                                 // before anything is deleted.
                                 if (col == -1 || getDBCellGuid(col, rowIndexStart) != "00000000-0000-0000-0000-000000000000")
                                 {
-                                    if (isMes == false || MessageBox.Show(MiderexGlobal.getLang("Are you sure to delete the selected record?"), MiderexGlobal.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                                    if (isMes == false || MessageBox.Show(ArbGlobal.getLang("Are you sure to delete the selected record?"), ArbGlobal.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     {
                                         // Rows are removed from the bottom of the range upward.
                                         // Each removal shifts every later row up by one, so
@@ -713,7 +713,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1272", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1272", e); }
         }
         /// <summary>
         /// 删除一行
@@ -739,7 +739,7 @@ namespace QuasaLin
                     this.RowCount = this.Rows.Count - 1;
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1261", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1261", e); }
         }
         #endregion region
         #region event KeyDown
@@ -765,7 +765,7 @@ namespace QuasaLin
 
                     // Both the per-grid flag and the global setting must be on for Enter to move
                     // focus.
-                    if (f_IsMoveKeyEnter && MiderexDBSetting.isUseEnterNextCell)
+                    if (f_IsMoveKeyEnter && ArbDBSetting.isUseEnterNextCell)
                     {
                         if (this.ColumnNewLine != -1)
                         {
@@ -789,7 +789,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception ex) { MiderexGlobal.addError("QuasaLin1260", ex); }
+            catch (Exception ex) { ArbGlobal.addError("QuasaLin1260", ex); }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
@@ -797,7 +797,7 @@ namespace QuasaLin
         {
             try
             {
-                MiderexGlobal.addMes("deleteRow:00");
+                ArbGlobal.addMes("deleteRow:00");
                 if (this.ReadOnly == false || IsDeleteReadOnly)
                 {
                     if (this.CurrentRow != null)
@@ -816,7 +816,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception e) { MiderexGlobal.addError("QuasaLin1115", e); }
+            catch (Exception e) { ArbGlobal.addError("QuasaLin1115", e); }
         }
         #endregion
         #region show form when change cell
@@ -828,7 +828,7 @@ namespace QuasaLin
         /// <param name="col"></param>
         /// <param name="w"></param>
         /// <returns></returns>
-        public MiderexDBClass.DBRow[] changeColumn(MiderexConnection con, string tableName, int row, int col, string w)
+        public ArbDBClass.DBRow[] changeColumn(ArbConnection con, string tableName, int row, int col, string w)
         {
             return changeColumn(con, tableName, row, col, w, "", "", false, false, "");
         }
@@ -840,7 +840,7 @@ namespace QuasaLin
         /// <param name="col"></param>
         /// <param name="w"></param>
         /// <returns></returns>
-        public MiderexDBClass.DBRow[] changeColumn(MiderexConnection con, string tableName, bool isShowCode, int row, int col, string w)
+        public ArbDBClass.DBRow[] changeColumn(ArbConnection con, string tableName, bool isShowCode, int row, int col, string w)
         {
             return changeColumn(con, tableName, isShowCode, row, col, w, "", "", false, false, "", "");
         }
@@ -855,7 +855,7 @@ namespace QuasaLin
         /// <param name="nameExtra"></param>
         /// <param name="isNewCard"></param>
         /// <returns></returns>
-        public MiderexDBClass.DBRow[] changeColumn(MiderexConnection con, string tableName, int row, int col, string w,
+        public ArbDBClass.DBRow[] changeColumn(ArbConnection con, string tableName, int row, int col, string w,
             string fileExtra, string nameExtra, bool isNewCard, bool isMultiSelect, string fieldHold)
         {
             return changeColumn(con, tableName, false, row, col, w, fileExtra, nameExtra, isNewCard, isMultiSelect, fieldHold, "");
@@ -872,7 +872,7 @@ namespace QuasaLin
         /// <param name="isNewCard"></param>
         /// <returns></returns>
         /// <param name="functionSearch">Function search </param>
-        public MiderexDBClass.DBRow[] changeColumn(MiderexConnection con, string tableName, bool isShowCode, int row, int col, string w,
+        public ArbDBClass.DBRow[] changeColumn(ArbConnection con, string tableName, bool isShowCode, int row, int col, string w,
             string fileExtra, string nameExtra, bool isNewCard, bool isMultiSelect, string fieldHold, string functionSearch)
         {
             try
@@ -880,7 +880,7 @@ namespace QuasaLin
                 // This is remembered so newCard_Click can report which table the new card was
                 // requested for.
                 lastTableCard = tableName;
-                string search = MiderexConvert.Str(this[col, row].Value);
+                string search = ArbConvert.Str(this[col, row].Value);
                 // Blank or whitespace-only cell text returns null without querying or opening the
                 // dialog.
                 if (search.Trim().Equals("")) return null;
@@ -889,7 +889,7 @@ namespace QuasaLin
                 {
                     // When a search function is named, its GUID result is tried first. The exact
                     // match and the LIKE match are only used when it returns the zero GUID.
-                    string queryGuid = "select GUID from dbo." + functionSearch + "(" + MiderexDBConvert.quotedStr(search) + ")";
+                    string queryGuid = "select GUID from dbo." + functionSearch + "(" + ArbDBConvert.quotedStr(search) + ")";
                     string guidSearch = con.getValueGuid(queryGuid, "GUID");
                     if (!guidSearch.Equals("00000000-0000-0000-0000-000000000000"))
                         guidTemp = guidSearch;
@@ -905,23 +905,23 @@ namespace QuasaLin
                 // opens the search list.
                 if (guidTemp != "00000000-0000-0000-0000-000000000000")
                 {
-                    return new MiderexDBClass.DBRow[] { fullColumn(con, tableName, isShowCode, guidTemp, fieldHold, row, col) };
+                    return new ArbDBClass.DBRow[] { fullColumn(con, tableName, isShowCode, guidTemp, fieldHold, row, col) };
                 }
                 else
                 {
                     return showChangeColumn(con, tableName, isShowCode, row, col, w, fileExtra, nameExtra, search, isNewCard, isMultiSelect, fieldHold, functionSearch);
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1400", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1400", sErr); }
             return null;
         }
-        public MiderexDBClass.DBRow[] showChangeColumn(MiderexConnection con, string tableName, bool isShowCode, int row, int col, string w, string fileExtra, string nameExtra, string search, bool isNewCard, bool isMultiSelect, string fieldHold, string functionSearch)
+        public ArbDBClass.DBRow[] showChangeColumn(ArbConnection con, string tableName, bool isShowCode, int row, int col, string w, string fileExtra, string nameExtra, string search, bool isNewCard, bool isMultiSelect, string fieldHold, string functionSearch)
         {
-            MiderexFormSearchList vSearch = new MiderexFormSearchList();
-            vSearch.SetLang(MiderexGlobal.lang);
+            ArbFormSearchList vSearch = new ArbFormSearchList();
+            vSearch.SetLang(ArbGlobal.lang);
             vSearch.FieldGUID = "GUID";
             vSearch.FieldCode = "Code";
-            vSearch.FieldName = MiderexDBGlobal.getFieldName();
+            vSearch.FieldName = ArbDBGlobal.getFieldName();
             vSearch.FieldTotal = fileExtra;
             vSearch.FieldTotalTitle = nameExtra;
             vSearch.TableName = tableName;
@@ -932,7 +932,7 @@ namespace QuasaLin
             vSearch.isMultiSelect = true;
             vSearch.FunctionSearch = functionSearch;
             if (isNewCard)
-                vSearch.OnEventCardNew += new MiderexDBClass.EventField(this.newCard_Click);
+                vSearch.OnEventCardNew += new ArbDBClass.EventField(this.newCard_Click);
             // The key passed here is built from the table name, so each table gets its own
             // search-list setup.
             vSearch.reloadGrid("bill_serash_dbgrid_" + tableName);
@@ -942,8 +942,8 @@ namespace QuasaLin
                 if (vCount == 0) return null;
                 else
                 {
-                    MiderexGlobal.addMes("count: " + vCount);
-                    MiderexDBClass.DBRow[] rows = new MiderexDBClass.DBRow[vCount];
+                    ArbGlobal.addMes("count: " + vCount);
+                    ArbDBClass.DBRow[] rows = new ArbDBClass.DBRow[vCount];
                     for (int vRow = 0; vRow < vCount; vRow++)
                     {
                         string vGuid = vSearch.getSelectGUID(vRow);
@@ -982,17 +982,17 @@ namespace QuasaLin
                 if (OnEventCardNew != null)
                     OnEventCardNew(this, new EventArgs(), uFiled, lastTableCard);
             }
-            catch (Exception er) { MiderexGlobal.addError("QuasaLin1117", er); }
+            catch (Exception er) { ArbGlobal.addError("QuasaLin1117", er); }
         }
         protected virtual void clickNewCard(string name)
         {
             //chaor overrite
         }
-        public string checkColumn(MiderexConnection con, string tableName, string vSearch, bool isFull, string w)
+        public string checkColumn(ArbConnection con, string tableName, string vSearch, bool isFull, string w)
         {
             try
             {
-                string vFieldCheck = MiderexDBGlobal.getFieldName();
+                string vFieldCheck = ArbDBGlobal.getFieldName();
                 string queryCheck = "select GUID from " + tableName;
                 // Only rows with IsView=1 are considered.
                 queryCheck += " where (IsView=1) ";
@@ -1002,15 +1002,15 @@ namespace QuasaLin
                 }
                 if (!isFull)
                 {
-                    queryCheck += " and (" + vFieldCheck + " = " + MiderexDBConvert.quotedStr(vSearch) + " or Code = " + MiderexDBConvert.quotedStr(vSearch) + " )";
+                    queryCheck += " and (" + vFieldCheck + " = " + ArbDBConvert.quotedStr(vSearch) + " or Code = " + ArbDBConvert.quotedStr(vSearch) + " )";
                 }
                 else
                 {
-                    queryCheck += " and ( (" + vFieldCheck + " LIKE " + MiderexDBConvert.quotedStr("%" + vSearch + "%")
-                        + ") or (Code LIKE " + MiderexDBConvert.quotedStr("%" + vSearch + "%")
-                        + ") or (Code + '-' + " + vFieldCheck + " = " + MiderexDBConvert.quotedStr(vSearch) + ") )";
+                    queryCheck += " and ( (" + vFieldCheck + " LIKE " + ArbDBConvert.quotedStr("%" + vSearch + "%")
+                        + ") or (Code LIKE " + ArbDBConvert.quotedStr("%" + vSearch + "%")
+                        + ") or (Code + '-' + " + vFieldCheck + " = " + ArbDBConvert.quotedStr(vSearch) + ") )";
                 }
-                MiderexDbCursor vTableCheck = con.rawQuery(queryCheck);
+                ArbDbCursor vTableCheck = con.rawQuery(queryCheck);
                 vTableCheck.moveToFirst();
                 // Only a single matching row counts as a hit. Zero or several matches return the
                 // zero GUID so the caller falls back to the dialog.
@@ -1020,21 +1020,21 @@ namespace QuasaLin
                         return vTableCheck.getGuid("GUID");
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1116", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1116", sErr); }
             return "00000000-0000-0000-0000-000000000000";
         }
-        public MiderexDBClass.DBRow fullColumn(MiderexConnection con, string tableName, bool isShowCode, string guid, string fieldHold, int row, int col)
+        public ArbDBClass.DBRow fullColumn(ArbConnection con, string tableName, bool isShowCode, string guid, string fieldHold, int row, int col)
         {
             try
             {
-                string queryGetGuid = " select GUID, Code, " + MiderexDBGlobal.getFieldName() + " as Name ";
+                string queryGetGuid = " select GUID, Code, " + ArbDBGlobal.getFieldName() + " as Name ";
                 if (!fieldHold.Equals(""))
                 {
                     // The optional extra field is read back under the alias Hold.
                     queryGetGuid += "," + fieldHold + " as Hold ";
                 }
-                queryGetGuid += " from " + tableName + " where GUID = " + MiderexDBConvert.quotedStr(guid);
-                MiderexDbCursor vTableGuid = con.rawQuery(queryGetGuid);
+                queryGetGuid += " from " + tableName + " where GUID = " + ArbDBConvert.quotedStr(guid);
+                ArbDbCursor vTableGuid = con.rawQuery(queryGetGuid);
                 vTableGuid.moveToFirst();
                 if (!vTableGuid.isAfterLast())
                 {
@@ -1042,7 +1042,7 @@ namespace QuasaLin
                     // When codes are hidden, the DBRow is built with an empty code, so only the
                     // name is shown.
                     if (isShowCode == false) vCode = "";
-                    MiderexDBClass.DBRow vRow = MiderexDBClass.GetDBRow(-1, vTableGuid.getGuid("GUID"), vCode, vTableGuid.getStr("Name"), false);
+                    ArbDBClass.DBRow vRow = ArbDBClass.GetDBRow(-1, vTableGuid.getGuid("GUID"), vCode, vTableGuid.getStr("Name"), false);
                     if (!fieldHold.Equals(""))
                     {
                         vRow.Hold = vTableGuid.getStr("Hold");
@@ -1055,8 +1055,8 @@ namespace QuasaLin
             }
             catch (Exception sErr)
             {
-                MiderexGlobal.addMes("row:" + row + "col: " + col);
-                MiderexGlobal.addError("QuasaLin1118", sErr);
+                ArbGlobal.addMes("row:" + row + "col: " + col);
+                ArbGlobal.addError("QuasaLin1118", sErr);
             }
             return null;
         }
@@ -1080,7 +1080,7 @@ namespace QuasaLin
                 DataGridViewTextBoxEditingControl gridItemsTextBox = (DataGridViewTextBoxEditingControl)e.Control;
                 gridItemsTextBox.KeyDown += new KeyEventHandler(this.gridItemsTextBox_KeyDown);
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1118", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1118", sErr); }
         }
 
         Keys holdKeysTextBox = Keys.None;
@@ -1091,11 +1091,11 @@ namespace QuasaLin
             // fires it only once.
             if (holdKeysTextBox == e.KeyData) return;//no more process
             holdKeysTextBox = e.KeyData;
-            if (e.KeyData == MiderexShortcuts.getSearch())
+            if (e.KeyData == ArbShortcuts.getSearch())
             {
                 clickF3(sender);
             }
-            else if (e.KeyData == MiderexShortcuts.getTemplates())
+            else if (e.KeyData == ArbShortcuts.getTemplates())
             {
                 clickTemplates(sender);
             }
@@ -1118,7 +1118,7 @@ namespace QuasaLin
                         // The typed text is parsed as a number and passed by ref. A handler that
                         // sets isSelect replaces the text with the value it returns, then focus
                         // moves to the next cell.
-                        double value = MiderexConvert.StrToDouble(gridItemsTextBox.Text);
+                        double value = ArbConvert.StrToDouble(gridItemsTextBox.Text);
                         bool isSelect = false;
                         if (OnEventControl != null)
                         {
@@ -1132,7 +1132,7 @@ namespace QuasaLin
                     }
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1263", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1263", sErr); }
         }
         private void clickTemplates(object sender)
         {
@@ -1156,13 +1156,13 @@ namespace QuasaLin
                             // After a successful search, the editor text is refilled from the
                             // cell's Value. The handler is expected to have written the chosen
                             // record into the cell.
-                            gridItemsTextBox.Text = MiderexConvert.Str(this[col, row].Value);
+                            gridItemsTextBox.Text = ArbConvert.Str(this[col, row].Value);
                             this.moveNextCell();
                         }
                     }
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1263", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1263", sErr); }
         }
         private void clickF3(object sender)
         {
@@ -1183,13 +1183,13 @@ namespace QuasaLin
                         }
                         if (isSelect)
                         {
-                            gridItemsTextBox.Text = MiderexConvert.Str(this[col, row].Value);
+                            gridItemsTextBox.Text = ArbConvert.Str(this[col, row].Value);
                             this.moveNextCell();
                         }
                     }
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1263", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1263", sErr); }
         }
         #endregion
         #region row
@@ -1205,14 +1205,14 @@ namespace QuasaLin
                 {
                     if (this[index, irow].Value != null)
                     {
-                        if (this[index, irow].Value is MiderexDBClass.DBRow)
+                        if (this[index, irow].Value is ArbDBClass.DBRow)
                         {
                             return false;
                         }
                     }
                 }
             }
-            catch (Exception sErr) { MiderexGlobal.addError("QuasaLin1262", sErr); }
+            catch (Exception sErr) { ArbGlobal.addError("QuasaLin1262", sErr); }
             return true;
         }
         #endregion

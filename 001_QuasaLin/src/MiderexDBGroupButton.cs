@@ -8,12 +8,12 @@ using SolveRix;
 using System.IO.Compression;
 namespace QuasaLin
 {
-	public class MiderexDBGroupButton : MiderexGroupButton
+	public class ArbDBGroupButton : MiderexGroupButton
 	{
 		private MiderexDBQry f_Qry = null;
 		private Bitmap f_Image = null;
 		//-------------------------
-		private MiderexConnection f_ArConnection = null;
+		private ArbConnection f_ArConnection = null;
 		private bool isPosPrice = false;
 		//-------------------------
 		private string f_TableName = "";
@@ -64,18 +64,18 @@ namespace QuasaLin
 		private MiderexDBButton f_DBButtonNext = new MiderexDBButton();
 		private MiderexDBButton f_DBButtonPrior = new MiderexDBButton();
 		private MiderexDBButton f_DBButtonUp = new MiderexDBButton();
-		private MiderexDbForm formParent = null;
+		private ArbDbForm formParent = null;
 		private bool isStartExecute = true;
-		private MiderexDbCursor cursorHold;
+		private ArbDbCursor cursorHold;
 		private int countSQL = 0;
-		public event MiderexDBClass.EventButtonCount OnEventAfterExecuteSQL;
-		public event MiderexDBClass.EventButtonGUID OnEventAfterExecuteFull;
-		public event MiderexDBClass.EventDBButton OnEventDBButton;
-		public event MiderexDBClass.EventDBButton OnEventDBButtonDouble;
-		public event MiderexDBClass.EventSelectedIndexColor OnSelectedIndexColor;
-		public event MiderexDBClass.EventSelectedIndexColorGroup OnSelectedIndexColorGroup;
+		public event ArbDBClass.EventButtonCount OnEventAfterExecuteSQL;
+		public event ArbDBClass.EventButtonGUID OnEventAfterExecuteFull;
+		public event ArbDBClass.EventDBButton OnEventDBButton;
+		public event ArbDBClass.EventDBButton OnEventDBButtonDouble;
+		public event ArbDBClass.EventSelectedIndexColor OnSelectedIndexColor;
+		public event ArbDBClass.EventSelectedIndexColorGroup OnSelectedIndexColorGroup;
 		//-------------------------
-		public MiderexDBGroupButton()
+		public ArbDBGroupButton()
 		{
 			InitializeComponent();
 		}
@@ -98,7 +98,7 @@ namespace QuasaLin
 				if (OnEventDBButton != null)
 				{
 					f_GUIDValue = ((MiderexDBButton)sender).GuidValue;
-					var vResult = new MiderexDBClass.DBRow();
+					var vResult = new ArbDBClass.DBRow();
 					vResult.Number = ((MiderexDBButton)sender).Number;
 					vResult.GuidValue = ((MiderexDBButton)sender).GuidValue;
 					vResult.NameValue = ((MiderexDBButton)sender).NameValue;
@@ -112,7 +112,7 @@ namespace QuasaLin
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("QuasaLin1142", ex);
+				ArbGlobal.addError("QuasaLin1142", ex);
 			}
 		}
 		//-------------------------
@@ -126,7 +126,7 @@ namespace QuasaLin
 					if (OnEventDBButtonDouble != null)
 					{
 						f_GUIDValue = ((MiderexDBButton)sender).GuidValue;
-						var vResult = new MiderexDBClass.DBRow();
+						var vResult = new ArbDBClass.DBRow();
 						vResult.Number = ((MiderexDBButton)sender).Number;
 						vResult.GuidValue = ((MiderexDBButton)sender).GuidValue;
 						vResult.NameValue = ((MiderexDBButton)sender).NameValue;
@@ -142,7 +142,7 @@ namespace QuasaLin
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("QuasaLin1142", ex);
+				ArbGlobal.addError("QuasaLin1142", ex);
 			}
 		}
 		//-------------------------
@@ -175,17 +175,17 @@ namespace QuasaLin
 				}
 				if (f_IndexButton != 0)
 				{
-					f_DBButtonUp.setImage(MiderexResources.getArrowUp());
+					f_DBButtonUp.setImage(ArbResources.getArrowUp());
 				}
 				else
 				{
-					f_DBButtonUp.setImage(MiderexResources.getArrowDown());
+					f_DBButtonUp.setImage(ArbResources.getArrowDown());
 				}
 				ExecuteShow();
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("QuasaLin1142", ex);
+				ArbGlobal.addError("QuasaLin1142", ex);
 			}
 		}
 		//-------------------------
@@ -231,7 +231,7 @@ namespace QuasaLin
 				try
 				{
 					//----------------------------
-					var f_MyRightToLeft = (this.RightToLeft == RightToLeft.Yes && MiderexDBSetting.isButtonsLeftRight == false);
+					var f_MyRightToLeft = (this.RightToLeft == RightToLeft.Yes && ArbDBSetting.isButtonsLeftRight == false);
 					vLine = vLine + Environment.NewLine + "01";
 					MyRightToLeftLayout = false;
 					IsTranslate = false;
@@ -265,11 +265,11 @@ namespace QuasaLin
 							vLine = vLine + Environment.NewLine + "04B";
 							if (f_MyRightToLeft == false )
 							{
-								f_DBButtonNext.setImage(MiderexResources.getArrowNext());
+								f_DBButtonNext.setImage(ArbResources.getArrowNext());
 							}
 							else
 							{
-								f_DBButtonNext.setImage(MiderexResources.getArrowPrior());
+								f_DBButtonNext.setImage(ArbResources.getArrowPrior());
 							}
 							vLine = vLine + Environment.NewLine + "04C";
 							// The paging buttons are reused between loads. Their Click handlers
@@ -289,11 +289,11 @@ namespace QuasaLin
 							f_DBButtonPrior.setVisible(f_ShowNext);
 							if (f_MyRightToLeft == false )
 							{
-								f_DBButtonPrior.setImage(MiderexResources.getArrowPrior());
+								f_DBButtonPrior.setImage(ArbResources.getArrowPrior());
 							}
 							else
 							{
-								f_DBButtonPrior.setImage(MiderexResources.getArrowNext());
+								f_DBButtonPrior.setImage(ArbResources.getArrowNext());
 							}
 							if (isStartExecute == true)
 							{
@@ -308,7 +308,7 @@ namespace QuasaLin
 							f_DBButtonUp.setVisible(f_ShowUp);
 							// Up always starts with the down arrow on each load. Its click toggles
 							// between page 0 and page 1 and swaps the arrow to match.
-							f_DBButtonUp.setImage(MiderexResources.getArrowDown());
+							f_DBButtonUp.setImage(ArbResources.getArrowDown());
 							if (isStartExecute == true)
 							{
 								f_DBButtonUp.Click += new EventHandler(this.DBButtonUp_Click);
@@ -379,7 +379,7 @@ namespace QuasaLin
 									// passed to the rounding helper as the step.
 									if (f_RoundPrice != 0)
 									{
-										f_DBButton[vIndex].Price = MiderexConvert.round(f_DBButton[vIndex].Price, f_RoundPrice);
+										f_DBButton[vIndex].Price = ArbConvert.round(f_DBButton[vIndex].Price, f_RoundPrice);
 									}
 								}
 								vLine = vLine + Environment.NewLine + "073A6";
@@ -406,7 +406,7 @@ namespace QuasaLin
 									vLine = vLine + Environment.NewLine + "073B";
 									f_DBButton[vIndex].setFlatStyle(FlatStyle.Popup);
 									vLine = vLine + Environment.NewLine + "073C";
-									f_DBButton[vIndex].setBackColor(MiderexConvert.IntToColor(cursorHold.getInt32(f_FieldColor)));
+									f_DBButton[vIndex].setBackColor(ArbConvert.IntToColor(cursorHold.getInt32(f_FieldColor)));
 									vLine = vLine + Environment.NewLine + "073D";
 									f_DBButton[vIndex].ColorGradationTopForm = f_DBButton[vIndex].BackColor;
 									vLine = vLine + Environment.NewLine + "073E";
@@ -440,7 +440,7 @@ namespace QuasaLin
 								vLine = vLine + Environment.NewLine + "076";
 								// The code prefix "code-name" is shown only when the control, the
 								// global setting and a non-empty code value all allow it.
-								if (f_ShowCode && MiderexDBSetting.isShowCode && FieldCode != "" &&
+								if (f_ShowCode && ArbDBSetting.isShowCode && FieldCode != "" &&
 									!cursorHold.getStr(FieldCode).Equals(""))
 								{
 									f_DBButton[vIndex].NameShow = cursorHold.getStr(FieldCode) + "-" +
@@ -460,7 +460,7 @@ namespace QuasaLin
 								{
 									// A price that does not parse as a number is shown as its raw
 									// text. Only numeric prices are rounded and formatted.
-									if (!MiderexConvert.IsCorrectDouble(cursorHold.getStr(f_FieldPrice), true))
+									if (!ArbConvert.IsCorrectDouble(cursorHold.getStr(f_FieldPrice), true))
 									{
 										vStr = vStr + "\n" + cursorHold.getStr(f_FieldPrice);
 									}
@@ -469,14 +469,14 @@ namespace QuasaLin
 										var vPrice = cursorHold.getDouble(f_FieldPrice);
 										if (f_RoundPrice != 0)
 										{
-											vPrice = MiderexConvert.round(vPrice, f_RoundPrice);
+											vPrice = ArbConvert.round(vPrice, f_RoundPrice);
 										}
 										vStr = vStr + "\n" + priceFormat(vPrice);
 									}
 								}
 								if (f_IsShowQty && f_FieldQty != "")
 								{
-									if (!MiderexConvert.IsCorrectDouble(cursorHold.getStr(f_FieldQty), true))
+									if (!ArbConvert.IsCorrectDouble(cursorHold.getStr(f_FieldQty), true))
 									{
 										vStr = vStr + "\n" + cursorHold.getStr(f_FieldQty);
 									}
@@ -561,12 +561,12 @@ namespace QuasaLin
 				}
 				catch (Exception ex)
 				{
-					MiderexGlobal.addMes("----------------------------");
+					ArbGlobal.addMes("----------------------------");
 					// The step trail and the last row index are logged together to locate where
 					// the build failed.
-					MiderexGlobal.addError("QuasaLin1319", ex, vLine);
-					MiderexGlobal.addMes("vIndex:" + vIndex);
-					MiderexGlobal.addMes("----------------------------");
+					ArbGlobal.addError("QuasaLin1319", ex, vLine);
+					ArbGlobal.addMes("vIndex:" + vIndex);
+					ArbGlobal.addMes("----------------------------");
 					vResult = false;
 				}
 			}
@@ -596,7 +596,7 @@ namespace QuasaLin
 				try
 				{
 					//------------------------------
-					var f_MyRightToLeft = (this.RightToLeft == RightToLeft.Yes && MiderexDBSetting.isButtonsLeftRight==false);
+					var f_MyRightToLeft = (this.RightToLeft == RightToLeft.Yes && ArbDBSetting.isButtonsLeftRight==false);
 					int g_PlusCount = 0;
 					if (f_ShowNext == true)
 					{
@@ -756,10 +756,10 @@ namespace QuasaLin
 				}
 				catch (Exception ex)
 				{
-					MiderexGlobal.addMes("----------------------------");
-					MiderexGlobal.addError("QuasaLin1195", ex);
-					MiderexGlobal.addMes(vLine);
-					MiderexGlobal.addMes("----------------------------");
+					ArbGlobal.addMes("----------------------------");
+					ArbGlobal.addError("QuasaLin1195", ex);
+					ArbGlobal.addMes(vLine);
+					ArbGlobal.addMes("----------------------------");
 					vResult = false;
 				}
 			}
@@ -785,7 +785,7 @@ namespace QuasaLin
 				}
 				else
 				{
-					mStr = mStr + " Top " + MiderexDBSetting.showMaxSearch + " ";
+					mStr = mStr + " Top " + ArbDBSetting.showMaxSearch + " ";
 				}
 				if (f_FieldNumber != "")
 				{
@@ -887,9 +887,9 @@ namespace QuasaLin
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addMes("----------------------------");
-				MiderexGlobal.addError("QuasaLin1276", ex, mStr);
-				MiderexGlobal.addMes("----------------------------");
+				ArbGlobal.addMes("----------------------------");
+				ArbGlobal.addError("QuasaLin1276", ex, mStr);
+				ArbGlobal.addMes("----------------------------");
 				vResult = false;
 			}
 			return vResult;
@@ -916,7 +916,7 @@ namespace QuasaLin
 				}
 				catch (Exception ex)
 				{
-					MiderexGlobal.addError("QuasaLin1124", ex, sql);
+					ArbGlobal.addError("QuasaLin1124", ex, sql);
 					vResult = false;
 				}
 			}
@@ -927,14 +927,14 @@ namespace QuasaLin
 			return vResult;
 		}
 		//-------------------------
-		private MiderexConnection getCon()
+		private ArbConnection getCon()
 		{
-			MiderexConnection vResult;
+			ArbConnection vResult;
 			// With sync on, and sync active at startup, the connection is routed through the sync
 			// connection helper. Otherwise the assigned connection is used as is.
-			if (f_IsSync == true && MiderexDBSetting.isSyncStartup()==true)
+			if (f_IsSync == true && ArbDBSetting.isSyncStartup()==true)
 			{
-				vResult = MiderexDBGlobal.conSync(f_ArConnection);
+				vResult = ArbDBGlobal.conSync(f_ArConnection);
 			}
 			else
 			{
@@ -968,12 +968,12 @@ namespace QuasaLin
 					{
 						vHeigt = b.Height - Convert.ToInt32(b.Height / 1.5);
 					}
-					b.setImage(MiderexImage.resizeImage(f_Image, vHeigt));
+					b.setImage(ArbImage.resizeImage(f_Image, vHeigt));
 					b.ImageAlign = ContentAlignment.TopCenter;
 					b.TextAlign = ContentAlignment.BottomCenter;
 					b.setBackgroundImageLayout(ImageLayout.Stretch);
 				}
-				else if (File.Exists(MiderexFiles.getFileImage(guid)) == false)
+				else if (File.Exists(ArbFiles.getFileImage(guid)) == false)
 				{
 					b.setImage(null);
 					b.setBackgroundImage(null);
@@ -985,20 +985,20 @@ namespace QuasaLin
 					{
 						vHeigt = b.Height - (b.Height / 2);
 					}
-					b.setImage(MiderexImage.resizeImage(vHeigt, vHeigt, MiderexFiles.getFileImage(guid)));
+					b.setImage(ArbImage.resizeImage(vHeigt, vHeigt, ArbFiles.getFileImage(guid)));
 					b.ImageAlign = ContentAlignment.TopCenter;
 					b.TextAlign = ContentAlignment.BottomCenter;
 					b.setBackgroundImageLayout(ImageLayout.Stretch);
 				}
 				else
 				{
-					b.setBackgroundImage(MiderexImage.loadImage(MiderexFiles.getFileImage(guid)));
+					b.setBackgroundImage(ArbImage.loadImage(ArbFiles.getFileImage(guid)));
 					b.setBackgroundImageLayout(ImageLayout.Stretch);
 				}
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("QuasaLin1061", ex);
+				ArbGlobal.addError("QuasaLin1061", ex);
 			}
 		}
 		//---------------------------
@@ -1006,19 +1006,19 @@ namespace QuasaLin
 		{
 			// A parent form, when set, supplies its own price format. Otherwise the global format
 			// is used.
-			var vResult = (formParent == null) ? MiderexFormat.price(d) : ((MiderexFormStyle)formParent).priceFormat(d);
+			var vResult = (formParent == null) ? ArbFormat.price(d) : ((MiderexFormStyle)formParent).priceFormat(d);
 			return vResult;
 		}
 		//---------------------------
 		public string priceFormat(double d)
 		{
-			var vResult = (formParent == null) ? MiderexFormat.price(d) : ((MiderexFormStyle)formParent).priceFormat(d);
+			var vResult = (formParent == null) ? ArbFormat.price(d) : ((MiderexFormStyle)formParent).priceFormat(d);
 			return vResult;
 		}
 		//---------------------------
 		public string priceFormat(double d, bool enableZero)
 		{
-			var vResult = (formParent == null) ? MiderexFormat.price(d, enableZero) : ((MiderexFormStyle)formParent).priceFormat(d, enableZero);
+			var vResult = (formParent == null) ? ArbFormat.price(d, enableZero) : ((MiderexFormStyle)formParent).priceFormat(d, enableZero);
 			return vResult;
 		}
 		//-------------------------
@@ -1037,7 +1037,7 @@ namespace QuasaLin
 			}
 		}
 		//-------------------------
-		public void setDbCursor(MiderexDbCursor c)
+		public void setDbCursor(ArbDbCursor c)
 		{
 			// A cursor supplied by the caller bypasses ExecuteSQL. The grid is rebuilt from it
 			// directly.
@@ -1070,7 +1070,7 @@ namespace QuasaLin
 						if (!f_DBButton[vIndex].GuidValue.Equals("00000000-0000-0000-0000-000000000000"))
 						{
 							f_GUIDValue = f_DBButton[vIndex].GuidValue;
-							var vResult2 = new MiderexDBClass.DBRow();
+							var vResult2 = new ArbDBClass.DBRow();
 							vResult2.Number = f_DBButton[vIndex].Number;
 							vResult2.GuidValue = f_DBButton[vIndex].GuidValue;
 							vResult2.NameValue = f_DBButton[vIndex].NameValue;
@@ -1095,7 +1095,7 @@ namespace QuasaLin
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("QuasaLin1142", ex);
+				ArbGlobal.addError("QuasaLin1142", ex);
 				vResult = false;
 				return vResult;
 			}
@@ -1119,7 +1119,7 @@ namespace QuasaLin
 		}
 		//----------------
 		[DefaultValue(null)]
-		public MiderexConnection Connection
+		public ArbConnection Connection
 		{
 			get { return f_ArConnection; }
 			set { f_ArConnection = value; }
@@ -1238,7 +1238,7 @@ namespace QuasaLin
 		}
 		//----------------
 		[DefaultValue(null)]
-		public MiderexDbForm FormParent
+		public ArbDbForm FormParent
 		{
 			get { return formParent; }
 			set { formParent = value; }

@@ -4,7 +4,7 @@
  *
  */
 using System.Windows.Forms;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System.ComponentModel;
 
@@ -78,10 +78,10 @@ namespace QuasaLin
             get { return f_SaveDefault; }
         }
 
-        private MiderexDBClass.TGroupRadioType f_DataType = MiderexDBClass.TGroupRadioType.dtInt;
+        private ArbDBClass.TGroupRadioType f_DataType = ArbDBClass.TGroupRadioType.dtInt;
 
-        [DefaultValue(MiderexDBClass.TGroupRadioType.dtInt)]
-        public MiderexDBClass.TGroupRadioType DataType
+        [DefaultValue(ArbDBClass.TGroupRadioType.dtInt)]
+        public ArbDBClass.TGroupRadioType DataType
         {
             set { f_DataType = value; }
             get { return f_DataType; }

@@ -1,6 +1,6 @@
 /********
  * 
- * MiderexDBImage Control Class
+ * ArbDBImage Control Class
  * 
  */
 using System;
@@ -12,14 +12,14 @@ using System.Windows.Forms;
 
 namespace QuasaLin
 {
-    /// <summary>summary>description of MiderexDBImage</summary>
-    public class MiderexDBImage : MiderexImage
+    /// <summary>summary>description of ArbDBImage</summary>
+    public class ArbDBImage : ArbImage
     {
         /// <summary>
         /// Each copy method differs only in the box the image is fitted to and the error code it
         /// logs. A card fits within 400 by 400.
         /// </summary>
-        public static void copyCard(MiderexConnection co, string guid, string fileSource, string fileTarget)
+        public static void copyCard(ArbConnection co, string guid, string fileSource, string fileTarget)
         {
             try
             {
@@ -39,7 +39,7 @@ namespace QuasaLin
             {
                 // Logs and then tells the user. Any step that throws stops the steps after it, so
                 // a failed file save also skips the database save.
-                MiderexGlobal.addError(MiderexDBMes.Error1127, ex);
+                ArbGlobal.addError(MiderexDBMes.Error1127, ex);
                 MessageBox.Show("There was an error saving your photo\n" + ex.Message);
             }
         }
@@ -47,7 +47,7 @@ namespace QuasaLin
         /// <summary>
         /// A logo fits within 500 wide by 250 high.
         /// </summary>
-        public static void copyLogo(MiderexConnection co, string guid, string fileSource, string fileTarget)
+        public static void copyLogo(ArbConnection co, string guid, string fileSource, string fileTarget)
         {
             try
             {
@@ -57,22 +57,22 @@ namespace QuasaLin
                 maxSize.Width = 500;
                 Bitmap tmpImage = resizeImage(new Bitmap(fileSource), maxSize, false);
                 // сохраняем фотографию в файл
-                MiderexDBImage.saveImageJpg(tmpImage, fileTarget);
+                ArbDBImage.saveImageJpg(tmpImage, fileTarget);
                 // сохраняем фотографию в базу
-                MiderexDBImage.saveImageSQL(co, guid, tmpImage);
+                ArbDBImage.saveImageSQL(co, guid, tmpImage);
             }
             catch (Exception ex)
             {
                 // Unlike the card and gallery paths, a logo failure is only logged and no message
                 // is shown.
-                MiderexGlobal.addError(MiderexDBMes.Error1132, ex);
+                ArbGlobal.addError(MiderexDBMes.Error1132, ex);
             }
         }
 
         /// <summary>
         /// A gallery picture fits within 800 wide by 400 high.
         /// </summary>
-        public static void copyGallery(MiderexConnection co, string guid, string fileSource, string fileTarget)
+        public static void copyGallery(ArbConnection co, string guid, string fileSource, string fileTarget)
         {
             try
             {
@@ -88,7 +88,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError(MiderexDBMes.Error1128, ex);
+                ArbGlobal.addError(MiderexDBMes.Error1128, ex);
                 MessageBox.Show("There was an error saving your photo\n" + ex.Message);
             }
         }
@@ -97,7 +97,7 @@ namespace QuasaLin
         /// Copies the file unchanged, with no resize and no database write. File.Copy throws if
         /// fileTarget already exists, and that error is shown to the user.
         /// </summary>
-        public static void copyLocal(MiderexConnection co, string guid, string fileSource, string fileTarget)
+        public static void copyLocal(ArbConnection co, string guid, string fileSource, string fileTarget)
         {
             try
             {
@@ -105,7 +105,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError(MiderexDBMes.Error1129, ex);
+                ArbGlobal.addError(MiderexDBMes.Error1129, ex);
                 MessageBox.Show("There was an error saving your photo\n" + ex.Message);
             }
         }
@@ -114,7 +114,7 @@ namespace QuasaLin
         /// Replaces the stored image for guid: the delete runs first, so one GUID keeps at most one
         /// row. A null bitmap writes nothing, and any failure is swallowed without logging.
         /// </summary>
-        public static void saveImageSQL(MiderexConnection co, string guid, Bitmap bmp)
+        public static void saveImageSQL(ArbConnection co, string guid, Bitmap bmp)
         {
             try
             {
@@ -128,7 +128,7 @@ namespace QuasaLin
                         " (" + "GUID" + ", " + "Data" + ") values (@guid, @img)";
                     // The insert binds the values as parameters, while the delete above builds its
                     // text by doubling single quotes in guid.
-                    MiderexDbStatement dbSt = co.compileStatement(sql);
+                    ArbDbStatement dbSt = co.compileStatement(sql);
                     dbSt.bindGuid("@guid", guid);
                     dbSt.bindBmp("@img", bmp);
                     dbSt.executeInsert();
@@ -152,7 +152,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError(MiderexDBMes.Error1126, ex);
+                ArbGlobal.addError(MiderexDBMes.Error1126, ex);
             }
             return mStream.ToArray();
         }

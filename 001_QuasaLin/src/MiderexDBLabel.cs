@@ -4,14 +4,14 @@
  *
  */
 using System.Windows.Forms;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System.ComponentModel;
 
 namespace QuasaLin
 {
 	/// <summary>summary>description of MiderexDBLabel</summary>
-	public class MiderexDBLabel : MiderexLabel
+	public class MiderexDBLabel : ArbLabel
 	{
         public MiderexDBLabel()
         {

@@ -1,19 +1,19 @@
 /********
  * 
- * MiderexDBLanguageBox Control Class
+ * ArbDBLanguageBox Control Class
  *
  */
 using System.Windows.Forms;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 
 namespace QuasaLin
 {
     /// <summary>
-    /// Combo box filled from MiderexConst.itemsLanguage, where each row's Number is the index into
+    /// Combo box filled from ArbConst.itemsLanguage, where each row's Number is the index into
     /// that array.
     /// </summary>
-    public class MiderexDBLanguageBox : MiderexDBComboBox
+    public class ArbDBLanguageBox : ArbDBComboBox
     {
         /// <summary>
         /// Appends to the existing items without clearing them, so a second call lists every
@@ -21,10 +21,10 @@ namespace QuasaLin
         /// </summary>
         public void execute()
         {
-            for (int i = 0; i < MiderexConst.itemsLanguage.Length; i++)
+            for (int i = 0; i < ArbConst.itemsLanguage.Length; i++)
             {
                 DBRow item = new DBRow();
-                item.NameValue = MiderexConst.itemsLanguage[i];
+                item.NameValue = ArbConst.itemsLanguage[i];
                 item.NameShow = item.NameValue;
                 item.Number = i;
                 this.Items.Add(item);
@@ -38,15 +38,15 @@ namespace QuasaLin
         public void execute(bool isAuto)
         {
             DBRow item = new DBRow();
-            item.NameValue = MiderexGlobal.getLang("Auto");
+            item.NameValue = ArbGlobal.getLang("Auto");
             item.NameShow = item.NameValue;
             item.Number = -1;
             this.Items.Add(item);
             //
-            for (int i = 0; i < MiderexConst.itemsLanguage.Length; i++)
+            for (int i = 0; i < ArbConst.itemsLanguage.Length; i++)
             {
                 item = new DBRow();
-                item.NameValue = MiderexConst.itemsLanguage[i];
+                item.NameValue = ArbConst.itemsLanguage[i];
                 item.NameShow = item.NameValue;
                 item.Number = i;
                 this.Items.Add(item);

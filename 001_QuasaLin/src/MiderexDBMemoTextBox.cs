@@ -9,7 +9,7 @@ using SolveRix;
 
 namespace QuasaLin
 {
-    public class MiderexDBMemoTextBox : MiderexDBButtonTextBox
+    public class MiderexDBMemoTextBox : ArbDBButtonTextBox
     {
         private bool f_IsShowMemo = true;
 
@@ -45,7 +45,7 @@ namespace QuasaLin
                 {
                     if (FormParent != null)
                     {
-                        MiderexFormMemo f = new MiderexFormMemo();
+                        ArbFormMemo f = new ArbFormMemo();
                         f.setMaxLength(MaxLength);
                         f.Text = TitleLabel;
                         f.notesText = this.Text;

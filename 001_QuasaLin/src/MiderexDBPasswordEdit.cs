@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace QuasaLin
 {
-    /// <summary>summary>description of MiderexDBPasswordEdit</summary>
-    public class MiderexDBPasswordEdit : MiderexDBButtonTextBox
+    /// <summary>summary>description of ArbDBPasswordEdit</summary>
+    public class ArbDBPasswordEdit : ArbDBButtonTextBox
     {
         private void InitializeComponent()
         {
@@ -14,14 +14,14 @@ namespace QuasaLin
         /// The field starts masked with the "view" image, matching the state that setPasswordTrue
         /// sets.
         /// </summary>
-        public MiderexDBPasswordEdit()
+        public ArbDBPasswordEdit()
         {
             /// The constructor of this class
             /// 
             /// Required for Windows.Forms Class Composition Designer support
             InitializeComponent();
             /// Add any constructor code after InitializeComponent() starts from here
-            setImage(SolveRix.MiderexResources.getPassViewEdit());
+            setImage(SolveRix.ArbResources.getPassViewEdit());
             this.OnClickButton += new EventHandler(button_Click);
             setPasswordTrue();
         }
@@ -41,14 +41,14 @@ namespace QuasaLin
         private void setPasswordTrue()
         {
             this.PasswordChar = '*';
-            setImage(SolveRix.MiderexResources.getPassViewEdit());
+            setImage(SolveRix.ArbResources.getPassViewEdit());
         }
 
         private void setPasswordFalse()
         {
             // The null character turns masking off in a TextBox, so the text is shown.
             this.PasswordChar = '\0';
-            setImage(SolveRix.MiderexResources.getPassHideEdit());
+            setImage(SolveRix.ArbResources.getPassHideEdit());
         }
 
         /// <summary>

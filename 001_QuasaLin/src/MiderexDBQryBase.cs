@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using SolveRix;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace QuasaLin
 {
@@ -269,9 +269,9 @@ namespace QuasaLin
             }
         }
 
-        private MiderexDbForm f_ParentForm = null;//ParentForm تعريف الشاشة التي يمثلها 
+        private ArbDbForm f_ParentForm = null;//ParentForm تعريف الشاشة التي يمثلها 
         [DefaultValue(null)]
-        public MiderexDbForm ParentForm
+        public ArbDbForm ParentForm
         {
             get { return f_ParentForm; }
             set
@@ -310,11 +310,11 @@ namespace QuasaLin
             // The card is marked as changed only while the application state allows it and the
             // query is open. Each change also resets the lock timer, so editing counts as
             // activity.
-            if (MiderexGlobal.stateApp.isAll())
+            if (ArbGlobal.stateApp.isAll())
             {
                 if (IsOpen)
                 {
-                    MiderexGlobal.stateApp.clearTimeLock();
+                    ArbGlobal.stateApp.clearTimeLock();
                     f_IsChangeCard = true;
                     clickChangeCard(true);
                 }
@@ -479,121 +479,121 @@ namespace QuasaLin
             set { f_NameTitle = value; }
         }
 
-        private MiderexPanel f_PanelTitle = null;
+        private ArbPanel f_PanelTitle = null;
         [DefaultValue(null)]
-        public MiderexPanel PanelTitle
+        public ArbPanel PanelTitle
         {
             get { return f_PanelTitle; }
             set { f_PanelTitle = value; }
         }
 
-        private MiderexPanel f_PanelTotal = null;
+        private ArbPanel f_PanelTotal = null;
         [DefaultValue(null)]
-        public MiderexPanel PanelTotal
+        public ArbPanel PanelTotal
         {
             get { return f_PanelTotal; }
             set { f_PanelTotal = value; }
         }
 
-        private MiderexButton f_ButtonNew = null;
+        private ArbButton f_ButtonNew = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonNew
+        public ArbButton ButtonNew
         {
             get { return f_ButtonNew; }
             set { f_ButtonNew = value; }
         }
 
-        private MiderexButton f_ButtonAdd = null;
+        private ArbButton f_ButtonAdd = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonAdd
+        public ArbButton ButtonAdd
         {
             get { return f_ButtonAdd; }
             set { f_ButtonAdd = value; }
         }
 
-        private MiderexDBGrid f_Grid = null;
+        private ArbDBGrid f_Grid = null;
         [DefaultValue(null)]
-        public MiderexDBGrid Grid
+        public ArbDBGrid Grid
         {
             get { return f_Grid; }
             set { f_Grid = value; }
         }
 
-        private MiderexButton f_ButtonModified = null;
+        private ArbButton f_ButtonModified = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonModified
+        public ArbButton ButtonModified
         {
             get { return f_ButtonModified; }
             set { f_ButtonModified = value; }
         }
 
-        private MiderexButton f_ButtonSave = null;
+        private ArbButton f_ButtonSave = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonSave
+        public ArbButton ButtonSave
         {
             get { return f_ButtonSave; }
             set { f_ButtonSave = value; }
         }
 
-        private MiderexButton f_ButtonGrid = null;
+        private ArbButton f_ButtonGrid = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonGrid
+        public ArbButton ButtonGrid
         {
             get { return f_ButtonGrid; }
             set { f_ButtonGrid = value; }
         }
 
-        private MiderexButton f_ButtonFirst = null;
+        private ArbButton f_ButtonFirst = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonFirst
+        public ArbButton ButtonFirst
         {
             get { return f_ButtonFirst; }
             set { f_ButtonFirst = value; }
         }
 
-        private MiderexButton f_ButtonPrior = null;
+        private ArbButton f_ButtonPrior = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonPrior
+        public ArbButton ButtonPrior
         {
             get { return f_ButtonPrior; }
             set { f_ButtonPrior = value; }
         }
 
-        private MiderexButton f_ButtonNext = null;
+        private ArbButton f_ButtonNext = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonNext
+        public ArbButton ButtonNext
         {
             get { return f_ButtonNext; }
             set { f_ButtonNext = value; }
         }
 
-        private MiderexButton f_ButtonLast = null;
+        private ArbButton f_ButtonLast = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonLast
+        public ArbButton ButtonLast
         {
             get { return f_ButtonLast; }
             set { f_ButtonLast = value; }
         }
 
-        private MiderexDBButtonSecurity f_ButtonSecurity = null;
+        private ArbDBButtonSecurity f_ButtonSecurity = null;
         [DefaultValue(null)]
-        public MiderexDBButtonSecurity ButtonSecurity
+        public ArbDBButtonSecurity ButtonSecurity
         {
             get { return f_ButtonSecurity; }
             set { f_ButtonSecurity = value; }
         }
 
-        private MiderexDBButtonPrint f_ButtonPrint = null;
+        private ArbDBButtonPrint f_ButtonPrint = null;
         [DefaultValue(null)]
-        public MiderexDBButtonPrint ButtonPrint
+        public ArbDBButtonPrint ButtonPrint
         {
             get { return f_ButtonPrint; }
             set { f_ButtonPrint = value; }
         }
 
-        private MiderexButton f_ButtonDelete = null;
+        private ArbButton f_ButtonDelete = null;
         [DefaultValue(null)]
-        public MiderexButton ButtonDelete
+        public ArbButton ButtonDelete
         {
             get { return f_ButtonDelete; }
             set { f_ButtonDelete = value; }
@@ -664,7 +664,7 @@ namespace QuasaLin
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("QuasaLin1331", ex);
+                    ArbGlobal.addError("QuasaLin1331", ex);
                 }
             }
         }
@@ -682,7 +682,7 @@ namespace QuasaLin
                         {
                             // Web-type text boxes are forced left-to-right, even on a
                             // right-to-left form.
-                            if (rowComponent[j].textBox.TypeEdit == MiderexTextBox.TTypeEdit.Web)
+                            if (rowComponent[j].textBox.TypeEdit == ArbTextBox.TTypeEdit.Web)
                             {
                                 rowComponent[j].textBox.RightToLeft = RightToLeft.No;
                             }
@@ -692,7 +692,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1332", ex);
+                ArbGlobal.addError("QuasaLin1332", ex);
             }
         }
 
@@ -718,14 +718,14 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1333", ex);
+                ArbGlobal.addError("QuasaLin1333", ex);
             }
         }
 
         /// <summary>
         /// Returns the first bound text box for field, or null when none is bound.
         /// </summary>
-        public MiderexDBTextBox getTextBox(string field)
+        public ArbDBTextBox getTextBox(string field)
         {
             try
             {
@@ -742,7 +742,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1334", ex);
+                ArbGlobal.addError("QuasaLin1334", ex);
             }
             return null;
         }
@@ -784,7 +784,7 @@ namespace QuasaLin
                         {
                             if (rowComponent[j].checkBox.FieldData.Equals(field))
                             {
-                                rowComponent[j].checkBox.setChecked(MiderexConvert.strToBool(value, rowComponent[j].checkBox.isChecked()));
+                                rowComponent[j].checkBox.setChecked(ArbConvert.strToBool(value, rowComponent[j].checkBox.isChecked()));
                                 break;
                             }
                         }
@@ -828,9 +828,9 @@ namespace QuasaLin
                                     {
                                         // For an int combo, text that is not an integer is ignored
                                         // and the selection stays as it is.
-                                        if (MiderexConvert.IsCorrectInt(value, false))
+                                        if (ArbConvert.IsCorrectInt(value, false))
                                         {
-                                            rowComponent[j].comboBox.setNumber(MiderexConvert.StrToInt(value));
+                                            rowComponent[j].comboBox.setNumber(ArbConvert.StrToInt(value));
                                         }
                                     }
                                 }
@@ -842,7 +842,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1338", ex);
+                ArbGlobal.addError("QuasaLin1338", ex);
             }
         }
 
@@ -896,7 +896,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1338", ex);
+                ArbGlobal.addError("QuasaLin1338", ex);
             }
             return "";
         }
@@ -918,11 +918,11 @@ namespace QuasaLin
                     // the order they were added.
                     if ((c.TabIndex == tr) || ((c.TabIndex > tr) && (tr == maxRow)))
                     {
-                        if (c is MiderexDBTextBox)
+                        if (c is ArbDBTextBox)
                         {
-                            if (((MiderexDBTextBox)c).FieldData != "")
+                            if (((ArbDBTextBox)c).FieldData != "")
                             {
-                                if (((MiderexDBTextBox)c).Qry == this)
+                                if (((ArbDBTextBox)c).Qry == this)
                                 {
                                     // Both arrays hold maxRow (200) entries. A 201st bound control
                                     // throws IndexOutOfRange, which getControlMain catches and
@@ -930,7 +930,7 @@ namespace QuasaLin
                                     // reached stay unbound.
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].textBox = (MiderexDBTextBox)c;
+                                    rowComponent[indexComponent].textBox = (ArbDBTextBox)c;
                                     if (rowComponent[indexComponent].textBox.IsSmartInput)
                                     {
                                         addFieldAll(rowComponent[indexComponent].textBox.FieldData, rowComponent[indexComponent].textBox.TitleLabel);
@@ -940,25 +940,25 @@ namespace QuasaLin
 
                         }
 
-                        if (c is MiderexDBCheckedListBox)
+                        if (c is ArbDBCheckedListBox)
                         {
-                            if (((MiderexDBCheckedListBox)c).Qry == this)
+                            if (((ArbDBCheckedListBox)c).Qry == this)
                             {
                                 indexComponent++;
                                 rowComponent[indexComponent] = new RowComponent();
-                                rowComponent[indexComponent].checkedListBox = (MiderexDBCheckedListBox)c;
+                                rowComponent[indexComponent].checkedListBox = (ArbDBCheckedListBox)c;
                             }
                         }
 
-                        if (c is MiderexDBButtonTextBox)
+                        if (c is ArbDBButtonTextBox)
                         {
-                            if (((MiderexDBButtonTextBox)c).FieldData != "")
+                            if (((ArbDBButtonTextBox)c).FieldData != "")
                             {
-                                if (((MiderexDBButtonTextBox)c).Qry == this)
+                                if (((ArbDBButtonTextBox)c).Qry == this)
                                 {
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].buttonTextBox = (MiderexDBButtonTextBox)c;
+                                    rowComponent[indexComponent].buttonTextBox = (ArbDBButtonTextBox)c;
                                     if (rowComponent[indexComponent].buttonTextBox.IsSmartInput)
                                     {
                                         addFieldAll(rowComponent[indexComponent].buttonTextBox.FieldData, rowComponent[indexComponent].buttonTextBox.TitleLabel);
@@ -968,15 +968,15 @@ namespace QuasaLin
 
                         }
 
-                        if (c is MiderexDBComboBox)
+                        if (c is ArbDBComboBox)
                         {
-                            if (((MiderexDBComboBox)c).FieldData != "")
+                            if (((ArbDBComboBox)c).FieldData != "")
                             {
-                                if (((MiderexDBComboBox)c).Qry == this)
+                                if (((ArbDBComboBox)c).Qry == this)
                                 {
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].comboBox = (MiderexDBComboBox)c;
+                                    rowComponent[indexComponent].comboBox = (ArbDBComboBox)c;
                                     if (rowComponent[indexComponent].comboBox.IsSmartInput)
                                     {
                                         if (rowComponent[indexComponent].comboBox.DataType == TDataType.dtGuid)
@@ -1022,15 +1022,15 @@ namespace QuasaLin
                             }
                         }
 
-                        if (c is MiderexDBCheckBox)
+                        if (c is ArbDBCheckBox)
                         {
-                            if (((MiderexDBCheckBox)c).FieldData != "")
+                            if (((ArbDBCheckBox)c).FieldData != "")
                             {
-                                if (((MiderexDBCheckBox)c).Qry == this)
+                                if (((ArbDBCheckBox)c).Qry == this)
                                 {
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].checkBox = (MiderexDBCheckBox)c;
+                                    rowComponent[indexComponent].checkBox = (ArbDBCheckBox)c;
                                     if (rowComponent[indexComponent].checkBox.IsSmartInput)
                                     {
                                         addFieldAll(rowComponent[indexComponent].checkBox.FieldData, rowComponent[indexComponent].checkBox.getText());
@@ -1053,39 +1053,39 @@ namespace QuasaLin
                             }
                         }
 
-                        if (c is MiderexDBDateTimePicker)
+                        if (c is ArbDBDateTimePicker)
                         {
-                            if (((MiderexDBDateTimePicker)c).FieldData != "")
+                            if (((ArbDBDateTimePicker)c).FieldData != "")
                             {
-                                if (((MiderexDBDateTimePicker)c).Qry == this)
+                                if (((ArbDBDateTimePicker)c).Qry == this)
                                 {
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].dateTimePicker = (MiderexDBDateTimePicker)c;
+                                    rowComponent[indexComponent].dateTimePicker = (ArbDBDateTimePicker)c;
                                 }
                             }
                         }
 
-                        if (c is MiderexDBColorBox)
+                        if (c is ArbDBColorBox)
                         {
-                            if (((MiderexDBColorBox)c).FieldData != "")
+                            if (((ArbDBColorBox)c).FieldData != "")
                             {
-                                if (((MiderexDBColorBox)c).Qry == this)
+                                if (((ArbDBColorBox)c).Qry == this)
                                 {
                                     indexComponent++;
                                     rowComponent[indexComponent] = new RowComponent();
-                                    rowComponent[indexComponent].colorBox = (MiderexDBColorBox)c;
+                                    rowComponent[indexComponent].colorBox = (ArbDBColorBox)c;
                                 }
                             }
                         }
 
-                        if (c is MiderexDBPictureBox)
+                        if (c is ArbDBPictureBox)
                         {
-                            if (((MiderexDBPictureBox)c).Qry == this)
+                            if (((ArbDBPictureBox)c).Qry == this)
                             {
                                 indexComponent++;
                                 rowComponent[indexComponent] = new RowComponent();
-                                rowComponent[indexComponent].pictureBox = (MiderexDBPictureBox)c;
+                                rowComponent[indexComponent].pictureBox = (ArbDBPictureBox)c;
                             }
                         }
 
@@ -1097,9 +1097,9 @@ namespace QuasaLin
             }
         }
 
-        public MiderexConnection getCon()
+        public ArbConnection getCon()
         {
-            return f_ParentForm == null ? (MiderexConnection)null : f_ParentForm.con;
+            return f_ParentForm == null ? (ArbConnection)null : f_ParentForm.con;
         }
 
         /// <summary>
@@ -1112,39 +1112,39 @@ namespace QuasaLin
             {
                 if (f_IsShortcut)
                 {
-                    if (keyData == MiderexShortcuts.getNew())
+                    if (keyData == ArbShortcuts.getNew())
                     {
                         clearRow();
                     }
-                    else if (keyData == MiderexShortcuts.getSave())
+                    else if (keyData == ArbShortcuts.getSave())
                     {
                         clickSave(true);
                     }
-                    else if (keyData == MiderexShortcuts.getSaveWithoutNew())
+                    else if (keyData == ArbShortcuts.getSaveWithoutNew())
                     {
                         clickSave(false);
                     }
-                    else if (keyData == MiderexShortcuts.getPrint())
+                    else if (keyData == ArbShortcuts.getPrint())
                     {
                         PrintButtonClick();
                     }
-                    else if (keyData == MiderexShortcuts.getPrintLatin())
+                    else if (keyData == ArbShortcuts.getPrintLatin())
                     {
                         PrintLatinButtonClick();
                     }
-                    else if (keyData == MiderexShortcuts.getMoveTable())
+                    else if (keyData == ArbShortcuts.getMoveTable())
                     {
                         SetFocusGrid();
                     }
-                    else if (keyData == MiderexShortcuts.getCopyForm())
+                    else if (keyData == ArbShortcuts.getCopyForm())
                     {
                         copyForm();
                     }
-                    else if (keyData == MiderexShortcuts.getUsageStatus())
+                    else if (keyData == ArbShortcuts.getUsageStatus())
                     {
                         openUsageStatus();
                     }
-                    else if (keyData == MiderexShortcuts.getBrowseLogs())//20200909
+                    else if (keyData == ArbShortcuts.getBrowseLogs())//20200909
                     {
                         openBrowseLogs();
                     }
@@ -1157,7 +1157,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1267", ex);
+                ArbGlobal.addError("QuasaLin1267", ex);
             }
         }
 
@@ -1238,7 +1238,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1052", ex);
+                ArbGlobal.addError("QuasaLin1052", ex);
             }
         }
 
@@ -1272,7 +1272,7 @@ namespace QuasaLin
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("QuasaLin1013", ex);
+                    ArbGlobal.addError("QuasaLin1013", ex);
                 }
             }
         }
@@ -1298,7 +1298,7 @@ namespace QuasaLin
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("QuasaLin1013", ex);
+                    ArbGlobal.addError("QuasaLin1013", ex);
                 }
             }
         }
@@ -1478,11 +1478,11 @@ namespace QuasaLin
         public bool OpenPower(string id, bool isDatabaseReadOnly)
         {
             ((MiderexFormMenu)ParentForm).RegName = id;
-            typeAddMaster = MiderexDBUser.getTypeAdd(id);
-            typeModifiedMaster = MiderexDBUser.getTypeModified(id);
-            typeDeleteMaster = MiderexDBUser.getTypeDelete(id);
-            typeBrowseMaster = MiderexDBUser.getTypeBrowse(id);
-            typeBrowseNew = MiderexDBUser.getTypeNew(id);
+            typeAddMaster = ArbDBUser.getTypeAdd(id);
+            typeModifiedMaster = ArbDBUser.getTypeModified(id);
+            typeDeleteMaster = ArbDBUser.getTypeDelete(id);
+            typeBrowseMaster = ArbDBUser.getTypeBrowse(id);
+            typeBrowseNew = ArbDBUser.getTypeNew(id);
             if ((typeAddMaster != TypeFieldUser.Allow) || (typeModifiedMaster > TypeFieldUser.Allow))
             {
                 typeSaveMaster = TypeFieldUser.Allow;
@@ -1496,10 +1496,10 @@ namespace QuasaLin
                 typeDeleteMaster = TypeFieldUser.Block;
                 typeSaveMaster = TypeFieldUser.Block;
             }
-            IsShowMessageAddSuccessfully = MiderexDBSetting.isShowMessageAddSuccessfully;
-            IsShowMessageModifiedSuccessfully = MiderexDBSetting.isShowMessageModifiedSuccessfully;
-            IsShowMessageDeleteSuccessfully = MiderexDBSetting.isShowMessageDeleteSuccessfully;
-            IsShowMessageModifiedConfirmation = MiderexDBSetting.isShowMessageModifiedConfirmation;
+            IsShowMessageAddSuccessfully = ArbDBSetting.isShowMessageAddSuccessfully;
+            IsShowMessageModifiedSuccessfully = ArbDBSetting.isShowMessageModifiedSuccessfully;
+            IsShowMessageDeleteSuccessfully = ArbDBSetting.isShowMessageDeleteSuccessfully;
+            IsShowMessageModifiedConfirmation = ArbDBSetting.isShowMessageModifiedConfirmation;
             // High browse limits the visible records to those owned by the current user.
             // WhereNumber is set to (1=1) first so that getMaxNum still counts every row. If it
             // did not, new numbers could clash with other users' records.
@@ -1514,7 +1514,7 @@ namespace QuasaLin
                     // The new condition is ANDed onto any existing Where rather than replacing it.
                     Where = Where + " and ";
                 }
-                Where = Where + " UserGUID = " + MiderexDBConvert.quotedGuid(MiderexDBUser.GuidValue);
+                Where = Where + " UserGUID = " + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue);
             }
             else if (typeBrowseMaster == TypeFieldUser.Block)
             {
@@ -1546,27 +1546,27 @@ namespace QuasaLin
                 {
                     if (value)
                     {
-                        f_ButtonPrint.setText(((MiderexFormLang)ParentForm).getLang("Print"));
+                        f_ButtonPrint.setText(((ArbFormLang)ParentForm).getLang("Print"));
                     }
                     else
                     {
-                        f_ButtonPrint.setText(((MiderexFormLang)ParentForm).getLang("Print*"));
+                        f_ButtonPrint.setText(((ArbFormLang)ParentForm).getLang("Print*"));
                     }
                 }
                 if (f_ButtonSave != null)
                 {
                     if (value)
                     {
-                        f_ButtonSave.setText(((MiderexFormLang)ParentForm).getLang("Save"));
-                        if (MiderexDBSetting.isUseSavePredictionAuto)
+                        f_ButtonSave.setText(((ArbFormLang)ParentForm).getLang("Save"));
+                        if (ArbDBSetting.isUseSavePredictionAuto)
                         {
                             f_ButtonSave.setEnabled(stateButtonQry.isSaveButton());
                         }
                     }
                     else
                     {
-                        f_ButtonSave.setText(((MiderexFormLang)ParentForm).getLang("Save*"));
-                        if (MiderexDBSetting.isUseSavePredictionAuto)
+                        f_ButtonSave.setText(((ArbFormLang)ParentForm).getLang("Save*"));
+                        if (ArbDBSetting.isUseSavePredictionAuto)
                         {
                             f_ButtonSave.setEnabled(false);
                         }
@@ -1575,7 +1575,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1331", ex);
+                ArbGlobal.addError("QuasaLin1331", ex);
             }
         }
 
@@ -1602,7 +1602,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1331", ex);
+                ArbGlobal.addError("QuasaLin1331", ex);
             }
         }
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace QuasaLin {
-	public class MiderexDBRateTextBox : MiderexDBButtonTextBox {
+	public class ArbDBRateTextBox : ArbDBButtonTextBox {
 		private bool isRate = false;
 
 		[DefaultValue(false)]
@@ -22,7 +22,7 @@ namespace QuasaLin {
 			if (ir) { Invoke( new Action<string>(reloadTextRate),new object[] {s}); }
 			else { setButtonText(s); }
 		}
-		public MiderexDBRateTextBox() {
+		public ArbDBRateTextBox() {
 			InitializeComponent();
 
 			IsRate = false;

@@ -1,7 +1,7 @@
 using SolveRix;
 
 namespace QuasaLin {
-	public class MiderexDBReg : MiderexReg {
+	public class ArbDBReg : ArbReg {
 		public static string serverName {
 			get { return registry.ReadStr("serverName", ""); }
 			set { registry.WriteStr("serverName", value); }
@@ -88,10 +88,10 @@ namespace QuasaLin {
 			set { registry.WriteInt("currentPrintMax_1", value); }
 		}
 		public static bool getIsSyncStartup() {
-			bool isCon = MiderexGlobal.infoDB.isConOffline1;
+			bool isCon = ArbGlobal.infoDB.isConOffline1;
 			// Reads the sync-at-startup flag for the offline database when isConOffline1 is set,
 			// otherwise for the main database, so each database keeps its own flag.
-			return isCon ? getIsSyncStartup(MiderexGlobal.infoDB.databaseOffline) : getIsSyncStartup(MiderexDBGlobal.databaseMain.DBName);
+			return isCon ? getIsSyncStartup(ArbGlobal.infoDB.databaseOffline) : getIsSyncStartup(ArbDBGlobal.databaseMain.DBName);
 		}
 
 		public static bool getIsSyncStartup(string db) {
@@ -104,16 +104,16 @@ namespace QuasaLin {
 		/// one; pass a name to set the offline flag.
 		/// </summary>
 		public static void setIsSyncStartup(bool value) {
-			setIsSyncStartup(MiderexDBGlobal.databaseMain.DBName, value);
+			setIsSyncStartup(ArbDBGlobal.databaseMain.DBName, value);
 		}
 		public static void setIsSyncStartup(string db, bool value) {
 			registry.WriteBool("isSyncStartup_" + db, value);
 		}
 		public static string getGuidDBSync() {
-			bool isCon = MiderexGlobal.infoDB.isConOffline1;
+			bool isCon = ArbGlobal.infoDB.isConOffline1;
 			// Picks the database the same way as getIsSyncStartup; returns an empty string when no
 			// GUID has been stored.
-			return isCon ? getGuidDBSync(MiderexGlobal.infoDB.databaseOffline) : getGuidDBSync(MiderexDBGlobal.databaseMain.DBName);
+			return isCon ? getGuidDBSync(ArbGlobal.infoDB.databaseOffline) : getGuidDBSync(ArbDBGlobal.databaseMain.DBName);
 		}
 		public static string getGuidDBSync(string db) {
 			return registry.ReadStr("guidDBSync_" + db, "");
@@ -122,7 +122,7 @@ namespace QuasaLin {
 		/// Like setIsSyncStartup, this targets only the main database.
 		/// </summary>
 		public static void setGuidDBSync(string value) {
-			setGuidDBSync(MiderexDBGlobal.databaseMain.DBName, value);
+			setGuidDBSync(ArbDBGlobal.databaseMain.DBName, value);
 		}
 		public static void setGuidDBSync(string db, string value) {
 			registry.WriteStr("guidDBSync_" + db, value);

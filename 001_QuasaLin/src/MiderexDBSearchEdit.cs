@@ -36,16 +36,16 @@ namespace QuasaLin
         private string f_FieldSearch = "";
         private string f_FieldSearch2 = "";
         private string f_FieldSearch3 = "";
-        private MiderexConnection f_ArConnection = null;
+        private ArbConnection f_ArConnection = null;
         private MiderexDBQry f_Qry = null;
-        private MiderexDBClass.TEditType f_EditType = MiderexDBClass.TEditType.etList;
+        private ArbDBClass.TEditType f_EditType = ArbDBClass.TEditType.etList;
         private bool isAllowRepeat = true;
         private int defaultValue = -1;
         private bool f_SaveDefault = false;
         private bool f_IsCopyForm = true;
         private int f_IndexRead = 1000;
         private bool f_AutoCheck = true;
-        private string f_DefaultGUID =MiderexDBGlobal.guidZero;
+        private string f_DefaultGUID =ArbDBGlobal.nullGUID;
         private string f_ProcedureSearch = "";
         private string f_FunctionSearch = "";
         private string f_FieldTotal = "";
@@ -55,19 +55,19 @@ namespace QuasaLin
         private string f_FieldTotalTitle = "";
         private bool f_IsNewCard = true;
 
-        private MiderexDBClass.DBRow DBRowSelect = new MiderexDBClass.DBRow();
-        MiderexDBClass.DBRow[] rowBuffers = null;
+        private ArbDBClass.DBRow DBRowSelect = new ArbDBClass.DBRow();
+        ArbDBClass.DBRow[] rowBuffers = null;
         
-        public event MiderexDBClass.EventDBButton OnSelectedIndexChanged;
-        public event MiderexDBClass.EventSelectedIndexColorGroup OnSelectedIndexColorGroup;
-        public event MiderexDBClass.EventSelectedIndexColor OnSelectedIndexColor;
-        public event MiderexDBClass.EvenSearchWhere OnEvenSearchWhere;
-        public event MiderexDBClass.EvenReloadBuffers OnEvenReloadBuffers;
+        public event ArbDBClass.EventDBButton OnSelectedIndexChanged;
+        public event ArbDBClass.EventSelectedIndexColorGroup OnSelectedIndexColorGroup;
+        public event ArbDBClass.EventSelectedIndexColor OnSelectedIndexColor;
+        public event ArbDBClass.EvenSearchWhere OnEvenSearchWhere;
+        public event ArbDBClass.EvenReloadBuffers OnEvenReloadBuffers;
 
         public MiderexDBSearchEdit()
         {
             InitializeComponent();
-            this.setImage(MiderexResources.getSearchEdit());
+            this.setImage(ArbResources.getSearchEdit());
             this.OnClickButton += button_Click;
         }
         
@@ -85,7 +85,7 @@ namespace QuasaLin
         }
 
         [System.ComponentModel.DefaultValue(null)]
-        public MiderexConnection Connection
+        public ArbConnection Connection
         {
             get { return this.f_ArConnection; }
             set { this.f_ArConnection = value; }
@@ -343,8 +343,8 @@ namespace QuasaLin
             set { this.f_Where = value; }
         }
 
-        [System.ComponentModel.DefaultValue(MiderexDBClass.TEditType.etList)]
-        public MiderexDBClass.TEditType EditType
+        [System.ComponentModel.DefaultValue(ArbDBClass.TEditType.etList)]
+        public ArbDBClass.TEditType EditType
         {
             get { return this.f_EditType; }
             set { this.f_EditType = value; }
@@ -406,17 +406,17 @@ namespace QuasaLin
         /// When sync is enabled for this control and at startup, the connection is wrapped by
         /// conSync. A bound Qry's connection takes precedence over Connection in both cases.
         /// </summary>
-        public MiderexConnection getCon()
+        public ArbConnection getCon()
         {
-            if (this.f_IsSync && MiderexDBSetting.isSyncStartup())
+            if (this.f_IsSync && ArbDBSetting.isSyncStartup())
             {
                 if (Qry != null)
                 {
-                    return MiderexDBGlobal.conSync(Qry.getCon());
+                    return ArbDBGlobal.conSync(Qry.getCon());
                 }
                 else
                 {
-                    return MiderexDBGlobal.conSync(this.f_ArConnection);
+                    return ArbDBGlobal.conSync(this.f_ArConnection);
                 }
             }
             else
@@ -437,7 +437,7 @@ namespace QuasaLin
             executeSearch();
         }
 
-        [System.ComponentModel.DefaultValue(MiderexDBGlobal.guidZero)]
+        [System.ComponentModel.DefaultValue(ArbDBGlobal.nullGUID)]
         public string GuidValue
         {
             get { return getGUID(); }
@@ -465,7 +465,7 @@ namespace QuasaLin
         {
             return DBRowSelect.GuidValue;
         }
-        private MiderexDBClass.DBRow getDBRowSelect()
+        private ArbDBClass.DBRow getDBRowSelect()
         {
             return this.DBRowSelect;
         }
@@ -490,7 +490,7 @@ namespace QuasaLin
             // An empty string is treated as the zero GUID, which clears the selection.
             if (value == "")
             {
-                value = MiderexDBGlobal.guidZero;
+                value = ArbDBGlobal.nullGUID;
             }
             SetRowSelect(value);
         }
@@ -547,7 +547,7 @@ namespace QuasaLin
                 return DBRowSelect.LatinNameValue;
             }
         }
-        private System.Drawing.Color IndexColor_Click(object sender, EventArgs e, string uGuid, MiderexDbCursor c)
+        private System.Drawing.Color IndexColor_Click(object sender, EventArgs e, string uGuid, ArbDbCursor c)
         {
             if (OnSelectedIndexColor!=null)
             {
@@ -557,7 +557,7 @@ namespace QuasaLin
                 return new System.Drawing.Color();
             }
         }
-        private void IndexColorGroup_Click(object sender, EventArgs e, MiderexDbCursor c, ref MiderexDBButton[] buttonInfo)
+        private void IndexColorGroup_Click(object sender, EventArgs e, ArbDbCursor c, ref MiderexDBButton[] buttonInfo)
         {
             if (OnSelectedIndexColorGroup != null)
             {
@@ -576,7 +576,7 @@ namespace QuasaLin
                 if (isStartExecute)
                 {
                     isStartExecute = false;
-                    if (MiderexDBSetting.isUseBuffersSerach && f_IsUseBuffersSerach)
+                    if (ArbDBSetting.isUseBuffersSerach && f_IsUseBuffersSerach)
                     {
                         setStartBuffers();
                     }
@@ -584,7 +584,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1133", e);
+                ArbGlobal.addError("QuasaLin1133", e);
             }
         }
 
@@ -617,7 +617,7 @@ namespace QuasaLin
                         search = FieldName;
                     }
                     string g = executeSearch(Text, TableName, search, FieldName, this.f_Where);
-                    if (g != MiderexDBGlobal.guidZero)
+                    if (g != ArbDBGlobal.nullGUID)
                     {
                         SetRowSelect(g);
                     }
@@ -629,7 +629,7 @@ namespace QuasaLin
                 }
             } catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1133", e);
+                ArbGlobal.addError("QuasaLin1133", e);
                 return false;
             }
         }
@@ -642,7 +642,7 @@ namespace QuasaLin
             }
             catch(Exception f)
             {
-                MiderexGlobal.addError("QuasaLin1133", f);
+                ArbGlobal.addError("QuasaLin1133", f);
             }
         }
 
@@ -655,26 +655,26 @@ namespace QuasaLin
             }
             catch (Exception f)
             {
-                MiderexGlobal.addError("QuasaLin1121", f);
+                ArbGlobal.addError("QuasaLin1121", f);
             }
         }
 
         protected virtual void clickNewCard(string name)
         {
-            MiderexGlobal.addMes("clickNewCard: " + name);
+            ArbGlobal.addMes("clickNewCard: " + name);
         }
 
         protected virtual void clickShowCard(string guid)
         {
-            MiderexGlobal.addMes("clickShowCard: " + guid);
+            ArbGlobal.addMes("clickShowCard: " + guid);
         }
         protected virtual void clickShowReport1(string guid)
         {
-            MiderexGlobal.addMes("clickShowReport1: " + guid);
+            ArbGlobal.addMes("clickShowReport1: " + guid);
         }
         protected virtual void clickShowReport2(string guid)
         {
-            MiderexGlobal.addMes("clickShowReport2: " + guid);
+            ArbGlobal.addMes("clickShowReport2: " + guid);
         }
 
         protected override void clickMenuCard()
@@ -726,9 +726,9 @@ namespace QuasaLin
                         w = w + " and " + nWhere;
                     }
                 }
-                if (this.f_EditType == MiderexDBClass.TEditType.etList)
+                if (this.f_EditType == ArbDBClass.TEditType.etList)
                 {
-                    MiderexFormSearchList f = new MiderexFormSearchList();
+                    ArbFormSearchList f = new ArbFormSearchList();
                     f.IsShowCode = this.f_ShowCode;
                     f.setLang();
                     f.FieldGUID = this.f_FieldGUID;
@@ -756,7 +756,7 @@ namespace QuasaLin
                     }
                     else
                     {
-                        f.Text = MiderexGlobal.getLang(this.f_TableName);
+                        f.Text = ArbGlobal.getLang(this.f_TableName);
                     }
                     f.Where = w;
                     if (this.f_IsNewCard)
@@ -791,12 +791,12 @@ namespace QuasaLin
                             {
                                 setReloadBuffers();
                             }
-                            SetRowSelect(MiderexDBGlobal.guidZero);
+                            SetRowSelect(ArbDBGlobal.nullGUID);
                         }
                     }
                 } else
                 {
-                    MiderexFormSearchBox f2 = new MiderexFormSearchBox();
+                    ArbFormSearchBox f2 = new ArbFormSearchBox();
                     f2.buttonBox.reloadProperties("search_edit_search_" + this.TableName);
                     f2.setLang();
                     f2.FieldGUID = this.f_FieldGUID;
@@ -820,7 +820,7 @@ namespace QuasaLin
                     }
                     else
                     {
-                        f2.Text = MiderexGlobal.getLang(this.f_TableName);
+                        f2.Text = ArbGlobal.getLang(this.f_TableName);
                     }
                     f2.Where = w;
                     if (this.f_IsNewCard)
@@ -845,13 +845,13 @@ namespace QuasaLin
                     {
                         if (!isButton)
                         {
-                            SetRowSelect(MiderexDBGlobal.guidZero);
+                            SetRowSelect(ArbDBGlobal.nullGUID);
                         }
                     }
                 }
             }catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1135", e);
+                ArbGlobal.addError("QuasaLin1135", e);
             }
         }
 
@@ -867,7 +867,7 @@ namespace QuasaLin
         /// </summary>
         private void SetRowSelect(string guid)
         {
-            if (guid.Equals(MiderexDBGlobal.guidZero))
+            if (guid.Equals(ArbDBGlobal.nullGUID))
             {
                 holdGuidValue = "";
                 ClearSelect();
@@ -881,7 +881,7 @@ namespace QuasaLin
                     holdGuidValue = guid;
                     if (getCon() == null)
                     {
-                        MiderexGlobal.addMes("Connection: Null : SetRowSelect: " + this.Name);
+                        ArbGlobal.addMes("Connection: Null : SetRowSelect: " + this.Name);
                     }
                     else
                     {
@@ -950,7 +950,7 @@ namespace QuasaLin
                                 // The GUID is passed through quotedStr. The field and table names
                                 // are placed into the statement as they are, so they must be valid
                                 // column and table names.
-                                n = n + " and " + f_FieldGUID + " = " + MiderexDBConvert.quotedStr(guid);
+                                n = n + " and " + f_FieldGUID + " = " + ArbDBConvert.quotedStr(guid);
                                 if (f_Where != "")
                                 {
                                     n = n + " and " + f_Where;
@@ -962,7 +962,7 @@ namespace QuasaLin
                                 {
                                     n = f_SQL;
                                 }
-                                MiderexDbCursor c = getCon().rawQuery(n);
+                                ArbDbCursor c = getCon().rawQuery(n);
                                 c.moveToFirst();
                                 if (!c.isAfterLast())
                                 {
@@ -1020,7 +1020,7 @@ namespace QuasaLin
                                     // global setting and a code field all allow it; otherwise it
                                     // is the bare name. The buffer search recognises this form, so
                                     // both paths must build it the same way.
-                                    if (f_ShowCode && MiderexDBSetting.isShowCode && FieldCode != "")
+                                    if (f_ShowCode && ArbDBSetting.isShowCode && FieldCode != "")
                                     {
                                         DBRowSelect.NameShow = c.getStr(FieldCode) + "-" + c.getStr(FieldName);
                                     }
@@ -1041,7 +1041,7 @@ namespace QuasaLin
                             }
                             catch (Exception d)
                             {
-                                MiderexGlobal.addError("QuasaLin1136", d, n);
+                                ArbGlobal.addError("QuasaLin1136", d, n);
                             }
                         }
                     }
@@ -1068,7 +1068,7 @@ namespace QuasaLin
                 }
             } catch(Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1136", e);
+                ArbGlobal.addError("QuasaLin1136", e);
             }
         }
         /// <summary>
@@ -1117,7 +1117,7 @@ namespace QuasaLin
         {
             // Deleting all the text clears the selected record at once instead of waiting for the
             // box to be left.
-            if (this.Text=="" && DBRowSelect.GuidValue != MiderexDBGlobal.guidZero)
+            if (this.Text=="" && DBRowSelect.GuidValue != ArbDBGlobal.nullGUID)
             {
                 ClearSelect();
             }
@@ -1134,7 +1134,7 @@ namespace QuasaLin
             if (isUseBuffersSerach())
             {
                 string g = executeSearchBuffers(searchName, false);
-                if (!g.Equals(MiderexDBGlobal.guidZero))
+                if (!g.Equals(ArbDBGlobal.nullGUID))
                 {
                     return g;
                 }
@@ -1143,21 +1143,21 @@ namespace QuasaLin
                 // The stored procedure expects the arguments in exactly this order: text, table,
                 // code field, name field, where, three search fields, search-code flag. It is read
                 // through a column named "GUID".
-                string s = "exec proSearchCard " + MiderexDBConvert.quotedStr(searchName);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.TableName);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.FieldCode);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.FieldName);
-                s = s + ", " + MiderexDBConvert.quotedStr(where);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.f_FieldSearch);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.f_FieldSearch2);
-                s = s + ", " + MiderexDBConvert.quotedStr(this.f_FieldSearch3);
-                s = s + ", " + MiderexDBConvert.quotedBool(this.isSearchCode);
-                MiderexDbCursor c = getCon().rawQuery(s);
+                string s = "exec proSearchCard " + ArbDBConvert.quotedStr(searchName);
+                s = s + ", " + ArbDBConvert.quotedStr(this.TableName);
+                s = s + ", " + ArbDBConvert.quotedStr(this.FieldCode);
+                s = s + ", " + ArbDBConvert.quotedStr(this.FieldName);
+                s = s + ", " + ArbDBConvert.quotedStr(where);
+                s = s + ", " + ArbDBConvert.quotedStr(this.f_FieldSearch);
+                s = s + ", " + ArbDBConvert.quotedStr(this.f_FieldSearch2);
+                s = s + ", " + ArbDBConvert.quotedStr(this.f_FieldSearch3);
+                s = s + ", " + ArbDBConvert.quotedBool(this.isSearchCode);
+                ArbDbCursor c = getCon().rawQuery(s);
                 c.moveToFirst();
                 if (!c.isAfterLast())
                 {
                     string g = c.getGuid("GUID");
-                    if (!g.Equals(MiderexDBGlobal.guidZero))
+                    if (!g.Equals(ArbDBGlobal.nullGUID))
                     {
                         return g;
                     }
@@ -1167,14 +1167,14 @@ namespace QuasaLin
             {
                 // FunctionSearch is placed into the statement unquoted as a function in the dbo
                 // schema that takes one text argument and returns a GUID column.
-                string v = "select GUID from dbo." + this.FunctionSearch + "(" + MiderexDBConvert.quotedStr(searchName) + ")";
+                string v = "select GUID from dbo." + this.FunctionSearch + "(" + ArbDBConvert.quotedStr(searchName) + ")";
                 string g = getCon().getValueGuid(v, "GUID");
-                if (!g.Equals(MiderexDBGlobal.guidZero))
+                if (!g.Equals(ArbDBGlobal.nullGUID))
                 {
                     return g;
                 }
             }
-            return MiderexDBGlobal.guidZero;
+            return ArbDBGlobal.nullGUID;
         }
         public override string getRegGUID()
         {
@@ -1186,7 +1186,7 @@ namespace QuasaLin
         }
         public bool isClear()
         {
-            return GuidValue.Equals(MiderexDBGlobal.guidZero);
+            return GuidValue.Equals(ArbDBGlobal.nullGUID);
         }
         
         #region "EventMethod"
@@ -1222,15 +1222,15 @@ namespace QuasaLin
         /// </summary>
         public void restartFieldCard(bool isFieldOrd)
         {
-            f_FieldName = MiderexDBGlobal.getFieldName();
-            f_FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            f_FieldName = ArbDBGlobal.getFieldName();
+            f_FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             if (isFieldOrd)
             {
-                f_OrderBy = "Ord, " + MiderexDBGlobal.getFieldName();
+                f_OrderBy = "Ord, " + ArbDBGlobal.getFieldName();
             }
             else
             {
-                f_OrderBy = MiderexDBGlobal.getFieldName();
+                f_OrderBy = ArbDBGlobal.getFieldName();
             }
         }
         /// <summary>
@@ -1242,7 +1242,7 @@ namespace QuasaLin
         {
             if (this.getCon() == null || f_FieldCode == "")
             {
-                MiderexGlobal.addMes("Connection: Null : Code :" + this.Name);
+                ArbGlobal.addMes("Connection: Null : Code :" + this.Name);
             }
             else
             {
@@ -1261,7 +1261,7 @@ namespace QuasaLin
                 else
                 {
                     string n = "select " + f_FieldGUID + " from " + f_TableName + " ";
-                    n = n + "\r\n                            where " + f_FieldCode + " = " + MiderexDBConvert.quotedStr(value);
+                    n = n + "\r\n                            where " + f_FieldCode + " = " + ArbDBConvert.quotedStr(value);
                     SetRowSelect(this.getCon().getValueGuid(n, this.f_FieldGUID));
                 }
             }
@@ -1279,7 +1279,7 @@ namespace QuasaLin
             if (!f_IsUseBuffersSerach)
             {
                 return false;
-            } else if (!MiderexDBSetting.isUseBuffersSerach)
+            } else if (!ArbDBSetting.isUseBuffersSerach)
             {
                 return false;
             }
@@ -1317,7 +1317,7 @@ namespace QuasaLin
         {
             if (getCon() == null)
             {
-                MiderexGlobal.addMes("Connection: Null : SetRowSelect: " + this.Name);
+                ArbGlobal.addMes("Connection: Null : SetRowSelect: " + this.Name);
             }
             else
             {
@@ -1406,7 +1406,7 @@ namespace QuasaLin
                     {
                         g = f_SQL;
                     }
-                    MiderexDbCursor c = getCon().rawQuery(g);
+                    ArbDbCursor c = getCon().rawQuery(g);
                     // With no rows the buffer is set to null rather than an empty array.
                     // isUseBuffersSerach then falls back to the database, and the loops never
                     // index an empty buffer.
@@ -1418,8 +1418,8 @@ namespace QuasaLin
                     else
                     {
                         // This logs the table name and the row count, e.g. "TableName: Items_250".
-                        MiderexGlobal.addMes("TableName: " + f_TableName + "_" + n.ToString());
-                        rowBuffers = new MiderexDBClass.DBRow[n];
+                        ArbGlobal.addMes("TableName: " + f_TableName + "_" + n.ToString());
+                        rowBuffers = new ArbDBClass.DBRow[n];
                         // The index starts at -1 and is incremented before use, so the first row
                         // lands in slot 0. This relies on the cursor yielding no more rows than
                         // getCountRow reported.
@@ -1428,7 +1428,7 @@ namespace QuasaLin
                         while (!c.isAfterLast())
                         {
                             i++;
-                            rowBuffers[i] = new MiderexDBClass.DBRow();
+                            rowBuffers[i] = new ArbDBClass.DBRow();
                             rowBuffers[i].NameValue = c.getStr(FieldName);
                             if (FieldLatinName != "")
                             {
@@ -1494,7 +1494,7 @@ namespace QuasaLin
                             {
                                 rowBuffers[i].FieldSearchTotal = c.getDouble(f_FieldSearchTotal);
                             }
-                            if (f_ShowCode && MiderexDBSetting.isShowCode && FieldCode != "")
+                            if (f_ShowCode && ArbDBSetting.isShowCode && FieldCode != "")
                             {
                                 rowBuffers[i].NameShow = c.getStr(FieldCode) + "-" + c.getStr(FieldName);
                             }
@@ -1508,7 +1508,7 @@ namespace QuasaLin
                 }
                 catch (Exception e)
                 {
-                    MiderexGlobal.addError("QuasaLin1414", e, g);
+                    ArbGlobal.addError("QuasaLin1414", e, g);
                 }
             }
         }
@@ -1549,7 +1549,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1415", e);
+                ArbGlobal.addError("QuasaLin1415", e);
             }
         }
         
@@ -1636,7 +1636,7 @@ namespace QuasaLin
                 return executeSearchBuffers(searchName, true);
             } else
             {
-                return MiderexDBGlobal.guidZero;
+                return ArbDBGlobal.nullGUID;
             }
         }
 

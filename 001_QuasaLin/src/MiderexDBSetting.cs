@@ -4,9 +4,9 @@ using System;
 namespace QuasaLin
 {
     /// <summary>
-    /// MiderexDBSetting class.
+    /// ArbDBSetting class.
     /// </summary>
-    public partial class MiderexDBSetting : MiderexSetting
+    public partial class ArbDBSetting : ArbSetting
     {
         #region variable
 
@@ -17,7 +17,7 @@ namespace QuasaLin
         public static int maxUseMemorySize = 4;
         public static int partPosType = 1;
 
-        public static string lastLoginUserGUID = MiderexDBConst.guidZero;
+        public static string lastLoginUserGUID = ArbGlobal.nullGUID;
 
         public static bool isPrintPreview = true; //"Print"
         public static bool isShowCode = true; //show code in system
@@ -34,7 +34,7 @@ namespace QuasaLin
         public static bool isUseLatinName = false;
         public static int indexLangPrint = -1;
 
-        public static int indexLangPrintLatin = MiderexConst.langEnglish;
+        public static int indexLangPrintLatin = ArbConst.langEnglish;
 
         public static int showMaxSearch = 100;
 
@@ -135,18 +135,18 @@ namespace QuasaLin
         {
             try
             {
-                MiderexGlobal.addMes("clearMemorySetting");
+                ArbGlobal.addMes("clearMemorySetting");
 
                 // Reset to the zero GUID so the next login reads its settings fresh instead of
                 // using the previous user's.
-                lastLoginUserGUID = MiderexDBConst.guidZero;
+                lastLoginUserGUID = ArbGlobal.nullGUID;
 
                 settingHold = null;
-                indexLangPrintLatin = MiderexConst.langEnglish;
+                indexLangPrintLatin = ArbConst.langEnglish;
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1005", ex);
+                ArbGlobal.addError("QuasaLin1005", ex);
             } //catch1
         }
 
@@ -163,7 +163,7 @@ namespace QuasaLin
             // ID, so one setting can exist once per user and once per machine.
             if (isSystem)
             {
-                return MiderexGlobal.infoDB.NamePC;
+                return ArbGlobal.infoDB.NamePC;
             }
             else
             {
@@ -176,7 +176,7 @@ namespace QuasaLin
         /// </summary>
         public static string getUserGUID()
         {
-            return MiderexDBUser.GuidValue;
+            return ArbDBUser.GuidValue;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace QuasaLin
             // Machine-wide GUIDs are stored under the zero user GUID and the machine's system ID.
             if (isSystem)
             {
-                return getStr(key, defaultValue, MiderexDBConst.guidZero, true).ToUpper();
+                return getStr(key, defaultValue, ArbGlobal.nullGUID, true).ToUpper();
             }
             else
             {
@@ -228,13 +228,13 @@ namespace QuasaLin
             // An unreadable or missing value falls back to defaultValue; the empty string passed
             // as the default is never itself parsed into a date.
             n = getStr(key, "", userGUID).ToUpper();
-            if (MiderexConvert.IsCorrectDate(n) == false)
+            if (ArbConvert.IsCorrectDate(n) == false)
             {
                 dt = defaultValue;
             }
             else
             {
-                dt = MiderexConvert.strToDate(n);
+                dt = ArbConvert.strToDate(n);
             } //if1
 
             return dt;
@@ -242,17 +242,17 @@ namespace QuasaLin
 
         public static void setDate(string key, DateTime value, string userGUID)
         {
-            setDate(MiderexDBGlobal.conMain, key, value, userGUID);
+            setDate(ArbDBGlobal.conMain, key, value, userGUID);
         }
 
         /// <summary>
         /// Sets a date.
         /// </summary>
-        public static void setDate(MiderexConnection con, string key, DateTime value, string userGUID)
+        public static void setDate(ArbConnection con, string key, DateTime value, string userGUID)
         {
             // Quotes are stripped and a midnight time part dropped, so a date is stored as bare
             // text such as "2024-03-05" rather than an SQL literal.
-            string s = MiderexDBConvert.quotedDate(value);
+            string s = ArbDBConvert.quotedDate(value);
 
             s = s.Replace("'", "");
             s = s.Replace(" 00:00:00", "");
@@ -295,26 +295,26 @@ namespace QuasaLin
                 } //if1
                 else
                 {
-                    MiderexGlobal.addMes("settingHold = NULL");
+                    ArbGlobal.addMes("settingHold = NULL");
                 }
             } //try1
             catch (Exception ex1)
             {
-                MiderexGlobal.addError("QuasaLin1371", ex1);
+                ArbGlobal.addError("QuasaLin1371", ex1);
             } //catch1
 
             // Also reached after a cache exception, so a broken cache degrades to a database read
             // instead of an error.
-            return getSQL(MiderexDBGlobal.conMain, key, defaultValue, userGUID, isSystem);
+            return getSQL(ArbDBGlobal.conMain, key, defaultValue, userGUID, isSystem);
         }
 
         /// <summary>
         /// Gets the string.
         /// </summary>
-        public static string getSQL(MiderexConnection con, string key, string defaultValue, string userGUID, bool isSystem)
+        public static string getSQL(ArbConnection con, string key, string defaultValue, string userGUID, bool isSystem)
         {
             string sql;
-            MiderexDbCursor cursor;
+            ArbDbCursor cursor;
             string systemID;
 
             systemID = getSystemID(isSystem);
@@ -322,9 +322,9 @@ namespace QuasaLin
             {
                 sql = " select Name" +
                     " from Options " +
-                    " where KeyName = " + MiderexDBConvert.quotedStr(key) +
-                    " and UserGUID = " + MiderexDBConvert.quotedGuid(userGUID) +
-                    " and SystemID = " + MiderexDBConvert.quotedStr(systemID);
+                    " where KeyName = " + ArbDBConvert.quotedStr(key) +
+                    " and UserGUID = " + ArbDBConvert.quotedGuid(userGUID) +
+                    " and SystemID = " + ArbDBConvert.quotedStr(systemID);
                 cursor = con.rawQuery(sql);
                 cursor.moveToFirst();
                 if (!cursor.isAfterLast())
@@ -338,14 +338,14 @@ namespace QuasaLin
                 {
                     // A missing row is written with the default for real users only; lookups under
                     // the zero GUID return the default without creating a row.
-                    if (userGUID.Equals(MiderexDBConst.guidZero) == false)
+                    if (userGUID.Equals(ArbGlobal.nullGUID) == false)
                     {
                         sql = " insert into  Options  ( GUID, KeyName, Name, UserGUID, SystemID) values (" +
-                          MiderexDBConvert.quotedGuid(MiderexDBGlobal.newGuid()) + ", " +
-                          MiderexDBConvert.quotedStr(key) + ", " +
-                          MiderexDBConvert.quotedStr(defaultValue) + ", " +
-                          MiderexDBConvert.quotedGuid(userGUID) + ", " +
-                          MiderexDBConvert.quotedStr(systemID) + ")";
+                          ArbDBConvert.quotedGuid(ArbDBGlobal.newGuid()) + ", " +
+                          ArbDBConvert.quotedStr(key) + ", " +
+                          ArbDBConvert.quotedStr(defaultValue) + ", " +
+                          ArbDBConvert.quotedGuid(userGUID) + ", " +
+                          ArbDBConvert.quotedStr(systemID) + ")";
 
                         con.execute(sql);
                         // The inserted default is cached so later reads of the same key skip the
@@ -358,7 +358,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1384", ex);
+                ArbGlobal.addError("QuasaLin1384", ex);
                 return defaultValue;
             } //catch1
         }
@@ -407,7 +407,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex1)
             {
-                MiderexGlobal.addError("QuasaLin1370", ex1);
+                ArbGlobal.addError("QuasaLin1370", ex1);
             } //catch1
         }
 
@@ -428,7 +428,7 @@ namespace QuasaLin
 
             str = getStr(key, defaultValue.ToString(), userGUID);
 
-            return MiderexConvert.StrToInt(str);
+            return ArbConvert.StrToInt(str);
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace QuasaLin
 
             str = getStr(key, defaultValue.ToString(), userGUID);
 
-            return MiderexConvert.StrToDouble(str);
+            return ArbConvert.StrToDouble(str);
         }
 
         /// <summary>
@@ -466,9 +466,9 @@ namespace QuasaLin
         {
             string str;
 
-            str = getStr(key, MiderexConvert.boolToStr(defaultValue), userGUID);
+            str = getStr(key, ArbConvert.boolToStr(defaultValue), userGUID);
 
-            return MiderexConvert.strToBool(str);
+            return ArbConvert.strToBool(str);
         }
 
         /// <summary>
@@ -484,13 +484,13 @@ namespace QuasaLin
         /// </summary>
         public static void setStr(string key, string value, string userGUID, bool isSystem)
         {
-            setSQL(MiderexDBGlobal.conMain, key, value, userGUID, isSystem);
+            setSQL(ArbDBGlobal.conMain, key, value, userGUID, isSystem);
         }
 
         /// <summary>
         /// Sets the string.
         /// </summary>
-        public static void setSQL(MiderexConnection con, string key, string value, string userGUID, bool isSystem)
+        public static void setSQL(ArbConnection con, string key, string value, string userGUID, bool isSystem)
         {
             string sql;
 
@@ -525,24 +525,24 @@ namespace QuasaLin
             } //try1
             catch (Exception ex1)
             {
-                MiderexGlobal.addError("QuasaLin1372", ex1);
+                ArbGlobal.addError("QuasaLin1372", ex1);
             } //catch1
 
             try
             {
                 // Delete then insert acts as an upsert and removes duplicate rows for the same
                 // key, user and system.
-                sql = " delete from Options  where KeyName = " + MiderexDBConvert.quotedStr(key) +
-                    " and UserGUID = " + MiderexDBConvert.quotedGuid(userGUID) +
-                    " and SystemID = " + MiderexDBConvert.quotedStr(systemID);
+                sql = " delete from Options  where KeyName = " + ArbDBConvert.quotedStr(key) +
+                    " and UserGUID = " + ArbDBConvert.quotedGuid(userGUID) +
+                    " and SystemID = " + ArbDBConvert.quotedStr(systemID);
                 con.execSQL(sql);
 
                 sql = " insert into Options  ( GUID, KeyName, Name, UserGUID, SystemID) values (" +
-                    MiderexDBConvert.quotedGuid(MiderexDBGlobal.newGuid()) + ", " +
-                    MiderexDBConvert.quotedStr(key) + ", " +
-                    MiderexDBConvert.quotedStr(value) + ", " +
-                    MiderexDBConvert.quotedGuid(userGUID) + ", " +
-                    MiderexDBConvert.quotedStr(systemID) + ")";
+                    ArbDBConvert.quotedGuid(ArbDBGlobal.newGuid()) + ", " +
+                    ArbDBConvert.quotedStr(key) + ", " +
+                    ArbDBConvert.quotedStr(value) + ", " +
+                    ArbDBConvert.quotedGuid(userGUID) + ", " +
+                    ArbDBConvert.quotedStr(systemID) + ")";
                 con.execSQL(sql);
                 // The cache is updated only after both statements succeed.
                 setMemorySetting(key, value, userGUID, isSystem);
@@ -553,19 +553,53 @@ namespace QuasaLin
                 // before that column exists without logging an error.
                 if (ex.Message.IndexOf("Invalid column name 'SystemID'.") < 0)
                 {
-                    MiderexGlobal.addError("QuasaLin1368", ex);
+                    ArbGlobal.addError("QuasaLin1368", ex);
                 }
             } //catch1
         }
 
         public static void deleteStr(string key)
         {
-            deleteSQL(MiderexDBGlobal.conMain, key, getUserGUID(), false);
+            deleteSQL(ArbDBGlobal.conMain, key, getUserGUID(), false);
         }
 
         public static void deleteStr(string key, string userGUID)
         {
-            deleteSQL(MiderexDBGlobal.conMain, key, userGUID, false);
+            deleteSQL(ArbDBGlobal.conMain, key, userGUID, false);
+        }
+
+        /// <summary>
+        /// Deletes the setting row and frees its cache row, so the next read gets the default.
+        /// </summary>
+        public static void deleteSQL(ArbConnection con, string key, string userGUID, bool isSystem)
+        {
+            string systemID = getSystemID(isSystem);
+            try
+            {
+                ArbDbStatement st = con.compileStatement(" delete from Options  where KeyName = @KeyName and UserGUID = @UserGUID and SystemID = @SystemID");
+                st.bindStr("@KeyName", key);
+                st.bindGuid("@UserGUID", userGUID);
+                st.bindStr("@SystemID", systemID);
+                st.executeUpdate();
+
+                if (settingHold != null)
+                {
+                    for (int i = 0; i <= settingHold.GetLength(0) - 1; i++)
+                    {
+                        if ((settingHold[i, 0].Equals(key))
+                            && (settingHold[i, 2].ToUpper().Equals(userGUID.ToUpper()))
+                            && settingHold[i, 3].Equals(systemID)
+                            )
+                        {
+                            settingHold[i, 0] = "";
+                        } //if1
+                    } //for2
+                } //if1
+            } //try1
+            catch (Exception ex)
+            {
+                ArbGlobal.addError("QuasaLin1368", ex);
+            } //catch1
         }
 
         /// <summary>
@@ -615,7 +649,7 @@ namespace QuasaLin
         {
             // quotedBool is used for the stored text, so getBool must accept the same form through
             // strToBool.
-            setStr(key, MiderexDBConvert.quotedBool(value), userGUID);
+            setStr(key, ArbDBConvert.quotedBool(value), userGUID);
         }
 
         /// <summary>
@@ -624,7 +658,7 @@ namespace QuasaLin
         /// </summary>
         public static void setVersion(string ver)
         {
-            setStr("Version", ver, MiderexDBConst.guidZero);
+            setStr("Version", ver, ArbGlobal.nullGUID);
         }
 
         /// <summary>
@@ -633,7 +667,7 @@ namespace QuasaLin
         /// </summary>
         public static void setVersionCode(int ver)
         {
-            setInt("VersionCode", ver, MiderexDBConst.guidZero);
+            setInt("VersionCode", ver, ArbGlobal.nullGUID);
         }
 
         /// <summary>
@@ -667,7 +701,7 @@ namespace QuasaLin
         {
             if (isSystem)
             {
-                setStr(key, value.ToUpper(), MiderexDBConst.guidZero, true);
+                setStr(key, value.ToUpper(), ArbGlobal.nullGUID, true);
             }
             else
             {
@@ -678,24 +712,24 @@ namespace QuasaLin
         /// <summary>
         /// Sets the value db on by default.
         /// </summary>
-        public static void setStartDB(MiderexConnection con)
+        public static void setStartDB(ArbConnection con)
         {
             int db = 0;
-            if (MiderexGlobal.lang.defType == MiderexClass.LanguageType.ltSystem)
+            if (ArbGlobal.lang.defType == ArbClass.LanguageType.EngToArb)
             {
                 db = 1;
             } //if1
 
-            setSQL(con, "isStartDemo", MiderexDBConvert.quotedBool(false), MiderexDBConst.guidZero, false);
-            setSQL(con, "Version", "data", MiderexDBConst.guidZero, false);
+            setSQL(con, "isStartDemo", ArbDBConvert.quotedBool(false), ArbGlobal.nullGUID, false);
+            setSQL(con, "Version", "data", ArbGlobal.nullGUID, false);
             // One below the current version code, so the next version check treats this new
             // database as needing its final upgrade step.
-            setSQL(con, "VersionCode", MiderexDBConvert.quotedInt32(MiderexDBConst.versionCode - 1), MiderexDBConst.guidZero, false);
-            setSQL(con, "startLangDB", MiderexDBConvert.quotedBool(false), MiderexDBConst.guidZero, false);
-            setSQL(con, "indexLangDB", MiderexDBConvert.quotedInt32(db), MiderexDBConst.guidZero, false);
-            setSQL(con, "partPosType", MiderexDBConvert.quotedInt32(partPosType), MiderexDBConst.guidZero, false);
+            setSQL(con, "VersionCode", ArbDBConvert.quotedInt32(MiderexDBConst.versionCode - 1), ArbGlobal.nullGUID, false);
+            setSQL(con, "startLangDB", ArbDBConvert.quotedBool(false), ArbGlobal.nullGUID, false);
+            setSQL(con, "indexLangDB", ArbDBConvert.quotedInt32(db), ArbGlobal.nullGUID, false);
+            setSQL(con, "partPosType", ArbDBConvert.quotedInt32(partPosType), ArbGlobal.nullGUID, false);
 
-            setSQL(con, "isUseInfoCompanyNew", MiderexDBConvert.quotedBool(true), MiderexDBConst.guidZero, false);
+            setSQL(con, "isUseInfoCompanyNew", ArbDBConvert.quotedBool(true), ArbGlobal.nullGUID, false);
         }
 
         public static void reloadMemorySetting()
@@ -703,19 +737,19 @@ namespace QuasaLin
             try
             {
                 string sql;
-                MiderexDbCursor cursor;
+                ArbDbCursor cursor;
 
-                MiderexGlobal.addMes("reloadMemorySetting");
+                ArbGlobal.addMes("reloadMemorySetting");
 
                 sql = " select KeyName, Name, UserGUID, SystemID" +
                        " from Options ";
 
-                cursor = MiderexDBGlobal.conMain.rawQuery(sql);
+                cursor = ArbDBGlobal.conMain.rawQuery(sql);
                 // Twice the row count plus 500 spare rows; for example 300 rows gives 1100 slots,
                 // leaving 800 for settings added during the session.
                 int r = cursor.rowCount * 2;
 
-                MiderexGlobal.addMes("reloadMemorySetting: " + r.ToString());
+                ArbGlobal.addMes("reloadMemorySetting: " + r.ToString());
 
                 // The previous cache is replaced only after the query succeeds; on an exception
                 // the old array stays in use.
@@ -739,13 +773,13 @@ namespace QuasaLin
                 {
                     settingHold[j, 0] = "";
                     settingHold[j, 1] = "";
-                    settingHold[j, 2] = MiderexDBConst.guidZero;
+                    settingHold[j, 2] = ArbGlobal.nullGUID;
                     settingHold[j, 3] = "";
                 } //for2
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1360", ex);
+                ArbGlobal.addError("QuasaLin1360", ex);
             } //catch1
         }
 
@@ -755,22 +789,22 @@ namespace QuasaLin
         /// </summary>
         public static bool isSyncStartup()
         {
-            if (MiderexGlobal.infoDB.isOpenSync == false)
+            if (ArbGlobal.infoDB.isOpenSync == false)
             {
                 return false;
             } //if1
 
-            if (MiderexDBReg.getIsSyncStartup() == false)
+            if (ArbDBReg.getIsSyncStartup() == false)
             {
                 return false;
             } //if1
 
-            if (MiderexDBGlobal.databaseMain.IsServer == false)
+            if (ArbDBGlobal.databaseMain.IsServer == false)
             {
                 return false;
             } //if1
 
-            if (MiderexDBGlobal.conSyncMaster() == null)
+            if (ArbDBGlobal.conSyncMaster() == null)
             {
                 return false;
             } //if1
@@ -783,7 +817,7 @@ namespace QuasaLin
         /// </summary>
         public static bool getBoolR(string key, bool defaultValue)
         {
-            return MiderexDBReg.getBool(key, defaultValue);
+            return ArbDBReg.getBool(key, defaultValue);
         }
 
         /// <summary>
@@ -791,7 +825,7 @@ namespace QuasaLin
         /// </summary>
         public static void setBoolR(string key, bool value)
         {
-            MiderexDBReg.setBool(key, value);
+            ArbDBReg.setBool(key, value);
         }
 
         /// <summary>
@@ -799,7 +833,7 @@ namespace QuasaLin
         /// </summary>
         public static string getStrR(string key, string defaultValue)
         {
-            return MiderexDBReg.getStr(key, defaultValue);
+            return ArbDBReg.getStr(key, defaultValue);
         }
 
         /// <summary>
@@ -807,7 +841,7 @@ namespace QuasaLin
         /// </summary>
         public static int getIntR(string key, int defaultValue)
         {
-            return MiderexDBReg.getInt(key, defaultValue);
+            return ArbDBReg.getInt(key, defaultValue);
         }
 
         /// <summary>
@@ -815,7 +849,7 @@ namespace QuasaLin
         /// </summary>
         public static void setStrR(string key, string value)
         {
-            MiderexDBReg.setStr(key, value);
+            ArbDBReg.setStr(key, value);
         }
 
         /// <summary>
@@ -823,7 +857,7 @@ namespace QuasaLin
         /// </summary>
         public static void setIntR(string key, int value)
         {
-            MiderexDBReg.setInt(key, value);
+            ArbDBReg.setInt(key, value);
         }
 
         public static int getIndexLangPrint()

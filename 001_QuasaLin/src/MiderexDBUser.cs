@@ -1,5 +1,5 @@
 namespace QuasaLin {
-    using MiderexDBClass;
+    using static QuasaLin.ArbDBClass;
     using SolveRix;
     using System;
     using System.Windows.Forms;
@@ -7,7 +7,7 @@ namespace QuasaLin {
     /// <summary>
     /// QuasaLin,用于系统配置用的类
     /// </summary>
-    public class MiderexDBUser {
+    public class ArbDBUser {
         /// <summary>
         /// 是否管理员
         /// </summary>
@@ -296,7 +296,7 @@ namespace QuasaLin {
         /// 设置用户的权限
         /// </summary>
         /// <param name="g">用户ＩＤ</param>
-        public static void setGuidValue(MiderexConnection co, string g, ToolStripStatusLabel textUsername) {
+        public static void setGuidValue(ArbConnection co, string g, ToolStripStatusLabel textUsername) {
             try {
                 storeGUID = "00000000-0000-0000-0000-000000000000";
                 costGUID = "00000000-0000-0000-0000-000000000000";
@@ -321,7 +321,7 @@ namespace QuasaLin {
 
                 guidValue = g;
                 string sql = "select * from Users where GUID = '" + escapeSql(guidValue) + "'";
-                MiderexDbCursor cs = co.rawQuery(sql);
+                ArbDbCursor cs = co.rawQuery(sql);
                 cs.moveToFirst();
                 if (!cs.isAfterLast()) {
                     storeGUID = cs.getGuid("StoreGUID");
@@ -353,10 +353,10 @@ namespace QuasaLin {
                     setDefaultPatterns(co);
                 }
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1241", er);
+                ArbGlobal.addError("QuasaLin1241", er);
             }
         }
-        private static void setDefaultPatterns(MiderexConnection co) {
+        private static void setDefaultPatterns(ArbConnection co) {
             try {
                 if (!isAdmin) {
                     string sp = "execute proDefaultPatterns ";
@@ -365,7 +365,7 @@ namespace QuasaLin {
                     billListGUID = "";
                     accBondsListGUID = "";
 
-                    MiderexDbCursor cs = co.rawQuery(sp);
+                    ArbDbCursor cs = co.rawQuery(sp);
                     cs.moveToFirst();
 
                     while (!cs.isAfterLast()) {
@@ -429,15 +429,15 @@ namespace QuasaLin {
                     }
                 }
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1242", er);
+                ArbGlobal.addError("QuasaLin1242", er);
             }
         }
 
-        private static void reloadOption(MiderexConnection co) {
+        private static void reloadOption(ArbConnection co) {
             try {
                 String qry = " select KeyName, ViewID, AddID, ModifiedID, DeleteID, BrowseID, NewID from UserPower where ParentGUID = '" + escapeSql(guidValue) + "' ";
                 int index = -1;
-                MiderexDbCursor cs = co.rawQuery(qry);
+                ArbDbCursor cs = co.rawQuery(qry);
                 userPower = new UserPower[cs.rowCount];
                 cs.moveToFirst();
                 while (!cs.isAfterLast()) {
@@ -453,7 +453,7 @@ namespace QuasaLin {
                     cs.moveToNext();
                 }
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1243", er);
+                ArbGlobal.addError("QuasaLin1243", er);
             }
         }
 
@@ -606,7 +606,7 @@ namespace QuasaLin {
                 }
                 return TypeFieldUser.Allow;
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1234", er);
+                ArbGlobal.addError("QuasaLin1234", er);
                 return TypeFieldUser.Allow;
             }
         }
@@ -697,14 +697,14 @@ namespace QuasaLin {
         /// 更新用户同步数据
         /// </summary>
         /// <param name="con"></param>
-        public static void updateSyncUsers(MiderexConnection con) {
+        public static void updateSyncUsers(ArbConnection con) {
             try {
-                if (!MiderexGlobal.infoDB.isConOffline1) {
-                    string qry = " update Users set ModifiedDate = " + MiderexDBConvert.quotedDateTimeNow() + "";
+                if (!ArbGlobal.infoDB.isConOffline1) {
+                    string qry = " update Users set ModifiedDate = " + ArbDBConvert.quotedDateTimeNow() + "";
                     con.execSQL(qry);
                 }
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1369", er);
+                ArbGlobal.addError("QuasaLin1369", er);
             }
         }
         /// <summary>
@@ -730,7 +730,7 @@ namespace QuasaLin {
                 qry += " ) ";
             } else if (!CostGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                 qry += " and ";
-                qry += " (CostGUID = " + MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000") + " or CostGUID in (select GUID from dbo.funGetParentCost(" + MiderexDBConvert.quotedGuid(CostGUID) + ")))";
+                qry += " (CostGUID = " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000") + " or CostGUID in (select GUID from dbo.funGetParentCost(" + ArbDBConvert.quotedGuid(CostGUID) + ")))";
             }
             return qry;
         }
@@ -769,7 +769,7 @@ namespace QuasaLin {
                 qry += " ) ";
             } else if (!CostGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                 qry += " and ";
-                qry += " (CostGUID = " + MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000") + " or CostGUID in (select GUID from dbo.funGetParentCost(" + MiderexDBConvert.quotedGuid(CostGUID) + ")))";
+                qry += " (CostGUID = " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000") + " or CostGUID in (select GUID from dbo.funGetParentCost(" + ArbDBConvert.quotedGuid(CostGUID) + ")))";
             }
             return qry;
         }
@@ -785,7 +785,7 @@ namespace QuasaLin {
             string qry = "";
             if (!StoreGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                 qry += " and ";
-                qry += " (GUID in (select GUID from dbo.funGetParentStores(" + MiderexDBConvert.quotedGuid(StoreGUID) + ")))";
+                qry += " (GUID in (select GUID from dbo.funGetParentStores(" + ArbDBConvert.quotedGuid(StoreGUID) + ")))";
             }
             return qry;
         }
@@ -801,7 +801,7 @@ namespace QuasaLin {
             string qry = "";
             if (!CostGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                 qry += " and ";
-                qry += " (GUID in (select GUID from dbo.funGetParentCost(" + MiderexDBConvert.quotedGuid(CostGUID) + ")))";
+                qry += " (GUID in (select GUID from dbo.funGetParentCost(" + ArbDBConvert.quotedGuid(CostGUID) + ")))";
             }
             return qry;
         }
@@ -812,7 +812,7 @@ namespace QuasaLin {
         /// <param name="disc">折扣值</param>
         /// <param name="isRate">是否折扣比率</param>
         /// <returns></returns>
-        public static bool checkAllowDisc(MiderexDbForm form, double total, double disc, bool isRate) {
+        public static bool checkAllowDisc(ArbDbForm form, double total, double disc, bool isRate) {
             try {
                 if (isAdmin) {
                     return true;
@@ -838,19 +838,19 @@ namespace QuasaLin {
                     }
                 }
             } catch (Exception er) {
-                MiderexGlobal.addError("QuasaLin1349", er);
+                ArbGlobal.addError("QuasaLin1349", er);
             }
             return true;
         }
-        public static bool powerOtherUser(MiderexConnection co, string userGUID, string keyName, bool isUserAdmin)
+        public static bool powerOtherUser(ArbConnection co, string userGUID, string keyName, bool isUserAdmin)
         {
             try
             {
                 String sql = @"select Users.IsAdmin, IsNull(UserPower.ViewID, 0) as ViewID, IsNull(UserPower.AddID, 0) as AddID, IsNull(UserPower.ModifiedID, 0) as ModifiedID, IsNull(UserPower.NewID, 0) as NewID from Users
                         left join UserPower on UserPower.ParentGUID = Users.GUID
-                        where (Users.GUID = " + MiderexDBConvert.quotedGuid(userGUID) + ") and (Users.IsDistribution = 0)\r\n" +
-                        @"                        and (Users.IsAdmin = 1 or KeyName = " + MiderexDBConvert.quotedGuid(keyName) + ") ";
-                MiderexDbCursor cs = co.rawQuery(sql);
+                        where (Users.GUID = " + ArbDBConvert.quotedGuid(userGUID) + ") and (Users.IsDistribution = 0)\r\n" +
+                        @"                        and (Users.IsAdmin = 1 or KeyName = " + ArbDBConvert.quotedGuid(keyName) + ") ";
+                ArbDbCursor cs = co.rawQuery(sql);
                 cs.moveToFirst();
                 if (!cs.isAfterLast())
                 {
@@ -876,7 +876,7 @@ namespace QuasaLin {
             }
             catch (Exception er)
             {
-                MiderexGlobal.addError("QuasaLin1349", er);
+                ArbGlobal.addError("QuasaLin1349", er);
             }
             return false;
         }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace QuasaLin
 {
-    public class MiderexDatabase : Component
+    public class ArbDatabase : Component
     {
         [DefaultValue("")]
         public string Server
@@ -147,7 +147,7 @@ namespace QuasaLin
 
         public bool Excute(int timeout, bool isMultipleActiveResult)
         {
-            MiderexAES m_AES = new MiderexAES();
+            ArbAES m_AES = new ArbAES();
 
             string sqlConn = "";
             sqlConn = GetConnectionMSSQLString(f_Server, f_DBName, f_IsServer, f_Username, f_Password, f_Port, timeout, isMultipleActiveResult);
@@ -161,7 +161,7 @@ namespace QuasaLin
 
         private string ReadRegistry(string uName, string uDefault)
         {
-            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@MiderexReg.keyPath + f_KeyName, true);
+            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@ArbReg.keyPath + f_KeyName, true);
             if (regkey != null)
                 return regkey.GetValue(uName, uDefault).ToString();
             return uDefault;
@@ -169,9 +169,9 @@ namespace QuasaLin
 
         private bool WriteRegistry(string uName, string uValue)
         {
-            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@MiderexReg.keyPath + f_KeyName, true);
+            Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@ArbReg.keyPath + f_KeyName, true);
             if (regkey == null)
-                regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@MiderexReg.keyPath + f_KeyName, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+                regkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@ArbReg.keyPath + f_KeyName, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
             if (regkey != null)
             {
                 regkey.SetValue(uName, uValue, Microsoft.Win32.RegistryValueKind.String);
@@ -189,14 +189,14 @@ namespace QuasaLin
             Username = ReadRegistry("Username", "");
             if (DBTitle.Contains("LACX"))
             {
-                MiderexAES m_AES = new MiderexAES();
+                ArbAES m_AES = new ArbAES();
                 Password = ReadRegistry("Password", "");
                 Password = m_AES.Decrypt(Password, "<AES_KEY>");
             }
             else
                 Password = ReadRegistry("Password", "");
             PermissionsUser = ReadRegistry("UserTable", "");
-            Port = MiderexConvert.StrToInt(ReadRegistry("Port", ""), 0);
+            Port = ArbConvert.StrToInt(ReadRegistry("Port", ""), 0);
             if (ReadRegistry("IsServer", "1") == "1")
                 f_IsServer = true;
             else
@@ -231,7 +231,7 @@ namespace QuasaLin
 
         public string geyBackupName()
         {
-            return MiderexFiles.correctFileTitle(DBName).Replace(" ","");
+            return ArbFiles.correctFileTitle(DBName).Replace(" ","");
         }
     }
 }

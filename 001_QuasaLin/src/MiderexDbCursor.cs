@@ -1,4 +1,4 @@
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using System;
 using System.Data;
@@ -14,7 +14,7 @@ namespace QuasaLin
     /// first; extra columns added with AddColumns are indexed after them, so extra column k has
     /// index fieldInfo.Length + k.
     /// </summary>
-    public class MiderexDbCursor
+    public class ArbDbCursor
     {
         ControlRows controlRows;
         ControlRow[,] dataTable;
@@ -30,7 +30,7 @@ namespace QuasaLin
         /// Copies the table into the cell grid. getArray disposes the DataTable it is given, so the
         /// caller must not use it afterwards.
         /// </summary>
-        public MiderexDbCursor(DataTable data)
+        public ArbDbCursor(DataTable data)
         {
             dataTable = getArray(data);
             if (dataTable == null)
@@ -47,13 +47,13 @@ namespace QuasaLin
             this.indexRow = 0;
             // Field metadata is read from the table after getArray has disposed it. This works
             // because the schema stays readable after Dispose.
-            MiderexConnection.reloadField(data, ref fieldInfo);
+            ArbConnection.reloadField(data, ref fieldInfo);
         }
 
         /// <summary>
         /// The connection returns up to three result sets. Result set 0 is selected to start with.
         /// </summary>
-        public MiderexDbCursor(MiderexConnection con, string sql)
+        public ArbDbCursor(ArbConnection con, string sql)
         {
             this.controlRows = con.getArray(sql);
             setTableIndex(0);
@@ -305,7 +305,7 @@ namespace QuasaLin
             var text = getStr(fieldName);
             if (!text.Equals(""))
             {
-                return MiderexConvert.strToBool(text);
+                return ArbConvert.strToBool(text);
             }
 
             return false;
@@ -323,7 +323,7 @@ namespace QuasaLin
                 return 0;
             }
 
-            return MiderexConvert.StrToInt32(text);
+            return ArbConvert.StrToInt32(text);
         }
 
         public long getInt64(string fieldName)
@@ -334,7 +334,7 @@ namespace QuasaLin
                 return 0;
             }
 
-            return MiderexConvert.StrToInt64(text);
+            return ArbConvert.StrToInt64(text);
         }
 
         public int getInt(string fieldName)
@@ -345,7 +345,7 @@ namespace QuasaLin
                 return 0;
             }
 
-            return MiderexConvert.StrToInt(text);
+            return ArbConvert.StrToInt(text);
         }
 
         public double getDouble(string fieldName)
@@ -356,17 +356,17 @@ namespace QuasaLin
                 return 0;
             }
 
-            return MiderexConvert.StrToDouble(text);
+            return ArbConvert.StrToDouble(text);
         }
 
         public string getPrice(string fieldName)
         {
-            return MiderexFormat.price(getDouble(fieldName));
+            return ArbFormat.price(getDouble(fieldName));
         }
 
         public string getQty(string fieldName)
         {
-            return MiderexFormat.qty(getDouble(fieldName));
+            return ArbFormat.qty(getDouble(fieldName));
         }
 
         public bool getFile(string fieldName, string filePath)
@@ -396,14 +396,14 @@ namespace QuasaLin
         /// <summary>
         /// An empty value is replaced by the current time, so a NULL date shows up as "now".
         /// </summary>
-        public string getDate(string fieldName, bool isTime)
+        public string getDate(string fieldName, bool isTime = false)
         {
             string text = getStr(fieldName);
             if (text.Equals(""))
             {
-                return MiderexConvert.formatDate(DateTime.Now, isTime);
+                return ArbConvert.formatDate(DateTime.Now, isTime);
             }
-            return MiderexConvert.formatDate(text, isTime);
+            return ArbConvert.formatDate(text, isTime);
         }
 
         public string getTime(string fieldName, bool isDate)
@@ -411,9 +411,9 @@ namespace QuasaLin
             string text = getStr(fieldName);
             if (text.Equals(""))
             {
-                return MiderexConvert.formatTime(DateTime.Now, isDate);
+                return ArbConvert.formatTime(DateTime.Now, isDate);
             }
-            return MiderexConvert.formatTime(text, isDate);
+            return ArbConvert.formatTime(text, isDate);
         }
 
         public string getTimeS(string fieldName)
@@ -421,10 +421,10 @@ namespace QuasaLin
             string text = getStr(fieldName);
             if (text.Equals(""))
             {
-                return MiderexConvert.formatTime(DateTime.Now, false);
+                return ArbConvert.formatTime(DateTime.Now, false);
             }
             // Uses 24-hour format with seconds; getTimeNotSecond leaves the seconds out.
-            return MiderexConvert.strToDateTime(text).ToString("HH:mm:ss");
+            return ArbConvert.strToDateTime(text).ToString("HH:mm:ss");
         }
 
         public string getTimeNotSecond(string fieldName)
@@ -432,9 +432,9 @@ namespace QuasaLin
             string text = getStr(fieldName);
             if (text.Equals(""))
             {
-                return MiderexConvert.formatTime(DateTime.Now, false);
+                return ArbConvert.formatTime(DateTime.Now, false);
             }
-            return MiderexConvert.strToDateTime(text).ToString("HH:mm");
+            return ArbConvert.strToDateTime(text).ToString("HH:mm");
         }
 
         public string getDateTime(string fieldName)
@@ -442,9 +442,9 @@ namespace QuasaLin
             string text = getStr(fieldName);
             if (text.Equals(""))
             {
-                return MiderexConvert.formatDateTime(DateTime.Now);
+                return ArbConvert.formatDateTime(DateTime.Now);
             }
-            return MiderexConvert.formatDateTime(text);
+            return ArbConvert.formatDateTime(text);
         }
 
         public void close()
@@ -599,7 +599,7 @@ namespace QuasaLin
                         }
                         catch (Exception ex)
                         {
-                            MiderexGlobal.addError("QuasaLin1102", ex);
+                            ArbGlobal.addError("QuasaLin1102", ex);
                         }
                     }
                 }
@@ -621,7 +621,7 @@ namespace QuasaLin
                 }
                 catch (Exception E)
                 {
-                    MiderexGlobal.addError("QuasaLin1517", E);
+                    ArbGlobal.addError("QuasaLin1517", E);
                 }
             }
         }
@@ -813,7 +813,7 @@ namespace QuasaLin
                             String mValue = this.getDateTime(mFieldName);
                             if (!mValue.Equals(""))
                             {
-                                DateTime mDate = MiderexConvert.strToDateTime(mValue);
+                                DateTime mDate = ArbConvert.strToDateTime(mValue);
                                 data[mFieldName] = mDate;
                             }
                         }
@@ -860,7 +860,7 @@ namespace QuasaLin
             }
             catch (Exception E)
             {
-                MiderexGlobal.addError("QuasaLin1692", E);
+                ArbGlobal.addError("QuasaLin1692", E);
                 return null;
             }
         }

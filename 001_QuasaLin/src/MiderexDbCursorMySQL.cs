@@ -10,18 +10,18 @@ namespace QuasaLin
     /// a value after the last comma is dropped. For example, "a,b,;1,2,;" gives 2 columns and 1
     /// row.
     /// </summary>
-    public class MiderexDbCursorMySQL
+    public class ArbDbCursorMySQL
     {
         string[] columnsName;
         string[,] fieldsValue;
         public static bool isMesApp;
 
-        public MiderexDbCursorMySQL(string data)
+        public ArbDbCursorMySQL(string data)
         {
             if(isMesApp)
             {
-                MiderexGlobal.addMes("MiderexCursor:Start");
-                MiderexGlobal.addMes(data);
+                ArbGlobal.addMes("MiderexCursor:Start");
+                ArbGlobal.addMes(data);
             }
             
             indexRow = 0;
@@ -45,7 +45,7 @@ namespace QuasaLin
                     int col = -1;
                     countColumn = getCountCol(tmp);
                     if(isMesApp)
-                        MiderexGlobal.addMes("row: "+countRow.ToString() + "_col: "+ countColumn.ToString());
+                        ArbGlobal.addMes("row: "+countRow.ToString() + "_col: "+ countColumn.ToString());
                     columnsName = new string[countColumn];
                     fieldsValue = new string[countRow, countColumn];
 
@@ -65,7 +65,7 @@ namespace QuasaLin
                 else
                 {
                     if (isMesApp)
-                        MiderexGlobal.addMes("0:" + tmp);
+                        ArbGlobal.addMes("0:" + tmp);
                     int col = -1;
                     int _Count2 = 0;
                     while (tmp.IndexOf(",") >= 0 && _Count2 < 1000000)
@@ -74,15 +74,15 @@ namespace QuasaLin
                         col += 1;
                         index = tmp.IndexOf(",");
 
-                        fieldsValue[row, col] = MiderexGlobal.restoreCurrect(tmp.Substring(0, index).Trim());
+                        fieldsValue[row, col] = ArbGlobal.restoreCurrect(tmp.Substring(0, index).Trim());
                         tmp = tmp.Substring(index + 1, tmp.Length - (index + 1));
                         if (isMesApp)
-                            MiderexGlobal.addMes("1:" + tmp);
+                            ArbGlobal.addMes("1:" + tmp);
                     }
                 }
             }
             if (isMesApp)
-                MiderexGlobal.addMes("MiderexCursor:End");
+                ArbGlobal.addMes("MiderexCursor:End");
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace QuasaLin
 
         public int getInt(int columnIndex)
         {
-            return MiderexConvert.StrToInt(fieldsValue[indexRow, columnIndex], 0);
+            return ArbConvert.StrToInt(fieldsValue[indexRow, columnIndex], 0);
         }
 
         /// <summary>
@@ -152,12 +152,12 @@ namespace QuasaLin
         /// </summary>
         public double getDouble(string fieldName)//取得double數值
         {
-            return MiderexConvert.StrToDouble(getStr(fieldName), 0d);
+            return ArbConvert.StrToDouble(getStr(fieldName), 0d);
         }
 
         public int getInt(string fieldName)//取得int數值
         {
-            return MiderexConvert.StrToInt(getStr(fieldName));
+            return ArbConvert.StrToInt(getStr(fieldName));
         }
 
         public string getGuid(string fieldName)
@@ -167,7 +167,7 @@ namespace QuasaLin
 
         public bool getBool(string fieldName)
         {
-            return MiderexConvert.strToBool(getStr(fieldName));
+            return ArbConvert.strToBool(getStr(fieldName));
         }
 
         public string getStr(string fieldName)//取得字串值
@@ -179,13 +179,13 @@ namespace QuasaLin
         public string getDate(string fieldName, bool isTime)//取得日期
         {
             string dateStr = getStr(fieldName);
-            return MiderexConvert.formatDate(dateStr, isTime);
+            return ArbConvert.formatDate(dateStr, isTime);
         }
 
         public string getDateTime(string fieldName)//取得日期
         {
             string dateStr = getStr(fieldName);
-            return MiderexConvert.formatDateTime(dateStr);
+            return ArbConvert.formatDateTime(dateStr);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace QuasaLin
     /// <summary>
     /// MiderexDbServerBox class.
     /// </summary>
-    public class MiderexDbServerBox : MiderexDBComboBox
+    public class MiderexDbServerBox : ArbDBComboBox
     {
         #region variable
 
@@ -23,7 +23,7 @@ namespace QuasaLin
         /// </summary>
         private string serverNameHold = "";
 
-        private MiderexFormGeneral form;
+        private ArbFormGeneral form;
 
         #endregion variable
 
@@ -32,7 +32,7 @@ namespace QuasaLin
         /// <summary>
         /// Database call.
         /// </summary>
-        public void execute(MiderexFormGeneral frm)
+        public void execute(ArbFormGeneral frm)
         {
             // Fills the list with the usual local instance names and wires the background probe;
             // no connection is attempted here.
@@ -62,7 +62,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1013", ex);
+                ArbGlobal.addError("QuasaLin1013", ex);
             }
         }
 
@@ -92,7 +92,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1410", ex);
+                ArbGlobal.addError("QuasaLin1410", ex);
             } //catch1
         }
 
@@ -105,15 +105,15 @@ namespace QuasaLin
             // within timeout; every failure, including exceptions, yields false.
             try
             {
-                MiderexGlobal.addMes("-------------CheackConnectionServer: " + serverName);
+                ArbGlobal.addMes("-------------CheackConnectionServer: " + serverName);
 
-                MiderexConnection conCheckServer = new MiderexConnection();
+                ArbConnection conCheckServer = new ArbConnection();
 
-                MiderexDatabase databaseCheckServer = new MiderexDatabase();
+                ArbDatabase databaseCheckServer = new ArbDatabase();
                 databaseCheckServer.Server = serverName;
                 databaseCheckServer.DBName = "Master";
                 // IsServer false with empty credentials; the probe relies on whatever login
-                // MiderexConnection uses for that mode.
+                // ArbConnection uses for that mode.
                 databaseCheckServer.IsServer = false;
                 databaseCheckServer.Username = "";
                 databaseCheckServer.Password = "";
@@ -128,7 +128,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1105", ex);
+                ArbGlobal.addError("QuasaLin1105", ex);
             } //catch1
 
             return false;
@@ -209,7 +209,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1013", ex);
+                ArbGlobal.addError("QuasaLin1013", ex);
             } //catch1
         }
 
@@ -237,7 +237,7 @@ namespace QuasaLin
             } //try1
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1016", ex);
+                ArbGlobal.addError("QuasaLin1016", ex);
             } //catch1
         }
 

@@ -8,9 +8,9 @@ using SolveRix;
 namespace QuasaLin
 {
     /// <summary>
-    /// Description of MiderexDbStatement.
+    /// Description of ArbDbStatement.
     /// </summary>
-    public class MiderexDbStatement
+    public class ArbDbStatement
     {
         private SqlCommand cmd;
         private string sqlMain;
@@ -24,7 +24,7 @@ namespace QuasaLin
         private bool isStart = true;
         private SqlTransaction f_Transaction = null;
 
-        public MiderexDbStatement(string sql, SqlConnection con, SqlTransaction transaction)
+        public ArbDbStatement(string sql, SqlConnection con, SqlTransaction transaction)
         {
             f_Transaction = transaction;
 
@@ -126,7 +126,7 @@ namespace QuasaLin
             setHoldSQL(index, d);
             // The string is parsed into a DateTime and bound through the overload below, which
             // reloads again and pastes the original text a second time.
-            bindDate(index, MiderexConvert.strToDate(d));
+            bindDate(index, ArbConvert.strToDate(d));
         }
 
         public void bindDate(int index, string g)
@@ -139,7 +139,7 @@ namespace QuasaLin
             reload();
             setHoldSQL(index, d.ToString());
             // Drops the time part so only the date is stored.
-            DateTime d1 = MiderexConvert.strToDate(d.ToString("yyyy-MM-dd 00:00:00"));
+            DateTime d1 = ArbConvert.strToDate(d.ToString("yyyy-MM-dd 00:00:00"));
             cmd.Parameters.AddWithValue(index, d1);
         }
 
@@ -153,7 +153,7 @@ namespace QuasaLin
         {
             reload();
             setHoldSQL(index, dt);
-            DateTime d1 = MiderexConvert.strToDateTime(dt);
+            DateTime d1 = ArbConvert.strToDateTime(dt);
             cmd.Parameters.AddWithValue(index, d1);
         }
 
@@ -168,7 +168,7 @@ namespace QuasaLin
             reload();
             setHoldSQL(index, dt.ToString());
             // Formatting and parsing again removes fractions of a second.
-            DateTime d1 = MiderexConvert.strToDateTime(dt.ToString("yyyy-MM-dd HH:mm:ss"));
+            DateTime d1 = ArbConvert.strToDateTime(dt.ToString("yyyy-MM-dd HH:mm:ss"));
             cmd.Parameters.AddWithValue(index, d1);
         }
 
@@ -254,7 +254,7 @@ namespace QuasaLin
             }//try
             catch (Exception e)
             {
-                MiderexGlobal.addError("QuasaLin1123", e);
+                ArbGlobal.addError("QuasaLin1123", e);
             }//catch
 
             return memstr.ToArray();

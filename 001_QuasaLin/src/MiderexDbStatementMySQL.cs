@@ -5,11 +5,11 @@ using SolveRix;
 namespace QuasaLin
 {
     /// <summary>
-    /// Description of MiderexDbStatement.
+    /// Description of ArbDbStatement.
     /// </summary>
-    public class MiderexDbStatementMySQL
+    public class ArbDbStatementMySQL
     {
-        private MiderexConnectionMySQL client;
+        private ArbConnectionMySQL client;
         private string sql;
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace QuasaLin
         /// </summary>
         private string send = "";
 
-        public MiderexDbStatementMySQL(MiderexConnectionMySQL client, string sql)
+        public ArbDbStatementMySQL(ArbConnectionMySQL client, string sql)
         {
             this.client = client;
             this.sql = sql;
@@ -30,17 +30,17 @@ namespace QuasaLin
         {
             // Text values go through currectString, presumably so separators in the value do not
             // break the format; numbers are written without it.
-            send = send + index.ToString() + ",0," + SolveRix.MiderexGlobal.currectString(value) + ",;";
+            send = send + index.ToString() + ",0," + SolveRix.ArbGlobal.currectString(value) + ",;";
         }
 
         public void bindDate(int index, string value)
         {
-            send = send + index.ToString() + ",0," + SolveRix.MiderexGlobal.currectString(value) + ",;";
+            send = send + index.ToString() + ",0," + SolveRix.ArbGlobal.currectString(value) + ",;";
         }
 
         public void bindDateTime(int index, string value)
         {
-            send = send + index.ToString() + ",0," + SolveRix.MiderexGlobal.currectString(value) + ",;";
+            send = send + index.ToString() + ",0," + SolveRix.ArbGlobal.currectString(value) + ",;";
         }
 
         public void bindDate(int index, DateTime value)
@@ -56,7 +56,7 @@ namespace QuasaLin
         public void bindGuid(int index, string value)
         {
             // GUIDs are sent upper-cased to match the upper-case storage used elsewhere.
-            send = send + index.ToString() + ",0," + SolveRix.MiderexGlobal.currectString(value.ToUpper()) + ",;";
+            send = send + index.ToString() + ",0," + SolveRix.ArbGlobal.currectString(value.ToUpper()) + ",;";
         }
 
         public void bindInt(int index, long value)

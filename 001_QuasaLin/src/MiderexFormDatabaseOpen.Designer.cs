@@ -30,26 +30,26 @@ namespace QuasaLin
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormDatabaseOpen));
-            this.butTest = new SolveRix.MiderexButton();
-            this.editUsername = new SolveRix.MiderexTextBox();
-            this.editPassword = new SolveRix.MiderexTextBox();
-            this.WindowsRadio = new SolveRix.MiderexRadioButton();
+            this.butTest = new SolveRix.ArbButton();
+            this.editUsername = new SolveRix.ArbTextBox();
+            this.editPassword = new SolveRix.ArbTextBox();
+            this.WindowsRadio = new SolveRix.ArbRadioButton();
             this.workerAdd = new System.ComponentModel.BackgroundWorker();
             this.editServer = new QuasaLin.MiderexDbServerBox();
-            this.buttonClose = new SolveRix.MiderexButton();
-            this.buttonNew = new SolveRix.MiderexButton();
-            this.panelButton = new SolveRix.MiderexPanel();
+            this.buttonClose = new SolveRix.ArbButton();
+            this.buttonNew = new SolveRix.ArbButton();
+            this.panelButton = new SolveRix.ArbPanel();
             this.workerTest = new System.ComponentModel.BackgroundWorker();
-            this.pageOpen = new SolveRix.MiderexMultiPanelPage();
-            this.editTitle = new SolveRix.MiderexTextBox();
-            this.editDatabase = new QuasaLin.MiderexDBComboBox();
-            this.buttonServer = new SolveRix.MiderexButton();
-            this.groupBox1 = new SolveRix.MiderexGroupBox();
-            this.editPermissionsUser = new SolveRix.MiderexTextBox();
-            this.editPort = new SolveRix.MiderexTextBox();
-            this.ServerRadio = new SolveRix.MiderexRadioButton();
-            this.pictureLogo = new SolveRix.MiderexPictureBox();
-            this.arMultiPanel1 = new SolveRix.MiderexMultiPanel();
+            this.pageOpen = new SolveRix.ArbMultiPanelPage();
+            this.editTitle = new SolveRix.ArbTextBox();
+            this.editDatabase = new QuasaLin.ArbDBComboBox();
+            this.buttonServer = new SolveRix.ArbButton();
+            this.groupBox1 = new SolveRix.ArbGroupBox();
+            this.editPermissionsUser = new SolveRix.ArbTextBox();
+            this.editPort = new SolveRix.ArbTextBox();
+            this.ServerRadio = new SolveRix.ArbRadioButton();
+            this.pictureLogo = new SolveRix.ArbPictureBox();
+            this.arMultiPanel1 = new SolveRix.ArbMultiPanel();
             this.panelButton.SuspendLayout();
             this.pageOpen.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -134,7 +134,7 @@ namespace QuasaLin
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.MiderexClass.TypeImage.Cancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -161,7 +161,7 @@ namespace QuasaLin
             this.panelButton.Location = new System.Drawing.Point(0, 401);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(585, 46);
-            this.panelButton.StyleForm = SolveRix.MiderexClass.StyleForm.TransparentGradation;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 39;
             // 
             // workerTest

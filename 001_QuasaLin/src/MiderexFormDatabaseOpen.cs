@@ -7,27 +7,27 @@ namespace QuasaLin
 {
     public partial class MiderexFormDatabaseOpen : MiderexFormSetting
     {
-        MiderexDatabase db;
-        MiderexButton butTest;
-        MiderexTextBox editUsername;
-        MiderexTextBox editPassword;
-        MiderexRadioButton WindowsRadio;
+        ArbDatabase db;
+        ArbButton butTest;
+        ArbTextBox editUsername;
+        ArbTextBox editPassword;
+        ArbRadioButton WindowsRadio;
         BackgroundWorker workerAdd;
         MiderexDbServerBox editServer;
-        MiderexButton buttonClose;
-        MiderexButton buttonNew;
-        MiderexPanel panelButton;
-        MiderexPictureBox pictureLogo;
+        ArbButton buttonClose;
+        ArbButton buttonNew;
+        ArbPanel panelButton;
+        ArbPictureBox pictureLogo;
         BackgroundWorker workerTest;
-        MiderexMultiPanelPage pageOpen;
-        MiderexButton buttonServer;
-        MiderexTextBox editPermissionsUser;
-        MiderexDBComboBox editDatabase;
-        MiderexGroupBox groupBox1;
-        MiderexRadioButton ServerRadio;
-        MiderexMultiPanel arMultiPanel1;
-        MiderexTextBox editPort;
-        MiderexTextBox editTitle;
+        ArbMultiPanelPage pageOpen;
+        ArbButton buttonServer;
+        ArbTextBox editPermissionsUser;
+        ArbDBComboBox editDatabase;
+        ArbGroupBox groupBox1;
+        ArbRadioButton ServerRadio;
+        ArbMultiPanel arMultiPanel1;
+        ArbTextBox editPort;
+        ArbTextBox editTitle;
 
         public string returnGUID = "";
         public string returnTitle = "";
@@ -44,9 +44,9 @@ namespace QuasaLin
             arMultiPanel1.SelectedPage = pageOpen;
             editServer.Text = System.Windows.Forms.SystemInformation.ComputerName.ToString();
             // A server name remembered from an earlier add replaces the local computer name.
-            if (MiderexDBReg.serverName != "")
+            if (ArbDBReg.serverName != "")
             {
-                editServer.Text = MiderexDBReg.serverName;
+                editServer.Text = ArbDBReg.serverName;
             }
         }
 
@@ -66,8 +66,8 @@ namespace QuasaLin
         /// </summary>
         private void GetDatabase()
         {
-            MiderexConnection conn = new MiderexConnection();
-            conn.Database = new MiderexDatabase();
+            ArbConnection conn = new ArbConnection();
+            conn.Database = new ArbDatabase();
             conn.Database.Server = editServer.Text;
             conn.Database.DBName = "master";
             conn.Database.IsServer = ServerRadio.Checked;
@@ -96,12 +96,12 @@ namespace QuasaLin
             try
             {
                 StartSetting();
-                pictureLogo.openImage(MiderexFiles.PathIcon + "mssql.png");
+                pictureLogo.openImage(ArbFiles.PathIcon + "mssql.png");
                 editServer.execute(this);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1013", ex);
+                ArbGlobal.addError("QuasaLin1013", ex);
             }
         }
 
@@ -111,7 +111,7 @@ namespace QuasaLin
         /// </summary>
         private bool cheackConnectionMSSQL(bool uSave)
         {
-            MiderexConnection myConnection1 = new MiderexConnection();
+            ArbConnection myConnection1 = new ArbConnection();
 
             myConnection1.Database = db;
             try
@@ -122,7 +122,7 @@ namespace QuasaLin
                     // same server and database twice gives two separate entries.
                     if (uSave)
                     {
-                        string id = MiderexDBGlobal.newGuid();
+                        string id = ArbDBGlobal.newGuid();
                         db.KeyName = id;
                         db.SaveRegistry();
                         returnGUID = id;
@@ -157,9 +157,9 @@ namespace QuasaLin
                 {
                     editDatabase.Items.Clear();
                     isTestContact = false;
-                    // A fresh MiderexDatabase is built on each test so the worker thread reads a
+                    // A fresh ArbDatabase is built on each test so the worker thread reads a
                     // snapshot of the fields taken here on the UI thread, not the live controls.
-                    db = new MiderexDatabase();
+                    db = new ArbDatabase();
                     db.Server = editServer.Text;
                     // With no database chosen yet the test connects to Master, which exists on
                     // every server, so credentials can be checked before any list is loaded.
@@ -182,7 +182,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1032", ex);
+                ArbGlobal.addError("QuasaLin1032", ex);
             }
         }
 
@@ -194,7 +194,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1041", ex);
+                ArbGlobal.addError("QuasaLin1041", ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1090", ex);
+                ArbGlobal.addError("QuasaLin1090", ex);
             }
         }
 
@@ -236,7 +236,7 @@ namespace QuasaLin
                 {
                     // The server name is stored before validation so it is offered again by
                     // StartSetting next time, even when the add later fails.
-                    MiderexDBReg.serverName = editServer.Text;
+                    ArbDBReg.serverName = editServer.Text;
                     isContactAdd = false;
                     if (editDatabase.Text == "")
                     {
@@ -244,7 +244,7 @@ namespace QuasaLin
                     }
                     else
                     {
-                        db = new MiderexDatabase();
+                        db = new ArbDatabase();
                         db.Server = editServer.Text;
                         db.DBName = editDatabase.Text;
                         db.IsServer = ServerRadio.Checked;
@@ -262,7 +262,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1348", ex);
+                ArbGlobal.addError("QuasaLin1348", ex);
             }
         }
 
@@ -274,7 +274,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1092", ex);
+                ArbGlobal.addError("QuasaLin1092", ex);
             }
         }
 
@@ -296,7 +296,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1093", ex);
+                ArbGlobal.addError("QuasaLin1093", ex);
             }
         }
 
@@ -314,8 +314,8 @@ namespace QuasaLin
         /// </summary>
         protected override bool isClosingWaiting()
         {
-            return (MessageBox.Show(MiderexGlobal.getLang("Do you want to stop the process?"),
-            MiderexGlobal.getLang("Warning"),
+            return (MessageBox.Show(ArbGlobal.getLang("Do you want to stop the process?"),
+            ArbGlobal.getLang("Warning"),
             MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) ? true : false;
         }
 

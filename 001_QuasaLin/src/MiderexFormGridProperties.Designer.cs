@@ -31,15 +31,15 @@ namespace QuasaLin
 		{
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormGridProperties));
-      this.miderexPanel1 = new SolveRix.MiderexPanel();
-      this.checkSizeStretch = new SolveRix.MiderexCheckBox();
-      this.butSave = new SolveRix.MiderexButton();
-      this.butCancel = new SolveRix.MiderexButton();
-      this.miderexPanel2 = new SolveRix.MiderexPanel();
+      this.miderexPanel1 = new SolveRix.ArbPanel();
+      this.checkSizeStretch = new SolveRix.ArbCheckBox();
+      this.butSave = new SolveRix.ArbButton();
+      this.butCancel = new SolveRix.ArbButton();
+      this.miderexPanel2 = new SolveRix.ArbPanel();
       this.gridItems = new SolveRix.MiderexDataGridView();
-      this.miderexPanel3 = new SolveRix.MiderexPanel();
-      this.buttonDown = new SolveRix.MiderexButton();
-      this.buttonUp = new SolveRix.MiderexButton();
+      this.miderexPanel3 = new SolveRix.ArbPanel();
+      this.buttonDown = new SolveRix.ArbButton();
+      this.buttonUp = new SolveRix.ArbButton();
       this.clmName = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.clmTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.clmView = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -83,7 +83,7 @@ namespace QuasaLin
       this.butSave.TabIndex = 1;
       this.butSave.Text = "Save";
       this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-      this.butSave.TypeImage = SolveRix.MiderexClass.TypeImage.Update3;
+      this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
       this.butSave.UseVisualStyleBackColor = true;
       this.butSave.Click += new System.EventHandler(this.butSave_Click);
       // 
@@ -98,7 +98,7 @@ namespace QuasaLin
       this.butCancel.TabIndex = 0;
       this.butCancel.Text = "Cancel";
       this.butCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-      this.butCancel.TypeImage = SolveRix.MiderexClass.TypeImage.Destroy3;
+      this.butCancel.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
       this.butCancel.UseVisualStyleBackColor = true;
       this.butCancel.Click += new System.EventHandler(this.butCancel_Click);
       // 
@@ -154,7 +154,7 @@ namespace QuasaLin
       this.buttonDown.Size = new System.Drawing.Size(34, 44);
       this.buttonDown.TabIndex = 2;
       this.buttonDown.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-      this.buttonDown.TypeImage = SolveRix.MiderexClass.TypeImage.FromMeToTarget1;
+      this.buttonDown.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
       this.buttonDown.UseVisualStyleBackColor = true;
       this.buttonDown.Click += new System.EventHandler(this.buttonDown_Click);
       // 
@@ -168,7 +168,7 @@ namespace QuasaLin
       this.buttonUp.Size = new System.Drawing.Size(34, 44);
       this.buttonUp.TabIndex = 3;
       this.buttonUp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-      this.buttonUp.TypeImage = SolveRix.MiderexClass.TypeImage.FromMeToTarget2;
+      this.buttonUp.TypeImage = SolveRix.ArbClass.TypeImage.ArrowUp;
       this.buttonUp.UseVisualStyleBackColor = true;
       this.buttonUp.Click += new System.EventHandler(this.buttonUp_Click);
       // 
@@ -227,7 +227,7 @@ namespace QuasaLin
       this.Name = "MiderexFormGridProperties";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Properties";
-      this.TypeIcon = SolveRix.MiderexClass.TypeIcon.Icon1;
+      this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
       this.Shown += new System.EventHandler(this.MiderexFormGridProperties_Shown);
       this.miderexPanel1.ResumeLayout(false);
       this.miderexPanel2.ResumeLayout(false);
@@ -237,15 +237,15 @@ namespace QuasaLin
 
 		}
 
-    private SolveRix.MiderexPanel miderexPanel1;
-    private SolveRix.MiderexButton butSave;
-    private SolveRix.MiderexButton butCancel;
-    private SolveRix.MiderexPanel miderexPanel2;
-    private SolveRix.MiderexButton buttonDown;
-    private SolveRix.MiderexButton buttonUp;
-    private SolveRix.MiderexCheckBox checkSizeStretch;
+    private SolveRix.ArbPanel miderexPanel1;
+    private SolveRix.ArbButton butSave;
+    private SolveRix.ArbButton butCancel;
+    private SolveRix.ArbPanel miderexPanel2;
+    private SolveRix.ArbButton buttonDown;
+    private SolveRix.ArbButton buttonUp;
+    private SolveRix.ArbCheckBox checkSizeStretch;
     private SolveRix.MiderexDataGridView gridItems;
-    private SolveRix.MiderexPanel miderexPanel3;
+    private SolveRix.ArbPanel miderexPanel3;
     private System.Windows.Forms.DataGridViewTextBoxColumn clmName;
     private System.Windows.Forms.DataGridViewTextBoxColumn clmTitle;
     private System.Windows.Forms.DataGridViewCheckBoxColumn clmView;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SolveRix;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using QuasaLin;
 
 namespace QuasaLin
@@ -9,7 +9,7 @@ namespace QuasaLin
   /// <summary>
   /// Form properties datagrid
   /// </summary>
-  public partial class MiderexFormGridProperties : MiderexFormLang
+  public partial class MiderexFormGridProperties : ArbFormLang
   {
     /// <summary>
     /// Datagrid
@@ -101,7 +101,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1697",er);
+        ArbGlobal.addError("QuasaLin1697",er);
       }
     }
     /// <summary>
@@ -121,11 +121,11 @@ namespace QuasaLin
             // be matched back to its entry in gridProperty by name.
             GridProperty p = (GridProperty)gridItems[indexColName, i].Value;
             int index = getIndexProperty(p.Name);
-            gird.gridProperty[index].Title = MiderexConvert.Str(gridItems[indexColTitle, i].Value).Trim();
-            gird.gridProperty[index].IsView = MiderexConvert.strToBool(gridItems[indexColView, i].Value);
-            gird.gridProperty[index].Width = MiderexConvert.StrToInt32(gridItems[indexColWidth, i].Value);
-            gird.gridProperty[index].IsNewLine = MiderexConvert.strToBool(gridItems[indexColNewLine, i].Value);
-            gird.gridProperty[index].IsReadOnly = MiderexConvert.strToBool(gridItems[indexColReadOnly, i].Value);
+            gird.gridProperty[index].Title = ArbConvert.Str(gridItems[indexColTitle, i].Value).Trim();
+            gird.gridProperty[index].IsView = ArbConvert.strToBool(gridItems[indexColView, i].Value);
+            gird.gridProperty[index].Width = ArbConvert.StrToInt32(gridItems[indexColWidth, i].Value);
+            gird.gridProperty[index].IsNewLine = ArbConvert.strToBool(gridItems[indexColNewLine, i].Value);
+            gird.gridProperty[index].IsReadOnly = ArbConvert.strToBool(gridItems[indexColReadOnly, i].Value);
             //Определяем перенос строки
             if (isNL)
             {
@@ -156,7 +156,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1696",er);
+        ArbGlobal.addError("QuasaLin1696",er);
       }
     }
     /// <summary>
@@ -175,7 +175,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1698",er);
+        ArbGlobal.addError("QuasaLin1698",er);
       }
     }
     /// <summary>
@@ -226,7 +226,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1699",er);
+        ArbGlobal.addError("QuasaLin1699",er);
       }
     }
     /// <summary>
@@ -262,7 +262,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1713",er);
+        ArbGlobal.addError("QuasaLin1713",er);
       }
     }
     /// <summary>
@@ -284,7 +284,7 @@ namespace QuasaLin
       }
       catch (Exception er)
       {
-        MiderexGlobal.addError("QuasaLin1695",er);
+        ArbGlobal.addError("QuasaLin1695",er);
       }
       // Returns -1 when no property has this name or when the search throws; the callers index
       // gridProperty with it directly.
@@ -322,7 +322,7 @@ namespace QuasaLin
         }
         catch (Exception er)
         {
-          MiderexGlobal.addError("QuasaLin1712",er);
+          ArbGlobal.addError("QuasaLin1712",er);
         }
         finally
         {

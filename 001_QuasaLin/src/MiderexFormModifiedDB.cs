@@ -14,25 +14,25 @@ namespace QuasaLin
         /// <summary>
         /// The variable saving the database setting when we select a database
         /// </summary>
-        public MiderexDatabase db;
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonClose;
-        private MiderexButton buttonOK;
-        private MiderexGroupBox groupBox;
-        private MiderexTextBox editUserTable;
-        private MiderexTextBox editUsername;
-        private MiderexTextBox editPort;
-        private MiderexTextBox editPassword;
-        private MiderexRadioButton WindowsRadio;
-        private MiderexRadioButton ServerRadio;
-        private MiderexButton butTest;
+        public ArbDatabase db;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonClose;
+        private ArbButton buttonOK;
+        private ArbGroupBox groupBox;
+        private ArbTextBox editUserTable;
+        private ArbTextBox editUsername;
+        private ArbTextBox editPort;
+        private ArbTextBox editPassword;
+        private ArbRadioButton WindowsRadio;
+        private ArbRadioButton ServerRadio;
+        private ArbButton butTest;
         private PictureBox pictureLogo;
         private MiderexDbServerBox editServer;
-        private MiderexButton buttonServer;
+        private ArbButton buttonServer;
         private BackgroundWorker workerTest;
         private BackgroundWorker workerAdd;
-        private MiderexTextBox editTitle;
-        private MiderexDBComboBox editDatabase;
+        private ArbTextBox editTitle;
+        private ArbDBComboBox editDatabase;
         /// <summary>
         /// Synchronization unique code 
         /// </summary>
@@ -62,14 +62,14 @@ namespace QuasaLin
                 }
                 else
                 {
-                    if (System.IO.File.Exists(MiderexFiles.PathIcon + "mssql.png"))
+                    if (System.IO.File.Exists(ArbFiles.PathIcon + "mssql.png"))
                     {
-                        this.pictureLogo.Image = new Bitmap(MiderexFiles.PathIcon + "mssql.png");
+                        this.pictureLogo.Image = new Bitmap(ArbFiles.PathIcon + "mssql.png");
                     }
 
                     // The fields are filled from the stored entry, with db itself left unset. db
                     // is filled only when the user tests or saves.
-                    MiderexDatabase registry = new MiderexDatabase();
+                    ArbDatabase registry = new ArbDatabase();
                     registry.KeyName = this.guidDB;
                     registry.LoadRegistry();
 
@@ -90,7 +90,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1071", ex);
+                ArbGlobal.addError("QuasaLin1071", ex);
             }
         }
 
@@ -105,7 +105,7 @@ namespace QuasaLin
             {
                 if (!this.workerAdd.IsBusy)
                 {
-                    MiderexDBReg.serverName = this.editServer.Text;
+                    ArbDBReg.serverName = this.editServer.Text;
                     this.isContactAdd = false;
                     // A save needs a database name. The test button accepts an empty name and
                     // falls back to the master database.
@@ -115,7 +115,7 @@ namespace QuasaLin
                     }
                     else
                     {
-                        this.db = new MiderexDatabase();
+                        this.db = new ArbDatabase();
                         this.db.Server = this.editServer.Text;
                         this.db.DBName = this.editDatabase.Text;
                         this.db.IsServer = this.ServerRadio.Checked;
@@ -140,7 +140,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1347", ex);
+                ArbGlobal.addError("QuasaLin1347", ex);
             }
         }
 
@@ -153,7 +153,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1071", ex);
+                ArbGlobal.addError("QuasaLin1071", ex);
             }
         }
 
@@ -170,7 +170,7 @@ namespace QuasaLin
                     // The flag is reset before each run so that a failed or throwing run never
                     // reports the result of an earlier success.
                     this.isTestContact = false;
-                    this.db = new MiderexDatabase();
+                    this.db = new ArbDatabase();
                     this.db.Server = this.editServer.Text;
                     if (this.editDatabase.Text == "")
                     {
@@ -192,7 +192,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1032", ex);
+                ArbGlobal.addError("QuasaLin1032", ex);
             }
         }
 
@@ -208,7 +208,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1041", ex);
+                ArbGlobal.addError("QuasaLin1041", ex);
             }
         }
 
@@ -234,7 +234,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1090", ex);
+                ArbGlobal.addError("QuasaLin1090", ex);
             }
         }
 
@@ -245,7 +245,7 @@ namespace QuasaLin
         /// </summary>
         private bool cheackConnectionMSSQL(bool uSave)
         {
-            MiderexConnection connection = new MiderexConnection();
+            ArbConnection connection = new ArbConnection();
             connection.Database = this.db;
             try
             {
@@ -274,14 +274,14 @@ namespace QuasaLin
         /// </summary>
         private void GetDatabase()
         {
-            MiderexDatabase database = new MiderexDatabase();
+            ArbDatabase database = new ArbDatabase();
             database.Server = this.editServer.Text;
             database.DBName = "master";
             database.IsServer = this.ServerRadio.Checked;
             database.Username = this.editUsername.Text;
             database.Password = this.editPassword.Text;
             database.Port = this.editPort.getInt();
-            MiderexConnection connection = new MiderexConnection();
+            ArbConnection connection = new ArbConnection();
             connection.Database = database;
             connection.Open(this, true);
             // editDatabase reads Master..SysDataBases through this connection, with the system
@@ -298,7 +298,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1092", ex);
+                ArbGlobal.addError("QuasaLin1092", ex);
             }
         }
 
@@ -323,7 +323,7 @@ namespace QuasaLin
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("QuasaLin1093", ex);
+                ArbGlobal.addError("QuasaLin1093", ex);
             }
         }
 
@@ -358,24 +358,24 @@ namespace QuasaLin
         {
             this.components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MiderexFormModifiedDB));
-            this.miderexPanel2 = new MiderexPanel();
-            this.buttonClose = new MiderexButton();
-            this.buttonOK = new MiderexButton();
-            this.editTitle = new MiderexTextBox();
-            this.buttonServer = new MiderexButton();
-            this.groupBox = new MiderexGroupBox();
-            this.editUserTable = new MiderexTextBox();
-            this.editPort = new MiderexTextBox();
-            this.editPassword = new MiderexTextBox();
-            this.editUsername = new MiderexTextBox();
-            this.WindowsRadio = new MiderexRadioButton();
-            this.ServerRadio = new MiderexRadioButton();
-            this.butTest = new MiderexButton();
+            this.miderexPanel2 = new ArbPanel();
+            this.buttonClose = new ArbButton();
+            this.buttonOK = new ArbButton();
+            this.editTitle = new ArbTextBox();
+            this.buttonServer = new ArbButton();
+            this.groupBox = new ArbGroupBox();
+            this.editUserTable = new ArbTextBox();
+            this.editPort = new ArbTextBox();
+            this.editPassword = new ArbTextBox();
+            this.editUsername = new ArbTextBox();
+            this.WindowsRadio = new ArbRadioButton();
+            this.ServerRadio = new ArbRadioButton();
+            this.butTest = new ArbButton();
             this.pictureLogo = new PictureBox();
             this.editServer = new MiderexDbServerBox();
             this.workerTest = new System.ComponentModel.BackgroundWorker();
             this.workerAdd = new System.ComponentModel.BackgroundWorker();
-            this.editDatabase = new MiderexDBComboBox();
+            this.editDatabase = new ArbDBComboBox();
             this.miderexPanel2.SuspendLayout();
             this.groupBox.SuspendLayout();
             ((ISupportInitialize)this.pictureLogo).BeginInit();
@@ -398,7 +398,7 @@ namespace QuasaLin
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.MiderexClass.TypeImage.Cancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new EventHandler(this.buttonClose_Click);
             this.buttonOK.ColorGradationTopForm = Color.White;
@@ -411,7 +411,7 @@ namespace QuasaLin
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.MiderexClass.TypeImage.Ok;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             this.editTitle.IsLabel = true;

@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 
 #endregion
@@ -23,15 +23,15 @@ namespace QuasaLin
         public bool isPrintA4 = false;
         public TPrintTemplates[] resTemplates;
         public string specialGUID = "";
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonDefault;
-        private MiderexButton buttonTemplates01;
-        private MiderexPanel panelMain;
-        private MiderexButton buttonTemplates02;
-        private MiderexButton buttonTemplates03;
-        private MiderexButton buttonTemplates05;
-        private MiderexButton buttonTemplates04;
-        private MiderexButton buttonAllTemplates;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonDefault;
+        private ArbButton buttonTemplates01;
+        private ArbPanel panelMain;
+        private ArbButton buttonTemplates02;
+        private ArbButton buttonTemplates03;
+        private ArbButton buttonTemplates05;
+        private ArbButton buttonTemplates04;
+        private ArbButton buttonAllTemplates;
         private int countTemplates = 1;
         private IContainer components = null;
 
@@ -102,7 +102,7 @@ namespace QuasaLin
             catch (Exception e)
             {
                 // Failures are logged and the dialog stays open with the designer button states.
-                MiderexGlobal.addError("QuasaLin1002", e);
+                ArbGlobal.addError("QuasaLin1002", e);
             }
         }
 
@@ -193,7 +193,7 @@ namespace QuasaLin
             }
             catch (Exception ez)
             {
-                MiderexGlobal.addError("QuasaLin1002", ez);
+                ArbGlobal.addError("QuasaLin1002", ez);
             }
         }
 
@@ -208,15 +208,15 @@ namespace QuasaLin
 
         private void InitializeComponent()
         {
-            miderexPanel2 = new SolveRix.MiderexPanel();
-            panelMain = new SolveRix.MiderexPanel();
-            buttonAllTemplates = new SolveRix.MiderexButton();
-            buttonTemplates05 = new SolveRix.MiderexButton();
-            buttonTemplates04 = new SolveRix.MiderexButton();
-            buttonTemplates03 = new SolveRix.MiderexButton();
-            buttonTemplates02 = new SolveRix.MiderexButton();
-            buttonTemplates01 = new SolveRix.MiderexButton();
-            buttonDefault = new SolveRix.MiderexButton();
+            miderexPanel2 = new SolveRix.ArbPanel();
+            panelMain = new SolveRix.ArbPanel();
+            buttonAllTemplates = new SolveRix.ArbButton();
+            buttonTemplates05 = new SolveRix.ArbButton();
+            buttonTemplates04 = new SolveRix.ArbButton();
+            buttonTemplates03 = new SolveRix.ArbButton();
+            buttonTemplates02 = new SolveRix.ArbButton();
+            buttonTemplates01 = new SolveRix.ArbButton();
+            buttonDefault = new SolveRix.ArbButton();
             miderexPanel2.SuspendLayout();
             panelMain.SuspendLayout();
             SuspendLayout();

@@ -8,28 +8,28 @@ namespace DorleVel
     /// Grid of accounts whose card and report menus resolve the row's account through OnGetGUID;
     /// with no OnGetGUID subscriber neither menu opens anything.
     /// </summary>
-    public class  AccountGrid : DorleVelGrid
+    public class  AccountGrid : ArbPluginGrid
     {
-        public event DorleVelClass.EventGridGUID OnGetGUID;
-        public event DorleVelClass.EventReportInfo OnEventReportInfo;
+        public event ArbPluginClass.EventGridGUID OnGetGUID;
+        public event ArbPluginClass.EventReportInfo OnEventReportInfo;
 
-        protected override void clickCardMenu(MiderexClass.EventGridProperty property)
+        protected override void clickCardMenu(ArbClass.EventGridProperty property)
         {
             try
             {
                 if (OnGetGUID != null)
                 {
-                    MiderexDbForm frmCard = null;
-                    string guid = MiderexString.CUIDEMPTY;
+                    ArbDbForm frmCard = null;
+                    string guid = ArbGlobal.nullGUID;
 
                     // The handler may replace guid and frmCard; a null or empty GUID means no
                     // account on that row, so no card is opened.
                     OnGetGUID(this, new EventArgs(), ref property, ref frmCard, ref guid);
 
                     if (guid != null)
-                        if (!guid.Equals(MiderexString.CUIDEMPTY))
+                        if (!guid.Equals(ArbGlobal.nullGUID))
                         {
-                            DorleVelGlobal.showForm("card_accounts", guid, frmCard);
+                            ArbPluginGlobal.showForm("card_accounts", guid, frmCard);
                         }
                 }
             }
@@ -37,28 +37,28 @@ namespace DorleVel
             {
                 // Failures are logged under the grid's error code rather than thrown back into the
                 // menu click.
-                MiderexGlobal.addError("DorleVel700", ex);
+                ArbGlobal.addError("DorleVel700", ex);
             }
         }
 
-        protected override void clickReportMenu(MiderexClass.EventGridProperty property)
+        protected override void clickReportMenu(ArbClass.EventGridProperty property)
         {
             try
             {
                 if (OnGetGUID != null)
                 {
-                    MiderexDbForm frmCard = null;
-                    string guidAcc = MiderexString.CUIDEMPTY;
+                    ArbDbForm frmCard = null;
+                    string guidAcc = ArbGlobal.nullGUID;
 
                     // guidAcc starts empty, so the ledger opens only when the handler returns a
                     // real account GUID.
                     OnGetGUID(this, new EventArgs(), ref property, ref frmCard, ref guidAcc);
 
                     if (guidAcc != null)
-                        if (!guidAcc.Equals(MiderexString.CUIDEMPTY))
+                        if (!guidAcc.Equals(ArbGlobal.nullGUID))
                         {
-                            string guidFrom = MiderexString.CUIDEMPTY;
-                            string guidTo = MiderexString.CUIDEMPTY;
+                            string guidFrom = ArbGlobal.nullGUID;
+                            string guidTo = ArbGlobal.nullGUID;
 
                             // The date-range GUIDs stay empty unless OnEventReportInfo fills them
                             // for this row, and the ledger still opens with empty bounds.
@@ -67,30 +67,30 @@ namespace DorleVel
                                 OnEventReportInfo(this, new EventArgs(), property.row, ref guidFrom, ref guidTo);
                             }
 
-                            DorleVelGlobal.showFormReport("report_ledger", guidAcc, guidFrom, guidTo, frmCard);
+                            ArbPluginGlobal.showFormReport("report_ledger", guidAcc, guidFrom, guidTo, frmCard);
                         }
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel700", ex);
+                ArbGlobal.addError("DorleVel700", ex);
             }
         }
 
-        public new MiderexDBClass.DBRow[] changeColumnAccounts(
-            MiderexConnection con,
+        public new ArbDBClass.DBRow[] changeColumnAccounts(
+            ArbConnection con,
             int row,
             int col)
         {
-            string where = DorleVelConst.whereAccountUsers();
+            string where = ArbPluginConst.whereAccountUsers();
 
             where = where.Replace("Accounts.", "");
 
             return changeColumnAccounts(con, row, col, where);
         }
 
-        public new MiderexDBClass.DBRow[] changeColumnAccounts(
-            MiderexConnection con,
+        public new ArbDBClass.DBRow[] changeColumnAccounts(
+            ArbConnection con,
             int row,
             int col,
             string where)
@@ -100,7 +100,7 @@ namespace DorleVel
 
             // The balance column is added only for users allowed to see balances; otherwise empty
             // names leave the total column out.
-            if (MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+            if (ArbDBUser.isView(ArbPluginConst.showAccountBalancesID))
             {
                 fieldTotal = "BalanceAcc";
                 fieldTotalTitle = "Balance";
@@ -125,14 +125,14 @@ namespace DorleVel
         {
             try
             {
-                if (MiderexDBUser.isView(MiderexDbAccess.card_accounts))
+                if (ArbDBUser.isView(ArbPluginConst.cardAccountsID))
                 {
-                    DorleVelGlobal.showDialogFormName("card_accounts", name, MiderexGlobal.frmMain);
+                    ArbPluginGlobal.showDialogFormName("card_accounts", name, ArbGlobal.frmMain);
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel826", ex);
+                ArbGlobal.addError("DorleVel826", ex);
             }
         }
 
@@ -150,20 +150,20 @@ namespace DorleVel
         }
 
         
-        public new MiderexDBClass.DBRow[] changeColumnCustomers(
-            MiderexConnection con,
+        public new ArbDBClass.DBRow[] changeColumnCustomers(
+            ArbConnection con,
             int row,
             int col)
         {
-            string where = DorleVelConst.whereAccountUsers();
+            string where = ArbPluginConst.whereAccountUsers();
 
             where = where.Replace("Customers.", "");
 
             return changeColumnCustomers(con, row, col, where);
         }
 
-        public new MiderexDBClass.DBRow[] changeColumnCustomers(
-            MiderexConnection con,
+        public new ArbDBClass.DBRow[] changeColumnCustomers(
+            ArbConnection con,
             int row,
             int col,
             string where)
@@ -171,7 +171,7 @@ namespace DorleVel
             string fieldTotal = "";
             string fieldTotalTitle = "";
 
-            if (MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+            if (ArbDBUser.isView(ArbPluginConst.showAccountBalancesID))
             {
                 fieldTotal = "BalanceAcc";
                 fieldTotalTitle = "Balance";

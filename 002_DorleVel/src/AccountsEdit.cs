@@ -20,9 +20,9 @@ namespace DorleVel
             TableName = "Accounts";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Account";
 
             // Only accounts with IsView = 1 are offered by default, before any execute call
@@ -38,14 +38,14 @@ namespace DorleVel
             set { isCustomizeAcc = value; }
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Type 1 accounts that are no account's ParentGuid, so only leaf accounts can be
             // picked.
             execute(con, " (IsView = 1) and (Type = 1) and (Accounts.GUID not in (select ParentGuid from Accounts)) ");
         }
 
-        public void executeParent(MiderexConnection con)
+        public void executeParent(ArbConnection con)
         {
             // The flag only changes the watermark text and is never reset, so later calls on the
             // same control keep it.
@@ -54,14 +54,14 @@ namespace DorleVel
             execute(con, " (IsView = 1) and (Type = 1) ");
         }
 
-        public void executeAssembly(MiderexConnection con)
+        public void executeAssembly(ArbConnection con)
         {
             isTypeAssembly = true;
 
             execute(con, " (IsView = 1) and (Type = 1 or Type = 3) ");
         }
 
-        public void executeDistributive(MiderexConnection con)
+        public void executeDistributive(ArbConnection con)
         {
             // Shares the assembly flag, so the watermark reads the same as for executeAssembly
             // even though the filter differs.
@@ -70,30 +70,30 @@ namespace DorleVel
             execute(con, " (IsView = 1) and (Type = 1 or Type = 4) and (Accounts.GUID not in (select ParentGuid from Accounts)) ");
         }
 
-        public void executeFinal(MiderexConnection con)
+        public void executeFinal(ArbConnection con)
         {
             execute(con, " (IsView = 1) and (Type = 2) ");
         }
 
-        public void execute(MiderexConnection con, string w)
+        public void execute(ArbConnection con, string w)
         {
             // Clears the card field state before new filter and balance settings are applied.
             base.restartFieldCard(false);
 
             Connection = con;
-            IsNewCard = MiderexDBUser.isView(MiderexDbAccess.card_accounts);
+            IsNewCard = ArbDBUser.isView(ArbPluginConst.cardAccountsID);
 
-            if (MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+            if (ArbDBUser.isView(ArbPluginConst.showAccountBalancesID))
             {
                 // balancAccSearch 2 shows a live balance computed as of now through
                 // funGetBalanceAccount, 1 shows BalanceDef, and any other value shows BalanceAcc.
-                if (DorleVelSetting.balancAccSearch == 2)
+                if (ArbPluginSetting.balancAccSearch == 2)
                 {
-                    if (DorleVelSetting.balancAccSearch == 2 && MiderexDBUser.isView(MiderexDbAccess.show_account_balances))
+                    if (ArbPluginSetting.balancAccSearch == 2 && ArbDBUser.isView(ArbPluginConst.showAccountBalancesID))
                     {
                         FieldTotal = "BalanceReal";
                         FieldFunTotal = " dbo.funGetBalanceAccount("
-                       + MiderexDBConvert.quotedDate(DateTime.Now)
+                       + ArbDBConvert.quotedDate(DateTime.Now)
                        + ", GUID, CurrencyGUID, 0x0, '', 1) as BalanceReal ";
                     }
                     else
@@ -101,7 +101,7 @@ namespace DorleVel
                         FieldTotal = "BalanceAcc";
                     }
                 }
-                else if (DorleVelSetting.balancAccSearch == 1)
+                else if (ArbPluginSetting.balancAccSearch == 1)
                 {
                     FieldTotal = "BalanceDef";
                 }
@@ -110,12 +110,12 @@ namespace DorleVel
                     FieldTotal = "BalanceAcc";
                 }
 
-                FieldTotalTitle = MiderexGlobal.getLang("Balance");
+                FieldTotalTitle = ArbGlobal.getLang("Balance");
 
-                if (MiderexGlobal.frmMain.isActiveCurrency())
+                if (ArbGlobal.frmMain.isActiveCurrency())
                 {
                     // With setting 1 the balance column is shown with no currency code.
-                    if (DorleVelSetting.balancAccSearch == 1)
+                    if (ArbPluginSetting.balancAccSearch == 1)
                     {
                         FieldCurrency = "";
                     }
@@ -143,12 +143,12 @@ namespace DorleVel
             setDefaultAccount();
         }
 
-        public void executeEmployee(MiderexConnection con)
+        public void executeEmployee(ArbConnection con)
         {
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
 
             Connection = con;
-            IsNewCard = MiderexDBUser.isView(MiderexDbAccess.card_accounts);
+            IsNewCard = ArbDBUser.isView(ArbPluginConst.cardAccountsID);
 
             // Leaf type 1 accounts that are linked to an employee; here Where is not stripped of
             // the "Accounts." prefix.
@@ -165,33 +165,33 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_accounts", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_accounts", name, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel819", ex);
+                ArbGlobal.addError("DorleVel819", ex);
             }
         }
         protected override void clickShowCard(string guid)
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_accounts", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_accounts", guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel820", ex);
+                ArbGlobal.addError("DorleVel820", ex);
             }
         }
         protected override void clickShowReport1(string guid)
         {
             try
             {
-                DorleVelGlobal.showDialogForm("report_ledger", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("report_ledger", guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel817", ex);
+                ArbGlobal.addError("DorleVel817", ex);
             }
         }
 	  
@@ -201,7 +201,7 @@ namespace DorleVel
             // matching rows are colored.
             if (isCustomizeAcc)
             {
-                if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+                if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin)
                 {
                     // An empty Where gets a base condition first, so the appended user condition
                     // has something to follow.
@@ -210,7 +210,7 @@ namespace DorleVel
                         Where = " (IsView = 1) ";
                     }
 
-                    string where = MiderexDBUser.getAccountWhere();
+                    string where = ArbDBUser.getAccountWhere();
 
                     if (!where.Equals(""))
                     {
@@ -230,14 +230,14 @@ namespace DorleVel
         {
             string guid = getGUID();
 
-            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+            if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin)
             {
-                if (guid.Equals(MiderexString.CUIDEMPTY)
-                    && !MiderexDBUser.CustAccGUID.Equals(MiderexString.CUIDEMPTY))
+                if (guid.Equals(ArbGlobal.nullGUID)
+                    && !ArbDBUser.CustAccGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    GuidValue = MiderexDBUser.CustAccGUID;
+                    GuidValue = ArbDBUser.CustAccGUID;
 
-                    return MiderexDBUser.CustAccGUID;
+                    return ArbDBUser.CustAccGUID;
                 }
             }
 
@@ -248,19 +248,19 @@ namespace DorleVel
         {
             if (isTypeAssembly)
             {
-                WatermarkText = MiderexGlobal.getLang("Detailed")
-                    + " + " + MiderexGlobal.getLang("Main")
-                    + " + " + MiderexGlobal.getLang("Assembly");
+                WatermarkText = ArbGlobal.getLang("Detailed")
+                    + " + " + ArbGlobal.getLang("Main")
+                    + " + " + ArbGlobal.getLang("Assembly");
 
             }
             else if (isTypeParent)
             {
-                WatermarkText = MiderexGlobal.getLang("Detailed")
-                    + " + " + MiderexGlobal.getLang("Main");
+                WatermarkText = ArbGlobal.getLang("Detailed")
+                    + " + " + ArbGlobal.getLang("Main");
             }
             else
             {
-                WatermarkText = MiderexGlobal.getLang("Detailed");
+                WatermarkText = ArbGlobal.getLang("Detailed");
             }
         }
 
@@ -273,7 +273,7 @@ namespace DorleVel
         {
             try
             {
-                if (!MiderexGlobal.frmMain.isActiveCurrency())
+                if (!ArbGlobal.frmMain.isActiveCurrency())
                 {
                     return true;
                 }
@@ -282,11 +282,11 @@ namespace DorleVel
                 // to check the rate, and the default rate.
                 string guidCur = getHold().ToUpper();
 
-                int currencyType = MiderexConvert.StrToInt(getHold2());
+                int currencyType = ArbConvert.StrToInt(getHold2());
 
-                int currencyValType = MiderexConvert.StrToInt(getHold3());
+                int currencyValType = ArbConvert.StrToInt(getHold3());
 
-                bool isValCur = MiderexConvert.strToBool(getHold4());
+                bool isValCur = ArbConvert.strToBool(getHold4());
                 double currencyValDef = getHoldDouble();
 
                 if (currencyType != 0)
@@ -295,9 +295,9 @@ namespace DorleVel
                     {
                         if (currencyType == 1)
                         {
-                            string mes = ((MiderexFormLang)FormParent).getLang("Please note that the " + titleName + " currency is not the account currency")
+                            string mes = ((ArbFormLang)FormParent).getLang("Please note that the " + titleName + " currency is not the account currency")
                                 + System.Environment.NewLine
-                                + ((MiderexFormLang)FormParent).getLang("Do you want to continue with the process?");
+                                + ((ArbFormLang)FormParent).getLang("Do you want to continue with the process?");
 
                             if (!((MiderexFormMes)FormParent).showQuestion(mes))
                             {
@@ -321,9 +321,9 @@ namespace DorleVel
                     {
                         if (currencyValType == 1)
                         {
-                            string mes = ((MiderexFormLang)FormParent).getLang("Please note that the " + titleName + " Tie is not the account Tie")
+                            string mes = ((ArbFormLang)FormParent).getLang("Please note that the " + titleName + " Tie is not the account Tie")
                                 + System.Environment.NewLine
-                                + ((MiderexFormLang)FormParent).getLang("Do you want to continue with the process?");
+                                + ((ArbFormLang)FormParent).getLang("Do you want to continue with the process?");
 
                             if (!((MiderexFormMes)FormParent).showQuestion(mes))
                             {
@@ -341,7 +341,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel969", ex);
+                ArbGlobal.addError("DorleVel969", ex);
             }
 
             return true;

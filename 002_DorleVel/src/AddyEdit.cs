@@ -14,9 +14,9 @@ namespace DorleVel
             TableName = "Addy";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             IsMenuGeneral = true;
             TitleLabel = "Address";
@@ -24,14 +24,14 @@ namespace DorleVel
         }
 
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Passes true, unlike AccountsEdit, when resetting the card fields before the search.
             restartFieldCard(true);
 
             Connection = con;
             // New-card creation is offered only to users with access to the address card.
-            IsNewCard = MiderexDBUser.isView(MiderexDbAccess.card_address);
+            IsNewCard = ArbDBUser.isView(ArbPluginConst.cardAddressID);
             
             base.execute();
         }
@@ -40,11 +40,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_address", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_address", name, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel824", ex);
+                ArbGlobal.addError("DorleVel824", ex);
             }
         }
 
@@ -52,11 +52,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_address", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_address", guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel766", ex);
+                ArbGlobal.addError("DorleVel766", ex);
             }
         }
     }

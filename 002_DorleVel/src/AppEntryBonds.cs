@@ -12,12 +12,12 @@ namespace DorleVel
     public class AppEntryBonds
     {
         public string createBonds(
-            MiderexDbForm form,
-            MiderexConnection con,
+            ArbDbForm form,
+            ArbConnection con,
             string date,
             string datetime,
             string notes,
-            DorleVelClass.BondItems[] bondItems)
+            ArbPluginClass.BondItems[] bondItems)
         {
             // rowCount is one past the last line with an account, so empty lines between filled
             // ones are still passed on.
@@ -27,7 +27,7 @@ namespace DorleVel
             {
                 if (bondItems[i] != null)
                 {
-                    if (!bondItems[i].accGUID.Equals(MiderexString.CUIDEMPTY))
+                    if (!bondItems[i].accGUID.Equals(ArbGlobal.nullGUID))
                     {
                         rowCount = i + 1;
                     }
@@ -35,13 +35,13 @@ namespace DorleVel
             }
 
             // This overload always uses the default currency at rate 1 and an empty entry GUID.
-            string currencyGUID = MiderexGlobal.infoDB.CurrencyDefGUID;
+            string currencyGUID = ArbGlobal.infoDB.CurrencyDefGUID;
             double currencyVal = 1;
 
             return createBonds(
                 form,
                 con,
-                MiderexString.CUIDEMPTY,
+                ArbGlobal.nullGUID,
                 date,
                 datetime,
                 notes,
@@ -52,24 +52,24 @@ namespace DorleVel
         }
 
         public string createBonds(
-            MiderexDbForm form,
-            MiderexConnection con,
+            ArbDbForm form,
+            ArbConnection con,
             string entryGUID,
             string date,
             string datetime,
             string notes,
-            DorleVelClass.BondItems[] bondItems,
+            ArbPluginClass.BondItems[] bondItems,
             int rowCount,
             string currencyGUID,
             double currencyVal)
         {
-            entryGUID = new DorleVelEntryBonds().addEntryBonds(
+            entryGUID = new ArbPluginEntryBonds().addEntryBonds(
                 con,
                 entryGUID,
                 date,
                 datetime,
                 notes,
-                MiderexDBGlobal.userGUID,
+                ArbDBGlobal.userGUID,
                 currencyGUID,
                 currencyVal);
 
@@ -86,10 +86,10 @@ namespace DorleVel
         }
 
         public void execute(
-           MiderexDbForm form,
-           MiderexConnection con,
+           ArbDbForm form,
+           ArbConnection con,
            string entryGUID1,
-           DorleVelClass.BondItems[] bondItems,
+           ArbPluginClass.BondItems[] bondItems,
            int rowCount1,
            string currencyGUID_1,
            double currencyVal_1)
@@ -97,13 +97,13 @@ namespace DorleVel
             // Existing lines of the entry are deleted first, so re-running this rebuilds the lines
             // instead of adding to them.
             string sql = "delete from EntryBondsItems where "
-                + "ParentGUID = " + MiderexDBConvert.quotedGuid(entryGUID1);
+                + "ParentGUID = " + ArbDBConvert.quotedGuid(entryGUID1);
 
             con.execSQL(sql);
 
             // The array is sized three times rowCount but only the first rowCount slots are
             // filled. Every bondItems entry below rowCount must be non-null, or this throws.
-            DorleVelClass.EntryItems[] entryItems = new DorleVelClass.EntryItems[rowCount1 * 3];
+            ArbPluginClass.EntryItems[] entryItems = new ArbPluginClass.EntryItems[rowCount1 * 3];
 
             int ir = -1;
 
@@ -111,11 +111,11 @@ namespace DorleVel
             {
                 ir++;
 
-                entryItems[ir] = new DorleVelClass.EntryItems();
+                entryItems[ir] = new ArbPluginClass.EntryItems();
 
-                if (bondItems[i].guid.Equals(MiderexString.CUIDEMPTY))
+                if (bondItems[i].guid.Equals(ArbGlobal.nullGUID))
                 {
-                    entryItems[ir].guid = MiderexDBGlobal.newGuid();
+                    entryItems[ir].guid = ArbDBGlobal.newGuid();
                 }
                 else
                 {
@@ -129,13 +129,13 @@ namespace DorleVel
                 entryItems[ir].credit = bondItems[i].credit;
 
                 // A line with no cost center takes its account's cost account.
-                if (entryItems[ir].costGUID.Equals(MiderexString.CUIDEMPTY))
+                if (entryItems[ir].costGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    entryItems[ir].costGUID = DorleVelAccounts.getCostAccount(con, bondItems[i].accGUID);
+                    entryItems[ir].costGUID = ArbPluginAccounts.getCostAccount(con, bondItems[i].accGUID);
                 }
 
                 // Lines with no currency of their own inherit the entry's currency and rate.
-                if (bondItems[i].currencyAccGUID.Equals(MiderexString.CUIDEMPTY))
+                if (bondItems[i].currencyAccGUID.Equals(ArbGlobal.nullGUID))
                 {
                     entryItems[ir].currencyGUID = currencyGUID_1;
                     entryItems[ir].currencyVal = currencyVal_1;
@@ -152,24 +152,24 @@ namespace DorleVel
 
             // ir is the index of the last filled slot, for example 2 when three lines were built,
             // not a count.
-            new DorleVelEntryBonds().createItems(
+            new ArbPluginEntryBonds().createItems(
                 form,
                 con,
                 entryItems,
                 ir,
                 entryGUID1,
-                MiderexDBUser.GuidValue,
+                ArbDBUser.GuidValue,
                 false,
                 false);
         }
 
         public void checkEntryBond(
-            MiderexDbForm form,
-            MiderexConnection con,
+            ArbDbForm form,
+            ArbConnection con,
             string guid)
         {
             bool result = con.getValueBoolE(
-                "select dbo.funCheckEntryBonds(" + MiderexDBConvert.quotedGuid(guid) + ") as Res",
+                "select dbo.funCheckEntryBonds(" + ArbDBConvert.quotedGuid(guid) + ") as Res",
                 "Res");
 
             if (!result)
@@ -178,7 +178,7 @@ namespace DorleVel
 
                 // Depending on the setting, a failed check either aborts by throwing or only warns
                 // the user.
-                if (MiderexDBSetting.isCheckBeforeSavingBill1)
+                if (ArbDBSetting.isCheckBeforeSavingBill1)
                 {
                     throw new ExceptionQry(mes);
                 }

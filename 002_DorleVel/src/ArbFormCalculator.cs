@@ -1,5 +1,5 @@
 using QuasaLin;
-using ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 using System;
 using System.Drawing;

@@ -3,8 +3,7 @@
 using System;
 using System.Windows.Forms;
 using QuasaLin;
-using ArbExtra;
-using ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 using SolveRix;
 

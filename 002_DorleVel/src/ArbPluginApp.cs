@@ -8,7 +8,7 @@ using System.Resources;
 using System.Windows.Forms;
 
 using QuasaLin;
-using ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 using SolveRix;
 
@@ -27,7 +27,7 @@ namespace DorleVel
 		public delegate void ArEventPlugin(object sender, ArbPluginManager.MainClick mainClick);
 
 		// Определение событий
-		public event ArbEvent.EventMessageSystem OnMessageSystem = null;
+		public event MiderexEvent.EventMessageSystem OnMessageSystem = null;
 		public event ArEventPlugin OnMainClick = null;
 
 		private int countMenu = -1;

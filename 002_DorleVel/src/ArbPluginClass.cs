@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 
 namespace DorleVel
 {
@@ -21,10 +20,10 @@ namespace DorleVel
         public class BillItems
         {
             #region Data Fields
-            public string matGUID = ArbDBValue.ZeroGuid;
-            public string costGUID = ArbDBValue.ZeroGuid;
-            public string storeGUID = ArbDBValue.ZeroGuid;
-            public string currencyGUID = ArbDBValue.ZeroGuid;
+            public string matGUID = ArbGlobal.nullGUID;
+            public string costGUID = ArbGlobal.nullGUID;
+            public string storeGUID = ArbGlobal.nullGUID;
+            public string currencyGUID = ArbGlobal.nullGUID;
             public double currencyVal = 1;
             public double price = 0;
             public double qty = 0;
@@ -60,7 +59,7 @@ namespace DorleVel
             public string matName = "";
             public string matLatinName = "";
             public string matNotes = "";
-            public int matType = (int)ArbDBValue.MatType.Material;
+            public int matType = ArbPluginConst.matWarehouseType;
             public string batchNumber = "";
             public double incQty = 0;
             public Boolean isWeight = false;
@@ -85,8 +84,8 @@ namespace DorleVel
             public Boolean isEnable = true;
             public Boolean isSizeProperties = false;
             public Boolean isColorProperties = false;
-            public string sizeGUID = ArbDBValue.ZeroGuid;
-            public string colorGUID = ArbDBValue.ZeroGuid;
+            public string sizeGUID = ArbGlobal.nullGUID;
+            public string colorGUID = ArbGlobal.nullGUID;
             /// <summary>
             /// Stock on hand compared with qty times fact in checkWarehouse.
             /// </summary>
@@ -94,7 +93,7 @@ namespace DorleVel
             public double minLimit = 0;
             public double maxLimit = 0;
             public double orderLimit = 0;
-            public string taxGUID = ArbDBValue.ZeroGuid;
+            public string taxGUID = ArbGlobal.nullGUID;
             public double taxPrice = 0;
             public int taxType = 0;
             public AccountField defBillAcc = new AccountField();
@@ -187,7 +186,7 @@ namespace DorleVel
             /// </summary>
             public Boolean checkWarehouse(ArbPluginForm f, Boolean isInput)
             {
-                if (matType == (int)ArbDBValue.MatType.Service)
+                if (matType == ArbPluginConst.matServiceType)
                 {
                     return true;
                 }
@@ -374,7 +373,7 @@ namespace DorleVel
             /// </summary>
             public Boolean isClear()
             {
-                if (guid.Equals(ArbDBValue.ZeroGuid))
+                if (guid.Equals(ArbGlobal.nullGUID))
                 {
                     return true;
                 }
@@ -513,7 +512,7 @@ namespace DorleVel
             public double vatRate = 0;
             public string notes = "";
             public Boolean isNew = true;
-            public string vatGUID = ArbDBValue.ZeroGuid;
+            public string vatGUID = ArbGlobal.nullGUID;
             public double vatPrice = 0;
             public int vatType = 0;
             public int accType = 0;
@@ -564,8 +563,8 @@ namespace DorleVel
 
         public class PrinterServer
         {
-            public string guid = ArbDBValue.ZeroGuid;
-            public string printerGUID = ArbDBValue.ZeroGuid;
+            public string guid = ArbGlobal.nullGUID;
+            public string printerGUID = ArbGlobal.nullGUID;
             public string id = "";
             public Boolean isLatin = false;
         }
@@ -580,6 +579,10 @@ namespace DorleVel
             Button = 0,
             Separator = 1,
             Procedural = 2,
+            /// <summary>
+            /// A menu-strip item: the same entry as Button, read when the menus are built.
+            /// </summary>
+            Text = Button,
         };
 
         public class MenuClick
@@ -767,8 +770,8 @@ namespace DorleVel
         {
             public long number = 0;
             public string name = "";
-            public string guid = ArbDBValue.ZeroGuid;
-            public string patternsGUID = ArbDBValue.ZeroGuid;
+            public string guid = ArbGlobal.nullGUID;
+            public string patternsGUID = ArbGlobal.nullGUID;
             public SourceBillType type = SourceBillType.None;
         }
 
@@ -802,8 +805,8 @@ namespace DorleVel
 
         public class ReservationField
         {
-            public string CustomerGUID = ArbDBValue.ZeroGuid;
-            public string TableGUID = ArbDBValue.ZeroGuid;
+            public string CustomerGUID = ArbGlobal.nullGUID;
+            public string TableGUID = ArbGlobal.nullGUID;
             public DateTime Date = DateTime.Now;
             public DateTime StartTime = DateTime.Now;
             public DateTime EndTime = DateTime.Now;
@@ -816,7 +819,7 @@ namespace DorleVel
         {
             public string PrinterName = "";
             public ArbDbCursor cursor = null;
-            public string printerGUID = ArbDBValue.ZeroGuid;
+            public string printerGUID = ArbGlobal.nullGUID;
         }
 
         public class QuickBalances
@@ -876,15 +879,15 @@ namespace DorleVel
             public double vat = 0;
             public double price = 0;
             public string name = "";
-            public string guid = ArbDBValue.ZeroGuid;
+            public string guid = ArbGlobal.nullGUID;
         }
 
         public class PaymentTerms
         {
             public int days = 0;
             public int type = 0;
-            public string accountGUID = ArbDBValue.ZeroGuid;
-            public string refGUID = ArbDBValue.ZeroGuid;
+            public string accountGUID = ArbGlobal.nullGUID;
+            public string refGUID = ArbGlobal.nullGUID;
             public DateTime date = DateTime.Now;
         }
 

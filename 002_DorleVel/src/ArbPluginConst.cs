@@ -9,7 +9,7 @@ namespace DorleVel
     /// الثوابت العامة في النظام
     /// Constant general system
     /// </summary>
-    public class ArbPluginConst : QuasaLin.ArbDBConst
+    public class ArbPluginConst : QuasaLin.MiderexDBConst
     {
         #region variables
         /// <summary>
@@ -1179,6 +1179,19 @@ namespace DorleVel
         /// stay equal if either is compared against the other.
         /// </summary>
         public const string priceNullDef = "PriceNull";
+
+        /// <summary>
+        /// Unit slots of a material, in the order of the Unity, Unit2 ... Unit5 columns.
+        /// </summary>
+        public enum EnumUnity { Unity1 = 0, Unity2 = 1, Unity3 = 2, Unity4 = 3, Unity5 = 4 }
+        /// <summary>
+        /// Sort columns of a report, in the order of OrderReportBox's labels.
+        /// </summary>
+        public enum COLUMN_REPORT_ORDER { CODE, MATERIAL, GROUP, PART, COST_CENTER, UNITY, QTY, PRICE, TOTAL, COST, BALANCE, PROFIT }
+        /// <summary>
+        /// Report menu ids of a grid row (EventGridProperty.id); 2 is the materials inventory report.
+        /// </summary>
+        public enum PROPERTY_ID { MATERIAL_INVENTORY_REPORT = 2 }
 
         /// <summary>
         /// قائمة 

@@ -1,10 +1,9 @@
 using QuasaLin;
-using ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 using SolveRix;
 using System;
 using System.Windows.Forms;
-using ArbExtra;
 
 namespace DorleVel
 {
@@ -114,9 +113,9 @@ namespace DorleVel
                 info.CurrencyBill = cursor.getStr("CurrencyBill");
                 info.CurrencyBalance = cursor.getStr("CurrencyBalance");
 
-                info.BalanceText = ArbGlobal.getLang("Current balance") + @": " + ((ArbFormStyle)form).priceFormat(info.Balance, true);
-                info.BalanceCurrency = ((ArbFormStyle)form).priceFormat(info.Balance, true);
-                info.TotalNetText = ((ArbFormStyle)form).priceFormat(info.TotalNet, true);
+                info.BalanceText = ArbGlobal.getLang("Current balance") + @": " + ((MiderexFormStyle)form).priceFormat(info.Balance, true);
+                info.BalanceCurrency = ((MiderexFormStyle)form).priceFormat(info.Balance, true);
+                info.TotalNetText = ((MiderexFormStyle)form).priceFormat(info.TotalNet, true);
 
                 if (!info.CurrencyBalance.Equals("") && !info.CurrencyBalance.Equals("1"))
                 {

@@ -1,5 +1,5 @@
 using System;
-using ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 
 
 namespace DorleVel
@@ -171,7 +171,7 @@ namespace DorleVel
                 }
                 else
                 {
-                    ((SolveRix.ArbFormMes)form).showWarning(mess);
+                    ((SolveRix.MiderexFormMes)form).showWarning(mess);
                 }
             }
         }

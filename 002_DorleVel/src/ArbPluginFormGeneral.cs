@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 
     #endregion Uses…
 

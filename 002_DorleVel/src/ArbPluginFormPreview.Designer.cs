@@ -41,7 +41,7 @@ namespace DorleVel
             this.pageGraph = new SolveRix.ArbMultiPanelPage();
             this.pictureGraph = new SolveRix.ArbPictureBox();
             this.panelReport = new SolveRix.ArbPanel();
-            this.listGraph = new SolveRix.ArbCheckedListBox();
+            this.listGraph = new SolveRix.MiderexCheckedListBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panelTitle = new System.Windows.Forms.Panel();
             this.labelTitle = new SolveRix.ArbLabel();
@@ -620,7 +620,7 @@ namespace DorleVel
         private SolveRix.ArbPictureBox pictureGraph;
         public ArbPluginFormReport act;
         public SolveRix.ArbPanel panelReport;
-        public SolveRix.ArbCheckedListBox listGraph;
+        public SolveRix.MiderexCheckedListBox listGraph;
         private System.ComponentModel.BackgroundWorker workerGraph;
         private SolveRix.ArbButton buttonExportRefresh;
         public SolveRix.ArbPanel panelCustomize;

@@ -46,7 +46,7 @@ namespace DorleVel
       /// Menu text for the field-customize link, passed through getLang when the item is shown.
       /// </summary>
       private string fieldCustomizeText = "";
-      public ArbDBClass.TypeGraph typeGraph = ArbDBClass.TypeGraph.line;
+      public ArbDBClass.TypeGraph typeGraph = ArbDBClass.TypeGraph.None;
       /// <summary>
       /// Column descriptors for gridBody and gridTotal, filled from index 0 without gaps. The grid
       /// column at position i is built from entry i, so an index into one is an index into the
@@ -1449,7 +1449,7 @@ namespace DorleVel
 
       private void butDesigner_Click(object sender, EventArgs e)
       {
-         ArbDBPrinter.designTable(this, PrinterFileName, "", isLatin, true, ArbDBClass.TPrintTemplates.preview);
+         MiderexDBPrinter.designTable(this, PrinterFileName, "", isLatin, true, ArbDBClass.TPrintTemplates.preview);
       }
 
       /// <summary>
@@ -2073,7 +2073,7 @@ namespace DorleVel
          try
          {
 
-            ArbFormDialogInput f = new SolveRix.ArbFormDialogInput();
+            MiderexFormDialogInput f = new SolveRix.MiderexFormDialogInput();
 
             f.setViewType = true;
             if (f.ShowDialogLang(this) == DialogResult.OK)
@@ -2142,7 +2142,7 @@ namespace DorleVel
       /// <summary>
       /// Every link click handler follows one pattern. It takes the current row, reads the GUID
       /// from the recorded column, and opens the target unless the value equals
-      /// ArbDBValue.ValueGuid. An item is reachable only after relaodMenu has shown it, which
+      /// ArbGlobal.nullGUID. An item is reachable only after relaodMenu has shown it, which
       /// requires its column index to be set.
       /// </summary>
       private void menuPos_Click(object sender, EventArgs e)
@@ -2155,7 +2155,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldPOS, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showPOS(highGUID);
                }
             }
@@ -2176,7 +2176,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldBill, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showBill(highGUID);
                }
             }
@@ -2197,7 +2197,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldManufacturingForm, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showManufacturingForm(highGUID);
                }
             }
@@ -2218,7 +2218,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldManufacturingOperation, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showManufacturingOperation(highGUID);
                }
             }
@@ -2239,7 +2239,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldEntry, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showEntry(highGUID);
                }
             }
@@ -2260,7 +2260,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldBond, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showBond(highGUID);
                }
             }
@@ -2281,7 +2281,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldBondPos, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showBondPos(highGUID);
                }
             }
@@ -2302,7 +2302,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldMaterial, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showMaterial(highGUID);
                }
             }
@@ -2323,7 +2323,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldCard, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showCard(highGUID);
                }
             }
@@ -2344,7 +2344,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldAccount, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showAccount(highGUID);
                }
             }
@@ -2365,7 +2365,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldCustomer, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showCustomer(highGUID);
                }
             }
@@ -2410,7 +2410,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldCustomer, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showCustomerStatement(highGUID);
                }
             }
@@ -2431,7 +2431,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldEmployee, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showEmployee(highGUID);
                }
             }
@@ -2452,7 +2452,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence10, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showPermanence(highGUID);
                }
             }
@@ -2473,7 +2473,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence11, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showPermanence(highGUID);
                }
             }
@@ -2494,7 +2494,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence20, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showPermanence(highGUID);
                }
             }
@@ -2515,7 +2515,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence21, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showPermanence(highGUID);
                }
             }
@@ -2536,7 +2536,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldMaterial, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showMaterialsInventoryReport(highGUID);
                }
             }
@@ -2557,7 +2557,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldMaterial, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showArticleMovementReport(highGUID);
                }
             }
@@ -2578,7 +2578,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldAccount, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showLedgerReport(highGUID);
                }
             }
@@ -2599,7 +2599,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldReconciliation, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showBalanceReconciliation(highGUID);
                }
             }
@@ -2620,7 +2620,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldFieldCustomize, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showFieldCustomize(highGUID);
                }
             }
@@ -2641,7 +2641,7 @@ namespace DorleVel
                if (index != -1)
                {
                   string highGUID = ArbConvert.strToGUID(gridBody[colHoldAccount, index].Value);
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showTrialBalanceReport(highGUID);
                }
             }
@@ -2666,7 +2666,7 @@ namespace DorleVel
                int index = gridBody.CurrentRow.Index;
                if (index != -1)
                {
-                  string highGUID = ArbDBValue.ValueGuid;
+                  string highGUID = ArbGlobal.nullGUID;
                   if (colHoldPOS != -1)
                      highGUID = ArbConvert.strToGUID(gridBody[colHoldPOS, index].Value);
                   else
@@ -2685,7 +2685,7 @@ namespace DorleVel
                      }
                   }
 
-                  if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                  if (!highGUID.Equals(ArbGlobal.nullGUID))
                      showRecordState(highGUID);
                }
             }
@@ -2699,7 +2699,7 @@ namespace DorleVel
       private void butDefault_Click(object sender, EventArgs e)
       {
          // Restores the default templates for f_Items with the current language.
-         ArbDBPrinter.defaultDesign(PrinterFileName, f_Items, true, base.Lang, isLatin, "", ArbDBClass.TPrintTemplates.preview);
+         MiderexDBPrinter.defaultDesign(PrinterFileName, f_Items, true, base.Lang, isLatin, "", ArbDBClass.TPrintTemplates.preview);
       }
 
       private void gridBody_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
@@ -2755,14 +2755,14 @@ namespace DorleVel
                   if (colHoldPOS != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldPOS, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuPos.Visible = true;
                   }
 
                   if (colHoldBondPos != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldBondPos, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuBondPos.Visible = true;
                   }
 
@@ -2772,14 +2772,14 @@ namespace DorleVel
                      // Logs the bill GUID each time the menu is prepared on a row that has a bill
                      // column.
                      ArbGlobal.addMes("menuBill: " + highGUID);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuBill.Visible = true;
                   }
 
                   if (colHoldEntry != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldEntry, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuEntry.Visible = true;
                   }
 
@@ -2788,7 +2788,7 @@ namespace DorleVel
                   if (colHoldMaterial != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldMaterial, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuMaterial.Visible = true;
                         this.menuMaterialsInventoryReport.Visible = true;
@@ -2800,7 +2800,7 @@ namespace DorleVel
                   if (colHoldAccount != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldAccount, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuAccount.Visible = true;
                         this.menuLedgerReport.Visible = true;
@@ -2811,7 +2811,7 @@ namespace DorleVel
                   if (colHoldReconciliation != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldReconciliation, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuBalanceReconciliation.Visible = true;
                      }
@@ -2820,7 +2820,7 @@ namespace DorleVel
                   if (colHoldManufacturingForm != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldManufacturingForm, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuManufacturingForm.Visible = true;
                      }
@@ -2829,7 +2829,7 @@ namespace DorleVel
                   if (colHoldManufacturingOperation != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldManufacturingOperation, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuManufacturingOperation.Visible = true;
                      }
@@ -2838,7 +2838,7 @@ namespace DorleVel
                   if (colHoldFieldCustomize != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldFieldCustomize, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuFieldCustomize.Visible = true;
                         // The item text comes from FieldCustomizeText here, replacing the generic
@@ -2851,7 +2851,7 @@ namespace DorleVel
                   if (colHoldCustomer != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldCustomer, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                      {
                         this.menuCustomer.Visible = true;
                         this.menuCustomerStatement.Visible = true;
@@ -2868,42 +2868,42 @@ namespace DorleVel
                   if (colHoldCard != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldCard, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuCard.Visible = true;
                   }
 
                   if (colHoldEmployee != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldEmployee, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuEmployee.Visible = true;
                   }
 
                   if (colHoldPermanence10 != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence10, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuPermanence10.Visible = true;
                   }
 
                   if (colHoldPermanence11 != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence11, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuPermanence11.Visible = true;
                   }
 
                   if (colHoldPermanence20 != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence20, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuPermanence20.Visible = true;
                   }
 
                   if (colHoldPermanence21 != -1)
                   {
                      string highGUID = ArbConvert.strToGUID(gridBody[colHoldPermanence21, index].Value);
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuPermanence21.Visible = true;
                   }
 
@@ -2911,7 +2911,7 @@ namespace DorleVel
                   // same order as menuRecordState_Click.
                   if (colHoldPOS != -1 || colHoldBondPos != -1 || colHoldBill != -1 || colHoldBond != -1)
                   {
-                     string highGUID = ArbDBValue.ValueGuid;
+                     string highGUID = ArbGlobal.nullGUID;
                      if (colHoldPOS != -1)
                         highGUID = ArbConvert.strToGUID(gridBody[colHoldPOS, index].Value);
                      else
@@ -2930,7 +2930,7 @@ namespace DorleVel
                         }
                      }
 
-                     if (!highGUID.Equals(ArbDBValue.ValueGuid))
+                     if (!highGUID.Equals(ArbGlobal.nullGUID))
                         this.menuRecordState.Visible = true;
                   }
                }
@@ -3399,33 +3399,33 @@ namespace DorleVel
                string ManufactOperationOutGUID = cursor.getGuid("ManufactOperationOutGUID");
                // Each branch swaps both the record and the pattern. Manufacture operations open a
                // fixed form and return early.
-               if (!AssembleOperationInGUID.Equals(ArbDBValue.ValueGuid))
+               if (!AssembleOperationInGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = AssembleOperationInGUID;
                   patternGUID = cursor.getGuid("AssemblePatternsInGUID");
                }
-               else if (!AssembleOperationOutGUID.Equals(ArbDBValue.ValueGuid))
+               else if (!AssembleOperationOutGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = AssembleOperationOutGUID;
                   patternGUID = cursor.getGuid("AssemblePatternsOutGUID");
                }
-               else if (!TransferOperationInGUID.Equals(ArbDBValue.ValueGuid))
+               else if (!TransferOperationInGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = TransferOperationInGUID;
                   patternGUID = cursor.getGuid("TransferPatternsInGUID");
                }
-               else if (!TransferOperationOutGUID.Equals(ArbDBValue.ValueGuid))
+               else if (!TransferOperationOutGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = TransferOperationOutGUID;
                   patternGUID = cursor.getGuid("TransferPatternsOutGUID");
                }
-               else if (!ManufactOperationInGUID.Equals(ArbDBValue.ValueGuid))
+               else if (!ManufactOperationInGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = ManufactOperationInGUID;
                   ArbPluginGlobal.showForm("manufacture_operation", guid, this);
                   return;
                }
-               else if (!ManufactOperationOutGUID.Equals(ArbDBValue.ValueGuid))
+               else if (!ManufactOperationOutGUID.Equals(ArbGlobal.nullGUID))
                {
                   guid = ManufactOperationOutGUID;
                   ArbPluginGlobal.showForm("manufacture_operation", guid, this);
@@ -3459,7 +3459,7 @@ namespace DorleVel
             {
                string bondGUID = cursor.getGuid("BondGUID");
                string patternGUID = cursor.getGuid("PatternsGUID");
-               if (bondGUID.Equals(ArbDBValue.ValueGuid))
+               if (bondGUID.Equals(ArbGlobal.nullGUID))
                {
                   if (cursor.getBool("IsEntryStart"))
                   {

@@ -21,8 +21,8 @@ namespace DorleVel
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ArbPluginFormReport));
             this.panelReport = new SolveRix.ArbPanel();
             this.listView = new ListBoxReport();
-            this.pickerBegin = new SolveRix.ArbDateTimePicker();
-            this.pickerEnd = new SolveRix.ArbDateTimePicker();
+            this.pickerBegin = new SolveRix.MiderexDateTimePicker();
+            this.pickerEnd = new SolveRix.MiderexDateTimePicker();
             this.buttonClose = new SolveRix.ArbButton();
             this.buttonOK = new SolveRix.ArbButton();
             this.arbPanel1 = new SolveRix.ArbPanel();
@@ -167,8 +167,8 @@ namespace DorleVel
 
         public SolveRix.ArbPanel panelReport;
         public ListBoxReport listView;
-        public SolveRix.ArbDateTimePicker pickerEnd;
-        public SolveRix.ArbDateTimePicker pickerBegin;
+        public SolveRix.MiderexDateTimePicker pickerEnd;
+        public SolveRix.MiderexDateTimePicker pickerBegin;
         public SolveRix.ArbButton buttonOK;
         private SolveRix.ArbPanel arbPanel1;
         public SolveRix.ArbButton buttonClose;

@@ -13,7 +13,7 @@ namespace DorleVel
         /// <summary>
         /// Read by preview fill events; the two chart fields are wired only by the preview form.
         /// </summary>
-        ArbDBClass.TypeGraph f_typeGraph = ArbDBClass.TypeGraph.BarChart;
+        ArbDBClass.TypeGraph f_typeGraph = ArbDBClass.TypeGraph.None;
         string f_Items = "";
         bool isLatin = false;
         string f_sql = "";
@@ -58,7 +58,7 @@ namespace DorleVel
             set { f_Items = value; }
         }
 
-        [DefaultValue(QuasaLin.ArbDBClass.TypeGraph.BarChart)]
+        [DefaultValue(QuasaLin.ArbDBClass.TypeGraph.None)]
         public ArbDBClass.TypeGraph TypeGraph
         {
             get { return f_typeGraph; }
@@ -333,7 +333,7 @@ namespace DorleVel
         /// <summary>
         /// The Latin name is used only while a Latin preview is being built.
         /// </summary>
-        private string getName(ArbDBSearchEdit edit)
+        private string getName(MiderexDBSearchEdit edit)
         {
             if (isLatin)
                 return edit.getLatinNameValue();
@@ -349,7 +349,7 @@ namespace DorleVel
                 return edit.getNameValue();
         }
 
-        private void addFieldTitle(ArbDBSearchEdit edit)
+        private void addFieldTitle(MiderexDBSearchEdit edit)
         {
             // Controls with no FieldData are logged and skipped, never added as titles.
             if (edit.FieldData.Equals(""))
@@ -390,9 +390,9 @@ namespace DorleVel
 
                 foreach (Control item in panelReport.Controls)
                 {
-                    if (item is ArbDBSearchEdit)
+                    if (item is MiderexDBSearchEdit)
                     {
-                        addFieldTitle(item as ArbDBSearchEdit);
+                        addFieldTitle(item as MiderexDBSearchEdit);
                     }
                 }
                 ArbGlobal.addMes("----------------------------------");
@@ -566,11 +566,11 @@ namespace DorleVel
             {
                 foreach (Control item in panelReport.Controls)
                 {
-                    if (item is ArbDBSearchEdit)
+                    if (item is MiderexDBSearchEdit)
                     {
-                        if (((ArbDBSearchEdit)item).IndexReport == index)
-                            if (!(item as ArbDBSearchEdit).isClear())
-                                return (item as ArbDBSearchEdit).getNameValue();
+                        if (((MiderexDBSearchEdit)item).IndexReport == index)
+                            if (!(item as MiderexDBSearchEdit).isClear())
+                                return (item as MiderexDBSearchEdit).getNameValue();
                     }
                     else
                         if (item is ArbDBCheckedListBox)

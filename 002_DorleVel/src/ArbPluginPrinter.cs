@@ -14,7 +14,7 @@ namespace DorleVel
     /// signature. It then hands the result to printTable, or queues the job for the print server
     /// instead.
     /// </summary>
-    public class ArbPluginPrinter: ArbDBPrinter
+    public class ArbPluginPrinter: MiderexDBPrinter
     {
         /// <summary>
         /// Cache of the Printers table, filled by getPrinterName. holdPrinterNameGUID and

@@ -530,7 +530,7 @@ namespace DorleVel
         {
             try
             {
-                string[] files = Directory.GetFiles(pathReports, "*" + ArbDBPrinter.getTypeFile(true));
+                string[] files = Directory.GetFiles(pathReports, "*" + MiderexDBPrinter.getTypeFile(true));
 
                 foreach (string file in files)
                 {

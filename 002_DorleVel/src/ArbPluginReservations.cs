@@ -14,7 +14,7 @@ namespace DorleVel
         /// <summary>
         /// Inserts or updates the reservation with the given GUID. Returns false after showing a
         /// warning when the customer or table is unset, when the table is already taken that day,
-        /// or when an error occurs. act must be an ArbFormMes, or the cast throws and the method
+        /// or when an error occurs. act must be an MiderexFormMes, or the cast throws and the method
         /// returns false.
         /// </summary>
         public bool createReservation(ArbDbForm act, QuasaLin.ArbConnection con, string guid, ArbPluginClass.ReservationField field)
@@ -24,12 +24,12 @@ namespace DorleVel
             {
                 if (field.CustomerGUID.Equals("00000000-0000-0000-0000-000000000000"))
                 {
-                    ((ArbFormMes)act).showWarning("Please make sure the Customer");
+                    ((MiderexFormMes)act).showWarning("Please make sure the Customer");
                     result = false;
                 }
                 else if (field.TableGUID.Equals("00000000-0000-0000-0000-000000000000"))
                 {
-                    ((ArbFormMes)act).showWarning("Please make sure the table");
+                    ((MiderexFormMes)act).showWarning("Please make sure the table");
                     result = false;
                 }
                 else
@@ -44,7 +44,7 @@ namespace DorleVel
                     int cTables = con.getCountE("Reservations", filter);
                     if (cTables > 0)
                     {
-                        ((ArbFormMes)act).showWarning("Table used can not save as");
+                        ((MiderexFormMes)act).showWarning("Table used can not save as");
                         result = false;
                     }
                     else

@@ -81,16 +81,16 @@ namespace DorleVel
             }
             catch (Exception e)
             {
-                // When the given table fails, the method retries once against ArbDbTables.options.
+                // When the given table fails, the method retries once against MiderexDbTables.options.
                 // If that table fails as well, the error surfaces as ExceptionQry, which also
                 // stops the recursion.
-                if (tableName.Equals(ArbDbTables.options))
+                if (tableName.Equals(MiderexDbTables.options))
                 {
                     throw new ExceptionQry(e.Message);
                 }
                 else
                 {
-                    return getVersion(con, ArbDbTables.options);
+                    return getVersion(con, MiderexDbTables.options);
                 }
             }
         }

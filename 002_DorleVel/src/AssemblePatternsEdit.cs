@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using static QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
@@ -14,18 +14,18 @@ namespace DorleVel
             TableName = "AssemblePatterns";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Assemble";
         }
 
-        public void execute(MiderexConnection con, bool isDisassembly)
+        public void execute(ArbConnection con, bool isDisassembly)
         {
             // Where is kept if it was already set, and the view and type filter is appended to it.
             restartFieldCard(true);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("bills_patterns");
+            IsNewCard = ArbDBUser.isView("bills_patterns");
 
             // An empty filter is replaced by the view filter so that the " and ..." appended next
             // always has a left side.
@@ -56,7 +56,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel821", ex);
+                ArbGlobal.addError("DorleVel821", ex);
             }
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using static QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
@@ -14,17 +14,17 @@ namespace DorleVel
             TableName = "BillsPatterns";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Bill";
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(true);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("bills_patterns");
+            IsNewCard = ArbDBUser.isView("bills_patterns");
 
             bool isNone = Where.Equals("");
 
@@ -51,7 +51,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel821", ex);
+                ArbGlobal.addError("DorleVel821", ex);
             }
         }
 

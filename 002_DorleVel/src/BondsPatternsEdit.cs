@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using static QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
@@ -14,19 +14,19 @@ namespace DorleVel
             TableName = "BondsPatterns";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Bond";
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(true);
             Connection = con;
             // New-card rights are read from the "bonds_patterns" form, unlike the "bills_patterns"
             // check the assembly and bill template boxes use.
-            IsNewCard = MiderexDBUser.isView("bonds_patterns");
+            IsNewCard = ArbDBUser.isView("bonds_patterns");
             execute();
         }
 
@@ -37,7 +37,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel815", ex);
+                ArbGlobal.addError("DorleVel815", ex);
             }
         }
 

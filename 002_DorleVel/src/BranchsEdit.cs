@@ -14,21 +14,21 @@ namespace DorleVel
             TableName = "Branchs";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Branch";
             // Branches use the general context menu.
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Connection is set before restartFieldCard here, the reverse of the order the other
             // edits use.
             Connection = con;
             restartFieldCard(false);
-            IsNewCard = MiderexDBUser.isView("card_branchs");
+            IsNewCard = ArbDBUser.isView("card_branchs");
             // Overwrites any previously set filter, so only visible branches are listed.
             Where = "IsView = 1";
             execute();
@@ -39,11 +39,11 @@ namespace DorleVel
             try
             {
                 // The typed text is passed through so the new-card form opens with it as the name.
-                DorleVelGlobal.showDialogFormName("card_branchs", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_branchs", name, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel814", ex);
+                ArbGlobal.addError("DorleVel814", ex);
             }
         }
     
@@ -51,11 +51,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_branchs", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_branchs", guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel818", ex);
+                ArbGlobal.addError("DorleVel818", ex);
             }
         }
     }

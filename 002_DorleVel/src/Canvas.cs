@@ -109,7 +109,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel899", ex);
+                ArbGlobal.addError("DorleVel899", ex);
             }
         }
 

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using static QuasaLin.MiderexDBClass;
-using static QuasaLin.MiderexDBConvert;
+using static QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBConvert;
 
 namespace DorleVel
 {
@@ -17,21 +17,21 @@ namespace DorleVel
             TableName = "Hosts";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Catalog";
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(false);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("card_waiters");
+            IsNewCard = ArbDBUser.isView("card_waiters");
             // The title is replaced on each execute with the renamed catalog text, overriding the
             // constructor value.
-            TitleLabel = MiderexGlobal.getLang(DorleVelRename.getTextCatalog());
+            TitleLabel = ArbGlobal.getLang(ArbPluginRename.getTextCatalog());
             execute();
         }
 
@@ -39,11 +39,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_waiters", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_waiters", name, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel816", ex);
+                ArbGlobal.addError("DorleVel816", ex);
             }
         }
 
@@ -51,11 +51,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_waiters", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_waiters", guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel801", ex);
+                ArbGlobal.addError("DorleVel801", ex);
             }
         }
     }

@@ -1,12 +1,12 @@
 using System.Windows.Forms;
-using static QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
     /// <summary>
     /// Confidentiallity levels
     /// </summary>
-    public class ConfidentialityBox : QuasaLin.MiderexDBComboBox
+    public class ConfidentialityBox : QuasaLin.ArbDBComboBox
     {
         public void execute()
         {
@@ -25,7 +25,7 @@ namespace DorleVel
             for (int inx = 0; inx < level.Length; inx++)
             {
                 DBRow row = new DBRow();
-                row.NameValue = SolveRix.MiderexGlobal.getLang(level[inx]);
+                row.NameValue = SolveRix.ArbGlobal.getLang(level[inx]);
                 row.NameShow = row.NameValue;
                 row.Number = inx;
 

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using static QuasaLin.MiderexDBClass;
-using static QuasaLin.MiderexDBConvert;
+using static QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBConvert;
 
 namespace DorleVel
 {
@@ -15,9 +15,9 @@ namespace DorleVel
             TableName = "Cost";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Cost Center";
             // The constructor sets this filter, and restartFieldCard(true) in execute is expected
             // to keep it.
@@ -25,11 +25,11 @@ namespace DorleVel
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(true);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView(DorleVelFormName.CostCenterCard);
+            IsNewCard = ArbDBUser.isView(ArbPluginConst.cardCostCenterID);
             execute();
             // Runs after execute, so any user filter added here applies to later searches rather
             // than the first load.
@@ -40,11 +40,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName(DorleVelFormName.CostCenterCard, name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName(ArbPluginConst.cardCostCenterID, name, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel807", ex);
+                ArbGlobal.addError("DorleVel807", ex);
             }
         }
 
@@ -52,11 +52,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm(DorleVelFormName.CostCenterCard, guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm(ArbPluginConst.cardCostCenterID, guid, ArbGlobal.frmMain);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel806", ex);
+                ArbGlobal.addError("DorleVel806", ex);
             }
         }
         
@@ -67,7 +67,7 @@ namespace DorleVel
         {
             // When cost centres are turned off in the main form, the box is disabled and no user
             // filter is added.
-            if (!MiderexGlobal.frmMain.isActiveCostCenter())
+            if (!ArbGlobal.frmMain.isActiveCostCenter())
             {
                 setEnabled(false);
             }
@@ -75,7 +75,7 @@ namespace DorleVel
             {
                 // Non-admin users limited to their own accounts also get their allowed cost
                 // centres joined onto the filter.
-                if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+                if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin)
                 {
                     bool isNone = Where.Trim().Equals("");
 
@@ -85,7 +85,7 @@ namespace DorleVel
                     }
 
                     // An empty result adds no restriction and leaves the colours unchanged.
-                    string wh = MiderexDBUser.getCostWhere();
+                    string wh = ArbDBUser.getCostWhere();
                     if (!wh.Equals(""))
                     {
                         Where += wh;
@@ -97,8 +97,8 @@ namespace DorleVel
 
         public void setDefaultGUID()
         {
-            GuidValue = MiderexDBUser.CostGUID;
-            DefaultGUID = MiderexDBUser.CostGUID;
+            GuidValue = ArbDBUser.CostGUID;
+            DefaultGUID = ArbDBUser.CostGUID;
         }
 
         /// <summary>
@@ -109,12 +109,12 @@ namespace DorleVel
             string ret = getGUID();
             // When the user has a customized cost centre, an empty selection in reports falls back
             // to it and is also written back into the box.
-            if(MiderexDBUser.isCustomizeCost())
+            if(ArbDBUser.isCustomizeCost())
             {
-                if(ret.Equals(MiderexDBConst.guidEmpty))
+                if(ret.Equals(ArbGlobal.nullGUID))
                 {
-                    GuidValue = MiderexDBUser.CostGUID;
-                    return MiderexDBUser.CostGUID;
+                    GuidValue = ArbDBUser.CostGUID;
+                    return ArbDBUser.CostGUID;
                 }
             }
 

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace DorleVel
 {
-    public class CurrencyBox : QuasaLin.MiderexDBComboBox
+    public class CurrencyBox : QuasaLin.ArbDBComboBox
     {
         public CurrencyBox()
         {
@@ -11,19 +11,19 @@ namespace DorleVel
             FieldCode = "Code";
             // FieldHoldBool is assigned twice with the same value.
             FieldHoldBool = "IsDef";
-            FieldName = QuasaLin.MiderexDBGlobal.getFieldName();
+            FieldName = QuasaLin.ArbDBGlobal.getFieldName();
             FieldHoldBool = "IsDef";
             // PartPrecision is the held value that getDecimals measures.
             FieldHold = "PartPrecision";
-            FieldLatinName = QuasaLin.MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = QuasaLin.ArbDBGlobal.getFieldNameLatin();
             FieldGUID = "GUID";
             TitleLabel = "Currency";
-            OrderBy = "Number, " + QuasaLin.MiderexDBGlobal.getFieldName();
+            OrderBy = "Number, " + QuasaLin.ArbDBGlobal.getFieldName();
         }
 
-        public void execute(QuasaLin.MiderexConnection con, bool isDef)
+        public void execute(QuasaLin.ArbConnection con, bool isDef)
         {
-            FieldName = QuasaLin.MiderexDBGlobal.getFieldName();
+            FieldName = QuasaLin.ArbDBGlobal.getFieldName();
             Connection = con;
             Execute();
             
@@ -33,7 +33,7 @@ namespace DorleVel
                 DefaultGUID = getGUID();
             }
 
-            if (!SolveRix.MiderexGlobal.frmMain.isActiveCurrency())
+            if (!SolveRix.ArbGlobal.frmMain.isActiveCurrency())
             {
                 setEnabled(false);
             }

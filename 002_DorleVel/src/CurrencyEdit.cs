@@ -10,20 +10,20 @@ namespace DorleVel
             TableName = "Currency";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = QuasaLin.MiderexDBGlobal.getFieldName();
+            FieldName = QuasaLin.ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = QuasaLin.MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = QuasaLin.ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Currency";
             IsMenuGeneral = true;
         }
 
-        public void execute(QuasaLin.MiderexConnection con)
+        public void execute(QuasaLin.ArbConnection con)
         {
             restartFieldCard(false);
             Connection = con;
             execute();
 
-            if (!SolveRix.MiderexGlobal.frmMain.isActiveCurrency())
+            if (!SolveRix.ArbGlobal.frmMain.isActiveCurrency())
             {
                 setEnabled(false);
             }

@@ -14,13 +14,13 @@ namespace DorleVel
         /// <summary>
         /// Customer type
         /// </summary>
-        [DefaultValue(DorleVelClass.CustType.CustomerSupplier)]
-        public DorleVelClass.CustType CustomerType
+        [DefaultValue(ArbPluginClass.CustType.CustomerSupplier)]
+        public ArbPluginClass.CustType CustomerType
         {
             get { return custType; }
             set { custType = value; }
         }
-        private DorleVelClass.CustType custType = DorleVelClass.CustType.CustomerSupplier;
+        private ArbPluginClass.CustType custType = ArbPluginClass.CustType.CustomerSupplier;
 
         public CustomersEdit() :
             base()
@@ -28,15 +28,15 @@ namespace DorleVel
             TableName = "Customers";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             TitleLabel = "Customer";
             Where = " IsView = 1 ";
             IsMenuCust = true;
         }
 
-        public void executePos(MiderexConnection con)
+        public void executePos(ArbConnection con)
         {
             // POS customers must be visible in POS and linked to an account whose TypeBalance is 0
             // or 1; execute adds user restrictions to this.
@@ -44,16 +44,16 @@ namespace DorleVel
             execute(con);
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(false);
             Connection = con;
-            FieldName = MiderexDBGlobal.getFieldName();
-            IsNewCard = MiderexDBUser.isView("card_customers");
+            FieldName = ArbDBGlobal.getFieldName();
+            IsNewCard = ArbDBUser.isView("card_customers");
 
             // Codes are hidden only when the setting turns them off and duplicate names are not
             // allowed.
-            if (!DorleVelSetting.isShowCodeCustomers && !MiderexDBSetting.isAllowCustNameRepeat)
+            if (!ArbPluginSetting.isShowCodeCustomers && !ArbDBSetting.isAllowCustNameRepeat)
             {
                 IsShowCode = false;
             }
@@ -68,11 +68,11 @@ namespace DorleVel
         /// </summary>
         private int getTypeCust()
         {
-            if(custType == DorleVelClass.CustType.Customer)
+            if(custType == ArbPluginClass.CustType.Customer)
             {
                 return 1;
             }
-            else if(custType == DorleVelClass.CustType.Supplier)
+            else if(custType == ArbPluginClass.CustType.Supplier)
             {
                 return 2;
             }
@@ -84,11 +84,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_customers", name, MiderexGlobal.frmMain, getTypeCust());
+                ArbPluginGlobal.showDialogFormName("card_customers", name, ArbGlobal.frmMain, getTypeCust());
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel813", ex);
+                ArbGlobal.addError("DorleVel813", ex);
             }
         }
 
@@ -96,11 +96,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_customers", guid, MiderexGlobal.frmMain, getTypeCust());
+                ArbPluginGlobal.showDialogForm("card_customers", guid, ArbGlobal.frmMain, getTypeCust());
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel809", ex);
+                ArbGlobal.addError("DorleVel809", ex);
             }
         }
 
@@ -108,11 +108,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("account_statement", guid, MiderexGlobal.frmMain, getTypeCust());
+                ArbPluginGlobal.showDialogForm("account_statement", guid, ArbGlobal.frmMain, getTypeCust());
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel808", ex);
+                ArbGlobal.addError("DorleVel808", ex);
             }
         }
    
@@ -128,12 +128,12 @@ namespace DorleVel
                 {
                      // The ledger is opened by the customer's linked AccountGUID, not by the
                      // customer's own GUID.
-                     string lGuid = getCon().getValueGuidE("Customers", "AccountGUID", "GUID = " + MiderexDBConvert.quotedGuid(guid));
-                     DorleVelGlobal.showDialogForm("report_ledger", lGuid, MiderexGlobal.frmMain);
+                     string lGuid = getCon().getValueGuidE("Customers", "AccountGUID", "GUID = " + ArbDBConvert.quotedGuid(guid));
+                     ArbPluginGlobal.showDialogForm("report_ledger", lGuid, ArbGlobal.frmMain);
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("DorleVel808", ex);
+                    ArbGlobal.addError("DorleVel808", ex);
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace DorleVel
         {
             // Non-admin users limited to their own accounts only see customers allowed by their
             // user filter.
-            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+            if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin)
             {
                 bool isNone = Where.Trim().Equals("");
 
@@ -155,7 +155,7 @@ namespace DorleVel
                     Where = " (IsView = 1) ";
                 }
 
-                string wh = MiderexDBUser.getCustomerWhere();
+                string wh = ArbDBUser.getCustomerWhere();
                 // An empty user filter adds no restriction and leaves the colours unchanged.
                 if (!wh.Equals(""))
                 {

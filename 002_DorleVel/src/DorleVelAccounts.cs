@@ -3,19 +3,19 @@ using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
 using ZenteRex;
-using DorleVelClass;
+using static DorleVel.ArbPluginClass;
 
 namespace DorleVel
 {
-    public class DorleVelAccounts{
+    public class ArbPluginAccounts{
 
         /// <summary>
         /// Creates a child account with a fresh GUID and no replay to the sync database.
         /// </summary>
-        public static string getAccountNew(MiderexConnection con, string parentGuid, string name, string latinName, int typeBalance){
-            string newGuid    = MiderexDBGlobal.newGuid();
+        public static string getAccountNew(ArbConnection con, string parentGuid, string name, string latinName, int typeBalance){
+            string newGuid    = ArbDBGlobal.newGuid();
 
-            return DorleVelAccounts.getAccountNew(
+            return ArbPluginAccounts.getAccountNew(
                                         con, 
                                         parentGuid, 
                                         name,
@@ -28,23 +28,23 @@ namespace DorleVel
         /// <summary>
         /// Returns the new account's GUID, or the zero GUID when the insert fails.
         /// </summary>
-        public static string getAccountNew(MiderexConnection con, string parentGuid, string name, string latinName, int typeBalance, string accGUID, bool isSync){
+        public static string getAccountNew(ArbConnection con, string parentGuid, string name, string latinName, int typeBalance, string accGUID, bool isSync){
             // The zero GUID means the caller has no GUID yet, so a new one is generated.
             bool flag = accGUID.Equals("00000000-0000-0000-0000-000000000000");
-            if (flag){accGUID = MiderexDBGlobal.newGuid();}
+            if (flag){accGUID = ArbDBGlobal.newGuid();}
                   
             // An empty latin name falls back to the normal name.
             if (latinName == "") { latinName = name; }
 
             // Number is global, one above the highest Number in the whole table, not per parent.
             int number = con.getValueMaxE("Accounts", "Number", "") + 1;
-            int codeVal = con.getCountE("Accounts", "ParentGuid = " + MiderexDBConvert.quotedStr(parentGuid));
+            int codeVal = con.getCountE("Accounts", "ParentGuid = " + ArbDBConvert.quotedStr(parentGuid));
             // A parent with no children starts at 1, giving a suffix of "001".
             if (codeVal <= 0) { codeVal = 1; }
             
             string codeStr = "";
             string qry = " select Code from Accounts " +
-                         "  where GUID = " + MiderexDBConvert.quotedStr(parentGuid);
+                         "  where GUID = " + ArbDBConvert.quotedStr(parentGuid);
             
             string stParentCode = con.getValueStr(qry, "Code");
 
@@ -56,7 +56,7 @@ namespace DorleVel
             while (isFlag) {
                 codeStr = codeVal.ToString();
                 while (codeStr.Length < 3) { codeStr = "0" + codeStr; }
-                int exist = con.getCountE("Accounts", "ParentGUID = " + MiderexDBConvert.quotedStr(parentGuid) + " and Code = " + MiderexDBConvert.quotedStr(stParentCode + codeStr));
+                int exist = con.getCountE("Accounts", "ParentGUID = " + ArbDBConvert.quotedStr(parentGuid) + " and Code = " + ArbDBConvert.quotedStr(stParentCode + codeStr));
                 if (exist == 0) { isFlag = false; }
                 codeVal++;
             }
@@ -83,31 +83,31 @@ namespace DorleVel
                   "     Guid " +
                   " ) " +
                   " Select " +
-                              MiderexDBConvert.quotedInt32(number) + "," +
-                              MiderexDBConvert.quotedStr(stParentCode + codeStr) + "," +
-                              MiderexDBConvert.quotedStr(name) + "," +
-                              MiderexDBConvert.quotedStr(latinName) + ", " +
+                              ArbDBConvert.quotedInt32(number) + "," +
+                              ArbDBConvert.quotedStr(stParentCode + codeStr) + "," +
+                              ArbDBConvert.quotedStr(name) + "," +
+                              ArbDBConvert.quotedStr(latinName) + ", " +
 
                   "           GUID, " +  // ParentGUID
                   "           FinalGUID, " +
                   "           Type, " +
                   "           CurrencyGUID, " +
                   "           CurrencyVal, " +
-                              MiderexDBConvert.quotedInt32(typeBalance) + ", " +
+                              ArbDBConvert.quotedInt32(typeBalance) + ", " +
                   "           '', " +
                   "           1," +
-                              MiderexDBConvert.quotedDateTimeNow() + "," +
-                              MiderexDBConvert.quotedGuid(MiderexDBUser.GuidValue) + "," +
-                              MiderexDBConvert.quotedGuid(accGUID) +
+                              ArbDBConvert.quotedDateTimeNow() + "," +
+                              ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + "," +
+                              ArbDBConvert.quotedGuid(accGUID) +
                   " from Accounts " +
-                  " where GUID = " + MiderexDBConvert.quotedStr(parentGuid);
+                  " where GUID = " + ArbDBConvert.quotedStr(parentGuid);
             
             bool resault = con.execute(qry);
             if (resault){
                 // The same query text is replayed on the sync connection. The sync copy therefore
                 // gets the identical GUID, code and Number that were computed on con.
-                if (MiderexDBSetting.isSyncStartup() && isSync){
-                    MiderexDBGlobal.conSync(con).execute(qry);
+                if (ArbDBSetting.isSyncStartup() && isSync){
+                    ArbDBGlobal.conSync(con).execute(qry);
                 }
 
                 return accGUID;
@@ -121,18 +121,18 @@ namespace DorleVel
         /// returns the zero GUID: cost centres inactive, empty account, unknown account, or an
         /// error.
         /// </summary>
-        public static string getCostAccount(MiderexConnection con, string accGUID){
+        public static string getCostAccount(ArbConnection con, string accGUID){
             try{
-                bool flag = !MiderexGlobal.frmMain.isActiveCostCenter();
+                bool flag = !ArbGlobal.frmMain.isActiveCostCenter();
                 if (flag){return "00000000-0000-0000-0000-000000000000";}
 
                 flag = accGUID.Equals("00000000-0000-0000-0000-000000000000");
                 if (flag){return "00000000-0000-0000-0000-000000000000";}
                 
             string qry = "select Accounts.IsForceCostCenter, Accounts.CostGUID from Accounts " +
-                               " where Accounts.GUID = " + MiderexDBConvert.quotedGuid(accGUID);
+                               " where Accounts.GUID = " + ArbDBConvert.quotedGuid(accGUID);
                 // The read goes through the sync connection, not con.
-                MiderexDbCursor cursor = MiderexDBGlobal.conSync(con).rawQuery(qry);
+                ArbDbCursor cursor = ArbDBGlobal.conSync(con).rawQuery(qry);
                 cursor.moveToFirst();
                 if (!cursor.isAfterLast()){
                     if (cursor.getBool("IsForceCostCenter")){
@@ -141,7 +141,7 @@ namespace DorleVel
                 }
             }catch(Exception ex){
                 // Errors are logged and swallowed, so callers always get a GUID back.
-                MiderexGlobal.addError("DorleVel717", ex);
+                ArbGlobal.addError("DorleVel717", ex);
             }
             return "00000000-0000-0000-0000-000000000000";
         }
@@ -150,13 +150,13 @@ namespace DorleVel
         /// Fills costGUID and type from the account row. If the GUID is zero or the account is not
         /// found, acc is left unchanged.
         /// </summary>
-        public static void getInfoAccount(MiderexConnection con, ref AccountField acc){
+        public static void getInfoAccount(ArbConnection con, ref AccountField acc){
             try{
                 bool flag = acc.guid.Equals("00000000-0000-0000-0000-000000000000");
                 if (!flag){
                     string qry = "select Accounts.IsForceCostCenter, Accounts.CostGUID, Accounts.Type from Accounts " +
-                               " where Accounts.GUID = " + MiderexDBConvert.quotedGuid(acc.guid);
-                    MiderexDbCursor cursor = MiderexDBGlobal.conSync(con).rawQuery(qry);
+                               " where Accounts.GUID = " + ArbDBConvert.quotedGuid(acc.guid);
+                    ArbDbCursor cursor = ArbDBGlobal.conSync(con).rawQuery(qry);
                     cursor.moveToFirst();
                     if (!cursor.isAfterLast()){
                         if (cursor.getBool("IsForceCostCenter")){
@@ -170,7 +170,7 @@ namespace DorleVel
                     }
                 }
             }catch(Exception ex){
-                MiderexGlobal.addError("DorleVel717", ex);
+                ArbGlobal.addError("DorleVel717", ex);
             }
         }
 
@@ -180,11 +180,11 @@ namespace DorleVel
         /// nature. Returns false if at least one warning was shown. Throws ExceptionQry on the
         /// first breach the user has no permission for, so the rest of the lines are not checked.
         /// </summary>
-        private static bool chackAcountBalances(MiderexDbForm form, MiderexConnection con, string entryGUID){
+        private static bool chackAcountBalances(ArbDbForm form, ArbConnection con, string entryGUID){
             // The check is skipped only when both warnings are off and the user holds both
             // permissions. If a permission is missing, the check still runs, because a missing
             // permission turns a warning into a block.
-            bool flag = !DorleVelSetting.isAccNatureWarning && !DorleVelSetting.isAccBalancesWarning && isAllowNatureAccount() && isAllowBalanceAccount();
+            bool flag = !ArbPluginSetting.isAccNatureWarning && !ArbPluginSetting.isAccBalancesWarning && isAllowNatureAccount() && isAllowBalanceAccount();
             if (flag){
                 return true;
             }
@@ -195,12 +195,12 @@ namespace DorleVel
                 return status;
             }
 
-            string qry = " select " + MiderexDBGlobal.getFieldName() + " as Name, TypeBalance, MaxBalance, WarnBalance, (Accounts.Debit - Accounts.Credit) as Balance from EntryBondsItems " +
+            string qry = " select " + ArbDBGlobal.getFieldName() + " as Name, TypeBalance, MaxBalance, WarnBalance, (Accounts.Debit - Accounts.Credit) as Balance from EntryBondsItems " +
                             " inner join Accounts on Accounts.GUID = EntryBondsItems.AccountGUID" +
-                            " where EntryBondsItems.ParentGUID = " + MiderexDBConvert.quotedStr(entryGUID) +
+                            " where EntryBondsItems.ParentGUID = " + ArbDBConvert.quotedStr(entryGUID) +
                             " order by EntryBondsItems.Number ";
 
-            MiderexDbCursor cursor = con.rawQuery(qry);
+            ArbDbCursor cursor = con.rawQuery(qry);
             cursor.moveToFirst();
 
             while (!cursor.isAfterLast()) {
@@ -212,14 +212,14 @@ namespace DorleVel
                 // A limit is checked when warnings are on or the permission is missing.
                 // WarnBalance 0 means the account has no limit. WarnBalance 1 limits the debit
                 // side: with MaxBalance 1000, a balance (Debit - Credit) of 1200 is flagged.
-                bool flagWarnBalance = (DorleVelSetting.isAccBalancesWarning || !isAllowBalanceAccount()) && warnBalance != 0;
+                bool flagWarnBalance = (ArbPluginSetting.isAccBalancesWarning || !isAllowBalanceAccount()) && warnBalance != 0;
                 if (flagWarnBalance){
                     if (warnBalance == 1){
                         if (maxBalance < balance){
-                            string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                            msg += "\n" + MiderexGlobal.getLang("Account exceeded the maximum balance");
-                            msg += "\n" + MiderexGlobal.getLang("Estimated budget") + ": " + MiderexFormat.price(maxBalance, true);
-                            msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                            string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                            msg += "\n" + ArbGlobal.getLang("Account exceeded the maximum balance");
+                            msg += "\n" + ArbGlobal.getLang("Estimated budget") + ": " + ArbFormat.price(maxBalance, true);
+                            msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                             if (!isAllowBalanceAccount()){
                                 // Without the permission the breach blocks the caller, not just
@@ -235,10 +235,10 @@ namespace DorleVel
                         // With MaxBalance 1000, a balance of -1200 is flagged because -1200 <
                         // -1000.
                         if (maxBalance * -1 > balance){
-                            string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                            msg += "\n" + MiderexGlobal.getLang("Account exceeded the maximum balance");
-                            msg += "\n" + MiderexGlobal.getLang("Estimated budget") + ": " + MiderexFormat.price(maxBalance * -1, true);
-                            msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                            string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                            msg += "\n" + ArbGlobal.getLang("Account exceeded the maximum balance");
+                            msg += "\n" + ArbGlobal.getLang("Estimated budget") + ": " + ArbFormat.price(maxBalance * -1, true);
+                            msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                             if (!isAllowBalanceAccount()){
                                 throw new ExceptionQry(msg);
@@ -253,12 +253,12 @@ namespace DorleVel
                 // TypeBalance 1 is a debit-nature account and is flagged when its balance turns
                 // negative. TypeBalance 2 is a credit-nature account and is flagged when its
                 // balance turns positive. 0 means no nature check.
-                bool flagTypeBalance = (DorleVelSetting.isAccNatureWarning || !isAllowNatureAccount()) && typeBalance != 0;
+                bool flagTypeBalance = (ArbPluginSetting.isAccNatureWarning || !isAllowNatureAccount()) && typeBalance != 0;
                 if (flagTypeBalance){
                     if (typeBalance == 1 && balance < 0){
-                        string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                        msg += "\n" + MiderexGlobal.getLang("Please note the nature of the account has become creditor");
-                        msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                        string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                        msg += "\n" + ArbGlobal.getLang("Please note the nature of the account has become creditor");
+                        msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                         if (!isAllowNatureAccount()){
                             throw new ExceptionQry(msg);
@@ -267,9 +267,9 @@ namespace DorleVel
                             status = false;
                         }
                     } else if (typeBalance == 2 && balance > 0){
-                        string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                        msg += "\n" + MiderexGlobal.getLang("Please note the nature of the account has become debitor");
-                        msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                        string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                        msg += "\n" + ArbGlobal.getLang("Please note the nature of the account has become debitor");
+                        msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                         if (!isAllowNatureAccount()){
                             throw new ExceptionQry(msg);
@@ -290,13 +290,13 @@ namespace DorleVel
         /// POS documents can be included. When the POS alert setting is off, only the entry is
         /// checked.
         /// </summary>
-        public static bool chackAcountBalances(MiderexDbForm form, MiderexConnection con, string entryGUID, string posGUID, string bondPosGUID){
-            bool flag = !DorleVelSetting.isShowAlertAccPos;
+        public static bool chackAcountBalances(ArbDbForm form, ArbConnection con, string entryGUID, string posGUID, string bondPosGUID){
+            bool flag = !ArbPluginSetting.isShowAlertAccPos;
             if (flag){
-                return DorleVelAccounts.chackAcountBalances(form, con, entryGUID);
+                return ArbPluginAccounts.chackAcountBalances(form, con, entryGUID);
             }
 
-            flag = !DorleVelSetting.isAccNatureWarning && !DorleVelSetting.isAccBalancesWarning && isAllowNatureAccount() && isAllowBalanceAccount();
+            flag = !ArbPluginSetting.isAccNatureWarning && !ArbPluginSetting.isAccBalancesWarning && isAllowNatureAccount() && isAllowBalanceAccount();
             if (flag){
                 return true;
             }
@@ -309,13 +309,13 @@ namespace DorleVel
                 return status;
             }
 
-            string qry = " exec proCheckAccountBalances " + MiderexDBConvert.quotedGuid(entryGUID) + " , " +
-                                                            MiderexDBConvert.quotedGuid(posGUID) + " , " +
-                                                            MiderexDBConvert.quotedGuid(bondPosGUID) + ", " +
-                                                            MiderexDBConvert.quotedBool(MiderexDBSetting.isUseLatinName) + ", " +
-                                                            MiderexDBConvert.quotedBool(DorleVelSetting.isIncludeAccBalancePOS);
+            string qry = " exec proCheckAccountBalances " + ArbDBConvert.quotedGuid(entryGUID) + " , " +
+                                                            ArbDBConvert.quotedGuid(posGUID) + " , " +
+                                                            ArbDBConvert.quotedGuid(bondPosGUID) + ", " +
+                                                            ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName) + ", " +
+                                                            ArbDBConvert.quotedBool(ArbPluginSetting.isIncludeAccBalancePOS);
 
-            MiderexDbCursor cursor = con.rawQuery(qry);
+            ArbDbCursor cursor = con.rawQuery(qry);
             cursor.moveToFirst();
 
             while (!cursor.isAfterLast()) {
@@ -326,14 +326,14 @@ namespace DorleVel
 
                 // Same limit rules as the entry-only check: 1 limits the debit side, 2 the credit
                 // side, and 0 means no limit.
-                bool flagWarnBalance = (DorleVelSetting.isAccBalancesWarning || !isAllowBalanceAccount()) && warnBalance != 0;
+                bool flagWarnBalance = (ArbPluginSetting.isAccBalancesWarning || !isAllowBalanceAccount()) && warnBalance != 0;
                 if (flagWarnBalance){
                     if (warnBalance == 1){
                         if (maxBalance < balance){
-                            string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                            msg += "\n" + MiderexGlobal.getLang("Account exceeded the maximum balance");
-                            msg += "\n" + MiderexGlobal.getLang("Estimated budget") + ": " + MiderexFormat.price(maxBalance, true);
-                            msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                            string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                            msg += "\n" + ArbGlobal.getLang("Account exceeded the maximum balance");
+                            msg += "\n" + ArbGlobal.getLang("Estimated budget") + ": " + ArbFormat.price(maxBalance, true);
+                            msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                             if (!isAllowBalanceAccount()){
                                 throw new ExceptionQry(msg);
@@ -345,10 +345,10 @@ namespace DorleVel
                     } else if (warnBalance == 2){
                         // With MaxBalance 1000, a balance of -1200 is flagged.
                         if (maxBalance * -1 > balance){
-                            string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                            msg += "\n" + MiderexGlobal.getLang("Account exceeded the maximum balance");
-                            msg += "\n" + MiderexGlobal.getLang("Estimated budget") + ": " + MiderexFormat.price(maxBalance * -1, true);
-                            msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                            string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                            msg += "\n" + ArbGlobal.getLang("Account exceeded the maximum balance");
+                            msg += "\n" + ArbGlobal.getLang("Estimated budget") + ": " + ArbFormat.price(maxBalance * -1, true);
+                            msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                             if (!isAllowBalanceAccount()){
                                 throw new ExceptionQry(msg);
@@ -361,12 +361,12 @@ namespace DorleVel
                 }
 
                 // Same nature rules: 1 is flagged below zero, 2 above zero.
-                bool flagTypeBalance = (DorleVelSetting.isAccNatureWarning || !isAllowNatureAccount()) && typeBalance != 0;
+                bool flagTypeBalance = (ArbPluginSetting.isAccNatureWarning || !isAllowNatureAccount()) && typeBalance != 0;
                 if (flagTypeBalance){
                     if (typeBalance == 1 && balance < 0){
-                        string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                        msg += "\n" + MiderexGlobal.getLang("Please note the nature of the account has become creditor");
-                        msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                        string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                        msg += "\n" + ArbGlobal.getLang("Please note the nature of the account has become creditor");
+                        msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                         if (!isAllowNatureAccount()){
                             throw new ExceptionQry(msg);
@@ -375,9 +375,9 @@ namespace DorleVel
                             status = false;
                         }
                     } else if (typeBalance == 2 && balance > 0){
-                        string msg = MiderexGlobal.getLang("Account") + ": " + cursor.getStr("Name");
-                        msg += "\n" + MiderexGlobal.getLang("Please note the nature of the account has become debitor");
-                        msg += "\n" + MiderexGlobal.getLang("Current balance") + ": " + MiderexFormat.price(balance, true);
+                        string msg = ArbGlobal.getLang("Account") + ": " + cursor.getStr("Name");
+                        msg += "\n" + ArbGlobal.getLang("Please note the nature of the account has become debitor");
+                        msg += "\n" + ArbGlobal.getLang("Current balance") + ": " + ArbFormat.price(balance, true);
 
                         if (!isAllowNatureAccount()){
                             throw new ExceptionQry(msg);
@@ -399,15 +399,15 @@ namespace DorleVel
         /// row.
         /// </summary>
         public static CustomerInfo funGetAccountInfo(
-                    DorleVelForm form,
-                    MiderexConnection con,
+                    ArbPluginForm form,
+                    ArbConnection con,
                     string custGUID,
                     string currencyGUID,
                     string billGUID,
                     string costGUID,
                     bool isPos){
             // The default currency is passed as the zero GUID. The comparison ignores case.
-            bool flag = currencyGUID.ToUpper().Equals(MiderexGlobal.infoDB.CurrencyDefGUID.ToUpper());
+            bool flag = currencyGUID.ToUpper().Equals(ArbGlobal.infoDB.CurrencyDefGUID.ToUpper());
             if (flag){
                 currencyGUID = "00000000-0000-0000-0000-000000000000";
             }
@@ -418,15 +418,15 @@ namespace DorleVel
                 return result;
             }
 
-            string qrySelect = "select * from dbo.funGetAccountInfo(" + MiderexDBConvert.quotedGuid(custGUID) + ", " + 
-                                                               MiderexDBConvert.quotedGuid(currencyGUID) + ", " +
-                                                               MiderexDBConvert.quotedGuid(billGUID) + ", " +
-                                                               MiderexDBConvert.quotedGuid(costGUID) + ", " +
-                                                               MiderexDBConvert.quotedBool(isPos) + ", " +
-                                                               MiderexDBConvert.quotedBool(MiderexDBSetting.isUseLatinName) +
+            string qrySelect = "select * from dbo.funGetAccountInfo(" + ArbDBConvert.quotedGuid(custGUID) + ", " + 
+                                                               ArbDBConvert.quotedGuid(currencyGUID) + ", " +
+                                                               ArbDBConvert.quotedGuid(billGUID) + ", " +
+                                                               ArbDBConvert.quotedGuid(costGUID) + ", " +
+                                                               ArbDBConvert.quotedBool(isPos) + ", " +
+                                                               ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName) +
                                ")";
             
-            MiderexDbCursor cursor = con.rawQuery(qrySelect);
+            ArbDbCursor cursor = con.rawQuery(qrySelect);
             cursor.moveToFirst();
             if (!cursor.isAfterLast()){
                 result.Balance = cursor.getDouble("Balance");
@@ -436,7 +436,7 @@ namespace DorleVel
                 result.CurrencyBalance = cursor.getStr("CurrencyBalance");
                 result.Name = cursor.getStr("AccName");
 
-                result.BalanceText = MiderexGlobal.getLang("Current balance") + ": " + form.priceFormat(result.Balance, true);
+                result.BalanceText = ArbGlobal.getLang("Current balance") + ": " + form.priceFormat(result.Balance, true);
                 result.BalanceCurrency = form.priceFormat(result.Balance, true);
                 result.TotalNetText = form.priceFormat(result.TotalNet, true);
 
@@ -470,7 +470,7 @@ namespace DorleVel
         /// of blocks.
         /// </summary>
         public static bool isAllowNatureAccount() {
-            return MiderexDBUser.isView("allow_nature_account");
+            return ArbDBUser.isView("allow_nature_account");
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace DorleVel
         /// of blocks.
         /// </summary>
         public static bool isAllowBalanceAccount() {
-            return MiderexDBUser.isView("allow_balance_account");
+            return ArbDBUser.isView("allow_balance_account");
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuasaLin;
 using SolveRix;
-using DorleVelClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 
 namespace DorleVel
@@ -12,25 +12,25 @@ namespace DorleVel
     /// Writes a bill header, its extras and its lines, builds the journal entry when the pattern
     /// asks for one, and then checks the stored sums.
     /// </summary>
-    public class DorleVelBills
+    public class ArbPluginBills
     {
         /// <summary>
         /// These account GUIDs are copied onto the entry builder before it runs. Guid0 leaves each
         /// one unset.
         /// </summary>
-        public string storeAccUserGUID = MiderexGlobal.Guid0;
-        public string cashAccUserGUID = MiderexGlobal.Guid0;
-        public string bankAccUserGUID = MiderexGlobal.Guid0;
-        public string cardAccUserGUID = MiderexGlobal.Guid0;
-        public string giftAccUserGUID = MiderexGlobal.Guid0;
-        public string paypalAccUserGUID = MiderexGlobal.Guid0;
-        public string cardBillUserGUID = MiderexGlobal.Guid0;
+        public string storeAccUserGUID = ArbGlobal.nullGUID;
+        public string cashAccUserGUID = ArbGlobal.nullGUID;
+        public string bankAccUserGUID = ArbGlobal.nullGUID;
+        public string cardAccUserGUID = ArbGlobal.nullGUID;
+        public string giftAccUserGUID = ArbGlobal.nullGUID;
+        public string paypalAccUserGUID = ArbGlobal.nullGUID;
+        public string cardBillUserGUID = ArbGlobal.nullGUID;
 
         /// <summary>
         /// Reads the pattern flags, totals the lines, and hands off to the full overload with the
         /// default currency at rate 1 and no extras.
         /// </summary>
-        public void createBill(MiderexDbForm form, MiderexConnection con,
+        public void createBill(ArbDbForm form, ArbConnection con,
             string guidBills,
             string billsPatterns,
             string date,
@@ -58,12 +58,12 @@ namespace DorleVel
             // IsNotPostWarehouses is off.
             bool isPostedWarehouses = true;
 
-            string currencyGUID = MiderexGlobal.infoDB.CurrencyDefGUID;
+            string currencyGUID = ArbGlobal.infoDB.CurrencyDefGUID;
             double currencyVal = 1;
-            string defCostGUID = MiderexGlobal.Guid0;
+            string defCostGUID = ArbGlobal.nullGUID;
 
-            string cmd = "select IsAutoEntry, IsNotGenerateEntry, CostGUID, IsPaymentTerms, IsAutoWarehouses, IsNotPostWarehouses from BillsPatterns where GUID = " + MiderexDBConvert.quotedGuid(billsPatterns);
-            MiderexDbCursor cursor = MiderexDBGlobal.conSync(con).rawQuery(cmd);
+            string cmd = "select IsAutoEntry, IsNotGenerateEntry, CostGUID, IsPaymentTerms, IsAutoWarehouses, IsNotPostWarehouses from BillsPatterns where GUID = " + ArbDBConvert.quotedGuid(billsPatterns);
+            ArbDbCursor cursor = ArbDBGlobal.conSync(con).rawQuery(cmd);
             cursor.moveToFirst();
             if (!cursor.isAfterLast())
             {
@@ -157,10 +157,10 @@ namespace DorleVel
                 isPostedWarehouses,
                 numberRegester);
 
-            if (!con.getValueBoolE("select dbo.funCheckBill(" + MiderexDBConvert.quotedGuid(guidBills) + ") as Res", "Res"))
+            if (!con.getValueBoolE("select dbo.funCheckBill(" + ArbDBConvert.quotedGuid(guidBills) + ") as Res", "Res"))
             {
                 string msg = "There is an error in the invoice sum";
-                if (MiderexDBSetting.isCheckBeforeSavingBill1)
+                if (ArbDBSetting.isCheckBeforeSavingBill1)
                     throw new ExceptionQry(msg);
                 else
                     form.showWarning(msg);
@@ -172,7 +172,7 @@ namespace DorleVel
         /// the number, removes the old lines, extras and entry lines, updates the header and
         /// reinserts everything.
         /// </summary>
-        public void createBill(MiderexDbForm form, MiderexConnection con,
+        public void createBill(ArbDbForm form, ArbConnection con,
             string guidBills,
             bool isAutoEntry,
             bool isPaymentTerms,
@@ -212,7 +212,7 @@ namespace DorleVel
             bool isVatExclusive = false;
             bool isVatInclusive = false;
             double QtyItems = 0;
-            MiderexGlobal.addMes("createBill:00");
+            ArbGlobal.addMes("createBill:00");
             for (int i = 0; i < billItems.Length; i++)
             {
                 if (billItems[i] != null)
@@ -235,25 +235,25 @@ namespace DorleVel
                         // name the item.
                         if (billItems[i].matName.Equals(""))
                         {
-                            billItems[i].matCode = con.getValue("Materials", "Code", "GUID = " + MiderexDBConvert.quotedGuid(billItems[i].matGUID));
-                            billItems[i].matName = con.getValue("Materials", "Name", "GUID = " + MiderexDBConvert.quotedGuid(billItems[i].matGUID));
+                            billItems[i].matCode = con.getValue("Materials", "Code", "GUID = " + ArbDBConvert.quotedGuid(billItems[i].matGUID));
+                            billItems[i].matName = con.getValue("Materials", "Name", "GUID = " + ArbDBConvert.quotedGuid(billItems[i].matGUID));
                         }
 
                         if (billItems[i].qty < 0)
-                            throw new ExceptionQry(MiderexGlobal.getLang("An invoice cannot be saved in a negative qty") + ": " + billItems[i].matCode + "-" + billItems[i].matName + " = " + billItems[i].qty.ToString());
+                            throw new ExceptionQry(ArbGlobal.getLang("An invoice cannot be saved in a negative qty") + ": " + billItems[i].matCode + "-" + billItems[i].matName + " = " + billItems[i].qty.ToString());
                         else
-                            throw new ExceptionQry(MiderexGlobal.getLang("The invoice cannot be saved with a negative price") + ": " + billItems[i].matCode + "-" + billItems[i].matName + " = " + billItems[i].price.ToString());
+                            throw new ExceptionQry(ArbGlobal.getLang("The invoice cannot be saved with a negative price") + ": " + billItems[i].matCode + "-" + billItems[i].matName + " = " + billItems[i].price.ToString());
                     }
                 }
             }
             // All lines of a bill must share one VAT mode, inclusive or exclusive. Lines with vat
             // 0 fit either mode.
             if (isVatInclusive && isVatExclusive)
-                throw new ExceptionQry(MiderexGlobal.getLang("It is not possible to use more than one type of VAT on the same invoice"));
+                throw new ExceptionQry(ArbGlobal.getLang("It is not possible to use more than one type of VAT on the same invoice"));
 
-            MiderexGlobal.addMes("createBill:01");
+            ArbGlobal.addMes("createBill:01");
 
-            MiderexGlobal.addMes("createBill:02");
+            ArbGlobal.addMes("createBill:02");
             // PaymentID is -1 when both cash and bank are paid, 1 when only bank is paid, and 0
             // otherwise.
             double payment = payCash + payBank;
@@ -262,12 +262,12 @@ namespace DorleVel
                 payment1 = -1;
             else if (payBank != 0)
                 payment1 = 1;
-            string entryGUID = MiderexGlobal.Guid0;
+            string entryGUID = ArbGlobal.nullGUID;
             // The existence of the GUID alone decides insert or update. Only the insert path
             // assigns a number, so editing a bill keeps its number.
-            if(con.getCountE("Bills", "GUID = " + MiderexDBConvert.quotedGuid(guidBills)) == 0)
+            if(con.getCountE("Bills", "GUID = " + ArbDBConvert.quotedGuid(guidBills)) == 0)
             {
-                int billNum = getBillNumber(con, patternGUID, -1, MiderexGlobal.Guid0);
+                int billNum = getBillNumber(con, patternGUID, -1, ArbGlobal.nullGUID);
 
                 string cmd = " insert into Bills " +
 " (Number, " +
@@ -349,7 +349,7 @@ namespace DorleVel
 " @ModifiedDate, " +
 " @EditorGUID, " +
 " @UserGUID) ";
-                MiderexDbStatement statement = con.compileStatement(cmd);
+                ArbDbStatement statement = con.compileStatement(cmd);
                 statement.bindInt("@Number", billNum);
                 statement.bindDate("@Date", date);
                 statement.bindDateTime("@DateTime", datetime);
@@ -386,15 +386,15 @@ namespace DorleVel
                 statement.bindStr("@NumberRegester", numberRegester);
                 statement.bindInt("@DeviceSave", 1);
                 statement.bindBool("@IsPosted", isPostedWarehouses);
-                statement.bindBool("@IsOffline", MiderexGlobal.infoDB.isConOffline1);
+                statement.bindBool("@IsOffline", ArbGlobal.infoDB.isConOffline1);
                 statement.bindDateTime("@ModifiedDate", DateTime.Now);
                 // Guid0 means the caller gave no editor, so the logged-in user is recorded.
-                if (editorGUID == MiderexGlobal.Guid0)
-                    statement.bindGuid("@EditorGUID", MiderexDBUser.GuidValue);
+                if (editorGUID == ArbGlobal.nullGUID)
+                    statement.bindGuid("@EditorGUID", ArbDBUser.GuidValue);
                 else
                     statement.bindGuid("@EditorGUID", editorGUID);
-                if (userGUID == MiderexGlobal.Guid0)
-                    statement.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                if (userGUID == ArbGlobal.nullGUID)
+                    statement.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                 else
                     statement.bindGuid("@UserGUID", userGUID);
                 statement.executeInsert();
@@ -404,8 +404,8 @@ namespace DorleVel
                 {
                     // Payment terms are recorded only for a new bill with payType 1 and a pattern
                     // that enables them. Editing a bill never rewrites its terms.
-                    cmd = "select * from dbo.funPaymentTerms(" + MiderexDBConvert.quotedGuid(custAccGUID) + ", " + MiderexDBConvert.quotedGuid(patternGUID) + ")";
-                    MiderexDbCursor cursor = con.rawQuery(cmd);
+                    cmd = "select * from dbo.funPaymentTerms(" + ArbDBConvert.quotedGuid(custAccGUID) + ", " + ArbDBConvert.quotedGuid(patternGUID) + ")";
+                    ArbDbCursor cursor = con.rawQuery(cmd);
                     cursor.moveToFirst();
                     if (!cursor.isAfterLast())
                     {
@@ -421,11 +421,11 @@ namespace DorleVel
                         // Only type 4 terms are saved here. Other types leave no record.
                         if (typePayTerms == 4)
                         {
-                            MiderexFormPaymentTerms.savePaymentTerms1(con, new PaymentTerms()
+                            ArbFormPaymentTerms.savePaymentTerms1(con, new PaymentTerms()
                             {
                                 refGUID = guidBills,
                                 accountGUID = custAccGUID,
-                                date = MiderexConvert.strToDate(date),
+                                date = ArbConvert.strToDate(date),
                                 days = daysPayTerms,
                                 type = typePayTerms
                             });
@@ -436,15 +436,15 @@ namespace DorleVel
             else
             {
                 //update
-                entryGUID = con.getValueGuid("Bills", "EntryGUID", "GUID = " + MiderexDBConvert.quotedGuid(guidBills));
+                entryGUID = con.getValueGuid("Bills", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(guidBills));
                 // The old entry lines are removed, but the entry header stays. That way the same
                 // EntryGUID is reused when the entry is rebuilt below.
-                con.execSQL("delete from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(entryGUID));
+                con.execSQL("delete from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(entryGUID));
                 
-                con.execSQL("delete from BillExtra where ParentGUID = " + MiderexDBConvert.quotedGuid(guidBills));
+                con.execSQL("delete from BillExtra where ParentGUID = " + ArbDBConvert.quotedGuid(guidBills));
                 // Lines and extras are always deleted and reinserted, never updated in place.
                 // Their Number columns restart at 1 on every save.
-                con.execSQL("delete from BillItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guidBills));
+                con.execSQL("delete from BillItems where ParentGUID = " + ArbDBConvert.quotedGuid(guidBills));
 
                 string cmd = " update Bills set " +
 " Date = @Date " +
@@ -481,7 +481,7 @@ namespace DorleVel
 ", EditorGUID = @EditorGUID" +
 ", UserGUID = @UserGUID" +
 " where GUID = @GUID ";
-                MiderexDbStatement statement = con.compileStatement(cmd);
+                ArbDbStatement statement = con.compileStatement(cmd);
                 statement.bindDate("@Date", date);
                 statement.bindStr("@Notes", notesBill);
                 statement.bindGuid("@BillsPatternsGUID", patternGUID);
@@ -513,19 +513,19 @@ namespace DorleVel
                 statement.bindInt("@DeviceSave", 1);
                 statement.bindBool("@IsPosted", isPostedWarehouses);
                 statement.bindDateTime("@ModifiedDate", DateTime.Now);
-                if (editorGUID == MiderexGlobal.Guid0)
-                    statement.bindGuid("@EditorGUID", MiderexDBUser.GuidValue);
+                if (editorGUID == ArbGlobal.nullGUID)
+                    statement.bindGuid("@EditorGUID", ArbDBUser.GuidValue);
                 else
                     statement.bindGuid("@EditorGUID", editorGUID);
-                if (userGUID == MiderexGlobal.Guid0)
-                    statement.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                if (userGUID == ArbGlobal.nullGUID)
+                    statement.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                 else
                     statement.bindGuid("@UserGUID", userGUID);
                 statement.bindGuid("@GUID", guidBills);
                 statement.executeUpdate();
             }
 
-            MiderexGlobal.addMes("createBill:03");
+            ArbGlobal.addMes("createBill:03");
 
             int cnt = 0;
 
@@ -542,9 +542,9 @@ namespace DorleVel
                             " (Number, GUID, AccountGUID, Disc, DiscCelsius, Extra, ExtraCelsius, CostGUID, CurrencyGUID, CurrencyVal, Notes, ContraAccGUID, ParentGUID, ModifiedDate, UserGUID) " +
                             " values" +
                             " (@Number, @GUID, @AccountGUID, @Disc, @DiscCelsius, @Extra, @ExtraCelsius, @CostGUID, @CurrencyGUID, @CurrencyVal, @Notes, @ContraAccGUID, @ParentGUID, @ModifiedDate, @UserGUID) ";
-                        MiderexDbStatement statement = con.compileStatement(cmd);
+                        ArbDbStatement statement = con.compileStatement(cmd);
                         statement.bindInt("@Number", cnt);
-                        statement.bindGuid("@GUID", MiderexDBGlobal.newGuid());
+                        statement.bindGuid("@GUID", ArbDBGlobal.newGuid());
                         statement.bindGuid("@AccountGUID", billExtra[i].accountGUID);
                         // Extras are scaled by their own currencyVal, not by the bill's rate.
                         statement.bindDouble("@Disc", billExtra[i].disc * billExtra[i].currencyVal);
@@ -558,7 +558,7 @@ namespace DorleVel
                         statement.bindGuid("@ContraAccGUID", billExtra[i].contraAccGUID);
                         statement.bindGuid("@ParentGUID", guidBills);
                         statement.bindDateTime("@ModifiedDate", DateTime.Now);
-                        statement.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                        statement.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                         statement.executeInsert();
 
                     }
@@ -578,9 +578,9 @@ namespace DorleVel
 " (Number, GUID, MaterialGUID, Price, Qty, BonusQty, Unity, VAT, VATInclusive, VATExclusive, VATCelsius, Disc, Extra, TotalFinal, ExpireDate, Size, Color, Notes, BatchNumber, Printer, VatGUID, CostGUID, StoreGUID, ModifiedDate, UserGUID, ParentGUID) " +
 " values " +
 " (@Number, @GUID, @MaterialGUID, @Price, @Qty, @BonusQty, @Unity, @VAT, @VATInclusive, @VATExclusive, @VATCelsius, @Disc, @Extra, @TotalFinal, @ExpireDate, @Size, @Color, @Notes, @BatchNumber, @Printer, @VatGUID, @CostGUID, @StoreGUID, @ModifiedDate, @UserGUID, @ParentGUID) ";
-                    MiderexDbStatement statement = con.compileStatement(cmd);
+                    ArbDbStatement statement = con.compileStatement(cmd);
                     statement.bindInt("@Number", cnt);
-                    statement.bindGuid("@GUID", MiderexDBGlobal.newGuid());
+                    statement.bindGuid("@GUID", ArbDBGlobal.newGuid());
                     statement.bindGuid("@MaterialGUID", billItems[i].matGUID);
                     // Money columns are scaled by the bill rate, while quantities are stored as
                     // given. Example: price 5 at currencyVal 3 stores 15.
@@ -595,7 +595,7 @@ namespace DorleVel
                     statement.bindDouble("@Disc", billItems[i].disc * currencyVal);
                     statement.bindDouble("@Extra", billItems[i].extra * currencyVal);
                     statement.bindDouble("@TotalFinal", billItems[i].getTotalFinal() * currencyVal);
-                    statement.bindDate("@ExpireDate", MiderexConvert.strToDate(billItems[i].expireDate));
+                    statement.bindDate("@ExpireDate", ArbConvert.strToDate(billItems[i].expireDate));
                     statement.bindStr("@Size", billItems[i].size);
                     statement.bindStr("@Color", billItems[i].color);
                     statement.bindStr("@Notes", billItems[i].notes);
@@ -603,17 +603,17 @@ namespace DorleVel
                     statement.bindInt("@Printer", billItems[i].printer);
                     statement.bindGuid("@VatGUID", billItems[i].taxGUID);
                     // A Guid0 cost or store on a line falls back to the bill default.
-                    if(billItems[i].costGUID.Equals(MiderexGlobal.Guid0))
+                    if(billItems[i].costGUID.Equals(ArbGlobal.nullGUID))
                         statement.bindGuid("@CostGUID", defCostGUID);
                     else
                         statement.bindGuid("@CostGUID", billItems[i].costGUID);
-                    if (billItems[i].storeGUID.Equals(MiderexGlobal.Guid0))
+                    if (billItems[i].storeGUID.Equals(ArbGlobal.nullGUID))
                         statement.bindGuid("@StoreGUID", defStoreGUID);
                     else
                         statement.bindGuid("@StoreGUID", billItems[i].storeGUID);
                     statement.bindDateTime("@ModifiedDate", DateTime.Now);
-                    if (userGUID == MiderexGlobal.Guid0)
-                        statement.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                    if (userGUID == ArbGlobal.nullGUID)
+                        statement.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                     else
                         statement.bindGuid("@UserGUID", userGUID);
                     statement.bindGuid("@ParentGUID", guidBills);
@@ -626,31 +626,31 @@ namespace DorleVel
             if(isAutoEntry && (total1 != 0 || totalNet != 0))
             {
                 string userGUID1 = userGUID;
-                if (userGUID == MiderexGlobal.Guid0)
-                    userGUID1 = MiderexDBUser.GuidValue;
-                if (entryGUID.Equals(MiderexGlobal.Guid0))
+                if (userGUID == ArbGlobal.nullGUID)
+                    userGUID1 = ArbDBUser.GuidValue;
+                if (entryGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    entryGUID = new DorleVelEntryBonds().addEntryBonds(con, "00000000-0000-0000-0000-000000000000", date, datetime, "", userGUID1, currencyGUID, currencyVal);
+                    entryGUID = new ArbPluginEntryBonds().addEntryBonds(con, "00000000-0000-0000-0000-000000000000", date, datetime, "", userGUID1, currencyGUID, currencyVal);
                 }
                 else
                 {
-                    new DorleVelEntryBonds().updateEntryBonds(con, entryGUID, date, datetime, "", userGUID1, currencyGUID, currencyVal);
+                    new ArbPluginEntryBonds().updateEntryBonds(con, entryGUID, date, datetime, "", userGUID1, currencyGUID, currencyVal);
                 }
 
                 // If no entry GUID came back, the bill stays unlinked and no entry lines are
                 // written.
-                if (!entryGUID.Equals(MiderexGlobal.Guid0))
+                if (!entryGUID.Equals(ArbGlobal.nullGUID))
                 {
                     string cmd = " update Bills set " +
-" EntryGUID = " + MiderexDBConvert.quotedGuid(entryGUID) +
-" where GUID = " + MiderexDBConvert.quotedGuid(guidBills);
+" EntryGUID = " + ArbDBConvert.quotedGuid(entryGUID) +
+" where GUID = " + ArbDBConvert.quotedGuid(guidBills);
                     con.execSQL(cmd);
 
-                    DorleVelEntryBills billEntry = new DorleVelEntryBills(con);
-                    string custName = con.getValueStr("select " + MiderexDBGlobal.getFieldName() + " as Name from Customers where GUID = " + MiderexDBConvert.quotedGuid(custGUID), "Name");
+                    ArbPluginEntryBills billEntry = new ArbPluginEntryBills(con);
+                    string custName = con.getValueStr("select " + ArbDBGlobal.getFieldName() + " as Name from Customers where GUID = " + ArbDBConvert.quotedGuid(custGUID), "Name");
                     billEntry.notesCust = custName;
                     // A real customer account replaces the builder's default cash account.
-                    if (!custAccGUID.Equals("") && !custAccGUID.Equals(MiderexGlobal.Guid0))
+                    if (!custAccGUID.Equals("") && !custAccGUID.Equals(ArbGlobal.nullGUID))
                         billEntry.defCashAcc.guid = custAccGUID;
                     billEntry.storeAccUserGUID = storeAccUserGUID;
                     billEntry.cashAccUserGUID = cashAccUserGUID;
@@ -666,25 +666,25 @@ namespace DorleVel
             {
                 // The entry header is kept here and only its lines are cleared, so EntryGUID on
                 // the bill still points to it.
-                if (!entryGUID.Equals(MiderexGlobal.Guid0))
+                if (!entryGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    con.execSQL("delete from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(entryGUID));
+                    con.execSQL("delete from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(entryGUID));
                 }
             }
 
             // This runs only after every row is written. The setting decides whether a sum
             // mismatch throws or only warns the user.
-            if (!con.getValueBoolE("select dbo.funCheckBill(" + MiderexDBConvert.quotedGuid(guidBills) + ") as Res", "Res"))
+            if (!con.getValueBoolE("select dbo.funCheckBill(" + ArbDBConvert.quotedGuid(guidBills) + ") as Res", "Res"))
             {
-                MiderexGlobal.addMes(guidBills);
+                ArbGlobal.addMes(guidBills);
                 string msg = "There is an error in the invoice sum";
-                if (MiderexDBSetting.isCheckBeforeSavingBill1)
+                if (ArbDBSetting.isCheckBeforeSavingBill1)
                     throw new ExceptionQry(msg);
                 else
                     form.showWarning(msg);
             }
 
-            MiderexGlobal.addMes("createBill:04");
+            ArbGlobal.addMes("createBill:04");
         }
 
         //Utility
@@ -693,12 +693,12 @@ namespace DorleVel
             string ret;
             // Consolidation applies only to the four bill types listed. Every other type keeps its
             // own sequence per pattern.
-            bool isT = DorleVelSetting.isConsolidateTypeAcc &&
+            bool isT = ArbPluginSetting.isConsolidateTypeAcc &&
                 (typeBill == (int)ENumBillType.AutoBill ||
                 typeBill == (int)ENumBillType.Bill ||
                 typeBill == (int)ENumBillType.AutoBillReturned ||
                 typeBill == (int)ENumBillType.BillReturned);
-            bool isN = DorleVelSetting.isConsolidateNumberAcc &&
+            bool isN = ArbPluginSetting.isConsolidateNumberAcc &&
                 (typeBill == (int)ENumBillType.AutoBill ||
                 typeBill == (int)ENumBillType.Bill ||
                 typeBill == (int)ENumBillType.AutoBillReturned ||
@@ -714,17 +714,17 @@ namespace DorleVel
                     ret = "BillsPatternsGUID in (select GUID from BillsPatterns where BillType = 1 or BillType = 3)";
                 // A Guid0 branch turns off the branch filter even when branch numbering is
                 // enabled.
-                if (DorleVelSetting.isConsolidateNumberBranch && !branchGUID.Equals(MiderexGlobal.Guid0))
-                    ret += " and (BillsPatternsGUID in (select GUID from BillsPatterns where BranchGUID = " + MiderexDBConvert.quotedGuid(branchGUID) + "))";
+                if (ArbPluginSetting.isConsolidateNumberBranch && !branchGUID.Equals(ArbGlobal.nullGUID))
+                    ret += " and (BillsPatternsGUID in (select GUID from BillsPatterns where BranchGUID = " + ArbDBConvert.quotedGuid(branchGUID) + "))";
             }
             else
             {
                 // Number consolidation shares one sequence across all patterns of the same
                 // BillType as the given pattern.
                 if (isN)
-                    ret = "BillsPatternsGUID in (select GUID from BillsPatterns where BillType in (select BillType from BillsPatterns where GUID = " + MiderexDBConvert.quotedGuid(patternsGUID) + "))";
+                    ret = "BillsPatternsGUID in (select GUID from BillsPatterns where BillType in (select BillType from BillsPatterns where GUID = " + ArbDBConvert.quotedGuid(patternsGUID) + "))";
                 else
-                    ret = "BillsPatternsGUID = " + MiderexDBConvert.quotedGuid(patternsGUID);
+                    ret = "BillsPatternsGUID = " + ArbDBConvert.quotedGuid(patternsGUID);
             }
             return ret;
         }
@@ -733,14 +733,14 @@ namespace DorleVel
         /// Returns the next bill number as the highest number in the shared sequence plus 1.
         /// Example: a highest Number of 41 gives 42.
         /// </summary>
-        public static int getBillNumber(MiderexConnection con, string patternGUID, int type, string branchGUID)
+        public static int getBillNumber(ArbConnection con, string patternGUID, int type, string branchGUID)
         {
             // A type of -1 makes the method read the type and branch from the pattern row. If that
             // row is missing, type stays -1 and only this pattern's own bills are counted.
             if (type == -1)
             {
-                string cmd = "select BillType, BranchGUID from BillsPatterns where GUID = " + MiderexDBConvert.quotedGuid(patternGUID);
-                MiderexDbCursor cursor = MiderexDBGlobal.conSync(con).rawQuery(cmd);
+                string cmd = "select BillType, BranchGUID from BillsPatterns where GUID = " + ArbDBConvert.quotedGuid(patternGUID);
+                ArbDbCursor cursor = ArbDBGlobal.conSync(con).rawQuery(cmd);
                 cursor.moveToFirst();
                 if (!cursor.isAfterLast())
                 {

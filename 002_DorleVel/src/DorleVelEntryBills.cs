@@ -1,5 +1,4 @@
-using MiderexExtra;
-using DorleVelClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 using SolveRix;
 using System;
@@ -9,7 +8,7 @@ using QuasaLin;
 
 namespace DorleVel
 {
-    public class DorleVelEntryBills
+    public class ArbPluginEntryBills
     {
         /// <summary>
         /// Entry rows are gathered here before saving. Index 0 up to indexMain are live rows, and
@@ -18,12 +17,12 @@ namespace DorleVel
         private EntryItems[] holdItems = new EntryItems[10000];
 
         //-----------------------------------------
-        public QuasaLin.MiderexConnection con;
+        public QuasaLin.ArbConnection con;
         //-----------------------------------------
         public bool isAutoBonds = true;
-        public string entryMainGUID = GlobalVars.defaultGUID;
+        public string entryMainGUID = ArbGlobal.nullGUID;
         public bool isInput = true;
-        public string currencyMainGUID = GlobalVars.defaultGUID;
+        public string currencyMainGUID = ArbGlobal.nullGUID;
         public string notesCust = "";
         public bool isCostBelongsItems = false;
         public bool isCostBelongsCustomer = false;
@@ -73,17 +72,17 @@ namespace DorleVel
         public AccountField defBonusAcc = new AccountField();
         public AccountField defBonusContraAcc = new AccountField();
 
-        public string defStoreGUID = GlobalVars.defaultGUID;
-        public string costBillMainGUID = GlobalVars.defaultGUID;
-        public string costAccMainContraGUID = GlobalVars.defaultGUID;
+        public string defStoreGUID = ArbGlobal.nullGUID;
+        public string costBillMainGUID = ArbGlobal.nullGUID;
+        public string costAccMainContraGUID = ArbGlobal.nullGUID;
 
-        public string storeAccUserGUID = GlobalVars.defaultGUID;
-        public string cashAccUserGUID = GlobalVars.defaultGUID;
-        public string bankAccUserGUID = GlobalVars.defaultGUID;
-        public string cardAccUserGUID = GlobalVars.defaultGUID;
-        public string giftAccUserGUID = GlobalVars.defaultGUID;
-        public string paypalAccUserGUID = GlobalVars.defaultGUID;
-        public string cardBillUserGUID = GlobalVars.defaultGUID;
+        public string storeAccUserGUID = ArbGlobal.nullGUID;
+        public string cashAccUserGUID = ArbGlobal.nullGUID;
+        public string bankAccUserGUID = ArbGlobal.nullGUID;
+        public string cardAccUserGUID = ArbGlobal.nullGUID;
+        public string giftAccUserGUID = ArbGlobal.nullGUID;
+        public string paypalAccUserGUID = ArbGlobal.nullGUID;
+        public string cardBillUserGUID = ArbGlobal.nullGUID;
 
         public string notesBill = "";
         /// <summary>
@@ -95,7 +94,7 @@ namespace DorleVel
         public int defCostPrice = 0;        
 
         //-----------------------------------------
-        public DorleVelEntryBills(MiderexConnection c)
+        public ArbPluginEntryBills(ArbConnection c)
         {
             con = c;
         }
@@ -132,10 +131,10 @@ namespace DorleVel
         private void setBillsPatterns(string billsPatternsGUID)
         {
             string sqlBill;
-            QuasaLin.MiderexDbCursor cur;
+            QuasaLin.ArbDbCursor cur;
 
-            sqlBill = @" select * from viewBillsPatterns where GUID = " + MiderexDBConvert.quotedGuid(billsPatternsGUID);
-            cur = MiderexDBGlobal.conSync(con).rawQuery(sqlBill);
+            sqlBill = @" select * from viewBillsPatterns where GUID = " + ArbDBConvert.quotedGuid(billsPatternsGUID);
+            cur = ArbDBGlobal.conSync(con).rawQuery(sqlBill);
             cur.moveToFirst();
             if (!cur.isAfterLast())
             {
@@ -161,10 +160,10 @@ namespace DorleVel
 
                 // A cash account chosen beforehand is kept and only refreshed. Otherwise the
                 // pattern's default cash account applies.
-                if (defCashAcc.guid == GlobalVars.defaultGUID)
+                if (defCashAcc.guid == ArbGlobal.nullGUID)
                     defCashAcc.setInfo(cur, "Cash");
                 else
-                    DorleVelAccounts.getInfoAccount(con, ref defCashAcc);
+                    ArbPluginAccounts.getInfoAccount(con, ref defCashAcc);
 
                 defCashAcc2.setInfo(cur, "Cash");
                 defBankAcc.setInfo(cur, "Bank");
@@ -186,67 +185,67 @@ namespace DorleVel
 
             // A user-chosen account replaces the pattern default and is reloaded so its type and
             // cost centre match.
-            if (storeAccUserGUID != GlobalVars.defaultGUID)
+            if (storeAccUserGUID != ArbGlobal.nullGUID)
             {
                 defStoreAcc.guid = storeAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defStoreAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defStoreAcc);
             }
 
 
-            if (cashAccUserGUID != GlobalVars.defaultGUID)
+            if (cashAccUserGUID != ArbGlobal.nullGUID)
             {
                 defCashAcc.guid = cashAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defCashAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defCashAcc);
                 // The second cash account, used for split cash payments, follows the user choice
                 // as well.
                 defCashAcc2.setAccountField(defCashAcc);
-                DorleVelAccounts.getInfoAccount(con, ref defCashAcc2);
+                ArbPluginAccounts.getInfoAccount(con, ref defCashAcc2);
             }
 
-            if (bankAccUserGUID != GlobalVars.defaultGUID)
+            if (bankAccUserGUID != ArbGlobal.nullGUID)
             {
                 defBankAcc.guid = bankAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defBankAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defBankAcc);
             }
 
-            if (cardAccUserGUID != GlobalVars.defaultGUID)
+            if (cardAccUserGUID != ArbGlobal.nullGUID)
             {
                 defCardAcc.guid = cardAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defCardAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defCardAcc);
             }
 
-            if (giftAccUserGUID != GlobalVars.defaultGUID)
+            if (giftAccUserGUID != ArbGlobal.nullGUID)
             {
                 defGiftAcc.guid = giftAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defGiftAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defGiftAcc);
             }
 
-            if (paypalAccUserGUID != GlobalVars.defaultGUID)
+            if (paypalAccUserGUID != ArbGlobal.nullGUID)
             {
                 defPaypalAcc.guid = paypalAccUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defPaypalAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defPaypalAcc);
             }
 
-            if (cardBillUserGUID != GlobalVars.defaultGUID)
+            if (cardBillUserGUID != ArbGlobal.nullGUID)
             {
                 defBillAcc.guid = cardBillUserGUID;
-                DorleVelAccounts.getInfoAccount(con, ref defBillAcc);
+                ArbPluginAccounts.getInfoAccount(con, ref defBillAcc);
             }
         }
         //-----------------------------------------        
-        public void execute(QuasaLin.MiderexDbForm form, string billGUID)
+        public void execute(QuasaLin.ArbDbForm form, string billGUID)
         {
-            string billsPatternsGUID = GlobalVars.defaultGUID;
-            string custGUID = GlobalVars.defaultGUID;
+            string billsPatternsGUID = ArbGlobal.nullGUID;
+            string custGUID = ArbGlobal.nullGUID;
             string sqlBill;
-            QuasaLin.MiderexDbCursor cur;
+            QuasaLin.ArbDbCursor cur;
             int x;
             
             sqlBill =   
                 @" select Number, CustGUID, CostGUID, EntryGUID, BillsPatternsGUID, CustAccGUID, PayType
                  , Total, Disc, Extra, Tax, PayCash, PayBank, PayPoints, CurrencyGUID, CurrencyVal, Notes
                  from Bills 
-                 where GUID = " + MiderexDBConvert.quotedGuid(billGUID);
+                 where GUID = " + ArbDBConvert.quotedGuid(billGUID);
            
             cur = con.rawQuery(sqlBill);
             cur.moveToFirst();
@@ -273,7 +272,7 @@ namespace DorleVel
 
             // An entry header must already exist. A missing bill also ends here, because
             // entryMainGUID stays at its default.
-            if (entryMainGUID.Equals(GlobalVars.defaultGUID))
+            if (entryMainGUID.Equals(ArbGlobal.nullGUID))
                 throw new ExceptionQry("Warning Therewas an error");
 
             // Must run after the bill is read, because the pattern GUID comes from the bill. The
@@ -284,40 +283,40 @@ namespace DorleVel
             // account is kept in accMainHold, and accMain switches to the customer's ledger
             // account. Any other case turns the option off, so the settlement step later is
             // skipped.
-            if (isIncludeCustCashEntry && (payType == 0 || payType == 2 || payType == 3 || payType == 4 || payType == 5) && !custGUID.Equals(GlobalVars.defaultGUID))
+            if (isIncludeCustCashEntry && (payType == 0 || payType == 2 || payType == 3 || payType == 4 || payType == 5) && !custGUID.Equals(ArbGlobal.nullGUID))
             {
                 accMainHold.setAccountField(accMain);
-                DorleVelAccounts.getInfoAccount(con, ref accMainHold);
-                accMain.guid = QuasaLin.MiderexDBGlobal.conSync(con).getValueGuid("Customers", "AccountGUID", "GUID = " + MiderexDBConvert.quotedGuid(custGUID));
+                ArbPluginAccounts.getInfoAccount(con, ref accMainHold);
+                accMain.guid = QuasaLin.ArbDBGlobal.conSync(con).getValueGuid("Customers", "AccountGUID", "GUID = " + ArbDBConvert.quotedGuid(custGUID));
             }
             else
                 isIncludeCustCashEntry = false;
             
-            if (payType == 0 && accMain.guid.Equals(GlobalVars.defaultGUID))
-                throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the cash account"));
+            if (payType == 0 && accMain.guid.Equals(ArbGlobal.nullGUID))
+                throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the cash account"));
 
-            if (payType == 2 && accMain.guid.Equals(GlobalVars.defaultGUID))
-                throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the bank account"));
+            if (payType == 2 && accMain.guid.Equals(ArbGlobal.nullGUID))
+                throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the bank account"));
 
-            if (payType == 3 && accMain.guid.Equals(GlobalVars.defaultGUID))
-                throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the credit card account"));
+            if (payType == 3 && accMain.guid.Equals(ArbGlobal.nullGUID))
+                throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the credit card account"));
 
-            if (payType == 4 && accMain.guid.Equals(GlobalVars.defaultGUID))
-                throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the gift card account"));
+            if (payType == 4 && accMain.guid.Equals(ArbGlobal.nullGUID))
+                throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the gift card account"));
 
-            if (payType == 5 && accMain.guid.Equals(GlobalVars.defaultGUID))
-                throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the paypal account"));
+            if (payType == 5 && accMain.guid.Equals(ArbGlobal.nullGUID))
+                throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the paypal account"));
 
             // accMain is refreshed only after the guard checks, so its type and cost centre come
             // from the final account choice.
-            DorleVelAccounts.getInfoAccount(con, ref accMain);
+            ArbPluginAccounts.getInfoAccount(con, ref accMain);
             // The contra cost centre defaults to the main account's own centre. The
             // isCostBelongsAccTotalContra setting may replace it below.
             costAccMainContraGUID = accMain.costGUID;
 
             // The bill cost centre overrides account centres only for the groups enabled by the
             // pattern's IsCostBelongs flags.
-            if (!costBillMainGUID.Equals(GlobalVars.defaultGUID))
+            if (!costBillMainGUID.Equals(ArbGlobal.nullGUID))
             {
                 if (isCostBelongsItems)
                     defBillAcc.costGUID = costBillMainGUID;
@@ -349,8 +348,8 @@ namespace DorleVel
 
             x = -1;
             sqlBill =
-                " exec proBillItemsEntry " + MiderexDBConvert.quotedGuid(billGUID) + ", " + MiderexDBConvert.quotedGuid(billsPatternsGUID) 
-                + ", " + MiderexDBConvert.quotedBool(MiderexDBSetting.isUseLatinName);
+                " exec proBillItemsEntry " + ArbDBConvert.quotedGuid(billGUID) + ", " + ArbDBConvert.quotedGuid(billsPatternsGUID) 
+                + ", " + ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName);
             cur = con.rawQuery(sqlBill);
             
             rowCount = cur.rowCount;
@@ -386,28 +385,28 @@ namespace DorleVel
                 row[x].defCostAcc.setInfo(cur, "Cost");
                 row[x].defStoreAcc.setInfo(cur, "Store");
 
-                string unityGUID = GlobalVars.defaultGUID;
+                string unityGUID = ArbGlobal.nullGUID;
 
                 // A bonus price is looked up only when the pattern sets a bonus price and both
                 // bonus accounts are set. Otherwise bonusPrice stays 0, and isBonusQtyItems skips
                 // the line.
                 if (row[x].bonusQty != 0 && defBonusPrice != 0 &&
-                    !defBonusAcc.guid.Equals(GlobalVars.defaultGUID) && !defBonusContraAcc.guid.Equals(GlobalVars.defaultGUID))
+                    !defBonusAcc.guid.Equals(ArbGlobal.nullGUID) && !defBonusContraAcc.guid.Equals(ArbGlobal.nullGUID))
                 {
                     if (row[x].fact != 0)
                         row[x].bonusQty = row[x].bonusQty / row[x].fact;
 
-                    row[x].bonusPrice = DorleVelMaterials.getPriceNew(con, row[x].matGUID, defStoreGUID, unityGUID, GlobalVars.defaultGUID, defBonusPrice, "", true, row[x].unityID, -1);
+                    row[x].bonusPrice = ArbPluginMaterials.getPriceNew(con, row[x].matGUID, defStoreGUID, unityGUID, ArbGlobal.nullGUID, defBonusPrice, "", true, row[x].unityID, -1);
                 }
                 
                 cur.moveToNext();
             }
 
-            if (entryMainGUID != GlobalVars.defaultGUID)
+            if (entryMainGUID != ArbGlobal.nullGUID)
             {
                 // Existing rows of the entry are deleted before the rows are rebuilt, so running
                 // this again on the same bill replaces the journal instead of adding to it.
-                sqlBill = "delete from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(entryMainGUID);
+                sqlBill = "delete from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(entryMainGUID);
                 con.execSQL(sqlBill);
 
                 executeItems(billGUID, row);
@@ -421,7 +420,7 @@ namespace DorleVel
                     // for the same account and cost centre even when their material names differ.
                     for (int i = 0; i <= indexMain; i++)
                     {
-                        if (!holdItems[i].accGUID.Equals(GlobalVars.defaultGUID))
+                        if (!holdItems[i].accGUID.Equals(ArbGlobal.nullGUID))
                         {
                             if (holdItems[i].debit != 0 || holdItems[i].credit != 0)
                                 holdItems[i].notes = "";
@@ -430,7 +429,7 @@ namespace DorleVel
 
                     for (int i = 0; i <= indexMain; i++)
                     {
-                        if (!holdItems[i].accGUID.Equals(GlobalVars.defaultGUID))
+                        if (!holdItems[i].accGUID.Equals(ArbGlobal.nullGUID))
                         {
                             if (holdItems[i].debit != 0 || holdItems[i].credit != 0)
                             {
@@ -445,7 +444,7 @@ namespace DorleVel
                                         {
                                             if (!holdItems[i].contraGUID.Equals(holdItems[x2].contraGUID))
                                             {
-                                                holdItems[i].contraGUID = GlobalVars.defaultGUID;
+                                                holdItems[i].contraGUID = ArbGlobal.nullGUID;
                                             }
 
                                             holdItems[i].debit = holdItems[i].debit + holdItems[x2].debit;
@@ -473,7 +472,7 @@ namespace DorleVel
                                             // it within indexMain.
                                             holdItems[x2].debit = 0;
                                             holdItems[x2].credit = 0;
-                                            holdItems[x2].accGUID = GlobalVars.defaultGUID;
+                                            holdItems[x2].accGUID = ArbGlobal.nullGUID;
                                         }
                                     }
                                 }//for
@@ -485,7 +484,7 @@ namespace DorleVel
                 {
                     for (int i = 0; i <= indexMain; i++)
                     {
-                        if (!holdItems[i].accGUID.Equals(GlobalVars.defaultGUID))
+                        if (!holdItems[i].accGUID.Equals(ArbGlobal.nullGUID))
                         {
                             if (holdItems[i].debit != 0 || holdItems[i].credit != 0)
                             {
@@ -502,7 +501,7 @@ namespace DorleVel
                                         {
                                             if (!holdItems[i].contraGUID.Equals(holdItems[x2].contraGUID))
                                             {
-                                                holdItems[i].contraGUID = GlobalVars.defaultGUID;
+                                                holdItems[i].contraGUID = ArbGlobal.nullGUID;
                                             }
 
                                             holdItems[i].debit = holdItems[i].debit + holdItems[x2].debit;
@@ -524,7 +523,7 @@ namespace DorleVel
 
                                             holdItems[x2].debit = 0;
                                             holdItems[x2].credit = 0;
-                                            holdItems[x2].accGUID = GlobalVars.defaultGUID;
+                                            holdItems[x2].accGUID = ArbGlobal.nullGUID;
                                         }
                                     }
                                 }//for
@@ -533,7 +532,7 @@ namespace DorleVel
                     }//for
                 }
 
-                new DorleVelEntryBonds().createItems(form, con, holdItems, indexMain, entryMainGUID, MiderexDBUser.GuidValue, true, false);
+                new ArbPluginEntryBonds().createItems(form, con, holdItems, indexMain, entryMainGUID, ArbDBUser.GuidValue, true, false);
             }//if
         }
         //-----------------------------------------
@@ -588,7 +587,7 @@ namespace DorleVel
                 {
                     // The cost is looked up per base unit and scaled by fact, so it matches qty,
                     // which is already divided by fact.
-                    double cost = DorleVelMaterials.getCostNew(con, row[x].matGUID, defStoreGUID, GlobalVars.defaultGUID, GlobalVars.defaultGUID, defCostPrice, "", true, false, -1) * row[x].fact;
+                    double cost = ArbPluginMaterials.getCostNew(con, row[x].matGUID, defStoreGUID, ArbGlobal.nullGUID, ArbGlobal.nullGUID, defCostPrice, "", true, false, -1) * row[x].fact;
 
                     string debit = getDefStoreAcc(row[x].defStoreAcc).guid;
                     string credit = getDefCostAcc(row[x].defCostAcc).guid;
@@ -600,7 +599,7 @@ namespace DorleVel
                     string costGUID = getDefStoreAcc(row[x].defStoreAcc).costGUID;
                     // The store row falls back to accMain's cost centre only when the store
                     // account has none and the cost belongs to items.
-                    if (costGUID.Equals(GlobalVars.defaultGUID) && isCostBelongsItems)
+                    if (costGUID.Equals(ArbGlobal.nullGUID) && isCostBelongsItems)
                         costGUID = accMain.costGUID;
                     string notes = row[x].matName;
                     addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
@@ -611,7 +610,7 @@ namespace DorleVel
                     amont = (row[x].qty * cost);
                     isCredit = isInput;
                     costGUID = getDefCostAcc(row[x].defCostAcc).costGUID;
-                    if (costGUID.Equals(GlobalVars.defaultGUID) && isCostBelongsItems)
+                    if (costGUID.Equals(ArbGlobal.nullGUID) && isCostBelongsItems)
                         costGUID = accMain.costGUID;
                     notes = row[x].matName;
                     addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
@@ -635,7 +634,7 @@ namespace DorleVel
                     string costGUID;
                     // The line's own cost centre wins only when the pattern assigns cost to items.
                     // Otherwise the bill account's centre applies.
-                    if (!row[x].costGUID.Equals(GlobalVars.defaultGUID) && isCostBelongsItems)
+                    if (!row[x].costGUID.Equals(ArbGlobal.nullGUID) && isCostBelongsItems)
                         costGUID = row[x].costGUID;
                     else
                         costGUID = getDefBillAcc(row[x].defBillAcc).costGUID;
@@ -644,7 +643,7 @@ namespace DorleVel
                     // With merging on, every goods row shares one note, so they can collapse into
                     // a single row.
                     if (isMergingEntry)
-                        notes = MiderexGlobal.getLang("Materials");
+                        notes = ArbGlobal.getLang("Materials");
                     else
                         notes = row[x].matName;
 
@@ -658,7 +657,7 @@ namespace DorleVel
                     costGUID = accMain.costGUID;
                     // The customer row borrows the line's cost centre only if the customer account
                     // has none and the pattern assigns cost to the customer.
-                    if (costGUID.Equals(GlobalVars.defaultGUID) && !row[x].costGUID.Equals(GlobalVars.defaultGUID) && isCostBelongsCustomer)
+                    if (costGUID.Equals(ArbGlobal.nullGUID) && !row[x].costGUID.Equals(ArbGlobal.nullGUID) && isCostBelongsCustomer)
                         costGUID = row[x].costGUID;
 
                     // notesCust is never set in the code shown, so this normally yields its
@@ -688,7 +687,7 @@ namespace DorleVel
                         double amont = (row[x].bonusQty * row[x].bonusPrice);
                         bool isCredit = isInput; 
                         string costGUID = defBonusContraAcc.costGUID;
-                        string notes = MiderexGlobal.getLang("Gifts");
+                        string notes = ArbGlobal.getLang("Gifts");
 
                         addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
 
@@ -698,7 +697,7 @@ namespace DorleVel
                         amont = (row[x].bonusQty * row[x].bonusPrice);
                         isCredit = !isInput;
                         costGUID = defBonusAcc.costGUID;
-                        notes = row[x].matName + " (" + MiderexGlobal.getLang("Gifts") + ")";
+                        notes = row[x].matName + " (" + ArbGlobal.getLang("Gifts") + ")";
 
                         addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
                     }
@@ -711,9 +710,9 @@ namespace DorleVel
                      , BillExtra.CostGUID, BillExtra.CurrencyGUID, BillExtra.CurrencyVal, BillExtra.ContraAccGUID, BillExtra.Notes
                      from BillExtra 
                      inner join Accounts on Accounts.GUID = BillExtra.AccountGUID 
-                     where BillExtra.ParentGUID = " + MiderexDBConvert.quotedGuid(billGUID) + " order by BillExtra.Number ";
+                     where BillExtra.ParentGUID = " + ArbDBConvert.quotedGuid(billGUID) + " order by BillExtra.Number ";
 
-                QuasaLin.MiderexDbCursor cur = con.rawQuery(sqlQry);
+                QuasaLin.ArbDbCursor cur = con.rawQuery(sqlQry);
                 cur.moveToFirst();
                 while (!cur.isAfterLast())
                 {
@@ -742,21 +741,21 @@ namespace DorleVel
                     otherAccount.guid = cur.getGuid("ContraAccGUID");
                     // An extra charge without its own contra account is posted against the main
                     // account, using the main contra cost centre.
-                    if (otherAccount.guid.Equals(GlobalVars.defaultGUID))
+                    if (otherAccount.guid.Equals(ArbGlobal.nullGUID))
                     {
                         otherAccount.guid = accMain.guid;
                         otherAccount.type = accMain.type;
                         otherAccount.costGUID = costAccMainContraGUID;
                     }
                     else
-                        DorleVelAccounts.getInfoAccount(con, ref otherAccount);
+                        ArbPluginAccounts.getInfoAccount(con, ref otherAccount);
 
                     
-                    if (otherAccount.costGUID.Equals(GlobalVars.defaultGUID))
+                    if (otherAccount.costGUID.Equals(ArbGlobal.nullGUID))
                         otherAccount.costGUID = costAccMainContraGUID;
 
-                    if (currGUID.Equals(GlobalVars.defaultGUID))
-                        currGUID = DorleVelAccounts.getCostAccount(con, accGUID);
+                    if (currGUID.Equals(ArbGlobal.nullGUID))
+                        currGUID = ArbPluginAccounts.getCostAccount(con, accGUID);
 
                     // The bill cost centre overrides even a cost centre set on the extra row.
                     if (isCostBelongsAccTotal)
@@ -815,8 +814,8 @@ namespace DorleVel
             if (discount != 0)
             {
 
-                if (defDiscAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please check the discount account") + ": " + discount.ToString());
+                if (defDiscAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please check the discount account") + ": " + discount.ToString());
 
                 string debit = defDiscAcc.guid;
                 string credit = accMain.guid;
@@ -839,8 +838,8 @@ namespace DorleVel
 
             if (extra != 0)
             {
-                if (defExtraAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm additional account") + ": " + extra.ToString());
+                if (defExtraAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm additional account") + ": " + extra.ToString());
 
                 string debit = defExtraAcc.guid;
                 string credit = accMain.guid;
@@ -863,8 +862,8 @@ namespace DorleVel
 
             if (tax != 0)
             {
-                if (defTaxAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the tax account") + ": " + tax.ToString());
+                if (defTaxAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the tax account") + ": " + tax.ToString());
 
                 string debit = accMain.guid;
                 string credit = defTaxAcc.guid;
@@ -889,8 +888,8 @@ namespace DorleVel
             {
                 // Cash payments use defCashAcc2, not defCashAcc, so a user cash override reaches
                 // both.
-                if (defCashAcc2.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the fund account") + ": " + payCash.ToString());
+                if (defCashAcc2.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the fund account") + ": " + payCash.ToString());
 
                 string debit = defCashAcc2.guid;
                 string credit = accMain.guid;
@@ -898,7 +897,7 @@ namespace DorleVel
                 double amont = payCash;
                 bool isCredit = isInput;
                 string costGUID = defCashAcc2.costGUID;
-                string notes = MiderexGlobal.getLang("Cash payment");
+                string notes = ArbGlobal.getLang("Cash payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
 
                 debit = accMain.guid;
@@ -907,14 +906,14 @@ namespace DorleVel
                 amont = payCash;
                 isCredit = !isInput;
                 costGUID = costAccMainContraGUID;
-                notes = MiderexGlobal.getLang("Cash payment");
+                notes = ArbGlobal.getLang("Cash payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
             }
 
             if (payBank != 0)
             {
-                if (defBankAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the bank account") + ": " + payBank.ToString());
+                if (defBankAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the bank account") + ": " + payBank.ToString());
 
                 string debit = defBankAcc.guid;
                 string credit = accMain.guid;
@@ -922,7 +921,7 @@ namespace DorleVel
                 double amont = payBank;
                 bool isCredit = isInput;
                 string costGUID = defBankAcc.costGUID;
-                string notes = MiderexGlobal.getLang("Bank payment");
+                string notes = ArbGlobal.getLang("Bank payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
 
                 debit = accMain.guid;
@@ -931,14 +930,14 @@ namespace DorleVel
                 amont = payBank;
                 isCredit = !isInput;
                 costGUID = costAccMainContraGUID;
-                notes = MiderexGlobal.getLang("Bank payment");
+                notes = ArbGlobal.getLang("Bank payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
             }
 
             if (payPoints != 0)
             {
-                if (defPointsAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the points account") + ": " + payPoints.ToString());
+                if (defPointsAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the points account") + ": " + payPoints.ToString());
 
                 string debit = defPointsAcc.guid;
                 string credit = accMain.guid;
@@ -946,7 +945,7 @@ namespace DorleVel
                 double amont = payPoints;
                 bool isCredit = isInput;
                 string costGUID = defPointsAcc.costGUID;
-                string notes = MiderexGlobal.getLang("Points payment");
+                string notes = ArbGlobal.getLang("Points payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
 
                 debit = accMain.guid;
@@ -955,14 +954,14 @@ namespace DorleVel
                 amont = payPoints;
                 isCredit = !isInput;
                 costGUID = costAccMainContraGUID;
-                notes = MiderexGlobal.getLang("Points payment");
+                notes = ArbGlobal.getLang("Points payment");
                 addRow(debit, credit, accType, amont, costGUID, notes, isCredit);
             }
             
             if (isDiscItems(row))
             {
-                if (defDiscAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please check the discount account"));
+                if (defDiscAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please check the discount account"));
 
                 for (int x = 0; x < rowCount; x++)
                 {
@@ -976,7 +975,7 @@ namespace DorleVel
                         string costGUID;
                         // A line's cost centre applies to both sides of its discount, whatever the
                         // IsCostBelongs flags say.
-                        if (!row[x].costGUID.Equals(GlobalVars.defaultGUID))
+                        if (!row[x].costGUID.Equals(ArbGlobal.nullGUID))
                             costGUID = row[x].costGUID;
                         else
                             costGUID = getDefDiscAcc(row[x].defDiscAcc).costGUID;
@@ -988,7 +987,7 @@ namespace DorleVel
                         accType = accMain.type;
                         amont = row[x].disc;
                         isCredit = !isInput;
-                        if (!row[x].costGUID.Equals(GlobalVars.defaultGUID))
+                        if (!row[x].costGUID.Equals(ArbGlobal.nullGUID))
                             costGUID = row[x].costGUID;
                         else
                             costGUID = costAccMainContraGUID;
@@ -1000,8 +999,8 @@ namespace DorleVel
 
             if (isExtraItems(row))
             {
-                if (defExtraAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm additional account"));
+                if (defExtraAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm additional account"));
 
                 for (int x = 0; x < rowCount; x++)
                 {
@@ -1013,7 +1012,7 @@ namespace DorleVel
                         double amont = row[x].extra;
                         bool isCredit = isInput;
                         string costGUID;
-                        if (!row[x].costGUID.Equals(GlobalVars.defaultGUID))
+                        if (!row[x].costGUID.Equals(ArbGlobal.nullGUID))
                             costGUID = row[x].costGUID;
                         else
                             costGUID = costAccMainContraGUID;
@@ -1025,7 +1024,7 @@ namespace DorleVel
                         accType = getDefExtraAcc(row[x].defExtraAcc).type;
                         amont = row[x].extra;
                         isCredit = !isInput;
-                        if (!row[x].costGUID.Equals(GlobalVars.defaultGUID))
+                        if (!row[x].costGUID.Equals(ArbGlobal.nullGUID))
                             costGUID = row[x].costGUID;
                         else
                             costGUID = getDefExtraAcc(row[x].defExtraAcc).costGUID;
@@ -1037,8 +1036,8 @@ namespace DorleVel
 
             if (isVatItems(row))
             {               
-                if (defVatAcc.guid.Equals(GlobalVars.defaultGUID))
-                    throw new QuasaLin.ExceptionAccount(MiderexGlobal.getLang("Please confirm the vat account"));
+                if (defVatAcc.guid.Equals(ArbGlobal.nullGUID))
+                    throw new QuasaLin.ExceptionAccount(ArbGlobal.getLang("Please confirm the vat account"));
 
                 for (int x = 0; x < rowCount; x++)
                 {
@@ -1096,7 +1095,7 @@ namespace DorleVel
             // Books the settlement between the customer account and the pattern's cash account
             // (accMainHold) only when the two differ. This runs after every other row, because it
             // nets the rows already posted to accMain.
-            if (isIncludeCustCashEntry && !accMainHold.guid.Equals(GlobalVars.defaultGUID) && !accMainHold.guid.Equals(accMain.guid))
+            if (isIncludeCustCashEntry && !accMainHold.guid.Equals(ArbGlobal.nullGUID) && !accMainHold.guid.Equals(accMain.guid))
             {
                 double amont = 0;
 
@@ -1188,7 +1187,7 @@ namespace DorleVel
         //-----------------------------------------
         private void addRow(string accGUID, string contraGUID, int accType, double amont, string costGUID, string notes, bool isCredit)
         {
-            addRow(accGUID, contraGUID, accType, amont, costGUID, notes, isCredit, currencyMainGUID, currencyValMain, GlobalVars.defaultGUID);
+            addRow(accGUID, contraGUID, accType, amont, costGUID, notes, isCredit, currencyMainGUID, currencyValMain, ArbGlobal.nullGUID);
         }
 
         /// <summary>
@@ -1221,8 +1220,8 @@ namespace DorleVel
                     string sqlQry = 
                         @"select Accounts.GUID, Accounts.Name, AccountItems.Rate, Accounts.IsForceCostCenter, Accounts.CostGUID from AccountItems
                         inner join Accounts on Accounts.GUID = AccountItems.AccountGUID
-                        where AccountItems.ParentGUID = " + MiderexDBConvert.quotedGuid(accGUID);
-                    QuasaLin.MiderexDbCursor cur = MiderexDBGlobal.conSync(con).rawQuery(sqlQry);
+                        where AccountItems.ParentGUID = " + ArbDBConvert.quotedGuid(accGUID);
+                    QuasaLin.ArbDbCursor cur = ArbDBGlobal.conSync(con).rawQuery(sqlQry);
                     cur.moveToFirst();
                     // count is computed but never read; the loop below creates one row per
                     // AccountItems child, whatever their number.
@@ -1239,7 +1238,7 @@ namespace DorleVel
                         double credit2 = ((credit * cur.getDouble("Rate")) / 100);
                         string cost = costGUID;
 
-                        if (cur.getBool("IsForceCostCenter") && !cur.getGuid("CostGUID").Equals(GlobalVars.defaultGUID))
+                        if (cur.getBool("IsForceCostCenter") && !cur.getGuid("CostGUID").Equals(ArbGlobal.nullGUID))
                         {
                             cost = cur.getGuid("CostGUID");
                         }

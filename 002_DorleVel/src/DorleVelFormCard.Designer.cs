@@ -7,7 +7,7 @@ namespace DorleVel
     using QuasaLin;
     using SolveRix;
 
-    public partial class DorleVelFormCard {
+    public partial class ArbPluginFormCard {
         private IContainer components = null;
 
         protected override void Dispose(bool disposing)
@@ -22,31 +22,31 @@ namespace DorleVel
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(DorleVelFormCard));
-            this.panelButton = new MiderexPanel();
-            this.panelButtonRight = new MiderexPanel();
-            this.buttonClose = new MiderexButton();
-            this.panelButtonLeft = new MiderexPanel();
-            this.buttonPrint = new MiderexDBButtonPrint();
-            this.buttonNew = new MiderexButton();
-            this.buttonAdd = new MiderexButton();
-            this.buttonDelete = new MiderexButton();
-            this.buttonModified = new MiderexButton();
-            this.editCode = new MiderexDBTextBox();
-            this.panelCardInput = new MiderexPanel();
-            this.editOrd = new MiderexDBTextBox();
-            this.editName = new MiderexDBTextBox();
-            this.editLatinName = new MiderexDBTextBox();
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ArbPluginFormCard));
+            this.panelButton = new ArbPanel();
+            this.panelButtonRight = new ArbPanel();
+            this.buttonClose = new ArbButton();
+            this.panelButtonLeft = new ArbPanel();
+            this.buttonPrint = new ArbDBButtonPrint();
+            this.buttonNew = new ArbButton();
+            this.buttonAdd = new ArbButton();
+            this.buttonDelete = new ArbButton();
+            this.buttonModified = new ArbButton();
+            this.editCode = new ArbDBTextBox();
+            this.panelCardInput = new ArbPanel();
+            this.editOrd = new ArbDBTextBox();
+            this.editName = new ArbDBTextBox();
+            this.editLatinName = new ArbDBTextBox();
             this.editNotes = new ListOptionsEdit();
-            this.checkIsView = new MiderexDBCheckBox();
-            this.panelTitleButtom = new MiderexPanel();
-            this.buttonSecurity = new MiderexDBButtonSecurity();
-            this.editNumber = new MiderexDBTextBox();
-            this.buttonGrid = new MiderexButton();
-            this.buttonPrior = new MiderexButton();
-            this.buttonNext = new MiderexButton();
-            this.buttonLast = new MiderexButton();
-            this.buttonFirst = new MiderexButton();
+            this.checkIsView = new ArbDBCheckBox();
+            this.panelTitleButtom = new ArbPanel();
+            this.buttonSecurity = new ArbDBButtonSecurity();
+            this.editNumber = new ArbDBTextBox();
+            this.buttonGrid = new ArbButton();
+            this.buttonPrior = new ArbButton();
+            this.buttonNext = new ArbButton();
+            this.buttonLast = new ArbButton();
+            this.buttonFirst = new ArbButton();
             this.panelButton.SuspendLayout();
             this.panelButtonRight.SuspendLayout();
             this.panelButtonLeft.SuspendLayout();
@@ -76,12 +76,12 @@ namespace DorleVel
             ((MiderexDBQryBase)this.qry).PanelTotal = this.panelButton;
             this.qry.ParentForm = this;
             this.qry.OnEventBeforeCheckFields +=
-                new MiderexDBClass.EventQry(this.qry_OnEventBeforeCheckFields);
-            this.qry.OnEventCopyForm += new MiderexDBClass.EventQry(this.qry_OnEventCopyForm);
+                new ArbDBClass.EventQry(this.qry_OnEventBeforeCheckFields);
+            this.qry.OnEventCopyForm += new ArbDBClass.EventQry(this.qry_OnEventCopyForm);
             this.qry.OnEventAfterTransactionSuccess +=
-                new MiderexDBClass.EventQry(this.qry_OnEventAfterTransactionSuccess);
-            this.qry.OnEventGetRow += new MiderexDBClass.EventGetRow(this.qry_OnEventGetRow);
-            this.qry.OnEventAfterGetRow += new MiderexDBClass.EventGetRow(this.qry_OnEventAfterGetRow);
+                new ArbDBClass.EventQry(this.qry_OnEventAfterTransactionSuccess);
+            this.qry.OnEventGetRow += new ArbDBClass.EventGetRow(this.qry_OnEventGetRow);
+            this.qry.OnEventAfterGetRow += new ArbDBClass.EventGetRow(this.qry_OnEventAfterGetRow);
 
             // 
             // panelButton
@@ -92,7 +92,7 @@ namespace DorleVel
             this.panelButton.Location = new Point(0, 280);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new Size(558, 45);
-            this.panelButton.StyleForm = SolveRix.MiderexClass.StyleForm.uTransparentTwo;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
             this.panelButton.TabIndex = 11;
 
             // 
@@ -103,7 +103,7 @@ namespace DorleVel
             this.panelButtonRight.Location = new Point(463, 0);
             this.panelButtonRight.Name = "panelButtonRight";
             this.panelButtonRight.Size = new Size(95, 45);
-            this.panelButtonRight.StyleForm = SolveRix.MiderexClass.StyleForm.uTransparentTwo;
+            this.panelButtonRight.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
             this.panelButtonRight.TabIndex = 5004;
 
             // 
@@ -119,7 +119,7 @@ namespace DorleVel
             this.buttonClose.TabIndex = 9;
             this.buttonClose.Text = "Close";
             this.buttonClose.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.MiderexClass.TypeImage.Delete;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Delete;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new EventHandler(this.buttonClose_Click);
 
@@ -135,7 +135,7 @@ namespace DorleVel
             this.panelButtonLeft.Location = new Point(0, 0);
             this.panelButtonLeft.Name = "panelButtonLeft";
             this.panelButtonLeft.Size = new Size(460, 45);
-            this.panelButtonLeft.StyleForm = SolveRix.MiderexClass.StyleForm.uTransparentTwo;
+            this.panelButtonLeft.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
             this.panelButtonLeft.TabIndex = 5003;
 
             // 
@@ -155,10 +155,10 @@ namespace DorleVel
             this.buttonPrint.TabIndex = 5002;
             this.buttonPrint.Text = "Print";
             this.buttonPrint.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonPrint.TypeImage = SolveRix.MiderexClass.TypeImage.Print;
+            this.buttonPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.buttonPrint.UseVisualStyleBackColor = true;
             this.buttonPrint.Visible = false;
-            this.buttonPrint.OnClickPrint += new MiderexDBClass.EventPrint(this.buttonPrint_OnClickPrint);
+            this.buttonPrint.OnClickPrint += new ArbDBClass.EventPrint(this.buttonPrint_OnClickPrint);
 
             // 
             // buttonNew
@@ -173,7 +173,7 @@ namespace DorleVel
             this.buttonNew.TabIndex = 5;
             this.buttonNew.Text = "New";
             this.buttonNew.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonNew.TypeImage = SolveRix.MiderexClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
             this.buttonNew.UseVisualStyleBackColor = true;
 
             // 
@@ -189,7 +189,7 @@ namespace DorleVel
             this.buttonAdd.TabIndex = 6;
             this.buttonAdd.Text = "Add";
             this.buttonAdd.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonAdd.TypeImage = SolveRix.MiderexClass.TypeImage.Add;
+            this.buttonAdd.TypeImage = SolveRix.ArbClass.TypeImage.Add;
             this.buttonAdd.UseVisualStyleBackColor = true;
 
             // 
@@ -205,7 +205,7 @@ namespace DorleVel
             this.buttonDelete.TabIndex = 8;
             this.buttonDelete.Text = "Delete";
             this.buttonDelete.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonDelete.TypeImage = SolveRix.MiderexClass.TypeImage.Del;
+            this.buttonDelete.TypeImage = SolveRix.ArbClass.TypeImage.Del;
             this.buttonDelete.UseVisualStyleBackColor = true;
 
             // 
@@ -221,7 +221,7 @@ namespace DorleVel
             this.buttonModified.TabIndex = 7;
             this.buttonModified.Text = "Modified";
             this.buttonModified.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonModified.TypeImage = SolveRix.MiderexClass.TypeImage.Edit;
+            this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Edit;
             this.buttonModified.UseVisualStyleBackColor = true;
 
             // 
@@ -272,7 +272,7 @@ namespace DorleVel
             this.editOrd.TabIndex = 2;
             this.editOrd.Text = "0";
             this.editOrd.TitleLabel = "Order";
-            this.editOrd.TypeEdit = SolveRix.MiderexTextBox.TTypeEdit.Numeric;
+            this.editOrd.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
 
             // 
             // editName
@@ -316,7 +316,7 @@ namespace DorleVel
             this.editNotes.FormParent = this;
             this.editNotes.IsLabel = true;
             this.editNotes.IsSmartInput = true;
-            this.editNotes.ListOptions = DorleVelClass.ListOptions.NotesCard;
+            this.editNotes.ListOptions = ArbPluginClass.ListOptions.NotesCard;
             this.editNotes.Location = new Point(23, 173);
             this.editNotes.MaxLength = 255;
             this.editNotes.Name = "editNotes";
@@ -369,7 +369,7 @@ namespace DorleVel
             this.buttonSecurity.TabIndex = 1006;
             this.buttonSecurity.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonSecurity.TipText = "Confidentiality";
-            this.buttonSecurity.TypeSecurity = QuasaLin.MiderexDBClass.TypeSecurity.Open;
+            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Open;
             this.buttonSecurity.UseVisualStyleBackColor = true;
 
             // 
@@ -400,7 +400,7 @@ namespace DorleVel
             this.buttonGrid.TabIndex = 1000;
             this.buttonGrid.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonGrid.TipText = "Browse logs";
-            this.buttonGrid.TypeImage = SolveRix.MiderexClass.TypeImage.Grid;
+            this.buttonGrid.TypeImage = SolveRix.ArbClass.TypeImage.Grid;
             this.buttonGrid.UseVisualStyleBackColor = true;
 
             // 
@@ -415,7 +415,7 @@ namespace DorleVel
             this.buttonPrior.TabIndex = 1002;
             this.buttonPrior.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.MiderexClass.TypeImage.Arrow180;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Arrow180;
             this.buttonPrior.UseVisualStyleBackColor = true;
 
             // 
@@ -430,7 +430,7 @@ namespace DorleVel
             this.buttonNext.TabIndex = 1004;
             this.buttonNext.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonNext.TipText = "Next";
-            this.buttonNext.TypeImage = SolveRix.MiderexClass.TypeImage.ArrowDown;
+            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
             this.buttonNext.UseVisualStyleBackColor = true;
 
             // 
@@ -445,7 +445,7 @@ namespace DorleVel
             this.buttonLast.TabIndex = 1005;
             this.buttonLast.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonLast.TipText = "Last";
-            this.buttonLast.TypeImage = SolveRix.MiderexClass.TypeImage.Last;
+            this.buttonLast.TypeImage = SolveRix.ArbClass.TypeImage.Last;
             this.buttonLast.UseVisualStyleBackColor = true;
 
             // 
@@ -460,11 +460,11 @@ namespace DorleVel
             this.buttonFirst.TabIndex = 1001;
             this.buttonFirst.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.MiderexClass.TypeImage.First;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.First;
             this.buttonFirst.UseVisualStyleBackColor = true;
 
             // 
-            // DorleVelFormCard
+            // ArbPluginFormCard
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -477,7 +477,7 @@ namespace DorleVel
             this.Name = "DorleVelFormCard";
             this.RegVersion = 3;
             this.Text = "AppFormCard";
-            this.TypeIcon = SolveRix.MiderexClass.TypeIcon.Clients;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Clients;
             this.Shown += new EventHandler(this.DorleVelFormCard_Shown);
             this.panelButton.ResumeLayout(false);
             this.panelButtonRight.ResumeLayout(false);

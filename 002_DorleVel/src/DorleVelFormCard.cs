@@ -8,41 +8,41 @@ namespace DorleVel
     using QuasaLin;
     using SolveRix;
 
-    public partial class DorleVelFormCard: DorleVelFormChange {
-        private MiderexPanel panelButton;
-        private MiderexButton buttonFirst;
-        private MiderexButton buttonGrid;
-        private MiderexButton buttonLast;
-        private MiderexButton buttonNext;
-        private MiderexButton buttonPrior;
-        private MiderexDBTextBox editNumber;
-        private MiderexDBButtonSecurity buttonSecurity;
-        public MiderexDBTextBox editCode;
-        public MiderexPanel panelCardInput;
+    public partial class ArbPluginFormCard: ArbPluginFormChange {
+        private ArbPanel panelButton;
+        private ArbButton buttonFirst;
+        private ArbButton buttonGrid;
+        private ArbButton buttonLast;
+        private ArbButton buttonNext;
+        private ArbButton buttonPrior;
+        private ArbDBTextBox editNumber;
+        private ArbDBButtonSecurity buttonSecurity;
+        public ArbDBTextBox editCode;
+        public ArbPanel panelCardInput;
         public ListOptionsEdit editNotes;
-        public MiderexDBCheckBox checkIsView;
-        public MiderexDBTextBox editOrd;
-        public MiderexDBTextBox editLatinName;
-        public MiderexDBTextBox editName;
-        public MiderexPanel panelTitleButtom;
+        public ArbDBCheckBox checkIsView;
+        public ArbDBTextBox editOrd;
+        public ArbDBTextBox editLatinName;
+        public ArbDBTextBox editName;
+        public ArbPanel panelTitleButtom;
         private bool isRefreshData = false;
         private bool isActiveCloseCard = false;
         private String historyGUID = "";
         private bool isEnableRefreshData = false;
         private bool isDeleteImage = false;
-        private MiderexPanel panelButtonLeft;
-        private MiderexPanel panelButtonRight;
-        private MiderexButton buttonAdd;
-        private MiderexButton buttonDelete;
-        private MiderexButton buttonModified;
-        private MiderexButton buttonNew;
-        private MiderexButton buttonClose;
-        private MiderexDBButtonPrint buttonPrint;
+        private ArbPanel panelButtonLeft;
+        private ArbPanel panelButtonRight;
+        private ArbButton buttonAdd;
+        private ArbButton buttonDelete;
+        private ArbButton buttonModified;
+        private ArbButton buttonNew;
+        private ArbButton buttonClose;
+        private ArbDBButtonPrint buttonPrint;
         private bool isAutoCode = true;
         private bool isParentCodeCreate = false;
         private bool isAfterShownClose = false;
 
-        public DorleVelFormCard() {
+        public ArbPluginFormCard() {
             this.InitializeComponent();
         }
 
@@ -141,11 +141,11 @@ namespace DorleVel
                     whereParent += " and ";
                 }
 
-                whereParent = whereParent + " ParentGUID = " + MiderexDBConvert.quotedGuid(
+                whereParent = whereParent + " ParentGUID = " + ArbDBConvert.quotedGuid(
                     "00000000-0000-0000-0000-000000000000");
             }
 
-            this.editCode.setText(MiderexDBGlobal.getCode(this.con,
+            this.editCode.setText(ArbDBGlobal.getCode(this.con,
                 ((MiderexDBQryBase)this.qry).TableName,
                 "Code",
                 whereParent,
@@ -178,7 +178,7 @@ namespace DorleVel
             try {
                 this.showMes(exp.Message);
             } catch (Exception exp2) {
-                MiderexGlobal.addError("DorleVel745", exp2);
+                ArbGlobal.addError("DorleVel745", exp2);
             }
         }
 
@@ -189,23 +189,23 @@ namespace DorleVel
         protected override void loadForm() {
             base.loadForm();
             try {
-                this.qry.IsThread = MiderexSetting.isUseThread;
-                this.qry.IsNewAfterAdd = MiderexDBSetting.isNewAfterAdd;
-                this.qry.IsNewAfterModified = MiderexDBSetting.isNewAfterModified;
-                this.qry.IsNewAfterDelete = MiderexDBSetting.isNewAfterDelete;
-                this.qry.IsNewAfterPrint = MiderexDBSetting.isNewAfterPrint;
+                this.qry.IsThread = ArbSetting.isUseThread;
+                this.qry.IsNewAfterAdd = ArbDBSetting.isNewAfterAdd;
+                this.qry.IsNewAfterModified = ArbDBSetting.isNewAfterModified;
+                this.qry.IsNewAfterDelete = ArbDBSetting.isNewAfterDelete;
+                this.qry.IsNewAfterPrint = ArbDBSetting.isNewAfterPrint;
                 this.qry.openConnection();
-                this.qry.FieldName = MiderexDBGlobal.getFieldName();
+                this.qry.FieldName = ArbDBGlobal.getFieldName();
 
-                this.editName.IsAllowRepeat = MiderexDBSetting.isAllowNamesRepeat;
-                this.editLatinName.IsAllowRepeat = MiderexDBSetting.isAllowNamesRepeat;
+                this.editName.IsAllowRepeat = ArbDBSetting.isAllowNamesRepeat;
+                this.editLatinName.IsAllowRepeat = ArbDBSetting.isAllowNamesRepeat;
                 this.buttonPrint.FileName = "Card" + this.qry.TableName;
                 // Two templates separated by CRLF, the second with an "_ar" suffix. For table T
                 // this gives "CardT" and "CardT_ar".
                 this.buttonPrint.Items = "Card" + this.qry.TableName + "\r\nCard" + this.qry.TableName + "_ar";
                 this.editNotes.execute(this.con);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel745", ex);
+                ArbGlobal.addError("DorleVel745", ex);
             }
         }
 
@@ -219,14 +219,14 @@ namespace DorleVel
         /// and customers. Because of this order, the printers card is read-only again when offline.
         /// </summary>
         public void openQry(String id) {
-            bool uIsReadOnly = MiderexGlobal.frmMain.isDatabaseReadOnly();
+            bool uIsReadOnly = ArbGlobal.frmMain.isDatabaseReadOnly();
 
             if (uIsReadOnly && id.Equals("card_printers"))
             {
                 uIsReadOnly = false;
             }
 
-            if (!uIsReadOnly && MiderexGlobal.infoDB.isConOffline1 && !id.Equals("card_accounts") && !id.Equals("card_customers")) {
+            if (!uIsReadOnly && ArbGlobal.infoDB.isConOffline1 && !id.Equals("card_accounts") && !id.Equals("card_customers")) {
                 uIsReadOnly = true;
             }
 
@@ -245,7 +245,7 @@ namespace DorleVel
                 this.buttonDelete.setVisible(v);
                 this.buttonClose.setVisible(v);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel742", ex);
+                ArbGlobal.addError("DorleVel742", ex);
             }
         }
 
@@ -274,7 +274,7 @@ namespace DorleVel
                     this.isAfterShownClose = this.IsActiveCloseCard;
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel744", ex);
+                ArbGlobal.addError("DorleVel744", ex);
             }
         }
 
@@ -287,7 +287,7 @@ namespace DorleVel
                     this.editCode.FocusThread();
                 }
             } catch (Exception exm) {
-                MiderexGlobal.addError("DorleVel870", exm);
+                ArbGlobal.addError("DorleVel870", exm);
             }
         }
 
@@ -307,7 +307,7 @@ namespace DorleVel
                     this.addHistoryGUID(qryRow.GUID);
                 }
             } catch (Exception exm) {
-                MiderexGlobal.addError("DorleVel871", exm);
+                ArbGlobal.addError("DorleVel871", exm);
             }
         }
 
@@ -319,7 +319,7 @@ namespace DorleVel
                     this.setClose();
                 }
             } catch (Exception exm) {
-                MiderexGlobal.addError("DorleVel871", exm);
+                ArbGlobal.addError("DorleVel871", exm);
             }
         }
 
@@ -329,7 +329,7 @@ namespace DorleVel
         /// </summary>
         public override bool afterCloseConnection() {
             try {
-                if (this.IsSync && MiderexDBSetting.isSyncStartup()) {
+                if (this.IsSync && ArbDBSetting.isSyncStartup()) {
                     if (this.isRefreshData && this.isEnableRefreshData) {
                         this.isRefreshData = false;
                         this.refreshData();
@@ -337,7 +337,7 @@ namespace DorleVel
                     }
                 }
             } catch (Exception exm) {
-                MiderexGlobal.addError("DorleVel871", exm);
+                ArbGlobal.addError("DorleVel871", exm);
             }
 
             return false;
@@ -362,7 +362,7 @@ namespace DorleVel
                     ((MiderexDBQryBase)this.qry).TableName,
                     this.historyGUID);
             } catch (Exception exm) {
-                MiderexGlobal.addError("DorleVel872", exm);
+                ArbGlobal.addError("DorleVel872", exm);
             }
         }
 
@@ -394,12 +394,12 @@ namespace DorleVel
                         Bitmap uBitmap = MiderexQR.getQR(uGUID);
                         if (uBitmap != null) {
                             String name = this.editName.getStr();
-                            MiderexImage.saveImage(uBitmap, name);
+                            ArbImage.saveImage(uBitmap, name);
                         }
                     }
                 }
             } catch (Exception e) {
-                MiderexGlobal.addError("DorleVel873", e);
+                ArbGlobal.addError("DorleVel873", e);
             }
         }
 
@@ -411,7 +411,7 @@ namespace DorleVel
         }
 
         public virtual void showSmartInput() {
-            if (!MiderexDBUser.isView("smart_input")) {
+            if (!ArbDBUser.isView("smart_input")) {
                 this.showWarning("You do not have permission to access");
             } else {
                 this.qry.SmartInput();
@@ -423,21 +423,21 @@ namespace DorleVel
         /// checked, and a failed lookup is logged and allows the change.
         /// </summary>
         public bool isCheckBeforeModified(
-            MiderexDbForm form,
+            ArbDbForm form,
             String guid,
             String barcode) {
             try {
                 if (!barcode.Equals("")) {
                     int je = this.con.getCountE(
                         this.qry.TableName,
-                        " (GUID <> " + MiderexDBConvert.quotedStr(guid) + ") and (Barcode = " + MiderexDBConvert.quotedStr(barcode) + ") ");
+                        " (GUID <> " + ArbDBConvert.quotedStr(guid) + ") and (Barcode = " + ArbDBConvert.quotedStr(barcode) + ") ");
                     if (je > 0) {
                         form.showWarning("Repeater barcode");
                         return false;
                     }
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel742", ex);
+                ArbGlobal.addError("DorleVel742", ex);
             }
 
             return true;
@@ -467,11 +467,11 @@ namespace DorleVel
                         if (this.editCode.getText().Equals("") ||
                             ((MiderexDBQryBase)qry).GuidValue.Equals(
                                 "00000000-0000-0000-0000-000000000000")) {
-                            String uCode = MiderexDBGlobal.getCode(
+                            String uCode = ArbDBGlobal.getCode(
                                 this.con,
                                 ((MiderexDBQryBase)qry).TableName,
                                 "Code",
-                                "ParentGUID = " + MiderexDBConvert.quotedGuid(uGuid),
+                                "ParentGUID = " + ArbDBConvert.quotedGuid(uGuid),
                                 false);
                             // The plain next code is used only if it is not empty, not "1" and not
                             // already taken anywhere in the table. Otherwise the child code is
@@ -479,10 +479,10 @@ namespace DorleVel
                             if (uCode == "" || uCode == "1" || 
                                 this.con.getCountE(
                                     ((MiderexDBQryBase)qry).TableName,
-                                    "Code = " + MiderexDBConvert.quotedStr(uCode)) > 0) {
+                                    "Code = " + ArbDBConvert.quotedStr(uCode)) > 0) {
                                 String SQLT = "select Code from " + ((MiderexDBQryBase)qry).TableName +
                                               " where GUID = " +
-                                              MiderexDBConvert.quotedStr(uGuid);
+                                              ArbDBConvert.quotedStr(uGuid);
                                 uCode = con.getValueStr(SQLT, "Code");
                                 // Tries the parent code plus a two-digit suffix, only "01" then
                                 // "02". For parent code "12" that is "1201", then "1202". The
@@ -491,7 +491,7 @@ namespace DorleVel
                                     String S = I.ToString();
                                     if (I <= 9) S = "0" + S;
                                     if (con.getCountE(((MiderexDBQryBase)qry).TableName,
-                                            "Code = " + MiderexDBConvert.quotedStr(uCode + S)) == 0) {
+                                            "Code = " + ArbDBConvert.quotedStr(uCode + S)) == 0) {
                                         this.editCode.setText(uCode + S);
                                         return;
                                     }
@@ -504,17 +504,17 @@ namespace DorleVel
                                 int uMax = this.con.getValueMaxE(
                                     ((MiderexDBQryBase)qry).TableName,
                                     "Number",
-                                    "ParentGUID = " + MiderexDBConvert.quotedGuid(uGuid));
+                                    "ParentGUID = " + ArbDBConvert.quotedGuid(uGuid));
                                 if (uMax != 0) {
                                     uCode = this.con.getValueStr(
                                         ((MiderexDBQryBase)qry).TableName,
                                         "Code",
                                         "Number = " + uMax.ToString(),
                                         "");
-                                    uCode = MiderexDBGlobal.getCodeNext(uCode);
+                                    uCode = ArbDBGlobal.getCodeNext(uCode);
                                     if (con.getCountE(
                                             ((MiderexDBQryBase)qry).TableName,
-                                            "Code = " + MiderexDBConvert.quotedStr(uCode)) == 0) {
+                                            "Code = " + ArbDBConvert.quotedStr(uCode)) == 0) {
                                         this.editCode.setText(uCode);
                                     }
                                 }
@@ -523,7 +523,7 @@ namespace DorleVel
                             }
                         }
             } catch (Exception e) {
-                MiderexGlobal.addError("DorleVel756", e);
+                ArbGlobal.addError("DorleVel756", e);
             }
         }
 
@@ -536,14 +536,14 @@ namespace DorleVel
         /// </summary>
         private void buttonPrint_OnClickPrint(object sender,
             EventArgs e,
-            MiderexDBClass.PrintOption printState) {
+            ArbDBClass.PrintOption printState) {
             try {
                 if (printState.isNotModified || this.qry.IsPrintNotSave()) {
-                    MiderexGlobal.addMes("buttonPrint: isNotModified");
-                    MiderexDBClass.PrinterResult res1 = DorleVelPrinter.getPrinterBillDef(this.con,
+                    ArbGlobal.addMes("buttonPrint: isNotModified");
+                    ArbDBClass.PrinterResult res1 = ArbPluginPrinter.getPrinterBillDef(this.con,
                         printState.isLatin,
                         printState.isPrintA4);
-                    MiderexDBClass.PrintOption pp = new MiderexDBClass.PrintOption();
+                    ArbDBClass.PrintOption pp = new ArbDBClass.PrintOption();
                     pp.printerGUID = res1.printerGUID;
                     pp.printerName = res1.printerName;
                     pp.isPreview = printState.isPreview;
@@ -562,7 +562,7 @@ namespace DorleVel
                     pp.isThread = true;
                     // The customer email is looked up only when the print is to be emailed.
                     if (pp.isSendEmail) pp.emailTo1 = this.getEmailCust();
-                    DorleVelPrinter.printCardNew(
+                    ArbPluginPrinter.printCardNew(
                         this,
                         this.con,
                         ((MiderexDBQryBase)this.qry).TableName,
@@ -574,11 +574,11 @@ namespace DorleVel
                         // The GUID is taken right after the save, so the same record can be
                         // reloaded once printing is done.
                         String uGUID = ((MiderexDBQryBase)this.qry).GuidValue;
-                        MiderexGlobal.addMes("buttonPrint: Save");
-                        MiderexDBClass.PrinterResult res = DorleVelPrinter.getPrinterBillDef(this.con,
+                        ArbGlobal.addMes("buttonPrint: Save");
+                        ArbDBClass.PrinterResult res = ArbPluginPrinter.getPrinterBillDef(this.con,
                             printState.isLatin,
                             printState.isPrintA4);
-                        MiderexDBClass.PrintOption pp = new MiderexDBClass.PrintOption();
+                        ArbDBClass.PrintOption pp = new ArbDBClass.PrintOption();
                         pp.printerGUID = res.printerGUID;
                         pp.printerName = res.printerName;
                         pp.isPreview = printState.isPreview;
@@ -597,7 +597,7 @@ namespace DorleVel
                         pp.isThread = true;
                         if (pp.isSendEmail) pp.emailTo1 = this.getEmailCust();
 
-                        DorleVelPrinter.printCardNew(this,
+                        ArbPluginPrinter.printCardNew(this,
                             this.con,
                             ((MiderexDBQryBase)this.qry).TableName,
                             ((MiderexDBQryBase)this.qry).GuidValue,
@@ -606,7 +606,7 @@ namespace DorleVel
                     }
                 }
             } catch (Exception exp1) {
-                MiderexGlobal.addError("DorleVel944", exp1);
+                ArbGlobal.addError("DorleVel944", exp1);
             }
         }
 
@@ -630,9 +630,9 @@ namespace DorleVel
         }
 
         /// <summary>
-        /// @return MiderexDBButtonPrint
+        /// @return ArbDBButtonPrint
         /// </summary>
-        public MiderexDBButtonPrint getButtonPrint() {
+        public ArbDBButtonPrint getButtonPrint() {
             return this.buttonPrint;
         }
     }

@@ -10,26 +10,26 @@ namespace DorleVel
     /// Edits one ListOptions type at a time. The grid holds the whole list, and saving replaces
     /// every stored row of that type.
     /// </summary>
-    public class DorleVelFormListOptions : DorleVelForm
+    public class ArbPluginFormListOptions : ArbPluginForm
     {
         private const int IndexColName = 0;
         private const int IndexColValue = 1;
         private const int IndexColNotes = 2;                      
-        public MiderexPanel panelButtonSmart;
-        public MiderexDBGrid gridItems;
+        public ArbPanel panelButtonSmart;
+        public ArbDBGrid gridItems;
         private DataGridViewTextBoxColumn clmName;
         private DataGridViewTextBoxColumn clmValue;
         private DataGridViewTextBoxColumn clmNotes;
-        private MiderexPanel panel1;
-        private MiderexButton buttonSave;
-        private MiderexPanel miderexPanel1;
-        public MiderexButton buttonClose;
+        private ArbPanel panel1;
+        private ArbButton buttonSave;
+        private ArbPanel miderexPanel1;
+        public ArbButton buttonClose;
         private int typeMain = 0;        
         public bool isFieldValue = true;
         public bool isFieldNotes = true;
         private IContainer components = null;
 
-        public DorleVelFormListOptions()
+        public ArbPluginFormListOptions()
         {
             InitializeComponent();
         }
@@ -182,7 +182,7 @@ namespace DorleVel
                 sql += " order by Number ";
                 // Clears earlier rows and leaves only the new-row placeholder.
                 gridItems.RowCount = 1;
-                MiderexDbCursor c = con.rawQuery(sql);
+                ArbDbCursor c = con.rawQuery(sql);
                 c.moveToFirst();
                 while (!c.isAfterLast())
                 {
@@ -198,7 +198,7 @@ namespace DorleVel
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("DorleVel756", e);
+                ArbGlobal.addError("DorleVel756", e);
             }
         }
 
@@ -219,9 +219,9 @@ namespace DorleVel
                     // Rows with no name, including the empty placeholder row, are not saved.
                     if (gridItems[IndexColName, i].Value != null)
                     {
-                        string name = MiderexConvert.Str(gridItems[IndexColName, i].Value);
-                        double value = MiderexConvert.StrToDouble(gridItems[IndexColValue, i].Value);
-                        string notes = MiderexConvert.Str(gridItems[IndexColNotes, i].Value);                     
+                        string name = ArbConvert.Str(gridItems[IndexColName, i].Value);
+                        double value = ArbConvert.StrToDouble(gridItems[IndexColValue, i].Value);
+                        string notes = ArbConvert.Str(gridItems[IndexColNotes, i].Value);                     
                         // Only the first occurrence of a name is stored, and later
                         // case-insensitive duplicates are dropped without a message.
                         if (checkRepeat(i, name))
@@ -233,15 +233,15 @@ namespace DorleVel
                                 " (Number, GUID, Name, Value, Notes, Type, ModifiedDate, UserGUID) " +
                                 " values " +
                                 " (@Number, @GUID, @Name, @Value, @Notes, @Type, @ModifiedDate, @UserGUID) ";
-                            MiderexDbStatement st = con.compileStatement(sql);
+                            ArbDbStatement st = con.compileStatement(sql);
                             st.bindInt("@Number", number);
-                            st.bindGuid("@GUID", MiderexDBGlobal.newGuid());
+                            st.bindGuid("@GUID", ArbDBGlobal.newGuid());
                             st.bindStr("@Name", name);
                             st.bindDouble("@Value", value);
                             st.bindStr("@Notes", notes);
                             st.bindInt("@Type", typeMain);
-                            st.bindDateTime("@ModifiedDate", DorleVelGlobal.getDateTimeNow());
-                            st.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                            st.bindDateTime("@ModifiedDate", ArbPluginGlobal.getDateTimeNow());
+                            st.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                             st.executeInsert();
                         }
                     }
@@ -253,7 +253,7 @@ namespace DorleVel
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("DorleVel756", e);
+                ArbGlobal.addError("DorleVel756", e);
                 con.transactionRollback();
                 showError("There was an error adding");
             }
@@ -269,7 +269,7 @@ namespace DorleVel
             {
                 if (gridItems[IndexColName, i].Value != null)
                 {
-                    string n = MiderexConvert.Str(gridItems[IndexColName, i].Value);                    
+                    string n = ArbConvert.Str(gridItems[IndexColName, i].Value);                    
                     if (name.ToUpper().Equals(n.ToUpper()))
                     {
                         return false;
@@ -312,7 +312,7 @@ namespace DorleVel
             }
             catch (Exception e2)
             {
-                MiderexGlobal.addError("DorleVel707", e2);
+                ArbGlobal.addError("DorleVel707", e2);
             }
             return 0;
         }
@@ -345,13 +345,13 @@ namespace DorleVel
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DorleVelFormListOptions));
-            this.panelButtonSmart = new SolveRix.MiderexPanel();
-            this.miderexPanel1 = new SolveRix.MiderexPanel();
-            this.buttonClose = new SolveRix.MiderexButton();
-            this.panel1 = new SolveRix.MiderexPanel();
-            this.buttonSave = new SolveRix.MiderexButton();
-            this.gridItems = new QuasaLin.MiderexDBGrid();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ArbPluginFormListOptions));
+            this.panelButtonSmart = new SolveRix.ArbPanel();
+            this.miderexPanel1 = new SolveRix.ArbPanel();
+            this.buttonClose = new SolveRix.ArbButton();
+            this.panel1 = new SolveRix.ArbPanel();
+            this.buttonSave = new SolveRix.ArbButton();
+            this.gridItems = new QuasaLin.ArbDBGrid();
             this.clmName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmNotes = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -369,7 +369,7 @@ namespace DorleVel
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 286);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(574, 43);
-            this.panelButtonSmart.StyleForm = MiderexClass.StyleForm.Asunder;
+            this.panelButtonSmart.StyleForm = ArbClass.StyleForm.Asunder;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // miderexPanel1
@@ -393,7 +393,7 @@ namespace DorleVel
             this.buttonClose.TabIndex = 10;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = MiderexClass.TypeImage.Exit;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Exit;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -418,7 +418,7 @@ namespace DorleVel
             this.buttonSave.TabIndex = 137;
             this.buttonSave.Text = "Save";
             this.buttonSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonSave.TypeImage = MiderexClass.TypeImage.Registry;
+            this.buttonSave.TypeImage = ArbClass.TypeImage.Registry;
             this.buttonSave.UseVisualStyleBackColor = true;
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
@@ -437,7 +437,7 @@ namespace DorleVel
             this.gridItems.RowHeadersWidth = 25;
             this.gridItems.Size = new System.Drawing.Size(574, 286);
             this.gridItems.TabIndex = 113;
-            this.gridItems.OnColSize += new SolveRix.MiderexClass.EventColSize(this.gridItems_OnColSize);
+            this.gridItems.OnColSize += new SolveRix.ArbClass.EventColSize(this.gridItems_OnColSize);
             // 
             // clmName
             // 
@@ -459,7 +459,7 @@ namespace DorleVel
             this.clmNotes.Name = "clmNotes";
             this.clmNotes.Width = 150;
             // 
-            // DorleVelFormListOptions
+            // ArbPluginFormListOptions
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.ClientSize = new System.Drawing.Size(574, 329);
@@ -469,8 +469,8 @@ namespace DorleVel
             this.IsConnection = true;
             this.Name = "DorleVelFormListOptions";
             this.Text = "List Options";
-            this.TypeIcon = MiderexClass.TypeIcon.Book;
-            this.OnReloadSize += new SolveRix.MiderexClass.EventReloadSize(this.DorleVelFormListOptions_OnReloadSize);
+            this.TypeIcon = ArbClass.TypeIcon.Book;
+            this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.DorleVelFormListOptions_OnReloadSize);
             this.Shown += new System.EventHandler(this.DorleVelFormListOptions_Shown);
             this.Resize += new System.EventHandler(this.DorleVelFormListOptions_Resize);
             this.panelButtonSmart.ResumeLayout(false);

@@ -6,17 +6,17 @@ namespace DorleVel
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using static DorleVelClass;
+    using static ArbPluginClass;
 
     /// <summary>
     /// Empty base main window for plug-ins. The virtual methods are hooks that do nothing until a
     /// subclass overrides them.
     /// </summary>
-    public class DorleVelFormMain : MiderexDbFormMain
+    public class ArbPluginFormMain : ArbDbFormMain
     {
         private IContainer components = null;
 
-        public DorleVelFormMain()
+        public ArbPluginFormMain()
         {
             this.InitializeComponent();
         }

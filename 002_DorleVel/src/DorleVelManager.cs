@@ -1,22 +1,22 @@
 using QuasaLin;
-using DorleVelApp;
-using DorleVelClass;
+using static DorleVel.ArbPluginApp;
+using static DorleVel.ArbPluginClass;
 using System;
 using System.ComponentModel;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
-using MiderexGlobal = SolveRix.MiderexGlobal ;
+using ArbGlobal = SolveRix.ArbGlobal ;
 namespace DorleVel
 {
-    public class DorleVelManager : System.ComponentModel.Component
+    public class ArbPluginManager : System.ComponentModel.Component
     {
         private string parent = "";
         private System.Collections.ArrayList menuList = new ArrayList();
-        private DorleVelFormMain parentForm = null;
+        private ArbPluginFormMain parentForm = null;
         [DefaultValue(null)]
-        public DorleVelFormMain ParentForm
+        public ArbPluginFormMain ParentForm
         {
             get { return parentForm; }
             set { parentForm = value; }
@@ -33,7 +33,7 @@ namespace DorleVel
             }
         }
 
-        public MiderexConnection con = null;
+        public ArbConnection con = null;
 
         public event MiderexEvent.EventMessageSystem OnMessageSystem = null;
 
@@ -111,7 +111,7 @@ namespace DorleVel
         /// set in the derived constructor. An exception in any step is logged and the remaining
         /// steps are skipped.
         /// </summary>
-        public DorleVelManager()
+        public ArbPluginManager()
         {
             try
             {
@@ -120,21 +120,21 @@ namespace DorleVel
                 openConnection();
                 startSetting();
 
-                SolveRix.MiderexGlobal.addMes("PluginManager---------------" + getName());
+                SolveRix.ArbGlobal.addMes("PluginManager---------------" + getName());
 
                 // The last version this module was set up for is stored under its GUID and
                 // defaults to 0. That makes createSQL run on first load and again whenever the
                 // application version code rises.
-                int version = MiderexDBSetting.getInt(getGUID(), 0);
-                bool chk = version < MiderexGlobal.frmMain.getVersionCode();
+                int version = ArbDBSetting.getInt(getGUID(), 0);
+                bool chk = version < ArbGlobal.frmMain.getVersionCode();
 
                 if (chk)
                 {
-                    MiderexGlobal.addMes("createSQL---------------" + getName());
+                    ArbGlobal.addMes("createSQL---------------" + getName());
                     createSQL();
                     // The version is saved only after createSQL returns, so a createSQL that
                     // throws is retried on the next start.
-                    MiderexDBSetting.setInt(getGUID(), MiderexGlobal.frmMain.getVersionCode());
+                    ArbDBSetting.setInt(getGUID(), ArbGlobal.frmMain.getVersionCode());
                 }
 
                 createMenu();
@@ -142,21 +142,21 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel682", ex);
+                ArbGlobal.addError("DorleVel682", ex);
             }
         }
 
         /// <summary>
-        /// Returns the result of MiderexDBGlobal.conSync when the startup sync setting is on,
+        /// Returns the result of ArbDBGlobal.conSync when the startup sync setting is on,
         /// otherwise the module's own connection.
         /// </summary>
-        public MiderexConnection conSync()
+        public ArbConnection conSync()
         {
-            bool chk = MiderexDBSetting.isSyncStartup();
-            MiderexConnection con2;
+            bool chk = ArbDBSetting.isSyncStartup();
+            ArbConnection con2;
             if (chk)
             {
-                con2 = MiderexDBGlobal.conSync(con);
+                con2 = ArbDBGlobal.conSync(con);
             }
             else
             {
@@ -198,26 +198,26 @@ namespace DorleVel
         {
             try
             {
-                bool chk = MiderexDBGlobal.databaseMain.IsOpen;
+                bool chk = ArbDBGlobal.databaseMain.IsOpen;
                 if (chk)
                 {
                     bool chkcon = (con == null);
 
                     if (chkcon)
                     {
-                        con = new MiderexConnection();
-                        con.Database = MiderexDBGlobal.databaseMain;
+                        con = new ArbConnection();
+                        con.Database = ArbDBGlobal.databaseMain;
                         // Timeout is copied only when the connection is created. Setting Timeout
                         // later does not change an existing connection.
                         con.Timeout = f_Timeout;
                         con.KeyName = getName();
-                        con.Open(MiderexGlobal.frmMain);
+                        con.Open(ArbGlobal.frmMain);
                     }
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel679", ex);
+                ArbGlobal.addError("DorleVel679", ex);
             }
         }
 
@@ -229,7 +229,7 @@ namespace DorleVel
         {
             try
             {
-                bool chk = MiderexDBGlobal.databaseMain.IsOpen;
+                bool chk = ArbDBGlobal.databaseMain.IsOpen;
 
                 if (chk)
                 {
@@ -243,7 +243,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel681", ex);
+                ArbGlobal.addError("DorleVel681", ex);
             }
         }
 
@@ -259,13 +259,13 @@ namespace DorleVel
             }
         }
 
-        public void addMenu(DorleVelMenu menu)
+        public void addMenu(ArbPluginMenu menu)
         {
             menu.type = MenuType.Button;
             menuList.Add(menu);
         }
 
-        public void addMenuParent(DorleVelMenu menu)
+        public void addMenuParent(ArbPluginMenu menu)
         {
             menu.type = MenuType.Button;
             // The Tag stays unchanged and only ParentTag gets the suffix, e.g. Tag "Sales" gives
@@ -276,19 +276,19 @@ namespace DorleVel
 
         public void addSeparator(string parent)
         {
-            DorleVelMenu a = new DorleVelMenu();
+            ArbPluginMenu a = new ArbPluginMenu();
             a.type = MenuType.Separator;
             a.Parent = parent;
             menuList.Add(a);
         }
 
-        public void addProcedural(DorleVelMenu menu)
+        public void addProcedural(ArbPluginMenu menu)
         {
             menu.type = MenuType.Procedural;
             menuList.Add(menu);
         }
 
-        public void addProceduralParent(DorleVelMenu menu)
+        public void addProceduralParent(ArbPluginMenu menu)
         {
             // Unlike addMenuParent, this rewrites Tag itself, e.g. "Sales" becomes "Sales_parent".
             menu.Tag = menu.Tag + "_parent";
@@ -316,13 +316,13 @@ namespace DorleVel
         /// Returns entries in the order they were added, then null once the list is exhausted. The
         /// cursor keeps advancing past the end until StartMenu is called.
         /// </summary>
-        public DorleVelMenu NextMenu()
+        public ArbPluginMenu NextMenu()
         {
             indexMenu++;
-            DorleVelMenu menu;
+            ArbPluginMenu menu;
             if (indexMenu < menuList.Count)
             {
-                menu = (DorleVelMenu)menuList[indexMenu];
+                menu = (ArbPluginMenu)menuList[indexMenu];
             }
             else
             {
@@ -348,11 +348,11 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel845", ex);
+                ArbGlobal.addError("DorleVel845", ex);
             }
         }
 
-        public void showForm(object sender, EventArgs e, MenuClick menuClick, DorleVelForm form)
+        public void showForm(object sender, EventArgs e, MenuClick menuClick, ArbPluginForm form)
         {
             try
             {                
@@ -363,11 +363,11 @@ namespace DorleVel
                 showForm(form, menuClick.parentForm, menuClick.isDialog);
             }
             catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel835", ex);
+                ArbGlobal.addError("DorleVel835", ex);
             }
         }
 
-        public void showFormReport(object sender, EventArgs e, MenuClick menuClick, DorleVelFormReport form)
+        public void showFormReport(object sender, EventArgs e, MenuClick menuClick, ArbPluginFormReport form)
         {
             try
             {
@@ -381,11 +381,11 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel835", ex);
+                ArbGlobal.addError("DorleVel835", ex);
             }
         }
 
-        public void showForm(object sender, EventArgs e, MenuClick menuClick, DorleVelForm form, int typeValue)
+        public void showForm(object sender, EventArgs e, MenuClick menuClick, ArbPluginForm form, int typeValue)
         {
             try
             {
@@ -399,7 +399,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel835", ex);
+                ArbGlobal.addError("DorleVel835", ex);
             }
         }
 
@@ -407,13 +407,13 @@ namespace DorleVel
         {
             try
             {
-                DorleVelFormListOptions form = new DorleVelFormListOptions();
+                ArbPluginFormListOptions form = new ArbPluginFormListOptions();
                 form.TypeMain = type;
                 showForm(form, menuClick.parentForm, menuClick.isDialog);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel835", ex);
+                ArbGlobal.addError("DorleVel835", ex);
             }
         }
 
@@ -423,14 +423,14 @@ namespace DorleVel
         /// Failing that, it becomes a child of the main window if that is one, and is otherwise
         /// shown owned by the parent.
         /// </summary>
-        public void showForm(DorleVelForm form, SolveRix.MiderexFormGeneral parentForm, bool isDialog)
+        public void showForm(ArbPluginForm form, SolveRix.ArbFormGeneral parentForm, bool isDialog)
         {
             if (isDialog) {
                 form.ShowDialogLang(parentForm);
             }
             else
             {
-                bool chk = MiderexSetting.isShowFormInParent && (null != parentForm);
+                bool chk = ArbSetting.isShowFormInParent && (null != parentForm);
 
                 if (chk)
                 {
@@ -444,11 +444,11 @@ namespace DorleVel
                     }
                     else
                     {
-                        bool chkisMdiMain = ((Form)MiderexGlobal.frmMain).IsMdiContainer;
+                        bool chkisMdiMain = ((Form)ArbGlobal.frmMain).IsMdiContainer;
 
                         if (chkisMdiMain)
                         {
-                            ((Form)form).MdiParent = (Form)MiderexGlobal.frmMain;
+                            ((Form)form).MdiParent = (Form)ArbGlobal.frmMain;
                             form.ShowLang();
                         }
                         else

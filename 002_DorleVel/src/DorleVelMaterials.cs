@@ -1,21 +1,21 @@
 using QuasaLin;
-using DorleVelClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 
 namespace DorleVel
 {
-    public class DorleVelMaterials
+    public class ArbPluginMaterials
     {
         /// <summary>
         /// Convenience overload that passes unit 0 to the full getCostNew.
         /// </summary>
-        public static double getCostNew(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, bool isRealPrice, double currencyVal)
+        public static double getCostNew(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, bool isRealPrice, double currencyVal)
         {
             int unityID = 0;
-            return DorleVelMaterials.getCostNew(con, matGUID, storeGUID, costGUID, currencyGUID, indexCast, date, isLastNull, unityID, isRealPrice, currencyVal);
+            return ArbPluginMaterials.getCostNew(con, matGUID, storeGUID, costGUID, currencyGUID, indexCast, date, isLastNull, unityID, isRealPrice, currencyVal);
         }
 
-        public static double getCostNew(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, int unityID, bool isRealPrice, double currencyVal)
+        public static double getCostNew(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, int unityID, bool isRealPrice, double currencyVal)
         {
             // This overload never asks for input-side prices; isInput is fixed to false.
             bool isInput = false;
@@ -95,27 +95,27 @@ namespace DorleVel
             }
             else
             {
-                sql = sql + ", " + MiderexDBConvert.quotedDate(date);
+                sql = sql + ", " + ArbDBConvert.quotedDate(date);
             }
             // The procedure receives the mapped code, not indexCast itself. For example indexCast
             // 3 sends 11, and indexCast 4 sends 8, the same as 0.
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(intCast);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(matGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(storeGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(costGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(currencyGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isLastNull);
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(unityID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isInput);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isRealPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedDouble(currencyVal);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(MiderexGlobal.infoDB.CurrencyDefGUID);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(intCast);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(matGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(storeGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(costGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(currencyGUID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isLastNull);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(unityID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isInput);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isRealPrice);
+            sql = sql + ", " + ArbDBConvert.quotedDouble(currencyVal);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.infoDB.CurrencyDefGUID);
             // The last four arguments exist only in this overload; getCostReport and getPriceNew
             // stop after the default currency, so the procedure must accept calls without them.
-            sql = sql + ", " + MiderexDBConvert.quotedBool(false);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isCostByWarehouse);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isCostByCostCenter);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isUsePriceLastCardCost);
+            sql = sql + ", " + ArbDBConvert.quotedBool(false);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isCostByWarehouse);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isCostByCostCenter);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isUsePriceLastCardCost);
             return con.getValueDouble(sql, "Price");
         }
 
@@ -123,7 +123,7 @@ namespace DorleVel
         /// Report variant of the cost lookup: no index mapping, unit fixed to 0, and none of the
         /// warehouse or cost-centre settings are sent.
         /// </summary>
-        public static double getCostReport(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, bool isRealPrice, double currencyVal)
+        public static double getCostReport(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexCast, string date, bool isLastNull, bool isRealPrice, double currencyVal)
         {
             bool isInput = false;
             int unityID = 0;
@@ -135,25 +135,25 @@ namespace DorleVel
             }
             else
             {
-                sql = sql + ", " + MiderexDBConvert.quotedDate(date);
+                sql = sql + ", " + ArbDBConvert.quotedDate(date);
             }
             // Unlike getCostNew, the index is passed through unmapped, so callers here must
             // already supply the procedure's own code.
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(indexCast);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(matGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(storeGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(costGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(currencyGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isLastNull);
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(unityID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isInput);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isRealPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedDouble(currencyVal);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(MiderexGlobal.infoDB.CurrencyDefGUID);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(indexCast);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(matGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(storeGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(costGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(currencyGUID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isLastNull);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(unityID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isInput);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isRealPrice);
+            sql = sql + ", " + ArbDBConvert.quotedDouble(currencyVal);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.infoDB.CurrencyDefGUID);
             return con.getValueDouble(sql, "Price");
         }
 
-        public static double getPriceNew(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexPrice, string date, bool isLastNull, int unityID, double currencyVal)
+        public static double getPriceNew(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, int indexPrice, string date, bool isLastNull, int unityID, double currencyVal)
         {
             bool isInput = false;
             // Sale prices are always requested as real prices and never as input prices.
@@ -205,34 +205,34 @@ namespace DorleVel
             }
             else
             {
-                sql = sql + ", " + MiderexDBConvert.quotedDate(date);
+                sql = sql + ", " + ArbDBConvert.quotedDate(date);
             }
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(intCast);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(matGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(storeGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(costGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(currencyGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isLastNull);
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(unityID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isInput);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isRealPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedDouble(currencyVal);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(MiderexGlobal.infoDB.CurrencyDefGUID);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(intCast);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(matGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(storeGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(costGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(currencyGUID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isLastNull);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(unityID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isInput);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isRealPrice);
+            sql = sql + ", " + ArbDBConvert.quotedDouble(currencyVal);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.infoDB.CurrencyDefGUID);
             return con.getValueDouble(sql, "Price");
         }
 
-        public static double getCostLastPurchase(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, bool isVat, bool isRealPrice, string date, double currencyVal)
+        public static double getCostLastPurchase(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, bool isVat, bool isRealPrice, string date, double currencyVal)
         {
             double result;
             try
             {
                 // Index 2 maps to code 10 in getCostNew, and isLastNull is forced to true. isVat
                 // is not used.
-                result = DorleVelMaterials.getCostNew(con, matGUID, storeGUID, costGUID, currencyGUID, 2, date, true, isRealPrice, currencyVal);
+                result = ArbPluginMaterials.getCostNew(con, matGUID, storeGUID, costGUID, currencyGUID, 2, date, true, isRealPrice, currencyVal);
             }
             catch (System.Exception ex)
             {
-                MiderexGlobal.addError("DorleVel088", ex);
+                ArbGlobal.addError("DorleVel088", ex);
                 result = 0.0;
             }
             return result;
@@ -242,7 +242,7 @@ namespace DorleVel
         /// Returns a cursor of several cost figures in one call; which figures are computed follows
         /// the flags in costType.
         /// </summary>
-        public static MiderexDbCursor getCostList(MiderexConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, string customerGUID, string date, int unityID, bool isInput, bool isTaxProfits, bool isRealPrice, CostTypeMat costType, double currencyVal, bool isShowLastCust)
+        public static ArbDbCursor getCostList(ArbConnection con, string matGUID, string storeGUID, string costGUID, string currencyGUID, string customerGUID, string date, int unityID, bool isInput, bool isTaxProfits, bool isRealPrice, CostTypeMat costType, double currencyVal, bool isShowLastCust)
         {
             string sql = "exec proGetMatListPrice ";
             sql += "'2000-01-01'";
@@ -252,37 +252,37 @@ namespace DorleVel
             }
             else
             {
-                sql = sql + ", " + MiderexDBConvert.quotedDate(date);
+                sql = sql + ", " + ArbDBConvert.quotedDate(date);
             }
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(matGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(storeGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(costGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(currencyGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedInt32(unityID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isTaxProfits);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isInput);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(isRealPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isMiddlePrice);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isLastPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isLastPriceDE);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isMaxPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isAvgPrice);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(costType.isLastCustSales);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(customerGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isUsePriceDistribution);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(matGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(storeGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(costGUID);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(currencyGUID);
+            sql = sql + ", " + ArbDBConvert.quotedInt32(unityID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isTaxProfits);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isInput);
+            sql = sql + ", " + ArbDBConvert.quotedBool(isRealPrice);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isMiddlePrice);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isLastPrice);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isLastPriceDE);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isMaxPrice);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isAvgPrice);
+            sql = sql + ", " + ArbDBConvert.quotedBool(costType.isLastCustSales);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(customerGUID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isUsePriceDistribution);
             // The price list is scoped to the current user's branch.
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(MiderexDBUser.BranchGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedDouble(currencyVal);
-            sql = sql + ", " + MiderexDBConvert.quotedGuid(MiderexGlobal.infoDB.CurrencyDefGUID);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isUseExchangeCardMats);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isCostByWarehouse);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isCostByCostCenter);
-            sql = sql + ", " + MiderexDBConvert.quotedBool(DorleVelSetting.isUsePriceLastCardReport);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(ArbDBUser.BranchGUID);
+            sql = sql + ", " + ArbDBConvert.quotedDouble(currencyVal);
+            sql = sql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.infoDB.CurrencyDefGUID);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isUseExchangeCardMats);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isCostByWarehouse);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isCostByCostCenter);
+            sql = sql + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isUsePriceLastCardReport);
             // The extra flag is appended only when true; when false the argument is left out and
             // the procedure's own default applies.
             if (isShowLastCust)
             {
-                sql = sql + ", " + MiderexDBConvert.quotedBool(isShowLastCust);
+                sql = sql + ", " + ArbDBConvert.quotedBool(isShowLastCust);
             }
             return con.rawQuery(sql);
         }
@@ -293,7 +293,7 @@ namespace DorleVel
         /// </summary>
         public static bool isAllowSaleMaterialNone()
         {
-            return MiderexDBUser.isView("allow_sale_none_material");
+            return ArbDBUser.isView("allow_sale_none_material");
         }
     }
 }

@@ -2,11 +2,11 @@ using QuasaLin;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static DorleVel.DorleVelClass;
+using static DorleVel.ArbPluginClass;
 
 namespace DorleVel
 {
-    public class DorleVelMenu
+    public class ArbPluginMenu
     {
         
         public string Text = "";
@@ -29,6 +29,13 @@ namespace DorleVel
         public bool isVisible = true;
 
 
+        public ArbPluginMenu setName(string name) { Name = name; return this; }
+        public ArbPluginMenu setTag(string tag) { Tag = tag; return this; }
+        public ArbPluginMenu setText(string text) { Text = text; return this; }
+        public ArbPluginMenu setParent(string parent) { Parent = parent; return this; }
+        public ArbPluginMenu setEvent(ArEventPlugin click) { Click += click; return this; }
+        public ArbPluginMenu setImage(Image image) { Image = image; return this; }
+
         public bool isQuickButton()
         {
             // Only a Button entry with a subscribed Click handler counts as a quick button; the
@@ -37,26 +44,26 @@ namespace DorleVel
         }
 
         /// <summary>
-        /// A sender that is not a DorleVelMenu fails the cast and is logged, not thrown. An empty
+        /// A sender that is not a ArbPluginMenu fails the cast and is logged, not thrown. An empty
         /// Tag is never stored, and an unchanged tag is not rewritten.
         /// </summary>
         public void setLastClick(Object sender)
         {
             try
             {
-                DorleVelMenu menu = (DorleVelMenu)sender;
+                ArbPluginMenu menu = (ArbPluginMenu)sender;
                 if(menu.IsLastClisk == true)
                 {
                     string tag = menu.Tag.ToString();
-                    if (tag != ""  &&  MiderexDBReg.lastClickButton != tag)
+                    if (tag != ""  &&  ArbDBReg.lastClickButton != tag)
                     {
-                        MiderexDBReg.lastClickButton = tag;
+                        ArbDBReg.lastClickButton = tag;
                     }
                 }
             }
             catch (Exception ex)
             {
-                SolveRix.MiderexGlobal.addError("DorleVel848", ex);
+                SolveRix.ArbGlobal.addError("DorleVel848", ex);
             }
         }
 
@@ -65,7 +72,7 @@ namespace DorleVel
         /// caller. The last-click tag is stored before the handler runs, so it is set even if the
         /// handler throws.
         /// </summary>
-        public void DoClick(DorleVelClass.MenuClick menuClick, bool isLast)
+        public void DoClick(ArbPluginClass.MenuClick menuClick, bool isLast)
         {
             try
             {
@@ -81,7 +88,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                SolveRix.MiderexGlobal.addError("DorleVel831", ex);
+                SolveRix.ArbGlobal.addError("DorleVel831", ex);
             }
 
         }

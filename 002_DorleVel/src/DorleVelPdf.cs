@@ -2,7 +2,7 @@ using ZenteRex;
 
 namespace DorleVel
 {
-    public class DorleVelPdf
+    public class ArbPluginPdf
     {
 
         /// <summary>

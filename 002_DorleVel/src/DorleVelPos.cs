@@ -2,11 +2,11 @@ using System;
 
 using QuasaLin;
 using SolveRix;
-using static DorleVel.DorleVelClass;
+using static DorleVel.ArbPluginClass;
 
 namespace DorleVel
 {
-    public class DorleVelPos
+    public class ArbPluginPos
     {
 
         /// <summary>
@@ -14,7 +14,7 @@ namespace DorleVel
         /// confirm the stored sum. Null entries in billItems are skipped; fact must be nonzero or
         /// the division yields infinity or NaN.
         /// </summary>
-        public void createPos(MiderexDbForm form, MiderexConnection con, string posGUID,
+        public void createPos(ArbDbForm form, ArbConnection con, string posGUID,
             string patternsGUID, string date, string datetime, string notesBill,
             int payType, string custGUID, string tableGUID,
             double disc, double discCelsius, double extra, double extraCelsius, double tax, double taxCelsius,
@@ -25,7 +25,7 @@ namespace DorleVel
           
             // Amounts are saved in the default currency at rate 1, so saveDetail leaves line
             // values unscaled.
-            string currencyGUID = MiderexGlobal.infoDB.CurrencyDefGUID; 
+            string currencyGUID = ArbGlobal.infoDB.CurrencyDefGUID; 
             double currencyVal = 1;
 
             // получить сумму
@@ -84,7 +84,7 @@ namespace DorleVel
 
             // check
             bool isRight1 = con.getValueBoolE(
-                "select dbo.funCheckPos(" + MiderexDBConvert.quotedGuid(posGUID) + ") as Res",
+                "select dbo.funCheckPos(" + ArbDBConvert.quotedGuid(posGUID) + ") as Res",
                 "Res");
 
             if (isRight1 == false)
@@ -92,7 +92,7 @@ namespace DorleVel
                 string messg = "There is an error in the invoice sum";
                 // When the setting is on, the mismatch throws and the caller must roll back.
                 // Otherwise the invoice stays saved and only a warning is shown.
-                if(MiderexDBSetting.isCheckBeforeSavingBill1 == true)
+                if(ArbDBSetting.isCheckBeforeSavingBill1 == true)
                 {
                     throw new ExceptionQry(messg);
                 }
@@ -107,7 +107,7 @@ namespace DorleVel
         /// This overload takes totals already computed by the caller and does not recheck them.
         /// Note that total1 here is bound to the Total column, while totalMats goes to TotalMats.
         /// </summary>
-        public void createPos(MiderexDbForm form, MiderexConnection con, string posGUID,
+        public void createPos(ArbDbForm form, ArbConnection con, string posGUID,
             string patternsGUID, string date, string datetime, string notesBill,
             int payType, string custGUID, string tableGUID,
             double totalMats, double total1, double totalFinal, double totalNet,
@@ -143,18 +143,18 @@ namespace DorleVel
             string branchGUID = "00000000-0000-0000-0000-000000000000";
             // With consolidated branch numbering, the numbering follows the pattern's branch;
             // otherwise the all-zero branch is used.
-            if(DorleVelSetting.isConsolidateNumberBranch== true)
+            if(ArbPluginSetting.isConsolidateNumberBranch== true)
             {
-                branchGUID = con.getValueGuid("PosPatterns", "BranchGUID", "GUID = " + MiderexDBConvert.quotedGuid(patternsGUID));
+                branchGUID = con.getValueGuid("PosPatterns", "BranchGUID", "GUID = " + ArbDBConvert.quotedGuid(patternsGUID));
             }
             // Number and NumberDay come from here, so they are taken just before the insert.
-            InfoBillPos infoBill = DorleVelGlobal.getInfoBill(con, patternsGUID, DateTime.Now, true, true, typeMerge, branchGUID);
+            InfoBillPos infoBill = ArbPluginGlobal.getInfoBill(con, patternsGUID, DateTime.Now, true, true, typeMerge, branchGUID);
 
             string sql = " insert into Pos " +
                          " (Number, NumberDay, GUID, CustomerGUID, StateBill, HostGUID, TableGUID, Date, DateTime, DeliveryDate, TotalMats, Total, TotalFinal, TotalNet, Disc, DiscCelsius, Extra, ExtraCelsius, Tax, TaxCelsius, Printer, TypeBill, PayType, Payment, PaymentID, PayCash, PayBank, AddressID, Notes, QtyItems, PosPatternsGUID, IsExport, ExportGUID, WebGUID, CloseType, CurrencyGUID, CurrencyVal, ModifiedDate, UserCreateGUID, EditorGUID, UserGUID) " +
                          "  values " +
                          " (@Number, @NumberDay, @GUID,@CustomerGUID, @StateBill, @HostGUID, @TableGUID, @Date, @DateTime, @DeliveryDate, @TotalMats, @Total, @TotalFinal, @TotalNet, @Disc, @DiscCelsius, @Extra, @ExtraCelsius, @Tax, @TaxCelsius, @Printer, @TypeBill, @PayType, @Payment, @PaymentID, @PayCash, @PayBank, @AddressID, @Notes, @QtyItems, @PosPatternsGUID, @IsExport, @ExportGUID, @WebGUID, @CloseType, @CurrencyGUID, @CurrencyVal, @ModifiedDate, @UserCreateGUID, @EditorGUID, @UserGUID)";
-            QuasaLin.MiderexDbStatement stmt1 = con.compileStatement(sql);
+            QuasaLin.ArbDbStatement stmt1 = con.compileStatement(sql);
             stmt1.bindInt("@Number", infoBill.number);
             stmt1.bindInt("@NumberDay", infoBill.numberDay);
             stmt1.bindGuid("@GUID", posGUID);
@@ -199,9 +199,9 @@ namespace DorleVel
             stmt1.bindDateTime("@ModifiedDate", DateTime.Now);
             // All three user columns take the logged-in user. The editorGUID and userGUID
             // parameters are not used for the header.
-            stmt1.bindGuid("@UserCreateGUID", MiderexDBUser.GuidValue);
-            stmt1.bindGuid("@EditorGUID", MiderexDBUser.GuidValue);
-            stmt1.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+            stmt1.bindGuid("@UserCreateGUID", ArbDBUser.GuidValue);
+            stmt1.bindGuid("@EditorGUID", ArbDBUser.GuidValue);
+            stmt1.bindGuid("@UserGUID", ArbDBUser.GuidValue);
             stmt1.executeInsert();
 
             // сохранить элемманты детали
@@ -212,11 +212,11 @@ namespace DorleVel
         /// Existing items for the parent are deleted first, so repeated saves of the same invoice
         /// replace its lines instead of duplicating them.
         /// </summary>
-        private void saveDetail(MiderexDbForm form, MiderexConnection con, string parentGUID, double currencyVal, string userGUID, BillItems[] billItems)
+        private void saveDetail(ArbDbForm form, ArbConnection con, string parentGUID, double currencyVal, string userGUID, BillItems[] billItems)
         {
 
             string sql;
-            sql = "delete from PosItems where ParentGUID = " + MiderexDBConvert.quotedGuid(parentGUID);
+            sql = "delete from PosItems where ParentGUID = " + ArbDBConvert.quotedGuid(parentGUID);
             con.execSQL(sql);
             int number = 0;
             for (int i = 0; i < billItems.Length; i++)
@@ -270,7 +270,7 @@ namespace DorleVel
                     {
                         // Items without a GUID get a new one written back into billItems, so the
                         // caller sees the assigned value.
-                        billItems[i].guid = MiderexDBGlobal.newGuid();
+                        billItems[i].guid = ArbDBGlobal.newGuid();
                     }
                     int unity = billItems[i].unityID;
                     double fact = billItems[i].fact;
@@ -279,7 +279,7 @@ namespace DorleVel
                     if (fact <= 0)
                     {
                         string messg = "There is an error in the unit";
-                        throw new ExceptionQry(MiderexGlobal.getLang(messg) + ": " + billItems[i].matName);
+                        throw new ExceptionQry(ArbGlobal.getLang(messg) + ": " + billItems[i].matName);
                     }
                     // This repeats the outer filter, so it is always true at this point.
                     if (qty != 0 || bonusQty != 0)
@@ -289,7 +289,7 @@ namespace DorleVel
                         sql += " (Number, GUID, MaterialGUID, Price, Qty, VAT, VATInclusive, VATExclusive, VATCelsius, TotalFinal, Notes, BatchNumber, Printer, Unity, ModifiedDate, UserGUID, ParentGUID, Disc, DiscCelsius, Extra, ExtraCelsius, BonusQty, VatGUID, NumberOrder, IndexOffer, Size, Color) ";
                         sql += "  values  ";
                         sql += " (@Number, @GUID, @MaterialGUID, @Price, @Qty, @VAT, @VATInclusive, @VATExclusive, @VATCelsius, @TotalFinal, @Notes, @BatchNumber, @Printer, @Unity, @ModifiedDate, @UserGUID, @ParentGUID, @Disc, @DiscCelsius, @Extra, @ExtraCelsius, @BonusQty, @VatGUID, @NumberOrder, @IndexOffer, @Size, @Color)";
-                        QuasaLin.MiderexDbStatement stmt2 = con.compileStatement(sql);
+                        QuasaLin.ArbDbStatement stmt2 = con.compileStatement(sql);
 
                         stmt2.bindInt("@Number", number);
                         stmt2.bindGuid("@GUID", billItems[i].guid);

@@ -4,8 +4,8 @@ using QuasaLin;
 namespace DorleVel {
     public class EditorEdit : UsersEdit {                
         public override void refreshLabel() {
-            bool isAD = MiderexGlobal.frmMain.isActiveDistribution();
-            if (isAD) TitleLabel = MiderexGlobal.getLang("Distributor");            
+            bool isAD = ArbGlobal.frmMain.isActiveDistribution();
+            if (isAD) TitleLabel = ArbGlobal.getLang("Distributor");            
         }        
     }
 }

@@ -13,9 +13,9 @@ namespace DorleVel
             TableName = "Employees";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             TitleLabel = "Employee"; 
             IsMenuGeneral = true;
@@ -23,10 +23,10 @@ namespace DorleVel
             IsShowCode = false;
         }
 
-        public void execute(MiderexConnection con) {
+        public void execute(ArbConnection con) {
             restartFieldCard(true);            
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("card_employees");
+            IsNewCard = ArbDBUser.isView("card_employees");
             execute();
         }
 
@@ -36,17 +36,17 @@ namespace DorleVel
 
         protected override void clickNewCard(string name) {
             try {
-                DorleVelGlobal.showDialogFormName("card_employees", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_employees", name, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel810", ex);
+                ArbGlobal.addError("DorleVel810", ex);
             }
         }
 
         protected override void clickShowCard(string guid) {
             try {
-                DorleVelGlobal.showDialogForm("card_employees", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_employees", guid, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel825", ex);
+                ArbGlobal.addError("DorleVel825", ex);
             }
         }
 

@@ -13,18 +13,18 @@ namespace DorleVel
             TableName = "Groups";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             TitleLabel = "Group";
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con) {
+        public void execute(ArbConnection con) {
             restartFieldCard(true);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("card_groups");
+            IsNewCard = ArbDBUser.isView("card_groups");
             execute();
             setDefaultGroups();
         }
@@ -35,17 +35,17 @@ namespace DorleVel
 
         protected override void clickNewCard(string name) {
             try {
-                DorleVelGlobal.showDialogFormName("card_groups", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_groups", name, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel802", ex);
+                ArbGlobal.addError("DorleVel802", ex);
             }
         }
 
         protected override void clickShowCard(string guid) {
             try {
-                DorleVelGlobal.showDialogForm("card_groups", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_groups", guid, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel800", ex);
+                ArbGlobal.addError("DorleVel800", ex);
             }
         }
 
@@ -54,16 +54,16 @@ namespace DorleVel
         #region Работа с группами
 
         private void setDefaultGroups() {
-            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin) {
+            if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin) {
                 try {
                     if (Where.Trim().Equals("")) Where = " (IsView = 1) ";
-                    if (!MiderexDBUser.GroupGUID.Equals("00000000-0000-0000-0000-000000000000")) {
+                    if (!ArbDBUser.GroupGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                         Where += " and ";
-                        Where += " (GUID in (select GUID from dbo.funGetParentGroups(" +MiderexDBConvert.quotedGuid(MiderexDBUser.GroupGUID)+ ")))";
+                        Where += " (GUID in (select GUID from dbo.funGetParentGroups(" +ArbDBConvert.quotedGuid(ArbDBUser.GroupGUID)+ ")))";
                         setColorUsers();
                     }
                 } catch (Exception ex) {
-                    MiderexGlobal.addError("DorleVel804", ex);
+                    ArbGlobal.addError("DorleVel804", ex);
                 }
             }            
         }
@@ -78,10 +78,10 @@ namespace DorleVel
 
         public string getReportGUID() {
             string guid = getGUID();            
-            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin) {
-                if (guid.Equals("00000000-0000-0000-0000-000000000000") && !MiderexDBUser.GroupGUID.Equals("00000000-0000-0000-0000-000000000000")) {
-                    GuidValue = MiderexDBUser.GroupGUID;
-                    return MiderexDBUser.GroupGUID;
+            if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin) {
+                if (guid.Equals("00000000-0000-0000-0000-000000000000") && !ArbDBUser.GroupGUID.Equals("00000000-0000-0000-0000-000000000000")) {
+                    GuidValue = ArbDBUser.GroupGUID;
+                    return ArbDBUser.GroupGUID;
                 } else {
                     return guid;
                 }                                

@@ -13,18 +13,18 @@ namespace DorleVel
             TableName = "HrParts";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             TitleLabel = "Part";
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con) {
+        public void execute(ArbConnection con) {
             restartFieldCard(false);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("card_parts_hr");            
+            IsNewCard = ArbDBUser.isView("card_parts_hr");            
             execute();
         }
 
@@ -34,17 +34,17 @@ namespace DorleVel
 
         protected override void clickNewCard(string name) {
             try {
-                DorleVelGlobal.showDialogFormName("card_parts_hr", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_parts_hr", name, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel797", ex);
+                ArbGlobal.addError("DorleVel797", ex);
             }
         }
 
         protected override void clickShowCard(string guid) {
             try {
-                DorleVelGlobal.showDialogForm("card_parts_hr", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_parts_hr", guid, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel939", ex);
+                ArbGlobal.addError("DorleVel939", ex);
             }
         }
 

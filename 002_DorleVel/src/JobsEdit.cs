@@ -13,18 +13,18 @@ namespace DorleVel
             TableName = "Jobs";
             FieldNumber = "Number";
             FieldCode = "Code";
-            FieldName = MiderexDBGlobal.getFieldName();
+            FieldName = ArbDBGlobal.getFieldName();
             FieldGUID = "GUID";
-            FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             TitleLabel = "Job";
             IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con) {
+        public void execute(ArbConnection con) {
             restartFieldCard(false);
             Connection = con;
-            IsNewCard = MiderexDBUser.isView("card_jobs");
+            IsNewCard = ArbDBUser.isView("card_jobs");
             execute();
         }
 
@@ -34,17 +34,17 @@ namespace DorleVel
 
         protected override void clickNewCard(string name) {
             try {
-                DorleVelGlobal.showDialogFormName("card_jobs", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_jobs", name, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel797", ex);
+                ArbGlobal.addError("DorleVel797", ex);
             }
         }
 
         protected override void clickShowCard(string guid) {
             try {
-                DorleVelGlobal.showDialogForm("card_jobs", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_jobs", guid, ArbGlobal.frmMain);
             } catch (Exception ex) {
-                MiderexGlobal.addError("DorleVel935", ex);
+                ArbGlobal.addError("DorleVel935", ex);
             }
         }
 

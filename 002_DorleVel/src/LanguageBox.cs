@@ -3,6 +3,6 @@ using SolveRix;
 using QuasaLin;
 
 namespace DorleVel {
-    public class LanguageBox : MiderexDBLanguageBox {        
+    public class LanguageBox : ArbDBLanguageBox {        
     }
 }

@@ -28,8 +28,8 @@ namespace DorleVel
         /// storing. That leaves 99 usable slots: the 100th column added throws
         /// IndexOutOfRangeException.
         /// </summary>
-        public MiderexDBClass.FieldReport[] colBody = new MiderexDBClass.FieldReport[100];
-        public MiderexDBClass.FieldReport[] colTotal = new MiderexDBClass.FieldReport[100];
+        public ArbDBClass.FieldReport[] colBody = new ArbDBClass.FieldReport[100];
+        public ArbDBClass.FieldReport[] colTotal = new ArbDBClass.FieldReport[100];
 
         /// <summary>
         /// The explicit base() call runs the MiderexCheckedListBox constructor before the empty
@@ -46,7 +46,7 @@ namespace DorleVel
         /// Stores the definition at the given slot, replacing whatever was there. The addColumn
         /// helpers pass the already-incremented indexColBody, so the first column lands in slot 1.
         /// </summary>
-        public void AddColsBody(int col, MiderexDBClass.FieldReport dbCol)
+        public void AddColsBody(int col, ArbDBClass.FieldReport dbCol)
         {
             colBody[col] = dbCol;
         }
@@ -54,7 +54,7 @@ namespace DorleVel
         /// Same as AddColsBody but for the totals array. The addTotal helpers pass the
         /// already-incremented indexColTotal.
         /// </summary>
-        public void AddColsTotal(int col, MiderexDBClass.FieldReport dbCol)
+        public void AddColsTotal(int col, ArbDBClass.FieldReport dbCol)
         {
             colTotal[col] = dbCol;
         }
@@ -85,241 +85,241 @@ namespace DorleVel
         /// width 0. reloadBox skips them, so they are never offered to the user, but they still
         /// take a slot and advance indexColBody.
         /// </summary>
-        public MiderexDBClass.FieldReport addColumnGuid(string field)
+        public ArbDBClass.FieldReport addColumnGuid(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Str;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPos(string field)
+        public ArbDBClass.FieldReport addColumnPos(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Pos;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Pos;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnBill(string field)
+        public ArbDBClass.FieldReport addColumnBill(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Bill;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Bill;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnManufacturingForm(string field)
+        public ArbDBClass.FieldReport addColumnManufacturingForm(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.ManufacturingForm;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingForm;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnManufacturingOperation(string field)
+        public ArbDBClass.FieldReport addColumnManufacturingOperation(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.ManufacturingOperation;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingOperation;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnFieldCustomize(string field)
+        public ArbDBClass.FieldReport addColumnFieldCustomize(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.FieldCustomize;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.FieldCustomize;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnMat(string field)
+        public ArbDBClass.FieldReport addColumnMat(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Mat;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Mat;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnAcc(string field)
+        public ArbDBClass.FieldReport addColumnAcc(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Acc;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Acc;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnReconciliation(string field)
+        public ArbDBClass.FieldReport addColumnReconciliation(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Reconciliation;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Reconciliation;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnCust(string field)
+        public ArbDBClass.FieldReport addColumnCust(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Cust;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Cust;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnLocation(string field)
+        public ArbDBClass.FieldReport addColumnLocation(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Location;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Location;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnCard(string field)
+        public ArbDBClass.FieldReport addColumnCard(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Card;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Card;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnEmployee(string field)
+        public ArbDBClass.FieldReport addColumnEmployee(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Employee;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Employee;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPermanence10(string field)
+        public ArbDBClass.FieldReport addColumnPermanence10(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Permanence10;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence10;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPermanence11(string field)
+        public ArbDBClass.FieldReport addColumnPermanence11(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Permanence11;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence11;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPermanence20(string field)
+        public ArbDBClass.FieldReport addColumnPermanence20(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Permanence20;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence20;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPermanence21(string field)
+        public ArbDBClass.FieldReport addColumnPermanence21(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Permanence21;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence21;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnEntry(string field)
+        public ArbDBClass.FieldReport addColumnEntry(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Entry;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Entry;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnBond_Delete(string field)
+        public ArbDBClass.FieldReport addColumnBond_Delete(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Bond_Delete;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Bond_Delete;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnBondPos(string field)
+        public ArbDBClass.FieldReport addColumnBondPos(string field)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.BondPos;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BondPos;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -333,18 +333,18 @@ namespace DorleVel
         public void addColumnColor()
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = "BackColor";
             dbColFieldStr.Text = "BackColor";
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.BackColor;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BackColor;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr2 = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr2 = new ArbDBClass.FieldReport();
             dbColFieldStr2.Field = "FontColor";
             dbColFieldStr2.Text = "FontColor";
-            dbColFieldStr2.TypeField = MiderexDBClass.TypeFieldReport.FontColor;
+            dbColFieldStr2.TypeField = ArbDBClass.TypeFieldReport.FontColor;
             dbColFieldStr2.isVisible = false;
             dbColFieldStr2.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr2);
@@ -355,118 +355,118 @@ namespace DorleVel
         /// getLang in Text. Text is what the disabled-item drawing shows, and Field is what the
         /// saved settings are keyed on.
         /// </summary>
-        public MiderexDBClass.FieldReport addColumnInt(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnInt(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Int;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Int;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnStr(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnStr(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Str;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnLang1(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnLang1(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Lang1;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang1;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnDate(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnDate(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Date;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Date;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnTime(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnTime(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Time;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Time;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnIntToTime(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnIntToTime(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.IntToTime;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.IntToTime;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnTimeS(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnTimeS(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.TimeS;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.TimeS;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnQty(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnQty(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Qty;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Qty;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addColumnPrice(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnPrice(double width, string field, string title)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -475,7 +475,7 @@ namespace DorleVel
         /// <summary>
         /// Same as the four-argument overload with isZero false.
         /// </summary>
-        public MiderexDBClass.FieldReport addColumnCurrencyDef(double width, string field, string title)
+        public ArbDBClass.FieldReport addColumnCurrencyDef(double width, string field, string title)
         {
             return addColumnCurrencyDef(width, field, title, false);
         }
@@ -486,14 +486,14 @@ namespace DorleVel
         /// after it. Example: if indexColBody is 4 on entry, the twin goes to slot 5, the plain
         /// column to slot 6, and the method returns the one in slot 6.
         /// </summary>
-        public MiderexDBClass.FieldReport addColumnCurrencyDef(double width, string field, string title, bool isZero)
+        public ArbDBClass.FieldReport addColumnCurrencyDef(double width, string field, string title, bool isZero)
         {
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStrDef = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStrDef = new ArbDBClass.FieldReport();
             dbColFieldStrDef.Field = field+"CurrencyDef";
             dbColFieldStrDef.Title = title+" Default";
-            dbColFieldStrDef.Text = SolveRix.MiderexGlobal.getLang(title+" Default");
-            dbColFieldStrDef.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStrDef.Text = SolveRix.ArbGlobal.getLang(title+" Default");
+            dbColFieldStrDef.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStrDef.isVisible = true;
             // Because isCurrencyDef is set, reloadBox never lists this twin. Its isView is set
             // only when its Field matches a listed item's Field in writeBox.
@@ -503,11 +503,11 @@ namespace DorleVel
             AddColsBody(indexColBody, dbColFieldStrDef);
 
             indexColBody++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             dbColFieldStr.isZero = isZero;
@@ -518,7 +518,7 @@ namespace DorleVel
         /// With no separate fieldHold, the total is linked to the body item with the same Field
         /// name.
         /// </summary>
-        public MiderexDBClass.FieldReport addTotalStr(double width, string field, string title)
+        public ArbDBClass.FieldReport addTotalStr(double width, string field, string title)
         {
             return addTotalStr(width, field, field, title);
         }
@@ -527,51 +527,51 @@ namespace DorleVel
         /// the check box of the body column named in fieldHold, even when the total's own field
         /// differs.
         /// </summary>
-        public MiderexDBClass.FieldReport addTotalStr(double width, string field, string fieldHold, string title)
+        public ArbDBClass.FieldReport addTotalStr(double width, string field, string fieldHold, string title)
         {
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Str;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addTotalLang1(double width, string field, string title)
+        public ArbDBClass.FieldReport addTotalLang1(double width, string field, string title)
         {
             return addTotalLang1(width, field, field, title);
         }
-        public MiderexDBClass.FieldReport addTotalLang1(double width, string field, string fieldHold, string title)
+        public ArbDBClass.FieldReport addTotalLang1(double width, string field, string fieldHold, string title)
         {
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Lang1;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang1;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addTotalPrice(double width, string field, string title)
+        public ArbDBClass.FieldReport addTotalPrice(double width, string field, string title)
         {
             return addTotalPrice(width, field, field, title);
         }
-        public MiderexDBClass.FieldReport addTotalPrice(double width, string field, string fieldHold, string title)
+        public ArbDBClass.FieldReport addTotalPrice(double width, string field, string fieldHold, string title)
         {
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
@@ -582,45 +582,45 @@ namespace DorleVel
         /// after it, with "CurrencyDef" appended to both Field and FieldHold. isViewTotal depends
         /// on this adjacency.
         /// </summary>
-        public MiderexDBClass.FieldReport addTotalCurrencyDef(double width, string field, string fieldHold, string title)
+        public ArbDBClass.FieldReport addTotalCurrencyDef(double width, string field, string fieldHold, string title)
         {
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStrDef = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStrDef = new ArbDBClass.FieldReport();
             dbColFieldStrDef.Field = field + "CurrencyDef";
             dbColFieldStrDef.FieldHold = fieldHold + "CurrencyDef";
             dbColFieldStrDef.Title = title + " Default";
-            dbColFieldStrDef.Text = SolveRix.MiderexGlobal.getLang(title + " Default");
-            dbColFieldStrDef.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStrDef.Text = SolveRix.ArbGlobal.getLang(title + " Default");
+            dbColFieldStrDef.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStrDef.isVisible = true;
             dbColFieldStrDef.isCurrencyDef = true;
             dbColFieldStrDef.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStrDef);
 
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Price;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Price;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
             return dbColFieldStr;
         }
-        public MiderexDBClass.FieldReport addTotalQty(double width, string field, string title)
+        public ArbDBClass.FieldReport addTotalQty(double width, string field, string title)
         {
             return addTotalQty(width, field, field, title);
         }
-        public MiderexDBClass.FieldReport addTotalQty(double width, string field, string fieldHold, string title)
+        public ArbDBClass.FieldReport addTotalQty(double width, string field, string fieldHold, string title)
         {
             indexColTotal++;
-            MiderexDBClass.FieldReport dbColFieldStr = new MiderexDBClass.FieldReport();
+            ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
-            dbColFieldStr.Text = SolveRix.MiderexGlobal.getLang(title);
-            dbColFieldStr.TypeField = MiderexDBClass.TypeFieldReport.Qty;
+            dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Qty;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
@@ -654,7 +654,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
 
@@ -668,13 +668,13 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
-                    MiderexReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + dbColFieldStr.Field);
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
+                    ArbReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + dbColFieldStr.Field);
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
         /// <summary>
@@ -689,15 +689,15 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
                     // Example key: with name "Sales", RegName "Daily" and Field "Qty", the key is
                     // "Sales_Daily_Qty". Two fields with the same name share one key.
-                    MiderexReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + dbColFieldStr.Field, dbColFieldStr.isView);
+                    ArbReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + dbColFieldStr.Field, dbColFieldStr.isView);
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
 
@@ -710,18 +710,18 @@ namespace DorleVel
         {
             try
             {
-                MiderexGlobal.addMes("readReg:List");
+                ArbGlobal.addMes("readReg:List");
                 writeBox();
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
-                    dbColFieldStr.isView = MiderexReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + dbColFieldStr.Field, dbColFieldStr.isView);
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
+                    dbColFieldStr.isView = ArbReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + dbColFieldStr.Field, dbColFieldStr.isView);
                     this.SetItemChecked(i, dbColFieldStr.isView);
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
         /// <summary>
@@ -735,7 +735,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     // Includes indexColBody itself, since that is the last filled slot.
                     for (int colIndex = 0; colIndex <= indexColBody; colIndex++)
@@ -764,7 +764,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
         /// <summary>
@@ -778,7 +778,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -791,7 +791,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
         /// <summary>
@@ -805,7 +805,7 @@ namespace DorleVel
                 setCheck(s1, isEnable);
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -818,7 +818,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
         }
         /// <summary>
@@ -831,7 +831,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -842,7 +842,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
             return false;
         }
@@ -856,7 +856,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -867,7 +867,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
             return false;
         }
@@ -881,7 +881,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -893,7 +893,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
             return false;
         }
@@ -908,7 +908,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(s1))
                     {
@@ -918,7 +918,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
 
             return false;
@@ -929,7 +929,7 @@ namespace DorleVel
         /// </summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            if (MiderexGlobal.stateApp.isRunApp)
+            if (ArbGlobal.stateApp.isRunApp)
             {
                 try
                 {
@@ -941,12 +941,12 @@ namespace DorleVel
                     }
 
                     // Items that are not FieldReport objects are drawn by the base class.
-                    if (this.Items[e.Index] is MiderexDBClass.FieldReport == false)
+                    if (this.Items[e.Index] is ArbDBClass.FieldReport == false)
                     {
                         base.OnDrawItem(e);
                         return;
                     }
-                    MiderexDBClass.FieldReport localItem = (MiderexDBClass.FieldReport)this.Items[e.Index];
+                    ArbDBClass.FieldReport localItem = (ArbDBClass.FieldReport)this.Items[e.Index];
 
                     // A disabled item is always drawn in the CheckedDisabled state, whatever its
                     // real check state.
@@ -984,7 +984,7 @@ namespace DorleVel
                 {
                     // If custom drawing fails, the error is logged and the base drawing is used,
                     // so the item still appears.
-                    MiderexGlobal.addError("DorleVel1010", err);
+                    ArbGlobal.addError("DorleVel1010", err);
                     base.OnDrawItem(e);
                 }
             }
@@ -1013,7 +1013,7 @@ namespace DorleVel
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexDBClass.FieldReport dbColFieldStr = (MiderexDBClass.FieldReport)this.Items[i];
+                    ArbDBClass.FieldReport dbColFieldStr = (ArbDBClass.FieldReport)this.Items[i];
 
                     if (dbColFieldStr.Field.Equals(f))
                     {
@@ -1023,7 +1023,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel1010", err);
+                ArbGlobal.addError("DorleVel1010", err);
             }
 
             return false;

@@ -9,7 +9,7 @@ namespace DorleVel
 	/// Memo text box for note templates; the ListOptions value picks both the template Type filter
 	/// and the card form, and EditType picks which search dialog opens.
 	/// </summary>
-	public class ListOptionsEdit   : QuasaLin.ArbDBMemoTextBox
+	public class ListOptionsEdit   : QuasaLin.MiderexDBMemoTextBox
     {
 		#region //***************** Парам *******************
 		
@@ -22,8 +22,8 @@ namespace DorleVel
             set{f_ListOptions = value;}
             get{return f_ListOptions;}
         }
-		private ArbDBClass.TEditType f_EditType = ArbDBClass.TEditType.Search;
-        [System.ComponentModel.DefaultValue(ArbDBClass.TEditType.Search)]
+		private ArbDBClass.TEditType f_EditType = ArbDBClass.TEditType.etList;
+        [System.ComponentModel.DefaultValue(ArbDBClass.TEditType.etList)]
         public ArbDBClass.TEditType EditType
         {
             set{f_EditType = value;}
@@ -79,7 +79,7 @@ namespace DorleVel
 					// Search mode shows a list dialog whose grid layout is saved per template
 					// type, for example "ListOptions_search_edit_8" for bills notes; other modes
 					// use the search box dialog.
-					if(f_EditType == ArbDBClass.TEditType.Search)
+					if(f_EditType == ArbDBClass.TEditType.etList)
 					{
 						ArbFormSearchList frmSearch = new ArbFormSearchList();
 

@@ -7,7 +7,7 @@ namespace DorleVel
     /// <summary>
     /// Search field over ManufactForms showing code and the localized name column.
     /// </summary>
-    public class ManufacturingEdit : ArbDBSearchEdit
+    public class ManufacturingEdit : MiderexDBSearchEdit
     {
         public ManufacturingEdit()
         {

@@ -7,7 +7,7 @@ namespace DorleVel
     /// <summary>
     /// Search field over MaterialAccountGroups showing code and the localized name column.
     /// </summary>
-    public class MaterialAccountGroupsEdit : ArbDBSearchEdit
+    public class MaterialAccountGroupsEdit : MiderexDBSearchEdit
     {
         public MaterialAccountGroupsEdit()
         {

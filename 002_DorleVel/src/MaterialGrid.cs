@@ -2,16 +2,15 @@ using System;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using QuasaLin.MiderexDBClass;
-using MiderexExtra;
-using DorleVelClass;
+using static QuasaLin.ArbDBClass;
+using static DorleVel.ArbPluginClass;
 
 namespace DorleVel
 {
     /// <summary>
     /// Summary for MaterialGrid
     /// </summary>
-    public class MaterialGrid : DorleVelGrid
+    public class MaterialGrid : ArbPluginGrid
     {
         public event EventGridGUID OnGetGUID;
         public event EventReportInfo OnEventReportInfo;
@@ -20,25 +19,25 @@ namespace DorleVel
         /// Opens the material card for the row the grid points at. Nothing happens when no
         /// OnGetGUID handler is attached, or when the handler leaves the GUID null or empty.
         /// </summary>
-        protected override void clickCardMenu(MiderexClass.EventGridProperty property)
+        protected override void clickCardMenu(ArbClass.EventGridProperty property)
         {
             try
             {
                 if (OnGetGUID != null)
                 {
-                    MiderexDbForm parent = null;
+                    ArbDbForm parent = null;
                     // Starts as the empty GUID so that a handler which never assigns it leaves
                     // nothing to open.
-                    string guid = MiderexDBConst.GUID_EMPTY;
+                    string guid = ArbGlobal.nullGUID;
 
                     // The handler may replace the property, the parent form and the GUID through
                     // the ref arguments. Everything below uses the values it hands back.
                     OnGetGUID(this, new EventArgs(), ref property, ref parent, ref guid);
                     if (guid != null)
                     {
-                        if (!guid.Equals(MiderexDBConst.GUID_EMPTY))
+                        if (!guid.Equals(ArbGlobal.nullGUID))
                         {
-                            DorleVelGlobal.showForm("card_materials", guid, parent);
+                            ArbPluginGlobal.showForm("card_materials", guid, parent);
                         }
                     }
                 }
@@ -47,7 +46,7 @@ namespace DorleVel
             {
                 // Errors are logged rather than rethrown, so a failing menu click leaves the grid
                 // usable.
-                MiderexGlobal.addError("DorleVel700", err);
+                ArbGlobal.addError("DorleVel700", err);
             }
         }
 
@@ -55,25 +54,25 @@ namespace DorleVel
         /// Opens a report for the row's material. The inventory report id picks the inventory
         /// report; every other id falls through to the movement report.
         /// </summary>
-        protected override void clickReportMenu(MiderexClass.EventGridProperty property)
+        protected override void clickReportMenu(ArbClass.EventGridProperty property)
         {
             try
             {
                 if (OnGetGUID != null)
                 {
-                    MiderexDbForm parent = null;
-                    string guid = MiderexDBConst.GUID_EMPTY;
+                    ArbDbForm parent = null;
+                    string guid = ArbGlobal.nullGUID;
 
                     OnGetGUID(this, new EventArgs(), ref property, ref parent, ref guid);
                     if (guid != null)
                     {
-                        if (!guid.Equals(MiderexDBConst.GUID_EMPTY))
+                        if (!guid.Equals(ArbGlobal.nullGUID))
                         {
                             // Both stay at the empty GUID unless an OnEventReportInfo handler
                             // fills them in. The report then opens without a second report GUID or
                             // a store.
-                            string guidReport1 = MiderexDBConst.GUID_EMPTY;
-                            string storeguid = MiderexDBConst.GUID_EMPTY;
+                            string guidReport1 = ArbGlobal.nullGUID;
+                            string storeguid = ArbGlobal.nullGUID;
 
                             if (OnEventReportInfo != null)
                             {
@@ -84,13 +83,13 @@ namespace DorleVel
 
                             // Any property id other than the inventory report lands in the else
                             // branch. A new report menu entry needs its own branch here.
-                            if (property.id == ((int)DorleVelConst.PROPERTY_ID.MATERIAL_INVENTORY_REPORT))
+                            if (property.id == ((int)ArbPluginConst.PROPERTY_ID.MATERIAL_INVENTORY_REPORT))
                             {
-                                DorleVelGlobal.showFormReport("materials_inventory_report", guid, guidReport1, storeguid, parent);
+                                ArbPluginGlobal.showFormReport("materials_inventory_report", guid, guidReport1, storeguid, parent);
                             }
                             else
                             {
-                                DorleVelGlobal.showFormReport("article_movement_report", guid, guidReport1, storeguid, parent);
+                                ArbPluginGlobal.showFormReport("article_movement_report", guid, guidReport1, storeguid, parent);
                             }
                         }
                     }
@@ -98,7 +97,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel700", err);
+                ArbGlobal.addError("DorleVel700", err);
             }
         }
 
@@ -106,39 +105,39 @@ namespace DorleVel
         /// Opens the label printing dialog for the row's material, passing on the quantity that the
         /// grid property carries.
         /// </summary>
-        protected override void clickToolsMenu(MiderexClass.EventGridProperty property)
+        protected override void clickToolsMenu(ArbClass.EventGridProperty property)
         {
             try
             {
                 if (OnGetGUID != null)
                 {
-                    MiderexDbForm parent = null;
-                    string guid = MiderexDBConst.GUID_EMPTY;
+                    ArbDbForm parent = null;
+                    string guid = ArbGlobal.nullGUID;
 
                     OnGetGUID(this, new EventArgs(), ref property, ref parent, ref guid);
                     if (guid != null)
                     {
-                        if (!guid.Equals(MiderexDBConst.GUID_EMPTY))
+                        if (!guid.Equals(ArbGlobal.nullGUID))
                         {
                             MenuClick mnuClick = new MenuClick();
                             mnuClick.parentForm = parent;
                             mnuClick.GuidValue = guid;
-                            mnuClick.pluginApp = DorleVelGlobal.pluginApp;
-                            // The Tag names the form that DorleVelGlobal.showForm opens.
+                            mnuClick.pluginApp = ArbPluginGlobal.pluginApp;
+                            // The Tag names the form that ArbPluginGlobal.showForm opens.
                             mnuClick.Tag = "barcode_printer";
                             mnuClick.isDialog = true;
                             // Read by the barcode printer form under the key "productQty";
                             // renaming the key on either side breaks the hand-off.
                             mnuClick.putExtra("productQty", property.qty);
 
-                            DorleVelGlobal.showForm(mnuClick);
+                            ArbPluginGlobal.showForm(mnuClick);
                         }
                     }
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel700", err);
+                ArbGlobal.addError("DorleVel700", err);
             }
         }
 
@@ -147,7 +146,7 @@ namespace DorleVel
         /// 
         /// \date Fri Feb 10 15:14:07 2012
         /// </summary>
-        public MiderexClass.MaterialPrices changeUnity(int row, MiderexConnection con, int IndexColName, int IndexColUnity, string fieldPrice)
+        public ArbClass.MaterialPrices changeUnity(int row, ArbConnection con, int IndexColName, int IndexColUnity, string fieldPrice)
         {
             try
             {
@@ -164,10 +163,10 @@ namespace DorleVel
 
                 if (dbRow == null)
                 {
-                    return new MiderexClass.MaterialPrices();
+                    return new ArbClass.MaterialPrices();
                 }
 
-                string search = MiderexConvert.Str(this[IndexColUnity, row].Value);
+                string search = ArbConvert.Str(this[IndexColUnity, row].Value);
                 // -1 means no unit matched, or the search was empty, or the lookup failed. Only
                 // then is the user asked.
                 int unity_id = checkUnity(dbRow.GuidValue, search, con);
@@ -179,7 +178,7 @@ namespace DorleVel
                 MiderexFormUnity frm = new MiderexFormUnity();
                 frm.con = con;
 
-                frm.SetLang(MiderexGlobal.lang);
+                frm.SetLang(ArbGlobal.lang);
 
                 frm.FieldGUID = dbRow.GuidValue;
                 frm.reloadUnity();
@@ -199,21 +198,21 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel887", err);
+                ArbGlobal.addError("DorleVel887", err);
             }
 
-            return new MiderexClass.MaterialPrices();
+            return new ArbClass.MaterialPrices();
         }
 
         /// <summary>
         /// 
         /// \date Tue Feb 14 11:00:11 2012
         /// </summary>
-        public int checkUnity(string guid, string search, MiderexConnection con)
+        public int checkUnity(string guid, string search, ArbConnection con)
         {
             try
             {
-                search = MiderexConvert.Str(search);
+                search = ArbConvert.Str(search);
 
                 if (search.Equals(""))
                 {
@@ -223,7 +222,7 @@ namespace DorleVel
                 // A whole number typed by the user picks a unit slot directly. For example "3"
                 // gives 2, without a database read. Any other number, and any text, falls through
                 // to the name lookup.
-                int filter = MiderexConvert.StrToInt(search);
+                int filter = ArbConvert.StrToInt(search);
                 if (filter == 1)
                 {
                     return 0;
@@ -254,9 +253,9 @@ namespace DorleVel
                 search = search.ToUpper().Trim();
 
                 string q = "select Unity, Unit2, Unit3, Unit4, Unit5 from Materials ";
-                q += " where GUID = " + MiderexDBConvert.quotedGuid(guid);
+                q += " where GUID = " + ArbDBConvert.quotedGuid(guid);
 
-                MiderexDbCursor ds = con.rawQuery(q);
+                ArbDbCursor ds = con.rawQuery(q);
                 ds.moveToFirst();
 
                 if (ds.isAfterLast() == false)
@@ -271,32 +270,32 @@ namespace DorleVel
                     // was typed.
                     if (unity.Equals("") && unity2.Equals("") && unity3.Equals("") && unity4.Equals("") && unity5.Equals(""))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity1;
+                        return (int)ArbPluginConst.EnumUnity.Unity1;
                     }
 
                     if (unity.Equals(search))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity1;
+                        return (int)ArbPluginConst.EnumUnity.Unity1;
                     }
 
                     if (unity2.Equals(search))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity2;
+                        return (int)ArbPluginConst.EnumUnity.Unity2;
                     }
 
                     if (unity3.Equals(search))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity3;
+                        return (int)ArbPluginConst.EnumUnity.Unity3;
                     }
 
                     if (unity4.Equals(search))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity4;
+                        return (int)ArbPluginConst.EnumUnity.Unity4;
                     }
 
                     if (unity5.Equals(search))
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity5;
+                        return (int)ArbPluginConst.EnumUnity.Unity5;
                     }
 
 
@@ -305,60 +304,60 @@ namespace DorleVel
                     // slot wins.
                     if (unity.IndexOf(search) == 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity1;
+                        return (int)ArbPluginConst.EnumUnity.Unity1;
                     }
 
                     if (unity2.IndexOf(search) == 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity2;
+                        return (int)ArbPluginConst.EnumUnity.Unity2;
                     }
 
                     if (unity3.IndexOf(search) == 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity3;
+                        return (int)ArbPluginConst.EnumUnity.Unity3;
                     }
 
                     if (unity4.IndexOf(search) == 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity4;
+                        return (int)ArbPluginConst.EnumUnity.Unity4;
                     }
 
                     if (unity5.IndexOf(search) == 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity5;
+                        return (int)ArbPluginConst.EnumUnity.Unity5;
                     }
 
                     // IndexOf greater than 0 finds the text strictly inside a name. A prefix hit
                     // has already returned above.
                     if (unity.IndexOf(search) > 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity1;
+                        return (int)ArbPluginConst.EnumUnity.Unity1;
                     }
 
                     if (unity2.IndexOf(search) > 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity2;
+                        return (int)ArbPluginConst.EnumUnity.Unity2;
                     }
 
                     if (unity3.IndexOf(search) > 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity3;
+                        return (int)ArbPluginConst.EnumUnity.Unity3;
                     }
 
                     if (unity4.IndexOf(search) > 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity4;
+                        return (int)ArbPluginConst.EnumUnity.Unity4;
                     }
 
                     if (unity5.IndexOf(search) > 0)
                     {
-                        return (int)DorleVelConst.EnumUnity.Unity5;
+                        return (int)ArbPluginConst.EnumUnity.Unity5;
                     }
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel912", err);
+                ArbGlobal.addError("DorleVel912", err);
             }
 
             return -1;
@@ -368,9 +367,9 @@ namespace DorleVel
         /// 
         /// \date Fri Feb 10 15:32:26 2012
         /// </summary>
-        public MiderexClass.MaterialPrices fullUnity(string guid, int unityID, int row, MiderexConnection con, int IndexColUnity, string fieldPrice)
+        public ArbClass.MaterialPrices fullUnity(string guid, int unityID, int row, ArbConnection con, int IndexColUnity, string fieldPrice)
         {
-            MiderexClass.MaterialPrices materialPrices = new MiderexClass.MaterialPrices();
+            ArbClass.MaterialPrices materialPrices = new ArbClass.MaterialPrices();
 
             try
             {
@@ -392,14 +391,14 @@ namespace DorleVel
 
                 // No store, cost centre or customer is filtered. The default currency and the
                 // current date are used.
-                string storeGUID = MiderexDBConst.GUID_EMPTY;
-                string costGUID = MiderexDBConst.GUID_EMPTY;
-                string currencyGUID = MiderexGlobal.infoDB.CurrencyDefGUID;
+                string storeGUID = ArbGlobal.nullGUID;
+                string costGUID = ArbGlobal.nullGUID;
+                string currencyGUID = ArbGlobal.infoDB.CurrencyDefGUID;
                 double currencyVal = 0;
-                string customerGUID = MiderexDBConst.GUID_EMPTY;
+                string customerGUID = ArbGlobal.nullGUID;
                 string date = DateTime.Now.ToString();
 
-                MiderexDbCursor ds = DorleVelMaterials.getCostList(
+                ArbDbCursor ds = ArbPluginMaterials.getCostList(
                     con, // con
                     guid, // matGUID
                     storeGUID, // storeGUID
@@ -433,14 +432,14 @@ namespace DorleVel
 
                     // Price rounding depends on whether the row's currency is the default
                     // currency. A setting of 0 skips rounding for that case.
-                    if (DorleVelSetting.roundPriceMaterialDefaultCurrencyPos != 0 && !DorleVelGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
+                    if (ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos != 0 && !ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
                     {
-                        price = MiderexConvert.round(price, DorleVelSetting.roundPriceMaterialDefaultCurrencyPos);
+                        price = ArbConvert.round(price, ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos);
 
                     }
-                    else if (DorleVelSetting.roundPriceMaterialOtherCurrencyPos != 0 && DorleVelGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
+                    else if (ArbPluginSetting.roundPriceMaterialOtherCurrencyPos != 0 && ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
                     {
-                        price = MiderexConvert.round(price, DorleVelSetting.roundPriceMaterialOtherCurrencyPos);
+                        price = ArbConvert.round(price, ArbPluginSetting.roundPriceMaterialOtherCurrencyPos);
                     }
 
                     UnityItems itemsUnity = new UnityItems();
@@ -472,7 +471,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel911", err);
+                ArbGlobal.addError("DorleVel911", err);
             }
 
             return materialPrices;
@@ -482,9 +481,9 @@ namespace DorleVel
         /// 
         /// </summary>
         /// \date Sun Mar 11 13:17:16 2012
-        public void getMenuPrice(MiderexConnection con, DorleVelClass.BillItems mat, UnityItems unity, string storeGUID, string costGUID, string currencyGUID, string customerGUID, string date, double currencyVal, ref MiderexClass.MaterialPrices price)
+        public void getMenuPrice(ArbConnection con, ArbPluginClass.BillItems mat, UnityItems unity, string storeGUID, string costGUID, string currencyGUID, string customerGUID, string date, double currencyVal, ref ArbClass.MaterialPrices price)
         {
-            if (MiderexDBUser.isView("allow_price_change"))
+            if (ArbDBUser.isView("allow_price_change"))
             {
                 if (mat != null)
                 {
@@ -502,7 +501,7 @@ namespace DorleVel
                         // flags come from the CostTypeMat(true) constructor.
                         so.isLastCustSales = true;
 
-                        MiderexDbCursor ds = DorleVelMaterials.getCostList(
+                        ArbDbCursor ds = ArbPluginMaterials.getCostList(
                             con,
                             mat.matGUID,
                             storeGUID,
@@ -523,37 +522,37 @@ namespace DorleVel
 
                         if (ds.isAfterLast() == false)
                         {
-                            if (MiderexDBUser.isView("priceWholesale"))
+                            if (ArbDBUser.isView("priceWholesale"))
                             {
                                 price.wholesale = ds.getDouble("Wholesale");
                             }
 
-                            if (MiderexDBUser.isView("priceWholesaleHalf"))
+                            if (ArbDBUser.isView("priceWholesaleHalf"))
                             {
                                 price.wholesaleHalf = ds.getDouble("WholesaleHalf");
                             }
 
-                            if (MiderexDBUser.isView("priceDistributor"))
+                            if (ArbDBUser.isView("priceDistributor"))
                             {
                                 price.distributor = ds.getDouble("Distributor");
                             }
 
-                            if (MiderexDBUser.isView("priceExport"))
+                            if (ArbDBUser.isView("priceExport"))
                             {
                                 price.export = ds.getDouble("Export");
                             }
 
-                            if (MiderexDBUser.isView("priceMafraq"))
+                            if (ArbDBUser.isView("priceMafraq"))
                             {
                                 price.mafraq = ds.getDouble("Mafraq");
                             }
 
-                            if (MiderexDBUser.isView("priceConsumer"))
+                            if (ArbDBUser.isView("priceConsumer"))
                             {
                                 price.consumer = ds.getDouble("Consumer");
                             }
 
-                            if (MiderexDBUser.isView("priceOffer"))
+                            if (ArbDBUser.isView("priceOffer"))
                             {
                                 price.offer = ds.getDouble("Offer");
                             }
@@ -594,7 +593,7 @@ namespace DorleVel
                     }
                     catch (Exception err)
                     {
-                        MiderexGlobal.addError("DorleVel911", err);
+                        ArbGlobal.addError("DorleVel911", err);
                     }
                 }
             }
@@ -605,7 +604,7 @@ namespace DorleVel
         /// 
         /// \date Mon Mar 19 12:44:22 2012
         /// </summary>
-        public bool showCostBill(MiderexDbForm frm, MiderexConnection con, double vat, double tax, double totalFinal, int IndexColName,
+        public bool showCostBill(ArbDbForm frm, ArbConnection con, double vat, double tax, double totalFinal, int IndexColName,
             int IndexColUnit, int IndexColQty, int IndexColTotalFinal, string storeGUID, string costGUID, string currencyGUID, string billDate, int indexCostPrice,
           double currencyVal)
         {
@@ -638,7 +637,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel911", err);
+                ArbGlobal.addError("DorleVel911", err);
             }
 
             return false;
@@ -648,7 +647,7 @@ namespace DorleVel
         /// 
         /// \date Fri Jan  6 07:41:45 2012
         /// </summary>
-        public DBRow[] changeColumnMaterials(MiderexConnection con, int row, int col)
+        public DBRow[] changeColumnMaterials(ArbConnection con, int row, int col)
         {
             return changeColumnMaterials(con, row, col, "");
         }
@@ -657,7 +656,7 @@ namespace DorleVel
         /// 
         /// </summary>
         /// \date Fri Jan  6 07:41:50 2012
-        public DBRow[] changeColumnMaterials(MiderexConnection con, int row, int col, string w)
+        public DBRow[] changeColumnMaterials(ArbConnection con, int row, int col, string w)
         {
             string sWhere = " (IsView = 1) ";
 
@@ -666,7 +665,7 @@ namespace DorleVel
                 sWhere = sWhere + " and " + w;
             }
 
-            string sValue = MiderexConvert.Str(this[col, row].Value);
+            string sValue = ArbConvert.Str(this[col, row].Value);
             if (sValue.Trim().Equals(""))
             {
                 return null;
@@ -674,10 +673,10 @@ namespace DorleVel
 
             // The filter and the search text are both passed quoted, as string arguments to the
             // stored procedure.
-            string query = "exec proSearchMaterials " + MiderexDBConvert.quotedStr(sWhere) + "," + MiderexDBConvert.quotedStr(sValue) +
-                    "," + MiderexDBConvert.quotedBool(false);
+            string query = "exec proSearchMaterials " + ArbDBConvert.quotedStr(sWhere) + "," + ArbDBConvert.quotedStr(sValue) +
+                    "," + ArbDBConvert.quotedBool(false);
 
-            MiderexDbCursor ds = con.rawQuery(query);
+            ArbDbCursor ds = con.rawQuery(query);
             ds.moveToFirst();
 
             if (ds.isAfterLast() == false)
@@ -699,13 +698,13 @@ namespace DorleVel
         /// 
         /// \date Fri Jan  6 07:42:29 2012
         /// </summary>
-        public DBRow[] changeColumnStores(MiderexConnection con, int row, int col)
+        public DBRow[] changeColumnStores(ArbConnection con, int row, int col)
         {
             string sWhere = " (IsView = 1) ";
 
-            if (!MiderexDBUser.isAdmin && MiderexDBUser.IsShowAccountOnly)
+            if (!ArbDBUser.isAdmin && ArbDBUser.IsShowAccountOnly)
             {
-                string strTemp = MiderexDBUser.getStoreWhere();
+                string strTemp = ArbDBUser.getStoreWhere();
                 if (!strTemp.Equals(""))
                 {
                     // Appended without a separator, so getStoreWhere must return text that starts
@@ -721,13 +720,13 @@ namespace DorleVel
         /// 
         /// \date Fri Jan  6 07:42:38 2012
         /// </summary>
-        public DBRow[] changeColumnCost(MiderexConnection con, int row, int col)
+        public DBRow[] changeColumnCost(ArbConnection con, int row, int col)
         {
             string sWhere = " (IsView = 1) ";
 
-            if (!MiderexDBUser.isAdmin && MiderexDBUser.IsShowAccountOnly)
+            if (!ArbDBUser.isAdmin && ArbDBUser.IsShowAccountOnly)
             {
-                string strTemp = MiderexDBUser.getCostWhere();
+                string strTemp = ArbDBUser.getCostWhere();
                 if (!strTemp.Equals(""))
                 {
                     // Appended as it stands, like the store filter, so getCostWhere must bring its
@@ -762,7 +761,7 @@ namespace DorleVel
                 if (isCheck)
                 {
                     string lang = "There is an error in the unit";
-                    throw new Exception(MiderexGlobal.getLang(lang) + ": " + matName);
+                    throw new Exception(ArbGlobal.getLang(lang) + ": " + matName);
                 }
 
                 itemUnity.fact = 1;
@@ -831,14 +830,14 @@ namespace DorleVel
         {
             try
             {
-                if (MiderexDBUser.isView("card_materials"))
+                if (ArbDBUser.isView("card_materials"))
                 {
-                    DorleVelGlobal.showDialogFormName("card_materials", name, MiderexGlobal.frmMain);
+                    ArbPluginGlobal.showDialogFormName("card_materials", name, ArbGlobal.frmMain);
                 }
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel826", err);
+                ArbGlobal.addError("DorleVel826", err);
             }
         }
 
@@ -848,14 +847,14 @@ namespace DorleVel
         /// Same matching as changeUnity, but it returns only the unit id and writes nothing to the
         /// grid. An empty material GUID always gives Unity1. A cancelled picker gives 0.
         /// </summary>
-        public int changeUnityBill(MiderexConnection con, int row, string matGUID, int IndexColUnity)
+        public int changeUnityBill(ArbConnection con, int row, string matGUID, int IndexColUnity)
         {
-            if (matGUID.Equals(MiderexDBConst.GUID_EMPTY))
+            if (matGUID.Equals(ArbGlobal.nullGUID))
             {
-                return (int)DorleVelConst.EnumUnity.Unity1;
+                return (int)ArbPluginConst.EnumUnity.Unity1;
             }
 
-            string search = MiderexConvert.Str(this[IndexColUnity, row].Value);
+            string search = ArbConvert.Str(this[IndexColUnity, row].Value);
 
             int unityItem = checkUnity(matGUID, search, con);
             if (unityItem != -1)
@@ -866,7 +865,7 @@ namespace DorleVel
             MiderexFormUnity frm = new MiderexFormUnity();
             frm.con = con;
 
-            frm.SetLang(MiderexGlobal.lang);
+            frm.SetLang(ArbGlobal.lang);
 
             frm.FieldGUID = matGUID;
             frm.reloadUnity();

@@ -20,10 +20,10 @@ namespace DorleVel
 
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
 
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             this.TitleLabel = "Material";
             this.FunctionSearch = "funGetBarcodeGUID";
@@ -32,27 +32,27 @@ namespace DorleVel
             this.IsMenuMat = true;
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             execute(con, " IsView = 1 ");
         }
 
-        public void execute(MiderexConnection con, string w)
+        public void execute(ArbConnection con, string w)
         {
             // The true argument marks this as the material variant. PartsEdit passes false.
             this.restartFieldCard(true);
 
             this.Connection = con;
-            this.IsNewCard = MiderexDBUser.isView("card_materials");
+            this.IsNewCard = ArbDBUser.isView("card_materials");
 
             // Unrestricted users and admins see Qty plus QtyPos as the quantity column, but only
             // when they have no fixed store.
-            if (!MiderexDBUser.IsShowAccountOnly || MiderexDBUser.isAdmin)
+            if (!ArbDBUser.IsShowAccountOnly || ArbDBUser.isAdmin)
             {
-                if (MiderexDBUser.StoreGUID.Equals(MiderexDBConst.GUID_EMPTY))
+                if (ArbDBUser.StoreGUID.Equals(ArbGlobal.nullGUID))
                 {
                     this.FieldQty = "Qty+QtyPos";
-                    this.FieldTotalTitle = MiderexGlobal.getLang("Qty");
+                    this.FieldTotalTitle = ArbGlobal.getLang("Qty");
                 }
             }
 
@@ -67,11 +67,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_materials", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_materials", name, ArbGlobal.frmMain);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel826", err);
+                ArbGlobal.addError("DorleVel826", err);
             }
         }
 
@@ -79,11 +79,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_materials", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_materials", guid, ArbGlobal.frmMain);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel798", err);
+                ArbGlobal.addError("DorleVel798", err);
             }
         }
 
@@ -91,11 +91,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("article_movement_report", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("article_movement_report", guid, ArbGlobal.frmMain);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel803", err);
+                ArbGlobal.addError("DorleVel803", err);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorleVel
         /// </summary>
         private void setDefaultMaterials()
         {
-            if (MiderexDBUser.IsShowAccountOnly && !MiderexDBUser.isAdmin)
+            if (ArbDBUser.IsShowAccountOnly && !ArbDBUser.isAdmin)
             {
                 try
                 {
@@ -115,19 +115,19 @@ namespace DorleVel
                         this.Where = " (IsView = 1) ";
                     }
 
-                    if (!MiderexDBUser.GroupGUID.Equals(MiderexDBConst.GUID_EMPTY))
+                    if (!ArbDBUser.GroupGUID.Equals(ArbGlobal.nullGUID))
                     {
                         this.Where += " and ";
                         this.Where = Where + " (GroupGUID in " +
                             "(select GUID from dbo.funGetParentGroups(" +
-                            MiderexDBConvert.quotedGuid(MiderexDBUser.GroupGUID) + ")))";
+                            ArbDBConvert.quotedGuid(ArbDBUser.GroupGUID) + ")))";
 
                         this.setColorUsers();
                     }
                 }
                 catch (Exception err)
                 {
-                    MiderexGlobal.addError("DorleVel804", err);
+                    ArbGlobal.addError("DorleVel804", err);
                 }
             }
         }

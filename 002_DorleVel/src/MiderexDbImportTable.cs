@@ -12,7 +12,7 @@ namespace DorleVel
     class MiderexDbImportTable
     {
         public bool importTable(
-            MiderexConnection con1,
+            ArbConnection con1,
             string tableName,
             bool isOption,
             bool isLast,
@@ -82,7 +82,7 @@ namespace DorleVel
 
                 string s = " insert into " + tableName + " (" + fieldStr + ") values  (" + fieldStrx + ") ";
 
-                MiderexDbStatement stat = con1.compileStatement(s);
+                ArbDbStatement stat = con1.compileStatement(s);
 
                 string qry = " select " + fieldStr + " from " + tableName;
 
@@ -106,9 +106,9 @@ namespace DorleVel
 
                 int count = 0;
 
-                MiderexDBGlobal.con().checkConnect();
+                ArbDBGlobal.con().checkConnect();
 
-                MiderexDbCursor cur = MiderexDBGlobal.con().rawQuery(qry);
+                ArbDbCursor cur = ArbDBGlobal.con().rawQuery(qry);
                 cur.moveToFirst();
 
                 while (!cur.isAfterLast())
@@ -157,7 +157,7 @@ namespace DorleVel
                         {
                             // With isLast a target row with the same GUID is deleted first, so the
                             // insert replaces it instead of duplicating.
-                            con1.execute("delete from " + tableName + " where GUID = " + MiderexDBConvert.quotedGuid(cur.getGuid("GUID")));
+                            con1.execute("delete from " + tableName + " where GUID = " + ArbDBConvert.quotedGuid(cur.getGuid("GUID")));
                         }
 
                         stat.executeInsert();
@@ -168,15 +168,15 @@ namespace DorleVel
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addMes("Error: " + tableName);
-                        MiderexGlobal.addMes(cur.getGuid("GUID"));
+                        ArbGlobal.addMes("Error: " + tableName);
+                        ArbGlobal.addMes(cur.getGuid("GUID"));
 
                         if (!isOption)
                         {
-                            MiderexGlobal.addMes(cur.getStr("Number"));
+                            ArbGlobal.addMes(cur.getStr("Number"));
                         }
 
-                        MiderexGlobal.addError("DorleVel817", ex, tableName);
+                        ArbGlobal.addError("DorleVel817", ex, tableName);
                         // A failing row is logged and skipped; the copy goes on, but the result is
                         // false.
                         result = false;
@@ -205,7 +205,7 @@ namespace DorleVel
                 if (!historyGUID.Equals(""))
                 {
                     // Re-imported rows are stamped one day back.
-                    qry = " update " + tableName + " set ModifiedDate = " + MiderexDBConvert.quotedDateTime(DateTime.Now.AddDays(-1));
+                    qry = " update " + tableName + " set ModifiedDate = " + ArbDBConvert.quotedDateTime(DateTime.Now.AddDays(-1));
                     qry += " where GUID in (" + historyGUID + ")";
 
                     con1.execute(qry);
@@ -217,8 +217,8 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel934", ex, tableName);
-                MiderexGlobal.addMes(tableName);
+                ArbGlobal.addError("DorleVel934", ex, tableName);
+                ArbGlobal.addMes(tableName);
 
                 con1.transactionRollback();
                 con1.checkConnect();
@@ -231,9 +231,9 @@ namespace DorleVel
         /// Returns all GUIDs of a table as a quoted comma list for an SQL IN clause, or "" when the
         /// table is empty or the read fails.
         /// </summary>
-        public string getGuidTable(MiderexConnection con1, string tableName)
+        public string getGuidTable(ArbConnection con1, string tableName)
         {
-            MiderexDbCursor cur1 = null;
+            ArbDbCursor cur1 = null;
 
             try
             {
@@ -264,7 +264,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel815", ex);
+                ArbGlobal.addError("DorleVel815", ex);
                 return "";
             }
             finally

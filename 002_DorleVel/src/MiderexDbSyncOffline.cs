@@ -3,15 +3,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using QuasaLin;
-using DorleVelClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 
 namespace DorleVel
 {
    public class MiderexDbSyncOffline
    {
-      private QuasaLin.MiderexConnection conOffline;
-      private QuasaLin.MiderexConnection conMain = null;
+      private QuasaLin.ArbConnection conOffline;
+      private QuasaLin.ArbConnection conMain = null;
 
       public MiderexDbSyncOffline() { 
 
@@ -25,49 +25,49 @@ namespace DorleVel
       {
          try
          {
-            var isOpen = this.OpenConnection(MiderexDBReg.getGuidDBSync());
+            var isOpen = this.OpenConnection(ArbDBReg.getGuidDBSync());
             if (!isOpen)
             {
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync error The system will restart"), Color.Red);
-               MiderexDBGlobal.conSync1 = null;
-               MiderexGlobal.infoDB.isOpenSync = false;
+               ArbGlobal.addProcess(ArbGlobal.getLang("Sync error The system will restart"), Color.Red);
+               ArbDBGlobal.conSync1 = null;
+               ArbGlobal.infoDB.isOpenSync = false;
             }
             else
             {
-               MiderexGlobal.infoDB.isOpenSync = true;
+               ArbGlobal.infoDB.isOpenSync = true;
             }
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel794", myErr);
-            MiderexDBGlobal.conSync1 = null;
-            MiderexGlobal.infoDB.isOpenSync = false;
+            ArbGlobal.addError("DorleVel794", myErr);
+            ArbDBGlobal.conSync1 = null;
+            ArbGlobal.infoDB.isOpenSync = false;
          }
       }
 
       public void executeSync(bool isFast, bool isStartApp)
       {
-         MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync"), Color.Blue);
+         ArbGlobal.addProcess(ArbGlobal.getLang("Sync"), Color.Blue);
          try
          {
             // conSync1 is set to null after any earlier failure. From then on, syncing needs a
             // restart that builds a new connection.
-            if (MiderexDBGlobal.conSync1 == null)
+            if (ArbDBGlobal.conSync1 == null)
             {
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("You must restart the program"), Color.Red);
+               ArbGlobal.addProcess(ArbGlobal.getLang("You must restart the program"), Color.Red);
                return;
             }
-            MiderexGlobal.addMes("Sync App");
-            MiderexGlobal.addSql("Sync App");
+            ArbGlobal.addMes("Sync App");
+            ArbGlobal.addSql("Sync App");
             var isAllEnable = true;
             // When isConOffline1 is set, no copy is made and only the error handling below runs.
-            if (!MiderexGlobal.infoDB.isConOffline1)
+            if (!ArbGlobal.infoDB.isConOffline1)
             {
-               conOffline = new QuasaLin.MiderexConnection();
-               conOffline.Database = MiderexDBGlobal.databaseSync;
+               conOffline = new QuasaLin.ArbConnection();
+               conOffline.Database = ArbDBGlobal.databaseSync;
                conOffline.setTimeoutSync();
                conOffline.IsMultipleActiveResult = false;
-               conOffline.Open((MiderexFormMes)MiderexGlobal.frmMain, true);
+               conOffline.Open((MiderexFormMes)ArbGlobal.frmMain, true);
                // The local schema is brought to the current version before any table is touched,
                // so the column lists read by importTable match what the program expects.
                this.checkVersion(conOffline);
@@ -75,11 +75,11 @@ namespace DorleVel
                // timeout.
                conOffline.setTimeoutBig();
 
-               conMain = new QuasaLin.MiderexConnection();
-               conMain.Database = MiderexDBGlobal.databaseMain;
+               conMain = new QuasaLin.ArbConnection();
+               conMain.Database = ArbDBGlobal.databaseMain;
                conMain.setTimeoutSync();
                conMain.IsMultipleActiveResult = false;
-               conMain.Open((MiderexFormMes)MiderexGlobal.frmMain, true);
+               conMain.Open((MiderexFormMes)ArbGlobal.frmMain, true);
                
                bool isConnect = conMain.checkConnect();
                // When main cannot be reached the method returns early with isAllEnable still true,
@@ -101,17 +101,17 @@ namespace DorleVel
 
                if (isFast && isStartApp)
                {
-                  MiderexGlobal.addProcessLang("Quick sync");
+                  ArbGlobal.addProcessLang("Quick sync");
                }
                else
                {
-                  MiderexGlobal.addProcessLang("Sync all");
+                  ArbGlobal.addProcessLang("Sync all");
                }
 
                // New customers are uploaded before the reference tables are reloaded. The
                // Customers import below wipes the local table and would otherwise lose customers
                // created offline.
-               if (MiderexDBReg.isAppOffline)
+               if (ArbDBReg.isAppOffline)
                {
                   this.syncOfflineCust();
 
@@ -119,7 +119,7 @@ namespace DorleVel
 
                // Offline documents go up before any local table is replaced, so they still refer
                // to the local customers and materials they were recorded with.
-               if (MiderexDBReg.isAppOffline)
+               if (ArbDBReg.isAppOffline)
                {
                   this.syncOffline();
                }
@@ -179,7 +179,7 @@ namespace DorleVel
                }
 
                // Web notes are copied only when online shopping is active.
-               if (MiderexGlobal.frmMain.isActiveShopping())
+               if (ArbGlobal.frmMain.isActiveShopping())
                {
                   if (!this.importTable1(MiderexDbTables.notesWeb, isFast && isStartApp).enable)
                   {
@@ -536,7 +536,7 @@ namespace DorleVel
                this.setVersionCodeSync(true);
 
                // Resets the local processor counter after a completed sync.
-               MiderexDBGlobal.conSync1.indexProcessorTotalLocal = 0;
+               ArbDBGlobal.conSync1.indexProcessorTotalLocal = 0;
             }
             // A partial failure triggers the rebuild offer only during application start; a manual
             // sync just leaves the logged errors.
@@ -550,9 +550,9 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel794", myErr);
-            MiderexDBGlobal.conSync1 = null;
-            MiderexGlobal.infoDB.isOpenSync = false;
+            ArbGlobal.addError("DorleVel794", myErr);
+            ArbDBGlobal.conSync1 = null;
+            ArbGlobal.infoDB.isOpenSync = false;
          }
       }
 
@@ -560,10 +560,10 @@ namespace DorleVel
       {
          try
          {
-            MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync Error"), Color.Red);
+            ArbGlobal.addProcess(ArbGlobal.getLang("Sync Error"), Color.Red);
 
-            MiderexDBGlobal.conSync1 = null;
-            MiderexGlobal.infoDB.isOpenSync = false;
+            ArbDBGlobal.conSync1 = null;
+            ArbGlobal.infoDB.isOpenSync = false;
             // conOffline is null if the failure happened before the local connection was created.
             // The local database cannot be rebuilt then.
             if (this.conOffline != null)
@@ -572,7 +572,7 @@ namespace DorleVel
                // bills and vouchers recorded offline would be lost.
                if (!this.isBillOffline())
                {
-                  bool isRe = ((MiderexFormMes)MiderexGlobal.frmMain).showQuestion("Sync error The system will restart");
+                  bool isRe = ((MiderexFormMes)ArbGlobal.frmMain).showQuestion("Sync error The system will restart");
                   if (isRe)
                   {
                      // Tables are dropped from the end of tablesAll toward the start, the reverse
@@ -583,27 +583,27 @@ namespace DorleVel
                      }
 
                      // After recreation the tables are empty; the next sync fills them again.
-                     conOffline.executeFile(MiderexFiles.PathScripts + "tables_mssql.sql", false);
+                     conOffline.executeFile(ArbFiles.PathScripts + "tables_mssql.sql", false);
                   }
                   else
                   {
-                     MiderexGlobal.frmMain.showListDatabase();
+                     ArbGlobal.frmMain.showListDatabase();
                   }
                }
                else
                {
-                  ((MiderexFormMes)MiderexGlobal.frmMain).showWarning("Sync Error");
+                  ((MiderexFormMes)ArbGlobal.frmMain).showWarning("Sync Error");
                }
             }
             else
             {
-               ((MiderexFormMes)MiderexGlobal.frmMain).showWarning("Sync Error");
+               ((MiderexFormMes)ArbGlobal.frmMain).showWarning("Sync Error");
             }
 
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel794", myErr);
+            ArbGlobal.addError("DorleVel794", myErr);
 
          }
       }
@@ -639,7 +639,7 @@ namespace DorleVel
                return new ReturnSync();
             }
          }
-         MiderexGlobal.addMes(tableName + ": Update");
+         ArbGlobal.addMes(tableName + ": Update");
          return this.importTable(tableName, isOption, isUser, resUpdate, whereAdd);
       }
 
@@ -662,7 +662,7 @@ namespace DorleVel
          {
             // Incremental copy needs both the registry switch and a verdict from the comparison
             // data. Option and user imports are excluded because their row sets are filtered.
-            if (!isOption && !isUser && MiderexDBReg.isSyncOnlyLatest)
+            if (!isOption && !isUser && ArbDBReg.isSyncOnlyLatest)
             {
                var isEn = resUpdate.isSyncOnlyLatest();
                if (isEn) { isOnlyLatest = true; }
@@ -683,7 +683,7 @@ namespace DorleVel
                conOffline.execSQL("delete from " + tableName);
             }
 
-            ((MiderexFormWaiting)MiderexGlobal.frmMain).setTitleWaiting(MiderexGlobal.getLang("Sync logs") + " " + MiderexGlobal.getLang(tableName));
+            ((MiderexFormWaiting)ArbGlobal.frmMain).setTitleWaiting(ArbGlobal.getLang("Sync logs") + " " + ArbGlobal.getLang(tableName));
 
             // Columns come from the local schema, and the same names are read from the main
             // cursor. A column that exists only locally makes the read from main fail; extra main
@@ -712,31 +712,31 @@ namespace DorleVel
             insertSql = " insert into " + tableName + " (" + fieldNames + ") values " +
                   " (" + fieldParms + ") ";
 
-               MiderexDbStatement STMT;
+               ArbDbStatement STMT;
                STMT = conOffline.compileStatement(insertSql);
 
             
             // "(1 = 1)" lets every optional filter below be appended with a leading "and".
             selectSql = " select * from " + tableName + " where (1 = 1) ";
-            if (isOption && !MiderexDBReg.isSyncAllUsers)
+            if (isOption && !ArbDBReg.isSyncAllUsers)
             {
                // Shared option rows have an all-zero UserGUID and are kept together with the
                // current user's own rows, unless every user's data is synced.
-               selectSql += " and (UserGUID = '00000000-0000-0000-0000-000000000000') or (UserGUID = " + MiderexDBConvert.quotedGuid(MiderexDBGlobal.userGUID) + ")";
+               selectSql += " and (UserGUID = '00000000-0000-0000-0000-000000000000') or (UserGUID = " + ArbDBConvert.quotedGuid(ArbDBGlobal.userGUID) + ")";
             }
 
-            if (isUser && !MiderexDBReg.isSyncAllUsers)
+            if (isUser && !ArbDBReg.isSyncAllUsers)
             {
                // For user tables, only the rows belonging to the signed-in user are copied unless
                // all users are synced.
-               selectSql += " and (ParentGUID = " + MiderexDBConvert.quotedGuid(MiderexDBGlobal.userGUID) + ")";
+               selectSql += " and (ParentGUID = " + ArbDBConvert.quotedGuid(ArbDBGlobal.userGUID) + ")";
             }
 
             if (isOnlyLatest)
             {
                // The comparison is strictly greater than the newest local ModifiedDate. Rows
                // stamped with that exact same time on main are not fetched again.
-               selectSql += " and (ModifiedDate > " + MiderexDBConvert.quotedDateTime(resUpdate.dateOld) + ")";
+               selectSql += " and (ModifiedDate > " + ArbDBConvert.quotedDateTime(resUpdate.dateOld) + ")";
             }
 
             // whereAdd must start with " and " because it is appended as is to the filter chain.
@@ -748,20 +748,20 @@ namespace DorleVel
             // The connection to main is checked again before each table, since a long sync can
             // outlast an idle connection.
             conMain.checkConnect();
-            MiderexDbCursor conCur = null;
+            ArbDbCursor conCur = null;
             try
             {
                conCur = conMain.rawQuery(selectSql);
                conCur.moveToFirst();
-               ((MiderexFormWaiting)MiderexGlobal.frmMain).setMaxProgress(conCur.getCountRow());
+               ((MiderexFormWaiting)ArbGlobal.frmMain).setMaxProgress(conCur.getCountRow());
                while (!conCur.isAfterLast())
                {
-                  ((MiderexFormWaiting)MiderexGlobal.frmMain).IncProgress();
+                  ((MiderexFormWaiting)ArbGlobal.frmMain).IncProgress();
                   // In incremental mode the existing local copy of the row is deleted by GUID
                   // first. Without this, an edited row would be inserted a second time.
                   if (isOnlyLatest)
                   {
-                     conOffline.execSQL("delete from " + tableName + " where GUID = " + MiderexDBConvert.quotedGuid(conCur.getGuid("GUID")));
+                     conOffline.execSQL("delete from " + tableName + " where GUID = " + ArbDBConvert.quotedGuid(conCur.getGuid("GUID")));
                   }
 
                   for (int k = 0; k < fieldTables.Length; k++)
@@ -800,11 +800,11 @@ namespace DorleVel
                   }
                   catch (Exception myErr)
                   {
-                     MiderexGlobal.addMes("Error: " + tableName);
-                     MiderexGlobal.addMes(conCur.getStr("GUID"));
-                     MiderexGlobal.addMes(selectSql);
-                     MiderexGlobal.addMes(insertSql);
-                     MiderexGlobal.addError("DorleVel926", myErr, tableName);
+                     ArbGlobal.addMes("Error: " + tableName);
+                     ArbGlobal.addMes(conCur.getStr("GUID"));
+                     ArbGlobal.addMes(selectSql);
+                     ArbGlobal.addMes(insertSql);
+                     ArbGlobal.addError("DorleVel926", myErr, tableName);
                      ret.enable = false;
                   }
                   // count includes rows whose insert failed. It tells callers that the parent
@@ -827,16 +827,16 @@ namespace DorleVel
             // copied.
             if (ret.enable && i>0)
             {
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync logs") + " " + MiderexGlobal.getLang(tableName) + ": " + i.ToString());
+               ArbGlobal.addProcess(ArbGlobal.getLang("Sync logs") + " " + ArbGlobal.getLang(tableName) + ": " + i.ToString());
             }
             return ret;
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel941", myErr, tableName);
-            MiderexGlobal.addMes(tableName);
-            MiderexGlobal.addMes(selectSql);
-            MiderexGlobal.addMes(insertSql);
+            ArbGlobal.addError("DorleVel941", myErr, tableName);
+            ArbGlobal.addMes(tableName);
+            ArbGlobal.addMes(selectSql);
+            ArbGlobal.addMes(insertSql);
             // Undoing the local transaction brings back the rows deleted above, so the table keeps
             // its previous contents.
             conOffline.transactionRollback();
@@ -874,7 +874,7 @@ namespace DorleVel
             res.dateOld = "";
             res.dateNew = "";
 
-            MiderexDbCursor conCur = null;
+            ArbDbCursor conCur = null;
             try
             {
                // The same query runs against the local and the main database, so both sides are
@@ -888,7 +888,7 @@ namespace DorleVel
                   res.maxOld = conCur.getInt("Num");
                   // dateOld is the newest local ModifiedDate. importTable later uses it as the
                   // lower bound for an incremental copy.
-                  res.dateOld = MiderexFormat.datetime(conCur.getDateTime("ModifiedDate"));
+                  res.dateOld = ArbFormat.datetime(conCur.getDateTime("ModifiedDate"));
                }
             }
             finally
@@ -909,7 +909,7 @@ namespace DorleVel
                {
                   res.countNew = conCur.getInt("Cou");
                   res.maxNew = conCur.getInt("Num");
-                  res.dateNew = MiderexFormat.datetime(conCur.getDateTime("ModifiedDate"));
+                  res.dateNew = ArbFormat.datetime(conCur.getDateTime("ModifiedDate"));
                }
             }
             finally
@@ -935,14 +935,14 @@ namespace DorleVel
             res.isEnable = !(res.countOld == res.countNew && res.maxOld == res.maxNew) || !res.dateOld.Equals(res.dateNew);
             if (res.isEnable)
             {
-               MiderexGlobal.addMes(tableName + ":" + res.countOld.ToString() + "_" + res.countNew.ToString() + "_" + res.maxOld.ToString() + "_" + res.maxNew.ToString());
-               MiderexGlobal.addMes(tableName + ":" + res.dateOld + "_" + res.dateNew);
+               ArbGlobal.addMes(tableName + ":" + res.countOld.ToString() + "_" + res.countNew.ToString() + "_" + res.maxOld.ToString() + "_" + res.maxNew.ToString());
+               ArbGlobal.addMes(tableName + ":" + res.dateOld + "_" + res.dateNew);
             }
             return res;
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel952", myErr);
+            ArbGlobal.addError("DorleVel952", myErr);
             // If the comparison itself fails, the table is imported anyway. An unneeded full copy
             // costs time, but skipping it could leave stale local data.
             res.isEnable = true;
@@ -965,31 +965,31 @@ namespace DorleVel
          {
             if (db != "")
             {
-               MiderexDBGlobal.databaseSync = new QuasaLin.MiderexDatabase();
-               MiderexDBGlobal.databaseSync.KeyName = db;
-               MiderexDBGlobal.databaseSync.LoadRegistry();
-               MiderexDBGlobal.databaseSync.Open();
+               ArbDBGlobal.databaseSync = new QuasaLin.ArbDatabase();
+               ArbDBGlobal.databaseSync.KeyName = db;
+               ArbDBGlobal.databaseSync.LoadRegistry();
+               ArbDBGlobal.databaseSync.Open();
 
                // conSync1 is reused. Its Database is swapped, so it must already exist when this
                // runs.
-               MiderexDBGlobal.conSync1.Database = MiderexDBGlobal.databaseSync;
-               MiderexDBGlobal.conSync1.isTransaction = false;
-               var isOpen = MiderexDBGlobal.conSync1.Open((MiderexFormMes)MiderexGlobal.frmMain, true);
+               ArbDBGlobal.conSync1.Database = ArbDBGlobal.databaseSync;
+               ArbDBGlobal.conSync1.isTransaction = false;
+               var isOpen = ArbDBGlobal.conSync1.Open((MiderexFormMes)ArbGlobal.frmMain, true);
                if (isOpen)
                {
-                  if (!MiderexDBGlobal.databaseSync.DBTitle.Equals(""))
+                  if (!ArbDBGlobal.databaseSync.DBTitle.Equals(""))
                   {
-                     MiderexGlobal.addProcess(MiderexGlobal.getLang("Open the database successfully") + ": " + MiderexGlobal.getLang(MiderexDBGlobal.databaseSync.DBTitle));
+                     ArbGlobal.addProcess(ArbGlobal.getLang("Open the database successfully") + ": " + ArbGlobal.getLang(ArbDBGlobal.databaseSync.DBTitle));
                   }
                   else
                   {
-                     MiderexGlobal.addProcess(MiderexGlobal.getLang("Open the database successfully") + ": " + MiderexDBGlobal.databaseSync.DBName);
+                     ArbGlobal.addProcess(ArbGlobal.getLang("Open the database successfully") + ": " + ArbDBGlobal.databaseSync.DBName);
                   }
 
-                  var isc = this.checkVersion(MiderexDBGlobal.conSync1);
+                  var isc = this.checkVersion(ArbDBGlobal.conSync1);
                   // SQL logging is switched off only after the version check, so statements from
                   // the update stay in the log.
-                  MiderexDBGlobal.conSync1.isAddMesSQL = false;
+                  ArbDBGlobal.conSync1.isAddMesSQL = false;
                   return isc;
                }
                else
@@ -1002,7 +1002,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel697", myErr);
+            ArbGlobal.addError("DorleVel697", myErr);
             return false;
          }
       }
@@ -1011,14 +1011,14 @@ namespace DorleVel
       /// Brings a database's schema up to MiderexDBConst.versionCode using the update script. The
       /// stored Version name and VersionCode in the Offline table decide how far back to start.
       /// </summary>
-      private bool checkVersion(MiderexConnection con)
+      private bool checkVersion(ArbConnection con)
       {
          con.setTimeoutBig();
-         string[] res = DorleVelSetting.getVersion(con, "Offline");
-         MiderexGlobal.addMes("Sync Version: " + res[0]);
-         MiderexGlobal.addMes("Sync VersionCode: " + res[1] + " _ " + MiderexDBConst.versionCode);
+         string[] res = ArbPluginSetting.getVersion(con, "Offline");
+         ArbGlobal.addMes("Sync Version: " + res[0]);
+         ArbGlobal.addMes("Sync VersionCode: " + res[1] + " _ " + MiderexDBConst.versionCode);
          var version = res[0];
-         var versionCode = MiderexConvert.StrToInt(res[1]);
+         var versionCode = ArbConvert.StrToInt(res[1]);
          // A missing or unreadable VersionCode counts as 210600, the oldest code the update script
          // is run from.
          if (versionCode == 0) { versionCode = 210600; }
@@ -1027,9 +1027,9 @@ namespace DorleVel
          // rebuilt.
          if (version != con.Database.DBName && version != "data")
          {
-            MiderexGlobal.addMes("NewDB");
-            MiderexGlobal.addMes("versionDB:" + version);
-            MiderexGlobal.addMes("DBName:" + con.Database.DBName);
+            ArbGlobal.addMes("NewDB");
+            ArbGlobal.addMes("versionDB:" + version);
+            ArbGlobal.addMes("DBName:" + con.Database.DBName);
             // If Options cannot be read the schema is not usable, so the database is rejected
             // instead of being updated.
             if (!con.execute("select Top 1 * from Options"))
@@ -1037,22 +1037,22 @@ namespace DorleVel
                return false;
             }
 
-            MiderexGlobal.addMes("Sync UpdateDB2: " + versionCode.ToString());
+            ArbGlobal.addMes("Sync UpdateDB2: " + versionCode.ToString());
 
             // The update script runs from the stored code, so only steps newer than versionCode
             // are applied.
-            con.updateVersion(MiderexFiles.PathScripts + "update_mssql.sql", versionCode, false);
-            (new DorleVelRefreshDatabase()).refreshProcedure(con);
+            con.updateVersion(ArbFiles.PathScripts + "update_mssql.sql", versionCode, false);
+            (new ArbPluginRefreshDatabase()).refreshProcedure(con);
             // VersionCode is written after the update so a failed update is tried again next time.
-            this.setSQL(con, "VersionCode", MiderexDBConst.versionCode.ToString(), MiderexDBGlobal.emptyGuid);
-            MiderexDBSetting.setStartDB(con);
+            this.setSQL(con, "VersionCode", MiderexDBConst.versionCode.ToString(), ArbGlobal.nullGUID);
+            ArbDBSetting.setStartDB(con);
          }
          else if (versionCode < MiderexDBConst.versionCode)
          {
-            MiderexGlobal.addMes("UpdateDB");
-            con.updateVersion(MiderexFiles.PathScripts + "update_mssql.sql", versionCode, false);
-            (new DorleVelRefreshDatabase()).refreshProcedure(con);
-            this.setSQL(con, "VersionCode", MiderexDBConst.versionCode.ToString(), MiderexDBGlobal.emptyGuid);
+            ArbGlobal.addMes("UpdateDB");
+            con.updateVersion(ArbFiles.PathScripts + "update_mssql.sql", versionCode, false);
+            (new ArbPluginRefreshDatabase()).refreshProcedure(con);
+            this.setSQL(con, "VersionCode", MiderexDBConst.versionCode.ToString(), ArbGlobal.nullGUID);
          }
          // The long timeout was needed only for the update; normal work goes back to the main
          // timeout.
@@ -1068,9 +1068,9 @@ namespace DorleVel
       private void setVersionCodeSync( bool isCust)
       {
          var masterNameUser = this.getMasterNameUserNow();
-         this.setSQL(this.conOffline, "Version", MiderexDBGlobal.conSync1.Database.DBName, MiderexDBGlobal.emptyGuid);
-         this.setSQL(this.conOffline, "VersionCode", MiderexDBConst.versionCode.ToString(), MiderexDBGlobal.emptyGuid);
-         this.setSQL(this.conOffline, "masterNameUser", masterNameUser, MiderexDBGlobal.emptyGuid);
+         this.setSQL(this.conOffline, "Version", ArbDBGlobal.conSync1.Database.DBName, ArbGlobal.nullGUID);
+         this.setSQL(this.conOffline, "VersionCode", MiderexDBConst.versionCode.ToString(), ArbGlobal.nullGUID);
+         this.setSQL(this.conOffline, "masterNameUser", masterNameUser, ArbGlobal.nullGUID);
 
          try
          {
@@ -1079,12 +1079,12 @@ namespace DorleVel
                int max = this.conOffline.getValueMaxE(MiderexDbTables.customers, "Number", "");
                // Customers numbered above this value on the next run were created offline and
                // still need uploading.
-               this.setSQL(conOffline, "maxCardCustomerSync", max.ToString(), MiderexDBGlobal.emptyGuid);
+               this.setSQL(conOffline, "maxCardCustomerSync", max.ToString(), ArbGlobal.nullGUID);
             }
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel833", myErr);
+            ArbGlobal.addError("DorleVel833", myErr);
          }
 
       }
@@ -1102,9 +1102,9 @@ namespace DorleVel
             int maxOffline = conOffline.getValueMaxE(MiderexDbTables.customers, "Number", "");
             // When nothing is saved yet, the default is meant to equal the current maximum, so
             // nothing is uploaded.
-            int maxOnline = MiderexConvert.StrToInt(getSQL(conOffline, "maxCardCustomerSync", maxOffline.ToString(), MiderexDBGlobal.emptyGuid));
+            int maxOnline = ArbConvert.StrToInt(getSQL(conOffline, "maxCardCustomerSync", maxOffline.ToString(), ArbGlobal.nullGUID));
             
-            MiderexGlobal.addMes("syncOfflineCust: " + maxOffline.ToString() + "_" + maxOnline.ToString());
+            ArbGlobal.addMes("syncOfflineCust: " + maxOffline.ToString() + "_" + maxOnline.ToString());
             // Only a local number above the saved maximum shows that customers were added offline.
             if (maxOffline > maxOnline)
             {
@@ -1113,7 +1113,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel830", myErr);
+            ArbGlobal.addError("DorleVel830", myErr);
          }
       }
 
@@ -1126,8 +1126,8 @@ namespace DorleVel
       {
          try
          {
-            string sql = " SELECT * from Customers where Number > " + MiderexDBConvert.quotedInt32(max);
-            MiderexDbCursor conCur = null;
+            string sql = " SELECT * from Customers where Number > " + ArbDBConvert.quotedInt32(max);
+            ArbDbCursor conCur = null;
             try
             {
                conCur = conOffline.rawQuery(sql);
@@ -1137,32 +1137,32 @@ namespace DorleVel
                {
                   // A customer already on main (same GUID) is skipped, so repeating this after a
                   // partial run creates no duplicate.
-                  if (conMain.getCountE("Customers", "GUID = " + MiderexDBConvert.quotedGuid(conCur.getGuid("GUID"))) == 0)
+                  if (conMain.getCountE("Customers", "GUID = " + ArbDBConvert.quotedGuid(conCur.getGuid("GUID"))) == 0)
                   {
-                     var number = MiderexDBGlobal.getMaxNumber(conMain, "Customers") + 1;
-                     var code = MiderexDBGlobal.getCode(conMain, "Customers", "Code", "", true);
+                     var number = ArbDBGlobal.getMaxNumber(conMain, "Customers") + 1;
+                     var code = ArbDBGlobal.getCode(conMain, "Customers", "Code", "", true);
                      var name = conCur.getStr("Name");
                      var latName = conCur.getStr("LatinName");
                      // A ledger account is created or reused on main under the default customer
                      // parent. Its GUID replaces the local AccountGUID.
-                     var accountGUID = DorleVelAccounts.getAccountNew(conMain, DorleVelSetting.parentCustomerDef, name, latName, 0, conCur.getGuid("AccountGUID"), false);
+                     var accountGUID = ArbPluginAccounts.getAccountNew(conMain, ArbPluginSetting.parentCustomerDef, name, latName, 0, conCur.getGuid("AccountGUID"), false);
 
                      var costGUID = conCur.getGuid("CostGUID");
                      // The cost centre is forced on the account only when the setting asks for it
                      // and both GUIDs are real.
-                     if (accountGUID != MiderexDBGlobal.emptyGuid && costGUID != MiderexDBGlobal.emptyGuid && DorleVelSetting.isForceCostCustAuto)
+                     if (accountGUID != ArbGlobal.nullGUID && costGUID != ArbGlobal.nullGUID && ArbPluginSetting.isForceCostCustAuto)
                      {
                         sql = "update Accounts set ";
-                        sql += " IsForceCostCenter = " + MiderexDBConvert.quotedBool(true);
-                        sql += " , CostGUID = " + MiderexDBConvert.quotedGuid(costGUID);
-                        sql += " where GUID = " + MiderexDBConvert.quotedGuid(accountGUID);
+                        sql += " IsForceCostCenter = " + ArbDBConvert.quotedBool(true);
+                        sql += " , CostGUID = " + ArbDBConvert.quotedGuid(costGUID);
+                        sql += " where GUID = " + ArbDBConvert.quotedGuid(accountGUID);
                         conMain.execSQL(sql);
                      }
 
                      sql = " insert into Customers " +
                      " (Number, GUID , Code ,Name ,LatinName ,Password ,Phone ,Mobile ,Address ,Address2 ,Email ,Latitude ,Longitude ,Fingerprint, Notes ,AccountGUID ,CostGUID , DateJoin, IsWeb ,IsViewPos ,IsView ,ModifiedDate ,UserGUID) values " +
                      " (@Number, @GUID , @Code ,@Name ,@LatinName ,@Password ,@Phone ,@Mobile ,@Address ,@Address2 ,@Email ,@Latitude ,@Longitude ,@Fingerprint, @Notes ,@AccountGUID, @CostGUID , @DateJoin, @IsWeb ,@IsViewPos ,@IsView ,@ModifiedDate ,@UserGUID) ";
-                     MiderexDbStatement STMT = conMain.compileStatement(sql);
+                     ArbDbStatement STMT = conMain.compileStatement(sql);
                      STMT.bindInt("@Number", number);
                      STMT.bindGuid("@GUID", conCur.getGuid("GUID"));
                      STMT.bindStr("@Code", code);
@@ -1190,7 +1190,7 @@ namespace DorleVel
                      {
                         // A customer is inserted only if an account exists for it, because a
                         // customer without an account would break posting.
-                        if (accountGUID != MiderexDBGlobal.emptyGuid)
+                        if (accountGUID != ArbGlobal.nullGUID)
                         {
                            STMT.executeInsert();
                         }
@@ -1198,7 +1198,7 @@ namespace DorleVel
                      catch (Exception myErr)
                      {
                         // A failed insert is logged and the loop goes on with the next customer.
-                        MiderexGlobal.addError("DorleVel831", myErr);
+                        ArbGlobal.addError("DorleVel831", myErr);
 
                      }
                   }
@@ -1215,7 +1215,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel832", myErr);
+            ArbGlobal.addError("DorleVel832", myErr);
 
          }
       }
@@ -1264,7 +1264,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel835", myErr);
+            ArbGlobal.addError("DorleVel835", myErr);
             return true;
          }
       }
@@ -1290,9 +1290,9 @@ namespace DorleVel
             // Points history is left out of this total, so points alone never trigger the
             // confirmation question.
             var allCount = entryBonds + bills + bonds + manufacts + pos + posBonds + assembles + transfers;
-            if(MiderexDBReg.isSyncMesBills && allCount >0)
+            if(ArbDBReg.isSyncMesBills && allCount >0)
             {
-               bool isnotSync = !((MiderexFormMes)MiderexGlobal.frmMain).showQuestion("Do you want to synchronize bills?");
+               bool isnotSync = !((MiderexFormMes)ArbGlobal.frmMain).showQuestion("Do you want to synchronize bills?");
                if (isnotSync)
                {
                   return;
@@ -1300,10 +1300,10 @@ namespace DorleVel
             }
             // Nothing is uploaded into a fiscal year that is locked on main; the offline documents
             // stay local.
-            bool isLocked = MiderexGlobal.frmMain.isDatabaseReadOnly();
+            bool isLocked = ArbGlobal.frmMain.isDatabaseReadOnly();
             if (isLocked)
             {
-               ((MiderexFormMes)MiderexGlobal.frmMain).showWarning("Fiscal year locked Unable to sync invoices");
+               ((MiderexFormMes)ArbGlobal.frmMain).showWarning("Fiscal year locked Unable to sync invoices");
                return;
             }
 
@@ -1368,7 +1368,7 @@ namespace DorleVel
             {
                for (int i = 0; i < billsGuids.Length; i++)
                {
-                  conOffline.execSQL("delete from Bills where GUID = " + MiderexDBConvert.quotedGuid(billsGuids[i]));
+                  conOffline.execSQL("delete from Bills where GUID = " + ArbDBConvert.quotedGuid(billsGuids[i]));
                }
             }
 
@@ -1379,11 +1379,11 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel835", myErr);
+            ArbGlobal.addError("DorleVel835", myErr);
             conOffline.transactionRollback();
             conMain.transactionRollback();
-            ((MiderexFormMes)MiderexGlobal.frmMain).showError("There was an error synchronizing the invoices offline");
-            ((MiderexFormMes)MiderexGlobal.frmMain).showError("Error: " + myErr.Message);
+            ((MiderexFormMes)ArbGlobal.frmMain).showError("There was an error synchronizing the invoices offline");
+            ((MiderexFormMes)ArbGlobal.frmMain).showError("Error: " + myErr.Message);
             // After a rollback, local bills are checked for references to materials or customers
             // missing locally, and those are shown to the user.
             this.checkErrorSyncOffline();
@@ -1404,7 +1404,7 @@ namespace DorleVel
             " inner join PosItems on Pos.GUID = PosItems.ParentGUID " +
             " where PosItems.MaterialGUID not in (select GUID from Materials) ";
 
-            MiderexDbCursor cur = null;
+            ArbDbCursor cur = null;
             try
             {
                cur = conOffline.rawQuery(sql);
@@ -1412,11 +1412,11 @@ namespace DorleVel
 
                while (!cur.isAfterLast())
                {
-                  res += "\n" + MiderexGlobal.getLang("Error");
-                  res += "\n" + MiderexGlobal.getLang("Material");
-                  res += "\n" + MiderexGlobal.getLang("Bill number") + ":" + cur.getStr("Number");
-                  MiderexGlobal.addMes("BillNumber: " + cur.getStr("Number"));
-                  MiderexGlobal.addMes("MaterialGUID: " + cur.getGuid("MaterialGUID"));
+                  res += "\n" + ArbGlobal.getLang("Error");
+                  res += "\n" + ArbGlobal.getLang("Material");
+                  res += "\n" + ArbGlobal.getLang("Bill number") + ":" + cur.getStr("Number");
+                  ArbGlobal.addMes("BillNumber: " + cur.getStr("Number"));
+                  ArbGlobal.addMes("MaterialGUID: " + cur.getGuid("MaterialGUID"));
                   cur.moveToNext();
                }
             }
@@ -1439,11 +1439,11 @@ namespace DorleVel
 
                while (!cur.isAfterLast())
                {
-                  res += "\n" + MiderexGlobal.getLang("Error");
-                  res += "\n" + MiderexGlobal.getLang("Customer");
-                  res += "\n" + MiderexGlobal.getLang("Bill number") + ":" + cur.getStr("Number");
-                  MiderexGlobal.addMes("BillNumber: " + cur.getStr("Number"));
-                  MiderexGlobal.addMes("CustomerGUID: " + cur.getGuid("CustomerGUID"));
+                  res += "\n" + ArbGlobal.getLang("Error");
+                  res += "\n" + ArbGlobal.getLang("Customer");
+                  res += "\n" + ArbGlobal.getLang("Bill number") + ":" + cur.getStr("Number");
+                  ArbGlobal.addMes("BillNumber: " + cur.getStr("Number"));
+                  ArbGlobal.addMes("CustomerGUID: " + cur.getGuid("CustomerGUID"));
                   cur.moveToNext();
                }
             }
@@ -1455,11 +1455,11 @@ namespace DorleVel
                }
             }
 
-            ((MiderexFormMes)MiderexGlobal.frmMain).showError(res);
+            ((MiderexFormMes)ArbGlobal.frmMain).showError(res);
          }
          catch (Exception myErr)
          {
-            ((MiderexFormMes)MiderexGlobal.frmMain).showError(myErr.Message);
+            ((MiderexFormMes)ArbGlobal.frmMain).showError(myErr.Message);
             return;
          }
       }
@@ -1471,7 +1471,7 @@ namespace DorleVel
       private void syncOfflinePos()
       {
          string sql = " SELECT * from Pos order by Number ";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1480,18 +1480,18 @@ namespace DorleVel
             while (!conCur.isAfterLast())
             {
                string posPatternGUID = conCur.getGuid("PosPatternsGUID");
-               string posPatternGUID2 = MiderexDBGlobal.emptyGuid;
+               string posPatternGUID2 = ArbGlobal.nullGUID;
 
                // With per-branch numbering, the pattern's branch is looked up on main so the
                // number series is counted per branch.
-               if (DorleVelSetting.isConsolidateNumberBranch)
+               if (ArbPluginSetting.isConsolidateNumberBranch)
                {
-                  posPatternGUID2 = this.conMain.getValueGuid("PosPatterns", "BranchGUID", "GUID = " + MiderexDBConvert.quotedGuid(posPatternGUID));
+                  posPatternGUID2 = this.conMain.getValueGuid("PosPatterns", "BranchGUID", "GUID = " + ArbDBConvert.quotedGuid(posPatternGUID));
                }
 
                   // getInfoBill gives the next number and day number on main. The local number is
                   // dropped, since several offline devices may have used the same one.
-                  var billInfo1 = DorleVelGlobal.getInfoBill(conMain, posPatternGUID,
+                  var billInfo1 = ArbPluginGlobal.getInfoBill(conMain, posPatternGUID,
                 DateTime.Now, true, true, -1, posPatternGUID2);
 
 
@@ -1499,8 +1499,8 @@ namespace DorleVel
 
 
                bool isEdit = false;
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("Pos", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("Pos", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into Pos " +
                   " (Number, NumberDay, GUID, CustomerGUID, CurrencyGUID, CurrencyVal, QtyItems, StateBill, NumberRegester, HostGUID, TableGUID, Date, DateTime, DeliveryDate, Total, TotalMats, TotalFinal, TotalNet, Paid, Payment, PaymentID, PayCash, PayBank, PayPoints, Disc, DiscCelsius, Extra, ExtraCelsius, Tax, TaxCelsius, Printer, TypeBill, PayType, TaxID, Notes, PosPatternsGUID, IsExport, ExportGUID, WebGUID, CloseType, DeviceSave, CustName, CustPhone, UserCreateGUID, IsOffline, IsRecycleBin, SecurityID,  Signatures, ReferenceGUID, ModifiedDate, EditorGUID, UserGUID) values " +
@@ -1585,10 +1585,10 @@ namespace DorleVel
                // Items are replaced even on the update path, so main ends up with the same lines
                // as the local copy.
                this.syncOfflinePosItems(guid);
-               conOffline.execSQL("delete from PosItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-               conOffline.execSQL("delete from Pos where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from PosItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from Pos where GUID = " + ArbDBConvert.quotedGuid(guid));
                // The log shows the number given on main, not the local one.
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("Add bill number") + ": " + billInfo1.number.ToString());
+               ArbGlobal.addProcess(ArbGlobal.getLang("Add bill number") + ": " + billInfo1.number.ToString());
                conCur.moveToNext();
             }
          }
@@ -1607,9 +1607,9 @@ namespace DorleVel
       /// </summary>
       private void syncOfflinePosItems(string guid)
       {
-         conMain.execSQL("delete from PosItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-         string sql = " SELECT * from PosItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid) + "  order by Number ";
-         MiderexDbCursor conCur = null;
+         conMain.execSQL("delete from PosItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+         string sql = " SELECT * from PosItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid) + "  order by Number ";
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1619,7 +1619,7 @@ namespace DorleVel
                sql = " insert into PosItems " +
                " (Number, NumberOrder, GUID, MaterialGUID, VatGUID, Price, Qty, VAT, VATInclusive, VATExclusive, VATCelsius, BonusQty, Disc, DiscCelsius, Extra, ExtraCelsius, TotalFinal, BatchNumber, Notes, Printer, Unity, IndexOffer, ModifiedDate, UserGUID, ParentGUID) values " +
                " (@Number, @NumberOrder, @GUID, @MaterialGUID, @VatGUID, @Price, @Qty, @VAT, @VATInclusive, @VATExclusive, @VATCelsius, @BonusQty, @Disc, @DiscCelsius, @Extra, @ExtraCelsius, @TotalFinal, @BatchNumber, @Notes, @Printer, @Unity, @IndexOffer,  @ModifiedDate, @UserGUID, @ParentGUID) ";
-               MiderexDbStatement STMT = conMain.compileStatement(sql);
+               ArbDbStatement STMT = conMain.compileStatement(sql);
                STMT.bindInt("@Number", conCur.getInt("Number"));
                STMT.bindInt("@NumberOrder", conCur.getInt("NumberOrder"));
                STMT.bindGuid("@GUID", conCur.getGuid("GUID"));
@@ -1669,7 +1669,7 @@ namespace DorleVel
       /// </summary>
       public int getNewNumberBond(string patternsGUID)
       {
-         return MiderexDBGlobal.getMaxNumber(conMain, "PosBonds", "BondsPatternsGUID = " + MiderexDBConvert.quotedGuid(patternsGUID)) + 1;
+         return ArbDBGlobal.getMaxNumber(conMain, "PosBonds", "BondsPatternsGUID = " + ArbDBConvert.quotedGuid(patternsGUID)) + 1;
       }
 
       /// <summary>
@@ -1679,7 +1679,7 @@ namespace DorleVel
       private void syncOfflinePosBonds()
       {
          string sql = " SELECT * from PosBonds order by Number ";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1694,8 +1694,8 @@ namespace DorleVel
                var guid = conCur.getGuid("GUID");
 
                bool isEdit = false;
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("PosBonds", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("PosBonds", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into PosBonds " +
                   " (Number, Date, DateTime, Notes, BondsPatternsGUID, AccountGUID, ContraAccGUID, Debit, Credit, VAT, VATInclusive, VATExclusive, VATCelsius, IsExport, ExportGUID, NumberRegester, GUID, DeviceSave, Printer, IsOffline, IsRecycleBin, SecurityID, Signatures, ModifiedDate, EditorGUID, UserGUID) values " +
@@ -1751,7 +1751,7 @@ namespace DorleVel
                   STMT.executeInsert();
                }
 
-               conOffline.execSQL("delete from PosBonds where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from PosBonds where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -1771,7 +1771,7 @@ namespace DorleVel
       private void syncOfflineEntry()
       {
          string sql = " SELECT * from EntryBonds  order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1781,13 +1781,13 @@ namespace DorleVel
             {
                // The number is worked out before knowing whether the entry is new. It is used only
                // on the insert path.
-               int number = MiderexDBGlobal.getMaxNumber(conMain, "EntryBonds", "") + 1;
+               int number = ArbDBGlobal.getMaxNumber(conMain, "EntryBonds", "") + 1;
 
                var guid = conCur.getGuid("GUID");
 
                bool isEdit = false;
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("EntryBonds", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("EntryBonds", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into EntryBonds " +
                   " (Number, Date, DateTime, Notes, GUID, CurrencyGUID, CurrencyVal, IsEntryStart, IsOffline, IsRecycleBin, SecurityID, ModifiedDate, UserGUID) values " +
@@ -1832,8 +1832,8 @@ namespace DorleVel
                }
 
                this.syncOfflineEntryItems(guid);
-               conOffline.execSQL("delete from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-               conOffline.execSQL("delete from EntryBonds where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from EntryBonds where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -1853,9 +1853,9 @@ namespace DorleVel
       /// </summary>
       private void syncOfflineEntryItems(string guid)
       {
-         conMain.execSQL("delete from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-         string sql = " SELECT * from EntryBondsItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid) + "  order by Number";
-         MiderexDbCursor conCur = null;
+         conMain.execSQL("delete from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+         string sql = " SELECT * from EntryBondsItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid) + "  order by Number";
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1865,7 +1865,7 @@ namespace DorleVel
                sql = " insert into EntryBondsItems " +
                " (Number, AccountGUID, ContraAccGUID, Debit, Credit, CostGUID, ParentVatGUID, CurrencyGUID, CurrencyVal, Notes, GUID, ParentGUID, ModifiedDate, UserGUID) values " +
                " (@Number, @AccountGUID, @ContraAccGUID, @Debit, @Credit, @CostGUID, @ParentVatGUID, @CurrencyGUID, @CurrencyVal, @Notes, @GUID, @ParentGUID, @ModifiedDate, @UserGUID) ";
-               MiderexDbStatement STMT = conMain.compileStatement(sql);
+               ArbDbStatement STMT = conMain.compileStatement(sql);
                STMT.bindInt("@Number", conCur.getInt("Number"));
                STMT.bindGuid("@AccountGUID", conCur.getGuid("AccountGUID"));
                STMT.bindGuid("@ContraAccGUID", conCur.getGuid("ContraAccGUID"));
@@ -1903,7 +1903,7 @@ namespace DorleVel
          string[] billsGuids = null;
          var billsGuidIndex = -1;
          string sql = " SELECT * from Bills order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -1916,11 +1916,11 @@ namespace DorleVel
             {
                // Bill numbers come from main for the bill's pattern, so offline numbers never
                // clash with online ones.
-               int number = DorleVelBills.getBillNumber(conMain, conCur.getGuid("BillsPatternsGUID"), -1, MiderexDBGlobal.emptyGuid);
+               int number = ArbPluginBills.getBillNumber(conMain, conCur.getGuid("BillsPatternsGUID"), -1, ArbGlobal.nullGUID);
                bool isEdit = false;
                string guid = conCur.getGuid("GUID");
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("Bills", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("Bills", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into Bills " +
                   " (Number, Date, DateTime, SupplyDate, Notes, BillsPatternsGUID, QtyItems, PayType, CustGUID, CustAccGUID, StoreGUID, CostGUID, CurrencyGUID, CurrencyVal, Total, TotalMats, TotalFinal, TotalNet, IsPosted, Disc, DiscCelsius, Extra, ExtraCelsius, Tax, TaxCelsius, Payment, PaymentID, PayCash, PayBank, PayPoints, Color, Paid, NumberRegester, Printer, IsImport, EntryGUID, GUID, DeviceSave, IsOffline, IsRecycleBin, SecurityID, Signatures, ReferenceGUID, ModifiedDate, EditorGUID, UserGUID) values " +
@@ -1998,8 +1998,8 @@ namespace DorleVel
                this.syncOfflineBillItems(guid);
                this.syncOfflineBillExtra(guid);
 
-               conOffline.execSQL("delete from BillItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-               conOffline.execSQL("delete from BillExtra where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from BillItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from BillExtra where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
 
                billsGuidIndex++;
                billsGuids[billsGuidIndex] = guid;
@@ -2023,9 +2023,9 @@ namespace DorleVel
       /// </summary>
       private void syncOfflineBillItems(string guid)
       {
-         conMain.execSQL("delete from BillItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-         string sql = " SELECT * from BillItems where ParentGUID = " + MiderexDBConvert.quotedGuid(guid) + "  order by Number";
-         MiderexDbCursor conCur = null;
+         conMain.execSQL("delete from BillItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+         string sql = " SELECT * from BillItems where ParentGUID = " + ArbDBConvert.quotedGuid(guid) + "  order by Number";
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2035,7 +2035,7 @@ namespace DorleVel
                sql = " insert into BillItems " +
                " (Number, MaterialGUID, VatGUID, Unity, Qty ,Price, VAT, VATInclusive, VATExclusive, VATCelsius, BonusQty ,Disc, DiscCelsius, Extra, ExtraCelsius, TotalFinal, BatchNumber, Notes, CostGUID, StoreGUID, Printer, GUID, ParentGUID, ExpireDate, ModifiedDate, UserGUID ) values " +
                " (@Number, @MaterialGUID, @VatGUID, @Unity, @Qty ,@Price, @VAT, @VATInclusive, @VATExclusive, @VATCelsius, @BonusQty ,@Disc, @DiscCelsius, @Extra, @ExtraCelsius, @TotalFinal, @BatchNumber, @Notes ,@CostGUID, @StoreGUID, @Printer, @GUID, @ParentGUID, @ExpireDate, @ModifiedDate, @UserGUID) ";
-               MiderexDbStatement STMT = conMain.compileStatement(sql);
+               ArbDbStatement STMT = conMain.compileStatement(sql);
                STMT.bindInt("@Number", conCur.getInt("Number"));
                STMT.bindGuid("@MaterialGUID", conCur.getGuid("MaterialGUID"));
                STMT.bindGuid("@VatGUID", conCur.getGuid("VatGUID"));
@@ -2081,9 +2081,9 @@ namespace DorleVel
       /// </summary>
       private void syncOfflineBillExtra(string guid)
       {
-         conMain.execSQL("delete from BillExtra where ParentGUID = " + MiderexDBConvert.quotedGuid(guid));
-         string sql = " SELECT * from BillExtra where ParentGUID = " + MiderexDBConvert.quotedGuid(guid) + "  order by Number";
-         MiderexDbCursor conCur = null;
+         conMain.execSQL("delete from BillExtra where ParentGUID = " + ArbDBConvert.quotedGuid(guid));
+         string sql = " SELECT * from BillExtra where ParentGUID = " + ArbDBConvert.quotedGuid(guid) + "  order by Number";
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2093,7 +2093,7 @@ namespace DorleVel
                sql = " insert into BillExtra " +
                " (Number, AccountGUID, ContraAccGUID, Disc, DiscCelsius, Extra , ExtraCelsius, CostGUID, CurrencyGUID, CurrencyVal, Notes, GUID, ParentGUID, ModifiedDate, UserGUID) values " +
                " (@Number, @AccountGUID, @ContraAccGUID, @Disc, @DiscCelsius, @Extra, @ExtraCelsius, @CostGUID, @CurrencyGUID, @CurrencyVal, @Notes, @GUID, @ParentGUID, @ModifiedDate, @UserGUID) ";
-               MiderexDbStatement STMT = conMain.compileStatement(sql);
+               ArbDbStatement STMT = conMain.compileStatement(sql);
                STMT.bindInt("@Number", conCur.getInt("Number"));
                STMT.bindGuid("@AccountGUID", conCur.getGuid("AccountGUID"));
                STMT.bindGuid("@ContraAccGUID", conCur.getGuid("ContraAccGUID"));
@@ -2131,7 +2131,7 @@ namespace DorleVel
       private void syncOfflineBonds()
       {
          string sql = " SELECT * from Bonds order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2139,11 +2139,11 @@ namespace DorleVel
 
             while (!conCur.isAfterLast())
             {
-               int number = MiderexDBGlobal.getMaxNumber(conMain, "Bonds", "BondsPatternsGUID = " + MiderexDBConvert.quotedGuid(conCur.getGuid("BondsPatternsGUID"))) + 1;
+               int number = ArbDBGlobal.getMaxNumber(conMain, "Bonds", "BondsPatternsGUID = " + ArbDBConvert.quotedGuid(conCur.getGuid("BondsPatternsGUID"))) + 1;
                bool isEdit = false;
                string guid = conCur.getGuid("GUID");
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("Bonds", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("Bonds", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into Bonds " +
                   " (Number, Date, DateTime, Notes, BondsPatternsGUID, AccountGUID, EntryGUID, CurrencyGUID, CurrencyVal, NumberRegester, GUID, Printer, DeviceSave, IsOffline, IsRecycleBin, SecurityID, Signatures, ModifiedDate, EditorGUID, UserGUID) values " +
@@ -2192,7 +2192,7 @@ namespace DorleVel
                   STMT.executeInsert();
                }
 
-               conOffline.execSQL("delete from Bonds where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from Bonds where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -2213,7 +2213,7 @@ namespace DorleVel
       private void syncOfflineTransfer()
       {
          string sql = " SELECT * from TransferOperation order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2221,11 +2221,11 @@ namespace DorleVel
 
             while (!conCur.isAfterLast())
             {
-               int number = MiderexDBGlobal.getMaxNumber(conMain, "TransferOperation", "TransferPatternsGUID = " + MiderexDBConvert.quotedGuid(conCur.getGuid("TransferPatternsGUID"))) + 1;
+               int number = ArbDBGlobal.getMaxNumber(conMain, "TransferOperation", "TransferPatternsGUID = " + ArbDBConvert.quotedGuid(conCur.getGuid("TransferPatternsGUID"))) + 1;
                bool isEdit = false;
                string guid = conCur.getGuid("GUID");
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("TransferOperation", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("TransferOperation", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into TransferOperation " +
                   " (Number, Date, BillInGUID, BillOutGUID, TransferPatternsGUID, Notes, GUID, IsOffline, IsRecycleBin, SecurityID, ModifiedDate, UserGUID) values " +
@@ -2265,7 +2265,7 @@ namespace DorleVel
                   STMT.executeInsert();
                }
 
-               conOffline.execSQL("delete from TransferOperation where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from TransferOperation where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -2284,7 +2284,7 @@ namespace DorleVel
       private void syncOfflineAssemble()
       {
          string sql = " SELECT * from AssembleOperation order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2292,11 +2292,11 @@ namespace DorleVel
 
             while (!conCur.isAfterLast())
             {
-               int number = MiderexDBGlobal.getMaxNumber(conMain, "AssembleOperation", "AssemblePatternsGUID = " + MiderexDBConvert.quotedGuid(conCur.getGuid("AssemblePatternsGUID"))) + 1;
+               int number = ArbDBGlobal.getMaxNumber(conMain, "AssembleOperation", "AssemblePatternsGUID = " + ArbDBConvert.quotedGuid(conCur.getGuid("AssemblePatternsGUID"))) + 1;
                bool isEdit = false;
                string guid = conCur.getGuid("GUID");
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("AssembleOperation", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("AssembleOperation", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into AssembleOperation " +
                   " (Number, Date, BillInGUID, BillOutGUID, AssemblePatternsGUID, Notes, GUID, IsOffline, IsRecycleBin, SecurityID, ModifiedDate, UserGUID) values " +
@@ -2336,7 +2336,7 @@ namespace DorleVel
                   STMT.executeInsert();
                }
 
-               conOffline.execSQL("delete from AssembleOperation where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from AssembleOperation where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -2355,7 +2355,7 @@ namespace DorleVel
       private void syncOfflineManufacture()
       {
          string sql = " SELECT * from ManufactOperation order by Number";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2363,11 +2363,11 @@ namespace DorleVel
 
             while (!conCur.isAfterLast())
             {
-               int number = MiderexDBGlobal.getMaxNumber(conMain, "ManufactOperation", "") + 1;
+               int number = ArbDBGlobal.getMaxNumber(conMain, "ManufactOperation", "") + 1;
                bool isEdit = false;
                string guid = conCur.getGuid("GUID");
-               MiderexDbStatement STMT;
-               if (conMain.getCountE("ManufactOperation", "GUID = " + MiderexDBConvert.quotedGuid(guid)) == 0)
+               ArbDbStatement STMT;
+               if (conMain.getCountE("ManufactOperation", "GUID = " + ArbDBConvert.quotedGuid(guid)) == 0)
                {
                   sql = " insert into ManufactOperation " +
                   " (Number, ManufactFormsGUID, CountForms, Date, ProductionTime, StageNumber, BatchNumber, BillInGUID, BillOutGUID, PricePolicy, IsFactorQty, StoreInGUID, StoreOutGUID, CostInGUID, CostOutGUID, AccountInGUID, AccountOutGUID, AccountMeInGUID, AccountMeOutGUID, CurrencyGUID, CurrencyVal, TotalCost, Notes, SecurityID, IsOffline, IsRecycleBin, GUID, ModifiedDate, UserGUID) values " +
@@ -2424,7 +2424,7 @@ namespace DorleVel
                   STMT.executeInsert();
                }
 
-               conOffline.execSQL("delete from ManufactOperation where GUID = " + MiderexDBConvert.quotedGuid(guid));
+               conOffline.execSQL("delete from ManufactOperation where GUID = " + ArbDBConvert.quotedGuid(guid));
                conCur.moveToNext();
             }
          }
@@ -2446,7 +2446,7 @@ namespace DorleVel
       private void syncPointsHistory()
       {
          string sql = " SELECT * from PointsHistory order by ModifiedDate";
-         MiderexDbCursor conCur = null;
+         ArbDbCursor conCur = null;
          try
          {
             conCur = conOffline.rawQuery(sql);
@@ -2459,7 +2459,7 @@ namespace DorleVel
                sql = " insert into PointsHistory " +
                " (GUID, CustomerGUID, OperationGUID, MaterialGUID, Amount, ModifiedDate) values " +
                " (@GUID, @CustomerGUID, @OperationGUID, @MaterialGUID, @Amount, @ModifiedDate)";
-               MiderexDbStatement STMT = conMain.compileStatement(sql);
+               ArbDbStatement STMT = conMain.compileStatement(sql);
                STMT.bindGuid("@GUID", conCur.getGuid("GUID"));
                STMT.bindGuid("@CustomerGUID", conCur.getGuid("CustomerGUID"));
                STMT.bindGuid("@OperationGUID", conCur.getGuid("OperationGUID"));
@@ -2493,7 +2493,7 @@ namespace DorleVel
 
 
 
-      public static void showSyncOffline2(DorleVelForm a, string tableName1, string historyGUID)
+      public static void showSyncOffline2(ArbPluginForm a, string tableName1, string historyGUID)
       {
          showSyncOffline2(a, tableName1, "", historyGUID);
       }
@@ -2502,7 +2502,7 @@ namespace DorleVel
       /// Refreshes one or two tables on request, for example after a card was saved online, and
       /// then closes the form that asked for it.
       /// </summary>
-      public static void showSyncOffline2(DorleVelForm a, string tableName1, string tableName2, string historyGUID)
+      public static void showSyncOffline2(ArbPluginForm a, string tableName1, string tableName2, string historyGUID)
       {
          try
          {
@@ -2510,7 +2510,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel933", myErr);
+            ArbGlobal.addError("DorleVel933", myErr);
 
          }
       }
@@ -2525,25 +2525,25 @@ namespace DorleVel
       {
          if(this.conOffline == null)
          {
-            return new MiderexDbImportTable().importTable(MiderexDBGlobal.conSyncMaster(), tableName, isOption, isLast, false, historyGUID);
+            return new MiderexDbImportTable().importTable(ArbDBGlobal.conSyncMaster(), tableName, isOption, isLast, false, historyGUID);
          }
          return new MiderexDbImportTable().importTable(conOffline, tableName, isOption, isLast, false, historyGUID);
       }
 
-      private void syncOfflineCard(DorleVelForm a, string tableName1, string tableName2, string historyGUID)
+      private void syncOfflineCard(ArbPluginForm a, string tableName1, string tableName2, string historyGUID)
       {
          try
          {
             if (!tableName1.Equals(""))
             {
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync") + ": " + MiderexGlobal.getLang(tableName1));
+               ArbGlobal.addProcess(ArbGlobal.getLang("Sync") + ": " + ArbGlobal.getLang(tableName1));
                // Only the first table gets historyGUID; the second one is imported without it.
                this.importTable1(tableName1, false, true, historyGUID);
             }
 
             if (!tableName2.Equals(""))
             {
-               MiderexGlobal.addProcess(MiderexGlobal.getLang("Sync") + ": " + MiderexGlobal.getLang(tableName2));
+               ArbGlobal.addProcess(ArbGlobal.getLang("Sync") + ": " + ArbGlobal.getLang(tableName2));
                this.importTable1(tableName2, false, true, "");
             }
 
@@ -2558,12 +2558,12 @@ namespace DorleVel
             }
             catch (Exception myErr)
             {
-               MiderexGlobal.addError("DorleVel931", myErr);
+               ArbGlobal.addError("DorleVel931", myErr);
             }
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel932", myErr);
+            ArbGlobal.addError("DorleVel932", myErr);
 
          }
       }
@@ -2577,15 +2577,15 @@ namespace DorleVel
          try
          {
             var users = "";
-            if(!MiderexDBReg.isSyncAllUsers)
+            if(!ArbDBReg.isSyncAllUsers)
             {
-               users = "_" + MiderexDBGlobal.userGUID;
+               users = "_" + ArbDBGlobal.userGUID;
             }
             return this.conMain.Database.DBName + "_" + this.conMain.Database.Server + users;
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel932", myErr);
+            ArbGlobal.addError("DorleVel932", myErr);
             // An empty name never equals a saved one, so a failure here forces a full sync.
             return "";
          }
@@ -2600,9 +2600,9 @@ namespace DorleVel
          try
          {
             var masterNameUserNow = this.getMasterNameUserNow();
-            var masterNameUser = this.getSQL(this.conOffline, "masterNameUser", "", MiderexDBGlobal.emptyGuid);
-            MiderexGlobal.addMes("masterNameUserNow: " + masterNameUserNow);
-            MiderexGlobal.addMes("masterNameUserOld: " + masterNameUser);
+            var masterNameUser = this.getSQL(this.conOffline, "masterNameUser", "", ArbGlobal.nullGUID);
+            ArbGlobal.addMes("masterNameUserNow: " + masterNameUserNow);
+            ArbGlobal.addMes("masterNameUserOld: " + masterNameUser);
 
             // A change of database, server or synced user means local data came from elsewhere, so
             // every table must be copied.
@@ -2613,7 +2613,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel932", myErr);
+            ArbGlobal.addError("DorleVel932", myErr);
          }
          return true;
       }
@@ -2622,28 +2622,28 @@ namespace DorleVel
       /// Stores one key in the Offline table by deleting any existing entry and then inserting it.
       /// Each key/user pair keeps a single row.
       /// </summary>
-      public void setSQL(MiderexConnection con, string key, string value, string userGUID)
+      public void setSQL(ArbConnection con, string key, string value, string userGUID)
       {
          try
          {
             // SystemID is always empty here, and reads must match the same empty value.
             var systemID = "";
             var sql = " delete from Offline " +
-            " where KeyName = " + MiderexDBConvert.quotedStr(key) +
-            " and UserGUID = " + MiderexDBConvert.quotedGuid(userGUID) +
-            " and SystemID = " + MiderexDBConvert.quotedStr(systemID);
+            " where KeyName = " + ArbDBConvert.quotedStr(key) +
+            " and UserGUID = " + ArbDBConvert.quotedGuid(userGUID) +
+            " and SystemID = " + ArbDBConvert.quotedStr(systemID);
             con.execSQL(sql);
 
             sql = " insert into Offline " +
             " ( GUID, KeyName, Name, UserGUID, SystemID) values " +
-            "(" + MiderexDBConvert.quotedGuid(MiderexDBGlobal.newGuid()) + ", " +
-            MiderexDBConvert.quotedStr(key) + ", " + MiderexDBConvert.quotedStr(value) + ", " +
-            MiderexDBConvert.quotedGuid(userGUID) + ", " + MiderexDBConvert.quotedStr(systemID) + ")";
+            "(" + ArbDBConvert.quotedGuid(ArbDBGlobal.newGuid()) + ", " +
+            ArbDBConvert.quotedStr(key) + ", " + ArbDBConvert.quotedStr(value) + ", " +
+            ArbDBConvert.quotedGuid(userGUID) + ", " + ArbDBConvert.quotedStr(systemID) + ")";
             con.execSQL(sql);
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel932", myErr);
+            ArbGlobal.addError("DorleVel932", myErr);
          }
       }
 
@@ -2651,16 +2651,16 @@ namespace DorleVel
       /// Reads a key from the Offline table for a user. It returns the Name of the first matching
       /// row, or an empty string when none is found or the read fails.
       /// </summary>
-      public string getSQL(MiderexConnection con, string key, string defaultValue, string userGUID)
+      public string getSQL(ArbConnection con, string key, string defaultValue, string userGUID)
       {
          try
          {
             var systemID = "";
             var sql = " select Name from Offline " +
-            " where KeyName = " + MiderexDBConvert.quotedStr(key) +
-            " and UserGUID = " + MiderexDBConvert.quotedGuid(userGUID) +
-            " and SystemID = " + MiderexDBConvert.quotedStr(systemID);
-            MiderexDbCursor cur = con.rawQuery(sql);
+            " where KeyName = " + ArbDBConvert.quotedStr(key) +
+            " and UserGUID = " + ArbDBConvert.quotedGuid(userGUID) +
+            " and SystemID = " + ArbDBConvert.quotedStr(systemID);
+            ArbDbCursor cur = con.rawQuery(sql);
             cur.moveToFirst();
             if (!cur.isAfterLast())
             {
@@ -2669,7 +2669,7 @@ namespace DorleVel
          }
          catch (Exception myErr)
          {
-            MiderexGlobal.addError("DorleVel932", myErr);
+            ArbGlobal.addError("DorleVel932", myErr);
          }
          return "";
       }

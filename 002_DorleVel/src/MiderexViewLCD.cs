@@ -9,7 +9,7 @@ namespace DorleVel
     /// <summary>
     /// View Led
     /// </summary>
-    public class MiderexViewLCD
+    public class ArbViewLCD
     {        
         /// <summary>
         /// Text variable
@@ -40,12 +40,12 @@ namespace DorleVel
         /// <summary>
         /// Light off color
         /// </summary>
-        public Color lightOff = MiderexConvert.HexToColor("47212c");
+        public Color lightOff = ArbConvert.HexToColor("47212c");
 
         /// <summary>
         /// Light on color
         /// </summary>
-        public Color lightOn = MiderexConvert.HexToColor("edbdd5");
+        public Color lightOn = ArbConvert.HexToColor("edbdd5");
         
         /// <summary>
         /// move right
@@ -125,7 +125,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel960", ex);
+                ArbGlobal.addError("DorleVel960", ex);
             }
         }
     
@@ -256,7 +256,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel961", ex);
+                ArbGlobal.addError("DorleVel961", ex);
                 ret = null;
             }
             
@@ -304,7 +304,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel962", ex);
+                ArbGlobal.addError("DorleVel962", ex);
             }
         }
 
@@ -370,7 +370,7 @@ namespace DorleVel
 
                 // The light image is drawn over a lightOn-filled square, so transparent parts of
                 // the resource show the on colour.
-                Bitmap bmpLightOld = MiderexImage.resizeImage(getLightBitmap(), (int)h);
+                Bitmap bmpLightOld = ArbImage.resizeImage(getLightBitmap(), (int)h);
                 bmpLight = new Bitmap((int)h, (int)h);
                 Canvas cl = new Canvas(bmpLight);
                 RectangleF lrect = new RectangleF(0, 0, bmpLight.Width, bmpLight.Height);
@@ -381,7 +381,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel963", ex);
+                ArbGlobal.addError("DorleVel963", ex);
             }
 
             // These run even when the layout above failed, so the background and index are reset
@@ -402,7 +402,7 @@ namespace DorleVel
                 bmpBackground = new Bitmap(canvas.getWidth(), canvas.getHeight());
                 Canvas cl = new Canvas(bmpBackground);
                 cl.drawColor(Color.Black);
-                drawRectangle(cl, rectBorder, MiderexConvert.HexToColor("696969"));
+                drawRectangle(cl, rectBorder, ArbConvert.HexToColor("696969"));
                 
 
                 for (int colNum = 0; colNum < colCount; colNum++)
@@ -418,7 +418,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel964", ex);
+                ArbGlobal.addError("DorleVel964", ex);
             }
         }
 
@@ -435,7 +435,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel965", ex);
+                ArbGlobal.addError("DorleVel965", ex);
             }
         }
         
@@ -452,7 +452,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel966", ex);
+                ArbGlobal.addError("DorleVel966", ex);
             }
         }
 
@@ -578,7 +578,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel967", ex);
+                ArbGlobal.addError("DorleVel967", ex);
             }
         }
 
@@ -598,7 +598,7 @@ namespace DorleVel
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel968", ex);
+                ArbGlobal.addError("DorleVel968", ex);
             }
         }
 

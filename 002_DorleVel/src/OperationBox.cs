@@ -1,12 +1,11 @@
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using QuasaLin.MiderexDBClass;
-using MiderexExtra;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
-    public class OperationBox : MiderexDBComboBox
+    public class OperationBox : ArbDBComboBox
     {
         /// <summary>
         /// Fills the box with the translated operation names. Number holds the list position, so
@@ -14,10 +13,10 @@ namespace DorleVel
         /// </summary>
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsState.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsState.Length; i++)
             {
                 DBRow row = new DBRow();
-                row.NameValue = MiderexGlobal.lang.getLang(DorleVelConst.itemsOperation[i]);
+                row.NameValue = ArbGlobal.lang.getLang(ArbPluginConst.itemsOperation[i]);
                 row.NameShow = row.NameValue;
                 row.Number = i;
 

@@ -2,14 +2,14 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using SolveRix;
 using QuasaLin;
-using QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace DorleVel
 {
-    public class OrderReportBox : MiderexDBComboBox
+    public class OrderReportBox : ArbDBComboBox
     {
         /// <summary>
-        /// The order of these labels must follow DorleVelConst.COLUMN_REPORT_ORDER, because execute
+        /// The order of these labels must follow ArbPluginConst.COLUMN_REPORT_ORDER, because execute
         /// compares the list index against those values.
         /// </summary>
         private string[] orderReport = { "Code", "Material", "Group", "Part", "Cost Center", "Unity", "Qty",
@@ -149,45 +149,45 @@ namespace DorleVel
 
                 DBRow row = new DBRow();
                 row.NameValue = orderReport[i];
-                row.NameShow = MiderexGlobal.getLang(row.NameValue);
+                row.NameShow = ArbGlobal.getLang(row.NameValue);
                 row.Number = i;
 
-                if (!f_IsOrderCostCenter && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.COST_CENTER)
+                if (!f_IsOrderCostCenter && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.COST_CENTER)
                 {
                     isFound = false;
                 }
                 
-                if (!f_IsOrderUnity && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.UNITY)
+                if (!f_IsOrderUnity && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.UNITY)
                 {
                     isFound = false;
                 }
                 
-                if (!f_IsOrderQty && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.QTY)
+                if (!f_IsOrderQty && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.QTY)
                 {
                     isFound = false;
                 }
                 
-                if (!f_IsOrderPrice && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.PRICE)
+                if (!f_IsOrderPrice && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.PRICE)
                 {
                     isFound = false;
                 }
                 
-                if (!f_IsOrderTotal && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.TOTAL)
+                if (!f_IsOrderTotal && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.TOTAL)
                 {
                     isFound = false;
                 }
                 
-                if (!f_IsOrderCost && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.COST)
+                if (!f_IsOrderCost && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.COST)
                 {
                     isFound = false;
                 }
 
-                if (!f_IsOrderBalance && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.BALANCE)
+                if (!f_IsOrderBalance && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.BALANCE)
                 {
                     isFound = false;
                 }
 
-                if (!f_IsOrderProfit && i == (int)DorleVelConst.COLUMN_REPORT_ORDER.PROFIT)
+                if (!f_IsOrderProfit && i == (int)ArbPluginConst.COLUMN_REPORT_ORDER.PROFIT)
                 {
                     isFound = false;
                 }

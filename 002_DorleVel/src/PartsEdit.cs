@@ -20,24 +20,24 @@ namespace DorleVel
 
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
 
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
 
             this.TitleLabel = "Part";
 
             this.IsMenuGeneral = true;
         }
 
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // False marks this as the non-material variant. MaterialsEdit passes true.
             this.restartFieldCard(false);
 
             this.Connection = con;
             // The new-card action is offered only to users allowed to view part cards.
-            this.IsNewCard = MiderexDBUser.isView("card_parts");
+            this.IsNewCard = ArbDBUser.isView("card_parts");
 
             execute();
         }
@@ -46,11 +46,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogFormName("card_parts", name, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogFormName("card_parts", name, ArbGlobal.frmMain);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel797", err);
+                ArbGlobal.addError("DorleVel797", err);
             }
         }
 
@@ -58,11 +58,11 @@ namespace DorleVel
         {
             try
             {
-                DorleVelGlobal.showDialogForm("card_parts", guid, MiderexGlobal.frmMain);
+                ArbPluginGlobal.showDialogForm("card_parts", guid, ArbGlobal.frmMain);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel937", err);
+                ArbGlobal.addError("DorleVel937", err);
             }
         }
     }

@@ -7,10 +7,10 @@ using SolveRix;
 namespace DorleVel
 {
     /// <summary>
-    /// Combo box of payment methods; each item's Number is its index in DorleVelConst.itemsPayment,
+    /// Combo box of payment methods; each item's Number is its index in ArbPluginConst.itemsPayment,
     /// so stored values stay stable even when some methods are hidden.
     /// </summary>
-    public class PaymentBox : MiderexDBComboBox
+    public class PaymentBox : ArbDBComboBox
     {
         #region Fields
         /// <summary>
@@ -37,14 +37,14 @@ namespace DorleVel
         {
             // Shows or hides the card, gift and Paypal entries according to the application
             // settings.
-            execute(DorleVelSetting.isShowPayCreditCard,
-                    DorleVelSetting.isShowPayGiftCard,
-                    DorleVelSetting.isShowPayPaypal);
+            execute(ArbPluginSetting.isShowPayCreditCard,
+                    ArbPluginSetting.isShowPayGiftCard,
+                    ArbPluginSetting.isShowPayPaypal);
         }
         //===============================================================================
         public void execute(bool isCard, bool isGift, bool isPaypal)
         {
-            for (int i = 0; i < DorleVelConst.itemsPayment.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsPayment.Length; i++)
             {
                 bool b = true;
                 // Indexes 3, 4 and 5 are tied to card, gift and Paypal; reordering itemsPayment
@@ -55,8 +55,8 @@ namespace DorleVel
                 if (!f_IsPaymentFutures && i == 1) { b = false;}
                 if (b)
                 {
-                    MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                    row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsPayment[i]);
+                    ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                    row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsPayment[i]);
                     row.NameShow = row.NameValue;
                     // Number keeps the array index, so a gap appears where an entry was skipped
                     // (e.g. 0, 2, 4 with card and futures off).
@@ -68,16 +68,16 @@ namespace DorleVel
         //===============================================================================
         public void executeNont()
         {
-            executeNont(DorleVelSetting.isShowPayCreditCard,
-                        DorleVelSetting.isShowPayGiftCard,
-                        DorleVelSetting.isShowPayPaypal);
+            executeNont(ArbPluginSetting.isShowPayCreditCard,
+                        ArbPluginSetting.isShowPayGiftCard,
+                        ArbPluginSetting.isShowPayPaypal);
         }
         //===============================================================================
         public void executeNont(bool isCard, bool isGift, bool isPaypal)
         {
             // The "none" list has an extra first entry, so index i here matches index i-1 in
             // itemsPayment.
-            for (int i = 0; i < DorleVelConst.itemsPaymentNone.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsPaymentNone.Length; i++)
             {
                 bool b = true;
                 // Comparing i-1 keeps the same entries hidden as in execute(); the extra entry at
@@ -88,8 +88,8 @@ namespace DorleVel
                 if (!f_IsPaymentFutures && (i-1) == 1) { b = false;}
                 if (b)
                 {
-                    MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                    row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsPaymentNone[i]);
+                    ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                    row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsPaymentNone[i]);
                     row.NameShow = row.NameValue;
                     row.Number = i;
                     this.Items.Add(row);

@@ -17,20 +17,20 @@ namespace DorleVel
             this.TableName = "Points";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Tax";
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Resets the card fields before the connection and options are applied.
             restartFieldCard(true);
             this.Connection = con;
             // The new-card option is offered only when the user may view the card_points form.
-            this.IsNewCard = MiderexDBUser.isView("card_points");
+            this.IsNewCard = ArbDBUser.isView("card_points");
             execute();
         }
         //===============================================================================
@@ -40,16 +40,16 @@ namespace DorleVel
         {
             try
             {
-                // The cast throws if the main form is not a MiderexFormGeneral; the catch logs
+                // The cast throws if the main form is not a ArbFormGeneral; the catch logs
                 // that under this error code.
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
-                DorleVelGlobal.showDialogFormName("card_points", name, frm);
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
+                ArbPluginGlobal.showDialogFormName("card_points", name, frm);
             }
             catch (Exception err)
             {
                 // Errors are logged rather than rethrown, so a failed dialog leaves the field
                 // usable.
-                MiderexGlobal.addError("DorleVel770", err);
+                ArbGlobal.addError("DorleVel770", err);
             }
         }
         //===============================================================================
@@ -57,13 +57,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the existing record by GUID in the same card form used for new entries.
-                DorleVelGlobal.showDialogForm("card_points", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_points", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel775", err);
+                ArbGlobal.addError("DorleVel775", err);
             }
         }
         #endregion

@@ -17,13 +17,13 @@ namespace DorleVel
             this.TableName = "PosBondsPatterns";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Bond";
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(true);
             this.Connection = con;
@@ -41,14 +41,14 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel794", err);
+                ArbGlobal.addError("DorleVel794", err);
             }
         }
         //===============================================================================
         private void setDefaultPos()
         {
             // Only administrators enter this branch; it currently does nothing.
-            if (MiderexDBUser.isAdmin)
+            if (ArbDBUser.isAdmin)
             {
             }
         }

@@ -17,18 +17,18 @@ namespace DorleVel
             this.TableName = "PosPatterns";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Pos";
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             restartFieldCard(true);
             this.Connection = con;
             // The new-card option depends on the user's right to view pos_patterns.
-            this.IsNewCard = MiderexDBUser.isView("pos_patterns");
+            this.IsNewCard = ArbDBUser.isView("pos_patterns");
             this.IsShowCode = false;
             this.execute();
             // Runs after execute() so it sees the loaded list.
@@ -37,7 +37,7 @@ namespace DorleVel
         //===============================================================================
         private void setDefaultPos()
         {
-            if (MiderexDBUser.isAdmin)
+            if (ArbDBUser.isAdmin)
             {
             }
         }
@@ -51,7 +51,7 @@ namespace DorleVel
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel792", err);
+                ArbGlobal.addError("DorleVel792", err);
             }
         }
         //===============================================================================

@@ -8,14 +8,14 @@ namespace DorleVel
     /// <summary>
     /// Combo box of POS pattern types; Number is the index in itemsPosPatterns.
     /// </summary>
-    public class PosTypeBox : MiderexDBComboBox
+    public class PosTypeBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsPosPatterns.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsPosPatterns.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsPosPatterns[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsPosPatterns[i]);
                 row.NameShow = row.NameValue;
                 row.Number = i;
                 this.Items.Add(row);

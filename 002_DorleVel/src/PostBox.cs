@@ -8,15 +8,15 @@ namespace DorleVel
     /// <summary>
     /// Combo box of deportation states.
     /// </summary>
-    public class PostBox : MiderexDBComboBox
+    public class PostBox : ArbDBComboBox
     {
         public void execute()
         {
             string[] items = { "None", "Deported", "Not Deported" };
             for (int i = 0; i < items.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(items[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(items[i]);
                 row.NameShow = row.NameValue;
                 // Display order is None, Deported, Not Deported, but the stored numbers are 0, 2,
                 // 1; saved data relies on these numbers, not on list position.

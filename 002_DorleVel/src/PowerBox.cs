@@ -9,15 +9,15 @@ namespace DorleVel
     /// <summary>
     /// Combo box of power levels; Number is the array index.
     /// </summary>
-    public class PowerBox : MiderexDBComboBox
+    public class PowerBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsPower.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsPower.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsPower[i]);
-                row.NameShow = MiderexGlobal.getLang(DorleVelConst.itemsPower[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsPower[i]);
+                row.NameShow = ArbGlobal.getLang(ArbPluginConst.itemsPower[i]);
                 row.Number = i;
                 this.Items.Add(row);
             }

@@ -8,26 +8,26 @@ namespace DorleVel
     /// <summary>
     /// Combo box of cost policies, each shown only if the user may view it.
     /// </summary>
-    public class PricePolicyBox : MiderexDBComboBox
+    public class PricePolicyBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsPricePolicy.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsPricePolicy.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = DorleVelConst.itemsPricePolicy[i];
-                row.NameShow = MiderexGlobal.lang.getLang(DorleVelConst.itemsPricePolicy[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbPluginConst.itemsPricePolicy[i];
+                row.NameShow = ArbGlobal.lang.getLang(ArbPluginConst.itemsPricePolicy[i]);
                 row.Number = i;
                 // HoldInt offsets the index by 8, e.g. index 2 gives 10, presumably matching the
                 // numbering in the price field lists.
                 row.HoldInt = i + 8;
                 bool b = false;
-                if (i == 0 && MiderexDBUser.isView("priceCostMaximum")) { b = true; }
-                if (i == 1 && MiderexDBUser.isView("priceCostMiddle")) { b = true; }
-                if (i == 2 && MiderexDBUser.isView("priceCostLastPurchase")) { b = true; }
-                if (i == 3 && MiderexDBUser.isView("priceCostLastDeductionsAdditions")) { b = true; }
-                if (i == 4 && MiderexDBUser.isView("priceCostDefault1")) { b = true; }
-                if (i == 5 && MiderexDBUser.isView("priceCostAveragePurchase")) { b = true; }
+                if (i == 0 && ArbDBUser.isView("priceCostMaximum")) { b = true; }
+                if (i == 1 && ArbDBUser.isView("priceCostMiddle")) { b = true; }
+                if (i == 2 && ArbDBUser.isView("priceCostLastPurchase")) { b = true; }
+                if (i == 3 && ArbDBUser.isView("priceCostLastDeductionsAdditions")) { b = true; }
+                if (i == 4 && ArbDBUser.isView("priceCostDefault1")) { b = true; }
+                if (i == 5 && ArbDBUser.isView("priceCostAveragePurchase")) { b = true; }
                 if (b)
                 {
                     this.Items.Add(row);
@@ -40,9 +40,9 @@ namespace DorleVel
         /// </summary>
         public void executeNull()
         {
-            MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-            row.NameValue = MiderexGlobal.lang.getLang("none");
-            row.NameShow = MiderexGlobal.lang.getLang("none");
+            ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+            row.NameValue = ArbGlobal.lang.getLang("none");
+            row.NameShow = ArbGlobal.lang.getLang("none");
             row.Number = -1;
             row.HoldInt = -1;
             this.Items.Add(row);

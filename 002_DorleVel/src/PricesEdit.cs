@@ -17,23 +17,23 @@ namespace DorleVel
             this.TableName = "Prices";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Price";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Reads the name field again on each run so a language change made after construction
             // is taken into account.
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.Connection = con;
             // The new-card option is checked against card_printers, while the dialog opens
             // card_prices.
-            this.IsNewCard = MiderexDBUser.isView("card_printers");
+            this.IsNewCard = ArbDBUser.isView("card_printers");
             this.execute();
         }
         //===============================================================================
@@ -45,12 +45,12 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
-                DorleVelGlobal.showDialogFormName("card_prices", name, frm);
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
+                ArbPluginGlobal.showDialogFormName("card_prices", name, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel791", err);
+                ArbGlobal.addError("DorleVel791", err);
             }
         }
         //===============================================================================
@@ -58,12 +58,12 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
-                DorleVelGlobal.showDialogForm("card_prices", guid, frm);
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
+                ArbPluginGlobal.showDialogForm("card_prices", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel867", err);
+                ArbGlobal.addError("DorleVel867", err);
             }
         }
         #endregion

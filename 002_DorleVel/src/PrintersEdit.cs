@@ -17,20 +17,20 @@ namespace DorleVel
             this.TableName = "Printers";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Printer";
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Resets the card fields before the connection and rights are applied.
             restartFieldCard(true);
             this.Connection = con;
             // The new-card option is offered only when the user may view card_printers.
-            this.IsNewCard = MiderexDBUser.isView("card_printers");
+            this.IsNewCard = ArbDBUser.isView("card_printers");
             execute();
         }
         //===============================================================================
@@ -42,14 +42,14 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens a new printer card with the typed name already filled in.
-                DorleVelGlobal.showDialogFormName("card_printers", name, frm);
+                ArbPluginGlobal.showDialogFormName("card_printers", name, frm);
             }
             catch (Exception err)
             {
                 // Errors are logged, not rethrown, so a failed dialog does not break the form.
-                MiderexGlobal.addError("DorleVel790", err);
+                ArbGlobal.addError("DorleVel790", err);
             }
         }
         //===============================================================================
@@ -57,13 +57,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the existing printer chosen by its GUID.
-                DorleVelGlobal.showDialogForm("card_printers", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_printers", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel793", err);
+                ArbGlobal.addError("DorleVel793", err);
             }
         }
         #endregion

@@ -17,21 +17,21 @@ namespace DorleVel
             this.TableName = "Property";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Property";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Reads the name field again so a later language change is picked up on each run.
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.Connection = con;
             // The new-card option depends on the user's right to view card_property.
-            this.IsNewCard = MiderexDBUser.isView("card_property");
+            this.IsNewCard = ArbDBUser.isView("card_property");
             this.execute();
         }
         //===============================================================================
@@ -43,16 +43,16 @@ namespace DorleVel
         {
             try
             {
-                // The cast to MiderexFormGeneral throws on any other main form; the catch logs
+                // The cast to ArbFormGeneral throws on any other main form; the catch logs
                 // it.
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
-                DorleVelGlobal.showDialogFormName("card_property", name, frm);
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
+                ArbPluginGlobal.showDialogFormName("card_property", name, frm);
             }
             catch (Exception err)
             {
                 // Uses the same error code as PricesEdit, so the log alone does not tell which
                 // control failed.
-                MiderexGlobal.addError("DorleVel791", err);
+                ArbGlobal.addError("DorleVel791", err);
             }
         }
         //===============================================================================
@@ -60,13 +60,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the selected property card by its GUID.
-                DorleVelGlobal.showDialogForm("card_property", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_property", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel867", err);
+                ArbGlobal.addError("DorleVel867", err);
             }
         }
         #endregion

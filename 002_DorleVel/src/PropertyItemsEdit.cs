@@ -16,18 +16,18 @@ namespace DorleVel
             this.TableName = "PropertyItems";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Property";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Reads the name field again for the current language on every run.
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.Connection = con;
             // New cards are never offered, since no clickNewCard override exists here.
             this.IsNewCard = false;

@@ -8,15 +8,15 @@ namespace DorleVel
     /// <summary>
     /// Combo box of QR print options; it stores the untranslated key and shows the translated text.
     /// </summary>
-    public class QrPrintBox : MiderexDBComboBox
+    public class QrPrintBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsQrPrint.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsQrPrint.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = DorleVelConst.itemsQrPrint[i];
-                row.NameShow = MiderexGlobal.getLang(row.NameValue);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbPluginConst.itemsQrPrint[i];
+                row.NameShow = ArbGlobal.getLang(row.NameValue);
                 row.Number = i;
                 this.Items.Add(row);
             }

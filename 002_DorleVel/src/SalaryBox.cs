@@ -8,14 +8,14 @@ namespace DorleVel
     /// <summary>
     /// Combo box of salary types; Number is the index in itemsSalary.
     /// </summary>
-    public class SalaryBox : MiderexDBComboBox
+    public class SalaryBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsSalary.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsSalary.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsSalary[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsSalary[i]);
                 row.NameShow = row.NameValue;
                 row.Number = i;
                 this.Items.Add(row);

@@ -17,14 +17,14 @@ namespace DorleVel
             this.TableName = "SalarySystems";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Salary System";
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Calls restartFieldCard with false, unlike the Points and Printers fields, which pass
             // true.
@@ -32,7 +32,7 @@ namespace DorleVel
             this.Connection = con;
             this.IsNewCard = false;
             // Overrides the false set on the line before; only this value has any effect.
-            this.IsNewCard = MiderexDBUser.isView("card_salary_system");
+            this.IsNewCard = ArbDBUser.isView("card_salary_system");
             execute();
         }
         //===============================================================================
@@ -44,14 +44,14 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens a new salary system card with the typed name already filled in.
-                DorleVelGlobal.showDialogFormName("card_salary_system", name, frm);
+                ArbPluginGlobal.showDialogFormName("card_salary_system", name, frm);
             }
             catch (Exception err)
             {
                 // Logs the error instead of rethrowing, so the search field stays usable.
-                MiderexGlobal.addError("DorleVel786", err);
+                ArbGlobal.addError("DorleVel786", err);
             }
         }
         //===============================================================================
@@ -59,13 +59,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the selected salary system card by its GUID.
-                DorleVelGlobal.showDialogForm("card_salary_system", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_salary_system", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel812", err);
+                ArbGlobal.addError("DorleVel812", err);
             }
         }
         #endregion

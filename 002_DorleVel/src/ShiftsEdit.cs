@@ -17,20 +17,20 @@ namespace DorleVel
             this.TableName = "Shifts";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Shift";
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Calls restartFieldCard with false, the same as SalarySystemEdit.
             restartFieldCard(false);
             this.Connection = con;
             // The new-card option depends on the user's right to view card_work_shift.
-            this.IsNewCard = MiderexDBUser.isView("card_work_shift");
+            this.IsNewCard = ArbDBUser.isView("card_work_shift");
             execute();
         }
         //===============================================================================
@@ -42,13 +42,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens a new shift card with the typed name already filled in.
-                DorleVelGlobal.showDialogFormName("card_work_shift", name, frm);
+                ArbPluginGlobal.showDialogFormName("card_work_shift", name, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel797", err);
+                ArbGlobal.addError("DorleVel797", err);
             }
         }
         //===============================================================================
@@ -56,14 +56,14 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the selected shift card by its GUID.
-                DorleVelGlobal.showDialogForm("card_work_shift", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_work_shift", guid, frm);
             }
             catch (Exception err)
             {
                 // Logged under its own code, separate from the new-card path.
-                MiderexGlobal.addError("DorleVel938", err);
+                ArbGlobal.addError("DorleVel938", err);
             }
         }
         #endregion

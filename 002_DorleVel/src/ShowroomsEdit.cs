@@ -17,21 +17,21 @@ namespace DorleVel
             this.TableName = "Showrooms";
             this.FieldNumber = "Number";
             this.FieldCode = "Code";
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.FieldGUID = "GUID";
-            this.FieldLatinName = MiderexDBGlobal.getFieldNameLatin();
+            this.FieldLatinName = ArbDBGlobal.getFieldNameLatin();
             this.TitleLabel = "Showroom";
             this.IsMenuGeneral = true;
         }
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // Reads the name field again so the current language is used; the card fields are not
             // reset here.
-            this.FieldName = MiderexDBGlobal.getFieldName();
+            this.FieldName = ArbDBGlobal.getFieldName();
             this.Connection = con;
             // The new-card option depends on the user's right to view card_showrooms.
-            this.IsNewCard = MiderexDBUser.isView("card_showrooms");
+            this.IsNewCard = ArbDBUser.isView("card_showrooms");
             this.execute();
         }
         //===============================================================================
@@ -43,13 +43,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens a new showroom card with the typed name already filled in.
-                DorleVelGlobal.showDialogFormName("card_showrooms", name, frm);
+                ArbPluginGlobal.showDialogFormName("card_showrooms", name, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel780", err);
+                ArbGlobal.addError("DorleVel780", err);
             }
         }
         //===============================================================================
@@ -57,13 +57,13 @@ namespace DorleVel
         {
             try
             {
-                MiderexFormGeneral frm = (MiderexFormGeneral)MiderexGlobal.frmMain;
+                ArbFormGeneral frm = (ArbFormGeneral)ArbGlobal.frmMain;
                 // Opens the selected showroom card by its GUID.
-                DorleVelGlobal.showDialogForm("card_showrooms", guid, frm);
+                ArbPluginGlobal.showDialogForm("card_showrooms", guid, frm);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("DorleVel777", err);
+                ArbGlobal.addError("DorleVel777", err);
             }
         }
         #endregion

@@ -8,14 +8,14 @@ namespace DorleVel
     /// <summary>
     /// Combo box of paper sizes; the names are shown as they are, without translation.
     /// </summary>
-    public class SizePaperBox : MiderexDBComboBox
+    public class SizePaperBox : ArbDBComboBox
     {
         public void execute()
         {
-            for (int i = 0; i < DorleVelConst.itemsSizePaper.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsSizePaper.Length; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = DorleVelConst.itemsSizePaper[i];
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbPluginConst.itemsSizePaper[i];
                 row.NameShow = row.NameValue;
                 row.Number = i;
                 this.Items.Add(row);

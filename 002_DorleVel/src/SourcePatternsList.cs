@@ -11,7 +11,7 @@ namespace DorleVel
     /// Checked list of report sources from dbo.funSourceReport; the flags choose which source kinds
     /// are included, and for limited users the list is narrowed to the patterns they are allowed.
     /// </summary>
-    public class SourcePatternsList : MiderexDBCheckedListBox
+    public class SourcePatternsList : ArbDBCheckedListBox
     {
         #region Fields
         //-------------------------------------------------------------------------------
@@ -117,30 +117,30 @@ namespace DorleVel
         //===============================================================================
         #endregion
         //===============================================================================
-        public void execute(MiderexConnection con)
+        public void execute(ArbConnection con)
         {
             // An empty extra filter means only the power-user restriction, if any, is applied.
             execute(con, "");
         }
         //===============================================================================
-        public void execute(MiderexConnection con, string w)
+        public void execute(ArbConnection con, string w)
         {
             // Does nothing while no database is open, so the list stays unchanged.
-            if (MiderexGlobal.stateApp.isOpenDB)
+            if (ArbGlobal.stateApp.isOpenDB)
             {
                 // Argument order must match the function's parameters; the fourth one is true only
                 // when HR is active and bonds are included.
                 this.SQL = "select Number, GUID, Code , Name, LatinName, IsDrawLine"
                     + " from dbo.funSourceReport ("
-                    + MiderexDBConvert.quotedBool(f_IsReportEntry) + ", "
-                    + MiderexDBConvert.quotedBool(f_IsReportBill) + ", "
-                    + MiderexDBConvert.quotedBool(f_IsReportBond) + ", "
-                    + MiderexDBConvert.quotedBool(MiderexGlobal.frmMain.isActiveHR() && f_IsReportBond) + ", "
-                    + MiderexDBConvert.quotedBool(f_IsReportPos) + ", "
-                    + MiderexDBConvert.quotedBool(f_IsReportPosBond) + ", "
-                    + MiderexDBConvert.quotedStr(MiderexGlobal.getLang("Entry Bonds")) + ", "
-                    + MiderexDBConvert.quotedStr(MiderexGlobal.getLang("Entry Bonds")) + ")";
-                this.FieldName = MiderexDBGlobal.getFieldName();
+                    + ArbDBConvert.quotedBool(f_IsReportEntry) + ", "
+                    + ArbDBConvert.quotedBool(f_IsReportBill) + ", "
+                    + ArbDBConvert.quotedBool(f_IsReportBond) + ", "
+                    + ArbDBConvert.quotedBool(ArbGlobal.frmMain.isActiveHR() && f_IsReportBond) + ", "
+                    + ArbDBConvert.quotedBool(f_IsReportPos) + ", "
+                    + ArbDBConvert.quotedBool(f_IsReportPosBond) + ", "
+                    + ArbDBConvert.quotedStr(ArbGlobal.getLang("Entry Bonds")) + ", "
+                    + ArbDBConvert.quotedStr(ArbGlobal.getLang("Entry Bonds")) + ")";
+                this.FieldName = ArbDBGlobal.getFieldName();
                 this.TableName = "funSourceReport";
                 this.FieldDrawLine = "IsDrawLine";
                 //---------------------------------------------------------------------------
@@ -169,35 +169,35 @@ namespace DorleVel
         {
             // Runs only for non-admins who are set to see their patterns only; everyone else gets
             // every source.
-            if (!(MiderexDBUser.isAdmin || !MiderexDBUser.IsShowPatternsOnly))
+            if (!(ArbDBUser.isAdmin || !ArbDBUser.IsShowPatternsOnly))
             {
                 try
                 {
                     string pattList = "";
                     // With the entry_bonds right, the all-zero GUID is added to the list.
-                    if (MiderexDBUser.isView("entry_bonds"))
-                            pattList = MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
-                    if (!MiderexDBUser.BillListGUID.Equals(""))
+                    if (ArbDBUser.isView("entry_bonds"))
+                            pattList = ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+                    if (!ArbDBUser.BillListGUID.Equals(""))
                     {
                         if (!pattList.Equals("")) pattList += ",";
                         // Each stored list has its parentheses stripped, then is joined with
                         // commas into one list, e.g. "(a,b)" and "(c)" give "a,b,c".
-                        pattList += MiderexDBUser.BillListGUID.Replace("(", "").Replace(")", "");
+                        pattList += ArbDBUser.BillListGUID.Replace("(", "").Replace(")", "");
                     }
-                    if (!MiderexDBUser.AccBondsListGUID.Equals(""))
+                    if (!ArbDBUser.AccBondsListGUID.Equals(""))
                     {
                         if (!pattList.Equals("")) pattList += ",";
-                        pattList += MiderexDBUser.AccBondsListGUID.Replace("(", "").Replace(")", "");
+                        pattList += ArbDBUser.AccBondsListGUID.Replace("(", "").Replace(")", "");
                     }
-                    if (!MiderexDBUser.PosListGUID.Equals(""))
+                    if (!ArbDBUser.PosListGUID.Equals(""))
                     {
                         if (!pattList.Equals("")) pattList += ",";
-                        pattList += MiderexDBUser.PosListGUID.Replace("(", "").Replace(")", "");
+                        pattList += ArbDBUser.PosListGUID.Replace("(", "").Replace(")", "");
                     }
-                    if (!MiderexDBUser.PosBondsListGUID.Equals(""))
+                    if (!ArbDBUser.PosBondsListGUID.Equals(""))
                     {
                         if (!pattList.Equals("")) pattList += ",";
-                        pattList += MiderexDBUser.PosBondsListGUID.Replace("(", "").Replace(")", "");
+                        pattList += ArbDBUser.PosBondsListGUID.Replace("(", "").Replace(")", "");
                     }
                     //----------------------
                     if (!pattList.Equals(""))
@@ -207,12 +207,12 @@ namespace DorleVel
                 catch (Exception err)
                 {
                     // On error the query goes ahead with whatever Where holds at that point.
-                    MiderexGlobal.addError("DorleVel799", err);
+                    ArbGlobal.addError("DorleVel799", err);
                 };
             }
         }
         //===============================================================================
-        public bool isClearReport(DorleVelForm frm)
+        public bool isClearReport(ArbPluginForm frm)
         {
             // Returns true and warns the user when no source is checked, so the caller should stop
             // building the report.

@@ -7,15 +7,15 @@ namespace DorleVel
     /// <summary>
     /// Combo box of bill states; the last entry of each array is left out.
     /// </summary>
-    public class StateBillBox : MiderexDBComboBox
+    public class StateBillBox : ArbDBComboBox
     {
         public void execute()
         {
             // Length-1 skips the final entry of itemsState, e.g. 4 entries give Numbers 0 to 2.
-            for (int i = 0; i < DorleVelConst.itemsState.Length-1; i++)
+            for (int i = 0; i < ArbPluginConst.itemsState.Length-1; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsState[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsState[i]);
                 row.NameShow = row.NameValue;
                 row.Number = i;
                 this.Items.Add(row);
@@ -25,10 +25,10 @@ namespace DorleVel
         public void executeNont()
         {
             // Same rule for the "none" list: its last entry is not shown.
-            for (int i = 0; i < DorleVelConst.itemsStateNone.Length-1; i++)
+            for (int i = 0; i < ArbPluginConst.itemsStateNone.Length-1; i++)
             {
-                MiderexDBClass.DBRow row = new MiderexDBClass.DBRow();
-                row.NameValue = MiderexGlobal.getLang(DorleVelConst.itemsStateNone[i]);
+                ArbDBClass.DBRow row = new ArbDBClass.DBRow();
+                row.NameValue = ArbGlobal.getLang(ArbPluginConst.itemsStateNone[i]);
                 row.NameShow = row.NameValue;
                 row.Number = i;
                 this.Items.Add(row);

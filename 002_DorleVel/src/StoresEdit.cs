@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 using ZenteRex;
 
 namespace DorleVel
@@ -11,7 +10,7 @@ namespace DorleVel
     /// <summary>
     /// Lookup field over the Stores table, showing only rows with IsView = 1.
     /// </summary>
-    public class StoresEdit : ArbDBSearchEdit
+    public class StoresEdit : MiderexDBSearchEdit
     {
         public StoresEdit()
         {

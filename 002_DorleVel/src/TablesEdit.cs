@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 using ZenteRex;
 
 namespace DorleVel
@@ -12,7 +11,7 @@ namespace DorleVel
     /// <summary>
     /// Lookup field over the Tables table, limited to the default showroom when one is set.
     /// </summary>
-    public class TablesEdit : ArbDBSearchEdit
+    public class TablesEdit : MiderexDBSearchEdit
     {
         public TablesEdit()
         {

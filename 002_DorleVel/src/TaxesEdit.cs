@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 using ZenteRex;
 
 namespace DorleVel
@@ -11,7 +10,7 @@ namespace DorleVel
     /// <summary>
     /// Lookup field over the Taxes table with no row filter, so every tax is listed.
     /// </summary>
-    public class TaxesEdit : ArbDBSearchEdit
+    public class TaxesEdit : MiderexDBSearchEdit
     {
         public TaxesEdit()
         {

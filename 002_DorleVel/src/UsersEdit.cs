@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 using ZenteRex;
 
 namespace DorleVel
@@ -12,7 +11,7 @@ namespace DorleVel
     /// <summary>
     /// Lookup field over the Users table with codes hidden.
     /// </summary>
-    public class UsersEdit : ArbDBSearchEdit
+    public class UsersEdit : MiderexDBSearchEdit
     {
         public UsersEdit()
         {

@@ -193,14 +193,14 @@ namespace ZenteRex
                         bool flag2 = specialField == ZenteRexClass.TSpecialField.CompanyLogo;
                         if (flag2)
                         {
-                            bitmap = QuasaLin.MiderexDBGlobal.reloadInfoCompany();
+                            bitmap = QuasaLin.ArbDBGlobal.reloadInfoCompany();
                         }
                         else
                         {
                             bool flag3 = specialField == ZenteRexClass.TSpecialField.BranchLogo;
                             if (flag3)
                             {
-                                bitmap = QuasaLin.MiderexDBGlobal.reloadInfoCompany();
+                                bitmap = QuasaLin.ArbDBGlobal.reloadInfoCompany();
                             }
                         }
                         bool flag4 = specialField == ZenteRexClass.TSpecialField.CompanyScreenLogo;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 using SolveRix;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using QuasaLin;
 
 namespace ZenteRex
@@ -36,7 +36,7 @@ namespace ZenteRex
         int widthPage = 0;
         int heightPage = 0;
         string fileBackPath = "";
-        public MiderexPictureBox pictureDesign;
+        public ArbPictureBox pictureDesign;
 
         /// <summary>
         /// Re-entry guard: drawBitmap returns at once while a draw is in progress, so a nested call
@@ -48,15 +48,15 @@ namespace ZenteRex
         //***
         public DesignDraw()
         {
-            reportHeaderText = MiderexGlobal.getLang("Report Header");
-            pageHeaderText = MiderexGlobal.getLang("Page Header");
-            detailsHeaderText = MiderexGlobal.getLang("Details Header");
-            detailsPageText = MiderexGlobal.getLang("Details");
-            reportFooterText = MiderexGlobal.getLang("Report Footer");
-            pageFooterText = MiderexGlobal.getLang("Page Footer");
-            stickerPaperText = MiderexGlobal.getLang("Sticker Paper");
-            backTitleColor = MiderexConvert.HexToColor("4682b4");
-            backSelectColor = MiderexConvert.HexToColor("6fb0e3");
+            reportHeaderText = ArbGlobal.getLang("Report Header");
+            pageHeaderText = ArbGlobal.getLang("Page Header");
+            detailsHeaderText = ArbGlobal.getLang("Details Header");
+            detailsPageText = ArbGlobal.getLang("Details");
+            reportFooterText = ArbGlobal.getLang("Report Footer");
+            pageFooterText = ArbGlobal.getLang("Page Footer");
+            stickerPaperText = ArbGlobal.getLang("Sticker Paper");
+            backTitleColor = ArbConvert.HexToColor("4682b4");
+            backSelectColor = ArbConvert.HexToColor("6fb0e3");
         }
         //----------
         public void drawBitmap()
@@ -78,7 +78,7 @@ namespace ZenteRex
                         // below to rebuild both bitmaps at the new size.
                         if (widthPage != width || heightPage != height)
                         {
-                            MiderexGlobal.addMes("drawBitmap: Start");
+                            ArbGlobal.addMes("drawBitmap: Start");
                             // This also disposes the background picture, so the allocation block
                             // below reloads it from fileBackPath.
                             freeBmp();
@@ -102,7 +102,7 @@ namespace ZenteRex
                             }
                         }
                         //*** очистка
-                        MiderexGlobal.addMes("drawBitmap: " + width.ToString());
+                        ArbGlobal.addMes("drawBitmap: " + width.ToString());
                         canvas.drawColor(Color.White);
                         //*** определим положение объектов в листе
                         int top = 0;
@@ -141,7 +141,7 @@ namespace ZenteRex
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0061", ex);
+                    ArbGlobal.addError("MiderexDBReport0061", ex);
                 }
                 finally
                 {
@@ -162,7 +162,7 @@ namespace ZenteRex
                     // The picture is scaled to the page object's size, not to widthPage or
                     // heightPage, so the section slices taken from it in drawBackDefault depend on
                     // these matching.
-                    bmpBackDefault = MiderexImage.resizeImage(getObjectPage().Width, getObjectPage().Height, filePath);
+                    bmpBackDefault = ArbImage.resizeImage(getObjectPage().Width, getObjectPage().Height, filePath);
                 }
                 else
                 {
@@ -172,7 +172,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0089", ex);
+                ArbGlobal.addError("MiderexDBReport0089", ex);
                 bmpBackDefault = null;
             }
         }
@@ -195,7 +195,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0025", ex);
+                ArbGlobal.addError("MiderexDBReport0025", ex);
             }
         }
         //----------
@@ -349,9 +349,9 @@ namespace ZenteRex
                     // Special fields show their enum name, translated when field translation is
                     // enabled.
                     string str = fieldObject[i].SpecialField.ToString();
-                    if (MiderexDBSetting.isUseFieldsTranslation)
+                    if (ArbDBSetting.isUseFieldsTranslation)
                     {
-                        str = MiderexGlobal.getLang(str);
+                        str = ArbGlobal.getLang(str);
                     }
                     canvas.drawSpecialObject(fieldObject[i].Rect, str, fieldObject[i].TextColor, fieldObject[i].BackColor,
                         fieldObject[i].BorderColor, fieldObject[i].LineStyle, fieldObject[i].BorderStyle,
@@ -369,15 +369,15 @@ namespace ZenteRex
                     // The design view shows the field name, with a suffix telling the
                     // number-to-text formats apart.
                     string str=fieldObject[i].FieldName;
-                    if (MiderexDBSetting.isUseFieldsTranslation)
+                    if (ArbDBSetting.isUseFieldsTranslation)
                     {
-                        str = MiderexGlobal.getLang(str);
+                        str = ArbGlobal.getLang(str);
                     }
                     if (fieldObject[i].FormatField == TFormatField.NumberToText)
                     {
-                        if (MiderexDBSetting.isUseFieldsTranslation)
+                        if (ArbDBSetting.isUseFieldsTranslation)
                         {
-                            str = str + " " + MiderexGlobal.getLang("Text");
+                            str = str + " " + ArbGlobal.getLang("Text");
                         }
                         else
                         {
@@ -386,9 +386,9 @@ namespace ZenteRex
                     }
                     else if (fieldObject[i].FormatField == TFormatField.NumberToTextLatin)
                     {
-                        if (MiderexDBSetting.isUseFieldsTranslation)
+                        if (ArbDBSetting.isUseFieldsTranslation)
                         {
-                            str = str + " " + MiderexGlobal.getLang("Text") + " " + MiderexGlobal.getLang("Latin");
+                            str = str + " " + ArbGlobal.getLang("Text") + " " + ArbGlobal.getLang("Latin");
                         }
                         else
                         {
@@ -488,7 +488,7 @@ namespace ZenteRex
             catch (Exception e)
             {
                 // Any failure is logged and reported as None.
-                MiderexGlobal.addError("MiderexDBReport0019",e);
+                ArbGlobal.addError("MiderexDBReport0019",e);
             }
             //*** нет данных
             return TObjectType.None;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using QuasaLin;
 using SolveRix;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 
 namespace ZenteRex
 {
@@ -27,7 +27,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0087",e);
+                ArbGlobal.addError("MiderexDBReport0087",e);
             }
         }
         /// <summary>
@@ -95,7 +95,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0078",e);
+                ArbGlobal.addError("MiderexDBReport0078",e);
             }
             return false;
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 
 namespace ZenteRex
@@ -26,7 +26,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0027", e);
+                ArbGlobal.addError("MiderexDBReport0027", e);
             }
         }
         //..............................................................
@@ -70,7 +70,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0019", e);
+                ArbGlobal.addError("MiderexDBReport0019", e);
             }
         }      
 		//..............................................................
@@ -140,14 +140,14 @@ namespace ZenteRex
 			}
 			catch (Exception e)
 			{
-                MiderexGlobal.addError("MiderexDBReport0020", e);
+                ArbGlobal.addError("MiderexDBReport0020", e);
 			}
 		}
 
         //..............................................................
 		// 画面をクリックした場合の状態をみる
         //..............................................................
-        public bool mouseDown(MiderexPictureBox image, int x, int y)
+        public bool mouseDown(ArbPictureBox image, int x, int y)
         {
             try
             {
@@ -250,7 +250,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0020", e);
+                ArbGlobal.addError("MiderexDBReport0020", e);
             }
 
             return false;
@@ -258,7 +258,7 @@ namespace ZenteRex
         //..............................................................
 		// 画面を移動した場合の状態をみる
         //..............................................................
-        public void mouseMove(MiderexPictureBox image, int x, int y)
+        public void mouseMove(ArbPictureBox image, int x, int y)
         {
             try
             {
@@ -335,13 +335,13 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0020", e);
+                ArbGlobal.addError("MiderexDBReport0020", e);
             }
         }
         //..............................................................
 		// 画面を解除した場合の状態をみる
         //..............................................................
-        public bool mouseUp(MiderexPictureBox image, int x, int y)
+        public bool mouseUp(ArbPictureBox image, int x, int y)
         {
             try
             {
@@ -458,7 +458,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0020", e);
+                ArbGlobal.addError("MiderexDBReport0020", e);
             }
             return false;
         }
@@ -669,7 +669,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0025", e);
+                ArbGlobal.addError("MiderexDBReport0025", e);
             }
         }
         //..............................................................

@@ -252,7 +252,7 @@ namespace ZenteRex
       try
       {
         var lang = new ArbLang();
-        lang.Load(ArbClass.LanguageType.ConvertLatinType, ArbConst.langTurkish);
+        lang.Load(ArbClass.LanguageType.LatToEng, ArbConst.langTurkish);
         var widthPage = getWidthPageDesign();
         for (var i = 0; i < fieldObject.Length; i++)
         {
@@ -288,7 +288,7 @@ namespace ZenteRex
         // -1 means no target language: the text is only converted with ArbToEng, or left as it is.
         if (indexLang != -1)
         {
-          lang.Load(ArbClass.LanguageType.ConvertType, indexLang);
+          lang.Load(ArbClass.LanguageType.EngToLat, indexLang);
         }
         var widthPage = getWidthPageDesign();
         for (var i = 0; i < fieldObject.Length; i++)

@@ -1,7 +1,7 @@
 using MiderexBarcodeCoder;
 using QuasaLin;
 using MiderexQRCoder;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ namespace ZenteRex
 {
     internal class GeneralPrint
     {
-        public MiderexFormGeneral act = null;
+        public ArbFormGeneral act = null;
         MiderexCalculator calculator = null;
         public TExportReport exportReport = TExportReport.None;
         public int CountPage = 1;
@@ -22,7 +22,7 @@ namespace ZenteRex
         public string fieldCard = "";
         public string fieldCurrencyCode = "";
         public bool isLatinName = false;
-        public MiderexDbCursor cursorMain = null;
+        public ArbDbCursor cursorMain = null;
         public string getLang(string s)
         {
             return ZenteRexLang.getLang(s, isLatinName);
@@ -48,11 +48,11 @@ namespace ZenteRex
             }
             else if (field.FormatField == TFormatField.NumberToText)
             {
-                s = getNumToText(MiderexConvert.StrToDouble(s), false);
+                s = getNumToText(ArbConvert.StrToDouble(s), false);
             }
             else if (field.FormatField == TFormatField.NumberToTextLatin)
             {
-                s = getNumToText(MiderexConvert.StrToDouble(s), true);
+                s = getNumToText(ArbConvert.StrToDouble(s), true);
             }
             else if (field.FormatField == TFormatField.NumberToBarcode)
             {
@@ -118,7 +118,7 @@ namespace ZenteRex
                 // cell still gets its border and background.
                 if (cursorMain.isFieldFound(field.FieldName))
                 {
-                    if (cursorMain.getFieldType(field.FieldName) == MiderexDBClass.TDataType.dTypeImage)
+                    if (cursorMain.getFieldType(field.FieldName) == ArbDBClass.TDataType.dtImage)
                     {
                         Bitmap image = null;
                         if (cursorMain.isFieldFound(field.FieldName))
@@ -127,7 +127,7 @@ namespace ZenteRex
                         }
                         else
                         {
-                            MiderexGlobal.addMes("Not Found Report = " + field.FieldName);
+                            ArbGlobal.addMes("Not Found Report = " + field.FieldName);
                         }
                         // Image fields are drawn directly and return early, so they are never
                         // added to CSV or Excel export.
@@ -151,7 +151,7 @@ namespace ZenteRex
                 }
                 else
                 {
-                    MiderexGlobal.addMes("Not Found Report = " + field.FieldName);
+                    ArbGlobal.addMes("Not Found Report = " + field.FieldName);
                 }
                 if (field.FormatField == TFormatField.NumberToBarcode)
                 {
@@ -173,7 +173,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0030", ex, field.FieldName);
+                ArbGlobal.addError("MiderexDBReport0030", ex, field.FieldName);
             }
         }
         /// <summary>
@@ -186,43 +186,43 @@ namespace ZenteRex
             string val = "";
             if (!cursorMain.isFieldFound(fieldName))
             {
-                MiderexGlobal.addMes(fieldName + " Not Found");
+                ArbGlobal.addMes(fieldName + " Not Found");
                 return "";
             }
             val = cursorMain.getStr(fieldName);
-            MiderexDBClass.TDataType dataType = cursorMain.getFieldType(fieldName);
-            if (dataType == MiderexDBClass.TDataType.dTypeDate)
+            ArbDBClass.TDataType dataType = cursorMain.getFieldType(fieldName);
+            if (dataType == ArbDBClass.TDataType.dtDateTime)
             {
                 if (formatField == TFormatField.DateTime)
                 {
-                    val = MiderexFormat.dateTimeR(val);
+                    val = ArbFormat.dateTimeR(val);
                 }
                 else if (formatField == TFormatField.Time)
                 {
-                    val = MiderexFormat.timeR(val);
+                    val = ArbFormat.timeR(val);
                 }
                 else
                 {
-                    val = MiderexFormat.dateR(val);
+                    val = ArbFormat.dateR(val);
                 }
             }
-            else if (dataType == MiderexDBClass.TDataType.dTypeNumeric)
+            else if (dataType == ArbDBClass.TDataType.dtDouble)
             {
                 if (formatField == TFormatField.Qty)
                 {
-                    val = MiderexFormat.qty(val, isZero);
+                    val = ArbFormat.qty(val, isZero);
                 }
                 else if (formatField == TFormatField.NumberToText)
                 {
-                    val = getNumToText(MiderexConvert.StrToDouble(val), false);
+                    val = getNumToText(ArbConvert.StrToDouble(val), false);
                 }
                 else if (formatField == TFormatField.NumberToTextLatin)
                 {
-                    val = getNumToText(MiderexConvert.StrToDouble(val), true);
+                    val = getNumToText(ArbConvert.StrToDouble(val), true);
                 }
-                else val = MiderexFormat.price(val, isZero);
+                else val = ArbFormat.price(val, isZero);
             }
-            else if (dataType == MiderexDBClass.TDataType.dTypeText)
+            else if (dataType == ArbDBClass.TDataType.dtString)
             {
                 if (formatField == TFormatField.Translation)
                 {
@@ -252,11 +252,11 @@ namespace ZenteRex
                     string d = calculator.ReturnOperation;
                     if (formatField == TFormatField.Qty)
                     {
-                        d = MiderexFormat.qty(d, isZero);
+                        d = ArbFormat.qty(d, isZero);
                     }
                     else
                     {
-                        d = MiderexFormat.price(d, isZero);
+                        d = ArbFormat.price(d, isZero);
                     }
                     return d;
                 }
@@ -264,7 +264,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0035", ex);
+                ArbGlobal.addError("MiderexDBReport0035", ex);
                 return "";
             }
         }
@@ -316,7 +316,7 @@ namespace ZenteRex
                             value = getFieldValue(tmp, isZero, TFormatField.None);
                             // Empty text fields are written as '' for the same reason; empty
                             // numeric values stay empty.
-                            if (value.Equals("") && cursorMain.getFieldType(tmp) == MiderexDBClass.TDataType.dTypeText)
+                            if (value.Equals("") && cursorMain.getFieldType(tmp) == ArbDBClass.TDataType.dtString)
                             {
                                 value = "''";
                             }
@@ -329,7 +329,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0035", ex);
+                ArbGlobal.addError("MiderexDBReport0035", ex);
                 return "";
             }
         }
@@ -365,7 +365,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0035", ex);
+                ArbGlobal.addError("MiderexDBReport0035", ex);
                 return "";
             }
         }
@@ -427,8 +427,8 @@ namespace ZenteRex
                         if (n1.IndexOf("<=") > 0)
                         {
                             index = n1.IndexOf("<=");
-                            double n2 = MiderexConvert.StrToDouble(n1.Substring(0, index));
-                            double n3 = MiderexConvert.StrToDouble(n1.Substring(index + 2, n1.Length - (index + 2)));
+                            double n2 = ArbConvert.StrToDouble(n1.Substring(0, index));
+                            double n3 = ArbConvert.StrToDouble(n1.Substring(index + 2, n1.Length - (index + 2)));
                             if (n2 <= n3)
                             {
                                 isOk = true;
@@ -438,8 +438,8 @@ namespace ZenteRex
                         if (n1.IndexOf(">=") > 0)
                         {
                             index = n1.IndexOf(">=");
-                            double n2 = MiderexConvert.StrToDouble(n1.Substring(0, index));
-                            double n3 = MiderexConvert.StrToDouble(n1.Substring(index + 2, n1.Length - (index + 2)));
+                            double n2 = ArbConvert.StrToDouble(n1.Substring(0, index));
+                            double n3 = ArbConvert.StrToDouble(n1.Substring(index + 2, n1.Length - (index + 2)));
                             if (n2 >= n3)
                             {
                                 isOk = true;
@@ -449,8 +449,8 @@ namespace ZenteRex
                         if (n1.IndexOf(">") > 0)
                         {
                             index = n1.IndexOf(">");
-                            double n2 = MiderexConvert.StrToDouble(n1.Substring(0, index));
-                            double n3 = MiderexConvert.StrToDouble(n1.Substring(index + 1, n1.Length - (index + 1)));
+                            double n2 = ArbConvert.StrToDouble(n1.Substring(0, index));
+                            double n3 = ArbConvert.StrToDouble(n1.Substring(index + 1, n1.Length - (index + 1)));
                             if (n2 > n3)
                             {
                                 isOk = true;
@@ -460,8 +460,8 @@ namespace ZenteRex
                         if (n1.IndexOf("<") > 0)
                         {
                             index = n1.IndexOf("<");
-                            double n2 = MiderexConvert.StrToDouble(n1.Substring(0, index));
-                            double n3 = MiderexConvert.StrToDouble(n1.Substring(index + 1, n1.Length - (index + 1)));
+                            double n2 = ArbConvert.StrToDouble(n1.Substring(0, index));
+                            double n3 = ArbConvert.StrToDouble(n1.Substring(index + 1, n1.Length - (index + 1)));
                             if (n2 < n3)
                             {
                                 isOk = true;
@@ -495,7 +495,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0014", ex);
+                ArbGlobal.addError("MiderexDBReport0014", ex);
                 return;
             }
         }
@@ -559,7 +559,7 @@ namespace ZenteRex
             if (obj.Equals("fontsize"))
             {
                 // A font size that does not parse falls back to 10.
-                field.FontSize = MiderexConvert.StrToInt(val, 10);
+                field.FontSize = ArbConvert.StrToInt(val, 10);
             }
             if (obj.Equals("textcolor"))
             {
@@ -601,12 +601,12 @@ namespace ZenteRex
                 string langCode = "";
                 if (ft)
                 {
-                    langCode = MiderexConst.getFileLangCode(MiderexDBSetting.indexLangPrintLatin);
+                    langCode = ArbConst.getFileLangCode(ArbDBSetting.indexLangPrintLatin);
                 }
-                else langCode = MiderexConst.getFileLangCode(MiderexDBSetting.getIndexLangPrint());
+                else langCode = ArbConst.getFileLangCode(ArbDBSetting.getIndexLangPrint());
                 // The amount is first formatted as a price and parsed back, so the words follow
                 // the printed rounding rather than the raw value.
-                double n = MiderexConvert.StrToDouble(MiderexFormat.price(amount));
+                double n = ArbConvert.StrToDouble(ArbFormat.price(amount));
                 //عدد رقمي
                 //رمز عملة
                 //رمز لغة
@@ -614,7 +614,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0051", ex);
+                ArbGlobal.addError("MiderexDBReport0051", ex);
                 return "";
             }
         }

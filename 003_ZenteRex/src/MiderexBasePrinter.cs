@@ -15,19 +15,19 @@ namespace ZenteRex
     /// path, the slot count, and whether the job runs in the calling thread or in a background
     /// thread.
     /// </summary>
-    public class MiderexBasePrinter
+    public class ArbBasePrinter
     {
-        public static void printTable(MiderexFormGeneral act, MiderexConnection con, MiderexDbCursor cursor,
-            MiderexDBClass.PrintOption printOption,
-            MiderexDBClass.ReportColInfo[] reportColInfoBaby,
-             MiderexDBClass.ReportColInfo[] reportColInfoTotal)
+        public static void printTable(ArbFormGeneral act, ArbConnection con, ArbDbCursor cursor,
+            ArbDBClass.PrintOption printOption,
+            ArbDBClass.ReportColInfo[] reportColInfoBaby,
+             ArbDBClass.ReportColInfo[] reportColInfoTotal)
         {
-            if (MiderexDBSetting.isCrystalPrint_Old)
+            if (ArbDBSetting.isCrystalPrint_Old)
             {
                 MiderexCrystalPrinter.printTable(act, con, cursor, printOption, reportColInfoBaby, reportColInfoTotal);
                 return;
             }
-            MiderexGlobal.addDeveloper("printerName1: " + printOption.printerName);
+            ArbGlobal.addDeveloper("printerName1: " + printOption.printerName);
             // An empty or missing cursor returns before the counter is touched, so no slot is
             // taken for it.
             if (cursor == null) return;
@@ -44,25 +44,25 @@ namespace ZenteRex
             MiderexDBPrinter.currentPrintAll1++;
             // currentPrintMax keeps the highest number of jobs seen in progress at once; it only
             // ever rises here.
-            if (MiderexDBReg.currentPrintMax < MiderexDBPrinter.currentPrintAll1)
-                MiderexDBReg.currentPrintMax = MiderexDBPrinter.currentPrintAll1;
+            if (ArbDBReg.currentPrintMax < MiderexDBPrinter.currentPrintAll1)
+                ArbDBReg.currentPrintMax = MiderexDBPrinter.currentPrintAll1;
             // With allowedPrintMax at 0 or below there is no limit. Otherwise, once the
             // in-progress count reaches the limit, this job runs on the calling thread instead of
             // starting another thread; with a limit of 3, the third concurrent job blocks its
             // caller.
-            if (MiderexDBSetting.allowedPrintMax > 0)
-                if (MiderexDBPrinter.currentPrintAll1 >= MiderexDBSetting.allowedPrintMax)
+            if (ArbDBSetting.allowedPrintMax > 0)
+                if (MiderexDBPrinter.currentPrintAll1 >= ArbDBSetting.allowedPrintMax)
                     printOption.isThread = false;
             if (!printOption.isThread)
             {
                 try
                 {
-                    MiderexGlobal.addDeveloper("printerNameA2: " + printOption.printerName);
+                    ArbGlobal.addDeveloper("printerNameA2: " + printOption.printerName);
                     printTableSmart(act, con, cursor, printOption, reportColInfoBaby, reportColInfoTotal);
                 }
                 catch (Exception e1)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0046", e1);
+                    ArbGlobal.addError("MiderexDBReport0046", e1);
                 }
                 finally
                 {
@@ -73,7 +73,7 @@ namespace ZenteRex
             {
                 // The background thread gets its own copy of the options, so later changes to
                 // printOption by the caller do not reach the running job.
-                MiderexDBClass.PrintOption printOptionThread = new MiderexDBClass.PrintOption(printOption);
+                ArbDBClass.PrintOption printOptionThread = new ArbDBClass.PrintOption(printOption);
                 new
                 System.Threading.Thread(delegate ()
                 {
@@ -82,13 +82,13 @@ namespace ZenteRex
                         // Marked as background so an unfinished print thread does not keep the
                         // process alive on exit.
                         System.Threading.Thread.CurrentThread.IsBackground = true;
-                        MiderexGlobal.addDeveloper("printerNameB2: " + printOptionThread.printerName);
-                        MiderexDBGlobal.checkUseMemory(true);
+                        ArbGlobal.addDeveloper("printerNameB2: " + printOptionThread.printerName);
+                        ArbDBGlobal.checkUseMemory(true);
                         printTableSmart(act, con, cursor, printOptionThread, reportColInfoBaby, reportColInfoTotal);
                     }
                     catch (Exception e1)
                     {
-                        MiderexGlobal.addError("MiderexDBReport0049", e1);
+                        ArbGlobal.addError("MiderexDBReport0049", e1);
                     }
                     finally
                     {
@@ -104,10 +104,10 @@ namespace ZenteRex
         /// preview, print and/or e-mail. Returns the outcome of the last template only: a missing
         /// file on the last template gives false even if earlier ones printed.
         /// </summary>
-        private static bool printTableSmart(MiderexFormGeneral act, MiderexConnection con, MiderexDbCursor cursor,
-           MiderexDBClass.PrintOption printOption,
-           MiderexDBClass.ReportColInfo[] reportColInfoBody,
-            MiderexDBClass.ReportColInfo[] reportColInfoTotal)
+        private static bool printTableSmart(ArbFormGeneral act, ArbConnection con, ArbDbCursor cursor,
+           ArbDBClass.PrintOption printOption,
+           ArbDBClass.ReportColInfo[] reportColInfoBody,
+            ArbDBClass.ReportColInfo[] reportColInfoTotal)
         {
             // isLog and mes trace how far the last template got, so the error log can show the
             // last step marker reached, from "03" to "07".
@@ -116,9 +116,9 @@ namespace ZenteRex
             try
             {
                 bool uResult = false;
-                MiderexGlobal.addDeveloper("printerName3: " + printOption.printerName);
-                string printerNameReal = MiderexBasePrinter.checkPrinterName(printOption.printerName, ref uResult);
-                MiderexGlobal.addDeveloper("printerName4: " + printerNameReal);
+                ArbGlobal.addDeveloper("printerName3: " + printOption.printerName);
+                string printerNameReal = ArbBasePrinter.checkPrinterName(printOption.printerName, ref uResult);
+                ArbGlobal.addDeveloper("printerName4: " + printerNameReal);
                 // When no printer can be resolved, nothing is printed for any template.
                 if (!uResult)
                 {
@@ -128,7 +128,7 @@ namespace ZenteRex
                     }
                     else
                     {
-                        MiderexGlobal.addProcess(MiderexGlobal.getLang("Please select the printer") + " " + printOption.printerName, Color.Red);
+                        ArbGlobal.addProcess(ArbGlobal.getLang("Please select the printer") + " " + printOption.printerName, Color.Red);
                     }
                     return false;
                 }
@@ -139,7 +139,7 @@ namespace ZenteRex
                         printOption.isLatin, printOption.isPrintA4, printOption.templates[i]);
                     string fileReport = MiderexDBPrinter.getFileReport(fileName, printOption.getSpecialGUID(),
                         false, printOption.isPrintA4, printOption.templates[i]);
-                    MiderexGlobal.addMes(fileReport);
+                    ArbGlobal.addMes(fileReport);
                     if (File.Exists(fileReport))
                     {
                         SmartPrint smartPrint = new SmartPrint(act, cursor, printerNameReal, fileReport);
@@ -168,7 +168,7 @@ namespace ZenteRex
                             {
                                 // The saved PDF is named by the record's GUID, so saving the same
                                 // record again overwrites the earlier file.
-                                string billGUID = MiderexFiles.PathFiles + cursor.getGuid("GUID") + ".pdf";
+                                string billGUID = ArbFiles.PathFiles + cursor.getGuid("GUID") + ".pdf";
                                 smartPrint.ExportPDF(billGUID);
                             }
                             else if (printOption.isExportPDF)
@@ -178,14 +178,14 @@ namespace ZenteRex
                                 {
                                     fieldFileName1 = cursor.getStr(printOption.fieldFileName);
                                     if (!fieldFileName1.Equals(""))
-                                        fieldFileName1 = "_" + MiderexFiles.correctFileTitle(fieldFileName1);
+                                        fieldFileName1 = "_" + ArbFiles.correctFileTitle(fieldFileName1);
                                 }
                                 exportPDF(act, getFileReport(smartPrint),
                                    printOption.titleName, printOption.fileName, fieldFileName1);
                             }
                             else if (printOption.isExportBmp)
                             {
-                                smartPrint.ExportBitmap(MiderexFiles.DefPathTemp, printOption.billGUID);
+                                smartPrint.ExportBitmap(ArbFiles.DefPathTemp, printOption.billGUID);
                             }
                             else if (printOption.isPreview)
                             {
@@ -208,8 +208,8 @@ namespace ZenteRex
                         if (printOption.isSendEmail || printOption.isDeleteEmail)
                             ZenteRexEmail.sendEmail(act, getFileReport(smartPrint), printOption.emailTo1, printOption.emailTo2,
                                 printOption.fileName, printOption.isDeleteEmail, false);
-                        if (MiderexDBSetting.isSendEmailBillMange && printOption.typePrintBill())
-                            ZenteRexEmail.sendEmail(act, getFileReport(smartPrint), MiderexDBSetting.toEmailAdmin, MiderexDBSetting.toEmailBranch,
+                        if (ArbDBSetting.isSendEmailBillMange && printOption.typePrintBill())
+                            ZenteRexEmail.sendEmail(act, getFileReport(smartPrint), ArbDBSetting.toEmailAdmin, ArbDBSetting.toEmailBranch,
                                 printOption.fileName, false, false);
                         mes += Environment.NewLine + "06";
                         mes += Environment.NewLine + "07";
@@ -223,7 +223,7 @@ namespace ZenteRex
                         }
                         else
                         {
-                            MiderexGlobal.addProcessLang("Please confirm the path of the file");
+                            ArbGlobal.addProcessLang("Please confirm the path of the file");
                         }
                         isDone = false;
                     }
@@ -236,11 +236,11 @@ namespace ZenteRex
             {
                 if (!isLog)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0095", e1, false);
+                    ArbGlobal.addError("MiderexDBReport0095", e1, false);
                 }
                 else
                 {
-                    MiderexGlobal.addError("MiderexDBReport0096", e1, mes);
+                    ArbGlobal.addError("MiderexDBReport0096", e1, mes);
                 }
                 showMesErrorPrint(act, e1, mes, printOption.isMes);
                 return false;
@@ -259,7 +259,7 @@ namespace ZenteRex
                 return null;
 
             string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
-            string filePDF = MiderexFiles.PathFiles + @"print_" + dt + ".pdf";
+            string filePDF = ArbFiles.PathFiles + @"print_" + dt + ".pdf";
 
             smartPrint.ExportPDF(filePDF);
             return filePDF;
@@ -271,7 +271,7 @@ namespace ZenteRex
             if (reportDocument1 != null)
             {
                 string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
-                string filePDF = MiderexFiles.PathFiles + @"print_" + dt + ".pdf";
+                string filePDF = ArbFiles.PathFiles + @"print_" + dt + ".pdf";
                 reportDocument1.ExportToDisk(ExportFormatType.PortableDocFormat, filePDF);
                 return filePDF;
             }
@@ -286,11 +286,11 @@ namespace ZenteRex
         /// The file dialog and the open-after-save step need the UI thread, so calls from a worker
         /// thread are marshalled there with Invoke.
         /// </summary>
-        public static void exportPDF(MiderexFormGeneral act, string filePDF, string titleName, string fileName1, string fileName2)
+        public static void exportPDF(ArbFormGeneral act, string filePDF, string titleName, string fileName1, string fileName2)
         {
             if (act.InvokeRequired)
             {
-                act.Invoke(new Action<MiderexFormGeneral, string, string, string, string>(exportPDF), new object[] { act, filePDF, titleName, fileName1, fileName2 });
+                act.Invoke(new Action<ArbFormGeneral, string, string, string, string>(exportPDF), new object[] { act, filePDF, titleName, fileName1, fileName2 });
                 return;
             }
             if (!File.Exists(filePDF)) return;
@@ -300,13 +300,13 @@ namespace ZenteRex
                 // suffix, and a timestamp.
                 if (titleName.Equals(""))
                 {
-                    MiderexDBClass.TFileNamePrinter tFileName = ZenteRexGlobal.getFileName(fileName1, false);
+                    ArbDBClass.TFileNamePrinter tFileName = ZenteRexGlobal.getFileName(fileName1, false);
                     string passDate = System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
                     titleName = tFileName.subjectText + fileName2 + "_" + passDate;
                 }
-                if (MiderexDBSetting.isAutoSaveExportPDF)
+                if (ArbDBSetting.isAutoSaveExportPDF)
                 {
-                    string fileOutput1 = MiderexFiles.PathFiles + "print_" + titleName + ".pdf";
+                    string fileOutput1 = ArbFiles.PathFiles + "print_" + titleName + ".pdf";
                     // Adds _1, _2, and so on until a free name is found, so earlier exports are
                     // not overwritten.
                     if (File.Exists(fileOutput1))
@@ -316,7 +316,7 @@ namespace ZenteRex
                         while (booResult1)
                         {
                             iCount1++;
-                            fileOutput1 = MiderexFiles.PathFiles + "print_" + titleName + "_" + iCount1.ToString() + ".pdf";
+                            fileOutput1 = ArbFiles.PathFiles + "print_" + titleName + "_" + iCount1.ToString() + ".pdf";
                             if (!File.Exists(fileOutput1))
                             {
                                 booResult1 = false;
@@ -329,7 +329,7 @@ namespace ZenteRex
                     return;
                 }
 
-                string fileOutput = MiderexFiles.saveFileDialogPDF(titleName);
+                string fileOutput = ArbFiles.saveFileDialogPDF(titleName);
                 // An empty result means the user cancelled the dialog, and the temporary file is
                 // left as it is.
                 if (!fileOutput.Equals(""))
@@ -341,15 +341,15 @@ namespace ZenteRex
             }
             catch (Exception e1)
             {
-                MiderexGlobal.addMes("showFormViewPrint: " + e1.Message);
+                ArbGlobal.addMes("showFormViewPrint: " + e1.Message);
             }
         }
 
-        private static void showMesErrorPrint(MiderexFormGeneral act, Exception e1, string mes, bool isMes)
+        private static void showMesErrorPrint(ArbFormGeneral act, Exception e1, string mes, bool isMes)
         {
             try
             {
-                MiderexGlobal.addMes(mes);
+                ArbGlobal.addMes(mes);
                 if (isMes)
                 {
                     ((MiderexFormMes)act).showError("Error Print", "Please make sure the report editing program");
@@ -358,12 +358,12 @@ namespace ZenteRex
                 }
                 else
                 {
-                    MiderexGlobal.addMes("Please make sure the report editing program");
+                    ArbGlobal.addMes("Please make sure the report editing program");
                 }
             }
             catch (Exception e2)
             {
-                MiderexGlobal.addError("MiderexDBReport0043", e2);
+                ArbGlobal.addError("MiderexDBReport0043", e2);
             }
         }
 
@@ -380,7 +380,7 @@ namespace ZenteRex
                 if (printerName.Equals(""))
                 {
                     uResult = true;
-                    return MiderexGlobal.infoDB.printerDef;
+                    return ArbGlobal.infoDB.printerDef;
                 }
                 foreach (string sPrinters1 in
                     PrinterSettings.InstalledPrinters)
@@ -402,10 +402,10 @@ namespace ZenteRex
                         return sPrinters2;
                     }
                 }
-                if (!MiderexGlobal.infoDB.printerDef.Equals(""))
+                if (!ArbGlobal.infoDB.printerDef.Equals(""))
                 {
                     uResult = true;
-                    return MiderexGlobal.infoDB.printerDef;
+                    return ArbGlobal.infoDB.printerDef;
                 }
                 uResult = false;
                 return printerName;
@@ -413,7 +413,7 @@ namespace ZenteRex
             }
             catch (Exception e1)
             {
-                MiderexGlobal.addError("MiderexDBReport0093", e1);
+                ArbGlobal.addError("MiderexDBReport0093", e1);
                 uResult = false;
                 return printerName;
             }
@@ -423,7 +423,7 @@ namespace ZenteRex
         /// Posts a "select the printer" notice and, when the GUID is not the empty GUID and names a
         /// known printer, appends that printer's name to it.
         /// </summary>
-        public static void setMesSelectPrinter(MiderexConnection con, string printerGUID)
+        public static void setMesSelectPrinter(ArbConnection con, string printerGUID)
         {
             try
             {
@@ -432,18 +432,18 @@ namespace ZenteRex
                 {
                     // Without a connection, the lookup uses the main connection.
                     if (con == null)
-                        printerName = MiderexDBGlobal.conSync(MiderexDBGlobal.conMain).getValueStr("Printers", "Name", "GUID = " + MiderexDBConvert.quotedGuid(printerGUID));
+                        printerName = ArbDBGlobal.conSync(ArbDBGlobal.conMain).getValueStr("Printers", "Name", "GUID = " + ArbDBConvert.quotedGuid(printerGUID));
                     else
-                        printerName = MiderexDBGlobal.conSync(con).getValueStr("Printers", "Name", "GUID = " + MiderexDBConvert.quotedGuid(printerGUID));
+                        printerName = ArbDBGlobal.conSync(con).getValueStr("Printers", "Name", "GUID = " + ArbDBConvert.quotedGuid(printerGUID));
                     if (!printerName.Equals(""))
                         printerName = @": " + printerName;
 
                 }
-                MiderexGlobal.addProcess(MiderexGlobal.getLang("Please select the printer") + printerName, Color.Red);
+                ArbGlobal.addProcess(ArbGlobal.getLang("Please select the printer") + printerName, Color.Red);
             }
             catch (Exception e1)
             {
-                MiderexGlobal.addError("MiderexDBReport0045", e1);
+                ArbGlobal.addError("MiderexDBReport0045", e1);
             }
         }
     }

@@ -18,9 +18,9 @@ namespace ZenteRex
         /// Prints the cursor's rows through every template in printOption. Nothing happens for a
         /// null cursor or one with no rows or columns.
         /// </summary>
-        public static void printTable(MiderexFormGeneral act, MiderexConnection con, MiderexDbCursor cursor, MiderexDBClass.PrintOption printOption, MiderexDBClass.ReportColInfo[] reportColInfoBaby, MiderexDBClass.ReportColInfo[] reportColInfoTotal)
+        public static void printTable(ArbFormGeneral act, ArbConnection con, ArbDbCursor cursor, ArbDBClass.PrintOption printOption, ArbDBClass.ReportColInfo[] reportColInfoBaby, ArbDBClass.ReportColInfo[] reportColInfoTotal)
         {
-            MiderexGlobal.addDeveloper("printerName1: " + printOption.printerName);
+            ArbGlobal.addDeveloper("printerName1: " + printOption.printerName);
             if (cursor != null && cursor.rowCount > 0 && cursor.colCount > 0)
             {
                 // An empty printer name only reports the configured printer to the user. Printing
@@ -47,24 +47,24 @@ namespace ZenteRex
                 MiderexDBPrinter.currentPrintAll1++;
                 // currentPrintMax keeps the highest number of prints seen in flight at once. It
                 // only ever rises here.
-                if (MiderexDBReg.currentPrintMax < MiderexDBPrinter.currentPrintAll1)
-                    MiderexDBReg.currentPrintMax = MiderexDBPrinter.currentPrintAll1;
+                if (ArbDBReg.currentPrintMax < MiderexDBPrinter.currentPrintAll1)
+                    ArbDBReg.currentPrintMax = MiderexDBPrinter.currentPrintAll1;
 
                 // Once the count of prints in flight reaches allowedPrintMax (when it is above
                 // zero), the job runs on the calling thread instead of a new one. Example: with a
                 // limit of 3, the third concurrent request prints synchronously.
-                if (MiderexDBSetting.allowedPrintMax > 0 && MiderexDBPrinter.currentPrintAll1 >= MiderexDBSetting.allowedPrintMax)
+                if (ArbDBSetting.allowedPrintMax > 0 && MiderexDBPrinter.currentPrintAll1 >= ArbDBSetting.allowedPrintMax)
                     printOption.isThread = false;
                 if (!printOption.isThread)
                 {
                     try
                     {
-                        MiderexGlobal.addDeveloper("printerNameA2: " + printOption.printerName);
+                        ArbGlobal.addDeveloper("printerNameA2: " + printOption.printerName);
                         printTableCrystal(act, cursor, printOption);
                     }
                     catch (Exception e2)
                     {
-                        MiderexGlobal.addError("MiderexDBReport0046", e2);
+                        ArbGlobal.addError("MiderexDBReport0046", e2);
                     }
                     finally
                     {
@@ -76,7 +76,7 @@ namespace ZenteRex
                     // The worker thread gets its own copy of the options, so later changes the
                     // caller makes to printOption do not reach the running job. The cursor and
                     // form are still shared with the caller.
-                    MiderexDBClass.PrintOption printOptionThread = new MiderexDBClass.PrintOption(printOption);
+                    ArbDBClass.PrintOption printOptionThread = new ArbDBClass.PrintOption(printOption);
                     new Thread(delegate ()
                     {
                         try
@@ -84,12 +84,12 @@ namespace ZenteRex
                             // As a background thread it will not keep the process alive after the
                             // main forms close.
                             Thread.CurrentThread.IsBackground = true;
-                            MiderexGlobal.addDeveloper("printerNameB2: " + printOptionThread.printerName);
+                            ArbGlobal.addDeveloper("printerNameB2: " + printOptionThread.printerName);
                             printTableCrystal(act, cursor, printOptionThread);
                         }
                         catch (Exception e2)
                         {
-                            MiderexGlobal.addError("MiderexDBReport0049", e2);
+                            ArbGlobal.addError("MiderexDBReport0049", e2);
                         }
                         finally
                         {
@@ -105,7 +105,7 @@ namespace ZenteRex
         /// It also emails or saves a PDF copy when asked. The return value reflects the last
         /// template only, because each pass overwrites uResult1.
         /// </summary>
-        private static bool printTableCrystal(MiderexFormGeneral act, MiderexDbCursor cursor, MiderexDBClass.PrintOption printOption)
+        private static bool printTableCrystal(ArbFormGeneral act, ArbDbCursor cursor, ArbDBClass.PrintOption printOption)
         {
             bool uIsCreatePrint = false;
             // uMes collects the template paths and step markers "00" to "07", so an error message
@@ -114,17 +114,17 @@ namespace ZenteRex
             try
             {
                 bool uResult = false;
-                MiderexGlobal.addDeveloper("printerName3: " + printOption.printerName);
+                ArbGlobal.addDeveloper("printerName3: " + printOption.printerName);
                 // This gets the installed printer's real name, matched exactly first and then by
                 // substring. uResult reports whether any printer matched.
                 string uPrinterName = checkPrinterName(printOption.printerName, ref uResult);
-                MiderexGlobal.addDeveloper("printerName4: " + uPrinterName);
+                ArbGlobal.addDeveloper("printerName4: " + uPrinterName);
                 if (!uResult)
                 {
                     if (printOption.isMes)
                         ((MiderexFormMes)act).showWarning(printOption.printerName, "Please select the printer");
                     else
-                        MiderexGlobal.addProcess(MiderexGlobal.getLang("Please select the printer") + " " + printOption.printerName, Color.Red);
+                        ArbGlobal.addProcess(ArbGlobal.getLang("Please select the printer") + " " + printOption.printerName, Color.Red);
                     return false;
                 }
 
@@ -136,7 +136,7 @@ namespace ZenteRex
                     string uFilePath = MiderexDBPrinter.getFileReport(uFileNamePrinter, printOption.getSpecialGUID(), false, printOption.isPrintA4, printOption.templates[uTemplates]);
                     uMes += Environment.NewLine + uFileNamePrinter;
                     uMes += Environment.NewLine + uFilePath;
-                    MiderexGlobal.addMes(uFilePath);
+                    ArbGlobal.addMes(uFilePath);
 
                     if (File.Exists(uFilePath))
                     {
@@ -225,9 +225,9 @@ namespace ZenteRex
 
                             // Bill prints are also mailed to the admin and branch addresses when
                             // that setting is on.
-                            if (MiderexDBSetting.isSendEmailBillMange && printOption.typePrintBill())
+                            if (ArbDBSetting.isSendEmailBillMange && printOption.typePrintBill())
                             {
-                                ZenteRexEmail.sendEmail(act, getFileReport(uReportDocument1, false), MiderexDBSetting.toEmailAdmin, MiderexDBSetting.toEmailBranch, printOption.fileName, false, false);
+                                ZenteRexEmail.sendEmail(act, getFileReport(uReportDocument1, false), ArbDBSetting.toEmailAdmin, ArbDBSetting.toEmailBranch, printOption.fileName, false, false);
                             }
 
                             uMes += Environment.NewLine + "06";
@@ -259,7 +259,7 @@ namespace ZenteRex
                         if (printOption.isMes)
                             ((MiderexFormMes)act).showWarning("Please confirm the path of the file");
                         else
-                            MiderexGlobal.addProcessLang("Please confirm the path of the file");
+                            ArbGlobal.addProcessLang("Please confirm the path of the file");
                         uResult1 = false;
                     }
                 }
@@ -272,12 +272,12 @@ namespace ZenteRex
                 // without the usual error prompt. After that, the full error is logged.
                 if (uIsCreatePrint)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0043", e, uMes);
+                    ArbGlobal.addError("MiderexDBReport0043", e, uMes);
                 }
                 else
                 {
-                    uMes += Environment.NewLine + MiderexGlobal.getLang("Please check the printer");
-                    MiderexGlobal.addError("MiderexDBReport0043", e, uMes, false);
+                    uMes += Environment.NewLine + ArbGlobal.getLang("Please check the printer");
+                    ArbGlobal.addError("MiderexDBReport0043", e, uMes, false);
                 }
 
                 showMesErrorPrint(act, e, uMes, printOption.isMes);
@@ -298,7 +298,7 @@ namespace ZenteRex
                 // The file name has one-second resolution. Two exports in the same second write to
                 // the same path.
                 string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
-                uFilePath = MiderexFiles.PathFiles + "print_" + uFile + ".pdf";
+                uFilePath = ArbFiles.PathFiles + "print_" + uFile + ".pdf";
                 smartPrint.ExportPDF(uFilePath);
                 return uFilePath;
             }
@@ -313,7 +313,7 @@ namespace ZenteRex
             if (reportDocument1 != null)
             {
                 string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
-                string uFilePath = MiderexFiles.PathFiles + "print_" + uFile + ".pdf";
+                string uFilePath = ArbFiles.PathFiles + "print_" + uFile + ".pdf";
                 reportDocument1.ExportToDisk(ExportFormatType.PortableDocFormat, uFilePath);
                 return uFilePath;
             }
@@ -332,11 +332,11 @@ namespace ZenteRex
         /// This runs on the form's UI thread, because it may show a save dialog and message box
         /// while printing is on a worker thread.
         /// </summary>
-        public static void exportPDF(MiderexFormGeneral act, string filePDF, string titleName, string fileName1, string fileName2)
+        public static void exportPDF(ArbFormGeneral act, string filePDF, string titleName, string fileName1, string fileName2)
         {
             if (act.InvokeRequired)
             {
-                act.Invoke(new Action<MiderexFormGeneral, string, string, string, string>(exportPDF), new object[] { act, filePDF, titleName, fileName1, fileName2 });
+                act.Invoke(new Action<ArbFormGeneral, string, string, string, string>(exportPDF), new object[] { act, filePDF, titleName, fileName1, fileName2 });
             }
             else
             {
@@ -349,16 +349,16 @@ namespace ZenteRex
                         // "_12", time 14:05:09 gives "Invoice_12_2024_…_14_05_09".
                         if (titleName.Equals(""))
                         {
-                            MiderexDBClass.TFileNamePrinter uFileNamePrinter = ZenteRexGlobal.getFileName(fileName1, false);
+                            ArbDBClass.TFileNamePrinter uFileNamePrinter = ZenteRexGlobal.getFileName(fileName1, false);
                             string fileTime = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
                             titleName = uFileNamePrinter.subjectText + fileName2 + "_" + fileTime;
                         }
 
                         // Auto-save never overwrites an existing file. It appends _1, _2 and so on
                         // until the name is free.
-                        if (MiderexDBSetting.isAutoSaveExportPDF)
+                        if (ArbDBSetting.isAutoSaveExportPDF)
                         {
-                            string uFilePath = MiderexFiles.PathFiles + "print_" + titleName + ".pdf";
+                            string uFilePath = ArbFiles.PathFiles + "print_" + titleName + ".pdf";
                             if (File.Exists(uFilePath))
                             {
                                 int uIndex = 0;
@@ -366,7 +366,7 @@ namespace ZenteRex
                                 while (uNext)
                                 {
                                     uIndex++;
-                                    uFilePath = MiderexFiles.PathFiles + "print_" + titleName + "_" + uIndex.ToString() + ".pdf";
+                                    uFilePath = ArbFiles.PathFiles + "print_" + titleName + "_" + uIndex.ToString() + ".pdf";
                                     if (!File.Exists(uFilePath))
                                     {
                                         uNext = false;
@@ -399,7 +399,7 @@ namespace ZenteRex
                                 }
 
                                 File.Copy(filePDF, urlText, true);
-                                if (MessageBox.Show(MiderexGlobal.getLang("Export successful, would you like to open the file?"), MiderexGlobal.getLang("Export Successful"),
+                                if (MessageBox.Show(ArbGlobal.getLang("Export successful, would you like to open the file?"), ArbGlobal.getLang("Export Successful"),
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                 {
                                     if (File.Exists(urlText))
@@ -413,7 +413,7 @@ namespace ZenteRex
                     }
                     catch (Exception e)
                     {
-                        MiderexGlobal.addMes("showFormViewPrint: " + e.Message);
+                        ArbGlobal.addMes("showFormViewPrint: " + e.Message);
                     }
                 }
             }
@@ -423,11 +423,11 @@ namespace ZenteRex
         /// Shows a non-modal viewer owned by act, marshalled to act's UI thread. The document stays
         /// open after return, so the caller must not dispose it.
         /// </summary>
-        public static void showFormViewPrint(MiderexFormGeneral act, ReportDocument reportDocument)
+        public static void showFormViewPrint(ArbFormGeneral act, ReportDocument reportDocument)
         {
             if (act.InvokeRequired)
             {
-                act.Invoke(new Action<MiderexFormGeneral, ReportDocument>(showFormViewPrint), new object[] { act, reportDocument });
+                act.Invoke(new Action<ArbFormGeneral, ReportDocument>(showFormViewPrint), new object[] { act, reportDocument });
             }
             else
             {
@@ -445,7 +445,7 @@ namespace ZenteRex
                         }
                         catch (Exception e)
                         {
-                            MiderexGlobal.addError("MiderexDBReport0042", e);
+                            ArbGlobal.addError("MiderexDBReport0042", e);
 
                             showMesErrorPrint(act, e, "", true);
                         }
@@ -453,7 +453,7 @@ namespace ZenteRex
                 }
                 catch (Exception e)
                 {
-                    MiderexGlobal.addMes("showFormViewPrint: " + e.Message);
+                    ArbGlobal.addMes("showFormViewPrint: " + e.Message);
                     showMesErrorPrint(act, e, "", true);
                 }
             }
@@ -464,11 +464,11 @@ namespace ZenteRex
         /// &gt; 0, so text at position 0 does not match. Order matters: the "Order" case must come
         /// before the general unknown-field case.
         /// </summary>
-        private static void showMesErrorPrint(MiderexFormGeneral act, Exception e1, string mes, bool isMes)
+        private static void showMesErrorPrint(ArbFormGeneral act, Exception e1, string mes, bool isMes)
         {
             try
             {
-                MiderexGlobal.addMes(mes);
+                ArbGlobal.addMes(mes);
                 if (isMes)
                 {
                     if (e1.Message.IndexOf("This field name is not known.") > 0 && e1.Message.IndexOf("Order") > 0)
@@ -495,12 +495,12 @@ namespace ZenteRex
                 }
                 else
                 {
-                    MiderexGlobal.addMes("Please make sure the report editing program");
+                    ArbGlobal.addMes("Please make sure the report editing program");
                 }
             }
             catch (Exception e2)
             {
-                MiderexGlobal.addError("MiderexDBReport0043", e2);
+                ArbGlobal.addError("MiderexDBReport0043", e2);
             }
         }
 
@@ -536,12 +536,12 @@ namespace ZenteRex
         /// before setInfoPrintRow and setBitmap write to them. Errors are logged and the print goes
         /// on without the info.
         /// </summary>
-        private static void setInfoPrint(MiderexDbCursor cursor, MiderexDBClass.PrintOption printOption)
+        private static void setInfoPrint(ArbDbCursor cursor, ArbDBClass.PrintOption printOption)
         {
             try
             {
                 if (printOption.isInfoLogo)
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "Logo");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "Logo");
 
                 // A template with its own TaxNumber field keeps it. Only when that field is
                 // missing is it added and filled with the company tax number.
@@ -551,91 +551,91 @@ namespace ZenteRex
                     uIsTaxNumberOLD = false;
 
                 if (printOption.isInfoCompanyName)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyName");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyName");
                 if (printOption.isInfoCompanyNameLatin)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyNameLatin");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyNameLatin");
 
                 if (printOption.isInfoCompanyInformation)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyInformation");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyInformation");
                 if (printOption.isInfoCompanyInformationLatin)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyInformationLatin");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyInformationLatin");
 
                 if (printOption.isInfoPrinterInformation)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "PrinterInformation");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "PrinterInformation");
                 if (printOption.isInfoPrinterInformationLatin)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "PrinterInformationLatin");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "PrinterInformationLatin");
 
                 if (printOption.isInfoTaxNumber)
                 {
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyTaxNumber");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "CompanyVatNumber");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyTaxNumber");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "CompanyVatNumber");
 
                     if (uIsTaxNumberOLD)
                     {
-                        cursor.AddColumns(MiderexDBClass.TDataType.tStr, "TaxNumber");
+                        cursor.AddColumns(ArbDBClass.TDataType.dtString, "TaxNumber");
                     }
                 }
 
                 if (printOption.isInfoBranchInformation)
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchInformation");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchInformation");
 
                 if (printOption.isInfoBranchTable)
                 {
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchName");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchLatinName");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchTaxNumber");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchVatNumber");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchPhone");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchMobile");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchEmail");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchLatitude");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchLongitude");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchCompanyInfo");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchPrintInfo");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchBuildingNo");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchDistrict");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchCity");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchCountry");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchPostalCode");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchStreetName");
-                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, "BranchNotes");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchName");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchLatinName");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchTaxNumber");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchVatNumber");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchPhone");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchMobile");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchEmail");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchLatitude");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchLongitude");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchCompanyInfo");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchPrintInfo");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchBuildingNo");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchDistrict");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchCity");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchCountry");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchPostalCode");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchStreetName");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtString, "BranchNotes");
                 }
 
                 // PrintUser is always added, whatever the flags say.
-                cursor.AddColumns(MiderexDBClass.TDataType.tStr, "PrintUser");
+                cursor.AddColumns(ArbDBClass.TDataType.dtString, "PrintUser");
 
-                if (printOption.typePrintBill() && MiderexDBSetting.isPrintBarcodeInvoice)
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageBarcode");
+                if (printOption.typePrintBill() && ArbDBSetting.isPrintBarcodeInvoice)
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageBarcode");
 
-                if (printOption.typePrintBill() && MiderexDBSetting.indexPrintQrType > 0)
+                if (printOption.typePrintBill() && ArbDBSetting.indexPrintQrType > 0)
                 {
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageBillQR");
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageFullQR");
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageQR");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageBillQR");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageFullQR");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageQR");
                 }
 
-                if (printOption.typePrintBill() && MiderexDBSetting.isPrintCustInfoQr)
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageInfoQR");
+                if (printOption.typePrintBill() && ArbDBSetting.isPrintCustInfoQr)
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageInfoQR");
 
                 if (printOption.isPrintCardImage && !printOption.fieldCard.Equals(""))
                 {
-                    cursor.AddColumns(MiderexDBClass.TDataType.IMAGE, "ImageCard");
+                    cursor.AddColumns(ArbDBClass.TDataType.dtImage, "ImageCard");
                 }
 
                 setInfoPrintRow(cursor, printOption, uIsTaxNumberOLD);
                 // Print Logo
                 if (printOption.isInfoLogo)
                 {
-                    Bitmap uBmpLogo = MiderexDBGlobal.reloadInfoCompany();
+                    Bitmap uBmpLogo = ArbDBGlobal.reloadInfoCompany();
                     if (uBmpLogo != null)
                     {
-                        byte[] uImageLogo = MiderexDbStatement.imageToStream(uBmpLogo);
+                        byte[] uImageLogo = ArbDbStatement.imageToStream(uBmpLogo);
                         setBitmap(cursor, "Logo", uImageLogo);
                     }
                 }
 
                 // Print Barcode
-                if (printOption.typePrintBill() && MiderexDBSetting.isPrintBarcodeInvoice)
+                if (printOption.typePrintBill() && ArbDBSetting.isPrintBarcodeInvoice)
                 {
                     // The barcode uses the first row's Number. For 0, createBarcode returns null
                     // and the field gets null.
@@ -644,7 +644,7 @@ namespace ZenteRex
                 }
 
                 //  QR
-                if (printOption.typePrintBill() && MiderexDBSetting.indexPrintQrType > 0)
+                if (printOption.typePrintBill() && ArbDBSetting.indexPrintQrType > 0)
                 {
                     string uTextQR = ZenteRexInfo.getBillQR(cursor);
                     if (!uTextQR.Equals(""))
@@ -659,7 +659,7 @@ namespace ZenteRex
                 }
 
                 // QR Cust
-                if (printOption.typePrintBill() && MiderexDBSetting.isPrintCustInfoQr)
+                if (printOption.typePrintBill() && ArbDBSetting.isPrintCustInfoQr)
                 {
                     byte[] uQR = createQRCust(cursor);
                     setBitmap(cursor, "ImageInfoQR", uQR);
@@ -674,12 +674,12 @@ namespace ZenteRex
                     while (!cursor.isAfterLast())
                     {
                         string uCardNo = cursor.getStr(printOption.fieldCard);
-                        if (File.Exists(MiderexFiles.getFileImage(uCardNo)))
+                        if (File.Exists(ArbFiles.getFileImage(uCardNo)))
                         {
-                            Bitmap uCardImg = new Bitmap(MiderexFiles.getFileImage(uCardNo));
+                            Bitmap uCardImg = new Bitmap(ArbFiles.getFileImage(uCardNo));
                             if (uCardImg != null)
                             {
-                                byte[] uImageCard = MiderexDbStatement.imageToStream(uCardImg);
+                                byte[] uImageCard = ArbDbStatement.imageToStream(uCardImg);
                                 cursor.SetValue("ImageCard", uImageCard);
                             }
                         }
@@ -693,7 +693,7 @@ namespace ZenteRex
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0050", e, printOption.fileName);
+                ArbGlobal.addError("MiderexDBReport0050", e, printOption.fileName);
             }
         }
 
@@ -701,11 +701,11 @@ namespace ZenteRex
         /// Unless isPrintLogoAll is set, only the first and last rows get the image, which keeps
         /// the data small. Any failure is silently ignored.
         /// </summary>
-        private static void setBitmap(MiderexDbCursor cursor, string fieldName, byte[] b)
+        private static void setBitmap(ArbDbCursor cursor, string fieldName, byte[] b)
         {
             try
             {
-                if (!MiderexDBSetting.isPrintLogoAll)
+                if (!ArbDBSetting.isPrintLogoAll)
                 {
                     cursor.moveToFirst();
                     cursor.SetValue(fieldName, b);
@@ -734,7 +734,7 @@ namespace ZenteRex
         /// Writes the same string to every row and leaves the cursor on the first row. Errors are
         /// ignored.
         /// </summary>
-        private static void setStr(MiderexDbCursor cursor, string fieldName, string s)
+        private static void setStr(ArbDbCursor cursor, string fieldName, string s)
         {
             try
             {
@@ -762,12 +762,12 @@ namespace ZenteRex
                 Bitmap uQR = MiderexBarcodeCoder.MiderexBarcode.getBarcodeBill(num);
                 if (uQR != null)
                 {
-                    return QuasaLin.MiderexDbStatement.imageToStream(uQR);
+                    return QuasaLin.ArbDbStatement.imageToStream(uQR);
                 }
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0056", e);
+                ArbGlobal.addError("MiderexDBReport0056", e);
             }
             return null;
         }
@@ -779,12 +779,12 @@ namespace ZenteRex
                 Bitmap uQR = MiderexQRCoder.MiderexQR.getQR(guid);
                 if (uQR != null)
                 {
-                    return QuasaLin.MiderexDbStatement.imageToStream(uQR);
+                    return QuasaLin.ArbDbStatement.imageToStream(uQR);
                 }
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0055", e);
+                ArbGlobal.addError("MiderexDBReport0055", e);
             }
             return null;
         }
@@ -799,12 +799,12 @@ namespace ZenteRex
                 Bitmap uQR = MiderexQRCoder.MiderexQR.getNumQR(num);
                 if (uQR != null)
                 {
-                    return QuasaLin.MiderexDbStatement.imageToStream(uQR);
+                    return QuasaLin.ArbDbStatement.imageToStream(uQR);
                 }
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0054", e);
+                ArbGlobal.addError("MiderexDBReport0054", e);
             }
             return null;
         }
@@ -814,7 +814,7 @@ namespace ZenteRex
         /// maps link when both coordinates exist. The notes and coordinate fields are optional;
         /// when any of them is missing, the lookups stop and the rest stay empty.
         /// </summary>
-        private static byte[] createQRCust(MiderexDbCursor cursor)
+        private static byte[] createQRCust(ArbDbCursor cursor)
         {
             try
             {
@@ -865,12 +865,12 @@ namespace ZenteRex
                 Bitmap uQR = MiderexQRCoder.MiderexQR.getQR(uCustomer);
                 if (uQR != null)
                 {
-                    return QuasaLin.MiderexDbStatement.imageToStream(uQR);
+                    return QuasaLin.ArbDbStatement.imageToStream(uQR);
                 }
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0106", e);
+                ArbGlobal.addError("MiderexDBReport0106", e);
             }
 
 
@@ -881,7 +881,7 @@ namespace ZenteRex
                 /// Fills the columns that setInfoPrint added, using the same flags, so both must
                 /// stay in step.
                 /// </summary>
-                private static void setInfoPrintRow(MiderexDbCursor cursor, MiderexDBClass.PrintOption printOption, bool isTaxNumberOLD)
+                private static void setInfoPrintRow(ArbDbCursor cursor, ArbDBClass.PrintOption printOption, bool isTaxNumberOLD)
                 {
                     if (printOption.isInfoCompanyName)
                         setStr(cursor, "CompanyName", ZenteRexInfo.getCompanyName());
@@ -911,38 +911,38 @@ namespace ZenteRex
 
                     if (printOption.isInfoBranchTable)
                     {
-                        setStr(cursor, "BranchName", MiderexGlobal.branchInfo.Name);
-                        setStr(cursor, "BranchLatinName", MiderexGlobal.branchInfo.LatinName);
-                        setStr(cursor, "BranchPhone", MiderexGlobal.branchInfo.Phone);
-                        setStr(cursor, "BranchTaxNumber", MiderexGlobal.branchInfo.TaxNumber);
-                        setStr(cursor, "BranchVatNumber", MiderexGlobal.branchInfo.VatNumber);
-                        setStr(cursor, "BranchMobile", MiderexGlobal.branchInfo.Mobile);
-                        setStr(cursor, "BranchEmail", MiderexGlobal.branchInfo.Email);
-                        setStr(cursor, "BranchLatitude", MiderexGlobal.branchInfo.Latitude);
-                        setStr(cursor, "BranchLongitude", MiderexGlobal.branchInfo.Longitude);
-                        setStr(cursor, "BranchCompanyInfo", MiderexGlobal.branchInfo.CompanyInfo);
-                        setStr(cursor, "BranchPrintInfo", MiderexGlobal.branchInfo.PrintInfo);
+                        setStr(cursor, "BranchName", ArbGlobal.branchInfo.Name);
+                        setStr(cursor, "BranchLatinName", ArbGlobal.branchInfo.LatinName);
+                        setStr(cursor, "BranchPhone", ArbGlobal.branchInfo.Phone);
+                        setStr(cursor, "BranchTaxNumber", ArbGlobal.branchInfo.TaxNumber);
+                        setStr(cursor, "BranchVatNumber", ArbGlobal.branchInfo.VatNumber);
+                        setStr(cursor, "BranchMobile", ArbGlobal.branchInfo.Mobile);
+                        setStr(cursor, "BranchEmail", ArbGlobal.branchInfo.Email);
+                        setStr(cursor, "BranchLatitude", ArbGlobal.branchInfo.Latitude);
+                        setStr(cursor, "BranchLongitude", ArbGlobal.branchInfo.Longitude);
+                        setStr(cursor, "BranchCompanyInfo", ArbGlobal.branchInfo.CompanyInfo);
+                        setStr(cursor, "BranchPrintInfo", ArbGlobal.branchInfo.PrintInfo);
 
-                        setStr(cursor, "BranchDistrict", MiderexGlobal.branchInfo.Region);
-                        setStr(cursor, "BranchCity", MiderexGlobal.branchInfo.City);
-                        setStr(cursor, "BranchCountry", MiderexGlobal.branchInfo.Country);
-                        setStr(cursor, "BranchPostalCode", MiderexGlobal.branchInfo.PostalCode);
-                        setStr(cursor, "BranchStreetName", MiderexGlobal.branchInfo.StreetName);
-                        setStr(cursor, "BranchNotes", MiderexGlobal.branchInfo.Notes);
+                        setStr(cursor, "BranchDistrict", ArbGlobal.branchInfo.Region);
+                        setStr(cursor, "BranchCity", ArbGlobal.branchInfo.City);
+                        setStr(cursor, "BranchCountry", ArbGlobal.branchInfo.Country);
+                        setStr(cursor, "BranchPostalCode", ArbGlobal.branchInfo.PostalCode);
+                        setStr(cursor, "BranchStreetName", ArbGlobal.branchInfo.StreetName);
+                        setStr(cursor, "BranchNotes", ArbGlobal.branchInfo.Notes);
                     }
 
         // The user's name follows the print language.
         if (printOption.isLatin)
-                        setStr(cursor, "PrintUser", MiderexDBUser.LatinName);
+                        setStr(cursor, "PrintUser", ArbDBUser.LatinName);
                     else
-                        setStr(cursor, "PrintUser", MiderexDBUser.Name);
+                        setStr(cursor, "PrintUser", ArbDBUser.Name);
                 }
 
                 /// <summary>
                 /// For each named amount field, adds a column named "&lt;field&gt;Text" and fills
                 /// it per row with the amount in words.
                 /// </summary>
-                private static void setTextNum(MiderexDbCursor cursor, MiderexDBClass.PrintOption printOption, bool isLatin)
+                private static void setTextNum(ArbDbCursor cursor, ArbDBClass.PrintOption printOption, bool isLatin)
                 {
                     if (printOption.fieldAmountText != null)
                     {
@@ -953,7 +953,7 @@ namespace ZenteRex
                             for (int i = 0; i < printOption.fieldAmountText.Length; i++)
                             {
                                 if (!printOption.fieldAmountText[i].Equals(""))
-                                    cursor.AddColumns(MiderexDBClass.TDataType.tStr, printOption.fieldAmountText[i] + "Text");
+                                    cursor.AddColumns(ArbDBClass.TDataType.dtString, printOption.fieldAmountText[i] + "Text");
                             }
 
                             // The currency code is read from the first row only and used for every
@@ -970,7 +970,7 @@ namespace ZenteRex
 
                                         // Unless isFormationPrinter is set, the tanween mark and
                                         // dots are removed from the words.
-                                        if (!MiderexDBSetting.isFormationPrinter)
+                                        if (!ArbDBSetting.isFormationPrinter)
                                         {
                                             uStrBath = uStrBath.Replace("ً", "");
                                             uStrBath = uStrBath.Replace(".", "");
@@ -985,7 +985,7 @@ namespace ZenteRex
                         }
                         catch (Exception e)
                         {
-                            MiderexGlobal.addError("MiderexDBReport0051", e, printOption.fileName);
+                            ArbGlobal.addError("MiderexDBReport0051", e, printOption.fileName);
                         }
                     }
                 }
@@ -1001,11 +1001,11 @@ namespace ZenteRex
                         string uLangType;
 
                         if (isLatin)
-                            uLangType = MiderexConst.getFileLangCode(MiderexDBSetting.indexLangPrintLatin);
+                            uLangType = ArbConst.getFileLangCode(ArbDBSetting.indexLangPrintLatin);
                         else
-                            uLangType = MiderexConst.getFileLangCode(MiderexDBSetting.getIndexLangPrint());
+                            uLangType = ArbConst.getFileLangCode(ArbDBSetting.getIndexLangPrint());
 
-                        double uTotal = MiderexConvert.StrToDouble(MiderexFormat.price(totalNet));
+                        double uTotal = ArbConvert.StrToDouble(ArbFormat.price(totalNet));
                         string uStrNumber = new MiderexNumberToWord().getNumToWord(currencyCode,
                             uTotal, uLangType.ToUpper().Equals("AR"));
                         return uStrNumber;
@@ -1016,7 +1016,7 @@ namespace ZenteRex
                     }
                 }
 
-                public static void setMesSelectPrinter(MiderexConnection con, string printerGUID)
+                public static void setMesSelectPrinter(ArbConnection con, string printerGUID)
                 {
                     try
                     {
@@ -1026,18 +1026,18 @@ namespace ZenteRex
                         if (!printerGUID.Equals("00000000-0000-0000-0000-000000000000"))
                         {
                             if (con == null)
-                                uPrintName = MiderexDBGlobal.conSync(MiderexDBGlobal.conMain).getValueStr("Printers", "Name", "GUID = " + MiderexDBConvert.quotedGuid(printerGUID));
+                                uPrintName = ArbDBGlobal.conSync(ArbDBGlobal.conMain).getValueStr("Printers", "Name", "GUID = " + ArbDBConvert.quotedGuid(printerGUID));
                             else
-                                uPrintName = MiderexDBGlobal.conSync(con).getValueStr("Printers", "Name", "GUID = " + MiderexDBConvert.quotedGuid(printerGUID));
+                                uPrintName = ArbDBGlobal.conSync(con).getValueStr("Printers", "Name", "GUID = " + ArbDBConvert.quotedGuid(printerGUID));
                             // The name is added after a colon only when the lookup found one.
                             if (!uPrintName.Equals(""))
                                 uPrintName = ": " + uPrintName;
                         }
-                        MiderexGlobal.addProcess(MiderexGlobal.getLang("Please select the printer") + uPrintName, Color.Red);
+                        ArbGlobal.addProcess(ArbGlobal.getLang("Please select the printer") + uPrintName, Color.Red);
                     }
                     catch (Exception e)
                     {
-                        MiderexGlobal.addError("MiderexDBReport0045", e);
+                        ArbGlobal.addError("MiderexDBReport0045", e);
                     }
                 }
             }

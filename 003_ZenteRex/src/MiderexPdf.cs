@@ -25,13 +25,13 @@ namespace ZenteRex
                     // Page numbers start at 1 and the scan stops at the first missing number, so a
                     // gap drops all later pages of that guid.
                     int i = 1;
-                    string newFilePage = MiderexFiles.DefPathTemp + guid[p] + "_" + i.ToString();
+                    string newFilePage = ArbFiles.DefPathTemp + guid[p] + "_" + i.ToString();
                     while (System.IO.File.Exists(newFilePage))
                     {
                         // Each page image becomes one PDF page, in guid order and then page order.
                         System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(newFilePage);
                         if (bmp != null) { isPage = true; saveBitmapWriter(ref bmp, document); }
-                        i++; newFilePage = MiderexFiles.DefPathTemp + guid[p] + "_" + i.ToString();
+                        i++; newFilePage = ArbFiles.DefPathTemp + guid[p] + "_" + i.ToString();
                     }
                 }
                 // The file is saved only when at least one page was found; with an empty guid
@@ -43,11 +43,11 @@ namespace ZenteRex
             // Page images are deleted after the PDF is closed, including when no PDF was saved.
             for (int p = 0; p < guid.Length; p++)
             {
-                int i = 1; string newFilePage = MiderexFiles.DefPathTemp + guid[p] + "_" + i.ToString();
+                int i = 1; string newFilePage = ArbFiles.DefPathTemp + guid[p] + "_" + i.ToString();
                 while (System.IO.File.Exists(newFilePage))
                 {
                     System.IO.File.Delete(newFilePage); i++;
-                    newFilePage = MiderexFiles.DefPathTemp + guid[p] + "_" + i.ToString();
+                    newFilePage = ArbFiles.DefPathTemp + guid[p] + "_" + i.ToString();
                 }
 
             }

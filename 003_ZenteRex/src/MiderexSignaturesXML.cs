@@ -4,57 +4,57 @@ using SolveRix;
 using QuasaLin;
 namespace ZenteRex
 {
-    public class MiderexSignaturesXML
+    public class ArbSignaturesXML
     {
         /// <summary>
         /// Signs each point-of-sale invoice in turn without asking the user; one failure does not
         /// stop the loop but makes the result false.
         /// </summary>
-        public bool signaturesPos(MiderexFormGeneral act, MiderexConnection co, string[] guids)
+        public bool signaturesPos(ArbFormGeneral act, ArbConnection co, string[] guids)
         {
             bool ret = true;
             for (int i = 0; i < guids.Length; i++)
             {
                 // The procedure takes this exact number and order of positional arguments, so
                 // adding or reordering parameters there means changing this list too.
-                string sql = "exec proPosPrint " + MiderexDBConvert.quotedGuid(guids[i]);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedInt32(100);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedBool(true);
-                sql += ", " + MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
-                sql += ", " + MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(true);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
+                string sql = "exec proPosPrint " + ArbDBConvert.quotedGuid(guids[i]);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedInt32(100);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedBool(true);
+                sql += ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+                sql += ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(true);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
                 // Only the first row of the result is read for the invoice.
                 bool ret1 = SignaturesXML(act, co, sql, "Pos", false);
                 if (!ret1)
@@ -69,31 +69,31 @@ namespace ZenteRex
         /// refusal or failure makes the result false while the remaining invoices are still
         /// processed.
         /// </summary>
-        public bool signaturesBills(MiderexFormGeneral act, MiderexConnection co, string[] guids)
+        public bool signaturesBills(ArbFormGeneral act, ArbConnection co, string[] guids)
         {
             bool ret = true;
             for (int i = 0; i < guids.Length; i++)
             {
                 // Positional arguments must match the procedure's parameter list in count and
                 // order.
-                string sql = "exec proBillPrint " + MiderexDBConvert.quotedGuid(guids[i]);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(true);
-                sql += ", " + MiderexDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedStr("");
-                sql += ", " + MiderexDBConvert.quotedBool(false);
-                sql += ", " + MiderexDBConvert.quotedStr("");
+                string sql = "exec proBillPrint " + ArbDBConvert.quotedGuid(guids[i]);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(true);
+                sql += ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedStr("");
+                sql += ", " + ArbDBConvert.quotedBool(false);
+                sql += ", " + ArbDBConvert.quotedStr("");
                 bool ret1 = SignaturesXML(act, co, sql, "Bills", true);
                 if (!ret1)
                 {
@@ -106,18 +106,18 @@ namespace ZenteRex
         /// Loads one invoice, signs it unless already signed, and saves the signature back; returns
         /// false on any failure or refusal so callers can report a partial batch.
         /// </summary>
-        private bool SignaturesXML(MiderexFormGeneral act, MiderexConnection con, string sql, string tableName, bool isMes)
+        private bool SignaturesXML(ArbFormGeneral act, ArbConnection con, string sql, string tableName, bool isMes)
         {
             try
             {
-                MiderexDbCursor cursor = null;
+                ArbDbCursor cursor = null;
                 try
                 {
                     cursor = con.rawQuery(sql);
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0037", ex, sql);
+                    ArbGlobal.addError("MiderexDBReport0037", ex, sql);
                     ((MiderexFormMes)act).showError("Error Print", "There was an error connecting to the database");
                     return false;
                 }
@@ -138,7 +138,7 @@ namespace ZenteRex
                 string currencyCode = "CurrencyCode";
                 // The comparison is case-insensitive, so only a table name of "Pos" in any casing
                 // selects the point-of-sale layout; anything else is treated as a bill.
-                var typeInv = tableName.ToUpper().Equals("POS") ? MiderexDBClass.TTypePrintInfo.tyPos : MiderexDBClass.TTypePrintInfo.tyBill;
+                var typeInv = tableName.ToUpper().Equals("POS") ? ArbDBClass.TTypePrintInfo.Pos : ArbDBClass.TTypePrintInfo.Bills;
                 ZatcaExport exportData = new ZatcaExport();
                 exportData.createBill(cursor, typeInv, currencyCode);
                 string invoiceFile = exportData.signatureFile(act, guid, isMes);
@@ -151,7 +151,7 @@ namespace ZenteRex
                 {
                     // With confirmation on and the pre-save check setting off, the user may choose
                     // to carry on, which reports success even though the invoice stays unsigned.
-                    if (isMes && !MiderexDBSetting.isCheckBeforeSavingBill1 && ((MiderexFormMes)act).showQuestion("Do you want to continue?"))
+                    if (isMes && !ArbDBSetting.isCheckBeforeSavingBill1 && ((MiderexFormMes)act).showQuestion("Do you want to continue?"))
                     {
                         return true;
                     }
@@ -163,20 +163,20 @@ namespace ZenteRex
                 // The table name is concatenated, not bound, so it must stay one of the fixed
                 // names passed by the public methods.
                 sql = " update " + tableName + " set \r\n                        Signatures = @Signatures,\r\n                        DeviceSave = @DeviceSave, \r\n                        ModifiedDate = @ModifiedDate,\r\n                        UserGUID = @UserGUID\r\n                        where GUID = @GUID ";
-                MiderexDbStatement statement = con.compileStatement(sql);
+                ArbDbStatement statement = con.compileStatement(sql);
                 statement.bindStr("@Signatures", signaturesXML);
                 // Records the signature, marks the row as saved by the device, and stamps the
                 // local time and current user.
                 statement.bindInt("@DeviceSave", 1);
                 statement.bindDateTime("@ModifiedDate", DateTime.Now);
-                statement.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+                statement.bindGuid("@UserGUID", ArbDBUser.GuidValue);
                 statement.bindGuid("@GUID", guid);
                 statement.executeUpdate();
 
             }
             catch (Exception me)
             {
-                MiderexGlobal.addError("MiderexDBReport0037", me);
+                ArbGlobal.addError("MiderexDBReport0037", me);
                 return false;
             }
             return true;

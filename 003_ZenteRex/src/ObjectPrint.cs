@@ -1,7 +1,7 @@
 namespace ZenteRex
 {
     using QuasaLin;
-    using ZenteRexClass;
+    using static ZenteRex.ZenteRexClass;
     using SolveRix;
     using System;
     using System.Drawing;
@@ -17,8 +17,8 @@ namespace ZenteRex
         public int pageHeight = 0;
         public int pageMargin = 0;
         public bool isRightToLeft = false;
-        public MiderexDBClass.ReportColInfo[] reportColInfoBady = null;
-        public MiderexDBClass.ReportColInfo[] reportColInfoTotal = null;
+        public ArbDBClass.ReportColInfo[] reportColInfoBady = null;
+        public ArbDBClass.ReportColInfo[] reportColInfoTotal = null;
         public TFieldObject[] fieldObject;
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace ZenteRex
             }
             catch (Exception E)
             {
-                MiderexGlobal.addError("MiderexDBReport0029", E);
+                ArbGlobal.addError("MiderexDBReport0029", E);
             }
         }
 
@@ -318,7 +318,7 @@ namespace ZenteRex
         /// and fills free slots with one text or field object per column. The columns are placed in
         /// Order from 0 to 100.
         /// </summary>
-        private void setSpecialReport(TFieldObject field, MiderexDBClass.ReportColInfo[] reportColInfo)
+        private void setSpecialReport(TFieldObject field, ArbDBClass.ReportColInfo[] reportColInfo)
         {
             int Count = 0;
             double allWidth = 0.0;
@@ -398,11 +398,11 @@ namespace ZenteRex
                             // Only the first column keeps its full border. Later columns drop the
                             // side they share with the column before them, so shared edges are not
                             // drawn twice.
-                            if (((field.LineStyle != TLineObject.None) && (field.BorderStyle == TBorderStyle.All)) && isFist)
+                            if (((field.LineStyle != TLineStyle.None) && (field.BorderStyle == TBorderStyle.All)) && isFist)
                             {
                                 this.fieldObject[index].BorderStyle = TBorderStyle.All;
                             }
-                            else if (((field.LineStyle != TLineObject.None) && (field.BorderStyle == TBorderStyle.All)) && !isFist)
+                            else if (((field.LineStyle != TLineStyle.None) && (field.BorderStyle == TBorderStyle.All)) && !isFist)
                             {
                                 if (field.IsRightToLeft)
                                 {
@@ -413,11 +413,11 @@ namespace ZenteRex
                                     this.fieldObject[index].BorderStyle = TBorderStyle.RightTopBottom;
                                 }
                             }
-                            else if (((field.LineStyle != TLineObject.None) && (field.BorderStyle == TBorderStyle.LeftRightBottom)) && isFist)
+                            else if (((field.LineStyle != TLineStyle.None) && (field.BorderStyle == TBorderStyle.LeftRightBottom)) && isFist)
                             {
                                 this.fieldObject[index].BorderStyle = TBorderStyle.LeftRightBottom;
                             }
-                            else if (((field.LineStyle != TLineObject.None) && (field.BorderStyle == TBorderStyle.LeftRightBottom)) && !isFist)
+                            else if (((field.LineStyle != TLineStyle.None) && (field.BorderStyle == TBorderStyle.LeftRightBottom)) && !isFist)
                             {
                                 if (field.IsRightToLeft)
                                 {
@@ -443,23 +443,23 @@ namespace ZenteRex
                             else
                             {
                                 TFormatField formatField;
-                                if (reportColInfo[j].Type == MiderexDBClass.TypeFieldReport.Price)
+                                if (reportColInfo[j].Type == ArbDBClass.TypeFieldReport.Price)
                                 {
                                     formatField = TFormatField.Price;
                                 }
-                                else if (reportColInfo[j].Type == MiderexDBClass.TypeFieldReport.Qty)
+                                else if (reportColInfo[j].Type == ArbDBClass.TypeFieldReport.Qty)
                                 {
                                     formatField = TFormatField.Qty;
                                 }
-                                else if (reportColInfo[j].Type == MiderexDBClass.TypeFieldReport.Date)
+                                else if (reportColInfo[j].Type == ArbDBClass.TypeFieldReport.Date)
                                 {
                                     formatField = TFormatField.Date;
                                 }
-                                else if (reportColInfo[j].Type == MiderexDBClass.TypeFieldReport.Time)
+                                else if (reportColInfo[j].Type == ArbDBClass.TypeFieldReport.Time)
                                 {
                                     formatField = TFormatField.Time;
                                 }
-                                else if (reportColInfo[j].Type == MiderexDBClass.TypeFieldReport.DateTime)
+                                else if (reportColInfo[j].Type == ArbDBClass.TypeFieldReport.DateTime)
                                 {
                                     formatField = TFormatField.DateTime;
                                 }
@@ -532,7 +532,7 @@ namespace ZenteRex
                 {
                     data = this.fieldObject[reportHeadeIndex].FieldList;
                 }
-                MiderexDBClass.ReportColInfo[] reportColInfo = this.getFieldItems(data);
+                ArbDBClass.ReportColInfo[] reportColInfo = this.getFieldItems(data);
                 this.fieldObject[reportHeadeIndex].FieldList = "";
                 this.fieldObject[fieldIndex].FieldList = "";
                 // Headings and fields are built from the same column array, so each heading lines
@@ -548,14 +548,14 @@ namespace ZenteRex
         /// Builds at most 100 columns from a field list. A column is shown only when at least one
         /// cursor row holds a non-zero number, a non-zero flag or a non-empty text in it.
         /// </summary>
-        private MiderexDBClass.ReportColInfo[] getFieldItems(string data) {
+        private ArbDBClass.ReportColInfo[] getFieldItems(string data) {
             TFieldList[] fieldList = ZenteRexGlobal.getFieldList(data);
-            MiderexDBClass.ReportColInfo[] output = new MiderexDBClass.ReportColInfo[100];
+            ArbDBClass.ReportColInfo[] output = new ArbDBClass.ReportColInfo[100];
             int count = -1;
             for (int j = 0; j < fieldList.Length; j++) {
                 if (fieldList[j] != null) {
                     count++;
-                    output[count] = new MiderexDBClass.ReportColInfo();
+                    output[count] = new ArbDBClass.ReportColInfo();
                     output[count].FieldName = fieldList[j].FieldName;
                     output[count].Title = fieldList[j].Title;
                     output[count].Width = fieldList[j].Width;
@@ -563,29 +563,29 @@ namespace ZenteRex
                     output[count].IsView = false;
                     // A name the cursor does not know counts as text. The row scan also skips it,
                     // so such a column stays hidden.
-                    MiderexDBClass.TDataType type = MiderexDBClass.TDataType.String;
+                    ArbDBClass.TDataType type = ArbDBClass.TDataType.dtString;
                     if (this.cursorMain.isFieldFound(fieldList[j].FieldName)) {
                         type = this.cursorMain.getFieldType(fieldList[j].FieldName);
                     }
-                    if (type == MiderexDBClass.TDataType.Bool) {
-                        output[count].Type = MiderexDBClass.TypeFieldReport.Tru;
+                    if (type == ArbDBClass.TDataType.dtBoolean) {
+                        output[count].Type = ArbDBClass.TypeFieldReport.Int;
                     }
-                    else if ((type == MiderexDBClass.TDataType.Date) || (type == MiderexDBClass.TDataType.DateTime) || (type == MiderexDBClass.TDataType.Time)) {
-                        output[count].Type = MiderexDBClass.TypeFieldReport.DateTime;
+                    else if ((type == ArbDBClass.TDataType.dtDate) || (type == ArbDBClass.TDataType.dtDateTime) || (type == ArbDBClass.TDataType.dtTime)) {
+                        output[count].Type = ArbDBClass.TypeFieldReport.DateTime;
                     }
-                    else if (type == MiderexDBClass.TDataType.Number) {
+                    else if (type == ArbDBClass.TDataType.dtDouble) {
                         // A number column whose name contains "Qty" gets quantity format, any
                         // other number column gets price format. Date, time and date-time fields
                         // all map to DateTime.
                         if (fieldList[j].FieldName.IndexOf("Qty") >= 0) {
-                            output[count].Type = MiderexDBClass.TypeFieldReport.Qty;
+                            output[count].Type = ArbDBClass.TypeFieldReport.Qty;
                         }
                         else {
-                            output[count].Type = MiderexDBClass.TypeFieldReport.Price;
+                            output[count].Type = ArbDBClass.TypeFieldReport.Price;
                         }
                     }
                     else {
-                        output[count].Type = MiderexDBClass.TypeFieldReport.Text;
+                        output[count].Type = ArbDBClass.TypeFieldReport.Text;
                     }
                 }
             }
@@ -597,14 +597,14 @@ namespace ZenteRex
                 {
                     if (((output[j] != null) && !output[j].FieldName.Equals("")) && this.cursorMain.isFieldFound(output[j].FieldName))
                     {
-                        if ((output[j].Type == MiderexDBClass.TypeFieldReport.Price) || (output[j].Type == MiderexDBClass.TypeFieldReport.Qty))
+                        if ((output[j].Type == ArbDBClass.TypeFieldReport.Price) || (output[j].Type == ArbDBClass.TypeFieldReport.Qty))
                         {
                             if (this.cursorMain.getDouble(output[j].FieldName) != 0.0)
                             {
                                 output[j].IsView = true;
                             }
                         }
-                        else if (output[j].Type == MiderexDBClass.TypeFieldReport.Tru)
+                        else if (output[j].Type == ArbDBClass.TypeFieldReport.Int)
                         {
                             if (this.cursorMain.getInt(output[j].FieldName) != 0)
                             {

@@ -1,7 +1,7 @@
 namespace ZenteRex
 {
     using QuasaLin;
-    using ZenteRexClass;
+    using static ZenteRex.ZenteRexClass;
     using SolveRix;
     using System;
     using System.Drawing;
@@ -21,7 +21,7 @@ namespace ZenteRex
         /// Page size and section heights must be read before pagination, and pagination runs before
         /// the placeholders are expanded. Any error is logged and not rethrown.
         /// </summary>
-        public void Excute(MiderexFormGeneral act, TFieldObject[] fieldObject, MiderexDbCursor cursorMain, Font fontMain)
+        public void Excute(ArbFormGeneral act, TFieldObject[] fieldObject, ArbDbCursor cursorMain, Font fontMain)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace ZenteRex
             }
             catch (Exception E)
             {
-                MiderexGlobal.addError("MiderexDBReport0039", E);
+                ArbGlobal.addError("MiderexDBReport0039", E);
             }
         }
 
@@ -118,7 +118,7 @@ namespace ZenteRex
                     this.pageHeight = this.fieldObject[i].Height;
                     // The margin is used only when the setting allows it, scaled down by 1.3;
                     // otherwise it is 0.
-                    if ((this.fieldObject[i].Margins > 0) && MiderexDBSetting.isUseMarginsPrintWin)
+                    if ((this.fieldObject[i].Margins > 0) && ArbDBSetting.isUseMarginsPrintWin)
                     {
                         this.pageMargin = (int) (this.fieldObject[i].Margins / 1.3);
                     }

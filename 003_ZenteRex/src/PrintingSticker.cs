@@ -1,7 +1,7 @@
 namespace ZenteRex
 {
     using QuasaLin;
-    using ZenteRexClass;
+    using static ZenteRex.ZenteRexClass;
     using SolveRix;
     using System;
     using System.Drawing;
@@ -17,7 +17,7 @@ namespace ZenteRex
         /// Returns a new bitmap when graphics is null, otherwise null. On any error it logs the
         /// error and returns null.
         /// </summary>
-        public Bitmap Excute(MiderexFormGeneral act, Graphics graphics, TFieldObject[] fieldObject, MiderexDbCursor cursorMain, Font fontMain)
+        public Bitmap Excute(ArbFormGeneral act, Graphics graphics, TFieldObject[] fieldObject, ArbDbCursor cursorMain, Font fontMain)
         {
             this.act = act;
             Bitmap bitmap = null;
@@ -46,7 +46,7 @@ namespace ZenteRex
             }
             catch (Exception E)
             {
-                MiderexGlobal.addError("MiderexDBReport0038", E);
+                ArbGlobal.addError("MiderexDBReport0038", E);
                 return null;
             }
         }

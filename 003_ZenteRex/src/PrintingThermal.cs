@@ -1,5 +1,5 @@
 using QuasaLin;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 using System;
 using System.Drawing;
@@ -17,10 +17,10 @@ namespace ZenteRex
         public int detailsPageHeight = 50;
 
         public Bitmap Excute(
-            MiderexFormGeneral act,
+            ArbFormGeneral act,
             Graphics graphics, 
             TFieldObject[] fieldObject, 
-            MiderexDbCursor cursorMain, 
+            ArbDbCursor cursorMain, 
             Font fontMain)
         {
             this.act = act;
@@ -28,6 +28,7 @@ namespace ZenteRex
             // step reached.
             var indx = "00";
             Bitmap bitmap = null;
+            Canvas canvas;
             try
             {
                 this.fieldObject = fieldObject;
@@ -67,11 +68,11 @@ namespace ZenteRex
                 indx += ",08";
                 // Logs the computed height next to the drawn end position so any mismatch shows
                 // up.
-                MiderexGlobal.addMes("PageHeight: " + pageHeight.ToString() +" / "+ top.ToString());
+                ArbGlobal.addMes("PageHeight: " + pageHeight.ToString() +" / "+ top.ToString());
             }
             catch (Exception e)
             {
-                MiderexGlobal.addError("MiderexDBReport0038", e, indx);
+                ArbGlobal.addError("MiderexDBReport0038", e, indx);
                 return null;
             }
             // Stays null when a graphics surface was supplied, so a null return does not by itself

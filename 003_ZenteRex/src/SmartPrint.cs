@@ -6,8 +6,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using QuasaLin;
-using MiderexExtra;
-using ZenteRexClass;
+using ArbExtra;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 
 namespace ZenteRex
@@ -15,15 +15,15 @@ namespace ZenteRex
 	public class SmartPrint
 	{
 		public string fileNameExport = "";
-		public MiderexDBClass.TTypePrintInfo typePrintInfo = MiderexDBClass.TTypePrintInfo.View;
+		public ArbDBClass.TTypePrintInfo typePrintInfo = ArbDBClass.TTypePrintInfo.None;
 
-		private MiderexDbCursor cursorMain;
+		private ArbDbCursor cursorMain;
 
 		private string fileReportMain;
 
 		private string printerName;
 
-		private MiderexFormGeneral act;
+		private ArbFormGeneral act;
 
 		public string tableName = "";
 
@@ -37,13 +37,13 @@ namespace ZenteRex
 
 		public bool isSaveFile = false;
 
-		public MiderexDBClass.ReportColInfo[] reportColInfoBady = null;
+		public ArbDBClass.ReportColInfo[] reportColInfoBady = null;
 
-		public MiderexDBClass.ReportColInfo[] reportColInfoTotal = null;
+		public ArbDBClass.ReportColInfo[] reportColInfoTotal = null;
 
 		private PrintingGeneral printingA4 = null;
 
-		public SmartPrint(MiderexFormGeneral frm, MiderexDbCursor cursor, string printerName, string fileReport)
+		public SmartPrint(ArbFormGeneral frm, ArbDbCursor cursor, string printerName, string fileReport)
 		{
 			act = frm;
 			cursorMain = cursor;
@@ -141,7 +141,7 @@ namespace ZenteRex
                         fieldCurrencyCode = fieldCurrencyCode,
                         isLatinName = isLatin,
                         exportReport = TExportReport.Bmp
-                    }.Excute(act, null, updateRate(MiderexDBSetting.accuracyExportPDF), cursorMain, MiderexGlobal.frmMain.Font);
+                    }.Excute(act, null, updateRate(ArbDBSetting.accuracyExportPDF), cursorMain, ArbGlobal.frmMain.Font);
                     string text = filePath;
                     if (!fileName.Equals(""))
                     {
@@ -170,7 +170,7 @@ namespace ZenteRex
                         fieldCurrencyCode = fieldCurrencyCode,
                         isLatinName = isLatin,
                         exportReport = TExportReport.Bmp
-                    }.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+                    }.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
                     string text = filePath;
                     if (!fileName.Equals(""))
                     {
@@ -195,7 +195,7 @@ namespace ZenteRex
                     printingGeneral.fieldCurrencyCode = fieldCurrencyCode;
                     printingGeneral.isLatinName = isLatin;
                     printingGeneral.exportReport = TExportReport.Bmp;
-                    printingGeneral.Excute(act, updateRate(MiderexDBSetting.accuracyExportPDF), cursorMain, MiderexGlobal.frmMain.Font);
+                    printingGeneral.Excute(act, updateRate(ArbDBSetting.accuracyExportPDF), cursorMain, ArbGlobal.frmMain.Font);
                 checked
                     {
                         // IndexPage is incremented before printPage, so pages are numbered from 1
@@ -222,7 +222,7 @@ namespace ZenteRex
             }
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("MiderexDBReport0037", ex);
+				ArbGlobal.addError("MiderexDBReport0037", ex);
 			}
 		}
 
@@ -247,7 +247,7 @@ namespace ZenteRex
                             fieldCurrencyCode = fieldCurrencyCode,
                             isLatinName = isLatin,
                             exportReport = TExportReport.Pdf
-                        }.Excute(act, null, updateRate(MiderexDBSetting.accuracyExportPDF), cursorMain, MiderexGlobal.frmMain.Font);
+                        }.Excute(act, null, updateRate(ArbDBSetting.accuracyExportPDF), cursorMain, ArbGlobal.frmMain.Font);
                         MiderexPdf.saveBitmapWriter(ref bitmap, document);
                     }
                     else if (getSizePaper() == TSizePaper.StickerPaper)
@@ -260,7 +260,7 @@ namespace ZenteRex
                             fieldCurrencyCode = fieldCurrencyCode,
                             isLatinName = isLatin,
                             exportReport = TExportReport.Pdf
-                        }.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+                        }.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
                         MiderexPdf.saveBitmapWriter(ref bitmap, document);
                     }
                     else if (getSizePaper() == TSizePaper.GeneralPaper)
@@ -272,7 +272,7 @@ namespace ZenteRex
                         printingGeneral.fieldCurrencyCode = fieldCurrencyCode;
                         printingGeneral.isLatinName = isLatin;
                         printingGeneral.exportReport = TExportReport.Pdf;
-                        printingGeneral.Excute(act, updateRate(MiderexDBSetting.accuracyExportPDF), cursorMain, MiderexGlobal.frmMain.Font);
+                        printingGeneral.Excute(act, updateRate(ArbDBSetting.accuracyExportPDF), cursorMain, ArbGlobal.frmMain.Font);
                     checked
                         {
                             // The same 200-page limit applies as in ExportBitmap.
@@ -294,7 +294,7 @@ namespace ZenteRex
             }
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("MiderexDBReport0037", ex);
+				ArbGlobal.addError("MiderexDBReport0037", ex);
 			}
 		}
 
@@ -302,7 +302,7 @@ namespace ZenteRex
 		/// Builds a workbook through Excel automation, so Excel must be installed on the machine.
 		/// Excel is quit in finally whether the export succeeds or fails.
 		/// </summary>
-		public void ExportExcel(MiderexFormGeneral frm, string fileExcel)
+		public void ExportExcel(ArbFormGeneral frm, string fileExcel)
 		{
 		checked
 		{
@@ -312,7 +312,7 @@ namespace ZenteRex
 				Microsoft.Office.Interop.Excel._Workbook workbook = application.Workbooks.Add(Type.Missing);
 				Microsoft.Office.Interop.Excel._Worksheet worksheet = null;
 				worksheet = (Microsoft.Office.Interop.Excel._Worksheet)workbook.ActiveSheet;
-				worksheet.Name = ((MiderexFormLang)act).getLang("Print");
+				worksheet.Name = ((ArbFormLang)act).getLang("Print");
 				bool isRight = false;
 				TFieldExcel[,] data;
 				int cellRowIndex;
@@ -331,7 +331,7 @@ namespace ZenteRex
 						};
 						// The Excel path renders with the unscaled layout, because only cell text
 						// and styles are taken, not pixels.
-						obj2.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+						obj2.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 						isRight = obj2.isRightToLeft;
 						data = obj2.dataExcel;
 						cellRowIndex = 0;
@@ -348,7 +348,7 @@ namespace ZenteRex
 							isLatinName = isLatin,
 							exportReport = TExportReport.Excel
 						};
-						obj3.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+						obj3.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 						isRight = obj3.isRightToLeft;
 						data = obj3.dataExcel;
 						cellRowIndex = 0;
@@ -365,7 +365,7 @@ namespace ZenteRex
 							isLatinName = isLatin,
 							exportReport = TExportReport.Excel
 						};
-						obj4.Excute(act, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+						obj4.Excute(act, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 						isRight = obj4.isRightToLeft;
 						((MiderexFormWaiting)frm).setMaxProgress(obj4.CountPage);
 						int i = -1;
@@ -399,7 +399,7 @@ namespace ZenteRex
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("MiderexDBReport0037", ex);
+				ArbGlobal.addError("MiderexDBReport0037", ex);
 			}
 		}
 		}
@@ -552,7 +552,7 @@ namespace ZenteRex
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("MiderexDBReport0037", ex);
+				ArbGlobal.addError("MiderexDBReport0037", ex);
 			}
 		}
 
@@ -608,7 +608,7 @@ namespace ZenteRex
                         text = "print";
                     }
                     string text2 = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
-                    string text3 = MiderexFiles.PathFiles + text + "_" + text2 + ".csv";
+                    string text3 = ArbFiles.PathFiles + text + "_" + text2 + ".csv";
                     int num = 0;
                     checked
                     {
@@ -616,7 +616,7 @@ namespace ZenteRex
                         {
                             num++;
                             text2 = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + "_" + num.ToString();
-                            text3 = MiderexFiles.PathFiles + text + "_" + text2 + ".csv";
+                            text3 = ArbFiles.PathFiles + text + "_" + text2 + ".csv";
                         }
                     }
                     using (StreamWriter writer = new StreamWriter(text3, false, Encoding.UTF8))
@@ -626,7 +626,7 @@ namespace ZenteRex
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0037", ex);
+                    ArbGlobal.addError("MiderexDBReport0037", ex);
                 }
             }
         }
@@ -635,7 +635,7 @@ namespace ZenteRex
         /// The file is opened before rendering, so a failed or cancelled export still leaves a file
         /// with whatever pages were written. The using block closes it in every case.
         /// </summary>
-        public void ExportCSV(MiderexFormGeneral frm, string fileCSV)
+        public void ExportCSV(ArbFormGeneral frm, string fileCSV)
         {
             try
             {
@@ -650,7 +650,7 @@ namespace ZenteRex
                         printingThermal.fieldCurrencyCode = fieldCurrencyCode;
                         printingThermal.isLatinName = isLatin;
                         printingThermal.exportReport = TExportReport.CSV;
-                        printingThermal.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+                        printingThermal.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
                         string[,] data = printingThermal.dataCSV;
                         saveStreamWriter(data, writer);
                     }
@@ -663,7 +663,7 @@ namespace ZenteRex
                         printingSticker.fieldCurrencyCode = fieldCurrencyCode;
                         printingSticker.isLatinName = isLatin;
                         printingSticker.exportReport = TExportReport.CSV;
-                        printingSticker.Excute(act, null, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+                        printingSticker.Excute(act, null, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
                         string[,] data = printingSticker.dataCSV;
                         saveStreamWriter(data, writer);
                     }
@@ -676,7 +676,7 @@ namespace ZenteRex
                         printingGeneral.fieldCurrencyCode = fieldCurrencyCode;
                         printingGeneral.isLatinName = isLatin;
                         printingGeneral.exportReport = TExportReport.CSV;
-                        printingGeneral.Excute(act, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+                        printingGeneral.Excute(act, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
                         ((MiderexFormWaiting)frm).setMaxProgress(printingGeneral.CountPage);
                         int num = -1;
                         while (printingGeneral.IndexPage < printingGeneral.CountPage)
@@ -704,7 +704,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0037", ex);
+                ArbGlobal.addError("MiderexDBReport0037", ex);
             }
         }
 
@@ -765,7 +765,7 @@ namespace ZenteRex
 			}
 			catch (Exception ex)
 			{
-				MiderexGlobal.addError("MiderexDBReport0037", ex);
+				ArbGlobal.addError("MiderexDBReport0037", ex);
 				// Returning null makes saveStreamWriter write nothing for this grid.
 				return null;
 			}
@@ -813,7 +813,7 @@ namespace ZenteRex
 			{
 				if (count == 0 && !isPreview)
 				{
-					MiderexGlobal.addMes("Without printing");
+					ArbGlobal.addMes("Without printing");
 					return;
 				}
 				if (count <= 0)
@@ -831,7 +831,7 @@ namespace ZenteRex
 				printDocument.PrintController = printController;
 				checked
 				{
-					printDocument.DocumentName = "SmartPrinter - " + MiderexFiles.getFileName(fileReportMain);
+					printDocument.DocumentName = "SmartPrinter - " + ArbFiles.getFileName(fileReportMain);
 					if (getSizePaper() == TSizePaper.GeneralPaper)
 					{
 						printDocument.PrintPage += general_PrintPage;
@@ -854,7 +854,7 @@ namespace ZenteRex
 					// This either sends count separate print jobs or one job with Copies set. The
 					// cast to short is checked, so a count above 32767 throws and is logged by the
 					// catch below.
-					if (MiderexDBSetting.isRepeatPrintSeparately)
+					if (ArbDBSetting.isRepeatPrintSeparately)
 					{
 						int num = count - 1;
 						for (int i = 0; i <= num; i++)
@@ -875,7 +875,7 @@ namespace ZenteRex
 			}
 			catch (Exception e)
 			{
-				MiderexGlobal.addError("MiderexDBReport0090", e);
+				ArbGlobal.addError("MiderexDBReport0090", e);
 				checkMesError(e, printerName);
 			}
 		}
@@ -884,11 +884,11 @@ namespace ZenteRex
 		/// Marshals onto the form's UI thread first, because the preview dialog must be created and
 		/// shown there.
 		/// </summary>
-		public void showFormViewPrint(MiderexFormGeneral act, PrintDocument reportDocument)
+		public void showFormViewPrint(ArbFormGeneral act, PrintDocument reportDocument)
 		{
 			if (act.InvokeRequired)
 			{
-				act.Invoke(new Action<MiderexFormGeneral, PrintDocument>(showFormViewPrint), act, reportDocument);
+				act.Invoke(new Action<ArbFormGeneral, PrintDocument>(showFormViewPrint), act, reportDocument);
 				return;
 			}
 			try
@@ -905,13 +905,13 @@ namespace ZenteRex
 					}
 					catch (Exception e2)
 					{
-						MiderexGlobal.addError("MiderexDBReport0091", e2);
+						ArbGlobal.addError("MiderexDBReport0091", e2);
 					}
 				});
 			}
 			catch (Exception e)
 			{
-				MiderexGlobal.addError("MiderexDBReport0092", e);
+				ArbGlobal.addError("MiderexDBReport0092", e);
 			}
 		}
 
@@ -928,8 +928,8 @@ namespace ZenteRex
 				{
 					if (e.Message.ToLower().IndexOf("access printer") > 0)
 					{
-						MiderexGlobal.addProcessLang(printerName, Color.Red);
-						MiderexGlobal.addProcessLang("There is no access to the printer", Color.Red);
+						ArbGlobal.addProcessLang(printerName, Color.Red);
+						ArbGlobal.addProcessLang("There is no access to the printer", Color.Red);
 					}
 				}
 			}
@@ -958,7 +958,7 @@ namespace ZenteRex
 				{
 					printingThermal.exportReport = TExportReport.Save;
 				}
-				printingThermal.Excute(act, ev.Graphics, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+				printingThermal.Excute(act, ev.Graphics, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 				if (isSaveFile)
 				{
 					saveCSV(printingThermal.dataCSV);
@@ -966,7 +966,7 @@ namespace ZenteRex
 			}
 			catch (Exception e)
 			{
-				MiderexGlobal.addError("MiderexDBReport0040", e);
+				ArbGlobal.addError("MiderexDBReport0040", e);
 			}
 		}
 
@@ -979,11 +979,11 @@ namespace ZenteRex
 					fieldCard = fieldCard,
 					fieldCurrencyCode = fieldCurrencyCode,
 					isLatinName = isLatin
-				}.Excute(act, ev.Graphics, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+				}.Excute(act, ev.Graphics, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 			}
 			catch (Exception e)
 			{
-				MiderexGlobal.addError("MiderexDBReport0040", e);
+				ArbGlobal.addError("MiderexDBReport0040", e);
 			}
 		}
 
@@ -1003,7 +1003,7 @@ namespace ZenteRex
 					printingA4.fieldCard = fieldCard;
 					printingA4.fieldCurrencyCode = fieldCurrencyCode;
 					printingA4.isLatinName = isLatin;
-					printingA4.Excute(act, fieldObject, cursorMain, MiderexGlobal.frmMain.Font);
+					printingA4.Excute(act, fieldObject, cursorMain, ArbGlobal.frmMain.Font);
 				}
 				// The save-to-CSV step only runs for single-page documents.
 				if (isSaveFile && printingA4.CountPage == 1)
@@ -1031,7 +1031,7 @@ namespace ZenteRex
 			}
 			catch (Exception e)
 			{
-				MiderexGlobal.addError("MiderexDBReport0041", e);
+				ArbGlobal.addError("MiderexDBReport0041", e);
 			}
 		}
 
@@ -1078,7 +1078,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0037", ex);
+                ArbGlobal.addError("MiderexDBReport0037", ex);
             }
         }
 
@@ -1089,13 +1089,13 @@ namespace ZenteRex
         {
             try
             {
-                Toolkit.ToolkitExport toolkitExport = new Toolkit.ToolkitExport();
+                ToolkitExport toolkitExport = new ToolkitExport();
                 toolkitExport.createBill(cursorMain, typePrintInfo, fieldCurrencyCode);
                 toolkitExport.saveFile(fileJSON);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0037", ex);
+                ArbGlobal.addError("MiderexDBReport0037", ex);
             }
         }
 

@@ -1,7 +1,7 @@
 using MiderexBarcodeCoder;
 using QuasaLin;
 using MiderexQRCoder;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 using System;
 using System.Collections.Generic;
@@ -65,7 +65,7 @@ namespace ZenteRex
                 if (field.SpecialField == TSpecialField.CompanyLogo)
                 {
                     text = "";
-                    return MiderexDBGlobal.reloadInfoCompany(); // لوجو عام سريع
+                    return ArbDBGlobal.reloadInfoCompany(); // لوجو عام سريع
                 }
                 if (field.SpecialField == TSpecialField.BranchLogo)
                 {
@@ -140,7 +140,7 @@ namespace ZenteRex
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0082", err);
+                ArbGlobal.addError("MiderexDBReport0082", err);
             }
 
             return null;
@@ -154,11 +154,11 @@ namespace ZenteRex
         public override string getSpecialFieldText(TSpecialField specialField, string def)
         {
             if (specialField == TSpecialField.PrintDate)
-                return MiderexFormat.dateR(DateTime.Now);
+                return ArbFormat.dateR(DateTime.Now);
             if (specialField == TSpecialField.PrintTime)
-                return MiderexFormat.timeR(DateTime.Now);
+                return ArbFormat.timeR(DateTime.Now);
             if (specialField == TSpecialField.PrintDateTime)
-                return MiderexFormat.dateTimeR(DateTime.Now);
+                return ArbFormat.dateTimeR(DateTime.Now);
             if (specialField == TSpecialField.PrintPageNofM)
                 return getLang("Page") + " " + IndexPage.ToString() + " " + getLang("to") + " " + CountPage.ToString(); ;
             if (specialField == TSpecialField.NoItems)
@@ -255,85 +255,85 @@ namespace ZenteRex
                 // Branch names fall back to the local value when no Latin value is stored, so a
                 // Latin report never prints an empty branch name. An empty Latin value is compared
                 // with Equals(""), so a null LatinName would throw here.
-                if (isLatinName && !MiderexGlobal.branchInfo.LatinName.Equals(""))
-                    return MiderexGlobal.branchInfo.LatinName;
-                return MiderexGlobal.branchInfo.Name;
+                if (isLatinName && !ArbGlobal.branchInfo.LatinName.Equals(""))
+                    return ArbGlobal.branchInfo.LatinName;
+                return ArbGlobal.branchInfo.Name;
             }
             if (specialField == TSpecialField.BranchLatinName)
             {
                 // This mirrors the rule above: the Latin field shows the local name when the
                 // report is already Latin or when no Latin name exists.
-                if (isLatinName || MiderexGlobal.branchInfo.LatinName.Equals(""))
-                    return MiderexGlobal.branchInfo.Name;
-                return MiderexGlobal.branchInfo.LatinName;
+                if (isLatinName || ArbGlobal.branchInfo.LatinName.Equals(""))
+                    return ArbGlobal.branchInfo.Name;
+                return ArbGlobal.branchInfo.LatinName;
             }
             if (specialField == TSpecialField.BranchTaxNumber)
-                return MiderexGlobal.branchInfo.TaxNumber;
+                return ArbGlobal.branchInfo.TaxNumber;
             if (specialField == TSpecialField.BranchVatNumber)
-                return MiderexGlobal.branchInfo.VatNumber;
+                return ArbGlobal.branchInfo.VatNumber;
             if (specialField == TSpecialField.BranchCommercialRegistry)
-                return MiderexGlobal.branchInfo.CommercialRegistry;
+                return ArbGlobal.branchInfo.CommercialRegistry;
             if (specialField == TSpecialField.BranchPhone)
-                return MiderexGlobal.branchInfo.Phone;
+                return ArbGlobal.branchInfo.Phone;
             if (specialField == TSpecialField.BranchMobile)
-                return MiderexGlobal.branchInfo.Mobile;
+                return ArbGlobal.branchInfo.Mobile;
             if (specialField == TSpecialField.BranchEmail)
-                return MiderexGlobal.branchInfo.Email;
+                return ArbGlobal.branchInfo.Email;
             if (specialField == TSpecialField.BranchLatitude)
-                return MiderexGlobal.branchInfo.Latitude;
+                return ArbGlobal.branchInfo.Latitude;
             if (specialField == TSpecialField.BranchLongitude)
-                return MiderexGlobal.branchInfo.Longitude;
+                return ArbGlobal.branchInfo.Longitude;
             if (specialField == TSpecialField.BranchCompanyInfo)
             {
-                if (isLatinName && !MiderexGlobal.branchInfo.CompanyLatinInfo.Equals(""))
-                    return MiderexGlobal.branchInfo.CompanyLatinInfo;
-                return MiderexGlobal.branchInfo.CompanyInfo;
+                if (isLatinName && !ArbGlobal.branchInfo.CompanyLatinInfo.Equals(""))
+                    return ArbGlobal.branchInfo.CompanyLatinInfo;
+                return ArbGlobal.branchInfo.CompanyInfo;
             }
             if (specialField == TSpecialField.BranchCompanyLatinInfo)
             {
-                if (isLatinName || MiderexGlobal.branchInfo.CompanyLatinInfo.Equals(""))
-                    return MiderexGlobal.branchInfo.CompanyInfo;
-                return MiderexGlobal.branchInfo.CompanyLatinInfo;
+                if (isLatinName || ArbGlobal.branchInfo.CompanyLatinInfo.Equals(""))
+                    return ArbGlobal.branchInfo.CompanyInfo;
+                return ArbGlobal.branchInfo.CompanyLatinInfo;
             }
             if (specialField == TSpecialField.BranchPrintInfo)
             {
-                if (isLatinName && !MiderexGlobal.branchInfo.PrintLatinInfo.Equals(""))
-                    return MiderexGlobal.branchInfo.PrintLatinInfo;
-                return MiderexGlobal.branchInfo.PrintInfo;
+                if (isLatinName && !ArbGlobal.branchInfo.PrintLatinInfo.Equals(""))
+                    return ArbGlobal.branchInfo.PrintLatinInfo;
+                return ArbGlobal.branchInfo.PrintInfo;
             }
             if (specialField == TSpecialField.BranchPrintLatinInfo)
             {
-                if (isLatinName || MiderexGlobal.branchInfo.PrintLatinInfo.Equals(""))
-                    return MiderexGlobal.branchInfo.PrintInfo;
-                return MiderexGlobal.branchInfo.PrintLatinInfo;
+                if (isLatinName || ArbGlobal.branchInfo.PrintLatinInfo.Equals(""))
+                    return ArbGlobal.branchInfo.PrintInfo;
+                return ArbGlobal.branchInfo.PrintLatinInfo;
             }
 
             if (specialField == TSpecialField.BranchBuildingNo)
-                return MiderexGlobal.branchInfo.BuildingNumber;
+                return ArbGlobal.branchInfo.BuildingNumber;
             if (specialField == TSpecialField.BranchDistrict)
-                return MiderexGlobal.branchInfo.Region;
+                return ArbGlobal.branchInfo.Region;
             if (specialField == TSpecialField.BranchCity)
-                return MiderexGlobal.branchInfo.City;
+                return ArbGlobal.branchInfo.City;
             if (specialField == TSpecialField.BranchCountry)
-                return MiderexGlobal.branchInfo.Country;
+                return ArbGlobal.branchInfo.Country;
             if (specialField == TSpecialField.BranchCountryCode)
-                return MiderexGlobal.branchInfo.CountryCode;
+                return ArbGlobal.branchInfo.CountryCode;
             if (specialField == TSpecialField.BranchPlotIdentification)
-                return MiderexGlobal.branchInfo.PlotIdentification;
+                return ArbGlobal.branchInfo.PlotIdentification;
             if (specialField == TSpecialField.BranchPostalCode)
-                return MiderexGlobal.branchInfo.PostalCode;
+                return ArbGlobal.branchInfo.PostalCode;
             if (specialField == TSpecialField.BranchStreetName)
-                return MiderexGlobal.branchInfo.StreetName;
+                return ArbGlobal.branchInfo.StreetName;
             if (specialField == TSpecialField.BranchRoom)
-                return MiderexGlobal.branchInfo.Room;
+                return ArbGlobal.branchInfo.Room;
             if (specialField == TSpecialField.BranchFloor)
-                return MiderexGlobal.branchInfo.Floor;
+                return ArbGlobal.branchInfo.Floor;
             if (specialField == TSpecialField.BranchID)
-                return MiderexGlobal.branchInfo.ID;
+                return ArbGlobal.branchInfo.ID;
             if (specialField == TSpecialField.BranchAddress)
-                return MiderexGlobal.branchInfo.Address;
+                return ArbGlobal.branchInfo.Address;
             if (specialField == TSpecialField.BranchNotes)
-                return MiderexGlobal.branchInfo.Notes;
+                return ArbGlobal.branchInfo.Notes;
 
             if (specialField == TSpecialField.PrintUser)
                 return getPrintUser();
@@ -345,8 +345,8 @@ namespace ZenteRex
         private string getPrintUser()
         {
             if (isLatinName)
-                return MiderexDBUser.LatinName;
-            return MiderexDBUser.Name;
+                return ArbDBUser.LatinName;
+            return ArbDBUser.Name;
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace ZenteRex
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0098", err);
+                ArbGlobal.addError("MiderexDBReport0098", err);
                 return null;
             }
         }
@@ -386,15 +386,15 @@ namespace ZenteRex
         /// </summary>
         private Bitmap getImageCompanyURL()
         {
-            if (MiderexGlobal.companyInfo.WebURL.Equals(""))
+            if (ArbGlobal.companyInfo.WebURL.Equals(""))
                 return null;
             try
             {
-                return MiderexQR.getQR(MiderexGlobal.companyInfo.WebURL);
+                return MiderexQR.getQR(ArbGlobal.companyInfo.WebURL);
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0097", err);
+                ArbGlobal.addError("MiderexDBReport0097", err);
                 return null;
             }
         }
@@ -441,7 +441,7 @@ namespace ZenteRex
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0111", err);
+                ArbGlobal.addError("MiderexDBReport0111", err);
                 return null;
             }
         }
@@ -459,7 +459,7 @@ namespace ZenteRex
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0101", err);
+                ArbGlobal.addError("MiderexDBReport0101", err);
                 return null;
             }
         }
@@ -476,13 +476,13 @@ namespace ZenteRex
                 // The image file is resolved from the GUID each time. A missing file is not an
                 // error and simply prints nothing, while an unreadable file is logged and also
                 // prints nothing.
-                if (File.Exists(MiderexFiles.getFileImage(guid)))
-                    return new Bitmap(MiderexFiles.getFileImage(guid));
+                if (File.Exists(ArbFiles.getFileImage(guid)))
+                    return new Bitmap(ArbFiles.getFileImage(guid));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0099", err);
+                ArbGlobal.addError("MiderexDBReport0099", err);
                 return null;
             }
         }
@@ -491,153 +491,153 @@ namespace ZenteRex
         {
             // The all-zero GUID marks "no image assigned", so the file lookup is skipped. The same
             // guard is used in the photo and screen-logo getters below.
-            if (MiderexGlobal.branchInfo.GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.branchInfo.GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.branchInfo.GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.branchInfo.GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0100", err);
+                ArbGlobal.addError("MiderexDBReport0100", err);
                 return null;
             }
         }
 
         private Bitmap getCompanyScreenLogo()
         {
-            if (MiderexGlobal.companyInfo.ScreenGUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.companyInfo.ScreenGUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.ScreenGUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.ScreenGUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.companyInfo.ScreenGUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.companyInfo.ScreenGUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0109", err);
+                ArbGlobal.addError("MiderexDBReport0109", err);
                 return null;
             }
         }
 
         private Bitmap getCompanyPhoto00()
         {
-            if (MiderexGlobal.companyInfo.Photo00GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.companyInfo.Photo00GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo00GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo00GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo00GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo00GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0105", err);
+                ArbGlobal.addError("MiderexDBReport0105", err);
                 return null;
             }
         }
 
         private Bitmap getBranchPhoto00()
         {
-            if (MiderexGlobal.branchInfo.Photo00GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.branchInfo.Photo00GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo00GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo00GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo00GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo00GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0096", err);
+                ArbGlobal.addError("MiderexDBReport0096", err);
                 return null;
             }
         }
 
         private Bitmap getCompanyPhoto01()
         {
-            if (MiderexGlobal.companyInfo.Photo01GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.companyInfo.Photo01GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo01GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo01GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo01GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo01GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0103", err);
+                ArbGlobal.addError("MiderexDBReport0103", err);
                 return null;
             }
         }
 
         private Bitmap getBranchPhoto01()
         {
-            if (MiderexGlobal.branchInfo.Photo01GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.branchInfo.Photo01GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo01GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo01GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo01GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo01GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0107", err);
+                ArbGlobal.addError("MiderexDBReport0107", err);
                 return null;
             }
         }
 
         private Bitmap getCompanyPhoto02()
         {
-            if (MiderexGlobal.companyInfo.Photo02GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.companyInfo.Photo02GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo02GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.companyInfo.Photo02GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo02GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.companyInfo.Photo02GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0104", err);
+                ArbGlobal.addError("MiderexDBReport0104", err);
                 return null;
             }
         }
 
         private Bitmap getBranchPhoto02()
         {
-            if (MiderexGlobal.branchInfo.Photo02GUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.branchInfo.Photo02GUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo02GUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.Photo02GUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo02GUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.branchInfo.Photo02GUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0108", err);
+                ArbGlobal.addError("MiderexDBReport0108", err);
                 return null;
             }
         }
 
         private Bitmap getBranchScreenLogo()
         {
-            if (MiderexGlobal.branchInfo.ScreenGUID.Equals("00000000-0000-0000-0000-000000000000"))
+            if (ArbGlobal.branchInfo.ScreenGUID.Equals("00000000-0000-0000-0000-000000000000"))
                 return null;
             try
             {
-                if (File.Exists(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.ScreenGUID)))
-                    return new Bitmap(MiderexFiles.getFileImage(MiderexGlobal.branchInfo.ScreenGUID));
+                if (File.Exists(ArbFiles.getFileImage(ArbGlobal.branchInfo.ScreenGUID)))
+                    return new Bitmap(ArbFiles.getFileImage(ArbGlobal.branchInfo.ScreenGUID));
                 return null;
             }
             catch (Exception err)
             {
-                MiderexGlobal.addError("MiderexDBReport0110", err);
+                ArbGlobal.addError("MiderexDBReport0110", err);
                 return null;
             }
         }

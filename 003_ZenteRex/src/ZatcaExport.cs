@@ -7,7 +7,7 @@ internal class ZatcaExport {
   ZatcaXml zatca;
   string BillGuid = "00000000-0000-0000-0000-000000000000";
 
-  public void createBill(QuasaLin.MiderexDbCursor c, QuasaLin.MiderexDBClass.TTypePrintInfo typePrintInfo, string fieldCurrencyCode) {
+  public void createBill(QuasaLin.ArbDbCursor c, QuasaLin.ArbDBClass.TTypePrintInfo typePrintInfo, string fieldCurrencyCode) {
     zatca = new ZatcaXml();
     ZatcaClass.ZatcaAddress myCompany = new ZatcaClass.ZatcaAddress() {
       RegistrationName = ZenteRexInfo.getCompanyName(),
@@ -29,20 +29,20 @@ internal class ZatcaExport {
       int BillPay = c.getInt("PayTypeID");
       zatca.isReturnedZ = c.getBool("IsReturn");
       if (!zatca.isReturnedZ) {
-        zatca.typeBill = (typePrintInfo == QuasaLin.MiderexDBClass.TTypePrintInfo.Sales) ? ZatcaClass.TypeBill.SimplifiedTaxInvoice : ZatcaClass.TypeBill.TaxInvoice;
+        zatca.typeBill = (typePrintInfo == QuasaLin.ArbDBClass.TTypePrintInfo.Pos) ? ZatcaClass.TypeBill.SimplifiedTaxInvoice : ZatcaClass.TypeBill.TaxInvoice;
         // Overwrites the type chosen on the line above, so non-return bills always end up
         // self-billed.
         zatca.typeBill = ZatcaClass.TypeBill.SelfBilledInvoice;
       } else {
-        zatca.typeBill = (typePrintInfo == QuasaLin.MiderexDBClass.TTypePrintInfo.Sales) ? ZatcaClass.TypeBill.SimplifiedDebitNote : ZatcaClass.TypeBill.TaxInvoiceDebitNote;
+        zatca.typeBill = (typePrintInfo == QuasaLin.ArbDBClass.TTypePrintInfo.Pos) ? ZatcaClass.TypeBill.SimplifiedDebitNote : ZatcaClass.TypeBill.TaxInvoiceDebitNote;
       }
       zatca.CurrencyCodeZ = new SolveRix.MiderexNumberToWord().getCurrenciesBill(c.getStr(fieldCurrencyCode));
       zatca.NumberBillZ = c.getStr("Number");
       zatca.GuidBillZ = c.getGuid("GUID");
       zatca.CodeBillZ = c.getStr("BillCode");
       zatca.NameBillZ = c.getStr("BillName");
-      zatca.IssueDateZ = SolveRix.MiderexFormat.dateDateXML(c.getDate("Date", false));
-      zatca.IssueTimeZ = SolveRix.MiderexFormat.dateTimeXML(c.getDateTime("DateTime"));
+      zatca.IssueDateZ = SolveRix.ArbFormat.dateDateXML(c.getDate("Date", false));
+      zatca.IssueTimeZ = SolveRix.ArbFormat.dateTimeXML(c.getDateTime("DateTime"));
       zatca.DueDateZ = c.getDate("DueDate", false);
       zatca.DeliveryDateZ = c.getDate("DeliveryDate", false);
       zatca.QrBinaryZ = ZenteRexInfo.getBillQR(c);
@@ -157,7 +157,7 @@ internal class ZatcaExport {
     }
     zatca.saveFile(fileXML);
   }
-  public string signatureFile(SolveRix.MiderexFormGeneral frm, string guid, bool isMes){
+  public string signatureFile(SolveRix.ArbFormGeneral frm, string guid, bool isMes){
     return zatca.signatureFile(frm, guid,isMes);
   }
 }

@@ -8,11 +8,11 @@ public class ZatcaServerCMD {
   /// set, signing did not report success, or an error was logged.
   /// </summary>
   public static string getSignInvoiceCMD(string filePath) {
-    if (QuasaLin.MiderexDBSetting.invoiceServerCMD.Equals("")) {
+    if (QuasaLin.ArbDBSetting.invoiceServerCMD.Equals("")) {
       return "";
     }else {
       try {
-        string arguments = "/C " + QuasaLin.MiderexDBSetting.invoiceServerCMD + "fatoora -sign -invoice \"" + filePath + "\"";
+        string arguments = "/C " + QuasaLin.ArbDBSetting.invoiceServerCMD + "fatoora -sign -invoice \"" + filePath + "\"";
         string info = runCMD(filePath, arguments);
         // A match at index 0 is treated as not found, because the test is > 0.
         if (info.IndexOf("InvoiceSigningService - invoice has been signed successfully") > 0) {
@@ -25,7 +25,7 @@ public class ZatcaServerCMD {
         }
         return "";
       } catch (System.Exception ex) {
-        SolveRix.MiderexGlobal.addError("MiderexDBReport0094", ex);
+        SolveRix.ArbGlobal.addError("MiderexDBReport0094", ex);
         return "";
       }
     }
@@ -34,15 +34,15 @@ public class ZatcaServerCMD {
   /// True only when the tool output contains the passed marker; any error gives false.
   /// </summary>
   public static bool isFatooraValidateCMD1(string filePath) {
-    if (QuasaLin.MiderexDBSetting.invoiceServerCMD.Equals("")) {
+    if (QuasaLin.ArbDBSetting.invoiceServerCMD.Equals("")) {
       return false;
     } else {
       try {
-        string arguments = "/C " + QuasaLin.MiderexDBSetting.invoiceServerCMD + "fatoora -validate -invoice \"" + filePath + "\"";
+        string arguments = "/C " + QuasaLin.ArbDBSetting.invoiceServerCMD + "fatoora -validate -invoice \"" + filePath + "\"";
         string info = runCMD(filePath, arguments);
         return info.IndexOf("GLOBAL VALIDATION RESULT = PASSED") > 0;
       } catch (System.Exception ex) {
-        SolveRix.MiderexGlobal.addError("MiderexDBReport0094", ex);
+        SolveRix.ArbGlobal.addError("MiderexDBReport0094", ex);
         return false;
       }
     }
@@ -52,8 +52,8 @@ public class ZatcaServerCMD {
   /// is not captured.
   /// </summary>
   private static string runCMD(string filePath, string arguments) {
-    SolveRix.MiderexGlobal.addMes("----------------runCMD");
-    SolveRix.MiderexGlobal.addMes(arguments);
+    SolveRix.ArbGlobal.addMes("----------------runCMD");
+    SolveRix.ArbGlobal.addMes(arguments);
     Process process = new Process();
     process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
     process.StartInfo.FileName = "C:\\Windows\\System32\\cmd.exe";
@@ -68,7 +68,7 @@ public class ZatcaServerCMD {
       // ReadToEnd blocks until the output stream closes, so one pass normally collects everything.
       lastResult += process.StandardOutput.ReadToEnd();
     }
-    SolveRix.MiderexGlobal.addMes(lastResult);
+    SolveRix.ArbGlobal.addMes(lastResult);
     return lastResult;
   }
 }

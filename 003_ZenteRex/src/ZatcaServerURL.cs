@@ -21,17 +21,17 @@ namespace ZenteRex
         private string csrTestCSID = "";
         private string otpTestCSID = "";
 
-        public bool isFatooraValidateURL(MiderexFormGeneral frm, string filePath, bool isMes)
+        public bool isFatooraValidateURL(ArbFormGeneral frm, string filePath, bool isMes)
         {
-            if (QuasaLin.MiderexDBSetting.invoiceServerURL.Equals("")) return false;
+            if (QuasaLin.ArbDBSetting.invoiceServerURL.Equals("")) return false;
             try
             {
                 System.Net.ServicePointManager.Expect100Continue = true;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                serverURL = QuasaLin.MiderexDBSetting.invoiceServerURL;
+                serverURL = QuasaLin.ArbDBSetting.invoiceServerURL;
 
-                csrTestCSID = MiderexGlobal.companyInfo.License;
+                csrTestCSID = ArbGlobal.companyInfo.License;
                 Random random = new Random();
                 otpTestCSID = Convert.ToString(random.Next(100000, 999999));
 
@@ -45,7 +45,7 @@ namespace ZenteRex
                 string invoiceHashText = getBillXmlHash(fileContent);
                 if (invoiceHashText.Equals("")) return false;
 
-                string invoiceText = MiderexConvert.Base64Encode(fileContent);
+                string invoiceText = ArbConvert.Base64Encode(fileContent);
 
                 //Get TestCSID
                 TSecurityToken result01 = getTestCSID();
@@ -108,14 +108,14 @@ namespace ZenteRex
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0094", ex);
+                ArbGlobal.addError("MiderexDBReport0094", ex);
                 return false;
             }
         }
 
         public string getAuthorization(string user, string pass)
         {
-            return "Basic " + MiderexConvert.Base64Encode(user + ":" + pass);
+            return "Basic " + ArbConvert.Base64Encode(user + ":" + pass);
         }
 
         private string getBillXmlUUID(string s)
@@ -127,7 +127,7 @@ namespace ZenteRex
                 s = s.Substring(0, index);
                 index = s.IndexOf("<cbc:UUID>");
                 result = s.Substring(index + 10, 36);
-                if (!QuasaLin.MiderexDBGlobal.isValueGUID(result)) result = "00000000-0000-0000-0000-000000000000";
+                if (!QuasaLin.ArbDBGlobal.isValueGUID(result)) result = "00000000-0000-0000-0000-000000000000";
             }
             return result;
         }

@@ -517,11 +517,11 @@ namespace ZenteRex
         /// is null. frm is cast to MiderexFormMes for messages, so when isMes is true it must be
         /// that type; the open-file branch casts it regardless of isMes.
         /// </summary>
-        public String signatureFile(MiderexFormGeneral frm, String guid, bool isMes)
+        public String signatureFile(ArbFormGeneral frm, String guid, bool isMes)
         {
             string qrCode = "";
             var xml = invoiceType.ToXDocument();
-            string path = MiderexFiles.DefEInvoice + guid + ".xml";
+            string path = ArbFiles.DefEInvoice + guid + ".xml";
             // The previous file for the same guid is removed so a stale invoice is never validated
             // or signed.
             if (File.Exists(path)) File.Delete(path);
@@ -545,14 +545,14 @@ namespace ZenteRex
                     if (File.Exists(pathSigned))
                     {
                         qrCode = getSignatures(signFile, pathSigned);
-                        path = MiderexFiles.DefEInvoice + guid + "_signed.xml";
+                        path = ArbFiles.DefEInvoice + guid + "_signed.xml";
                         if (File.Exists(path)) File.Delete(path);
                         File.Copy(pathSigned, path);
                         File.Delete(pathSigned);
 
                         //Send Request To Server 
 
-                        if (qrCode != "" && !QuasaLin.MiderexDBSetting.invoiceServerURL.Equals(""))
+                        if (qrCode != "" && !QuasaLin.ArbDBSetting.invoiceServerURL.Equals(""))
                         {
                             bool isOk = new ZatcaServerURL().isFatooraValidateURL(frm, path, isMes);
                             if (!isOk)
@@ -621,7 +621,7 @@ namespace ZenteRex
         /// </summary>
         private void saveFileUtf8(XDocument xml, String filePath)
         {
-            string pathTemp = MiderexFiles.getFileTempPath(GuidBillZ);
+            string pathTemp = ArbFiles.getFileTempPath(GuidBillZ);
             if (File.Exists(pathTemp)) File.Delete(pathTemp);
             xml.Save(pathTemp);
 
@@ -666,7 +666,7 @@ namespace ZenteRex
         }
         /// <summary>
         /// Despite its name, this overload writes nothing to disk: it passes every text node's
-        /// value to MiderexGlobal.addMes.
+        /// value to ArbGlobal.addMes.
         /// </summary>
         public void saveFileUtf8(XDocument xml)
         {
@@ -674,7 +674,7 @@ namespace ZenteRex
             {
                 if (node is XText)
                 {
-                    MiderexGlobal.addMes(((XText)node).Value);
+                    ArbGlobal.addMes(((XText)node).Value);
                 }
             }
 
@@ -685,11 +685,11 @@ namespace ZenteRex
         /// without rounding, so 0.125 stays 0.125.
         /// </summary>
         public static decimal decimalQty(double d)
-        { return MiderexFormat.decimalXML(d, 6); }
+        { return ArbFormat.decimalXML(d, 6); }
         public static decimal decimalPrice(double d)
-        { return MiderexFormat.decimalXML(d, 2); }
+        { return ArbFormat.decimalXML(d, 2); }
         public static decimal decimalTotal(double d)
-        { return MiderexFormat.decimalXML(d, 2); }
+        { return ArbFormat.decimalXML(d, 2); }
         public static decimal decimalNone(double d)
         { return Convert.ToDecimal(d); }
 

@@ -258,7 +258,7 @@ namespace ZenteRex
             /// </summary>
             public string Name = "";
             public string Title = "";
-            public MiderexDBClass.TDataType Type;
+            public ArbDBClass.TDataType Type;
             public ZenteRexClass.TGroupType Group = ZenteRexClass.TGroupType.Other;
             //=========================================
             public override string ToString()

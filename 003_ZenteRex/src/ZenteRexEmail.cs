@@ -14,34 +14,34 @@ namespace ZenteRex
     public class ZenteRexEmail
     {
         //---------------------------------------------
-        public static void sendEmail(MiderexFormGeneral act, string filePDF, string emailTo1, string emailTo2, string fileName1, bool isDeleteEmail, bool isMes)
+        public static void sendEmail(ArbFormGeneral act, string filePDF, string emailTo1, string emailTo2, string fileName1, bool isDeleteEmail, bool isMes)
         //---------------------------------------------
         {
             // When isDeleteEmail is set, recipients come from settings and the passed addresses
             // are ignored.
-            if (isDeleteEmail) { emailTo1 = MiderexDBSetting.toEmailAdmin; emailTo2 = MiderexDBSetting.toEmailBranch; }
+            if (isDeleteEmail) { emailTo1 = ArbDBSetting.toEmailAdmin; emailTo2 = ArbDBSetting.toEmailBranch; }
             // An empty first recipient means nothing is sent and no message is shown.
             if (!emailTo1.Equals(""))
             {
-                MiderexGlobal.addMes("emailTo1:" + emailTo1);
-                MiderexGlobal.addMes("emailTo2:" + emailTo2);
+                ArbGlobal.addMes("emailTo1:" + emailTo1);
+                ArbGlobal.addMes("emailTo2:" + emailTo2);
                 try
                 {
-                    string from = MiderexDBSetting.fromEmail;
-                    string emailFrom = MiderexDBSetting.fromEmail;
-                    string passwordEmail = MiderexDBSetting.passwordEmail;
+                    string from = ArbDBSetting.fromEmail;
+                    string emailFrom = ArbDBSetting.fromEmail;
+                    string passwordEmail = ArbDBSetting.passwordEmail;
                     //----- check ---------------------------
                     if (from.Equals("") || emailTo1.Equals("") || emailFrom.Equals("") || passwordEmail.Equals(""))
                     {
-                        MiderexGlobal.addMes("Error Send Email"); if (isMes) { act.showWarning("Please confirm your sending settings"); } else { MiderexGlobal.addProcessLang("Please confirm your sending settings"); }
+                        ArbGlobal.addMes("Error Send Email"); if (isMes) { act.showWarning("Please confirm your sending settings"); } else { ArbGlobal.addProcessLang("Please confirm your sending settings"); }
                         return;
                     }
                     //---------------------------------------
-                    MiderexDBClass.TFileNamePrinter r = ZenteRexGlobal.getFileName(fileName1, isDeleteEmail);
+                    ArbDBClass.TFileNamePrinter r = ZenteRexGlobal.getFileName(fileName1, isDeleteEmail);
                     // TFileNamePrinter is assigned here, so if it is a struct f is a separate copy
                     // and the timestamp is added only to f's subject, not to the r.subjectText
                     // used below.
-                    MiderexDBClass.TFileNamePrinter f = r; f.subjectText += ":" + r.dateText + " " + r.timeText;
+                    ArbDBClass.TFileNamePrinter f = r; f.subjectText += ":" + r.dateText + " " + r.timeText;
                     string htmlBody = "<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>";
                     htmlBody += "<html xmlns='http://www.w3.org/1999/xhtml'>";
                     htmlBody += "<head>";
@@ -49,7 +49,7 @@ namespace ZenteRex
                     htmlBody += "<title>" + r.subjectText + "</title>";
                     htmlBody += "</head>";
                     // Both branches align right, whatever the layout direction.
-                    if (MiderexGlobal.lang.isRightLayout())
+                    if (ArbGlobal.lang.isRightLayout())
                     {
                         htmlBody += "<body style='text-align:right' >";
                     }
@@ -57,28 +57,28 @@ namespace ZenteRex
                     {
                         htmlBody += "<body style='text-align:right' >";
                     }
-                    htmlBody += "<font color = '#170883' > " + MiderexGlobal.getLang("Hello") + " </ font >"; htmlBody += "<br>";
+                    htmlBody += "<font color = '#170883' > " + ArbGlobal.getLang("Hello") + " </ font >"; htmlBody += "<br>";
                     htmlBody += "<br>";
-                    htmlBody += "<font color = '#000000' > " + MiderexGlobal.getLang("Please see attached files") + " </ font >"; htmlBody += "<br>";
-                    htmlBody += "<font color = '#000000' > " + MiderexGlobal.getLang("Date") + ": " + r.dateText + " </ font >"; htmlBody += "<br>";
-                    htmlBody += "<font color = '#000000' > " + MiderexGlobal.getLang("Time") + ": " + r.timeText + " </ font >"; htmlBody += "<br>";
+                    htmlBody += "<font color = '#000000' > " + ArbGlobal.getLang("Please see attached files") + " </ font >"; htmlBody += "<br>";
+                    htmlBody += "<font color = '#000000' > " + ArbGlobal.getLang("Date") + ": " + r.dateText + " </ font >"; htmlBody += "<br>";
+                    htmlBody += "<font color = '#000000' > " + ArbGlobal.getLang("Time") + ": " + r.timeText + " </ font >"; htmlBody += "<br>";
                     // Optional lines appear only when non-empty: the per-report text, then the
                     // global mail text.
                     if (!r.bodyMes.Equals("")) { htmlBody += "<font color = '#000000' > " + r.bodyMes + " </ font >"; htmlBody += "<br>"; }
-                    if (!MiderexDBSetting.mesEmail.Equals("")) { htmlBody += "<font color = '#000000' > " + MiderexDBSetting.mesEmail + " </ font >"; htmlBody += "<br>"; }
+                    if (!ArbDBSetting.mesEmail.Equals("")) { htmlBody += "<font color = '#000000' > " + ArbDBSetting.mesEmail + " </ font >"; htmlBody += "<br>"; }
                     htmlBody += "<br>";
                     htmlBody += "<br>";
                     htmlBody += "<br>";
                     htmlBody += "<br>";
                     htmlBody += "<br>";
                     htmlBody += "<br>";
-                    htmlBody += "<font color = '#006b2d' > " + MiderexGlobal.getLang("This message was automatically generated by Obbevex Accounting.") + " </ font >";
+                    htmlBody += "<font color = '#006b2d' > " + ArbGlobal.getLang("This message was automatically generated by Obbevex Accounting.") + " </ font >";
                     htmlBody += "</body>";
                     htmlBody += "</html>";
                     SmtpClient server = new SmtpClient();
                     // With no SMTP host set, the host is picked from the sender address, always on
                     // port 587.
-                    if (MiderexDBSetting.smtpEmail.Trim().Equals(""))
+                    if (ArbDBSetting.smtpEmail.Trim().Equals(""))
                     {
                         // IndexOf greater than 0 needs at least one character before the @.
                         if (from.ToLower().IndexOf("@hotmail") > 0) { server.Port = 587; server.Host = "pop3.live.com"; }
@@ -87,8 +87,8 @@ namespace ZenteRex
                     else
                     {
                         // A port of 0 keeps the SmtpClient default port.
-                        if (MiderexDBSetting.portEmail != 0) { server.Port = MiderexDBSetting.portEmail; }
-                        server.Host = MiderexDBSetting.smtpEmail;
+                        if (ArbDBSetting.portEmail != 0) { server.Port = ArbDBSetting.portEmail; }
+                        server.Host = ArbDBSetting.smtpEmail;
                     }
                     // SSL is always required, so the server must accept TLS on the chosen port.
                     server.EnableSsl = true;
@@ -102,7 +102,7 @@ namespace ZenteRex
                     if (!emailTo2.Equals("")) { msg.To.Add(emailTo2); }
                     // The PDF is attached only when enabled in settings and the file exists;
                     // otherwise the mail goes without it.
-                    if (MiderexDBSetting.isPdfEmail && System.IO.File.Exists(filePDF))
+                    if (ArbDBSetting.isPdfEmail && System.IO.File.Exists(filePDF))
                     {
                         msg.Attachments.Add(new System.Net.Mail.Attachment(filePDF));
                     }
@@ -111,13 +111,13 @@ namespace ZenteRex
                     msg.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
                     msg.IsBodyHtml = true;
                     server.Send(msg);
-                    if (isMes) { act.showInfo("Send the report successfully"); } else { MiderexGlobal.addProcessLang("Send the report successfully"); }
+                    if (isMes) { act.showInfo("Send the report successfully"); } else { ArbGlobal.addProcessLang("Send the report successfully"); }
                 }
                 catch (Exception ex)
                 {
                     // Every failure is logged under one code and shown as a dialog or a red
                     // process note, depending on isMes.
-                    MiderexGlobal.addError("MiderexDBReport0057", ex, false); if (isMes) { act.showError("Error sending report"); } else { MiderexGlobal.addProcessLang("Error sending report", Color.Red); }
+                    ArbGlobal.addError("MiderexDBReport0057", ex, false); if (isMes) { act.showError("Error sending report"); } else { ArbGlobal.addProcessLang("Error sending report", Color.Red); }
                 }
             }
         }

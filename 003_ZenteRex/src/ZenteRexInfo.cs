@@ -379,10 +379,10 @@ namespace ZenteRex
                     {
                         // The four DecoderCode calls take their parts from the front of sig, each
                         // passing it by ref, so their order fixes which part lands in which tag.
-                        string n0 = ArbString.DecoderCode(ref sig);
-                        string n1 = ArbString.DecoderCode(ref sig);
-                        string n2 = ArbString.DecoderCode(ref sig);
-                        string n3 = ArbString.DecoderCode(ref sig);
+                        string n0 = MiderexString.DecoderCode(ref sig);
+                        string n1 = MiderexString.DecoderCode(ref sig);
+                        string n2 = MiderexString.DecoderCode(ref sig);
+                        string n3 = MiderexString.DecoderCode(ref sig);
                         qrCode = "";
                         // The tags must stay in ascending order 1 to 10. Tags 7 to 9 go through
                         // StrToBill and the others through StrToHexBill, so the per-tag conversion

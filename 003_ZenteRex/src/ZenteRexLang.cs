@@ -26,16 +26,16 @@ namespace ZenteRex
                     // Index 1 loads AR, index 0 loads EN, and any other index loads TR.
                     if (ilg == 1)
                     {
-                        langPrint.Load(ArbClass.LanguageType.AR, ilg);
+                        langPrint.Load(ArbClass.LanguageType.EngToArb, ilg);
                     }
                     else
                     if (ilg == 0)
                     {
-                        langPrint.Load(ArbClass.LanguageType.EN, ilg);
+                        langPrint.Load(ArbClass.LanguageType.None, ilg);
                     }
                     else
                     {
-                        langPrint.Load(ArbClass.LanguageType.TR, ilg);
+                        langPrint.Load(ArbClass.LanguageType.EngToLat, ilg);
                     }
                     // The shared translation table is copied from the global language when one
                     // exists, so field translations match across languages.
@@ -52,16 +52,16 @@ namespace ZenteRex
                 int ilg = ArbDBSetting.indexLangPrintLatin;
                 if (ilg == 1)
                 {
-                    langLatin.Load(ArbClass.LanguageType.AR, ilg);
+                    langLatin.Load(ArbClass.LanguageType.EngToArb, ilg);
                 }
                 else
                 if (ilg == 0)
                 {
-                    langLatin.Load(ArbClass.LanguageType.EN, ilg);
+                    langLatin.Load(ArbClass.LanguageType.None, ilg);
                 }
                 else
                 {
-                    langLatin.Load(ArbClass.LanguageType.TR, ilg);
+                    langLatin.Load(ArbClass.LanguageType.EngToLat, ilg);
                 }
                 if (ArbGlobal.lang != null)
                     langLatin.translation = ArbGlobal.lang.translation;

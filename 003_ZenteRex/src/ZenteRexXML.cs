@@ -115,7 +115,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0082", ex);
+                ArbGlobal.addError("MiderexDBReport0082", ex);
                 return null;
             }
 
@@ -175,7 +175,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0082", ex);
+                ArbGlobal.addError("MiderexDBReport0082", ex);
                 return null;
             }
 
@@ -187,9 +187,9 @@ namespace ZenteRex
         /// filled, and the method shows a message and returns false. act must be a MiderexFormMes
         /// for that message to be shown.
         /// </summary>
-        public bool loadFile(MiderexFormGeneral act, string fileXML, ref ZenteRexClass.TFieldObject[] fieldObject)
+        public bool loadFile(ArbFormGeneral act, string fileXML, ref ZenteRexClass.TFieldObject[] fieldObject)
         {
-            MiderexGlobal.addMes("----------loadFile");
+            ArbGlobal.addMes("----------loadFile");
             try
             {
                 if (!File.Exists(fileXML)) return false;
@@ -227,7 +227,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0083", ex);
+                ArbGlobal.addError("MiderexDBReport0083", ex);
                 ((MiderexFormMes)act).showError("There is an error in the print file");
                 return false;
             }
@@ -256,7 +256,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0084", ex);
+                ArbGlobal.addError("MiderexDBReport0084", ex);
                 return false;
             }
 
@@ -299,7 +299,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0085", ex);
+                ArbGlobal.addError("MiderexDBReport0085", ex);
                 return null;
             }
 
@@ -335,9 +335,9 @@ namespace ZenteRex
             xmlWriter.WriteAttributeString("WorkFormula", fieldObject[i].WorkFormula);
             xmlWriter.WriteAttributeString("MathFormula", fieldObject[i].MathFormula);
 
-            xmlWriter.WriteAttributeString("BorderColor", SolveRix.MiderexConvert.ColorToInt(fieldObject[i].BorderColor).ToString());
-            xmlWriter.WriteAttributeString("BackColor", SolveRix.MiderexConvert.ColorToInt(fieldObject[i].BackColor).ToString());
-            xmlWriter.WriteAttributeString("TextColor", SolveRix.MiderexConvert.ColorToInt(fieldObject[i].TextColor).ToString());
+            xmlWriter.WriteAttributeString("BorderColor", SolveRix.ArbConvert.ColorToInt(fieldObject[i].BorderColor).ToString());
+            xmlWriter.WriteAttributeString("BackColor", SolveRix.ArbConvert.ColorToInt(fieldObject[i].BackColor).ToString());
+            xmlWriter.WriteAttributeString("TextColor", SolveRix.ArbConvert.ColorToInt(fieldObject[i].TextColor).ToString());
 
             xmlWriter.WriteAttributeString("LineStyle", fieldObject[i].LineStyle.ToString());
             xmlWriter.WriteAttributeString("TextAlign", fieldObject[i].TextAlign.ToString());
@@ -379,7 +379,7 @@ namespace ZenteRex
                 // The slot comes from the number after "Index", so "Index7" targets slot 7. A name
                 // with no number parses as -1 and the element is skipped. A number past the array
                 // length throws, and the calling loader catches it.
-                int i = SolveRix.MiderexConvert.StrToInt(reader.Name.Replace("Index", ""), -1);
+                int i = SolveRix.ArbConvert.StrToInt(reader.Name.Replace("Index", ""), -1);
                 if (i >= 0)
                 {
                     // If slot N is already taken, as when pasting into a layout that has items,
@@ -399,51 +399,51 @@ namespace ZenteRex
                         }
                     }
 
-                    fieldObject[i].Name = SolveRix.MiderexConvert.Str(reader.GetAttribute("Name"));
-                    fieldObject[i].Type = convertType(MiderexConvert.Str(reader.GetAttribute("Type")));
+                    fieldObject[i].Name = SolveRix.ArbConvert.Str(reader.GetAttribute("Name"));
+                    fieldObject[i].Type = convertType(ArbConvert.Str(reader.GetAttribute("Type")));
                     
                     // Parent is saved with ToString of its value and read back as an object type
                     // name. A name that is not recognized becomes None.
-                    fieldObject[i].Parent = convertType(MiderexConvert.Str(reader.GetAttribute("Parent")));
+                    fieldObject[i].Parent = convertType(ArbConvert.Str(reader.GetAttribute("Parent")));
 
-                    fieldObject[i].Left = MiderexConvert.StrToInt(MiderexConvert.Str(reader.GetAttribute("Left")));
-                    fieldObject[i].Top = MiderexConvert.StrToInt(reader.GetAttribute("Top"));
-                    fieldObject[i].Height = MiderexConvert.StrToInt(reader.GetAttribute("Height"));
-                    fieldObject[i].Width =MiderexConvert.StrToInt( reader.GetAttribute("Width"));
-                    fieldObject[i].Margins = MiderexConvert.StrToInt(reader.GetAttribute("Margins"));
+                    fieldObject[i].Left = ArbConvert.StrToInt(ArbConvert.Str(reader.GetAttribute("Left")));
+                    fieldObject[i].Top = ArbConvert.StrToInt(reader.GetAttribute("Top"));
+                    fieldObject[i].Height = ArbConvert.StrToInt(reader.GetAttribute("Height"));
+                    fieldObject[i].Width =ArbConvert.StrToInt( reader.GetAttribute("Width"));
+                    fieldObject[i].Margins = ArbConvert.StrToInt(reader.GetAttribute("Margins"));
                     // A missing LineThickness defaults to 1 rather than 0, so files saved without
                     // this attribute still draw visible lines.
-                    fieldObject[i].LineThickness = MiderexConvert.StrToInt(reader.GetAttribute("LineThickness"),1);
+                    fieldObject[i].LineThickness = ArbConvert.StrToInt(reader.GetAttribute("LineThickness"),1);
 
-                    fieldObject[i].Text = MiderexConvert.Str(reader.GetAttribute("Text"));
-                    fieldObject[i].FieldName = MiderexConvert.Str(reader.GetAttribute("FieldName"));
-                    fieldObject[i].FieldList = MiderexConvert.Str(reader.GetAttribute("FieldList"));
-                    fieldObject[i].TextFormula = MiderexConvert.Str(reader.GetAttribute("Formula"));
-                    fieldObject[i].WorkFormula = MiderexConvert.Str(reader.GetAttribute("WorkFormula"));
-                    fieldObject[i].MathFormula = MiderexConvert.Str(reader.GetAttribute("MathFormula"));
-                    fieldObject[i].BorderColor = MiderexConvert.IntToColor(MiderexConvert.StrToInt(reader.GetAttribute("BorderColor")));
-                    fieldObject[i].BackColor = MiderexConvert.IntToColor(MiderexConvert.StrToInt(reader.GetAttribute("BackColor")));
-                    fieldObject[i].TextColor =MiderexConvert. IntToColor(MiderexConvert.StrToInt(reader.GetAttribute("TextColor")));
-                    fieldObject[i].LineStyle = convertLineStyle(MiderexConvert.Str(reader.GetAttribute("LineStyle")));
-                    fieldObject[i].TextAlign = convertTextAlign(MiderexConvert.Str(reader.GetAttribute("TextAlign")));
-                    fieldObject[i].LineAlign = convertLineAlign(MiderexConvert.Str(reader.GetAttribute("LineAlign")));
-                    fieldObject[i].FormatField = convertFormatField(MiderexConvert.Str(reader.GetAttribute("FormatField")));
-                    fieldObject[i].BorderStyle = convertBorderStyle(MiderexConvert.Str(reader.GetAttribute("BorderStyle")));
-                    fieldObject[i].SpecialField = convertSpecialField(MiderexConvert.Str(reader.GetAttribute("SpecialField")));
-                    fieldObject[i].ImageBox = convertImageBox(MiderexConvert.Str(reader.GetAttribute("ImageBox")));
-                    fieldObject[i].SizePaper = convertSizePaper(MiderexConvert.Str(reader.GetAttribute("SizePaper")));
+                    fieldObject[i].Text = ArbConvert.Str(reader.GetAttribute("Text"));
+                    fieldObject[i].FieldName = ArbConvert.Str(reader.GetAttribute("FieldName"));
+                    fieldObject[i].FieldList = ArbConvert.Str(reader.GetAttribute("FieldList"));
+                    fieldObject[i].TextFormula = ArbConvert.Str(reader.GetAttribute("Formula"));
+                    fieldObject[i].WorkFormula = ArbConvert.Str(reader.GetAttribute("WorkFormula"));
+                    fieldObject[i].MathFormula = ArbConvert.Str(reader.GetAttribute("MathFormula"));
+                    fieldObject[i].BorderColor = ArbConvert.IntToColor(ArbConvert.StrToInt(reader.GetAttribute("BorderColor")));
+                    fieldObject[i].BackColor = ArbConvert.IntToColor(ArbConvert.StrToInt(reader.GetAttribute("BackColor")));
+                    fieldObject[i].TextColor =ArbConvert. IntToColor(ArbConvert.StrToInt(reader.GetAttribute("TextColor")));
+                    fieldObject[i].LineStyle = convertLineStyle(ArbConvert.Str(reader.GetAttribute("LineStyle")));
+                    fieldObject[i].TextAlign = convertTextAlign(ArbConvert.Str(reader.GetAttribute("TextAlign")));
+                    fieldObject[i].LineAlign = convertLineAlign(ArbConvert.Str(reader.GetAttribute("LineAlign")));
+                    fieldObject[i].FormatField = convertFormatField(ArbConvert.Str(reader.GetAttribute("FormatField")));
+                    fieldObject[i].BorderStyle = convertBorderStyle(ArbConvert.Str(reader.GetAttribute("BorderStyle")));
+                    fieldObject[i].SpecialField = convertSpecialField(ArbConvert.Str(reader.GetAttribute("SpecialField")));
+                    fieldObject[i].ImageBox = convertImageBox(ArbConvert.Str(reader.GetAttribute("ImageBox")));
+                    fieldObject[i].SizePaper = convertSizePaper(ArbConvert.Str(reader.GetAttribute("SizePaper")));
 
-                    fieldObject[i].FontName = MiderexConvert.Str(reader.GetAttribute("FontName"));
-                    fieldObject[i].FontSize = MiderexConvert.StrToInt(reader.GetAttribute("FontSize"));
-                    fieldObject[i].IsFontBold = MiderexConvert.strToBool(reader.GetAttribute("IsFontBold"));
-                    fieldObject[i].IsFontItalic = MiderexConvert.strToBool(reader.GetAttribute("IsFontItalic"));
-                    fieldObject[i].IsFontUnderline = MiderexConvert.strToBool(reader.GetAttribute("IsFontUnderline"));
-                    fieldObject[i].IsFontStrikeout = MiderexConvert.strToBool(reader.GetAttribute("IsFontStrikeout"));
-                    fieldObject[i].IsTransparent = MiderexConvert.strToBool(reader.GetAttribute("IsTransparent"));
-                    fieldObject[i].IsZero = MiderexConvert.strToBool(reader.GetAttribute("IsZero"));
-                    fieldObject[i].IsAutoHide = MiderexConvert.strToBool(reader.GetAttribute("IsAutoHide"));
+                    fieldObject[i].FontName = ArbConvert.Str(reader.GetAttribute("FontName"));
+                    fieldObject[i].FontSize = ArbConvert.StrToInt(reader.GetAttribute("FontSize"));
+                    fieldObject[i].IsFontBold = ArbConvert.strToBool(reader.GetAttribute("IsFontBold"));
+                    fieldObject[i].IsFontItalic = ArbConvert.strToBool(reader.GetAttribute("IsFontItalic"));
+                    fieldObject[i].IsFontUnderline = ArbConvert.strToBool(reader.GetAttribute("IsFontUnderline"));
+                    fieldObject[i].IsFontStrikeout = ArbConvert.strToBool(reader.GetAttribute("IsFontStrikeout"));
+                    fieldObject[i].IsTransparent = ArbConvert.strToBool(reader.GetAttribute("IsTransparent"));
+                    fieldObject[i].IsZero = ArbConvert.strToBool(reader.GetAttribute("IsZero"));
+                    fieldObject[i].IsAutoHide = ArbConvert.strToBool(reader.GetAttribute("IsAutoHide"));
                     // A missing IsRightToLeft attribute defaults to true.
-                    fieldObject[i].IsRightToLeft = MiderexConvert.strToBool(reader.GetAttribute("IsRightToLeft"),true);
+                    fieldObject[i].IsRightToLeft = ArbConvert.strToBool(reader.GetAttribute("IsRightToLeft"),true);
 
                     return i;
                 }
@@ -454,7 +454,7 @@ namespace ZenteRex
             {
                 // Any "Information" element sets the version. Numeric attributes parsed by
                 // StrToInt without a default value are used as they come back from StrToInt.
-                versionCode = MiderexConvert.StrToInt(reader.GetAttribute("VersionCode"));
+                versionCode = ArbConvert.StrToInt(reader.GetAttribute("VersionCode"));
             }
 
             return -1;
@@ -579,7 +579,7 @@ namespace ZenteRex
         //---------------------
         public void updateFileV1(ref ZenteRexClass.TFieldObject[] fieldObject)
         {
-            MiderexGlobal.addMes("***UpdateFile_V1***");
+            ArbGlobal.addMes("***UpdateFile_V1***");
 
             //---- Prevent compatible ---//
             for (int i3 = 0; i3 < fieldObject.Length; i3++)

@@ -4,7 +4,7 @@ using SolveRix;
 using System.IO;
 
 namespace ZenteRex {
-    public partial class frmDesign : QuasaLin.MiderexDbForm {
+    public partial class frmDesign : QuasaLin.ArbDbForm {
 
         /// <summary>
         /// Starts a blank page with no file name. The page size matches the one used when loading.
@@ -12,7 +12,7 @@ namespace ZenteRex {
         private void newReport() {
             try {
                 Text = getLang("Report Design Editor");
-                MiderexGlobal.addMes("newReport");
+                ArbGlobal.addMes("newReport");
                 fileReport = "";
                 designManager.clearPage(850 , 1100);
                 String sql = executeFile("BillGeneral", false);
@@ -25,7 +25,7 @@ namespace ZenteRex {
                 refreshDesign();
                 designManager.startTemp();
             } catch (Exception ex) {
-                MiderexGlobal.addError("MiderexDBReport0026", ex);
+                ArbGlobal.addError("MiderexDBReport0026", ex);
             }
         }
 
@@ -51,7 +51,7 @@ namespace ZenteRex {
                     Text = getLang("Report Design Editor") + " " + fileReport;
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("MiderexDBReport0026", ex);
+                ArbGlobal.addError("MiderexDBReport0026", ex);
             }
         }
 
@@ -83,15 +83,15 @@ namespace ZenteRex {
                 refreshDesign();
                 Text = getLang("Report Design Editor") + " " + fileReport;
                 // The setting is written only when it changes.
-                if (!MiderexReg.lastDesignFile.Equals(fileReport)) {
-                    MiderexReg.lastDesignFile = fileReport;
+                if (!ArbReg.lastDesignFile.Equals(fileReport)) {
+                    ArbReg.lastDesignFile = fileReport;
                 }
                 // startTemp is the last step here and in newReport, so it runs after the page is
                 // loaded and drawn.
                 designManager.startTemp();
             } catch (Exception ex) {
                 // Any exception while loading is logged and also ends in a blank report.
-                MiderexGlobal.addError("MiderexDBReport0007", ex);
+                ArbGlobal.addError("MiderexDBReport0007", ex);
                 newReport();
             }
         }
@@ -108,13 +108,13 @@ namespace ZenteRex {
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     fileReport = dialog.FileName;
-                    if (!MiderexReg.lastDesignFile.Equals(fileReport)) {
-                        MiderexReg.lastDesignFile = fileReport;
+                    if (!ArbReg.lastDesignFile.Equals(fileReport)) {
+                        ArbReg.lastDesignFile = fileReport;
                     }
                     loadFile();
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("MiderexDBReport0015", ex);
+                ArbGlobal.addError("MiderexDBReport0015", ex);
             }
         }
 
@@ -145,7 +145,7 @@ namespace ZenteRex {
                 designManager.saveReport(file);
                 isRun = true;
             } catch (Exception  ex) {
-                MiderexGlobal.addError("MiderexDBReport0066", ex);
+                ArbGlobal.addError("MiderexDBReport0066", ex);
                 showError(ex.Message);
                 isRun = false;
             }
@@ -197,7 +197,7 @@ namespace ZenteRex {
                 }
                 reloadPropertes();
             } catch (Exception ex) {
-                MiderexGlobal.addError("MiderexDBReport0073", ex);
+                ArbGlobal.addError("MiderexDBReport0073", ex);
             }
         }
 
@@ -231,9 +231,9 @@ namespace ZenteRex {
                         editTextFormula.setStr(fieldObject.TextFormula);
                         editWorkFormula.setStr(fieldObject.WorkFormula);
                         editMathFormula.setStr(fieldObject.MathFormula);
-                        editBorderColor.ColorInt = MiderexConvert.ColorToInt(fieldObject.BorderColor);
-                        editBackColor.ColorInt = MiderexConvert.ColorToInt(fieldObject.BackColor);
-                        editTextColor.ColorInt = MiderexConvert.ColorToInt(fieldObject.TextColor);
+                        editBorderColor.ColorInt = ArbConvert.ColorToInt(fieldObject.BorderColor);
+                        editBackColor.ColorInt = ArbConvert.ColorToInt(fieldObject.BackColor);
+                        editTextColor.ColorInt = ArbConvert.ColorToInt(fieldObject.TextColor);
                         editLineStyle.setNumber(ZenteRexGlobal.convertLineStyle(fieldObject.LineStyle));
                         editTypePaper.setNumber(ZenteRexGlobal.convertSizePaper(fieldObject.SizePaper));
                         editFormat.setNumber(ZenteRexGlobal.convertFormatField(fieldObject.FormatField));
@@ -413,7 +413,7 @@ namespace ZenteRex {
                     }
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("MiderexDBReport0008", ex);
+                ArbGlobal.addError("MiderexDBReport0008", ex);
             } finally {
                 isRunPropertes = false;
             }
@@ -423,7 +423,7 @@ namespace ZenteRex {
         /// A panel row is shown at a height of 22 and collapsed to 0 to hide it. Hidden rows keep
         /// their values.
         /// </summary>
-        private void hidePanel(MiderexPanel panel, bool isEnable) {
+        private void hidePanel(ArbPanel panel, bool isEnable) {
             if (isEnable) {
                 panel.setHeight(22);
             } else {

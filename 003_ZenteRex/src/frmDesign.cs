@@ -6,116 +6,116 @@ using System.Windows.Forms;
 using System.IO;
 using SolveRix;
 using QuasaLin;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 
 namespace ZenteRex
 {
 	/// <summary>
 	/// شاشة التقارير
 	/// </summary>
-	public partial class frmDesign : MiderexDbForm
+	public partial class frmDesign : ArbDbForm
 	{
 		//***********************************************************
 		// fields
 		//***********************************************************
-		private MiderexDbCursor cursorMain;
+		private ArbDbCursor cursorMain;
 		private TFieldReport[] fields;
 		public DesignManager designManager;
-		private MiderexPanel panelFieldExplorer;
-		private MiderexPanel panelProperties;
-		private MiderexPanel panelDesign;
-		private MiderexPanel panelToolbox;
+		private ArbPanel panelFieldExplorer;
+		private ArbPanel panelProperties;
+		private ArbPanel panelDesign;
+		private ArbPanel panelToolbox;
 		private System.Windows.Forms.ImageList imageTree;
-		private MiderexPanel panelHeight;
-		private MiderexLabel textHeight;
-		private MiderexTextBox editHeight;
-		private MiderexPanel panelWidth;
-		private MiderexTextBox editWidth;
-		private MiderexLabel textWidth;
-		private MiderexPanel panelTop;
-		private MiderexTextBox editTop;
-		private MiderexLabel textTop;
-		private MiderexPanel panelLeft;
-		private MiderexTextBox editLeft;
-		private MiderexLabel textLeft;
+		private ArbPanel panelHeight;
+		private ArbLabel textHeight;
+		private ArbTextBox editHeight;
+		private ArbPanel panelWidth;
+		private ArbTextBox editWidth;
+		private ArbLabel textWidth;
+		private ArbPanel panelTop;
+		private ArbTextBox editTop;
+		private ArbLabel textTop;
+		private ArbPanel panelLeft;
+		private ArbTextBox editLeft;
+		private ArbLabel textLeft;
 		private MiderexTreeView treeFieldExplorer;
-		private MiderexPictureBox pictureDesign;
+		private ArbPictureBox pictureDesign;
 		private System.Windows.Forms.Splitter splitter1;
 		private System.Windows.Forms.Splitter splitter3;
-		private MiderexPanel panelText;
+		private ArbPanel panelText;
 		private MiderexDBMemoTextBox editText;
-		private MiderexLabel textText;
-		private MiderexPanel panelName;
-		private MiderexTextBox editName;
-		private MiderexLabel textName;
-		private MiderexPanel miderexPanel1;
-		private MiderexDBComboBox editProperties;
-		private MiderexPanel miderexPanel3;
-		private MiderexPanel panelTextObject;
-		private MiderexLabel textTextObject;
+		private ArbLabel textText;
+		private ArbPanel panelName;
+		private ArbTextBox editName;
+		private ArbLabel textName;
+		private ArbPanel miderexPanel1;
+		private ArbDBComboBox editProperties;
+		private ArbPanel miderexPanel3;
+		private ArbPanel panelTextObject;
+		private ArbLabel textTextObject;
 		private System.Windows.Forms.PictureBox pictureTextObject;
-		private MiderexPanel panelBoxObject;
-		private MiderexLabel textBoxObject;
+		private ArbPanel panelBoxObject;
+		private ArbLabel textBoxObject;
 		private System.Windows.Forms.PictureBox pictureBoxObject;
-		private MiderexPanel panelLineObject;
-		private MiderexLabel textLineObject;
+		private ArbPanel panelLineObject;
+		private ArbLabel textLineObject;
 		private System.Windows.Forms.PictureBox pictureLineObject;
-		private MiderexPanel panelPointerObject;
-		private MiderexLabel textPointerObject;
+		private ArbPanel panelPointerObject;
+		private ArbLabel textPointerObject;
 		private System.Windows.Forms.PictureBox picturePointerObject;
-		private MiderexPanel panelTitleToolbox;
-		private MiderexLabel textToolbox;
-		private MiderexPanel panelTitleProperties;
-		private MiderexLabel textProperties;
-		private MiderexPanel panelTitleFieldExplorer;
-		private MiderexLabel textFieldExplorer;
-		private MiderexPanel panelReportRight;
-		private MiderexPanel panelBorderColor;
+		private ArbPanel panelTitleToolbox;
+		private ArbLabel textToolbox;
+		private ArbPanel panelTitleProperties;
+		private ArbLabel textProperties;
+		private ArbPanel panelTitleFieldExplorer;
+		private ArbLabel textFieldExplorer;
+		private ArbPanel panelReportRight;
+		private ArbPanel panelBorderColor;
 		private MiderexColorBox editBorderColor;
-		private MiderexLabel textBorderColor;
-		private MiderexPanel panelTextColor;
+		private ArbLabel textBorderColor;
+		private ArbPanel panelTextColor;
 		private MiderexColorBox editTextColor;
-		private MiderexLabel textTextColor;
-		private MiderexPanel panelBackColor;
+		private ArbLabel textTextColor;
+		private ArbPanel panelBackColor;
 		private MiderexColorBox editBackColor;
-		private MiderexLabel textBackColor;
-		private MiderexPanel panelLineStyle;
-		private MiderexDBComboBox editLineStyle;
-		private MiderexLabel textLineStyle;
-		private MiderexPanel panelFieldName;
-		private MiderexDBComboBox editFieldName;
-		private MiderexLabel textFieldName;
+		private ArbLabel textBackColor;
+		private ArbPanel panelLineStyle;
+		private ArbDBComboBox editLineStyle;
+		private ArbLabel textLineStyle;
+		private ArbPanel panelFieldName;
+		private ArbDBComboBox editFieldName;
+		private ArbLabel textFieldName;
 		private System.Windows.Forms.ContextMenuStrip menuDesign;
 		private System.Windows.Forms.ToolStripMenuItem menuDelete;
-		public MiderexPanel panelPrinter;
-		private MiderexDBComboBox editPrinter;
-		public MiderexPanel panelStyleText;
-		private MiderexButton butAlignLeft;
-		private MiderexButton butAlignRight;
-		private MiderexButton butAlignCenter;
-		private MiderexButton butFontUnderline;
-		private MiderexButton butFontItalic;
-		private MiderexButton butFontBold;
+		public ArbPanel panelPrinter;
+		private ArbDBComboBox editPrinter;
+		public ArbPanel panelStyleText;
+		private ArbButton butAlignLeft;
+		private ArbButton butAlignRight;
+		private ArbButton butAlignCenter;
+		private ArbButton butFontUnderline;
+		private ArbButton butFontItalic;
+		private ArbButton butFontBold;
 		private MiderexComboBox editFontSize;
 		public MiderexFontBox editFontName;
-		private MiderexPanel panelTransparent;
-		private MiderexDBComboBox editTransparent;
-		private MiderexLabel textTransparent;
-		private MiderexPanel panelFormat;
-		private MiderexDBComboBox editFormat;
-		private MiderexLabel textFormat;
+		private ArbPanel panelTransparent;
+		private ArbDBComboBox editTransparent;
+		private ArbLabel textTransparent;
+		private ArbPanel panelFormat;
+		private ArbDBComboBox editFormat;
+		private ArbLabel textFormat;
 		private System.Windows.Forms.ToolStripMenuItem menuCopy;
 		private System.Windows.Forms.ToolStripMenuItem menuPaste;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-		private MiderexButton butFormatPainter;
-		private MiderexButton butMakeHeight;
-		private MiderexButton butMakeWidth;
-		private MiderexPanel panelWorkFormula;
+		private ArbButton butFormatPainter;
+		private ArbButton butMakeHeight;
+		private ArbButton butMakeWidth;
+		private ArbPanel panelWorkFormula;
 		private MiderexDBMemoTextBox editWorkFormula;
-		private MiderexLabel textWorkFormula;
-		private MiderexPanel panelZero;
-		private MiderexDBComboBox editZero;
-		private MiderexLabel textZero;
+		private ArbLabel textWorkFormula;
+		private ArbPanel panelZero;
+		private ArbDBComboBox editZero;
+		private ArbLabel textZero;
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
@@ -127,41 +127,41 @@ namespace ZenteRex
 		private System.Windows.Forms.ToolStripMenuItem menuDeleteMain;
 		private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem menuConvertArabicEnglish;
-		private MiderexPanel panelSpecialField;
-		private MiderexDBComboBox editSpecialField;
-		private MiderexLabel textSpecialField;
+		private ArbPanel panelSpecialField;
+		private ArbDBComboBox editSpecialField;
+		private ArbLabel textSpecialField;
 		private System.Windows.Forms.ToolStripMenuItem menuOpen;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-		private MiderexPanel panelTextFormula;
+		private ArbPanel panelTextFormula;
 		private MiderexDBMemoTextBox editTextFormula;
-		private MiderexLabel textTextFormula;
-		private MiderexPanel panelCenter;
+		private ArbLabel textTextFormula;
+		private ArbPanel panelCenter;
 		private System.Windows.Forms.ToolStripMenuItem menuOpenLastFile;
-		private MiderexPanel panelParent;
-		private MiderexDBComboBox editParent;
-		private MiderexLabel textParent;
-		private MiderexPanel panelMathFormula;
+		private ArbPanel panelParent;
+		private ArbDBComboBox editParent;
+		private ArbLabel textParent;
+		private ArbPanel panelMathFormula;
 		private MiderexDBMemoTextBox editMathFormula;
-		private MiderexLabel textMathFormula;
-		private MiderexPanel panelTypePaper;
-		private MiderexDBComboBox editTypePaper;
-		private MiderexLabel textTypePaper;
-		private MiderexPanel panelRightToLeft;
-		private MiderexDBComboBox editRightToLeft;
-		private MiderexLabel textRightToLeft;
+		private ArbLabel textMathFormula;
+		private ArbPanel panelTypePaper;
+		private ArbDBComboBox editTypePaper;
+		private ArbLabel textTypePaper;
+		private ArbPanel panelRightToLeft;
+		private ArbDBComboBox editRightToLeft;
+		private ArbLabel textRightToLeft;
 		private System.Windows.Forms.ToolStripMenuItem menuBorderColor;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
 		private System.Windows.Forms.ToolStripMenuItem menuLineStyle;
 		private System.Windows.Forms.ToolStripMenuItem menuDeveloper;
-		private MiderexPanel panelMargins;
-		private MiderexTextBox editMargins;
-		private MiderexLabel textMargins;
+		private ArbPanel panelMargins;
+		private ArbTextBox editMargins;
+		private ArbLabel textMargins;
 		private System.Windows.Forms.ToolStripMenuItem menuConvertArabicTurkish;
 		private System.Windows.Forms.ToolStripMenuItem menuConvertArabicGerman;
 		private System.Windows.Forms.ToolStripMenuItem menuLanguage;
-		private MiderexButton butFontStrikeout;
+		private ArbButton butFontStrikeout;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem menuConvertEnglishTurkish;
 		private System.Windows.Forms.ToolStripMenuItem menuConvertEnglishGerman;
@@ -173,27 +173,27 @@ namespace ZenteRex
 		private System.Windows.Forms.ToolStripMenuItem menuConvertTurkishEnglish;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
 		private System.Windows.Forms.ToolStripMenuItem menuSizePaper;
-		private MiderexPanel panelFieldList;
-		private MiderexDBButtonTextBox editFieldList;
-		private MiderexLabel textFieldList;
-		private MiderexPanel panelImageBox;
-		private MiderexDBComboBox editImageBox;
-		private MiderexLabel textImageBox;
-		private MiderexButton butBorderLeft;
-		private MiderexButton butBorderBottom;
-		private MiderexButton butBorderRight;
-		private MiderexButton butBorderTop;
-		private MiderexPanel panelFontCenter;
+		private ArbPanel panelFieldList;
+		private ArbDBButtonTextBox editFieldList;
+		private ArbLabel textFieldList;
+		private ArbPanel panelImageBox;
+		private ArbDBComboBox editImageBox;
+		private ArbLabel textImageBox;
+		private ArbButton butBorderLeft;
+		private ArbButton butBorderBottom;
+		private ArbButton butBorderRight;
+		private ArbButton butBorderTop;
+		private ArbPanel panelFontCenter;
 		private System.Windows.Forms.ToolStripMenuItem menuUndoMain;
-		private MiderexLabel textPrinter;
-		private MiderexPanel panelFontLeft;
-		private MiderexPanel panelLineThickness;
-		private MiderexTextBox editLineThickness;
-		private MiderexLabel textLineThickness;
-		private MiderexPanel miderexPanel2;
-		private MiderexTextBoxWatermark editSearchTree;
-		private MiderexPanel panelSpecialObject;
-		private MiderexLabel textSpecialObject;
+		private ArbLabel textPrinter;
+		private ArbPanel panelFontLeft;
+		private ArbPanel panelLineThickness;
+		private ArbTextBox editLineThickness;
+		private ArbLabel textLineThickness;
+		private ArbPanel miderexPanel2;
+		private ArbTextBoxWatermark editSearchTree;
+		private ArbPanel panelSpecialObject;
+		private ArbLabel textSpecialObject;
 		private System.Windows.Forms.PictureBox pictureSpecialObject;
 		private System.Windows.Forms.ToolStripMenuItem menuRightToLeft;
 		private System.Windows.Forms.ToolStripMenuItem menuRefreshMain;
@@ -208,25 +208,25 @@ namespace ZenteRex
 		private System.Windows.Forms.ToolStripMenuItem menuPosForm;
 		private System.Windows.Forms.ToolStripMenuItem menuBondPosForm;
 		private System.Windows.Forms.ToolStripMenuItem menuOptions;
-		private MiderexPanel panelAutoHide;
-		private MiderexDBComboBox editAutoHide;
-		private MiderexLabel textAutoHide;
-		private MiderexButton butAlignLefts;
-		private MiderexButton buttonAlignRights;
-		private MiderexButton buttonAlignCenters;
-		private MiderexButton butAlignBottoms;
-		private MiderexButton butAlignMiddles;
-		private MiderexButton butAlignTops;
-		private MiderexButton butMakeSize;
-		private MiderexButton butAlignTop;
-		private MiderexButton butAlignMiddle;
-		private MiderexButton butAlignBottom;
-		public MiderexPanel panelButtonPrint;
-		private MiderexButton butPreview;
-		private MiderexButton butPrint;
-		private MiderexButton butNew;
-		private MiderexButton butOpen;
-		private MiderexButton butSave;
+		private ArbPanel panelAutoHide;
+		private ArbDBComboBox editAutoHide;
+		private ArbLabel textAutoHide;
+		private ArbButton butAlignLefts;
+		private ArbButton buttonAlignRights;
+		private ArbButton buttonAlignCenters;
+		private ArbButton butAlignBottoms;
+		private ArbButton butAlignMiddles;
+		private ArbButton butAlignTops;
+		private ArbButton butMakeSize;
+		private ArbButton butAlignTop;
+		private ArbButton butAlignMiddle;
+		private ArbButton butAlignBottom;
+		public ArbPanel panelButtonPrint;
+		private ArbButton butPreview;
+		private ArbButton butPrint;
+		private ArbButton butNew;
+		private ArbButton butOpen;
+		private ArbButton butSave;
 		private bool isRunPropertes = true;
 		private int selectIndexHold = -1;
 		private int indexToolbox= 0;
@@ -237,7 +237,7 @@ namespace ZenteRex
 		private bool isFontItalic = false;
 		private bool isFontUnderline = false;
 		private bool isFontStrikeout = false;
-		private Color colorSelect = MiderexConvert.HexToColor("ffe8a6");
+		private Color colorSelect = ArbConvert.HexToColor("ffe8a6");
 		private bool isFormatPainter = false;
 		public string fileReport = "";
 		private bool isDownKeyCtrl = false;
@@ -323,7 +323,7 @@ namespace ZenteRex
 			}
 			catch(Exception err)
 			{
-				MiderexGlobal.addError("MiderexDBReport0029",err);
+				ArbGlobal.addError("MiderexDBReport0029",err);
 			}
 		}
 		//============================================================
@@ -346,7 +346,7 @@ namespace ZenteRex
 			}
 			catch(Exception err)
 			{
-				MiderexGlobal.addError("MiderexDBReport0004",err);
+				ArbGlobal.addError("MiderexDBReport0004",err);
 			}
 		}
 		//============================================================
@@ -367,7 +367,7 @@ namespace ZenteRex
 			}
 			catch(Exception err)
 			{
-				MiderexGlobal.addError("MiderexDBReport0004",err);
+				ArbGlobal.addError("MiderexDBReport0004",err);
 			}
 		}
 		//============================================================
@@ -414,17 +414,17 @@ namespace ZenteRex
 			}
 			// The script for a table is PathDefReports + tableName + "_Z.sql", e.g. "Bill" gives
 			// "<PathDefReports>Bill_Z.sql", and the resulting query reads from the view "vieBill".
-			string filex = MiderexFiles.PathDefReports + tableName + "_Z.sql";
+			string filex = ArbFiles.PathDefReports + tableName + "_Z.sql";
 			if (File.Exists(filex))
 			{
 				// The script runs only when it differs from the last one run, recorded in
-				// MiderexReg.lastDesignSQL, so reopening reports on the same table does not rerun
+				// ArbReg.lastDesignSQL, so reopening reports on the same table does not rerun
 				// it. The name is recorded only after executeFile returns, so a script that throws
 				// will be tried again next time.
-				if (!MiderexReg.lastDesignSQL.Equals(filex))
+				if (!ArbReg.lastDesignSQL.Equals(filex))
 				{
 					this.conSync().executeFile(filex);
-					MiderexReg.lastDesignSQL = filex;
+					ArbReg.lastDesignSQL = filex;
 				}
 				// The query is returned even when the script was skipped as already run, which
 				// relies on the view created earlier still existing.
@@ -858,7 +858,7 @@ namespace ZenteRex
 			{
 				// Any error while running a script or a query is logged and reported as false
 				// rather than passed up to the caller.
-				MiderexGlobal.addError("MiderexDBReport0005",err);
+				ArbGlobal.addError("MiderexDBReport0005",err);
 				return false;
 			}
 		}
@@ -869,7 +869,7 @@ namespace ZenteRex
 		{
 			if (fields != null)
 			{
-				MiderexGlobal.addMes("-------------------reloadTree");
+				ArbGlobal.addMes("-------------------reloadTree");
 				try
 				{
 					editFieldName.Items.Clear();
@@ -914,7 +914,7 @@ namespace ZenteRex
 								TFieldTreeNode node = new TFieldTreeNode();
 								node.Text = fields[i].Name;
 								node.FieldName = fields[i].Name;
-								if (MiderexDBSetting.isUseFieldsTranslation)
+								if (ArbDBSetting.isUseFieldsTranslation)
 								{
 									node.Text = base.getLang(node.Text);
 								}
@@ -923,7 +923,7 @@ namespace ZenteRex
 								// message log.
 								if (node.Text.Equals(fields[i].Name))
 								{
-									MiderexGlobal.addMes(fields[i].Name);
+									ArbGlobal.addMes(fields[i].Name);
 								}
 								node.ImageIndex = 2;
 								// Fields in the Company, Branch, Print and Images groups become
@@ -943,7 +943,7 @@ namespace ZenteRex
 								treeFieldExplorer.Nodes[iFind].Nodes.Add(node);
 								if (node.ObjectType == TObjectType.FieldObiect)
 								{
-									if (MiderexDBSetting.isUseFieldsTranslation)
+									if (ArbDBSetting.isUseFieldsTranslation)
 									{
 										// The row key is the field's index in fields, so the combo
 										// entries stay valid only while fields is not rebuilt.
@@ -961,7 +961,7 @@ namespace ZenteRex
 					treeFieldExplorer.EndUpdate();
 					// The tree is mirrored only for right-to-left languages; it is never reset
 					// here for left-to-right ones.
-					if (base.Lang.defType == MiderexClass.LanguageType.rtl)
+					if (base.Lang.defType == ArbClass.LanguageType.EngToArb)
 					{
 						treeFieldExplorer.RightToLeft = RightToLeft.Yes;
 						treeFieldExplorer.RightToLeftLayout = true;
@@ -969,7 +969,7 @@ namespace ZenteRex
 				}
 				catch (Exception err)
 				{
-					MiderexGlobal.addError("MiderexDBReport0072", err);
+					ArbGlobal.addError("MiderexDBReport0072", err);
 				}
 			}
 		}
@@ -994,11 +994,11 @@ namespace ZenteRex
 					// name, title, type and group.
 					if(tfield.Group == TGroupType.Other)
 					{
-						MiderexGlobal.addMes("-----------------");
-						MiderexGlobal.addMes(tfield.Name);
-						MiderexGlobal.addMes(tfield.Title);
-						MiderexGlobal.addMes(tfield.Type.ToString());
-						MiderexGlobal.addMes(tfield.Group.ToString());
+						ArbGlobal.addMes("-----------------");
+						ArbGlobal.addMes(tfield.Name);
+						ArbGlobal.addMes(tfield.Title);
+						ArbGlobal.addMes(tfield.Type.ToString());
+						ArbGlobal.addMes(tfield.Group.ToString());
 					}
 					fields[i] = tfield;
 				}

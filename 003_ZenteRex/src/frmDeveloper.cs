@@ -1,8 +1,8 @@
 using System;
 using SolveRix;
-using MiderexExtra;
+using ArbExtra;
 using QuasaLin;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 
 namespace ZenteRex
 {
@@ -10,14 +10,14 @@ namespace ZenteRex
     /// Developer tool that shifts element positions and sizes in every report layout file of one
     /// fixed folder, in a single button click.
     /// </summary>
-    public class frmDeveloper : MiderexDbForm
+    public class frmDeveloper : ArbDbForm
     {
         private System.ComponentModel.IContainer components = null;
 
         public System.Drawing.Color ResultColor;
-        private MiderexButton buttonChange;
-        private MiderexPanel miderexPanel2;
-        private MiderexPanel miderexPanel1;
+        private ArbButton buttonChange;
+        private ArbPanel miderexPanel2;
+        private ArbPanel miderexPanel1;
 
         public frmDeveloper()
         {
@@ -148,7 +148,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0075", ex);
+                ArbGlobal.addError("MiderexDBReport0075", ex);
             }
         }
 
@@ -166,9 +166,9 @@ namespace ZenteRex
 
         private void InitializeComponent()
         {
-            this.miderexPanel2 = new SolveRix.MiderexPanel();
-            this.miderexPanel1 = new SolveRix.MiderexPanel();
-            this.buttonChange = new SolveRix.MiderexButton();
+            this.miderexPanel2 = new SolveRix.ArbPanel();
+            this.miderexPanel1 = new SolveRix.ArbPanel();
+            this.buttonChange = new SolveRix.ArbButton();
             this.miderexPanel2.SuspendLayout();
             this.miderexPanel1.SuspendLayout();
             this.SuspendLayout();

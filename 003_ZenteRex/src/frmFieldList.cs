@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MiderexExtra;
+using ArbExtra;
 using QuasaLin;
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 using SolveRix;
 
 namespace ZenteRex
@@ -12,7 +12,7 @@ namespace ZenteRex
     /// Dialog for choosing which report fields appear in a list, with their titles, widths and
     /// order. The result is left in fieldList as text.
     /// </summary>
-    public class frmFieldList : MiderexFormLang
+    public class frmFieldList : ArbFormLang
     {
         /// <summary>
         /// These indexes must follow the column order set in InitializeComponent: name, title,
@@ -30,14 +30,14 @@ namespace ZenteRex
         /// "[Debit;Debit;120][Credit;Cr;90]". Stays empty if the dialog is closed before any Save.
         /// </summary>
         public string fieldList = "";
-        private MiderexPanel miderexPanel1;
-        private MiderexButton butSave;
-        private MiderexButton butCancel;
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonDown;
-        private MiderexButton buttonUp;
+        private ArbPanel miderexPanel1;
+        private ArbButton butSave;
+        private ArbButton butCancel;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonDown;
+        private ArbButton buttonUp;
         private MiderexDataGridView gridItems;
-        private MiderexPanel miderexPanel3;
+        private ArbPanel miderexPanel3;
         private DataGridViewTextBoxColumn clmName;
         private DataGridViewTextBoxColumn clmTitle;
         private DataGridViewCheckBoxColumn clmView;
@@ -100,7 +100,7 @@ namespace ZenteRex
                             if (isTypeList(fields[i2].Group))
                             {
                                 pos++;
-                                if (MiderexDBSetting.isUseFieldsTranslation)
+                                if (ArbDBSetting.isUseFieldsTranslation)
                                 {
                                     gridItems[indexColName, pos].Value = getLang(fields[i2].Name);
                                 }
@@ -135,7 +135,7 @@ namespace ZenteRex
                         if (isAddRow)
                         {
                             pos++;
-                            if (MiderexDBSetting.isUseFieldsTranslation)
+                            if (ArbDBSetting.isUseFieldsTranslation)
                             {
                                 gridItems[indexColName, pos].Value = getLang(fields[i].Name);
                             }
@@ -154,7 +154,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -169,10 +169,10 @@ namespace ZenteRex
                     // Rows without a Tag carry no field name and are left out.
                     if (gridItems[indexColName, i].Tag != null)
                     {
-                        string fieldName = MiderexConvert.Str(gridItems[indexColName, i].Tag).Trim();
-                        string fieldTitle = MiderexConvert.Str(gridItems[indexColTitle, i].Value).Trim();
-                        bool view = MiderexConvert.strToBool(gridItems[indexColView, i].Value);
-                        double width = MiderexConvert.StrToDouble(gridItems[indexColWidth, i].Value);
+                        string fieldName = ArbConvert.Str(gridItems[indexColName, i].Tag).Trim();
+                        string fieldTitle = ArbConvert.Str(gridItems[indexColTitle, i].Value).Trim();
+                        bool view = ArbConvert.strToBool(gridItems[indexColView, i].Value);
+                        double width = ArbConvert.StrToDouble(gridItems[indexColWidth, i].Value);
                         if (view)
                         {
                             // An empty title falls back to the field name.
@@ -191,7 +191,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -217,7 +217,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -237,7 +237,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -247,11 +247,11 @@ namespace ZenteRex
         /// </summary>
         private void moveRow(int pos1, int pos2)
         {
-            string tmpName = MiderexConvert.Str(gridItems[indexColName, pos1].Value);
-            string tmpTagName = MiderexConvert.Str(gridItems[indexColName, pos1].Tag);
-            string tmpTitle = MiderexConvert.Str(gridItems[indexColTitle, pos1].Value);
-            bool tmpView = MiderexConvert.strToBool(gridItems[indexColView, pos1].Value);
-            double tmpWidth = MiderexConvert.StrToDouble(gridItems[indexColWidth, pos1].Value);
+            string tmpName = ArbConvert.Str(gridItems[indexColName, pos1].Value);
+            string tmpTagName = ArbConvert.Str(gridItems[indexColName, pos1].Tag);
+            string tmpTitle = ArbConvert.Str(gridItems[indexColTitle, pos1].Value);
+            bool tmpView = ArbConvert.strToBool(gridItems[indexColView, pos1].Value);
+            double tmpWidth = ArbConvert.StrToDouble(gridItems[indexColWidth, pos1].Value);
 
             gridItems[indexColName, pos1].Value = gridItems[indexColName, pos2].Value;
             gridItems[indexColName, pos1].Tag = gridItems[indexColName, pos2].Tag;
@@ -295,7 +295,7 @@ namespace ZenteRex
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0001", ex);
+                    ArbGlobal.addError("MiderexDBReport0001", ex);
                 }
                 finally
                 {
@@ -332,18 +332,18 @@ namespace ZenteRex
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFieldList));
-            this.miderexPanel1 = new SolveRix.MiderexPanel();
-            this.butSave = new SolveRix.MiderexButton();
-            this.butCancel = new SolveRix.MiderexButton();
-            this.miderexPanel2 = new SolveRix.MiderexPanel();
+            this.miderexPanel1 = new SolveRix.ArbPanel();
+            this.butSave = new SolveRix.ArbButton();
+            this.butCancel = new SolveRix.ArbButton();
+            this.miderexPanel2 = new SolveRix.ArbPanel();
             this.gridItems = new SolveRix.MiderexDataGridView();
             this.clmName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmView = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.clmWidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.miderexPanel3 = new SolveRix.MiderexPanel();
-            this.buttonDown = new SolveRix.MiderexButton();
-            this.buttonUp = new SolveRix.MiderexButton();
+            this.miderexPanel3 = new SolveRix.ArbPanel();
+            this.buttonDown = new SolveRix.ArbButton();
+            this.buttonUp = new SolveRix.ArbButton();
             this.miderexPanel1.SuspendLayout();
             this.miderexPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridItems)).BeginInit();
@@ -371,7 +371,7 @@ namespace ZenteRex
             this.butSave.TabIndex = 1;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.MiderexClass.TypeImage.Save;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             this.butSave.Click += new System.EventHandler(this.butSave_Click);
             // 
@@ -386,7 +386,7 @@ namespace ZenteRex
             this.butCancel.TabIndex = 0;
             this.butCancel.Text = "Cancel";
             this.butCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butCancel.TypeImage = SolveRix.MiderexClass.TypeImage.Close;
+            this.butCancel.TypeImage = SolveRix.ArbClass.TypeImage.Close;
             this.butCancel.UseVisualStyleBackColor = true;
             this.butCancel.Click += new System.EventHandler(this.butCancel_Click);
             // 
@@ -469,7 +469,7 @@ namespace ZenteRex
             this.buttonDown.Size = new System.Drawing.Size(34, 44);
             this.buttonDown.TabIndex = 2;
             this.buttonDown.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonDown.TypeImage = SolveRix.MiderexClass.TypeImage.Down2;
+            this.buttonDown.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
             this.buttonDown.UseVisualStyleBackColor = true;
             this.buttonDown.Click += new System.EventHandler(this.buttonDown_Click);
             // 
@@ -483,7 +483,7 @@ namespace ZenteRex
             this.buttonUp.Size = new System.Drawing.Size(34, 44);
             this.buttonUp.TabIndex = 3;
             this.buttonUp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonUp.TypeImage = SolveRix.MiderexClass.TypeImage.Up2;
+            this.buttonUp.TypeImage = SolveRix.ArbClass.TypeImage.ArrowUp;
             this.buttonUp.UseVisualStyleBackColor = true;
             this.buttonUp.Click += new System.EventHandler(this.buttonUp_Click);
             // 
@@ -501,7 +501,7 @@ namespace ZenteRex
             this.Name = "frmFieldList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Field List";
-            this.TypeIcon = SolveRix.MiderexClass.TypeIcon.Select;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
             this.Shown += new System.EventHandler(this.frmFieldList_Shown);
             this.miderexPanel1.ResumeLayout(false);
             this.miderexPanel2.ResumeLayout(false);

@@ -37,25 +37,25 @@ namespace ZenteRex
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPrintPreviewDialog));
             this.printPreview = new System.Windows.Forms.PrintPreviewControl();
-            this.panelButton = new SolveRix.MiderexPanel();
-            this.panelFontLeft = new SolveRix.MiderexPanel();
-            this.editZoom = new QuasaLin.MiderexDBComboBox();
-            this.buttonExportJson = new SolveRix.MiderexButton();
-            this.buttonExportXML = new SolveRix.MiderexButton();
-            this.butSetting = new SolveRix.MiderexButton();
-            this.buttonZoom = new SolveRix.MiderexButton();
-            this.buttonExportRefresh = new SolveRix.MiderexButton();
-            this.buttonExportExcel = new SolveRix.MiderexButton();
-            this.buttonExportCSV = new SolveRix.MiderexButton();
-            this.buttonExportPDF = new SolveRix.MiderexButton();
-            this.butPrint = new SolveRix.MiderexButton();
-            this.panelTitleButtom = new SolveRix.MiderexPanel();
-            this.textTotalPage = new SolveRix.MiderexLabel();
-            this.editNumber = new QuasaLin.MiderexDBTextBox();
-            this.buttonPrior = new SolveRix.MiderexButton();
-            this.buttonNext = new SolveRix.MiderexButton();
-            this.buttonLast = new SolveRix.MiderexButton();
-            this.buttonFirst = new SolveRix.MiderexButton();
+            this.panelButton = new SolveRix.ArbPanel();
+            this.panelFontLeft = new SolveRix.ArbPanel();
+            this.editZoom = new QuasaLin.ArbDBComboBox();
+            this.buttonExportJson = new SolveRix.ArbButton();
+            this.buttonExportXML = new SolveRix.ArbButton();
+            this.butSetting = new SolveRix.ArbButton();
+            this.buttonZoom = new SolveRix.ArbButton();
+            this.buttonExportRefresh = new SolveRix.ArbButton();
+            this.buttonExportExcel = new SolveRix.ArbButton();
+            this.buttonExportCSV = new SolveRix.ArbButton();
+            this.buttonExportPDF = new SolveRix.ArbButton();
+            this.butPrint = new SolveRix.ArbButton();
+            this.panelTitleButtom = new SolveRix.ArbPanel();
+            this.textTotalPage = new SolveRix.ArbLabel();
+            this.editNumber = new QuasaLin.ArbDBTextBox();
+            this.buttonPrior = new SolveRix.ArbButton();
+            this.buttonNext = new SolveRix.ArbButton();
+            this.buttonLast = new SolveRix.ArbButton();
+            this.buttonFirst = new SolveRix.ArbButton();
             this.panelButton.SuspendLayout();
             this.panelFontLeft.SuspendLayout();
             this.panelTitleButtom.SuspendLayout();
@@ -77,7 +77,7 @@ namespace ZenteRex
             this.panelButton.Location = new System.Drawing.Point(0, 0);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(881, 46);
-            this.panelButton.StyleForm = SolveRix.MiderexClass.StyleForm.Left;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelButton.TabIndex = 1522;
             // 
             // panelFontLeft
@@ -125,7 +125,7 @@ namespace ZenteRex
             this.buttonExportJson.TabIndex = 1541;
             this.buttonExportJson.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportJson.TipText = "Export JSON";
-            this.buttonExportJson.TypeImage = SolveRix.MiderexClass.TypeImage.json;
+            this.buttonExportJson.TypeImage = SolveRix.ArbClass.TypeImage.Json32;
             this.buttonExportJson.UseVisualStyleBackColor = true;
             this.buttonExportJson.Click += new System.EventHandler(this.buttonExportJson_Click);
             // 
@@ -140,7 +140,7 @@ namespace ZenteRex
             this.buttonExportXML.TabIndex = 1540;
             this.buttonExportXML.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportXML.TipText = "Export XML";
-            this.buttonExportXML.TypeImage = SolveRix.MiderexClass.TypeImage.xml;
+            this.buttonExportXML.TypeImage = SolveRix.ArbClass.TypeImage.XML32;
             this.buttonExportXML.UseVisualStyleBackColor = true;
             this.buttonExportXML.Click += new System.EventHandler(this.buttonExportXML_Click);
             // 
@@ -155,7 +155,7 @@ namespace ZenteRex
             this.butSetting.TabIndex = 1539;
             this.butSetting.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butSetting.TipText = "Page Settings";
-            this.butSetting.TypeImage = SolveRix.MiderexClass.TypeImage.setting;
+            this.butSetting.TypeImage = SolveRix.ArbClass.TypeImage.Option;
             this.butSetting.UseVisualStyleBackColor = true;
             this.butSetting.Click += new System.EventHandler(this.butSetting_Click);
             // 
@@ -170,7 +170,7 @@ namespace ZenteRex
             this.buttonZoom.TabIndex = 1538;
             this.buttonZoom.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonZoom.TipText = "Zoom";
-            this.buttonZoom.TypeImage = SolveRix.MiderexClass.TypeImage.Search;
+            this.buttonZoom.TypeImage = SolveRix.ArbClass.TypeImage.Zoom;
             this.buttonZoom.UseVisualStyleBackColor = true;
             this.buttonZoom.Click += new System.EventHandler(this.buttonZoom_Click);
             // 
@@ -185,7 +185,7 @@ namespace ZenteRex
             this.buttonExportRefresh.TabIndex = 59;
             this.buttonExportRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportRefresh.TipText = "Refresh";
-            this.buttonExportRefresh.TypeImage = SolveRix.MiderexClass.TypeImage.Refresh;
+            this.buttonExportRefresh.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonExportRefresh.UseVisualStyleBackColor = true;
             this.buttonExportRefresh.Click += new System.EventHandler(this.buttonExportRefresh_Click);
             // 
@@ -200,7 +200,7 @@ namespace ZenteRex
             this.buttonExportExcel.TabIndex = 58;
             this.buttonExportExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportExcel.TipText = "Export Excel";
-            this.buttonExportExcel.TypeImage = SolveRix.MiderexClass.TypeImage.Excel;
+            this.buttonExportExcel.TypeImage = SolveRix.ArbClass.TypeImage.Excel;
             this.buttonExportExcel.UseVisualStyleBackColor = true;
             this.buttonExportExcel.Click += new System.EventHandler(this.buttonExportExcel_Click);
             // 
@@ -215,7 +215,7 @@ namespace ZenteRex
             this.buttonExportCSV.TabIndex = 57;
             this.buttonExportCSV.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportCSV.TipText = "Export CSV";
-            this.buttonExportCSV.TypeImage = SolveRix.MiderexClass.TypeImage.csv;
+            this.buttonExportCSV.TypeImage = SolveRix.ArbClass.TypeImage.CSV;
             this.buttonExportCSV.UseVisualStyleBackColor = true;
             this.buttonExportCSV.Click += new System.EventHandler(this.buttonExportCSV_Click);
             // 
@@ -230,7 +230,7 @@ namespace ZenteRex
             this.buttonExportPDF.TabIndex = 56;
             this.buttonExportPDF.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportPDF.TipText = "Export Pdf";
-            this.buttonExportPDF.TypeImage = SolveRix.MiderexClass.TypeImage.PDF;
+            this.buttonExportPDF.TypeImage = SolveRix.ArbClass.TypeImage.PDF;
             this.buttonExportPDF.UseVisualStyleBackColor = true;
             this.buttonExportPDF.Click += new System.EventHandler(this.buttonExportPDF_Click);
             // 
@@ -245,7 +245,7 @@ namespace ZenteRex
             this.butPrint.TabIndex = 1;
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butPrint.TipText = "Print";
-            this.butPrint.TypeImage = SolveRix.MiderexClass.TypeImage.Printer;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.Click += new System.EventHandler(this.butPrint_Click);
             // 
@@ -298,7 +298,7 @@ namespace ZenteRex
             this.buttonPrior.TabIndex = 1002;
             this.buttonPrior.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.MiderexClass.TypeImage.felchback;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Left;
             this.buttonPrior.UseVisualStyleBackColor = true;
             this.buttonPrior.Click += new System.EventHandler(this.buttonPrior_Click);
             // 
@@ -313,7 +313,7 @@ namespace ZenteRex
             this.buttonNext.TabIndex = 1004;
             this.buttonNext.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNext.TipText = "Next";
-            this.buttonNext.TypeImage = SolveRix.MiderexClass.TypeImage.felchnext;
+            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Right;
             this.buttonNext.UseVisualStyleBackColor = true;
             this.buttonNext.Click += new System.EventHandler(this.buttonNext_Click);
             // 
@@ -328,7 +328,7 @@ namespace ZenteRex
             this.buttonLast.TabIndex = 1005;
             this.buttonLast.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonLast.TipText = "Last";
-            this.buttonLast.TypeImage = SolveRix.MiderexClass.TypeImage.felchnexts;
+            this.buttonLast.TypeImage = SolveRix.ArbClass.TypeImage.Last;
             this.buttonLast.UseVisualStyleBackColor = true;
             this.buttonLast.Click += new System.EventHandler(this.buttonLast_Click);
             // 
@@ -343,7 +343,7 @@ namespace ZenteRex
             this.buttonFirst.TabIndex = 1001;
             this.buttonFirst.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.MiderexClass.TypeImage.felchbacks;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.Start;
             this.buttonFirst.UseVisualStyleBackColor = true;
             this.buttonFirst.Click += new System.EventHandler(this.buttonFirst_Click);
             // 
@@ -358,7 +358,7 @@ namespace ZenteRex
             this.IsAllowClosingWaiting = true;
             this.Name = "frmPrintPreviewDialog";
             this.Text = "Preview";
-            this.TypeIcon = SolveRix.MiderexClass.TypeIcon.SmartReport;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Report;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.panelButton.ResumeLayout(false);
             this.panelFontLeft.ResumeLayout(false);
@@ -370,24 +370,24 @@ namespace ZenteRex
         #endregion
 
         private PrintPreviewControl printPreview;
-        public MiderexPanel panelTitleButtom;
-        private MiderexPanel panelButton;
-        private MiderexDBTextBox editNumber;
-        private MiderexButton buttonPrior;
-        private MiderexButton buttonNext;
-        private MiderexButton buttonLast;
-        private MiderexButton buttonFirst;
-        private MiderexLabel textTotalPage;
-        private MiderexPanel panelFontLeft;
-        private MiderexButton buttonExportExcel;
-        private MiderexButton buttonExportCSV;
-        private MiderexButton buttonExportPDF;
-        private MiderexButton butPrint;
-        private MiderexButton buttonExportRefresh;
-        private MiderexDBComboBox editZoom;
-        private MiderexButton buttonZoom;
-        private MiderexButton butSetting;
-        private MiderexButton buttonExportXML;
-        private MiderexButton buttonExportJson;
+        public ArbPanel panelTitleButtom;
+        private ArbPanel panelButton;
+        private ArbDBTextBox editNumber;
+        private ArbButton buttonPrior;
+        private ArbButton buttonNext;
+        private ArbButton buttonLast;
+        private ArbButton buttonFirst;
+        private ArbLabel textTotalPage;
+        private ArbPanel panelFontLeft;
+        private ArbButton buttonExportExcel;
+        private ArbButton buttonExportCSV;
+        private ArbButton buttonExportPDF;
+        private ArbButton butPrint;
+        private ArbButton buttonExportRefresh;
+        private ArbDBComboBox editZoom;
+        private ArbButton buttonZoom;
+        private ArbButton butSetting;
+        private ArbButton buttonExportXML;
+        private ArbButton buttonExportJson;
     }
 }

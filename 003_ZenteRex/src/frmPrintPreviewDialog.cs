@@ -1,4 +1,4 @@
-using static QuasaLin.MiderexDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace ZenteRex
 {
@@ -12,7 +12,7 @@ namespace ZenteRex
     using SolveRix;
     #endregion
 
-    public partial class frmPrintPreviewDialog : MiderexDbForm
+    public partial class frmPrintPreviewDialog : ArbDbForm
     {
 
         #region CLASS VARIABLE(1)
@@ -25,7 +25,7 @@ namespace ZenteRex
         public SmartPrint smartPrint;
 
         public string fileNameExport = "";
-        public TTypePrintInfo typePrintInfo = TTypePrintInfo.Normal;
+        public TTypePrintInfo typePrintInfo = TTypePrintInfo.None;
         #endregion
 
 
@@ -72,7 +72,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001",ex);
+                ArbGlobal.addError("MiderexDBReport0001",ex);
             }
         }
         #endregion
@@ -149,11 +149,11 @@ namespace ZenteRex
                 buttonLast.Enabled = isLast;
 
                 //Enabled XML
-                buttonExportXML.Enabled = (typePrintInfo == TTypePrintInfo.ClassModel || typePrintInfo == TTypePrintInfo.ClassListModel);
+                buttonExportXML.Enabled = (typePrintInfo == TTypePrintInfo.Bills || typePrintInfo == TTypePrintInfo.Pos);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -188,7 +188,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
         #endregion
@@ -249,7 +249,7 @@ namespace ZenteRex
                     {
                         // The text is turned into a scale by removing the percent sign, so "150%"
                         // gives 1.5.
-                        double num = MiderexConvert.StrToDouble(editZoom.Text.Replace("%", ""), 100);
+                        double num = ArbConvert.StrToDouble(editZoom.Text.Replace("%", ""), 100);
                         double scale = num / 100;
 
                         printPreview.Zoom = scale;
@@ -257,7 +257,7 @@ namespace ZenteRex
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("MiderexDBReport0001", ex);
+                    ArbGlobal.addError("MiderexDBReport0001", ex);
                     // If parsing or applying the zoom fails, the view falls back to 100%.
                     printPreview.Zoom = 1;
                 }
@@ -284,7 +284,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -313,7 +313,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -342,7 +342,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
         #endregion
@@ -359,7 +359,7 @@ namespace ZenteRex
             try
             {
                 // An empty name means the user cancelled the dialog, and then nothing is written.
-                string fileName = MiderexFiles.saveFileDialogPDF(fileNameExport);
+                string fileName = ArbFiles.saveFileDialogPDF(fileNameExport);
 
                 bool isOk = !(fileName.Equals(""));
                 if (isOk)
@@ -371,7 +371,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
             finally
             {
@@ -392,7 +392,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
         }
 
@@ -407,7 +407,7 @@ namespace ZenteRex
 
             try
             {
-                string fileName = MiderexFiles.saveFileDialogCSV(fileNameExport);
+                string fileName = ArbFiles.saveFileDialogCSV(fileNameExport);
 
                 bool isOk = !(fileName.Equals(""));
                 if (isOk)
@@ -419,7 +419,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
             finally
             {
@@ -438,7 +438,7 @@ namespace ZenteRex
 
             try
             {
-                string fileName = MiderexFiles.saveFileDialogExcel(fileNameExport);
+                string fileName = ArbFiles.saveFileDialogExcel(fileNameExport);
 
                 bool isOk = !(fileName.Equals(""));
                 if (isOk)
@@ -450,7 +450,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
             finally
             {
@@ -474,7 +474,7 @@ namespace ZenteRex
 
             try
             {
-                string fileName = MiderexFiles.saveFileDialogXML(fileNameExport);
+                string fileName = ArbFiles.saveFileDialogXML(fileNameExport);
 
                 bool isOk = !(fileName.Equals(""));
                 if (isOk)
@@ -487,7 +487,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
             finally
             {
@@ -505,7 +505,7 @@ namespace ZenteRex
             {
                 // Same pattern as the other exports: pick a file, write the file, open it, and
                 // always close the waiting dialog.
-                string fileName = MiderexFiles.saveFileDialogJSON(fileNameExport);
+                string fileName = ArbFiles.saveFileDialogJSON(fileNameExport);
 
                 bool isOk = !(fileName.Equals(""));
                 if (isOk)
@@ -518,7 +518,7 @@ namespace ZenteRex
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("MiderexDBReport0001", ex);
+                ArbGlobal.addError("MiderexDBReport0001", ex);
             }
             finally
             {

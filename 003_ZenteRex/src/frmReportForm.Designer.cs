@@ -154,7 +154,7 @@ namespace ZenteRex
             this.RegName = "OptionsDesktop";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Printing Forms";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Receipt;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Report;
             this.arbPanel2.ResumeLayout(false);
             this.arbPanel1.ResumeLayout(false);
             this.arbGroupBox1.ResumeLayout(false);

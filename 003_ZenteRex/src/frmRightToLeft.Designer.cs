@@ -49,7 +49,7 @@ namespace ZenteRex
             this.panelButton.Location = new System.Drawing.Point(0, 85);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(358, 46);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Nothing;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 1521;
             // 
             // buttonClose
@@ -80,7 +80,7 @@ namespace ZenteRex
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 

@@ -31,22 +31,22 @@ namespace ZenteRex {
     private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSizePage));
-			this.panelButton = new SolveRix.MiderexPanel();
-			this.buttonClose = new SolveRix.MiderexButton();
-			this.buttonOK = new SolveRix.MiderexButton();
-			this.miderexPanel2 = new SolveRix.MiderexPanel();
-			this.miderexPanel1 = new SolveRix.MiderexPanel();
-			this.groupOrientation = new SolveRix.MiderexGroupBox();
-			this.radioLandscape = new SolveRix.MiderexRadioButton();
-			this.radioPortrait = new SolveRix.MiderexRadioButton();
-			this.groupSize = new SolveRix.MiderexGroupBox();
-			this.radioFont = new SolveRix.MiderexRadioButton();
-			this.editDecrease = new SolveRix.MiderexTextBox();
-			this.editAddition = new SolveRix.MiderexTextBox();
-			this.radioAll = new SolveRix.MiderexRadioButton();
-			this.checkRatio = new QuasaLin.MiderexDBCheckBox();
-			this.radioHeight = new SolveRix.MiderexRadioButton();
-			this.radioWidth = new SolveRix.MiderexRadioButton();
+			this.panelButton = new SolveRix.ArbPanel();
+			this.buttonClose = new SolveRix.ArbButton();
+			this.buttonOK = new SolveRix.ArbButton();
+			this.miderexPanel2 = new SolveRix.ArbPanel();
+			this.miderexPanel1 = new SolveRix.ArbPanel();
+			this.groupOrientation = new SolveRix.ArbGroupBox();
+			this.radioLandscape = new SolveRix.ArbRadioButton();
+			this.radioPortrait = new SolveRix.ArbRadioButton();
+			this.groupSize = new SolveRix.ArbGroupBox();
+			this.radioFont = new SolveRix.ArbRadioButton();
+			this.editDecrease = new SolveRix.ArbTextBox();
+			this.editAddition = new SolveRix.ArbTextBox();
+			this.radioAll = new SolveRix.ArbRadioButton();
+			this.checkRatio = new QuasaLin.ArbDBCheckBox();
+			this.radioHeight = new SolveRix.ArbRadioButton();
+			this.radioWidth = new SolveRix.ArbRadioButton();
 			this.panelButton.SuspendLayout();
 			this.miderexPanel2.SuspendLayout();
 			this.miderexPanel1.SuspendLayout();
@@ -63,7 +63,7 @@ namespace ZenteRex {
 			this.panelButton.Location = new System.Drawing.Point(0, 266);
 			this.panelButton.Name = "panelButton";
 			this.panelButton.Size = new System.Drawing.Size(381, 46);
-			this.panelButton.StyleForm = SolveRix.MiderexClass.StyleForm.Normal;
+			this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.panelButton.TabIndex = 1521;
 			// 
 			// buttonClose
@@ -78,7 +78,7 @@ namespace ZenteRex {
 			this.buttonClose.TabIndex = 4;
 			this.buttonClose.Text = "Cancel";
 			this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonClose.TypeImage = SolveRix.MiderexClass.TypeImage.Cancel;
+			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
 			this.buttonClose.UseVisualStyleBackColor = true;
 			this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
 			// 
@@ -94,7 +94,7 @@ namespace ZenteRex {
 			this.buttonOK.TabIndex = 0;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonOK.TypeImage = SolveRix.MiderexClass.TypeImage.Save;
+			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Save;
 			this.buttonOK.UseVisualStyleBackColor = true;
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
@@ -262,21 +262,21 @@ namespace ZenteRex {
 
     #endregion
 
-    private MiderexPanel panelButton;
-    private MiderexButton buttonClose;
-    private MiderexButton buttonOK;
-    private MiderexPanel miderexPanel2;
-    private MiderexPanel miderexPanel1;
-    private MiderexTextBox editAddition;
-    private MiderexTextBox editDecrease;
-    public MiderexDBCheckBox checkRatio;
-    public MiderexRadioButton radioWidth;
-    public MiderexRadioButton radioHeight;
-    private MiderexGroupBox groupOrientation;
-    private MiderexGroupBox groupSize;
-    public MiderexRadioButton radioLandscape;
-    public MiderexRadioButton radioPortrait;
-    public MiderexRadioButton radioAll;
-    public MiderexRadioButton radioFont;
+    private ArbPanel panelButton;
+    private ArbButton buttonClose;
+    private ArbButton buttonOK;
+    private ArbPanel miderexPanel2;
+    private ArbPanel miderexPanel1;
+    private ArbTextBox editAddition;
+    private ArbTextBox editDecrease;
+    public ArbDBCheckBox checkRatio;
+    public ArbRadioButton radioWidth;
+    public ArbRadioButton radioHeight;
+    private ArbGroupBox groupOrientation;
+    private ArbGroupBox groupSize;
+    public ArbRadioButton radioLandscape;
+    public ArbRadioButton radioPortrait;
+    public ArbRadioButton radioAll;
+    public ArbRadioButton radioFont;
   }
 }

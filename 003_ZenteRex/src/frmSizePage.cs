@@ -1,6 +1,6 @@
 using QuasaLin;
 
-using ZenteRexClass;
+using static ZenteRex.ZenteRexClass;
 
 using SolveRix;
 
@@ -12,7 +12,7 @@ namespace ZenteRex {
   /// <summary>
   /// Resizing Design
   /// </summary>
-  public partial class frmSizePage : MiderexDbForm {
+  public partial class frmSizePage : ArbDbForm {
     private double Addition = 0;
     /// <summary>
     /// Starts true so the CheckedChanged raised while loadForm sets the orientation does not
@@ -41,7 +41,7 @@ namespace ZenteRex {
 
         isRunAutoSize = false;
       } catch (Exception er) {
-        MiderexGlobal.addError("MiderexDBReport0064", er);
+        ArbGlobal.addError("MiderexDBReport0064", er);
       }
     }
 
@@ -82,7 +82,7 @@ namespace ZenteRex {
         DialogResult = DialogResult.OK;
 
       } catch (Exception er) {
-        MiderexGlobal.addError("MiderexDBReport0077", er);
+        ArbGlobal.addError("MiderexDBReport0077", er);
       }
     }
 

@@ -26,12 +26,12 @@ namespace ZenteRex {
 		/// </summary>
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmStyleColor));
-			this.panelButton = new SolveRix.MiderexPanel();
-			this.buttonClose = new SolveRix.MiderexButton();
-			this.buttonOK = new SolveRix.MiderexButton();
-			this.miderexPanel2 = new SolveRix.MiderexPanel();
-			this.miderexPanel1 = new SolveRix.MiderexPanel();
-			this.textBorderColor = new SolveRix.MiderexLabel();
+			this.panelButton = new SolveRix.ArbPanel();
+			this.buttonClose = new SolveRix.ArbButton();
+			this.buttonOK = new SolveRix.ArbButton();
+			this.miderexPanel2 = new SolveRix.ArbPanel();
+			this.miderexPanel1 = new SolveRix.ArbPanel();
+			this.textBorderColor = new SolveRix.ArbLabel();
 			this.editBorderColor = new SolveRix.MiderexColorBox();
 			this.panelButton.SuspendLayout();
 			this.miderexPanel2.SuspendLayout();
@@ -47,7 +47,7 @@ namespace ZenteRex {
 			this.panelButton.Location = new System.Drawing.Point(0, 74);
 			this.panelButton.Name = "panelButton";
 			this.panelButton.Size = new System.Drawing.Size(358, 46);
-			this.panelButton.StyleForm = SolveRix.MiderexClass.StyleForm.Normal;
+			this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.panelButton.TabIndex = 1521;
 			// 
 			// buttonClose
@@ -62,7 +62,7 @@ namespace ZenteRex {
 			this.buttonClose.TabIndex = 4;
 			this.buttonClose.Text = "Cancel";
 			this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonClose.TypeImage = SolveRix.MiderexClass.TypeImage.Cancel;
+			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
 			this.buttonClose.UseVisualStyleBackColor = true;
 			this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
 			// 
@@ -78,7 +78,7 @@ namespace ZenteRex {
 			this.buttonOK.TabIndex = 0;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonOK.TypeImage = SolveRix.MiderexClass.TypeImage.Save;
+			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Save;
 			this.buttonOK.UseVisualStyleBackColor = true;
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
@@ -144,12 +144,12 @@ namespace ZenteRex {
 
     #endregion
 
-    private MiderexPanel panelButton;
-    private MiderexButton buttonClose;
-    private MiderexButton buttonOK;
-    private MiderexPanel miderexPanel2;
-    private MiderexPanel miderexPanel1;
+    private ArbPanel panelButton;
+    private ArbButton buttonClose;
+    private ArbButton buttonOK;
+    private ArbPanel miderexPanel2;
+    private ArbPanel miderexPanel1;
     private SolveRix.MiderexColorBox editBorderColor;
-    private MiderexLabel textBorderColor;
+    private ArbLabel textBorderColor;
   }
 }

@@ -6,7 +6,7 @@ using System.Drawing;
 using SolveRix;
 
 namespace ZenteRex {
-	public partial class frmStyleColor : MiderexDbForm {
+	public partial class frmStyleColor : ArbDbForm {
 		/// <summary>
 		/// Caller sets this before showing; it is replaced only on OK, so Cancel keeps the caller's
 		/// value.
@@ -24,7 +24,7 @@ namespace ZenteRex {
         // If loading fails, the box keeps its designer default of white.
         editBorderColor.ColorValue = ResultColor;
       } catch (Exception er) {
-        MiderexGlobal.addError("MiderexDBReport0062", er);
+        ArbGlobal.addError("MiderexDBReport0062", er);
       }
     }
 
@@ -33,7 +33,7 @@ namespace ZenteRex {
         ResultColor = editBorderColor.ColorValue;
         DialogResult = DialogResult.OK;
       } catch ( Exception er) {
-        MiderexGlobal.addError("MiderexDBReport0063", er);
+        ArbGlobal.addError("MiderexDBReport0063", er);
       }
     }
 

@@ -9,7 +9,7 @@ namespace SolveRix {
 	/// Number pad dialog. The caller sets inputPrice, codeCurrncy and TypeWindow, shows it modally,
 	/// and reads inputPrice back after an OK result.
 	/// </summary>
-	public class ArbFormNumbersWindow : ArbFormMenu {
+	public class ArbFormNumbersWindow : MiderexFormMenu {
 		
 		private ArbButton butEnter;
 		

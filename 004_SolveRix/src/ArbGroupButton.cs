@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public class ArbGroupButton : ArbPanel
+    public class MiderexGroupButton : ArbPanel
     {
     }
 }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public class ArbGroupRadio : ArbGroupBox
+    public class MiderexGroupRadio : ArbGroupBox
     {
         private Boolean isHorizontal = true;
         [System.ComponentModel.DefaultValue(true)]
@@ -30,7 +30,7 @@ namespace SolveRix
         }
        
         
-        public ArbGroupRadio() : base()
+        public MiderexGroupRadio() : base()
         {
             InitializeComponent();
         }

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace SolveRix
 {
-    public class ArbLabelTitle : System.Windows.Forms.Label
+    public class MiderexLabelTitle : System.Windows.Forms.Label
     {
         public Boolean isEnableParent = true;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public class ArbMessageBox
+    public class MiderexMessageBox
     {
         /// <summary>
         /// Translates through the form's language when one is given. A null language or a failed
@@ -31,7 +31,7 @@ namespace SolveRix
 
 
         /// ///// /////////////////////////////////////////////////////////////////////////////////
-        public static void showMes(ArbFormStyle form, ArbLang lang, ArbClass.TypeMes typeMes, string caption, string mes)
+        public static void showMes(MiderexFormStyle form, ArbLang lang, ArbClass.TypeMes typeMes, string caption, string mes)
         {
             // A null form falls back to the main form. If that is also null, InvokeRequired
             // throws, and the catch logs the error with no dialog shown.
@@ -46,7 +46,7 @@ namespace SolveRix
                 // the dialog must be owned by that thread.
                 if (form.InvokeRequired)
                 {
-                    form.Invoke(new Action<ArbFormStyle, ArbLang, ArbClass.TypeMes, string, string>
+                    form.Invoke(new Action<MiderexFormStyle, ArbLang, ArbClass.TypeMes, string, string>
                         (showMes), new object[] { form, lang, typeMes, caption, mes });
 
                     return;

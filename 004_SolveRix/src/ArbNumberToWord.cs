@@ -2,7 +2,7 @@ using System;
 
 namespace SolveRix
 {
-    public class ArbNumberToWord
+    public class MiderexNumberToWord
     {
         /// <summary>
         /// تحويل المبلغ إلى نص

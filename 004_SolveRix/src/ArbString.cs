@@ -5,7 +5,7 @@ namespace SolveRix
     /// <summary>
     /// Helpers for text that begins with a code followed by a semicolon.
     /// </summary>
-    public class ArbString
+    public class MiderexString
     {
         /// <summary>
         /// Splits off the code before the first ';' and leaves the rest in s. For example, "12;abc"

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public class MiderexAES
+    public class ArbAES
     {
 
         public RijndaelManaged GetRijndaelManaged(String secretKey)

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public class MiderexArabic
+    public class ArbArabic
 
 {
 
@@ -29,7 +29,7 @@ namespace SolveRix
              }
              catch (Exception er)
              {
-                 MiderexGlobal.addError( "SolveRix2043",er);
+                 ArbGlobal.addError( "SolveRix2043",er);
                  return false;
              }
          }
@@ -75,7 +75,7 @@ namespace SolveRix
              }
              catch (Exception er)
              {
-                 MiderexGlobal.addError("SolveRix2043",er);
+                 ArbGlobal.addError("SolveRix2043",er);
                  return strToASCII(s, false);
              }
          }
@@ -129,7 +129,7 @@ namespace SolveRix
              }
              catch (Exception er)
              {
-                 MiderexGlobal.addError("SolveRix2043",er);
+                 ArbGlobal.addError("SolveRix2043",er);
                  return strToASCII(s, false);
              }
          }

@@ -4,11 +4,11 @@ using System.Diagnostics;
 
 namespace SolveRix
 {
-    public class MiderexBrowseTextBox : MiderexButtonTextBox
+    public class ArbBrowseTextBox : MiderexButtonTextBox
     {
         public event EventHandler OnClickBrowse;  
 
-        public MiderexBrowseTextBox()
+        public ArbBrowseTextBox()
         {
             InitializeComponent();
         }
@@ -17,7 +17,7 @@ namespace SolveRix
         {
             RightToLeft = RightToLeft.No;
             MyRightToLeftLayout = false;
-            setImage(MiderexResources.getBrowseFolder());
+            setImage(ArbResources.getBrowseFolder());
             MenuCustomizeText = "Open";
             MouseDoubleClick += editPathDef_MouseDoubleClick;
         }
@@ -56,8 +56,8 @@ namespace SolveRix
                     // If this throws, the catch also skips the layout logging below.
                     Process.Start(getText());
                 }
-                MiderexGlobal.addMes("myRightToLeftLayout: " + MyRightToLeftLayout.ToString());
-                MiderexGlobal.addMes("RightToLeft: " + RightToLeft.ToString());
+                ArbGlobal.addMes("myRightToLeftLayout: " + MyRightToLeftLayout.ToString());
+                ArbGlobal.addMes("RightToLeft: " + RightToLeft.ToString());
             }
             catch { }
         }

@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 
 namespace SolveRix {
-    public class MiderexButtonTextBox : MiderexTextBox {
+    public class MiderexButtonTextBox : ArbTextBox {
 
         public event EventHandler OnClickButton;
 
-        private MiderexButton button=new MiderexButton();
+        private ArbButton button=new ArbButton();
         private Image imageButton=null;
         private String textButton="";
 
@@ -54,7 +54,7 @@ namespace SolveRix {
                     button.Dock = System.Windows.Forms.DockStyle.Right;
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2204", ex);
+                ArbGlobal.addError("SolveRix2204", ex);
             }
         }
 
@@ -74,14 +74,14 @@ namespace SolveRix {
                     }
                 }
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2266", ex);
+                ArbGlobal.addError("SolveRix2266", ex);
             }
         }
 
         public void setImage(Image value) {
             // Outside a running application the call is ignored, so the stored image and caption
             // stay unchanged.
-            if (MiderexGlobal.stateApp.isRunApp) {
+            if (ArbGlobal.stateApp.isRunApp) {
                 imageButton = value;
                 // Image and caption are exclusive: setting one clears the other.
                 textButton = "";
@@ -90,7 +90,7 @@ namespace SolveRix {
         }
         
         public void setButtonText(String value) {
-            if (MiderexGlobal.stateApp.isRunApp) {
+            if (ArbGlobal.stateApp.isRunApp) {
                 imageButton = null;
                 textButton = value;
                 setButtonPostion();

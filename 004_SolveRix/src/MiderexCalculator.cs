@@ -578,8 +578,8 @@ namespace SolveRix
 		private void error(string mes,Exception e,bool isMes)
 		{
 			if(isMes)
-				MiderexMessageBox.showError((MiderexFormLang)MiderexGlobal.frmMain,"Calculator",e.Message);
-			MiderexGlobal.addError(mes,e);
+				MiderexMessageBox.showError((ArbFormLang)ArbGlobal.frmMain,"Calculator",e.Message);
+			ArbGlobal.addError(mes,e);
 		}
 
 		/// <summary>
@@ -929,14 +929,14 @@ namespace SolveRix
 
 					int start=getNumEnd(res,index+3);
 					double num1=10;
-					double num2=MiderexConvert.StrToDouble(res.Substring(index+3,start-(index+3)));
+					double num2=ArbConvert.StrToDouble(res.Substring(index+3,start-(index+3)));
 
 					//Jeżeli baza logarytm jest inny
 					if(start<res.Length)if(res.Substring(start,1).Equals("~"))
 					{
 						string s=res.Substring(start+1,res.Length-(start+1));
 						int length=getNumEnd(s,0);
-						num1=MiderexConvert.StrToDouble(s.Substring(0,length));
+						num1=ArbConvert.StrToDouble(s.Substring(0,length));
 						start+=1+length;
 					}
 
@@ -977,8 +977,8 @@ namespace SolveRix
 
 					int start=getNumberStart(res,index-1);
 					int end=getNumEnd(res,index+5);
-					double num1=MiderexConvert.StrToDouble(res.Substring(start,index-start));
-					double num2=MiderexConvert.StrToDouble(res.Substring(index+5,end-(index+5)));
+					double num1=ArbConvert.StrToDouble(res.Substring(start,index-start));
+					double num2=ArbConvert.StrToDouble(res.Substring(index+5,end-(index+5)));
 
 					//Wykonanie operacje
 					num1=Math.Pow(num2,1/num1);
@@ -1029,8 +1029,8 @@ namespace SolveRix
 						return errorShow36;
 					}
 
-					double num1=MiderexConvert.StrToDouble(res.Substring(start,index-start));
-					double num2=MiderexConvert.StrToDouble(res.Substring(index+2,end-(index+2)));
+					double num1=ArbConvert.StrToDouble(res.Substring(start,index-start));
+					double num2=ArbConvert.StrToDouble(res.Substring(index+2,end-(index+2)));
 
 					//Wykonanie operacje
 					num1=Math.Pow(num2,1/num1);
@@ -1069,7 +1069,7 @@ namespace SolveRix
 						return errorShow02;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(start,index-start));
+					double n1=ArbConvert.StrToDouble(res.Substring(start,index-start));
 					// A non-whole value is detected by a "." in its string form.
 					if(n1.ToString().IndexOf(".")>=0)
 					{
@@ -1132,7 +1132,7 @@ namespace SolveRix
 						return errorShow10;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+1,end-(index+1)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+1,end-(index+1)));
 
 					//Wykonanie operacje
 					if(n1<0)
@@ -1183,7 +1183,7 @@ namespace SolveRix
 						return errorShow10;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
 
 					//Wykonanie operacje
 					if(n1<0)
@@ -1233,7 +1233,7 @@ namespace SolveRix
 						return errorShow32;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
 
 					//Wykonanie operacje
 					n1=Math.Sinh(n1);
@@ -1281,7 +1281,7 @@ namespace SolveRix
 						return errorShow31;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
 
 					//Wykonanie operacje
 					n1=Math.Abs(n1);
@@ -1323,7 +1323,7 @@ namespace SolveRix
 						return errorShow30;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
 
 					//Wykonanie operacje
 					n1=Math.Cosh(n1);
@@ -1370,7 +1370,7 @@ namespace SolveRix
 						return errorShow29;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+5,end-(index+5)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+5,end-(index+5)));
 
 					//Wykonanie operacje
 					n1=1/Math.Tanh(n1);
@@ -1417,7 +1417,7 @@ namespace SolveRix
 						return errorShow28;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
 
 					//Wykonanie operacje
 					n1=Math.Tanh(n1);
@@ -1464,7 +1464,7 @@ namespace SolveRix
 						return errorShow24;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
 
 					//Wykonanie operacje
 					if(angleType==AngleType.DEG)
@@ -1511,7 +1511,7 @@ namespace SolveRix
 						return errorShow25;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
 
 					//Wykonanie operacje
 					if(angleType==AngleType.DEG)
@@ -1557,7 +1557,7 @@ namespace SolveRix
 						return errorShow27;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+4,end-(index+4)));
 
 					//Wykonanie operacje
 					if(angleType==AngleType.DEG)
@@ -1605,7 +1605,7 @@ namespace SolveRix
 						return errorShow26;
 					}
 
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+3,end-(index+3)));
 
 					//Wykonanie operacje
 					if(angleType==AngleType.DEG)
@@ -1640,7 +1640,7 @@ namespace SolveRix
 					int index=res.IndexOf("LN");
 
 					int end=getNumEnd(res,index+2);
-					double n1=MiderexConvert.StrToDouble(res.Substring(index+2,end-(index+2)));
+					double n1=ArbConvert.StrToDouble(res.Substring(index+2,end-(index+2)));
 
 					//Wykonanie operacje
 					if(n1<0)
@@ -1704,8 +1704,8 @@ namespace SolveRix
 						}
 						return errorShow23;
 					}
-					double num1=MiderexConvert.StrToDouble(res.Substring(start,index-start));
-					double num2=MiderexConvert.StrToDouble(res.Substring(index+1,end-(index+1)));
+					double num1=ArbConvert.StrToDouble(res.Substring(start,index-start));
+					double num2=ArbConvert.StrToDouble(res.Substring(index+1,end-(index+1)));
 
 					//Wykonanie operacje
 					num1=Math.Pow(num1,num2);

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-  ///<summary>MiderexCheckBox</summary>
-  public class MiderexCheckBox : CheckBox
+  ///<summary>ArbCheckBox</summary>
+  public class ArbCheckBox : CheckBox
   {
     #region Properites
 

@@ -87,7 +87,7 @@ namespace SolveRix
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("SolveRix2232", ex);
+                    ArbGlobal.addError("SolveRix2232", ex);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace SolveRix
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("SolveRix2218", ex);
+                        ArbGlobal.addError("SolveRix2218", ex);
                     }
                 }
                 else
@@ -178,7 +178,7 @@ namespace SolveRix
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("SolveRix2217", ex);
+                        ArbGlobal.addError("SolveRix2217", ex);
                     }
                 }
             }
@@ -199,12 +199,12 @@ namespace SolveRix
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + this.Items[i].ToString());
+                    ArbReg.registryDB.DeleteReg(name + "_" + this.RegName + "_" + this.Items[i].ToString());
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2129", ex);
+                ArbGlobal.addError("SolveRix2129", ex);
             }
         }
         /// <summary>
@@ -216,12 +216,12 @@ namespace SolveRix
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    MiderexReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + this.Items[i].ToString(), this.GetItemChecked(i));
+                    ArbReg.registryDB.WriteBool(name + "_" + this.RegName + "_" + this.Items[i].ToString(), this.GetItemChecked(i));
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2127", ex);
+                ArbGlobal.addError("SolveRix2127", ex);
             }
         }
 
@@ -234,20 +234,20 @@ namespace SolveRix
             {
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    bool defValue = MiderexReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + this.Items[i].ToString(), this.GetItemChecked(i));
+                    bool defValue = ArbReg.registryDB.ReadBool(name + "_" + this.RegName + "_" + this.Items[i].ToString(), this.GetItemChecked(i));
                     this.SetItemChecked(i, defValue);
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2128", ex);
+                ArbGlobal.addError("SolveRix2128", ex);
             }
         }
 
         #endregion
 
         #region Lang
-        public void setLang(MiderexLang lang)
+        public void setLang(ArbLang lang)
         {
             try
             {
@@ -259,7 +259,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2276", ex);
+                ArbGlobal.addError("SolveRix2276", ex);
             }
         }
         #endregion
@@ -276,13 +276,13 @@ namespace SolveRix
                     menuGridBill = new ContextMenuStrip();
                     // اختيار الكل
                     ToolStripMenuItem mSelectAll = new ToolStripMenuItem();
-                    mSelectAll.Text = MiderexGlobal.getLang("Select all");
+                    mSelectAll.Text = ArbGlobal.getLang("Select all");
                     mSelectAll.Click += new System.EventHandler(this.menuSelectAll_Click);
                     menuGridBill.Items.Add(mSelectAll);
                     this.ContextMenuStrip = menuGridBill;
                     // إلغاء اختيار الكل
                     ToolStripMenuItem mSelectNone = new ToolStripMenuItem();
-                    mSelectNone.Text = MiderexGlobal.getLang("Select none");
+                    mSelectNone.Text = ArbGlobal.getLang("Select none");
                     mSelectNone.Click += new System.EventHandler(this.menuSelectNone_Click);
                     menuGridBill.Items.Add(mSelectNone);
 
@@ -295,7 +295,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2130", ex);
+                ArbGlobal.addError("SolveRix2130", ex);
             }
         }
 
@@ -311,7 +311,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2131", ex);
+                ArbGlobal.addError("SolveRix2131", ex);
             }
         }
 
@@ -327,7 +327,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2132", ex);
+                ArbGlobal.addError("SolveRix2132", ex);
             }
         }
 

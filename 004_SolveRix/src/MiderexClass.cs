@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-  ///<summary>MiderexClass</summary>
-  public class MiderexClass
+  ///<summary>ArbClass</summary>
+  public class ArbClass
   {
 
     #region Delegate
@@ -20,7 +20,7 @@ namespace SolveRix
     public delegate void EventReloadSize(object sender, EventArgs e);
 
     public delegate void EventGrid(object sender, EventArgs e, EventGridProperty property);
-    public delegate void EventGridPrice(object sender, EventArgs e, int row, ref MiderexClass.MaterialPrices price);
+    public delegate void EventGridPrice(object sender, EventArgs e, int row, ref ArbClass.MaterialPrices price);
     public delegate void EventPicture(object sender, EventArgs e, string fileName);
 
         #endregion
@@ -47,7 +47,7 @@ namespace SolveRix
       public string Value = "";
     }
 
-    public enum LanguageType { None, EngToMiderex, EngToLat, MiderexToEng, LatToEng }
+    public enum LanguageType { None, EngToArb, EngToLat, ArbToEng, LatToEng }
 
     #endregion
 
@@ -143,14 +143,14 @@ namespace SolveRix
 
     public enum StyleApp { tpClassic, tpBlue, tpGreen, tpAndroid, tpGray, tpRed };
     public enum ArTypeGradient { tgClassic, tgVertical, tgHorizontal, tgBackwardDiagonal, tgForwardDiagonal };
-    public enum StyleForm { Normal, Title, Total };
+    public enum StyleForm { Normal, Title, Total, Panel };
 
-    public enum TTypeDateTime { tdDateTime, tdDate, tdTime };
+    public enum TTypeDateTime { DateTime, Date, Time };
     public enum TNumbersWindow { Price, Qty, Number };
     public enum RegType { rtLoad, rtWrite, rtDelete };
 
-    public enum TypeConnection { Server, Client };
-    public enum TypeShowApp { None, Acc, HR, Pos, Search, Tables };
+    public enum TypeConnection { Server, Client, Offline, CloudOnline, HTTP, LocalServer };
+    public enum TypeShowApp { None, Acc, HR, Pos, Search, Tables, ChileForm, TouchScreen, TopBottomTouchScreen, MainGun, MainRes };
     #endregion
 
     #region TypeTable & StringField
@@ -211,7 +211,7 @@ namespace SolveRix
 
       public bool isServerPC()
       {
-        return MiderexReg.isManualServerPC? true: typeConnection != TypeConnection.Client;
+        return ArbReg.isManualServerPC? true: typeConnection != TypeConnection.Client;
       }
     }
 

@@ -72,7 +72,7 @@ namespace SolveRix
       }
       catch (Exception ex)
       {
-        MiderexGlobal.addError("SolveRix2264", ex);
+        ArbGlobal.addError("SolveRix2264", ex);
       }
     }
 
@@ -199,7 +199,7 @@ namespace SolveRix
 
     private int getColorInt2()
     {
-      return MiderexConvert.ColorToInt(ColorValue);
+      return ArbConvert.ColorToInt(ColorValue);
     }
 
     [System.ComponentModel.DefaultValue("FFFFFF")]
@@ -241,7 +241,7 @@ namespace SolveRix
           item.ColorText = info.Name;
           item.ColorValue = Color.FromName(info.Name);
           item.ColorStr = Convert.ToString(item.ColorValue);
-          item.ColorHex = MiderexConvert.ColorToHexString(item.ColorValue);
+          item.ColorHex = ArbConvert.ColorToHexString(item.ColorValue);
           item.ColorInt = int.Parse(item.ColorHex, System.Globalization.NumberStyles.HexNumber);
 
           this.Items.Add(item);
@@ -252,7 +252,7 @@ namespace SolveRix
       }
       catch (Exception ex)
       {
-        MiderexGlobal.addError("SolveRix2263", ex);
+        ArbGlobal.addError("SolveRix2263", ex);
       }
     }
 
@@ -285,7 +285,7 @@ namespace SolveRix
       }
       catch (Exception ex)
       {
-        MiderexGlobal.addError("SolveRix2041", ex);
+        ArbGlobal.addError("SolveRix2041", ex);
       }
     }
 

@@ -15,7 +15,7 @@ namespace SolveRix
 
     #region Methods
 
-    public DialogResult ShowDialog(MiderexFormBasic form)
+    public DialogResult ShowDialog(ArbFormBasic form)
     {
       try
       {
@@ -25,7 +25,7 @@ namespace SolveRix
         {
           cr[i] = 16777215;
         }
-        MiderexReg.getCustomColors(ref cr);
+        ArbReg.getCustomColors(ref cr);
 
         ColorDialog cd = new ColorDialog();
         cd.CustomColors = cr;
@@ -44,7 +44,7 @@ namespace SolveRix
           if (ocustom)
           {
             cr = cd.CustomColors;
-            MiderexReg.setCustomColors(cr);
+            ArbReg.setCustomColors(cr);
           }
 
           color = cd.Color;
@@ -53,7 +53,7 @@ namespace SolveRix
       }
       catch (Exception ex)
       {
-        MiderexGlobal.addError("SolveRix2183", ex);
+        ArbGlobal.addError("SolveRix2183", ex);
       }
 
       return DialogResult.Cancel;

@@ -46,7 +46,7 @@ namespace SolveRix{
                     try{
                         reloadLabel();
                     }catch(Exception ex){
-                        MiderexGlobal.addError("SolveRix2215",ex);
+                        ArbGlobal.addError("SolveRix2215",ex);
                     }
                   }else{
                     try{
@@ -54,7 +54,7 @@ namespace SolveRix{
                         if(labelTitle != null){
                             labelTitle.Visible = false;}
                     }catch(Exception ex){
-                        MiderexGlobal.addError("SolveRix2216",ex);
+                        ArbGlobal.addError("SolveRix2216",ex);
                     }
                   }
             }
@@ -123,7 +123,7 @@ namespace SolveRix{
                     }
                     labelTitle.reloadSetting(this,titleLabel);
                 }catch (Exception ex){
-                    MiderexGlobal.addError("SolveRix2257",ex);
+                    ArbGlobal.addError("SolveRix2257",ex);
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace SolveRix{
             if(this.ContextMenuStrip == null && isMenu) {
                 menuGridBill = new ContextMenuStrip();
                 menuBillCard = new ToolStripMenuItem();
-                menuBillCard.Text = MiderexGlobal.getLang("Card");
+                menuBillCard.Text = ArbGlobal.getLang("Card");
                 menuBillCard.Click += new EventHandler(this.menuBillCard_Click);
                 menuBillCard.Visible = isMenuCard;
                 menuBillCard.Image = global::SolveRix.Properties.Resources.card_clipboard;
@@ -239,34 +239,34 @@ namespace SolveRix{
                 menuBillCardTool.Visible = isMenuCard;
                 menuGridBill.Items.AddRange(new ToolStripItem[] { this.menuBillCardTool});
                 ToolStripMenuItem menuUndo = new ToolStripMenuItem();
-                menuUndo.Text = MiderexGlobal.getLang("Undo");
+                menuUndo.Text = ArbGlobal.getLang("Undo");
                 menuUndo.Click += new EventHandler(this.menuUndo_Click);
                 menuUndo.Image = global::SolveRix.Properties.Resources.undo_clipboard;
                 menuGridBill.Items.Add(menuUndo);
                 menuGridBill.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator()});
                 ToolStripMenuItem menuCut = new ToolStripMenuItem();
-                menuCut.Text = MiderexGlobal.getLang("Cut");
+                menuCut.Text = ArbGlobal.getLang("Cut");
                 menuCut.Click += new EventHandler(this.menuCut_Click);
                 menuCut.Image = global::SolveRix.Properties.Resources.card_clipboard;
                 menuGridBill.Items.Add(menuCut);
                 ToolStripMenuItem menuCopy = new ToolStripMenuItem();
-                menuCopy.Text = MiderexGlobal.getLang("Copy");
+                menuCopy.Text = ArbGlobal.getLang("Copy");
                 menuCopy.Click += new EventHandler(this.menuCopy_Click);
                 menuCopy.Image = global::SolveRix.Properties.Resources.copy_clipboard;
                 menuGridBill.Items.Add(menuCopy);
                 ToolStripMenuItem menuPaste = new ToolStripMenuItem();
-                menuPaste.Text = MiderexGlobal.getLang("Paste");
+                menuPaste.Text = ArbGlobal.getLang("Paste");
                 menuPaste.Click += new EventHandler(this.menuPaste_Click);
                 menuPaste.Image = global::SolveRix.Properties.Resources.paste_clipboard;
                 menuGridBill.Items.Add(menuPaste);
                 ToolStripMenuItem menuDelete = new ToolStripMenuItem();
-                menuDelete.Text = MiderexGlobal.getLang("Delete");
+                menuDelete.Text = ArbGlobal.getLang("Delete");
                 menuDelete.Click += new EventHandler(this.menuDelete_Click);
                 menuDelete.Image = global::SolveRix.Properties.Resources.delete_clipboard;
                 menuGridBill.Items.Add(menuDelete);
                 menuGridBill.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator() });
                 ToolStripMenuItem menuSelectAll = new ToolStripMenuItem();
-                menuSelectAll.Text = MiderexGlobal.getLang("Select All");
+                menuSelectAll.Text = ArbGlobal.getLang("Select All");
                 menuSelectAll.Click += new EventHandler(this.menuSelectAll_Click);
                 menuSelectAll.Image = global::SolveRix.Properties.Resources.select_clipboard;
                 menuGridBill.Items.Add(menuSelectAll);
@@ -275,7 +275,7 @@ namespace SolveRix{
             }
             else if (this.ContextMenuStrip != null && isMenu) {
                 menuBillCard.Visible = isMenuCard;
-                menuBillCard.Text = MiderexGlobal.getLang("Card");
+                menuBillCard.Text = ArbGlobal.getLang("Card");
             }
         }
 
@@ -283,53 +283,53 @@ namespace SolveRix{
             try{
                 SendMessage(this.Handle, 0x00C7, 0, 0);
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuCut_Click(object sender, EventArgs e) {
             try{
                 SendMessage(this.Handle, 0x0300, 0, 0);
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuCopy_Click(object sender, EventArgs e) {
             try{
                 SendMessage(this.Handle, 0x0301, 0, 0);
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuPaste_Click(object sender, EventArgs e) {
             try{
                 SendMessage(this.Handle, 0x0302, 0, 0);
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuDelete_Click(object sender, EventArgs e) {
             try{
                 SendMessage(this.Handle, 0x0303, 0, 0);
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuSelectAll_Click(object sender, EventArgs e) {
             try{
                 this.SelectAll();
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         private void menuBillCard_Click(object sender, EventArgs e) {
             try{
                 clickMenuCard();
             }catch (Exception ex){
-                MiderexGlobal.addError("SolveRix2077",ex);
+                ArbGlobal.addError("SolveRix2077",ex);
             }
         }
         protected virtual void clickMenuCard(){
-            MiderexGlobal.addMes("clickMenuCard");
+            ArbGlobal.addMes("clickMenuCard");
         }
 
         public void decoderList(string uList){

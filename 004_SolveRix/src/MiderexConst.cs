@@ -1,5 +1,5 @@
 namespace SolveRix{
-    public class MiderexConst{
+    public class ArbConst{
         public static int langEnglish = 0;
         public static int langArabic = 1;
         public static int langFrench = 2;

@@ -7,7 +7,7 @@ using System.Drawing;
 
 namespace SolveRix
 {
-    public class MiderexConvert
+    public class ArbConvert
     {
         #region
         /// <summary>
@@ -49,8 +49,8 @@ namespace SolveRix
             {
                 string tmp = d.Trim();
 
-                MiderexGlobal.addMes("---------------");
-                MiderexGlobal.addMes(tmp);
+                ArbGlobal.addMes("---------------");
+                ArbGlobal.addMes(tmp);
                 // Spaces become dashes first, so the dash checks below also cover space-separated
                 // input.
                 tmp = tmp.Replace(" ", "-");
@@ -59,7 +59,7 @@ namespace SolveRix
                 {
                     tmp=tmp+"-01-01";
                 }
-                MiderexGlobal.addMes(tmp);
+                ArbGlobal.addMes(tmp);
 
                 if ((tmp.Length == 6 || tmp.Length == 7) && tmp.IndexOf("-") == 4)
                 {
@@ -70,11 +70,11 @@ namespace SolveRix
                 {
                     tmp += "/01";
                 }
-                MiderexGlobal.addMes(tmp);
+                ArbGlobal.addMes(tmp);
 
                 if (!IsCorrectDate(tmp))
                     return "";
-                return MiderexFormat.dateF(tmp);
+                return ArbFormat.dateF(tmp);
             }
             catch
             {
@@ -159,12 +159,12 @@ namespace SolveRix
                 }
                 catch
                 {
-                    return DateTime.ParseExact(uStr, MiderexSetting.getFormatDate(), null);
+                    return DateTime.ParseExact(uStr, ArbSetting.getFormatDate(), null);
                 }
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2262", ex, uStr + " / " + getDateDefault().ToString());
+                ArbGlobal.addError("SolveRix2262", ex, uStr + " / " + getDateDefault().ToString());
                 return getDateDefault();
             }
         }
@@ -185,12 +185,12 @@ namespace SolveRix
                 }
                 catch
                 {
-                    return DateTime.ParseExact(uStr, MiderexSetting.getFormatDateTime(), null);
+                    return DateTime.ParseExact(uStr, ArbSetting.getFormatDateTime(), null);
                 }
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2176", ex, uStr);
+                ArbGlobal.addError("SolveRix2176", ex, uStr);
                 return getDateDefault();
             }
         }
@@ -212,16 +212,16 @@ namespace SolveRix
 
                 try
                 {
-                    return Convert.ToDateTime(MiderexFormat.dateF(t) + " " + uStr);
+                    return Convert.ToDateTime(ArbFormat.dateF(t) + " " + uStr);
                 }
                 catch
                 {
-                    return DateTime.ParseExact(MiderexFormat.dateF(t) + " " + uStr, MiderexSetting.getFormatDate() + " " + MiderexSetting.getFormatTime(), null);
+                    return DateTime.ParseExact(ArbFormat.dateF(t) + " " + uStr, ArbSetting.getFormatDate() + " " + ArbSetting.getFormatTime(), null);
                 }
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2177", ex);
+                ArbGlobal.addError("SolveRix2177", ex);
                 return getDateDefault();
             }
         }
@@ -246,7 +246,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2184", ex);
+                ArbGlobal.addError("SolveRix2184", ex);
                 return def;
             }
         }
@@ -315,7 +315,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2185", ex);
+                ArbGlobal.addError("SolveRix2185", ex);
                 return def;
             }
         }
@@ -379,7 +379,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2178", ex);
+                ArbGlobal.addError("SolveRix2178", ex);
                 return def;
             }
         }
@@ -414,7 +414,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2133", ex);
+                ArbGlobal.addError("SolveRix2133", ex);
                 return def;
             }
         }
@@ -434,7 +434,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2182", ex);
+                ArbGlobal.addError("SolveRix2182", ex);
                 return "false";
             }
         }
@@ -457,7 +457,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2179", ex);
+                ArbGlobal.addError("SolveRix2179", ex);
                 return 0;
             }
         }
@@ -559,7 +559,7 @@ namespace SolveRix
             }
             catch(Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2134", ex);
+                ArbGlobal.addError("SolveRix2134", ex);
                 return def;
             }
         }
@@ -836,7 +836,7 @@ namespace SolveRix
 
         public static String addTimeNow(DateTime uDate)
         {
-            return MiderexDateTime.ReplaceTime(uDate, System.DateTime.Now).ToString();
+            return ArbDateTime.ReplaceTime(uDate, System.DateTime.Now).ToString();
         }
         #endregion
 
@@ -846,11 +846,11 @@ namespace SolveRix
         /// Encodes one character at a time as lowercase UTF-8 hex; len counts bytes, not
         /// characters. "é" gives text "c3a9" and len 2.
         /// </summary>
-        public static MiderexClass.THexRes StrToHex_B(string s)
+        public static ArbClass.THexRes StrToHex_B(string s)
         {
             s = s.Trim();
 
-            MiderexClass.THexRes result = new MiderexClass.THexRes();
+            ArbClass.THexRes result = new ArbClass.THexRes();
 
             for (int i = 0; i < s.Length; i++)
             {
@@ -997,83 +997,83 @@ namespace SolveRix
         /// unaffected. Checks run in order and the first match wins. Anything unrecognised maps to
         /// Gold, and null input throws.
         /// </summary>
-        public static MiderexCurrencyInfo.Currencies getCurrencies(string currencyCode)
+        public static ArbCurrencyInfo.Currencies getCurrencies(string currencyCode)
         {
             currencyCode = currencyCode.ToUpper();
 
             if (currencyCode.Equals("SYP") || currencyCode.Equals("S.Y") || currencyCode.Equals("SY") || currencyCode.Equals("SYRIAN POUND") || currencyCode.Equals("ل.س") ||
                 currencyCode.Equals("ل.س."))
             {
-                return MiderexCurrencyInfo.Currencies.Syria;
+                return ArbCurrencyInfo.Currencies.Syria;
             }
 
             if (currencyCode.Equals("SAR") || currencyCode.Equals("S.A") || currencyCode.Equals("SA") || currencyCode.Equals("SAUDI RIYAL") || currencyCode.Equals("ر.س")
                 || currencyCode.Equals("ر.س.") || currencyCode.Equals("﷼ سعودي"))
             {
-                return MiderexCurrencyInfo.Currencies.SaudiArabia;
+                return ArbCurrencyInfo.Currencies.SaudiArabia;
             }
 
             if (currencyCode.Equals("YER") || currencyCode.Equals("Y.R") || currencyCode.Equals("YR") || currencyCode.Equals("YEMENI RIYAL") || currencyCode.Equals("ر.ي")
                 || currencyCode.Equals("ر.ي.") || currencyCode.Equals("﷼ يمني"))
             {
-                return MiderexCurrencyInfo.Currencies.Yemeni;
+                return ArbCurrencyInfo.Currencies.Yemeni;
             }
 
             if (currencyCode.Equals("EGP") || currencyCode.Equals("L.E") || currencyCode.Equals("LE") || currencyCode.Equals("EGYPT POUND") || currencyCode.Equals("جـ.م")
                 || currencyCode.Equals("جـ.م.") || currencyCode.Equals("حـ.م") || currencyCode.Equals("حـ.م.") || currencyCode.Equals("جنيه مصري"))
             {
-                return MiderexCurrencyInfo.Currencies.Egypt;
+                return ArbCurrencyInfo.Currencies.Egypt;
             }
 
             if (currencyCode.Equals("AED") || currencyCode.Equals("D.H") || currencyCode.Equals("DH") || currencyCode.Equals("UAE DIRHAM") || currencyCode.Equals("د.هـ")
                 || currencyCode.Equals("د.هـ.") || currencyCode.Equals("درهم"))
             {
-                return MiderexCurrencyInfo.Currencies.UAE;
+                return ArbCurrencyInfo.Currencies.UAE;
             }
 
             if (currencyCode.Equals("JOD") || currencyCode.Equals("J.D") || currencyCode.Equals("JD") || currencyCode.Equals("JORDANIAN DINAR") || currencyCode.Equals("د.أ")
                 || currencyCode.Equals("دينار أردني"))
             {
-                return MiderexCurrencyInfo.Currencies.Jordan;
+                return ArbCurrencyInfo.Currencies.Jordan;
             }
 
             if (currencyCode.Equals("OMR") || currencyCode.Equals("R.O") || currencyCode.Equals("RO") || currencyCode.Equals("OMANI RIAL") || currencyCode.Equals("ر.ع")
                 || currencyCode.Equals("ر.ع.") || currencyCode.Equals("ريال عماني"))
             {
-                return MiderexCurrencyInfo.Currencies.Oman;
+                return ArbCurrencyInfo.Currencies.Oman;
             }
 
             if (currencyCode.Equals("LBP") || currencyCode.Equals("L.L") || currencyCode.Equals("LL") || currencyCode.Equals("LEBANESE POUND") || currencyCode.Equals("ل.ل")
                 || currencyCode.Equals("ل.ل."))
             {
-                return MiderexCurrencyInfo.Currencies.Lebanon;
+                return ArbCurrencyInfo.Currencies.Lebanon;
             }
             
             if (currencyCode.Equals("TR") || currencyCode.Equals("T.R") || currencyCode.Equals("₺") || currencyCode.Equals("TURKISH LIRA") || currencyCode.Equals("ل.ت")
                 || currencyCode.Equals("ل.ت."))
             {
-                return MiderexCurrencyInfo.Currencies.Turkish;
+                return ArbCurrencyInfo.Currencies.Turkish;
             }
 
             if (currencyCode.Equals("IQD") || currencyCode.Equals("I.D") || currencyCode.Equals("ID") || currencyCode.Equals("IRAQ DINAR") || currencyCode.Equals("د.ع")
                 || currencyCode.Equals("دينار عراقي"))
             {
-                return MiderexCurrencyInfo.Currencies.Iraqi;
+                return ArbCurrencyInfo.Currencies.Iraqi;
             }
 
             if (currencyCode.Equals("USD") || currencyCode.Equals("U.S") || currencyCode.Equals("US") || currencyCode.Equals("$") || currencyCode.Equals("US DOLLAR")
                 || currencyCode.Equals("دولار أمريكي") || currencyCode.Equals("دولار أمريكي"))
             {
-                return MiderexCurrencyInfo.Currencies.US;
+                return ArbCurrencyInfo.Currencies.US;
             }
 
             if (currencyCode.Equals("EUR") || currencyCode.Equals("E.U") || currencyCode.Equals("EU") || currencyCode.Equals("€") || currencyCode.Equals("EURO")
                 || currencyCode.Equals("الأورو") || currencyCode.Equals("يورو"))
             {
-                return MiderexCurrencyInfo.Currencies.Euro;
+                return ArbCurrencyInfo.Currencies.Euro;
             }
 
-            return MiderexCurrencyInfo.Currencies.Gold;
+            return ArbCurrencyInfo.Currencies.Gold;
         }
         #endregion
 

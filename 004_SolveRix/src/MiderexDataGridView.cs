@@ -1,4 +1,4 @@
-using MiderexClass;
+using static SolveRix.ArbClass;
 using Excel = Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections.Generic;
@@ -125,7 +125,7 @@ namespace SolveRix
         private string f_RegName = "";
 
         [DefaultValue(null)]
-        public MiderexFormGeneral FormParent
+        public ArbFormGeneral FormParent
 		{
 			get
 			{
@@ -530,7 +530,7 @@ namespace SolveRix
 
         private int indexDeleteShortcuts = 0;
 
-        private MiderexFormGeneral formParent = null;
+        private ArbFormGeneral formParent = null;
 
         private MiderexCalculator calculator = null;
 		public MiderexDataGridView() : base()
@@ -553,7 +553,7 @@ namespace SolveRix
         {
             try
             {
-                if (this.isShortcutDelete && e.KeyData == MiderexShortcuts.getDeleteCell())
+                if (this.isShortcutDelete && e.KeyData == ArbShortcuts.getDeleteCell())
                 {
                     if (base.CurrentRow != null && base.CurrentCell != null)
                     {
@@ -570,7 +570,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2239", exc);
+                ArbGlobal.addError("SolveRix2239", exc);
             }
         }
 
@@ -588,79 +588,79 @@ namespace SolveRix
                     this.createMenu2(this.menuGridBill);
 
                     this.menuConsumer = new ToolStripMenuItem();
-                    this.menuConsumer.Text = MiderexGlobal.getLang("Consumer");
+                    this.menuConsumer.Text = ArbGlobal.getLang("Consumer");
                     this.menuConsumer.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuConsumer.Visible = false;
                     this.menuGridBill.Items.Add(this.menuConsumer);
 
                     this.menuWholesale = new ToolStripMenuItem();
-                    this.menuWholesale.Text = MiderexGlobal.getLang("Wholesale");
+                    this.menuWholesale.Text = ArbGlobal.getLang("Wholesale");
                     this.menuWholesale.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuWholesale.Visible = false;
                     this.menuGridBill.Items.Add(this.menuWholesale);
 
                     this.menuWholesaleHalf = new ToolStripMenuItem();
-                    this.menuWholesaleHalf.Text = MiderexGlobal.getLang("Wholesale Half");
+                    this.menuWholesaleHalf.Text = ArbGlobal.getLang("Wholesale Half");
                     this.menuWholesaleHalf.Visible = false;
                     this.menuWholesaleHalf.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuGridBill.Items.Add(this.menuWholesaleHalf);
 
                     this.menuDistributor = new ToolStripMenuItem();
-                    this.menuDistributor.Text = MiderexGlobal.getLang("Distributor");
+                    this.menuDistributor.Text = ArbGlobal.getLang("Distributor");
                     this.menuDistributor.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuDistributor.Visible = false;
                     this.menuGridBill.Items.Add(this.menuDistributor);
 
                     this.menuExport = new ToolStripMenuItem();
-                    this.menuExport.Text = MiderexGlobal.getLang("Export");
+                    this.menuExport.Text = ArbGlobal.getLang("Export");
                     this.menuExport.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuExport.Visible = false;
                     this.menuGridBill.Items.Add(this.menuExport);
 
                     this.menuMafraq = new ToolStripMenuItem();
-                    this.menuMafraq.Text = MiderexGlobal.getLang("Mafraq");
+                    this.menuMafraq.Text = ArbGlobal.getLang("Mafraq");
                     this.menuMafraq.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuMafraq.Visible = false;
                     this.menuGridBill.Items.Add(this.menuMafraq);
 
                     this.menuOffer = new ToolStripMenuItem();
-                    this.menuOffer.Text = MiderexGlobal.getLang("Offer");
+                    this.menuOffer.Text = ArbGlobal.getLang("Offer");
                     this.menuOffer.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuOffer.Visible = false;
                     this.menuGridBill.Items.Add(this.menuOffer);
 
                     this.menuMax = new ToolStripMenuItem();
-                    this.menuMax.Text = MiderexGlobal.getLang("Maximum");
+                    this.menuMax.Text = ArbGlobal.getLang("Maximum");
                     this.menuMax.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuMax.Visible = false;
                     this.menuGridBill.Items.Add(this.menuMax);
 
                     this.menuMiddle = new ToolStripMenuItem();
-                    this.menuMiddle.Text = MiderexGlobal.getLang("Middle");
+                    this.menuMiddle.Text = ArbGlobal.getLang("Middle");
                     this.menuMiddle.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuMiddle.Visible = false;
                     this.menuGridBill.Items.Add(this.menuMiddle);
 
                     this.menuLast = new ToolStripMenuItem();
-                    this.menuLast.Text = MiderexGlobal.getLang("The Last");
+                    this.menuLast.Text = ArbGlobal.getLang("The Last");
                     this.menuLast.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuLast.Visible = false;
                     this.menuGridBill.Items.Add(this.menuLast);
 
                     this.menuLastDeductionsAdditions = new ToolStripMenuItem();
-                    this.menuLastDeductionsAdditions.Text = MiderexGlobal.getLang("Last buy with deductions and additions");
+                    this.menuLastDeductionsAdditions.Text = ArbGlobal.getLang("Last buy with deductions and additions");
                     this.menuLastDeductionsAdditions.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuLastDeductionsAdditions.Visible = false;
                     this.menuGridBill.Items.Add(this.menuLastDeductionsAdditions);
 
                     this.menuAveragePurchase = new ToolStripMenuItem();
-                    this.menuAveragePurchase.Text = MiderexGlobal.getLang("The average purchase");
+                    this.menuAveragePurchase.Text = ArbGlobal.getLang("The average purchase");
                     this.menuAveragePurchase.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuAveragePurchase.Visible = false;
                     this.menuGridBill.Items.Add(this.menuAveragePurchase);
 
                     this.menuSales = new ToolStripMenuItem();
-                    this.menuSales.Text = MiderexGlobal.getLang("Last sale price");
+                    this.menuSales.Text = ArbGlobal.getLang("Last sale price");
                     this.menuSales.Click += new EventHandler(this.menuBillPrice_Click);
                     this.menuSales.Visible = false;
                     this.menuGridBill.Items.Add(this.menuSales);
@@ -673,7 +673,7 @@ namespace SolveRix
                     });
 
                     this.menuExtra3 = new ToolStripMenuItem();
-                    this.menuExtra3.Text = MiderexGlobal.getLang(this.menuName3);
+                    this.menuExtra3.Text = ArbGlobal.getLang(this.menuName3);
                     this.menuExtra3.Click += new EventHandler(this.menuExtra3_Click);
                     this.menuExtra3.Visible = false;
                     this.menuGridBill.Items.Add(this.menuExtra3);
@@ -718,26 +718,26 @@ namespace SolveRix
                     });
 
                     this.menuBillDelete = new ToolStripMenuItem();
-                    this.menuBillDelete.Text = MiderexGlobal.getLang("Delete");
+                    this.menuBillDelete.Text = ArbGlobal.getLang("Delete");
                     this.menuBillDelete.Click += new EventHandler(this.menuBillDelete_Click);
                     this.menuBillDelete.Visible = this.isMenuDelete;
-                    this.menuBillDelete.ShortcutKeys = MiderexShortcuts.getDeleteRow();
+                    this.menuBillDelete.ShortcutKeys = ArbShortcuts.getDeleteRow();
                     this.menuBillDelete.Image = global::SolveRix.Properties.Resources.delete_clipboard;
                     this.menuGridBill.Items.Add(this.menuBillDelete);
 
                     this.menuInsertRow = new ToolStripMenuItem();
-                    this.menuInsertRow.Text = MiderexGlobal.getLang("Insert row");
+                    this.menuInsertRow.Text = ArbGlobal.getLang("Insert row");
                     this.menuInsertRow.Click += new EventHandler(this.menuInsertRow_Click);
                     this.menuInsertRow.Visible = this.isMenuInsertRow;
-                    this.menuInsertRow.ShortcutKeys = MiderexShortcuts.getInsertRow();
+                    this.menuInsertRow.ShortcutKeys = ArbShortcuts.getInsertRow();
                     this.menuInsertRow.Image = global::SolveRix.Properties.Resources.miderex_add_row;
                     this.menuGridBill.Items.Add(this.menuInsertRow);
 
                     this.menuBillSearch = new ToolStripMenuItem();
-                    this.menuBillSearch.Text = MiderexGlobal.getLang("Search");
+                    this.menuBillSearch.Text = ArbGlobal.getLang("Search");
                     this.menuBillSearch.Click += new EventHandler(this.menuBillSearch_Click);
                     this.menuBillSearch.Visible = this.isMenuSearch;
-                    this.menuBillSearch.ShortcutKeys = MiderexShortcuts.getSearchAll();
+                    this.menuBillSearch.ShortcutKeys = ArbShortcuts.getSearchAll();
                     this.menuBillSearch.Image = global::SolveRix.Properties.Resources.search_clipboard;
                     this.menuGridBill.Items.Add(this.menuBillSearch);
 
@@ -749,21 +749,21 @@ namespace SolveRix
                     });
 
                     this.menuPasteColumns = new ToolStripMenuItem();
-                    this.menuPasteColumns.Text = MiderexGlobal.getLang("Paste Column");
+                    this.menuPasteColumns.Text = ArbGlobal.getLang("Paste Column");
                     this.menuPasteColumns.Click += new EventHandler(this.menuPasteColumns_Click);
                     this.menuPasteColumns.Visible = this.isMenuPasteColumns;
                     this.menuPasteColumns.Image = global::SolveRix.Properties.Resources.paste_clipboard;
                     this.menuGridBill.Items.Add(this.menuPasteColumns);
 
                     this.menuCopyColumns = new ToolStripMenuItem();
-                    this.menuCopyColumns.Text = MiderexGlobal.getLang("Copy Column");
+                    this.menuCopyColumns.Text = ArbGlobal.getLang("Copy Column");
                     this.menuCopyColumns.Click += new EventHandler(this.menuCopyColumns_Click);
                     this.menuCopyColumns.Visible = this.isMenuCopyColumns;
                     this.menuCopyColumns.Image = global::SolveRix.Properties.Resources.copy_clipboard;
                     this.menuGridBill.Items.Add(this.menuCopyColumns);
 
                     this.menuClearColumns = new ToolStripMenuItem();
-                    this.menuClearColumns.Text = MiderexGlobal.getLang("Clear Column");
+                    this.menuClearColumns.Text = ArbGlobal.getLang("Clear Column");
                     this.menuClearColumns.Click += new EventHandler(this.menuClearColumns_Click);
                     this.menuClearColumns.Visible = this.isMenuClearColumns;
                     this.menuClearColumns.Image = global::SolveRix.Properties.Resources.clear_clipboard;
@@ -777,14 +777,14 @@ namespace SolveRix
                     });
 
                     this.menuPasteTable = new ToolStripMenuItem();
-                    this.menuPasteTable.Text = MiderexGlobal.getLang("Paste Table");
+                    this.menuPasteTable.Text = ArbGlobal.getLang("Paste Table");
                     this.menuPasteTable.Click += new EventHandler(this.menuPasteTable_Click);
                     this.menuPasteTable.Visible = this.isMenuPasteTable;
                     this.menuPasteTable.Image = global::SolveRix.Properties.Resources.paste_clipboard;
                     this.menuGridBill.Items.Add(this.menuPasteTable);
 
                     this.menuCopyTable = new ToolStripMenuItem();
-                    this.menuCopyTable.Text = MiderexGlobal.getLang("Copy Table");
+                    this.menuCopyTable.Text = ArbGlobal.getLang("Copy Table");
                     this.menuCopyTable.Click += new EventHandler(this.menuCopyTable_Click);
                     this.menuCopyTable.Visible = this.isMenuCopyTable;
                     this.menuCopyTable.Image = global::SolveRix.Properties.Resources.copy_clipboard;
@@ -798,21 +798,21 @@ namespace SolveRix
                     });
 
                     this.menuBillExportCSV = new ToolStripMenuItem();
-                    this.menuBillExportCSV.Text = MiderexGlobal.getLang("Export CSV");
+                    this.menuBillExportCSV.Text = ArbGlobal.getLang("Export CSV");
                     this.menuBillExportCSV.Click += new EventHandler(this.menuBillExportCSV_Click);
                     this.menuBillExportCSV.Visible = this.isMenuExport;
                     this.menuBillExportCSV.Image = global::SolveRix.Properties.Resources.csv_clipboard;
                     this.menuGridBill.Items.Add(this.menuBillExportCSV);
 
                     this.menuBillExportExcel = new ToolStripMenuItem();
-                    this.menuBillExportExcel.Text = MiderexGlobal.getLang("Export Excel");
+                    this.menuBillExportExcel.Text = ArbGlobal.getLang("Export Excel");
                     this.menuBillExportExcel.Click += new EventHandler(this.menuBillExportExcel_Click);
                     this.menuBillExportExcel.Visible = this.isMenuExport;
                     this.menuBillExportExcel.Image = global::SolveRix.Properties.Resources.excel_clipboard;
                     this.menuGridBill.Items.Add(this.menuBillExportExcel);
 
                     this.menuBillEquation = new ToolStripMenuItem();
-                    this.menuBillEquation.Text = MiderexGlobal.getLang("Equation");
+                    this.menuBillEquation.Text = ArbGlobal.getLang("Equation");
                     this.menuBillEquation.Click += new EventHandler(this.menuBillEquation_Click);
                     this.menuBillEquation.Visible = this.isMenuEquation;
                     this.menuBillEquation.Image = global::SolveRix.Properties.Resources.equation;
@@ -825,7 +825,7 @@ namespace SolveRix
                     });
 
                     this.menuBillProperties = new ToolStripMenuItem();
-                    this.menuBillProperties.Text = MiderexGlobal.getLang("Properties");
+                    this.menuBillProperties.Text = ArbGlobal.getLang("Properties");
                     this.menuBillProperties.Click += new EventHandler(this.menuBillProperties_Click);
                     this.menuBillProperties.Visible = false;
                     this.menuBillProperties.Image = global::SolveRix.Properties.Resources.property;
@@ -841,7 +841,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2193", exc);
+                ArbGlobal.addError("SolveRix2193", exc);
             }
         }
 
@@ -893,25 +893,25 @@ namespace SolveRix
                     this.menuSales.Visible = false;
                     this.menuPriceTool.Visible = false;
 
-                    this.menuExtra3.Text = MiderexGlobal.getLang(this.menuName3);
+                    this.menuExtra3.Text = ArbGlobal.getLang(this.menuName3);
 
                     if (this.indexMenuAcc != -1)
                     {
-                        this.menuBillCard.Text = MiderexGlobal.getLang("Accounts Card");
+                        this.menuBillCard.Text = ArbGlobal.getLang("Accounts Card");
                     }
                     else
                     {
-                        this.menuBillCard.Text = MiderexGlobal.getLang("Materials Card");
+                        this.menuBillCard.Text = ArbGlobal.getLang("Materials Card");
                     }
 
                     if (this.indexMenuAcc != -1)
                     {
-                        this.menuBillReport1.Text = MiderexGlobal.getLang("Report Ledger");
+                        this.menuBillReport1.Text = ArbGlobal.getLang("Report Ledger");
                     }
                     else
                     {
-                        this.menuBillReport1.Text = MiderexGlobal.getLang("Article movement report");
-                        this.menuBillReport2.Text = MiderexGlobal.getLang("Materials inventory report");
+                        this.menuBillReport1.Text = ArbGlobal.getLang("Article movement report");
+                        this.menuBillReport2.Text = ArbGlobal.getLang("Materials inventory report");
                         this.menuBillTools.Text = this.TextCardTools;
                     }
 
@@ -924,22 +924,22 @@ namespace SolveRix
                         }
                         if (row != -1)
                         {
-                            MiderexClass.MaterialPrices materialPrice = new MaterialPrices();
+                            ArbClass.MaterialPrices materialPrice = new MaterialPrices();
                             OnClickPrice(this, new EventArgs(), row, ref materialPrice);
                             
-                            this.menuWholesale.Text = MiderexGlobal.getLang("Wholesale") + ": " + this.priceFormat(materialPrice.wholesale);
-                            this.menuWholesaleHalf.Text = MiderexGlobal.getLang("Wholesale Half") + ": " + this.priceFormat(materialPrice.wholesaleHalf);
-                            this.menuDistributor.Text = MiderexGlobal.getLang("Distributor") + ": " + this.priceFormat(materialPrice.distributor);
-                            this.menuExport.Text = MiderexGlobal.getLang("Export") + ": " + this.priceFormat(materialPrice.export);
-                            this.menuMafraq.Text = MiderexGlobal.getLang("Mafraq") + ": " + this.priceFormat(materialPrice.mafraq);
-                            this.menuConsumer.Text = MiderexGlobal.getLang("Consumer") + ": " + this.priceFormat(materialPrice.consumer);
-                            this.menuOffer.Text = MiderexGlobal.getLang("Offer") + ": " + this.priceFormat(materialPrice.offer);
-                            this.menuLast.Text = MiderexGlobal.getLang("The last") + ": " + this.priceFormat(materialPrice.last);
-                            this.menuAveragePurchase.Text = MiderexGlobal.getLang("The average purchase") + ": " + this.priceFormat(materialPrice.averagePurchase);
-                            this.menuMiddle.Text = MiderexGlobal.getLang("Middle") + ": " + this.priceFormat(materialPrice.middle);
-                            this.menuMax.Text = MiderexGlobal.getLang("Maximum") + ": " + this.priceFormat(materialPrice.max);
-                            this.menuSales.Text = MiderexGlobal.getLang("Last sale price") + ": " + this.priceFormat(materialPrice.lastSales);
-                            this.menuLastDeductionsAdditions.Text = MiderexGlobal.getLang("Last buy with deductions and additions") + ": " + this.priceFormat(materialPrice.lastDeductionsAdditions);
+                            this.menuWholesale.Text = ArbGlobal.getLang("Wholesale") + ": " + this.priceFormat(materialPrice.wholesale);
+                            this.menuWholesaleHalf.Text = ArbGlobal.getLang("Wholesale Half") + ": " + this.priceFormat(materialPrice.wholesaleHalf);
+                            this.menuDistributor.Text = ArbGlobal.getLang("Distributor") + ": " + this.priceFormat(materialPrice.distributor);
+                            this.menuExport.Text = ArbGlobal.getLang("Export") + ": " + this.priceFormat(materialPrice.export);
+                            this.menuMafraq.Text = ArbGlobal.getLang("Mafraq") + ": " + this.priceFormat(materialPrice.mafraq);
+                            this.menuConsumer.Text = ArbGlobal.getLang("Consumer") + ": " + this.priceFormat(materialPrice.consumer);
+                            this.menuOffer.Text = ArbGlobal.getLang("Offer") + ": " + this.priceFormat(materialPrice.offer);
+                            this.menuLast.Text = ArbGlobal.getLang("The last") + ": " + this.priceFormat(materialPrice.last);
+                            this.menuAveragePurchase.Text = ArbGlobal.getLang("The average purchase") + ": " + this.priceFormat(materialPrice.averagePurchase);
+                            this.menuMiddle.Text = ArbGlobal.getLang("Middle") + ": " + this.priceFormat(materialPrice.middle);
+                            this.menuMax.Text = ArbGlobal.getLang("Maximum") + ": " + this.priceFormat(materialPrice.max);
+                            this.menuSales.Text = ArbGlobal.getLang("Last sale price") + ": " + this.priceFormat(materialPrice.lastSales);
+                            this.menuLastDeductionsAdditions.Text = ArbGlobal.getLang("Last buy with deductions and additions") + ": " + this.priceFormat(materialPrice.lastDeductionsAdditions);
 
                             this.menuWholesale.Tag = materialPrice.wholesale;
                             this.menuWholesaleHalf.Tag = materialPrice.wholesaleHalf;
@@ -975,7 +975,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2194", exc);
+                ArbGlobal.addError("SolveRix2194", exc);
             }
         }
 
@@ -998,7 +998,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2195", exc);
+                ArbGlobal.addError("SolveRix2195", exc);
             }
         }
 
@@ -1034,7 +1034,7 @@ namespace SolveRix
                     int row = base.CurrentRow.Index;
                     if (row != -1)
                     {
-                        MiderexClass.EventGridProperty property = new MiderexClass.EventGridProperty();
+                        ArbClass.EventGridProperty property = new ArbClass.EventGridProperty();
                         property.row = row;
                         if (this.OnClickMenuExtra != null)
                         {
@@ -1045,7 +1045,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2077", exc);
+                ArbGlobal.addError("SolveRix2077", exc);
             }
         }
 
@@ -1076,7 +1076,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2196", exc);
+                ArbGlobal.addError("SolveRix2196", exc);
             }
         }
 
@@ -1089,11 +1089,11 @@ namespace SolveRix
         {
             try
             {
-                this.exportToExcel(this.titleName, MiderexGlobal.isRightLayout());
+                this.exportToExcel(this.titleName, ArbGlobal.isRightLayout());
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2199", ex);
+                ArbGlobal.addError("SolveRix2199", ex);
             }
         }
 
@@ -1154,7 +1154,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2197", exc);
+                ArbGlobal.addError("SolveRix2197", exc);
             }
         }
 
@@ -1172,7 +1172,7 @@ namespace SolveRix
                         setBeginUpdate();
                         try
                         {
-                            string[] s = MiderexGlobal.getArray(Clipboard.GetText());
+                            string[] s = ArbGlobal.getArray(Clipboard.GetText());
                             if (s != null)
                             {
                                 this.setMaxProgress(s.Length);
@@ -1187,7 +1187,7 @@ namespace SolveRix
                                     {
                                         if (base.Rows[r].Cells[col] is DataGridViewCheckBoxCell)
                                         {
-                                            base.Rows[r].Cells[col].Value = MiderexConvert.strToBool(a);
+                                            base.Rows[r].Cells[col].Value = ArbConvert.strToBool(a);
                                         }
                                         else
                                         {
@@ -1215,7 +1215,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2197", exc);
+                ArbGlobal.addError("SolveRix2197", exc);
             }
         }
 
@@ -1242,7 +1242,7 @@ namespace SolveRix
                         string value = "";
                         for (int i = row; i < base.Rows.Count; i++)
                         {
-                            value += MiderexConvert.Str(base.Rows[i].Cells[col].Value);
+                            value += ArbConvert.Str(base.Rows[i].Cells[col].Value);
                             value += Environment.NewLine;
                             if (i % 100 == 0)
                             {
@@ -1260,7 +1260,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2200", exc);
+                ArbGlobal.addError("SolveRix2200", exc);
             }
         }
 
@@ -1281,7 +1281,7 @@ namespace SolveRix
                 this.showDialogWaiting();
                 try
                 {
-                    string[] s = MiderexGlobal.getArray(Clipboard.GetText());
+                    string[] s = ArbGlobal.getArray(Clipboard.GetText());
                     if (s != null)
                     {
                         this.setMaxProgress(s.Length);
@@ -1334,7 +1334,7 @@ namespace SolveRix
                                         {
                                             if (base.Rows[r].Cells[col2] is DataGridViewCheckBoxCell)
                                             {
-                                                base.Rows[r].Cells[col2].Value = MiderexConvert.strToBool(a);
+                                                base.Rows[r].Cells[col2].Value = ArbConvert.strToBool(a);
                                             }
                                             else
                                             {
@@ -1363,7 +1363,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2201", exc);
+                ArbGlobal.addError("SolveRix2201", exc);
             }
         }
 
@@ -1409,7 +1409,7 @@ namespace SolveRix
                                     {
                                         a += "\t";
                                     }
-                                    a += MiderexConvert.Str(this[col2, i].Value);
+                                    a += ArbConvert.Str(this[col2, i].Value);
                                 }
                             }
 
@@ -1431,7 +1431,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2202", exc);
+                ArbGlobal.addError("SolveRix2202", exc);
             }
         }
 
@@ -1462,7 +1462,7 @@ namespace SolveRix
                 {
                     if (!base.Rows[row].Cells[col].ReadOnly)
                     {
-                        if (MessageBox.Show(MiderexGlobal.lang.getLang("Are you sure to delete the selected record?"), MiderexGlobal.lang.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        if (MessageBox.Show(ArbGlobal.lang.getLang("Are you sure to delete the selected record?"), ArbGlobal.lang.getLang("Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
                             for (int i = row; i < base.Rows.Count; i++)
                             {
@@ -1483,7 +1483,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2203", exc);
+                ArbGlobal.addError("SolveRix2203", exc);
             }
         }
 
@@ -1511,7 +1511,7 @@ namespace SolveRix
             {
                 MiderexFormDialogInput form = new MiderexFormDialogInput();
                 form.setViewType = true;
-                form.SetLang(MiderexGlobal.lang);
+                form.SetLang(ArbGlobal.lang);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     if (form.getCheckedType)
@@ -1526,7 +1526,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2077", exc);
+                ArbGlobal.addError("SolveRix2077", exc);
             }
         }
 
@@ -1539,7 +1539,7 @@ namespace SolveRix
                     int row = base.CurrentRow.Index;
                     if (row != -1)
                     {
-                        MiderexClass.EventGridProperty property = new MiderexClass.EventGridProperty();
+                        ArbClass.EventGridProperty property = new ArbClass.EventGridProperty();
                         property.row = row;
                         this.clickCardMenu(property);
                         if (this.OnClickCard != null)
@@ -1551,7 +1551,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2077", exc);
+                ArbGlobal.addError("SolveRix2077", exc);
             }
         }
 
@@ -1564,7 +1564,7 @@ namespace SolveRix
                     int row = base.CurrentRow.Index;
                     if (row != -1)
                     {
-                        MiderexClass.EventGridProperty property = new MiderexClass.EventGridProperty();
+                        ArbClass.EventGridProperty property = new ArbClass.EventGridProperty();
                         property.row = row;
                         property.id = (int)((ToolStripMenuItem)sender).Tag;
                         this.clickReportMenu(property);
@@ -1577,7 +1577,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2077", exc);
+                ArbGlobal.addError("SolveRix2077", exc);
             }
         }
 
@@ -1590,7 +1590,7 @@ namespace SolveRix
                     int row = base.CurrentRow.Index;
                     if (row != -1)
                     {
-                        MiderexClass.EventGridProperty property = new MiderexClass.EventGridProperty();
+                        ArbClass.EventGridProperty property = new ArbClass.EventGridProperty();
                         property.row = row;
                         this.clickToolsMenu(property);
                         if (this.OnClickToolsCard != null)
@@ -1602,14 +1602,14 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2077", exc);
+                ArbGlobal.addError("SolveRix2077", exc);
             }
         }
 
         /// <summary>
         /// النقر على زر البطاقة
         /// </summary>
-        protected virtual void clickCardMenu(MiderexClass.EventGridProperty property)
+        protected virtual void clickCardMenu(ArbClass.EventGridProperty property)
         {
 
         }
@@ -1617,7 +1617,7 @@ namespace SolveRix
         /// <summary>
         /// النقر على الكشف
         /// </summary>
-        protected virtual void clickReportMenu(MiderexClass.EventGridProperty property)
+        protected virtual void clickReportMenu(ArbClass.EventGridProperty property)
         {
 
         }
@@ -1625,7 +1625,7 @@ namespace SolveRix
         /// <summary>
         /// النقر على تلزيمات
         /// </summary>
-        protected virtual void clickToolsMenu(MiderexClass.EventGridProperty property)
+        protected virtual void clickToolsMenu(ArbClass.EventGridProperty property)
         {
 
         }
@@ -1653,7 +1653,7 @@ namespace SolveRix
                     }
                     if (row != -1)
                     {
-                        MiderexGlobal.addMes("rowStart: " + row.ToString());
+                        ArbGlobal.addMes("rowStart: " + row.ToString());
                         this.addRow();
                         for (int i = base.Rows.Count - 1; i > row; i--)
                         {
@@ -1671,7 +1671,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2135", exc);
+                ArbGlobal.addError("SolveRix2135", exc);
             }
         }
 
@@ -1710,7 +1710,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2135", exc);
+                ArbGlobal.addError("SolveRix2135", exc);
             }
         }
 
@@ -1732,7 +1732,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2136", exc);
+                ArbGlobal.addError("SolveRix2136", exc);
                 return n;
             }
         }
@@ -1777,7 +1777,7 @@ namespace SolveRix
                             int col = this.getDisplayIndex(j);
                             if (base.Columns[col].Visible)
                             {
-                                line = line + currectStringFile(MiderexConvert.Str(this[col, i].Value)) + seperator;
+                                line = line + currectStringFile(ArbConvert.Str(this[col, i].Value)) + seperator;
                             }
                         }
                         csv.Add(line);
@@ -1808,7 +1808,7 @@ namespace SolveRix
                                 int col = gridTotal.getDisplayIndex(j);
                                 if (gridTotal.Columns[col].Visible)
                                 {
-                                    line = line + currectStringFile(MiderexConvert.Str(gridTotal[col, i].Value)) + seperator;
+                                    line = line + currectStringFile(ArbConvert.Str(gridTotal[col, i].Value)) + seperator;
                                 }
                             }
                             csv.Add(line);
@@ -1816,7 +1816,7 @@ namespace SolveRix
                     }
                 }
 
-                string filename = MiderexFiles.saveFileDialogCSV(tableName);
+                string filename = ArbFiles.saveFileDialogCSV(tableName);
                 if (!filename.Equals(""))
                 {
                     StreamWriter sw = new StreamWriter(filename, false, Encoding.UTF8);
@@ -1834,8 +1834,8 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexMessageBox.showError((MiderexFormLang)MiderexGlobal.frmMain, "Error saving");
-                MiderexGlobal.addError("SolveRix2137", exc);
+                MiderexMessageBox.showError((ArbFormLang)ArbGlobal.frmMain, "Error saving");
+                ArbGlobal.addError("SolveRix2137", exc);
 
                 return false;
             }
@@ -1884,7 +1884,7 @@ namespace SolveRix
             this.exportToExcel(tableName, isRight, null, null);
         }
 
-        public void exportToExcel(string tableName, bool isRight, MiderexDataGridView gridTotal, MiderexClass.FieldExcel[,] fieldExcel)
+        public void exportToExcel(string tableName, bool isRight, MiderexDataGridView gridTotal, ArbClass.FieldExcel[,] fieldExcel)
         {
             try
             {
@@ -1979,7 +1979,7 @@ namespace SolveRix
                                     int col = this.getDisplayIndex(j);
                                     if (this.Columns[col].Visible)
                                     {
-                                        worksheet.Cells[rowIndex, colIndex] = MiderexConvert.Str(this.Rows[i].Cells[col].Value);
+                                        worksheet.Cells[rowIndex, colIndex] = ArbConvert.Str(this.Rows[i].Cells[col].Value);
                                         worksheet.Cells[rowIndex, colIndex].Borders.Weight = 1;
                                         if (isLine)
                                         {
@@ -2048,7 +2048,7 @@ namespace SolveRix
                                     int col = gridTotal.getDisplayIndex(j);
                                     if (gridTotal.Columns[col].Visible)
                                     {
-                                        worksheet.Cells[rowIndex, colIndex] = MiderexConvert.Str(gridTotal.Rows[i].Cells[col].Value);
+                                        worksheet.Cells[rowIndex, colIndex] = ArbConvert.Str(gridTotal.Rows[i].Cells[col].Value);
                                         worksheet.Cells[rowIndex, colIndex].Borders.Weight = 1;
                                         if (isLine)
                                         {
@@ -2069,7 +2069,7 @@ namespace SolveRix
                     }
 
                     worksheet.Columns.AutoFit();
-                    string filename = MiderexFiles.saveFileDialogExcel(tableName);
+                    string filename = ArbFiles.saveFileDialogExcel(tableName);
                     if (!filename.Equals(""))
                     {
                         workbook.SaveAs(filename, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
@@ -2081,8 +2081,8 @@ namespace SolveRix
                 }
                 catch (Exception exc)
                 {
-                    MiderexGlobal.addError("SolveRix2233", exc);
-                    string errMessage = MiderexGlobal.getLang("Please make sure you have Excel installed") + Environment.NewLine + exc.Message;
+                    ArbGlobal.addError("SolveRix2233", exc);
+                    string errMessage = ArbGlobal.getLang("Please make sure you have Excel installed") + Environment.NewLine + exc.Message;
                     if (formParent == null)
                     {
                         MessageBox.Show(errMessage);
@@ -2103,7 +2103,7 @@ namespace SolveRix
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
-                MiderexGlobal.addError("SolveRix2233", exc);
+                ArbGlobal.addError("SolveRix2233", exc);
             }
         }
         /// <summary>
@@ -2155,7 +2155,7 @@ namespace SolveRix
                             {
                                 if (this[j, i].Value != null && this[j, i].Visible)
                                 {
-                                    string value = MiderexConvert.Str(this[j, i].Value).ToUpper().Trim();
+                                    string value = ArbConvert.Str(this[j, i].Value).ToUpper().Trim();
                                     if (value.Equals(text))
                                     {
                                         this.Rows[i].Selected = true;
@@ -2174,7 +2174,7 @@ namespace SolveRix
                         {
                             if (this[j, i].Value != null && this[j, i].Visible)
                             {
-                                string value = MiderexConvert.Str(this[j, i].Value).ToUpper();
+                                string value = ArbConvert.Str(this[j, i].Value).ToUpper();
                                 if (value.IndexOf(text) >= 0)
                                 {
                                     this.Rows[i].Selected = true;
@@ -2190,7 +2190,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2238", exc);
+                ArbGlobal.addError("SolveRix2238", exc);
             }
         }
         /// <summary>
@@ -2228,7 +2228,7 @@ namespace SolveRix
                         {
                             if (this[j, i].Value != null)
                             {
-                                string value = MiderexConvert.Str(this[j, i].Value).ToUpper();
+                                string value = ArbConvert.Str(this[j, i].Value).ToUpper();
                                 if (value.IndexOf(text) >= 0)
                                 {
                                     listRow[i] = true;
@@ -2246,7 +2246,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2207", exc);
+                ArbGlobal.addError("SolveRix2207", exc);
             }
             finally
             {
@@ -2269,7 +2269,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2208", exc);
+                ArbGlobal.addError("SolveRix2208", exc);
             }
         }
 
@@ -2310,7 +2310,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2209", exc);
+                ArbGlobal.addError("SolveRix2209", exc);
             }
         }
 
@@ -2334,7 +2334,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2235", exc);
+                ArbGlobal.addError("SolveRix2235", exc);
             }
         }
 
@@ -2364,7 +2364,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2259", exc, rowIndex.ToString());
+                ArbGlobal.addError("SolveRix2259", exc, rowIndex.ToString());
             }
         }
 
@@ -2475,7 +2475,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2192", exc);
+                ArbGlobal.addError("SolveRix2192", exc);
             }
         }
 
@@ -2509,7 +2509,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2192", exc);
+                ArbGlobal.addError("SolveRix2192", exc);
             }
         }
 
@@ -2602,7 +2602,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2253", exc);
+                ArbGlobal.addError("SolveRix2253", exc);
             }
             return true;
         }
@@ -2968,7 +2968,7 @@ namespace SolveRix
 
                             }
 
-                            MiderexGlobal.addMes(e.KeyCode.ToString());
+                            ArbGlobal.addMes(e.KeyCode.ToString());
                         }
                         // عدم تكرار الاختصار
                         for (int i = 0; i < this.RowCount; i++)
@@ -2992,7 +2992,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2255", exc);
+                ArbGlobal.addError("SolveRix2255", exc);
             }
         }
         /// <summary>
@@ -3002,10 +3002,10 @@ namespace SolveRix
         /// <param name="row"></param>
         public void calculatorCell(int col, int row)
         {
-            if (!MiderexConvert.IsCorrectDouble(base[col, row].Value, true))
+            if (!ArbConvert.IsCorrectDouble(base[col, row].Value, true))
             {
                 if (this.calculator == null) this.calculator = new MiderexCalculator();
-                if (this.calculator.getOperation(MiderexConvert.Str(base[col, row].Value)))
+                if (this.calculator.getOperation(ArbConvert.Str(base[col, row].Value)))
                 {
                     base[col, row].Value = this.calculator.ReturnOperation;
                 }
@@ -3018,27 +3018,27 @@ namespace SolveRix
             base.RowTemplate.Height = 22 + sizeFontWin;
         }
 
-        public void reloadStyle(MiderexClass.StyleApp style)
+        public void reloadStyle(ArbClass.StyleApp style)
         {
             if (this.isStyleColor)
             {
-                if (style == MiderexClass.StyleApp.tpBlue)
+                if (style == ArbClass.StyleApp.tpBlue)
                 {
                     this.BackgroundColor = ColorTranslator.FromHtml("#D9E4F1");
                 }
-                else if (style == MiderexClass.StyleApp.tpGreen)
+                else if (style == ArbClass.StyleApp.tpGreen)
                 {
                     this.BackgroundColor = ColorTranslator.FromHtml("#d1e7d1");
                 }
-                else if (style == MiderexClass.StyleApp.tpAndroid)
+                else if (style == ArbClass.StyleApp.tpAndroid)
                 {
                     this.BackgroundColor = ColorTranslator.FromHtml("#8f9fdb");
                 }
-                else if (style == MiderexClass.StyleApp.tpGray)
+                else if (style == ArbClass.StyleApp.tpGray)
                 {
                     this.BackgroundColor = ColorTranslator.FromHtml("#d3d3d3");
                 }
-                else if (style == MiderexClass.StyleApp.tpRed)
+                else if (style == ArbClass.StyleApp.tpRed)
                 {
                     this.BackgroundColor = ColorTranslator.FromHtml("#e888b3");
                 }
@@ -3100,7 +3100,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2256", exc);
+                ArbGlobal.addError("SolveRix2256", exc);
                 return base.ProcessDataGridViewKey(e);
             }
         }
@@ -3138,7 +3138,7 @@ namespace SolveRix
         /// </summary>
         public void setQty(int col, int row, double qty)
         {
-            this.setValue(col, row, MiderexFormat.qty(qty));
+            this.setValue(col, row, ArbFormat.qty(qty));
             base[col, row].Tag = qty;
         }
         /// <summary>
@@ -3154,7 +3154,7 @@ namespace SolveRix
         /// </summary>
         public void setPrice(int col, int row, double price, int decimalsPrice)
         {
-            this.setValue(col, row, MiderexFormat.price(price, false, decimalsPrice));
+            this.setValue(col, row, ArbFormat.price(price, false, decimalsPrice));
             base[col, row].Tag = price;
         }
         /// <summary>
@@ -3202,19 +3202,19 @@ namespace SolveRix
                 {
                     if (base[col, row].Tag is double)
                     {
-                        res = MiderexConvert.StrToDouble(base[col, row].Tag, 0);
+                        res = ArbConvert.StrToDouble(base[col, row].Tag, 0);
                     }
                 }
                 if (res == 0)
                 {
-                    res = MiderexConvert.StrToDouble(base[col, row].Value, 0);
+                    res = ArbConvert.StrToDouble(base[col, row].Value, 0);
                 }
                 return res;
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2256", exc);
-                return MiderexConvert.StrToDouble(base[col, row].Value, 0);
+                ArbGlobal.addError("SolveRix2256", exc);
+                return ArbConvert.StrToDouble(base[col, row].Value, 0);
             }
         }
 
@@ -3225,11 +3225,11 @@ namespace SolveRix
         {
             try
             {
-                return MiderexConvert.strToBool(base[col, row].Value, false);
+                return ArbConvert.strToBool(base[col, row].Value, false);
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2256", exc);
+                ArbGlobal.addError("SolveRix2256", exc);
                 return false;
             }
         }
@@ -3284,11 +3284,11 @@ namespace SolveRix
         {
             try
             {
-                return MiderexConvert.Str(base[col, row].Value, "");
+                return ArbConvert.Str(base[col, row].Value, "");
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2256", exc);
+                ArbGlobal.addError("SolveRix2256", exc);
                 return "";
             }
         }
@@ -3333,7 +3333,7 @@ namespace SolveRix
                 }
                 catch (Exception exc)
                 {
-                    MiderexGlobal.addError("SolveRix2156", exc);
+                    ArbGlobal.addError("SolveRix2156", exc);
                 }
             }
         }
@@ -3346,10 +3346,10 @@ namespace SolveRix
             try
             {
                 double oldPrice = this.getQty(col, row);
-                MiderexFormNumbersWindow formNumbers = new MiderexFormNumbersWindow();
+                ArbFormNumbersWindow formNumbers = new ArbFormNumbersWindow();
                 formNumbers.codeCurrncy = "";
-                formNumbers.TypeWindow = MiderexClass.TNumbersWindow.Qty;
-                if (formNumbers.ShowDialogLang((MiderexFormLang)this.FormParent) == System.Windows.Forms.DialogResult.OK)
+                formNumbers.TypeWindow = ArbClass.TNumbersWindow.Qty;
+                if (formNumbers.ShowDialogLang((ArbFormLang)this.FormParent) == System.Windows.Forms.DialogResult.OK)
                 {
                     double newPrice = formNumbers.inputPrice;
                     this.setQty(col, row, newPrice);
@@ -3362,7 +3362,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2156", exc);
+                ArbGlobal.addError("SolveRix2156", exc);
             }
             return false;
         }
@@ -3377,7 +3377,7 @@ namespace SolveRix
             }
             else
             {
-                return MiderexFormat.price(d);
+                return ArbFormat.price(d);
             }
         }
         /// <summary>
@@ -3391,7 +3391,7 @@ namespace SolveRix
             }
             else
             {
-                return MiderexFormat.price(d);
+                return ArbFormat.price(d);
             }
         }
         /// <summary>
@@ -3405,7 +3405,7 @@ namespace SolveRix
             }
             else
             {
-                return MiderexFormat.price(d, enableZero);
+                return ArbFormat.price(d, enableZero);
             }
         }
         /// <summary>
@@ -3460,7 +3460,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2156", exc);
+                ArbGlobal.addError("SolveRix2156", exc);
             }
         }
         /// <summary>
@@ -3486,7 +3486,7 @@ namespace SolveRix
             }
             catch (Exception exc)
             {
-                MiderexGlobal.addError("SolveRix2156", exc);
+                ArbGlobal.addError("SolveRix2156", exc);
             }
         }
     }

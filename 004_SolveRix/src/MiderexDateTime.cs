@@ -1,7 +1,7 @@
 using System;
 
 namespace SolveRix{
-    public class MiderexDateTime
+    public class ArbDateTime
     {
         public static DateTime ReplaceTime(DateTime dateTime, DateTime time)
         {
@@ -14,12 +14,12 @@ namespace SolveRix{
         }
         public static string ReplaceTime(string date, string time)
         {
-            string res = ReplaceTime(MiderexConvert.strToDateTime(date), time);
+            string res = ReplaceTime(ArbConvert.strToDateTime(date), time);
             return res;
         }
         public static string incDay(string date, double day)
         {
-            DateTime dt = MiderexConvert.strToDateTime(date);
+            DateTime dt = ArbConvert.strToDateTime(date);
             dt = dt.AddDays(day);
             return dt.ToString("yyyy-MM-dd HH:mm:ss");
         }
@@ -116,7 +116,7 @@ namespace SolveRix{
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2138", ex);
+                ArbGlobal.addError("SolveRix2138", ex);
                 r = "00:00";
             }
             return r;

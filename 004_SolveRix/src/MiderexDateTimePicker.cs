@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using MiderexClass;
+using static SolveRix.ArbClass;
 
 namespace SolveRix{
     public class MiderexDateTimePicker : DateTimePicker
@@ -19,7 +19,7 @@ namespace SolveRix{
         }
         private Color f_ColorEnter = Color.Azure;
         private Color f_ColorLeave = Color.White;
-        private TTypeDateTime f_TypeDateTime = TTypeDateTime.tdDate;
+        private TTypeDateTime f_TypeDateTime = TTypeDateTime.Date;
         private bool isLabel = false;
         private MiderexLabelTitle labelTitle = new MiderexLabelTitle();
         private string titleLabel = "";
@@ -35,7 +35,7 @@ namespace SolveRix{
             InitializeComponent();
             labelTitle.Visible = false;
         }
-        [DefaultValue(TTypeDateTime.tdDate)]
+        [DefaultValue(TTypeDateTime.Date)]
         public TTypeDateTime TypeDateTime
         {
             get { return f_TypeDateTime; }
@@ -87,7 +87,7 @@ namespace SolveRix{
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("SolveRix2228", ex);
+                        ArbGlobal.addError("SolveRix2228", ex);
                     }
                 }
                 else
@@ -101,7 +101,7 @@ namespace SolveRix{
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("SolveRix2229", ex);
+                        ArbGlobal.addError("SolveRix2229", ex);
                     }
                 }
             }
@@ -146,7 +146,7 @@ namespace SolveRix{
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2232", ex);
+                ArbGlobal.addError("SolveRix2232", ex);
             }
         }
 
@@ -238,14 +238,14 @@ namespace SolveRix{
                 int index = h.IndexOf(":");
                 if (index > 0)
                 {
-                    mhour = MiderexConvert.StrToInt(h.Substring(0, index), 0);
+                    mhour = ArbConvert.StrToInt(h.Substring(0, index), 0);
                     index = index + 1;
-                    mmin = MiderexConvert.StrToInt(h.Substring(index, h.Length - index), 0);
+                    mmin = ArbConvert.StrToInt(h.Substring(index, h.Length - index), 0);
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2048", ex);
+                ArbGlobal.addError("SolveRix2048", ex);
                 mhour = 0;
                 mmin = 0;
             }
@@ -265,11 +265,11 @@ namespace SolveRix{
         }
         public void replaceTime(DateTime time)
         {
-            setValue(MiderexDateTime.ReplaceTime(getValue(), time));
+            setValue(ArbDateTime.ReplaceTime(getValue(), time));
         }
         public void replaceDate(DateTime date)
         {
-            setValue(MiderexDateTime.ReplaceTime(date, getValue()));
+            setValue(ArbDateTime.ReplaceTime(date, getValue()));
         }
         public void setValue(DateTime value)
         {
@@ -277,11 +277,11 @@ namespace SolveRix{
         }
         public void setValue(string value)
         {
-            setDateTime(MiderexConvert.strToDateTime(value));
+            setDateTime(ArbConvert.strToDateTime(value));
         }
         public void setDateTime(string value)
         {
-            setDateTime(MiderexConvert.strToDateTime(value));
+            setDateTime(ArbConvert.strToDateTime(value));
         }
         public void setDateTime(DateTime value)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 
 namespace SolveRix{
-    public class MiderexDirectory
+    public class ArbDirectory
     {
         public static void DirectoryCopy(string sourceDirName, string destDirName, bool isCopySubDirs, bool isDelete)
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 
 namespace SolveRix{
-    public class MiderexFiles
+    public class ArbFiles
     {
         public static string PathPlugin
         {
@@ -19,7 +19,7 @@ namespace SolveRix{
                 string res;
                 try
                 {
-                    string path = MiderexSetting.pathFolderApp.Trim();
+                    string path = ArbSetting.pathFolderApp.Trim();
                     if (path == "")
                     {
                         res = Application.StartupPath + "\\";
@@ -40,7 +40,7 @@ namespace SolveRix{
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("SolveRix2164", ex);
+                    ArbGlobal.addError("SolveRix2164", ex);
                     return Application.StartupPath + "\\";
                 }
 
@@ -338,7 +338,7 @@ namespace SolveRix{
                 string res;
                 try
                 {
-                    string path = MiderexSetting.pathBackupOnline.Trim();
+                    string path = ArbSetting.pathBackupOnline.Trim();
                     if (path == "")
                     {
                         res = "";

@@ -1,4 +1,4 @@
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -14,10 +14,10 @@ namespace SolveRix
     /// Escape and saves a screenshot on Ctrl+Shift+P. The helpers marked for threads may be called
     /// from any thread.
     /// </summary>
-    public class MiderexFormBasic : MiderexFormStyle
+    public class ArbFormBasic : MiderexFormStyle
     {
         public delegate void EventProcessDialogKey(Object sender, Keys keyData);
-        public event MiderexFormBasic.EventProcessDialogKey OnEventProcessDialogKey;
+        public event ArbFormBasic.EventProcessDialogKey OnEventProcessDialogKey;
         public event EventHandler OnEventDownEnter;
         public event EventHandler OnEventDownRun;
         public event EventHandler OnEventDownOption;
@@ -43,7 +43,7 @@ namespace SolveRix
         }
         private bool isReg = true;
 
-        public MiderexFormBasic()
+        public ArbFormBasic()
         {
             InitializeComponent();
         }
@@ -120,21 +120,21 @@ namespace SolveRix
                         }
                         else
                         {
-                            if ((keyData == MiderexShortcuts.getSave()) && OnEventDownRun != null)
+                            if ((keyData == ArbShortcuts.getSave()) && OnEventDownRun != null)
                             {
                                 OnEventDownRun(this, new EventArgs());
                                 b = false;
                             }
                             else
                             {
-                                if ((keyData == MiderexShortcuts.getMoveTable()) && OnEventDownOption != null)
+                                if ((keyData == ArbShortcuts.getMoveTable()) && OnEventDownOption != null)
                                 {
                                     OnEventDownOption(this, new EventArgs());
                                     b = false;
                                 }
                                 else
                                 {
-                                    if ((keyData == MiderexShortcuts.getLockProgram()) && OnEventDownLock != null)
+                                    if ((keyData == ArbShortcuts.getLockProgram()) && OnEventDownLock != null)
                                     {
                                         OnEventDownLock(this, new EventArgs());
                                         b = false;
@@ -159,7 +159,7 @@ namespace SolveRix
             {
                 // A failure in any handler is logged, and the key is then passed to the base
                 // handling.
-                MiderexGlobal.addError("SolveRix2277", ex);
+                ArbGlobal.addError("SolveRix2277", ex);
                 b = base.ProcessDialogKey(keyData);
             }
             return b;
@@ -235,7 +235,7 @@ namespace SolveRix
         {
             // Changes only the calling thread's culture. A failure is logged and leaves the
             // culture unchanged.
-            if (MiderexSetting.isUseCultureInfoUS)
+            if (ArbSetting.isUseCultureInfoUS)
             {
                 try
                 {
@@ -243,13 +243,13 @@ namespace SolveRix
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("SolveRix2093", ex);
+                    ArbGlobal.addError("SolveRix2093", ex);
                 }
             }
         }
         public void setInfoCurrentSystem()
         {
-            if (MiderexSetting.isUseCultureInfoUS) setInfoCurrentUS();
+            if (ArbSetting.isUseCultureInfoUS) setInfoCurrentUS();
             else
             {
                 try
@@ -260,7 +260,7 @@ namespace SolveRix
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("SolveRix2093", ex);
+                    ArbGlobal.addError("SolveRix2093", ex);
                 }
             }
         }
@@ -279,13 +279,13 @@ namespace SolveRix
                     string fileImage = this.getFileNameImage();
                     if (fileImage.Equals("")) fileImage = this.Text;
 
-                    MiderexImage.saveImage(bmp, fileImage);
+                    ArbImage.saveImage(bmp, fileImage);
                 }
             }
             catch (Exception ex)
             {
                 // Drawing and saving failures are logged and not rethrown.
-                MiderexGlobal.addError("SolveRix2125", ex);
+                ArbGlobal.addError("SolveRix2125", ex);
             }
         }
 
@@ -306,7 +306,7 @@ namespace SolveRix
         {
             this.SuspendLayout();
             // 
-            // MiderexFormBasic
+            // ArbFormBasic
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

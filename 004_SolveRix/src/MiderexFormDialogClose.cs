@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System.Windows.Forms;
 
 namespace SolveRix
@@ -10,15 +10,15 @@ namespace SolveRix
     /// Exit confirmation dialog. When the form is shown modally, setting DialogResult closes it, so
     /// the caller of ShowDialog receives OK or Cancel.
     /// </summary>
-    public class MiderexFormDialogClose : MiderexFormLang
+    public class MiderexFormDialogClose : ArbFormLang
     {
         private System.ComponentModel.IContainer components = null;
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonClose;
-        private MiderexButton buttonOK;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonClose;
+        private ArbButton buttonOK;
         private PictureBox pictureBox1;
-        private MiderexLabel arLabel1;
-        private MiderexPanel miderexPanel1;
+        private ArbLabel arLabel1;
+        private ArbPanel miderexPanel1;
 
         public MiderexFormDialogClose()
         {
@@ -49,12 +49,12 @@ namespace SolveRix
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormDialogClose));
-            this.miderexPanel2 = new MiderexPanel();
-            this.buttonClose = new MiderexButton();
-            this.buttonOK = new MiderexButton();
+            this.miderexPanel2 = new ArbPanel();
+            this.buttonClose = new ArbButton();
+            this.buttonOK = new ArbButton();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.arLabel1 = new MiderexLabel();
-            this.miderexPanel1 = new MiderexPanel();
+            this.arLabel1 = new ArbLabel();
+            this.miderexPanel1 = new ArbPanel();
             this.miderexPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.miderexPanel1.SuspendLayout();
@@ -83,7 +83,7 @@ namespace SolveRix
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = MiderexClass.TypeImage.Cancel;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -99,7 +99,7 @@ namespace SolveRix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = MiderexClass.TypeImage.Ok;
+            this.buttonOK.TypeImage = ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -147,7 +147,7 @@ namespace SolveRix
             this.Name = "MiderexFormDialogClose";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "End the program";
-            this.TypeIcon = MiderexClass.TypeIcon.Exit;
+            this.TypeIcon = ArbClass.TypeIcon.Exit;
             this.miderexPanel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.miderexPanel1.ResumeLayout(false);

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System.ComponentModel;
 
 namespace SolveRix
@@ -14,12 +14,12 @@ namespace SolveRix
 
         private System.ComponentModel.IContainer components = null;
         
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonClose;
-        private MiderexButton buttonOK;
-        private MiderexPanel miderexPanel1;
-        public MiderexTextBox editSearch;
-        private MiderexCheckBox checkFilterSearch;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonClose;
+        private ArbButton buttonOK;
+        private ArbPanel miderexPanel1;
+        public ArbTextBox editSearch;
+        private ArbCheckBox checkFilterSearch;
         
         public MiderexFormDialogInput()
         {
@@ -52,7 +52,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2042", ex);
+                ArbGlobal.addError("SolveRix2042", ex);
             }
         }
 
@@ -108,12 +108,12 @@ namespace SolveRix
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormDialogInput));
-            this.miderexPanel2 = new MiderexPanel();
-            this.buttonClose = new MiderexButton();
-            this.buttonOK = new MiderexButton();
-            this.miderexPanel1 = new MiderexPanel();
-            this.editSearch = new MiderexTextBox();
-            this.checkFilterSearch = new MiderexCheckBox();
+            this.miderexPanel2 = new ArbPanel();
+            this.buttonClose = new ArbButton();
+            this.buttonOK = new ArbButton();
+            this.miderexPanel1 = new ArbPanel();
+            this.editSearch = new ArbTextBox();
+            this.checkFilterSearch = new ArbCheckBox();
             this.miderexPanel2.SuspendLayout();
             this.miderexPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -141,7 +141,7 @@ namespace SolveRix
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = MiderexClass.TypeImage.Cancel;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -157,7 +157,7 @@ namespace SolveRix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = MiderexClass.TypeImage.Ok;
+            this.buttonOK.TypeImage = ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -206,7 +206,7 @@ namespace SolveRix
             this.Name = "MiderexFormDialogInput";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Search";
-            this.TypeIcon = MiderexClass.TypeIcon.Search;
+            this.TypeIcon = ArbClass.TypeIcon.Search;
             this.miderexPanel2.ResumeLayout(false);
             this.miderexPanel1.ResumeLayout(false);
             this.miderexPanel1.PerformLayout();

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MiderexClass;
+using static SolveRix.ArbClass;
 
 namespace SolveRix
 {
@@ -21,15 +21,15 @@ namespace SolveRix
         /// the result stays unchanged.
         /// </summary>
         public MiderexCalculator calculator;
-        private MiderexPanel miderexPanel2;
-        private MiderexButton buttonClose;
-        private MiderexButton buttonOK;
-        private MiderexPanel miderexPanel1;
-        public MiderexTextBox editEquation;
-        public MiderexTextBox editVariable;
-        public MiderexTextBox editResult;
-        private MiderexPanel miderexPanel3;
-        private MiderexGroupBox miderexGroupBox1;
+        private ArbPanel miderexPanel2;
+        private ArbButton buttonClose;
+        private ArbButton buttonOK;
+        private ArbPanel miderexPanel1;
+        public ArbTextBox editEquation;
+        public ArbTextBox editVariable;
+        public ArbTextBox editResult;
+        private ArbPanel miderexPanel3;
+        private ArbGroupBox miderexGroupBox1;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// Standard Constructor
@@ -52,7 +52,7 @@ namespace SolveRix
             catch (Exception e)
             {
                 // Error Occurred
-                MiderexGlobal.addError("SolveRix2041", e);
+                ArbGlobal.addError("SolveRix2041", e);
             }
         }
 
@@ -121,15 +121,15 @@ namespace SolveRix
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormEquationGrid));
-            this.miderexPanel2 = new SolveRix.MiderexPanel();
-            this.buttonClose = new SolveRix.MiderexButton();
-            this.buttonOK = new SolveRix.MiderexButton();
-            this.miderexPanel1 = new SolveRix.MiderexPanel();
-            this.miderexPanel3 = new SolveRix.MiderexPanel();
-            this.editEquation = new SolveRix.MiderexTextBox();
-            this.miderexGroupBox1 = new SolveRix.MiderexGroupBox();
-            this.editResult = new SolveRix.MiderexTextBox();
-            this.editVariable = new SolveRix.MiderexTextBox();
+            this.miderexPanel2 = new SolveRix.ArbPanel();
+            this.buttonClose = new SolveRix.ArbButton();
+            this.buttonOK = new SolveRix.ArbButton();
+            this.miderexPanel1 = new SolveRix.ArbPanel();
+            this.miderexPanel3 = new SolveRix.ArbPanel();
+            this.editEquation = new SolveRix.ArbTextBox();
+            this.miderexGroupBox1 = new SolveRix.ArbGroupBox();
+            this.editResult = new SolveRix.ArbTextBox();
+            this.editVariable = new SolveRix.ArbTextBox();
             this.miderexPanel2.SuspendLayout();
             this.miderexPanel1.SuspendLayout();
             this.miderexPanel3.SuspendLayout();
@@ -159,7 +159,7 @@ namespace SolveRix
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = MiderexClass.TypeImage.Cancel;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -175,7 +175,7 @@ namespace SolveRix
             this.buttonOK.TabIndex = 3;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = MiderexClass.TypeImage.Ok;
+            this.buttonOK.TypeImage = ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -231,7 +231,7 @@ namespace SolveRix
             this.editResult.TabIndex = 1;
             this.editResult.Text = "0";
             this.editResult.TitleLabel = "Result";
-            this.editResult.TypeEdit = SolveRix.MiderexTextBox.TTypeEdit.teDouble;
+            this.editResult.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editVariable
             // 
@@ -242,7 +242,7 @@ namespace SolveRix
             this.editVariable.TabIndex = 0;
             this.editVariable.Text = "0";
             this.editVariable.TitleLabel = "Variable";
-            this.editVariable.TypeEdit = SolveRix.MiderexTextBox.TTypeEdit.teDouble;
+            this.editVariable.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             this.editVariable.TextChanged += new System.EventHandler(this.editEquation_TextChanged);
             // 
             // MiderexFormEquationGrid
@@ -258,7 +258,7 @@ namespace SolveRix
             this.Name = "MiderexFormEquationGrid";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Equation";
-            this.TypeIcon = MiderexClass.TypeIcon.Search;
+            this.TypeIcon = ArbClass.TypeIcon.Search;
             this.Shown += new System.EventHandler(this.MiderexFormEquationGrid_Shown);
             this.miderexPanel2.ResumeLayout(false);
             this.miderexPanel1.ResumeLayout(false);

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using MiderexClass;
+using static SolveRix.ArbClass;
 
 namespace SolveRix
 {
     /// <summary>
     /// Form General for aplication
     /// </summary>
-    public class MiderexFormGeneral : MiderexFormWaiting
+    public class ArbFormGeneral : MiderexFormWaiting
     {
         /// <summary>
         /// InitializeComponent never assigns this, so it stays null and Dispose only forwards to
@@ -17,7 +17,7 @@ namespace SolveRix
         /// <summary>
         /// Standard Constructor
         /// </summary>
-        public MiderexFormGeneral()
+        public ArbFormGeneral()
         {
             InitializeComponent();
         }

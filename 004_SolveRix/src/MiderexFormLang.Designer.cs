@@ -1,6 +1,6 @@
 namespace SolveRix
 {
-    partial class MiderexFormLang
+    partial class ArbFormLang
     {
         /// <summary>
         /// Required designer variable.
@@ -30,7 +30,7 @@ namespace SolveRix
         {
             this.SuspendLayout();
             // 
-            // MiderexFormLang
+            // ArbFormLang
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

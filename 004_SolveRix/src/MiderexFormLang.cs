@@ -4,16 +4,16 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public partial class MiderexFormLang : MiderexFormBasic
+    public partial class ArbFormLang : ArbFormBasic
     {
         /// <summary>
         /// Language set through SetLang. It stays null until a non-null language is passed, and
-        /// several members fall back to MiderexGlobal while it is null.
+        /// several members fall back to ArbGlobal while it is null.
         /// </summary>
-        MiderexLang lang = null;
+        ArbLang lang = null;
         bool isTranslate = true;
 
-        public MiderexFormLang()
+        public ArbFormLang()
         {
             InitializeComponent();
         }
@@ -25,16 +25,16 @@ namespace SolveRix
         [DefaultValue(true)]
         public bool IsTranslate{ get { return isTranslate; }set { isTranslate = value; } }
 
-        public MiderexLang Lang
+        public ArbLang Lang
         {
             get
             {
                 // Outside a running app only the form's own language is reported, which may be
-                // null. At run time a form without its own language reports MiderexGlobal.lang.
-                if (!MiderexGlobal.stateApp.isRunApp)
+                // null. At run time a form without its own language reports ArbGlobal.lang.
+                if (!ArbGlobal.stateApp.isRunApp)
                     return lang;
                 else if (lang == null)
-                    return MiderexGlobal.lang;
+                    return ArbGlobal.lang;
                 else
                     return lang;
             }
@@ -52,7 +52,7 @@ namespace SolveRix
         /// right-to-left, runs the Translation pass over child controls and applies the font size.
         /// The Layout pass over child controls waits for Shown.
         /// </summary>
-        public virtual void SetLang(MiderexLang language)
+        public virtual void SetLang(ArbLang language)
         {
             try
             {
@@ -61,11 +61,11 @@ namespace SolveRix
                 if (language != null)
                     reloadLangBefore(language.defType);
                 else
-                    reloadLangBefore(MiderexClass.LanguageType.None);
+                    reloadLangBefore(ArbClass.LanguageType.None);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2092", ex);
+                ArbGlobal.addError("SolveRix2092", ex);
             }
             try
             {
@@ -76,7 +76,7 @@ namespace SolveRix
                 lang = language;
                 // A language of type None forces left-to-right here. The third stage sets the
                 // direction again from isRightLayout when translation is on.
-                if (lang.defType == MiderexClass.LanguageType.None)
+                if (lang.defType == ArbClass.LanguageType.None)
                 {
                     RightToLeft = RightToLeft.No;
                     RightToLeftLayout = false;
@@ -88,7 +88,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2168", ex);
+                ArbGlobal.addError("SolveRix2168", ex);
             }
             finally
             {
@@ -98,11 +98,11 @@ namespace SolveRix
                 try
                 {
                     // The after hook always receives None, whatever language was applied.
-                    reloadLangAfter(MiderexClass.LanguageType.None);
+                    reloadLangAfter(ArbClass.LanguageType.None);
                 }
                 catch (Exception ex)
                 {
-                    MiderexGlobal.addError("SolveRix2092", ex);
+                    ArbGlobal.addError("SolveRix2092", ex);
                 }
             }
             try
@@ -130,15 +130,15 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2185", ex);
+                ArbGlobal.addError("SolveRix2185", ex);
             }
         }
 
-        protected virtual void reloadLangBefore(MiderexClass.LanguageType defType)
+        protected virtual void reloadLangBefore(ArbClass.LanguageType defType)
         {
         }
 
-        protected virtual void reloadLangAfter(MiderexClass.LanguageType defType)
+        protected virtual void reloadLangAfter(ArbClass.LanguageType defType)
         {
         }
 
@@ -158,14 +158,14 @@ namespace SolveRix
             {
                 if (lang == null)
                 {
-                    MiderexGlobal.getLang(s);
+                    ArbGlobal.getLang(s);
                     return s;
                 }
                 return lang.LangToLang(s);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2060", ex);
+                ArbGlobal.addError("SolveRix2060", ex);
                 return s;
             }
         }
@@ -179,13 +179,13 @@ namespace SolveRix
             try
             {
                 if (lang == null)
-                    return MiderexGlobal.isRightLayout();
+                    return ArbGlobal.isRightLayout();
                 else
                     return lang.isRightLayout();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2060", ex);
+                ArbGlobal.addError("SolveRix2060", ex);
                 return false;
             }
         }
@@ -194,7 +194,7 @@ namespace SolveRix
         /// There is no fallback to the global language here. With no form language set,
         /// lang.LangToLang throws, and the catch logs it and returns s unchanged.
         /// </summary>
-        public string getLang(MiderexClass.LanguageType type, string s)
+        public string getLang(ArbClass.LanguageType type, string s)
         {
             try
             {
@@ -202,7 +202,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2061", ex);
+                ArbGlobal.addError("SolveRix2061", ex);
                 return s;
             }
         }
@@ -222,12 +222,12 @@ namespace SolveRix
                 // call and does not stop the siblings here.
                 foreach (Control control in parent.Controls)
                 {
-                    if ((control as MiderexLabel) != null)
+                    if ((control as ArbLabel) != null)
                     {
-                        if ((control as MiderexLabel).IsTranslate)
+                        if ((control as ArbLabel).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
-                                (control as MiderexLabel).Text = getLang((control as MiderexLabel).Text);
+                                (control as ArbLabel).Text = getLang((control as ArbLabel).Text);
                         }
                     }
                     else if ((control as MiderexButtonTextBox) != null)
@@ -240,12 +240,12 @@ namespace SolveRix
                                 (control as MiderexButtonTextBox).MyRightToLeftLayout = isRightLayout;
                         }
                     }
-                    else if ((control as MiderexTextBox) != null)
+                    else if ((control as ArbTextBox) != null)
                     {
-                        if ((control as MiderexTextBox).IsTranslate)
+                        if ((control as ArbTextBox).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
-                                (control as MiderexTextBox).TitleLabel = getLang((control as MiderexTextBox).TitleLabel);
+                                (control as ArbTextBox).TitleLabel = getLang((control as ArbTextBox).TitleLabel);
                         }
                     }
                     else if ((control as MiderexCheckedListBox) != null)
@@ -264,33 +264,33 @@ namespace SolveRix
                                 (control as MiderexComboBox).TitleLabel = getLang((control as MiderexComboBox).TitleLabel);
                         }
                     }
-                    else if ((control as MiderexButton) != null)
+                    else if ((control as ArbButton) != null)
                     {
-                        if ((control as MiderexButton).IsTranslate)
+                        if ((control as ArbButton).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
                             {
-                                (control as MiderexButton).Text = getLang((control as MiderexButton).Text);
-                                (control as MiderexButton).TipText = getLang((control as MiderexButton).TipText);
-                                if ((control as MiderexButton).ContextMenuStrip != null)
-                                    SetLangContextMenuStrip((control as MiderexButton).ContextMenuStrip);
+                                (control as ArbButton).Text = getLang((control as ArbButton).Text);
+                                (control as ArbButton).TipText = getLang((control as ArbButton).TipText);
+                                if ((control as ArbButton).ContextMenuStrip != null)
+                                    SetLangContextMenuStrip((control as ArbButton).ContextMenuStrip);
                             }
                         }
                     }
-                    else if ((control as MiderexCheckBox) != null)
+                    else if ((control as ArbCheckBox) != null)
                     {
-                        if ((control as MiderexCheckBox).IsTranslate)
+                        if ((control as ArbCheckBox).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
-                                (control as MiderexCheckBox).Text = getLang((control as MiderexCheckBox).Text);
+                                (control as ArbCheckBox).Text = getLang((control as ArbCheckBox).Text);
                         }
                     }
-                    else if ((control as MiderexRadioButton) != null)
+                    else if ((control as ArbRadioButton) != null)
                     {
-                        if ((control as MiderexRadioButton).IsTranslate)
+                        if ((control as ArbRadioButton).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
-                                (control as MiderexRadioButton).Text = getLang((control as MiderexRadioButton).Text);
+                                (control as ArbRadioButton).Text = getLang((control as ArbRadioButton).Text);
                         }
                     }
                     else if ((control as MiderexGroupRadio) != null)
@@ -303,14 +303,14 @@ namespace SolveRix
                                 (control as MiderexGroupRadio).execute();
                         }
                     }
-                    else if ((control as MiderexGroupBox) != null)
+                    else if ((control as ArbGroupBox) != null)
                     {
-                        if ((control as MiderexGroupBox).IsTranslate)
+                        if ((control as ArbGroupBox).IsTranslate)
                         {
                             if (type == TypeLang.Translation)
-                                (control as MiderexGroupBox).Text = getLang((control as MiderexGroupBox).Text);
+                                (control as ArbGroupBox).Text = getLang((control as ArbGroupBox).Text);
                             if (type == TypeLang.Layout)
-                                (control as MiderexGroupBox).MyRightToLeftLayout = isRightLayout;
+                                (control as ArbGroupBox).MyRightToLeftLayout = isRightLayout;
                         }
                     }
                     else if ((control as MiderexDataGridView) != null)
@@ -336,12 +336,12 @@ namespace SolveRix
                                 SetLangContextMenuStrip((control as MiderexTreeView).ContextMenuStrip);
                         }
                     }
-                    else if ((control as MiderexPictureButton) != null)
+                    else if ((control as ArbPictureButton) != null)
                     {
-                        if ((control as MiderexPictureButton).ContextMenuStrip != null)
+                        if ((control as ArbPictureButton).ContextMenuStrip != null)
                         {
                             if (type == TypeLang.Translation)
-                                SetLangContextMenuStrip((control as MiderexPictureButton).ContextMenuStrip);
+                                SetLangContextMenuStrip((control as ArbPictureButton).ContextMenuStrip);
                         }
                     }
                     else if ((control as MiderexDateTimePicker) != null)
@@ -351,22 +351,22 @@ namespace SolveRix
                         if (type == TypeLang.Translation)
                             (control as MiderexDateTimePicker).TitleLabel = getLang((control as MiderexDateTimePicker).TitleLabel);
                     }
-                    else if ((control as MiderexPanel) != null)
+                    else if ((control as ArbPanel) != null)
                     {
-                        if ((control as MiderexPanel).IsTranslate)
+                        if ((control as ArbPanel).IsTranslate)
                         {
                             if (type == TypeLang.Layout)
-                                (control as MiderexPanel).MyRightToLeftLayout = isRightLayout;
+                                (control as ArbPanel).MyRightToLeftLayout = isRightLayout;
                         }
                     }
-                    else if ((control as MiderexTabPage) != null)
+                    else if ((control as ArbTabPage) != null)
                     {
-                        if ((control as MiderexTabPage).IsTranslate)
+                        if ((control as ArbTabPage).IsTranslate)
                         {
                             if (type == TypeLang.Layout)
                             {
                                 if (type == TypeLang.Layout)
-                                    (control as MiderexTabPage).MyRightToLeftLayout = isRightLayout;
+                                    (control as ArbTabPage).MyRightToLeftLayout = isRightLayout;
                             }
                         }
                     }
@@ -409,27 +409,27 @@ namespace SolveRix
                         // passes.
                         SetLangToolStrip((control as ToolStrip));
                     }
-                    else if ((control as MiderexPictureBox) != null)
+                    else if ((control as ArbPictureBox) != null)
                     {
-                        if ((control as MiderexPictureBox).ContextMenuStrip != null)
+                        if ((control as ArbPictureBox).ContextMenuStrip != null)
                         {
                             if (type == TypeLang.Translation)
-                                SetLangContextMenuStrip((control as MiderexPictureBox).ContextMenuStrip);
+                                SetLangContextMenuStrip((control as ArbPictureBox).ContextMenuStrip);
                         }
                     }
-                    else if ((control as MiderexListBox) != null)
+                    else if ((control as ArbListBox) != null)
                     {
-                        if ((control as MiderexListBox).ContextMenuStrip != null)
+                        if ((control as ArbListBox).ContextMenuStrip != null)
                         {
                             if (type == TypeLang.Translation)
-                                SetLangContextMenuStrip((control as MiderexListBox).ContextMenuStrip);
+                                SetLangContextMenuStrip((control as ArbListBox).ContextMenuStrip);
                         }
                         if (type == TypeLang.Layout)
                         {
                             if (isRightLayout)
-                                (control as MiderexListBox).RightToLeft = RightToLeft.Yes;
+                                (control as ArbListBox).RightToLeft = RightToLeft.Yes;
                             else
-                                (control as MiderexListBox).RightToLeft = RightToLeft.No;
+                                (control as ArbListBox).RightToLeft = RightToLeft.No;
                         }
                     }
 
@@ -440,7 +440,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2205", ex);
+                ArbGlobal.addError("SolveRix2205", ex);
             }
         }
 
@@ -453,7 +453,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2063", ex);
+                ArbGlobal.addError("SolveRix2063", ex);
             }
         }
 
@@ -469,7 +469,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2064", ex);
+                ArbGlobal.addError("SolveRix2064", ex);
             }
         }
 
@@ -493,7 +493,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2166", ex);
+                ArbGlobal.addError("SolveRix2166", ex);
             }
         }
 
@@ -515,7 +515,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2167", ex);
+                ArbGlobal.addError("SolveRix2167", ex);
             }
         }
 
@@ -540,7 +540,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2065", ex);
+                ArbGlobal.addError("SolveRix2065", ex);
             }
         }
 
@@ -563,11 +563,11 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2173", ex);
+                ArbGlobal.addError("SolveRix2173", ex);
             }
         }
 
-        public MiderexLang getLangClosing()
+        public ArbLang getLangClosing()
         {
             return null;
         }
@@ -579,12 +579,12 @@ namespace SolveRix
         {
             try
             {
-                if (MiderexGlobal.lang != null)
-                    SetLang(MiderexGlobal.lang);
+                if (ArbGlobal.lang != null)
+                    SetLang(ArbGlobal.lang);
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2213", ex);
+                ArbGlobal.addError("SolveRix2213", ex);
             }
         }
 
@@ -596,13 +596,13 @@ namespace SolveRix
         {
             try
             {
-                if (MiderexGlobal.stateApp.isOpenDB && MiderexGlobal.stateApp.typeShow == MiderexClass.TypeShow.ChileForm &&
-                    !MiderexSetting.isShowTaskbarWindows && !MiderexSetting.isShowFormInParent)
+                if (ArbGlobal.stateApp.isOpenDB && ArbGlobal.stateApp.typeShow == ArbClass.TypeShowApp.ChileForm &&
+                    !ArbSetting.isShowTaskbarWindows && !ArbSetting.isShowFormInParent)
                     ShowInTaskbar = false;
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2213", ex);
+                ArbGlobal.addError("SolveRix2213", ex);
             }
         }
 
@@ -616,7 +616,7 @@ namespace SolveRix
             this.Show();
         }
 
-        public void ShowLang(MiderexFormLang owner)
+        public void ShowLang(ArbFormLang owner)
         {
             setTaskbar();
             setLang();
@@ -650,7 +650,7 @@ namespace SolveRix
         /// <summary>
         /// The owner's thread decides where the dialog runs, so owner must not be null.
         /// </summary>
-        public DialogResult ShowDialogLang(MiderexFormLang owner)
+        public DialogResult ShowDialogLang(ArbFormLang owner)
         {
             if (owner.InvokeRequired)
             {
@@ -664,7 +664,7 @@ namespace SolveRix
             else
                 return ShowDialogLang2(owner);
         }
-        private DialogResult ShowDialogLang2(MiderexFormLang owner)
+        private DialogResult ShowDialogLang2(ArbFormLang owner)
         {
             setLang();
             return this.ShowDialog(owner);
@@ -686,8 +686,8 @@ namespace SolveRix
                 }
                 else
                 {
-                    if (control is MiderexTextBox)
-                        (control as MiderexTextBox).reloadLabel();
+                    if (control is ArbTextBox)
+                        (control as ArbTextBox).reloadLabel();
                     else if (control is MiderexComboBox)
                         (control as MiderexComboBox).reloadLabel();
                     else if (control is MiderexDateTimePicker)
@@ -708,8 +708,8 @@ namespace SolveRix
                 {
                     foreach (Control control in tabControl.TabPages[index].Controls)
                     {
-                        if (control is MiderexTextBox)
-                            (control as MiderexTextBox).reloadLabel();
+                        if (control is ArbTextBox)
+                            (control as ArbTextBox).reloadLabel();
                         else if (control is MiderexComboBox)
                             (control as MiderexComboBox).reloadLabel();
                         else if (control is MiderexDateTimePicker)
@@ -721,7 +721,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2063", ex);
+                ArbGlobal.addError("SolveRix2063", ex);
             }
         }
 
@@ -740,13 +740,13 @@ namespace SolveRix
             {
                 if (lang != null && isTranslate)
                     SetLangControl(this, lang.isRightLayout(), TypeLang.Layout);
-                if (MiderexGlobal.stateApp.isRunApp)
+                if (ArbGlobal.stateApp.isRunApp)
                     refreshLabelTitle(this);
                 reloadSizeForm();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2214", ex);
+                ArbGlobal.addError("SolveRix2214", ex);
             }
         }
     }

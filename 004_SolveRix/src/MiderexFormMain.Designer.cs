@@ -1,6 +1,6 @@
 namespace SolveRix
 {
-    partial class MiderexFormMain
+    partial class ArbFormMain
     {
         /// <summary>
         /// Required designer variable.

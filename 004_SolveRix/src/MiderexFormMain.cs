@@ -3,14 +3,14 @@ using System.Windows.Forms;
 
 namespace SolveRix
 {
-    public partial class MiderexFormMain : MiderexFormGeneral
+    public partial class ArbFormMain : ArbFormGeneral
     {
         /// <summary>
         /// Every hook below is a no-op or returns a fixed default, so a main window overrides only
         /// the ones it needs. Module, POS and security checks report false, apart from isDemoApp.
         /// </summary>
         public bool isDialogClose = false;
-        public MiderexFormMain()
+        public ArbFormMain()
         {
             InitializeComponent();
         }
@@ -291,7 +291,7 @@ namespace SolveRix
         {
         }
 
-        public virtual void openSmartDesign(MiderexFormGeneral act, String fileReport, String guid)
+        public virtual void openSmartDesign(ArbFormGeneral act, String fileReport, String guid)
         {
         }
 

@@ -149,7 +149,7 @@ namespace SolveRix
 
         public void reloadRegister()
         {
-            controlRegister(this, MiderexClass.RegType.rtLoad, false);
+            controlRegister(this, ArbClass.RegType.rtLoad, false);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace SolveRix
         /// </summary>
         public void saveRegister(bool isProperties)
         {
-            controlRegister(this, MiderexClass.RegType.rtWrite, isProperties);
+            controlRegister(this, ArbClass.RegType.rtWrite, isProperties);
         }
         #endregion --------------------------------------------------------------
 
@@ -178,7 +178,7 @@ namespace SolveRix
         /// <param name="uParent">Контейнер, для компонентов</param>
         /// <param name="type">тип регистра</param>
         private void controlRegister(System.Windows.Forms.Control uParent,
-            MiderexClass.RegType type, bool isProperties)
+            ArbClass.RegType type, bool isProperties)
         {
             // Walks the control tree depth first. The form itself is handled only when it is a
             // MiderexFormMenu with IsReg set. Every child value is stored under this form's
@@ -192,34 +192,34 @@ namespace SolveRix
                 {
                     if ((uParent as MiderexFormMenu).IsReg)
                     {
-                        if (type == MiderexClass.RegType.rtLoad)
+                        if (type == ArbClass.RegType.rtLoad)
                         {
-                            MiderexReg.getForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu);
+                            ArbReg.getForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu);
                         }
-                        else if (type == MiderexClass.RegType.rtWrite)
+                        else if (type == ArbClass.RegType.rtWrite)
                         {
-                            MiderexReg.setForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu, isProperties);
+                            ArbReg.setForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu, isProperties);
                         }
-                        else if (type == MiderexClass.RegType.rtDelete)
+                        else if (type == ArbClass.RegType.rtDelete)
                         {
-                            MiderexReg.deleteForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu);
+                            ArbReg.deleteForm((uParent as MiderexFormMenu).getRegName(), uParent as MiderexFormMenu);
                         }
                     }
                 }
                 // Each recognized control type ends with continue, so its own children are not
-                // visited. Any other control, including MiderexPanel, is searched by the
+                // visited. Any other control, including ArbPanel, is searched by the
                 // recursive call at the bottom.
                 foreach (Control controlNow in uParent.Controls)
                 {
                     // Panels take part only in deleting, and only when IsMenu is set. They fall
                     // through to the recursive call afterwards.
-                    if (controlNow is MiderexPanel)
+                    if (controlNow is ArbPanel)
                     {
-                        if ((controlNow as MiderexPanel).IsMenu)
+                        if ((controlNow as ArbPanel).IsMenu)
                         {
-                            if (type == MiderexClass.RegType.rtDelete)
+                            if (type == ArbClass.RegType.rtDelete)
                             {
-                                (controlNow as MiderexPanel).deleteSizeFontStyle();
+                                (controlNow as ArbPanel).deleteSizeFontStyle();
                             }
                         }
                     }
@@ -231,47 +231,47 @@ namespace SolveRix
                         // neither loaded, written nor deleted.
                         if ((controlNow as MiderexDataGridView).IsReg && (controlNow as MiderexDataGridView).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtDelete)
+                            if (type == ArbClass.RegType.rtDelete)
                             {
                                 (controlNow as MiderexDataGridView).deleteRegistry();
                             }
                         }
                         continue;
                     }
-                    if(controlNow is MiderexCheckBox)
+                    if(controlNow is ArbCheckBox)
                     {
-                        if((controlNow as MiderexCheckBox).IsReg && (controlNow as MiderexCheckBox).Enabled)
+                        if((controlNow as ArbCheckBox).IsReg && (controlNow as ArbCheckBox).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getCheckBox(getRegName(), controlNow as MiderexCheckBox);
+                                ArbReg.getCheckBox(getRegName(), controlNow as ArbCheckBox);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setCheckBox(getRegName(), controlNow as MiderexCheckBox);
+                                ArbReg.setCheckBox(getRegName(), controlNow as ArbCheckBox);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteCheckBox(getRegName(), controlNow as MiderexCheckBox);
+                                ArbReg.deleteCheckBox(getRegName(), controlNow as ArbCheckBox);
                             }
                         }
                         continue;
                     }
-                    if (controlNow is MiderexRadioButton)
+                    if (controlNow is ArbRadioButton)
                     {
-                        if ((controlNow as MiderexRadioButton).IsReg && (controlNow as MiderexRadioButton).Enabled)
+                        if ((controlNow as ArbRadioButton).IsReg && (controlNow as ArbRadioButton).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getRadioButton(getRegName(), controlNow as MiderexRadioButton);
+                                ArbReg.getRadioButton(getRegName(), controlNow as ArbRadioButton);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setRadioButton(getRegName(), controlNow as MiderexRadioButton);
+                                ArbReg.setRadioButton(getRegName(), controlNow as ArbRadioButton);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteRadioButton(getRegName(), controlNow as MiderexRadioButton);
+                                ArbReg.deleteRadioButton(getRegName(), controlNow as ArbRadioButton);
                             }
                         }
                         continue;
@@ -280,57 +280,57 @@ namespace SolveRix
                     {
                         if((controlNow as MiderexComboBox).IsReg && (controlNow as MiderexComboBox).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getComboBox(getRegName(), controlNow as MiderexComboBox);
+                                ArbReg.getComboBox(getRegName(), controlNow as MiderexComboBox);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setComboBox(getRegName(), controlNow as MiderexComboBox);
+                                ArbReg.setComboBox(getRegName(), controlNow as MiderexComboBox);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteComboBox(getRegName(), controlNow as MiderexComboBox);
+                                ArbReg.deleteComboBox(getRegName(), controlNow as MiderexComboBox);
                             }
                         }
                         continue;
                     }
-                    // Checked before MiderexTextBox, so a control that matches both types is
+                    // Checked before ArbTextBox, so a control that matches both types is
                     // handled as a button text box. Keep this order.
                     if(controlNow is MiderexButtonTextBox)
                     {
                         if((controlNow as MiderexButtonTextBox).IsReg && (controlNow as MiderexButtonTextBox).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
+                                ArbReg.getButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
+                                ArbReg.setButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
+                                ArbReg.deleteButtonTextBox(getRegName(), controlNow as MiderexButtonTextBox);
                             }
                         }
                         continue;
                     }
-                    if(controlNow is MiderexTextBox)
+                    if(controlNow is ArbTextBox)
                     {
-                        if((controlNow as MiderexTextBox).IsReg && (controlNow as MiderexTextBox).Enabled)
+                        if((controlNow as ArbTextBox).IsReg && (controlNow as ArbTextBox).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getTextBox(getRegName(), controlNow as MiderexTextBox);
+                                ArbReg.getTextBox(getRegName(), controlNow as ArbTextBox);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setTextBox(getRegName(), controlNow as MiderexTextBox);
+                                ArbReg.setTextBox(getRegName(), controlNow as ArbTextBox);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteTextBox(getRegName(), controlNow as MiderexTextBox);
+                                ArbReg.deleteTextBox(getRegName(), controlNow as ArbTextBox);
                             }
                         }
                         continue;
@@ -339,36 +339,36 @@ namespace SolveRix
                     {
                         if((controlNow as MiderexDateTimePicker).IsReg && (controlNow as MiderexDateTimePicker).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
-                                MiderexReg.getDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
+                                ArbReg.getDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
-                                MiderexReg.setDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
+                                ArbReg.setDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
-                                MiderexReg.deleteDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
+                                ArbReg.deleteDateTimePicker(getRegName(), controlNow as MiderexDateTimePicker);
                             }
                         }
                         continue;
                     }
                     // This type reads, writes and deletes its own values instead of going through
-                    // MiderexReg.
+                    // ArbReg.
                     if (controlNow is MiderexCheckedListBox)
                     {
                         if ((controlNow as MiderexCheckedListBox).IsReg && (controlNow as MiderexCheckedListBox).Enabled)
                         {
-                            if (type == MiderexClass.RegType.rtLoad)
+                            if (type == ArbClass.RegType.rtLoad)
                             {
                                 (controlNow as MiderexCheckedListBox).readReg(getRegName());
                             }
-                            else if (type == MiderexClass.RegType.rtWrite)
+                            else if (type == ArbClass.RegType.rtWrite)
                             {
                                 (controlNow as MiderexCheckedListBox).writeReg(getRegName());
                             }
-                            else if (type == MiderexClass.RegType.rtDelete)
+                            else if (type == ArbClass.RegType.rtDelete)
                             {
                                 (controlNow as MiderexCheckedListBox).deleteReg(getRegName());
                             }
@@ -383,7 +383,7 @@ namespace SolveRix
                 // An exception stops the walk of this container only. The caller one level up
                 // catches nothing from it and goes on with its next control, so each level logs
                 // its own failures.
-                MiderexGlobal.addError("SolveRix2048", ee);
+                ArbGlobal.addError("SolveRix2048", ee);
             }
         }
 
@@ -397,7 +397,7 @@ namespace SolveRix
             try
             {
                 // В т.ч. и из стартовой формы
-                if (msg.Msg == WM_SYSCOMMAND && MiderexGlobal.stateApp.isRunApp)
+                if (msg.Msg == WM_SYSCOMMAND && ArbGlobal.stateApp.isRunApp)
                 {
                     switch (msg.WParam.ToInt32())
                     {
@@ -429,7 +429,7 @@ namespace SolveRix
             }catch(Exception ee)
             {
                 // After a logged failure the message still reaches base.WndProc.
-                MiderexGlobal.addError("SolveRix2120", ee);
+                ArbGlobal.addError("SolveRix2120", ee);
             }
             base.WndProc(ref msg);
         }
@@ -487,7 +487,7 @@ namespace SolveRix
                 }
             }catch(Exception ee)
             {
-                MiderexGlobal.addError("SolveRix2121", ee);
+                ArbGlobal.addError("SolveRix2121", ee);
             }
         }
         /// <summary>
@@ -502,22 +502,22 @@ namespace SolveRix
             }
             try
             {
-                if (DialogResult.Yes == MessageBox.Show(MiderexGlobal.getLang(
+                if (DialogResult.Yes == MessageBox.Show(ArbGlobal.getLang(
                     "Are you sure the settings are reset default?"),
-                    MiderexGlobal.getLang("Warning"),
+                    ArbGlobal.getLang("Warning"),
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning))
                 {
                     // The delete must come before the reload so that the reload does not bring the
                     // old stored values back.
-                    controlRegister(this, MiderexClass.RegType.rtDelete, false);
+                    controlRegister(this, ArbClass.RegType.rtDelete, false);
                     reloadRegister();
                     showMes("Successfully restored default");
                     // This question is separate from IsCloseDialog. Close below still raises
                     // FormClosing, so with IsCloseDialog set the user is asked a second time.
-                    if (DialogResult.Yes == MessageBox.Show(MiderexGlobal.getLang(
+                    if (DialogResult.Yes == MessageBox.Show(ArbGlobal.getLang(
                                                 "The window must be closed to execute the settings"),
-                                                MiderexGlobal.getLang("Warning"),
+                                                ArbGlobal.getLang("Warning"),
                                                 MessageBoxButtons.YesNo,
                                                 MessageBoxIcon.Warning))
                     {
@@ -526,7 +526,7 @@ namespace SolveRix
                 }
             }catch(Exception ee)
             {
-                MiderexGlobal.addError("SolveRix2122", ee);
+                ArbGlobal.addError("SolveRix2122", ee);
             }
         }
         /// <summary>
@@ -538,11 +538,11 @@ namespace SolveRix
             {
                 // controlRegister logs its own exceptions, so afterSaveSettings runs even after a
                 // failed or partial write.
-                controlRegister(this, MiderexClass.RegType.rtWrite, isProperties);
+                controlRegister(this, ArbClass.RegType.rtWrite, isProperties);
                 afterSaveSettings();
             }catch(Exception ee)
             {
-                MiderexGlobal.addError("SolveRix2123", ee);
+                ArbGlobal.addError("SolveRix2123", ee);
             }
         }
 
@@ -568,7 +568,7 @@ namespace SolveRix
                 frm.ShowDialogLang(this);
             }catch(Exception ee)
             {
-                MiderexGlobal.addError("SolveRix2124", ee);
+                ArbGlobal.addError("SolveRix2124", ee);
             }
         }
         /// <summary>
@@ -578,10 +578,10 @@ namespace SolveRix
         {
             try
             {
-                controlRegister(this, MiderexClass.RegType.rtLoad, false);
+                controlRegister(this, ArbClass.RegType.rtLoad, false);
             }catch(Exception ee)
             {
-                MiderexGlobal.addError("SolveRix2126", ee);
+                ArbGlobal.addError("SolveRix2126", ee);
             }
         }
 
@@ -595,7 +595,7 @@ namespace SolveRix
             loadSettings();
         }
 
-        public override void SetLang(MiderexLang language)
+        public override void SetLang(ArbLang language)
         {
             base.SetLang(language);
         }

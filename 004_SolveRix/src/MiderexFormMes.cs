@@ -8,7 +8,7 @@ namespace SolveRix
     /// <summary>
     /// Класс для сообщений контроллера
     /// </summary>
-    public class MiderexFormMes : MiderexFormLang
+    public class MiderexFormMes : ArbFormLang
     {
         private System.ComponentModel.IContainer components = null;
 

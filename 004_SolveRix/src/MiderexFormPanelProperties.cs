@@ -1,4 +1,4 @@
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System;
 using System.Windows.Forms;
 
@@ -7,18 +7,18 @@ namespace SolveRix {
     /// <summary>
     /// Dialog that edits a panel's font size, bold flag, and row and column counts.
     /// </summary>
-    public class MiderexFormPanelProperties : MiderexFormLang {
+    public class MiderexFormPanelProperties : ArbFormLang {
 
-        public MiderexPanel panel;
+        public ArbPanel panel;
 
-        private MiderexPanel miderexPanel1;
-        private MiderexButton butSave;
-        private MiderexButton butCancel;
-        private MiderexPanel miderexPanel2;
-        private MiderexTextBox editSizeFont;
-        private MiderexCheckBox checkBold;
-        private MiderexTextBox editColCount;
-        private MiderexTextBox editRowCount;
+        private ArbPanel miderexPanel1;
+        private ArbButton butSave;
+        private ArbButton butCancel;
+        private ArbPanel miderexPanel2;
+        private ArbTextBox editSizeFont;
+        private ArbCheckBox checkBold;
+        private ArbTextBox editColCount;
+        private ArbTextBox editRowCount;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -50,7 +50,7 @@ namespace SolveRix {
                 }
                 checkBold.Checked = panel.getBoldFontStyle();
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
             }
         }
 
@@ -64,7 +64,7 @@ namespace SolveRix {
                 // already changed the panel and the dialog stays open.
                 this.DialogResult = DialogResult.OK;
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
             }
         }
 
@@ -81,14 +81,14 @@ namespace SolveRix {
 
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this.miderexPanel1 = new MiderexPanel();
-            this.butSave = new MiderexButton();
-            this.butCancel = new MiderexButton();
-            this.miderexPanel2 = new MiderexPanel();
-            this.editSizeFont = new MiderexTextBox();
-            this.editColCount = new MiderexTextBox();
-            this.editRowCount = new MiderexTextBox();
-            this.checkBold = new MiderexCheckBox();
+            this.miderexPanel1 = new ArbPanel();
+            this.butSave = new ArbButton();
+            this.butCancel = new ArbButton();
+            this.miderexPanel2 = new ArbPanel();
+            this.editSizeFont = new ArbTextBox();
+            this.editColCount = new ArbTextBox();
+            this.editRowCount = new ArbTextBox();
+            this.checkBold = new ArbCheckBox();
             this.miderexPanel1.SuspendLayout();
             this.miderexPanel2.SuspendLayout();
             this.SuspendLayout();
@@ -185,7 +185,7 @@ namespace SolveRix {
             this.Name = "MiderexFormPanelProperties";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Properties";
-            this.TypeIcon = MiderexClass.TypeIcon.Setting;
+            this.TypeIcon = ArbClass.TypeIcon.Setting;
             this.miderexPanel1.ResumeLayout(false);
             this.miderexPanel2.ResumeLayout(false);
             this.miderexPanel2.PerformLayout();

@@ -1,4 +1,4 @@
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,19 +9,19 @@ namespace SolveRix {
 
         public MiderexFormMenu form;
 
-        private MiderexGroupBox groupBox1;
-        private MiderexRadioButton radioFormTraditional;
-        private MiderexRadioButton radioFormDefault;
-        private MiderexRadioButton radioFormGreen;
-        private MiderexRadioButton radioFormBlue;
-        private MiderexPanel miderexPanel1;
-        private MiderexButton butSave;
-        private MiderexButton butCancel;
-        private MiderexPanel miderexPanel2;
-        private MiderexRadioButton radioFormPink;
-        private MiderexRadioButton radioFormGray;
-        private MiderexRadioButton radioFormAndroid;
-        private MiderexCheckBox checkBold;
+        private ArbGroupBox groupBox1;
+        private ArbRadioButton radioFormTraditional;
+        private ArbRadioButton radioFormDefault;
+        private ArbRadioButton radioFormGreen;
+        private ArbRadioButton radioFormBlue;
+        private ArbPanel miderexPanel1;
+        private ArbButton butSave;
+        private ArbButton butCancel;
+        private ArbPanel miderexPanel2;
+        private ArbRadioButton radioFormPink;
+        private ArbRadioButton radioFormGray;
+        private ArbRadioButton radioFormAndroid;
+        private ArbCheckBox checkBold;
         public MiderexFontBox editNameFont;
         private MiderexComboBox editSizeFont;
 
@@ -51,7 +51,7 @@ namespace SolveRix {
                 editNameFont.Text = form.nameFontFormReg;
                 checkBold.Checked = form.boldFontFormReg;
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
             }
         }
 
@@ -75,7 +75,7 @@ namespace SolveRix {
                 } else if (radioFormPink.Checked) {
                     form.styleFontFormReg = 5;
                 }
-                form.sizeFontFormReg = MiderexConvert.StrToInt(editSizeFont.getText());
+                form.sizeFontFormReg = ArbConvert.StrToInt(editSizeFont.getText());
                 form.nameFontFormReg = editNameFont.getText();
                 form.boldFontFormReg = checkBold.Checked;
                 form.saveSettings(true);
@@ -83,7 +83,7 @@ namespace SolveRix {
                 showMes("Successfully saved default");
                 DialogResult = DialogResult.OK;
             } catch (Exception ex) {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
             }
         }
 
@@ -108,21 +108,21 @@ namespace SolveRix {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MiderexFormProperties));
-            this.groupBox1 = new SolveRix.MiderexGroupBox();
-            this.radioFormAndroid = new SolveRix.MiderexRadioButton();
-            this.radioFormPink = new SolveRix.MiderexRadioButton();
-            this.radioFormGray = new SolveRix.MiderexRadioButton();
-            this.radioFormGreen = new SolveRix.MiderexRadioButton();
-            this.radioFormBlue = new SolveRix.MiderexRadioButton();
-            this.radioFormTraditional = new SolveRix.MiderexRadioButton();
-            this.radioFormDefault = new SolveRix.MiderexRadioButton();
-            this.miderexPanel1 = new SolveRix.MiderexPanel();
-            this.butSave = new SolveRix.MiderexButton();
-            this.butCancel = new SolveRix.MiderexButton();
-            this.miderexPanel2 = new SolveRix.MiderexPanel();
+            this.groupBox1 = new SolveRix.ArbGroupBox();
+            this.radioFormAndroid = new SolveRix.ArbRadioButton();
+            this.radioFormPink = new SolveRix.ArbRadioButton();
+            this.radioFormGray = new SolveRix.ArbRadioButton();
+            this.radioFormGreen = new SolveRix.ArbRadioButton();
+            this.radioFormBlue = new SolveRix.ArbRadioButton();
+            this.radioFormTraditional = new SolveRix.ArbRadioButton();
+            this.radioFormDefault = new SolveRix.ArbRadioButton();
+            this.miderexPanel1 = new SolveRix.ArbPanel();
+            this.butSave = new SolveRix.ArbButton();
+            this.butCancel = new SolveRix.ArbButton();
+            this.miderexPanel2 = new SolveRix.ArbPanel();
             this.editNameFont = new SolveRix.MiderexFontBox();
             this.editSizeFont = new SolveRix.MiderexComboBox();
-            this.checkBold = new SolveRix.MiderexCheckBox();
+            this.checkBold = new SolveRix.ArbCheckBox();
             this.groupBox1.SuspendLayout();
             this.miderexPanel1.SuspendLayout();
             this.miderexPanel2.SuspendLayout();
@@ -235,7 +235,7 @@ namespace SolveRix {
             this.butSave.TabIndex = 1;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = MiderexClass.TypeImage.Save;
+            this.butSave.TypeImage = ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             this.butSave.Click += new System.EventHandler(this.butSave_Click);
             // 
@@ -250,7 +250,7 @@ namespace SolveRix {
             this.butCancel.TabIndex = 0;
             this.butCancel.Text = "Cancel";
             this.butCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butCancel.TypeImage = MiderexClass.TypeImage.Cancel;
+            this.butCancel.TypeImage = ArbClass.TypeImage.Cancel;
             this.butCancel.UseVisualStyleBackColor = true;
             this.butCancel.Click += new System.EventHandler(this.butCancel_Click);
             // 
@@ -339,7 +339,7 @@ namespace SolveRix {
             this.Name = "MiderexFormProperties";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Properties";
-            this.TypeIcon = MiderexClass.TypeIcon.Setting;
+            this.TypeIcon = ArbClass.TypeIcon.Setting;
             this.groupBox1.ResumeLayout(false);
             this.miderexPanel1.ResumeLayout(false);
             this.miderexPanel2.ResumeLayout(false);

@@ -1,10 +1,10 @@
-using MiderexClass;
+using static SolveRix.ArbClass;
 using System;
 using System.Windows.Forms;
 
 namespace SolveRix {
 
-    public class MiderexFormSetting : MiderexFormGeneral {
+    public class MiderexFormSetting : ArbFormGeneral {
 
         private System.ComponentModel.IContainer components = null;
 
@@ -37,7 +37,7 @@ namespace SolveRix {
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "MiderexFormSetting";
             this.Text = "MiderexFormSetting";
-            this.TypeIcon = MiderexClass.TypeIcon.Setting;
+            this.TypeIcon = ArbClass.TypeIcon.Setting;
             this.Load += MiderexFormSetting_Load;
             this.ResumeLayout(false);
         }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Windows.Forms.VisualStyles;
-using MiderexClass;
+using static SolveRix.ArbClass;
 
 namespace SolveRix
 {
@@ -21,7 +21,7 @@ namespace SolveRix
         private bool f_IsStyleForm = true;
         private bool f_IsChangeSize = true;
         /// <summary>
-        /// -1 means use MiderexSetting.decimalNumberPrice; any other value overrides it for this
+        /// -1 means use ArbSetting.decimalNumberPrice; any other value overrides it for this
         /// form only.
         /// </summary>
         private int decimalsPrice = -1;
@@ -49,16 +49,16 @@ namespace SolveRix
         {
             try
             {
-                MiderexGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock();
 
-                if (f_IsStyleForm && MiderexGlobal.stateApp.isRunApp)
+                if (f_IsStyleForm && ArbGlobal.stateApp.isRunApp)
                 {
-                    reloadStyle(MiderexGlobal.styleApplication);
+                    reloadStyle(ArbGlobal.styleApplication);
                 }
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
                 showErrorProcessClose();
             }
         }
@@ -82,7 +82,7 @@ namespace SolveRix
         {
             if (isStartLoadForm)
             {
-                if (MiderexGlobal.stateApp.isRunApp)
+                if (ArbGlobal.stateApp.isRunApp)
                 {
                     isStartLoadForm = false;
 
@@ -133,19 +133,19 @@ namespace SolveRix
         {
             try
             {
-                if (MiderexSetting.sizeFontWin != 8 && f_IsChangeSize)
+                if (ArbSetting.sizeFontWin != 8 && f_IsChangeSize)
                 {
                     // Scaling mode is set before the font so the new size resizes the layout.
                     c.AutoScaleMode = AutoScaleMode.Font;
-                    c.Font = new Font(c.Font.Name, MiderexSetting.sizeFontWin);
-                    this.reloadSizeFont(MiderexSetting.sizeFontWin);
+                    c.Font = new Font(c.Font.Name, ArbSetting.sizeFontWin);
+                    this.reloadSizeFont(ArbSetting.sizeFontWin);
                     reloadFontSize();
                 }
                 reloadFontSizeAfter();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2041", ex);
+                ArbGlobal.addError("SolveRix2041", ex);
             }
         }
 
@@ -177,27 +177,27 @@ namespace SolveRix
         }
 
         /// <summary>
-        /// Walks the control tree recursively. A MiderexPanel refreshes its own properties before
+        /// Walks the control tree recursively. A ArbPanel refreshes its own properties before
         /// its children are styled.
         /// </summary>
         private void SetStyleControl(Control uParent, StyleApp styleApp)
         {
-            if (uParent is MiderexPanel)
+            if (uParent is ArbPanel)
             {
-                (uParent as MiderexPanel).reloadProperties();
+                (uParent as ArbPanel).reloadProperties();
             }
 
             foreach (Control uControl in uParent.Controls)
             {
                 // Only the first matching branch applies, so a button, panel, grid or date picker
                 // inside a panel does not get the transparent background below.
-                if (uControl is MiderexButton)
+                if (uControl is ArbButton)
                 {
-                    (uControl as MiderexButton).reloadStyle(styleApp);
+                    (uControl as ArbButton).reloadStyle(styleApp);
                 }
-                else if (uControl is MiderexPanel)
+                else if (uControl is ArbPanel)
                 {
-                    (uControl as MiderexPanel).reloadStyle(styleApp);
+                    (uControl as ArbPanel).reloadStyle(styleApp);
                 }
                 else if (uControl is MiderexDataGridView)
                 {
@@ -207,28 +207,28 @@ namespace SolveRix
                 {
                     // A date picker shows a date, a time (with up/down buttons) or, for any other
                     // type, a date and time. Format must be Custom for CustomFormat to show.
-                    if ((uControl as MiderexDateTimePicker).TypeDateTime == TTypeDateTime.tdDate)
+                    if ((uControl as MiderexDateTimePicker).TypeDateTime == TTypeDateTime.Date)
                     {
-                        (uControl as MiderexDateTimePicker).CustomFormat = MiderexSetting.getFormatDate();
+                        (uControl as MiderexDateTimePicker).CustomFormat = ArbSetting.getFormatDate();
                     }
-                    else if ((uControl as MiderexDateTimePicker).TypeDateTime == TTypeDateTime.tdTime)
+                    else if ((uControl as MiderexDateTimePicker).TypeDateTime == TTypeDateTime.Time)
                     {
-                        (uControl as MiderexDateTimePicker).CustomFormat = MiderexSetting.getFormatTime();
+                        (uControl as MiderexDateTimePicker).CustomFormat = ArbSetting.getFormatTime();
                         (uControl as MiderexDateTimePicker).ShowUpDown = true;
                     }
                     else
                     {
-                        (uControl as MiderexDateTimePicker).CustomFormat = MiderexSetting.getFormatDateTime();
+                        (uControl as MiderexDateTimePicker).CustomFormat = ArbSetting.getFormatDateTime();
                     }
                     (uControl as MiderexDateTimePicker).Format = DateTimePickerFormat.Custom;
                 }
-                else if (uParent is MiderexPanel)
+                else if (uParent is ArbPanel)
                 {
-                    // Controls placed directly on a MiderexPanel get a transparent background so
+                    // Controls placed directly on a ArbPanel get a transparent background so
                     // the panel's look shows through them.
-                    if (uControl is MiderexLabel)
+                    if (uControl is ArbLabel)
                     {
-                        (uControl as MiderexLabel).BackColor = Color.Transparent;
+                        (uControl as ArbLabel).BackColor = Color.Transparent;
                     }
                     else if (uControl is CheckBox)
                     {
@@ -275,7 +275,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2141", ex);
+                ArbGlobal.addError("SolveRix2141", ex);
             }
         }
 
@@ -298,13 +298,13 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2141", ex);
+                ArbGlobal.addError("SolveRix2141", ex);
             }
         }
 
         public void showErrorProcessClose()
         {
-            MiderexMessageBox.showMes(this, MiderexGlobal.lang, TypeMes.Error, "Open the window", "There was an error in the process");
+            MiderexMessageBox.showMes(this, ArbGlobal.lang, TypeMes.Error, "Open the window", "There was an error in the process");
             this.Close();
         }
 
@@ -319,7 +319,7 @@ namespace SolveRix
         /// </summary>
         public virtual void reloadSizeForm()
         {
-            if (MiderexGlobal.stateApp.isRunApp)
+            if (ArbGlobal.stateApp.isRunApp)
             {
                 if (this.Width != 0 && this.Height != 0)
                 {
@@ -332,7 +332,7 @@ namespace SolveRix
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("SolveRix2141", ex);
+                        ArbGlobal.addError("SolveRix2141", ex);
                     }
                 }
             }
@@ -355,31 +355,31 @@ namespace SolveRix
         }
 
         /// <summary>
-        /// The string is converted with MiderexConvert.StrToDouble before formatting.
+        /// The string is converted with ArbConvert.StrToDouble before formatting.
         /// </summary>
         public string priceFormat(string d)
         {
-            return priceFormat(MiderexConvert.StrToDouble(d));
+            return priceFormat(ArbConvert.StrToDouble(d));
         }
 
         public string priceFormat(string d, bool enableZero)
         {
-            return priceFormat(MiderexConvert.StrToDouble(d), enableZero);
+            return priceFormat(ArbConvert.StrToDouble(d), enableZero);
         }
 
         /// <summary>
-        /// With DecimalsPrice 2, this calls MiderexFormat.price(d, enableZero, 2). With the
-        /// default -1, the count comes from MiderexSetting.decimalNumberPrice.
+        /// With DecimalsPrice 2, this calls ArbFormat.price(d, enableZero, 2). With the
+        /// default -1, the count comes from ArbSetting.decimalNumberPrice.
         /// </summary>
         public string priceFormat(double d, bool enableZero)
         {
             if (decimalsPrice != -1)
             {
-                return MiderexFormat.price(d, enableZero, decimalsPrice);
+                return ArbFormat.price(d, enableZero, decimalsPrice);
             }
             else
             {
-                return MiderexFormat.price(d, enableZero, MiderexSetting.decimalNumberPrice);
+                return ArbFormat.price(d, enableZero, ArbSetting.decimalNumberPrice);
             }
         }
 
@@ -440,7 +440,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2270", ex);
+                ArbGlobal.addError("SolveRix2270", ex);
             }
         }
 

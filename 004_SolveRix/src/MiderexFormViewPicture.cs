@@ -8,7 +8,7 @@ namespace SolveRix
     /// <summary>
     /// Shows ImagePicure zoomed to fill the window, keeping its proportions.
     /// </summary>
-    public class MiderexFormViewPicture : MiderexFormLang
+    public class MiderexFormViewPicture : ArbFormLang
     {
         public System.Drawing.Image ImagePicure = null;
         private System.Windows.Forms.PictureBox pictureMain;

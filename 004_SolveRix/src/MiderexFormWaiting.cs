@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MiderexClass;
+using static SolveRix.ArbClass;
 
 namespace SolveRix
 {
@@ -70,11 +70,11 @@ namespace SolveRix
                     panelWaitingMain.startSetting(this);
                 }
                 panelWaitingMain.showDialogWaiting(title);
-                MiderexGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2225", ex);
+                ArbGlobal.addError("SolveRix2225", ex);
             }
         }
 
@@ -87,11 +87,11 @@ namespace SolveRix
             try
             {
                 panelWaitingMain.closeDialogWaiting1();
-                MiderexGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2226", ex);
+                ArbGlobal.addError("SolveRix2226", ex);
             }
         }
 
@@ -103,7 +103,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2230", ex);
+                ArbGlobal.addError("SolveRix2230", ex);
             }
         }
 
@@ -115,13 +115,13 @@ namespace SolveRix
             try
             {
                 int result = panelWaitingMain.IncProgress();
-                MiderexGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock();
 
                 return result;
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2231", ex);
+                ArbGlobal.addError("SolveRix2231", ex);
                 return 0;
             }
         }
@@ -134,7 +134,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2224", ex);
+                ArbGlobal.addError("SolveRix2224", ex);
             }
         }
 
@@ -146,7 +146,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2223", ex);
+                ArbGlobal.addError("SolveRix2223", ex);
             }
         }
 
@@ -196,7 +196,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2143", ex);
+                ArbGlobal.addError("SolveRix2143", ex);
             }
         }
 
@@ -218,7 +218,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2143", ex);
+                ArbGlobal.addError("SolveRix2143", ex);
             }
             return false;
         }

@@ -3,9 +3,9 @@ namespace SolveRix
 {
     /// <summary>
     /// Static helpers that turn numbers, dates and times into text. Decimal places and date
-    /// patterns are read from MiderexSetting on each call, or from the static fields below.
+    /// patterns are read from ArbSetting on each call, or from the static fields below.
     /// </summary>
-    public class MiderexFormat
+    public class ArbFormat
     {
         /// <summary>
         /// Number of decimal places CurrencyToFormat uses. It is public and static, so a change
@@ -34,11 +34,11 @@ namespace SolveRix
             }
 
             // A string that cannot be converted is formatted as 0, the default passed here.
-            return MiderexConvert.StrToDouble(num, 0d).ToString(vFormat);
+            return ArbConvert.StrToDouble(num, 0d).ToString(vFormat);
         }
         public static String formatDouble(object ch) {
             // Uses a fixed six decimal places, not a setting.
-            return FormatDouble(MiderexConvert.StrToDouble(ch),6);
+            return FormatDouble(ArbConvert.StrToDouble(ch),6);
         }
         public static String FormatDouble(double num, int len1)
         {
@@ -99,9 +99,9 @@ namespace SolveRix
         /// <returns></returns>
         public static string CurrencyToFormat(string num, bool enableZero)
         {
-            int vDecimalCurrency = MiderexFormat.DecimalCurrency;
+            int vDecimalCurrency = ArbFormat.DecimalCurrency;
             string vNum = FormatDouble(num, vDecimalCurrency);
-            if (enableZero || MiderexConvert.StrToDouble(vNum) != 0)
+            if (enableZero || ArbConvert.StrToDouble(vNum) != 0)
             {
                 return vNum;
             }
@@ -117,7 +117,7 @@ namespace SolveRix
         #region price format
         public static string price(string d)
         {
-            return price(MiderexConvert.StrToDouble(d));
+            return price(ArbConvert.StrToDouble(d));
         }
         public static string price(double d)
         {
@@ -125,11 +125,11 @@ namespace SolveRix
         }
         public static string price(string d, bool enableZero)
         {
-            return price(MiderexConvert.StrToDouble(d), enableZero);
+            return price(ArbConvert.StrToDouble(d), enableZero);
         }
         public static string price(double d, bool enableZero)
         {
-            return price(d, enableZero, MiderexSetting.decimalNumberPrice);
+            return price(d, enableZero, ArbSetting.decimalNumberPrice);
         }
         /// <summary>
         /// Same blanking rule as CurrencyToFormat. A value that rounds to zero at
@@ -139,7 +139,7 @@ namespace SolveRix
         {
 
             string vNum = FormatDouble(d, decimalNumberPrice);
-            if (enableZero || MiderexConvert.StrToDouble(vNum) != 0)
+            if (enableZero || ArbConvert.StrToDouble(vNum) != 0)
             {
                 return vNum;
             }
@@ -152,7 +152,7 @@ namespace SolveRix
         #region qty format
         public static string qty(string d)
         {
-            return qty(MiderexConvert.StrToDouble(d));
+            return qty(ArbConvert.StrToDouble(d));
         }
         public static string qty(double d)
         {
@@ -160,16 +160,16 @@ namespace SolveRix
         }
         public static string qty(string d, bool enableZero)
         {
-            return qty(MiderexConvert.StrToDouble(d), enableZero);
+            return qty(ArbConvert.StrToDouble(d), enableZero);
         }
         /// <summary>
-        /// Same blanking rule, rounded at MiderexSetting.decimalNumberQty places.
+        /// Same blanking rule, rounded at ArbSetting.decimalNumberQty places.
         /// </summary>
         public static string qty(double d, bool enableZero)
         {
-            int vDecimalNumberQty = MiderexSetting.decimalNumberQty;
+            int vDecimalNumberQty = ArbSetting.decimalNumberQty;
             string vNum = FormatDouble(d, vDecimalNumberQty);
-            if (enableZero || MiderexConvert.StrToDouble(vNum) != 0)
+            if (enableZero || ArbConvert.StrToDouble(vNum) != 0)
             {
                 return vNum;
             }
@@ -194,7 +194,7 @@ namespace SolveRix
                 }
                 else
                 {
-                    return dateF(MiderexConvert.strToDate(datetime));
+                    return dateF(ArbConvert.strToDate(datetime));
                 }
 
             }
@@ -208,7 +208,7 @@ namespace SolveRix
         {
             try
             {
-                return MiderexConvert.strToDateTime(datetime).ToString(MiderexSetting.getFormatDateTime());
+                return ArbConvert.strToDateTime(datetime).ToString(ArbSetting.getFormatDateTime());
             }
             catch
             {
@@ -220,7 +220,7 @@ namespace SolveRix
         {
             try
             {
-                return MiderexConvert.strToDateTime(datetime).ToString("yyyy-MM-dd");
+                return ArbConvert.strToDateTime(datetime).ToString("yyyy-MM-dd");
             }
             catch
             {
@@ -232,7 +232,7 @@ namespace SolveRix
             try
             {
                 // Only the time part is written, with a literal 'Z' appended.
-                return MiderexConvert.strToDateTime(datetime).ToString("HH:mm:ssZ");
+                return ArbConvert.strToDateTime(datetime).ToString("HH:mm:ssZ");
             }
             catch
             {
@@ -246,7 +246,7 @@ namespace SolveRix
         public static string dateTimeQR(string datetime) {
             try
             {
-                return MiderexConvert.strToDateTime(datetime).ToString("yyyy-MM-ddTHH:mm:ssZ");
+                return ArbConvert.strToDateTime(datetime).ToString("yyyy-MM-ddTHH:mm:ssZ");
             }
             catch
             {
@@ -261,7 +261,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatDateTime());
+                return datetime.ToString(ArbSetting.getFormatDateTime());
             }
             catch
             {
@@ -273,7 +273,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatDateTimeReport());
+                return datetime.ToString(ArbSetting.getFormatDateTimeReport());
             }
             catch
             {
@@ -284,7 +284,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatDate());
+                return datetime.ToString(ArbSetting.getFormatDate());
             }
             catch
             {
@@ -298,7 +298,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatDateReport());
+                return datetime.ToString(ArbSetting.getFormatDateReport());
             }
             catch
             {
@@ -318,7 +318,7 @@ namespace SolveRix
                 {
                     return "";
                 }
-                return MiderexConvert.strToDateTime(datetime).ToString(MiderexSetting.getFormatDateReport());
+                return ArbConvert.strToDateTime(datetime).ToString(ArbSetting.getFormatDateReport());
             }
             catch
             {
@@ -335,7 +335,7 @@ namespace SolveRix
                 {
                     return "";
                 }
-                return MiderexConvert.strToDateTime(datetime).ToString(MiderexSetting.getFormatDateTimeReport());
+                return ArbConvert.strToDateTime(datetime).ToString(ArbSetting.getFormatDateTimeReport());
             }
             catch
             {
@@ -360,7 +360,7 @@ namespace SolveRix
                 }
                 else
                 {
-                    return timeF(MiderexConvert.strToDateTime(datetime));
+                    return timeF(ArbConvert.strToDateTime(datetime));
                 }
 
 
@@ -375,7 +375,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatTime());
+                return datetime.ToString(ArbSetting.getFormatTime());
             }
             catch
             {
@@ -387,7 +387,7 @@ namespace SolveRix
         {
             try
             {
-                return datetime.ToString(MiderexSetting.getFormatTimeReport());
+                return datetime.ToString(ArbSetting.getFormatTimeReport());
             }
             catch
             {
@@ -403,7 +403,7 @@ namespace SolveRix
                 {
                     return "";
                 }
-                return MiderexConvert.strToDateTime(datetime).ToString(MiderexSetting.getFormatTimeReport());
+                return ArbConvert.strToDateTime(datetime).ToString(ArbSetting.getFormatTimeReport());
             }
             catch
             {
@@ -437,7 +437,7 @@ namespace SolveRix
         }
 
         public static String priceQR(String d) {
-            return priceQR(MiderexConvert.StrToDouble(d));
+            return priceQR(ArbConvert.StrToDouble(d));
         }
         /// <summary>
         /// Same decimal rule as price, but the pattern "###0" has no group separator, so 1234.5
@@ -446,7 +446,7 @@ namespace SolveRix
         public static String priceQR(double num)
         {
             
-            int vDecimalNumberPrice = MiderexSetting.decimalNumberPrice;
+            int vDecimalNumberPrice = ArbSetting.decimalNumberPrice;
             string vFormat = "###0";
             string vDecimal = ".";
             for (int i = 0; i < vDecimalNumberPrice; i++)

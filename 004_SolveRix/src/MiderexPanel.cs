@@ -3,16 +3,16 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
-using MiderexClass;
-using MiderexReg;
+using static SolveRix.ArbClass;
+using static SolveRix.ArbReg;
 using System.Drawing.Imaging;
 using System.ComponentModel;
 using System.Threading;
 
 
 namespace SolveRix {
-    public class MiderexPanel : Panel {
-        public MiderexPanel() {
+    public class ArbPanel : Panel {
+        public ArbPanel() {
         }
         public event EventChangeStyle OnEventChangeStyle;
 
@@ -185,7 +185,7 @@ namespace SolveRix {
                     }
                 }
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2144", e1);
+                ArbGlobal.addError("SolveRix2144", e1);
             }
         }
         public void reloadProperties(string r) {
@@ -199,14 +199,14 @@ namespace SolveRix {
                 if (this.ContextMenuStrip == null && isMenu) {
                     menuGridBill = new ContextMenuStrip();
                     ToolStripMenuItem menu1 = new ToolStripMenuItem();
-                    menu1.Text = MiderexGlobal.getLang("Properties");
+                    menu1.Text = ArbGlobal.getLang("Properties");
                     menu1.Click += new System.EventHandler(this.menuProperties_Click);
                     menuGridBill.Items.Add(menu1);
                     this.ContextMenuStrip = menuGridBill;
                     SetStyleControl();
                 }
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2144", e1);
+                ArbGlobal.addError("SolveRix2144", e1);
             }
         }
         protected virtual string getRegName() {
@@ -217,51 +217,51 @@ namespace SolveRix {
 
         private int SizeFontStyle {
             get {
-                if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return 8;
+                if (!isMenu || !ArbGlobal.stateApp.isRunApp) return 8;
                 return registryDB.ReadInt(getRegName() + "_SizeFontStylePanel", 8);
             }
             set {
-                if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return;
+                if (!isMenu || !ArbGlobal.stateApp.isRunApp) return;
                 registryDB.WriteInt(getRegName() + "_SizeFontStylePanel", value);
             }
         }
         public int getRowCountStyle() {
-            if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return 0;
+            if (!isMenu || !ArbGlobal.stateApp.isRunApp) return 0;
             return registryDB.ReadInt(getRegName() + "_RowCountStylePanel", 0);
         }
         public void setRowCountStyle(int value) {
-            if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return;
+            if (!isMenu || !ArbGlobal.stateApp.isRunApp) return;
             registryDB.WriteInt(getRegName() + "_RowCountStylePanel", value);
         }
         public int getColCountStyle() {
-            if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return 0;
+            if (!isMenu || !ArbGlobal.stateApp.isRunApp) return 0;
             return registryDB.ReadInt(getRegName() + "_ColCountStylePanel", 0);
         }
         public void setColCountStyle(int value) {
-            if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return;
+            if (!isMenu || !ArbGlobal.stateApp.isRunApp) return;
             registryDB.WriteInt(getRegName() + "_ColCountStylePanel", value);
         }
 
         private bool BoldFontStyle {
             get {
-                if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return false;
+                if (!isMenu || !ArbGlobal.stateApp.isRunApp) return false;
                 return registryDB.ReadBool(getRegName() + "_BoldFontStylePanel", false);
             }
             set {
-                if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return;
+                if (!isMenu || !ArbGlobal.stateApp.isRunApp) return;
                 registryDB.WriteBool(getRegName() + "_BoldFontStylePanel", value);
             }
         }
 
         public void deleteSizeFontStyle() {
             try {
-                if (!isMenu || !MiderexGlobal.stateApp.isRunApp) return;
+                if (!isMenu || !ArbGlobal.stateApp.isRunApp) return;
                 registryDB.DeleteReg(getRegName() + "_SizeFontStylePanel");
                 registryDB.DeleteReg(getRegName() + "_BoldFontStylePanel");
                 registryDB.DeleteReg(getRegName() + "_ColCountStylePanel");
                 registryDB.DeleteReg(getRegName() + "_RowCountStylePanel");
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2254", e1);
+                ArbGlobal.addError("SolveRix2254", e1);
             }
         }
 
@@ -285,17 +285,17 @@ namespace SolveRix {
             if (!isMenu) return;
             SetStyleControl(this);
         }
-        private void SetStyleControl(MiderexPanel panel) {
+        private void SetStyleControl(ArbPanel panel) {
             try {
                 if (SizeFontStyle == 8 && !BoldFontStyle) return;
                 int i = SizeFontStyle;
                 bool b = BoldFontStyle;
                 foreach (Control control in panel.Controls) {
-                    if (control is MiderexTextBox) {
+                    if (control is ArbTextBox) {
                         if (i != 8)
-                            (control as MiderexTextBox).Font = new Font((control as MiderexTextBox).Font.Name, i);
+                            (control as ArbTextBox).Font = new Font((control as ArbTextBox).Font.Name, i);
                         if (b)
-                            (control as MiderexTextBox).Font = new Font((control as MiderexTextBox).Font, FontStyle.Bold);
+                            (control as ArbTextBox).Font = new Font((control as ArbTextBox).Font, FontStyle.Bold);
                     }
                     if (control is MiderexComboBox) {
                         if (i != 8)
@@ -309,18 +309,18 @@ namespace SolveRix {
                         if (b)
                             (control as MiderexDateTimePicker).Font = new Font((control as MiderexDateTimePicker).Font, FontStyle.Bold);
                     }
-                    if (control is MiderexButton) {
+                    if (control is ArbButton) {
                         if (i != 8)
-                            (control as MiderexButton).Font = new Font((control as MiderexButton).Font.Name, i);
+                            (control as ArbButton).Font = new Font((control as ArbButton).Font.Name, i);
                         if (b)
-                            (control as MiderexButton).Font = new Font((control as MiderexButton).Font, FontStyle.Bold);
+                            (control as ArbButton).Font = new Font((control as ArbButton).Font, FontStyle.Bold);
                     }
-                    if (control is MiderexPanel) {
-                        SetStyleControl(control as MiderexPanel);
+                    if (control is ArbPanel) {
+                        SetStyleControl(control as ArbPanel);
                     }
                 }
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2145", e1);
+                ArbGlobal.addError("SolveRix2145", e1);
             }
         }
 
@@ -339,7 +339,7 @@ namespace SolveRix {
                         changeStyleControl();
                 }
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2146", e1);
+                ArbGlobal.addError("SolveRix2146", e1);
             }
         }
         public void setEnabled(bool value) {
@@ -417,18 +417,18 @@ namespace SolveRix {
             try {
                 int maxElemetPanel = 20;
                 int max = 0;
-                MiderexButton[] allButtonMenu = new MiderexButton[this.Controls.Count];
+                ArbButton[] allButtonMenu = new ArbButton[this.Controls.Count];
                 for (int i = 0; i < maxElemetPanel; i++) {
                     foreach (Control control in this.Controls) {
-                        if (control is MiderexButton && (control as MiderexButton).Visible && ((control as MiderexButton).TabIndex == i)) {
-                            allButtonMenu[max] = (control as MiderexButton);
+                        if (control is ArbButton && (control as ArbButton).Visible && ((control as ArbButton).TabIndex == i)) {
+                            allButtonMenu[max] = (control as ArbButton);
                             max++;
                         }
                     }
                 }
                 foreach (Control control in this.Controls) {
-                    if ((control is MiderexButton && (control as MiderexButton).Visible && ((control as MiderexButton).TabIndex >= maxElemetPanel))) {
-                        allButtonMenu[max] = (control as MiderexButton);
+                    if ((control is ArbButton && (control as ArbButton).Visible && ((control as ArbButton).TabIndex >= maxElemetPanel))) {
+                        allButtonMenu[max] = (control as ArbButton);
                         max++;
                     }
                 }
@@ -487,7 +487,7 @@ namespace SolveRix {
                     setMyRightToLeftLayout();
                 }
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2146", e1);
+                ArbGlobal.addError("SolveRix2146", e1);
             }
         }
 
@@ -495,15 +495,15 @@ namespace SolveRix {
 
 
 
-    public class MiderexPanelWait : MiderexPanel {
+    public class MiderexPanelWait : ArbPanel {
         private MiderexFormWaiting form;
-        private MiderexPanel panelWaitingMain2 = new MiderexPanel();
-        private MiderexPictureBox pictureWaitingMain = new MiderexPictureBox();
+        private ArbPanel panelWaitingMain2 = new ArbPanel();
+        private ArbPictureBox pictureWaitingMain = new ArbPictureBox();
         private System.Windows.Forms.ProgressBar progressWaitingMainShow = new System.Windows.Forms.ProgressBar();
-        private MiderexLabel progressWaitingMainMin = new MiderexLabel();
-        private MiderexLabel progressWaitingMainMax = new MiderexLabel();
-        private MiderexLabel timeWaitingMain = new MiderexLabel();
-        private MiderexLabel titleWaitingMain = new MiderexLabel();
+        private ArbLabel progressWaitingMainMin = new ArbLabel();
+        private ArbLabel progressWaitingMainMax = new ArbLabel();
+        private ArbLabel timeWaitingMain = new ArbLabel();
+        private ArbLabel titleWaitingMain = new ArbLabel();
 
 
         private System.Windows.Forms.Timer timerLoadingMain = new System.Windows.Forms.Timer();
@@ -612,7 +612,7 @@ namespace SolveRix {
                 this.MyRightToLeftLayout = form.isRightLayout();
                 this.panelWaitingMain2.MyRightToLeftLayout = form.isRightLayout();
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2221", e1);
+                ArbGlobal.addError("SolveRix2221", e1);
             }
         }
         public string getLang(string s) {
@@ -641,10 +641,10 @@ namespace SolveRix {
                 setVisible(true);
                 setEnabled(true);
                 this.BringToFront();
-                if (File.Exists(MiderexFiles.PathIcon + "loading.gif"))
-                    pictureWaitingMain.openImage(MiderexFiles.PathIcon + "loading.gif");
+                if (File.Exists(ArbFiles.PathIcon + "loading.gif"))
+                    pictureWaitingMain.openImage(ArbFiles.PathIcon + "loading.gif");
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2220", e1);
+                ArbGlobal.addError("SolveRix2220", e1);
             }
         }
         public void closeDialogWaiting1() {
@@ -653,17 +653,17 @@ namespace SolveRix {
                 setVisible(false);
                 timerLoadingMain.Enabled = false;
                 form.setEnableWaitingPanel(true);
-                MiderexGlobal.addMes(titleMain + ": " + MiderexDateTime.intToTime(timeLoad, true, false));
+                ArbGlobal.addMes(titleMain + ": " + ArbDateTime.intToTime(timeLoad, true, false));
                 timeWaitingMain.setText("00:00");
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2095", e1);
+                ArbGlobal.addError("SolveRix2095", e1);
             }
         }
 
         private void timerLoadingMain_Tick(object sender, EventArgs e) {
             try {
                 timeLoad++;
-                timeWaitingMain.setText(MiderexDateTime.intToTime(timeLoad, true, false));
+                timeWaitingMain.setText(ArbDateTime.intToTime(timeLoad, true, false));
                 if (valueProgress == 0 && maxProgress == 0) {
                     progressWaitingMainMin.Text = "";
                     progressWaitingMainMax.Text = "";
@@ -680,20 +680,20 @@ namespace SolveRix {
                     progressWaitingMainShow.Value = valueProgress;
                 }
                 titleWaitingMain.Text = getLang(titleMain);
-                MiderexGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock();
             } catch (Exception e1) {
-                MiderexGlobal.addError("SolveRix2142", e1);
+                ArbGlobal.addError("SolveRix2142", e1);
             }
         }
         public void setMaxProgress(int value) {
             valueProgress = 0;
             maxProgress = value;
-            MiderexGlobal.valueProgressHold = 0;
-            MiderexGlobal.maxProgressHold = 0;
+            ArbGlobal.valueProgressHold = 0;
+            ArbGlobal.maxProgressHold = 0;
         }
         public int IncProgress() {
             if (maxProgress > valueProgress) valueProgress++;
-            if (MiderexGlobal.maxProgressHold > MiderexGlobal.valueProgressHold) MiderexGlobal.valueProgressHold++;
+            if (ArbGlobal.maxProgressHold > ArbGlobal.valueProgressHold) ArbGlobal.valueProgressHold++;
             return valueProgress;
         }
         public void setTitleWaiting(string value) {

@@ -4,7 +4,7 @@ namespace SolveRix
     /// <summary>
     /// صور المشروع
     /// </summary>
-    public class MiderexResources
+    public class ArbResources
     {
         /// <summary>
         /// Every getter in this class is static and only hands back the matching entry of
@@ -270,33 +270,33 @@ namespace SolveRix
             // bound above and this chain must change together, or the new images can never be
             // picked.
             if (index == 0)
-                return SolveRix.MiderexResources.getButBill00();
+                return SolveRix.ArbResources.getButBill00();
             else if (index == 1)
-                return SolveRix.MiderexResources.getButBill01();
+                return SolveRix.ArbResources.getButBill01();
             else if (index == 2)
-                return SolveRix.MiderexResources.getButBill02();
+                return SolveRix.ArbResources.getButBill02();
             else if (index == 3)
-                return SolveRix.MiderexResources.getButBill03();
+                return SolveRix.ArbResources.getButBill03();
             else if (index == 4)
-                return SolveRix.MiderexResources.getButBill04();
+                return SolveRix.ArbResources.getButBill04();
             else if (index == 5)
-                return SolveRix.MiderexResources.getButBill05();
+                return SolveRix.ArbResources.getButBill05();
             else if (index == 6)
-                return SolveRix.MiderexResources.getButBill06();
+                return SolveRix.ArbResources.getButBill06();
             else if (index == 7)
-                return SolveRix.MiderexResources.getButBill07();
+                return SolveRix.ArbResources.getButBill07();
             else if (index == 8)
-                return SolveRix.MiderexResources.getButBill08();
+                return SolveRix.ArbResources.getButBill08();
             else if (index == 9)
-                return SolveRix.MiderexResources.getButBill09();
+                return SolveRix.ArbResources.getButBill09();
             else if (index == 10)
-                return SolveRix.MiderexResources.getButBill10();
+                return SolveRix.ArbResources.getButBill10();
             else if (index == 11)
-                return SolveRix.MiderexResources.getButBill11();
+                return SolveRix.ArbResources.getButBill11();
             else if (index == 12)
-                return SolveRix.MiderexResources.getButBill12();
+                return SolveRix.ArbResources.getButBill12();
             else
-                return SolveRix.MiderexResources.getButBill00();
+                return SolveRix.ArbResources.getButBill00();
         }
 
         /// <summary>

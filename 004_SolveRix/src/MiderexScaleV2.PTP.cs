@@ -5,7 +5,7 @@ using System.IO.Ports;
 
 namespace SolveRix
 {
-    public class MiderexScales : System.ComponentModel.Component
+    public class ArbScales : System.ComponentModel.Component
     {
         public enum TTypePort { Ok = 0, Error = 1 };
 
@@ -34,7 +34,7 @@ namespace SolveRix
         public event EventDataReceived OnDataNet;
         private string holdSend = "";
 
-        public MiderexScales()
+        public ArbScales()
         {
             // This call is required by the Windows.Forms Component Designer.
             InitializeComponent();
@@ -309,14 +309,14 @@ namespace SolveRix
                 try
                 {
                     port.Open();
-                    MiderexGlobal.addMes("Open Balance: " + portName + "_" + baudRate);
+                    ArbGlobal.addMes("Open Balance: " + portName + "_" + baudRate);
                     return true;
                 }
                 catch (Exception ex)
                 {
                     // On failure the error is logged, shown in the status text and shown in a
                     // dialog, and the method returns false.
-                    MiderexGlobal.addError("SolveRix2181", ex);
+                    ArbGlobal.addError("SolveRix2181", ex);
                     SendMessage(ex.Message);
                     MessageBox.Show(ex.Message + "\n 00001", "Error: Open port",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -340,7 +340,7 @@ namespace SolveRix
                 {
                     port.Close();
                 }
-                MiderexGlobal.addMes("Close Balance: " + portName + "_" + baudRate);
+                ArbGlobal.addMes("Close Balance: " + portName + "_" + baudRate);
                 return true;
             }
             else
@@ -390,7 +390,7 @@ namespace SolveRix
                             holdSend = holdSend.Replace("4C", "");
                             holdSend = holdSend.Trim();
                             holdSend = holdSend.Trim();
-                            double val = MiderexConvert.StrToDouble(holdSend);
+                            double val = ArbConvert.StrToDouble(holdSend);
                             receive[indexReceive] = val;
                             DoDataReceived();
                         }
@@ -407,7 +407,7 @@ namespace SolveRix
             {
                 // Any parse or handler error is only logged, so the current frame's state may be
                 // left partial.
-                MiderexGlobal.addError("SolveRix2181", ex);
+                ArbGlobal.addError("SolveRix2181", ex);
             }
         }
 

@@ -21,7 +21,7 @@ namespace SolveRix
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("SolveRix2043", ex);
+                ArbGlobal.addError("SolveRix2043", ex);
                 // Any failure, such as a missing entry assembly or company name, returns true
                 // rather than false.
                 return true;

@@ -2,7 +2,7 @@ using System;
 
 namespace SolveRix
 {
-    public class MiderexSetting
+    public class ArbSetting
     {
         static public DateTime beginningDate = DateTime.Now;
         static public DateTime closingDate = DateTime.Now;
@@ -34,7 +34,7 @@ namespace SolveRix
         {
             if (formatDateSystem.Trim().Equals(""))
             {
-                if (MiderexGlobal.isRightLayout())
+                if (ArbGlobal.isRightLayout())
                 {
                     return "dd/MM/yyyy";
                 }
@@ -53,7 +53,7 @@ namespace SolveRix
         {
             if (formatDateReport.Trim().Equals(""))
             {
-                if (MiderexGlobal.isRightLayout())
+                if (ArbGlobal.isRightLayout())
                 {
                     return "dd/MM/yyyy";
                 }
@@ -73,7 +73,7 @@ namespace SolveRix
             // The right-to-left default reverses the order of the time parts.
             if (formatTimeSystem.Trim().Equals(""))
             {
-                if (MiderexGlobal.isRightLayout())
+                if (ArbGlobal.isRightLayout())
                 {
                     return "tt mm:hh";
                 }
@@ -105,7 +105,7 @@ namespace SolveRix
         {
             // In a right layout the time comes before the date, matching the reversed reading
             // order.
-            if (MiderexGlobal.isRightLayout())
+            if (ArbGlobal.isRightLayout())
             {
                 return getFormatTime() + " " + getFormatDate();
             }

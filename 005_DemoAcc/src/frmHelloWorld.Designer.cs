@@ -36,7 +36,7 @@ namespace DemoAcc
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHelloWorld));
 			this.arbPanel1 = new SolveRix.ArbPanel();
 			this.editPrice = new SolveRix.ArbTextBox();
-			this.pickerTime = new SolveRix.ArbDateTimePicker();
+			this.pickerTime = new SolveRix.MiderexDateTimePicker();
 			this.butExecute = new SolveRix.ArbButton();
 			this.butSelect = new SolveRix.ArbButton();
 			this.comboType = new DorleVel.TypeBillBox();
@@ -512,7 +512,7 @@ namespace DemoAcc
 		public DorleVel.StateBillBox comboState;
 		private SolveRix.ArbButton butSelect;
 		private SolveRix.ArbButton butExecute;
-		private SolveRix.ArbDateTimePicker pickerTime;
+		private SolveRix.MiderexDateTimePicker pickerTime;
 		public SolveRix.ArbTextBox editPrice;
 		private DorleVel.StoresEdit editStores;
 		private SolveRix.ArbButton buttonTest;

@@ -6,7 +6,7 @@ using System.IO.Ports;
 using SolveRix;
 using DorleVel;
 using QuasaLin;
-using ArbQRCoder;
+using MiderexQRCoder;
 
 
 
@@ -96,7 +96,7 @@ namespace DemoAcc
                 // string.
                 editBase64.Text = ArbConvert.Base64Encode_Hex(editAllHex.Text);
 
-                pictureQR.Image = (System.Drawing.Image)ArbQR.getQR(editBase64.Text);
+                pictureQR.Image = (System.Drawing.Image)MiderexQR.getQR(editBase64.Text);
             }
             catch (Exception ex)
             {

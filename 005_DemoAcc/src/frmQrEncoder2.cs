@@ -113,7 +113,7 @@ namespace DemoAcc
                     + editSignatureHex.Text + editKeyHex.Text + editZatcaHex.Text;
                 editBase64.Text = ArbConvert.Base64Encode_Hex(editAllHex.Text);
 
-                pictureQR.Image = ArbQRCoder.ArbQR.getQR(editBase64.Text);
+                pictureQR.Image = MiderexQRCoder.MiderexQR.getQR(editBase64.Text);
             }
             catch (Exception ex)
             {

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ArbQRCoder;
+using MiderexQRCoder;
 using System.Drawing.Printing;
 using SolveRix;
 
@@ -38,7 +38,7 @@ namespace Extra
             string text = this.editNotes.Text;
             // Runs on every keystroke, so the QR image is rebuilt for each character typed or
             // deleted, including when the box is emptied.
-            pictureQR.Image = ArbQR.getQR(text);
+            pictureQR.Image = MiderexQR.getQR(text);
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

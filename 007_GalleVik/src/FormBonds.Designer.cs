@@ -49,7 +49,7 @@ namespace GalleVik {
             this.butPrint = new QuasaLin.ArbDBButtonPrint();
             this.panelTotalLeft33 = new SolveRix.ArbPanel();
             this.groupButtonTop = new SolveRix.ArbGroupBox();
-            this.buttonMore = new QuasaLin.ArbDBButton();
+            this.buttonMore = new QuasaLin.MiderexDBButton();
             this.menuMore = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.editEditor = new DorleVel.EditorEdit();
             this.editNumberRegester = new QuasaLin.ArbDBTextBox();
@@ -531,7 +531,7 @@ namespace GalleVik {
         }
 
         #endregion
-        private QuasaLin.ArbDBButton buttonMore;
+        private QuasaLin.MiderexDBButton buttonMore;
         private System.Windows.Forms.ContextMenuStrip menuMore;
         private SolveRix.ArbGroupBox groupAccountTop;
         private SolveRix.ArbGroupBox groupNotesTop;

@@ -4,10 +4,10 @@ using System.Drawing;
 
 using SolveRix;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 
 using DorleVel;
-using ArbPlugin.ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 
 namespace GalleVik
 {

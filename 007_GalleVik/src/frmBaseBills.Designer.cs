@@ -21,7 +21,7 @@ namespace GalleVik
 			editCurrency = new global::DorleVel.CurrencyBox();
 			panelBottomPrint = new global::SolveRix.ArbPanel();
 			groupBottomPrint = new global::SolveRix.ArbGroupBox();
-			buttonOperations = new global::QuasaLin.ArbDBButton();
+			buttonOperations = new global::QuasaLin.MiderexDBButton();
 			menuOperations = new global::System.Windows.Forms.ContextMenuStrip(components);
 			butOperation = new global::QuasaLin.ArbDBButtonMenu();
 			panelBillTitle = new global::SolveRix.ArbPanel();

@@ -3,7 +3,6 @@ using QuasaLin;
 using DorleVel;
 using SolveRix;
 using System.Windows.Forms;
-using Extensions;
 
 namespace GalleVik
 {
@@ -27,7 +26,7 @@ namespace GalleVik
         private ArbDBButtonMenu butOperation;
         public ArbPanel panelBillTitle;
         private CostCenterEdit editCostCenter;
-        private ArbDBButton buttonOperations;
+        private MiderexDBButton buttonOperations;
         private ContextMenuStrip menuOperations;
         public ArbPanel panelAccountInformation;
         private AccountInformation accountInformation;

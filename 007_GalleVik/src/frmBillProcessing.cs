@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ClassAcc;
+using static GalleVik.ClassAcc;
 
 namespace GalleVik
 {
@@ -64,8 +64,8 @@ namespace GalleVik
         public ArbDBCheckBox checkSecurityLow;
         public ArbDBTextBox editToNumber;
         public ArbDBTextBox editFromNumber;
-        public ArbDateTimePicker pickerEnd;
-        public ArbDateTimePicker pickerBegin;
+        public MiderexDateTimePicker pickerEnd;
+        public MiderexDateTimePicker pickerBegin;
         public ArbDBGrid gridBills;
         private ArbDbCursor cursorHold;
         private ArbPanel panel1;
@@ -588,8 +588,8 @@ namespace GalleVik
             this.editCustomers = new CustomersEdit();
             this.editNotes = new ListOptionsEdit();
             this.editCurrency = new CurrencyEdit();
-            this.pickerBegin = new ArbDateTimePicker();
-            this.pickerEnd = new ArbDateTimePicker();
+            this.pickerBegin = new MiderexDateTimePicker();
+            this.pickerEnd = new MiderexDateTimePicker();
             this.editPayType = new PaymentBox();
             this.panel2 = new ArbPanel();
             this.listBillType = new SourcePatternsList();

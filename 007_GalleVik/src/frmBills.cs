@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ClassAcc;
+using static GalleVik.ClassAcc;
 using DBRow = QuasaLin.ArbDBClass.DBRow;
 
 namespace GalleVik

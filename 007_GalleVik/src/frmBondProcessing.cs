@@ -51,8 +51,8 @@ namespace GalleVik
         public ArbDBTextBox editToNumber;
         public ArbDBTextBox editFromNumber;
         private EditorEdit editEditor;
-        public ArbDateTimePicker pickerEnd;
-        public ArbDateTimePicker pickerBegin;
+        public MiderexDateTimePicker pickerEnd;
+        public MiderexDateTimePicker pickerBegin;
         private AccountsEdit editAccounts;
         private ListOptionsEdit editNotes;
         public ArbDBGrid gridBonds;
@@ -614,8 +614,8 @@ namespace GalleVik
             this.editCostCenter = new CostCenterEdit();
             this.editFromNumber = new ArbDBTextBox();
             this.editToNumber = new ArbDBTextBox();
-            this.pickerEnd = new ArbDateTimePicker();
-            this.pickerBegin = new ArbDateTimePicker();
+            this.pickerEnd = new MiderexDateTimePicker();
+            this.pickerBegin = new MiderexDateTimePicker();
             this.checkShowBondDetails = new ArbDBCheckBox();
             this.panel2 = new ArbPanel();
             this.listBillType = new SourcePatternsList();

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using QuasaLin;
 using SolveRix;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace GalleVik
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ClassAcc;
+using static GalleVik.ClassAcc;
 
 namespace GalleVik
 {

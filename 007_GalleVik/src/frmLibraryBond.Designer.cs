@@ -19,7 +19,7 @@ namespace GalleVik
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmLibraryBond));
-            this.gridItems = new ArbPlugin.AccountGrid();
+            this.gridItems = new DorleVel.AccountGrid();
             this.clmAccount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmDebit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clmCredit = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -131,8 +131,8 @@ namespace GalleVik
             this.gridItems.Name = "gridItems";
             this.gridItems.Size = new System.Drawing.Size(744, 275);
             this.gridItems.TabIndex = 5;
-            this.gridItems.OnGetGUID += new ArbPlugin.ArbPluginClass.EventGridGUID(this.gridItems_OnGetGUID);
-            this.gridItems.OnEventReportInfo += new ArbPlugin.ArbPluginClass.EventReportInfo(this.gridItems_OnEventReportInfo);
+            this.gridItems.OnGetGUID += new DorleVel.ArbPluginClass.EventGridGUID(this.gridItems_OnGetGUID);
+            this.gridItems.OnEventReportInfo += new DorleVel.ArbPluginClass.EventReportInfo(this.gridItems_OnEventReportInfo);
             this.gridItems.OnEventCardNew += new QuasaLin.ArbDBClass.EventFieldTable(this.gridItems_OnEventCardNew);
             this.gridItems.OnEventDeleteRowAfter += new QuasaLin.ArbDBClass.EventSetCell(this.gridItems_OnEventDeleteRowAfter);
             this.gridItems.OnEventSearch += new QuasaLin.ArbDBClass.EventSearchCell(this.gridItems_OnEventSearch);
@@ -628,7 +628,7 @@ namespace GalleVik
         public QuasaLin.ArbDBTextBox editDebitTotal;
         public SolveRix.ArbPanel panelTop;
         public SolveRix.ArbPanel panelTopLeftMain333;
-        public ArbPlugin.AccountGrid gridItems;
+        public DorleVel.AccountGrid gridItems;
         public SolveRix.ArbPanel panelBondTitle;
         public QuasaLin.ArbDBTextBox editVAT;
         public SolveRix.ArbGroupBox groupInfoTop;

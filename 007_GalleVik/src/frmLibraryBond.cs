@@ -1,7 +1,7 @@
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ClassAcc;
+using static GalleVik.ClassAcc;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -1098,7 +1098,7 @@ namespace GalleVik
         /// Updates the bond rate when the bond currency changes. A currency with the hold flag gets
         /// a fixed rate of 1 and the rate box is locked.
         /// </summary>
-        public void setSelectedIndexChangedCurrency(object sender, EventArgs e, ArbPlugin
+        public void setSelectedIndexChangedCurrency(object sender, EventArgs e, DorleVel
             .AccountsEdit editAccounts)
         {
             try

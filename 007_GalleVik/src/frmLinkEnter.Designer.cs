@@ -33,7 +33,7 @@ namespace GalleVik
             this.arPanel1 = new SolveRix.ArbPanel();
             this.panel1 = new SolveRix.ArbPanel();
             this.editPatterns = new DorleVel.BondsPatternsEdit();
-            this.pickerDate = new SolveRix.ArbDateTimePicker();
+            this.pickerDate = new SolveRix.MiderexDateTimePicker();
             this.editAccountMain = new DorleVel.AccountsEdit();
             this.editAccounts = new DorleVel.AccountsEdit();
             this.editCostCenter = new DorleVel.CostCenterEdit();
@@ -312,7 +312,7 @@ namespace GalleVik
         }
 
         #endregion
-        public SolveRix.ArbDateTimePicker pickerDate;
+        public SolveRix.MiderexDateTimePicker pickerDate;
         private SolveRix.ArbPanel arPanel1;
         private SolveRix.ArbButton buttonOk;
         private SolveRix.ArbButton buttonClose;

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using SolveRix;
 using DorleVel;
 using QuasaLin;
-using ClassAcc;
-using TListBonds = ArbPlugin.ArbPluginClass.TListBonds;
+using static GalleVik.ClassAcc;
+using TListBonds = DorleVel.ArbPluginClass.TListBonds;
 
 namespace GalleVik
 {

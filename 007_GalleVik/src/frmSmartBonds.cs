@@ -1051,7 +1051,7 @@ namespace GalleVik
         public ArbDBTextBox editCurrencyVal;
         public DorleVel.CurrencyBox editCurrency;
         public ArbDBDateTimePicker pickerDate;
-        private ArbDBButton buttonMore;
+        private MiderexDBButton buttonMore;
         private System.Windows.Forms.ContextMenuStrip menuMore;
         private ArbGroupBox groupPrintBottom;
         public ArbDBTextBox editTotalFinal;
@@ -1071,7 +1071,7 @@ namespace GalleVik
             this.editAmount = new QuasaLin.ArbDBTextBox();
             this.arbPanel3 = new SolveRix.ArbPanel();
             this.groupPrintBottom = new SolveRix.ArbGroupBox();
-            this.buttonMore = new QuasaLin.ArbDBButton();
+            this.buttonMore = new QuasaLin.MiderexDBButton();
             this.menuMore = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.editEditor = new DorleVel.UsersEdit();
             this.editCostCenter = new DorleVel.CostCenterEdit();

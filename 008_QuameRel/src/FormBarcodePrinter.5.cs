@@ -58,9 +58,9 @@ namespace QuameRel
             this.barcodeDraw = new SolveRix.ArbGroupBox();
             this.arbPanel1 = new SolveRix.ArbPanel();
             this.editData = new SolveRix.ArbTextBox();
-            this.cbBarcodeAlign = new SolveRix.ArbComboBox();
-            this.cbRotateFlip = new SolveRix.ArbComboBox();
-            this.cbEncodeType = new SolveRix.ArbComboBox();
+            this.cbBarcodeAlign = new SolveRix.MiderexComboBox();
+            this.cbRotateFlip = new SolveRix.MiderexComboBox();
+            this.cbEncodeType = new SolveRix.MiderexComboBox();
             this.btnSave = new SolveRix.ArbButton();
             this.btnBackColor = new System.Windows.Forms.Button();
             this.btnSaveXML = new SolveRix.ArbButton();
@@ -75,7 +75,7 @@ namespace QuameRel
             this.label9 = new SolveRix.ArbLabel();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.editAlternateLabel = new SolveRix.ArbTextBox();
-            this.cbLabelLocation = new SolveRix.ArbComboBox();
+            this.cbLabelLocation = new SolveRix.MiderexComboBox();
             this.chkGenerateLabel = new SolveRix.ArbCheckBox();
             this.lblEncodingTime = new SolveRix.ArbLabel();
             this.label2 = new SolveRix.ArbLabel();
@@ -106,7 +106,7 @@ namespace QuameRel
             this.pictureForms01 = new SolveRix.ArbPictureBox();
             this.tabFont = new SolveRix.ArbTabPage();
             this.editFontSizeGeneral = new QuasaLin.ArbDBTextBox();
-            this.editFont = new SolveRix.ArbFontBox();
+            this.editFont = new SolveRix.MiderexFontBox();
             this.checkFontBold = new SolveRix.ArbCheckBox();
             this.tabPrintingStickers = new SolveRix.ArbTabPage();
             this.gridMaterials = new DorleVel.MaterialGrid();

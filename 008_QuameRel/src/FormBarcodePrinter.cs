@@ -1,4 +1,4 @@
-using ArbBarcodeCoder;
+using MiderexBarcodeCoder;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
@@ -80,14 +80,14 @@ namespace QuameRel
         private System.Windows.Forms.GroupBox groupBox3;
         private ArbTextBox editAlternateLabel;
         private ArbCheckBox chkGenerateLabel;
-        private ArbComboBox cbLabelLocation;
-        private ArbComboBox cbRotateFlip;
+        private MiderexComboBox cbLabelLocation;
+        private MiderexComboBox cbRotateFlip;
         private ArbTextBox txtEncoded;
         private ArbLabel label5;
-        private ArbComboBox cbBarcodeAlign;
+        private MiderexComboBox cbBarcodeAlign;
         private ArbLabel label2;
         private ArbLabel lblEncodingTime;
-        private ArbComboBox cbEncodeType;
+        private MiderexComboBox cbEncodeType;
         private ArbTextBox editData;
         private ArbGroupBox barcodeDraw;
         private System.Windows.Forms.StatusStrip statusStrip1;
@@ -172,7 +172,7 @@ namespace QuameRel
         private ArbPictureBox pictureForms06;
         private ArbRadioButton radioForms07;
         private ArbPictureBox pictureForms07;
-        public ArbFontBox editFont;
+        public MiderexFontBox editFont;
         public PropertyItemsEdit editColor;
         private ArbPanel panelPrintDesign;
         private ArbPanel arbPanel3;

@@ -241,7 +241,7 @@ namespace EvdeLio
 
                 if (col == indexColColor)
                 {
-                    ArbColorDialog cDlg = new ArbColorDialog();
+                    MiderexColorDialog cDlg = new MiderexColorDialog();
 
                     if (cDlg.ShowDialog(this).Equals(DialogResult.OK))
                     {

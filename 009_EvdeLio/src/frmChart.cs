@@ -660,39 +660,39 @@ namespace EvdeLio
                 string tableName = "";
                 if (TypeValue == matID)
                 {
-                    tableName = ArbDbTables.materials;
+                    tableName = MiderexDbTables.materials;
                 }
                 else if (TypeValue == tablesID)
                 {
-                    tableName = ArbDbTables.tables;
+                    tableName = MiderexDbTables.tables;
                 }
                 else if (TypeValue == partID)
                 {
-                    tableName = ArbDbTables.parts;
+                    tableName = MiderexDbTables.parts;
                 }
                 else if (TypeValue == addyID)
                 {
-                    tableName = ArbDbTables.addy;
+                    tableName = MiderexDbTables.addy;
                 }
                 else if (TypeValue == costID)
                 {
-                    tableName = ArbDbTables.cost;
+                    tableName = MiderexDbTables.cost;
                 }
                 else if (TypeValue == manufactureID)
                 {
-                    tableName = ArbDbTables.manufactForms;
+                    tableName = MiderexDbTables.manufactForms;
                 }
                 else if (TypeValue == storesID)
                 {
-                    tableName = ArbDbTables.stores;
+                    tableName = MiderexDbTables.stores;
                 }
                 else if (TypeValue == hrID)
                 {
-                    tableName = ArbDbTables.employees;
+                    tableName = MiderexDbTables.employees;
                 }
                 else
                 {
-                    tableName = ArbDbTables.accounts;
+                    tableName = MiderexDbTables.accounts;
                 }
 
                 // Only the main tree is exported. The details pane is not included.

@@ -38,7 +38,7 @@ namespace RalvoRix
         protected override void loadForm(){
             base.loadForm();
             try {
-                (editDateInput as SolveRix.ArbDateTimePicker).Now();
+                (editDateInput as SolveRix.MiderexDateTimePicker).Now();
                 editStoresInput.execute(con);
                 bool isView = ArbDBUser.isView("card_materials");
                 // The material menu column is set only for users with view rights on

@@ -223,5 +223,14 @@ namespace BelmeTix
             public ArbButton butBills;
             public ArbButton butOrderStatus;
         }
+
+        /// <summary>
+        /// Kind of a sales point pattern, as stored in PosPatterns.TypeMerge.
+        /// </summary>
+        public enum TPOSPattern
+        {
+            Sale = 0,
+            ReturnedSale = 1
+        }
     }
 }

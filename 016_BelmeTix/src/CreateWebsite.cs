@@ -3,11 +3,10 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ArbExtra;
 using SolveRix;
 using QuasaLin;
 using DorleVel;
-using ArbQRCoder;
+using MiderexQRCoder;
 
 namespace BelmeTix
 {
@@ -189,7 +188,7 @@ namespace BelmeTix
             Bitmap res;
             try
             {
-                Bitmap map = ArbQR.getQR(qr, logo);
+                Bitmap map = MiderexQR.getQR(qr, logo);
                 String fileNameQr = pathWeb + "qr\\" + ArbFiles.correctFileTitle(fileName) + ".jpg";
                 if (map != null)
                 {

@@ -1,6 +1,6 @@
 using QuasaLin;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -6,7 +6,7 @@ namespace BelmeTix
     using QuasaLin;
     using DorleVel;
     using SolveRix;
-    using ClassPOS;
+    using static BelmeTix.ClassPOS;
     #endregion
 
     /// <summary>
@@ -14,7 +14,7 @@ namespace BelmeTix
     /// over. On OK, billItems holds every loaded line, and only the ticked ones have isEnable set
     /// to true.
     /// </summary>
-    public class FormDetailedSearch : ArbPluginForm
+    public partial class FormDetailedSearch : ArbPluginForm
     {
         /// <summary>
         /// Column indexes must match the order of the columns added to gridItems in the designer.
@@ -35,11 +35,11 @@ namespace BelmeTix
 
         public ArbPluginClass.BillItems[] billItems;
         public PosPatterns posPatterns;
-        public string resBillGUID = ArbDBClass.ClassGUID.GuidNull;
+        public string resBillGUID = ArbGlobal.ArbEmptyGUID;
         public string listPosReturnGUID = "";
         public string resBillNum = "";
-        public string custGUID = ArbDBClass.ClassGUID.GuidNull;
-        public string branchGUID = ArbDBClass.ClassGUID.GuidNull;
+        public string custGUID = ArbGlobal.ArbEmptyGUID;
+        public string branchGUID = ArbGlobal.ArbEmptyGUID;
 
         public FormDetailedSearch()
         {
@@ -88,8 +88,8 @@ namespace BelmeTix
         /// </summary>
         private string searchBill(string numberRegester)
         {
-            string result = ArbDBClass.ClassGUID.GuidNull;
-            string custGUID = ArbDBClass.ClassGUID.GuidNull;
+            string result = ArbGlobal.ArbEmptyGUID;
+            string custGUID = ArbGlobal.ArbEmptyGUID;
             string date = "";
             this.editCustomers.GuidValue = custGUID;
 
@@ -116,7 +116,7 @@ namespace BelmeTix
                 // instead of querying for number 0.
                 if (number == 0)
                 {
-                    return ArbDBClass.ClassGUID.GuidNull;
+                    return ArbGlobal.ArbEmptyGUID;
                 }
                 string posPatternsGUID = this.con.getValueGuidE("PosPatterns", "GUID", "Code = " + ArbDBConvert.quotedStr(code));
                 string sql = "select GUID, CustomerGUID, Pos.Date from Pos " +
@@ -128,7 +128,7 @@ namespace BelmeTix
                 // that no sale is picked ambiguously.
                 if (dBCursor.getCountRow() != 1)
                 {
-                    return ArbDBClass.ClassGUID.GuidNull;
+                    return ArbGlobal.ArbEmptyGUID;
                 }
                 dBCursor.moveToFirst();
                 if (!dBCursor.isAfterLast())
@@ -140,7 +140,7 @@ namespace BelmeTix
             }
             else
             {
-                if (result.Equals(ArbDBClass.ClassGUID.GuidNull))
+                if (result.Equals(ArbGlobal.ArbEmptyGUID))
                 {
                     // Parses resBillNum rather than numberRegester. The two hold the same text
                     // only because editSearch_KeyPress sets resBillNum just before calling this
@@ -162,12 +162,12 @@ namespace BelmeTix
                 }
                 // Runs only when the QR step found nothing, so a QR hit is never overridden by a
                 // number match.
-                if (result.Equals(ArbDBClass.ClassGUID.GuidNull))
+                if (result.Equals(ArbGlobal.ArbEmptyGUID))
                 {
                     int number2 = ArbConvert.StrToInt(numberRegester);
                     if (number2 == 0)
                     {
-                        return ArbDBClass.ClassGUID.GuidNull;
+                        return ArbGlobal.ArbEmptyGUID;
                     }
                     string text = " select Pos.GUID, Pos.CustomerGUID, Pos.Date from Pos " +
                                  " inner join PosPatterns on PosPatterns.GUID = Pos.PosPatternsGUID " +
@@ -190,7 +190,7 @@ namespace BelmeTix
                     // As with the code-number form, the number must identify exactly one sale.
                     if (dBCursor.getCountRow() != 1)
                     {
-                        return ArbDBClass.ClassGUID.GuidNull;
+                        return ArbGlobal.ArbEmptyGUID;
                     }
                     dBCursor.moveToFirst();
                     if (!dBCursor.isAfterLast())
@@ -201,7 +201,7 @@ namespace BelmeTix
                     }
                 }
             }
-            if (!result.Equals(ArbDBClass.ClassGUID.GuidNull))
+            if (!result.Equals(ArbGlobal.ArbEmptyGUID))
             {
                 this.editCustomers.GuidValue = custGUID;
                 this.pickerDate.setDateTime(date);
@@ -217,10 +217,10 @@ namespace BelmeTix
         {
             resBillGUID = billGUID;
             this.gridItems.setRowCount(0);
-            if (!billGUID.Equals(ArbDBClass.ClassGUID.GuidNull))
+            if (!billGUID.Equals(ArbGlobal.ArbEmptyGUID))
             {
                 string sql = "exec proReloadDetailsPos " + ArbDBConvert.quotedGuid(billGUID);
-                sql += ", " + ArbDBConvert.quotedGuid(ArbDBClass.ClassGUID.GuidNull);
+                sql += ", " + ArbDBConvert.quotedGuid(ArbGlobal.ArbEmptyGUID);
                 sql += ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isIncludeQtyBalancePOS);
                 sql += ", " + ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName);
 

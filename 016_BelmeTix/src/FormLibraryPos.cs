@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ClassPOS;
+using static BelmeTix.ClassPOS;
 
 using SolveRix;
 using DorleVel;
@@ -12,6 +12,10 @@ namespace BelmeTix
     public partial class FormLibraryPos : DorleVel.ArbPluginFormChange
     {
         public PosPatterns posPatterns = new PosPatterns();
+
+        // Icon file and index the designer sets for this card.
+        public string IcoFile { get; set; }
+        public int IcoID { get; set; }
 
         public string titleMain = "";
         public bool isEnableSettingTotal = true;
@@ -109,7 +113,7 @@ namespace BelmeTix
         {
             if (uResult)
             {                
-                if (qryRow.EventQty != EventQty.IsDeleteAll)
+                if (qryRow.EventQty != EventQty.Delete)
                 {
                     if (!checkItems())
                     {
@@ -4397,6 +4401,59 @@ namespace BelmeTix
             {
                 ArbGlobal.addError("BelmeTix701", exp);
             }
+        }
+
+        // The card buttons are wired here rather than handed to qry, so each one calls the query
+        // action it stands for.
+        private void buttonFirst_Click(object sender, EventArgs e)
+        {
+            qry.First();
+        }
+
+        private void buttonPrior_Click(object sender, EventArgs e)
+        {
+            qry.Prior();
+        }
+
+        private void buttonNext_Click(object sender, EventArgs e)
+        {
+            qry.Next();
+        }
+
+        private void buttonLast_Click(object sender, EventArgs e)
+        {
+            qry.Last();
+        }
+
+        private void buttonNew_Click(object sender, EventArgs e)
+        {
+            qry.clearRow();
+        }
+
+        private void buttonAdd_Click(object sender, EventArgs e)
+        {
+            qry.addRow();
+        }
+
+        private void buttonModified_Click(object sender, EventArgs e)
+        {
+            qry.Save(false);
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            if (showQuestion("Are you sure you want to delete this record?"))
+                qry.deleteRow();
+        }
+
+        private void buttonGrid_Click(object sender, EventArgs e)
+        {
+            qry.openBrowseLogs();
+        }
+
+        private void editShowCalculator_OnClickButton(object sender, EventArgs e)
+        {
+            showPaymentCalculator();
         }
 
         private void editDiscBottom_OnClickButton(object sender, EventArgs e)

@@ -16,7 +16,7 @@ namespace BelmeTix {
         private System.Windows.Forms.DataGridViewTextBoxColumn clmTotal;
         public QuasaLin.ArbDBTextBox editQtyItems;
         public QuasaLin.ArbDBTextBox editTotalItems;
-        private QuasaLin.ArbDBButton butFull;
+        private QuasaLin.MiderexDBButton butFull;
 
         /// <summary>
         /// Требуемый метод для поддержки конструктора — не изменяйте 
@@ -37,7 +37,7 @@ namespace BelmeTix {
             this.arbPanel3 = new SolveRix.ArbPanel();
             this.editQtyItems = new QuasaLin.ArbDBTextBox();
             this.editTotalItems = new QuasaLin.ArbDBTextBox();
-            this.butFull = new QuasaLin.ArbDBButton();
+            this.butFull = new QuasaLin.MiderexDBButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridItems)).BeginInit();
             this.arbPanel1.SuspendLayout();
             this.arbPanel3.SuspendLayout();

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using System.Collections.Generic;
 
 namespace BelmeTix

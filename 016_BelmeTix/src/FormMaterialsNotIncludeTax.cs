@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 
 namespace BelmeTix {
     public class FormMaterialsNotIncludeTax : FormMaterialsReport

@@ -50,7 +50,7 @@ namespace BelmeTix
 
             listView.addColumnColor();
             
-            ArbDBCheckedListViewInfo info = listView.addColumnStr(1, "TaxID", "Tax ID");
+            ArbDBClass.FieldReport info = listView.addColumnStr(1, "TaxID", "Tax ID");
             // Columns marked isGraphMaster are used by the column chart set by TypeGraph in the
             // designer.
             info.isGraphMaster = true;

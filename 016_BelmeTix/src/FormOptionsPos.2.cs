@@ -3,7 +3,7 @@ using DorleVel;
 using System.Drawing;
 using SolveRix;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using System.Windows.Forms;
 
 namespace BelmeTix

@@ -1,5 +1,4 @@
 using QuasaLin;
-using ArbExtra;
 using SolveRix;
 using System;
 using System.Windows.Forms;

@@ -1,11 +1,11 @@
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
-using ArbPlugin.ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 
 namespace BelmeTix {

@@ -560,7 +560,7 @@ namespace BelmeTix
         public bool isThreadPrint()
         {
             // Printing runs in the background only while currentPrintAll1 stays below 50.
-            return ArbPluginSetting.isPrintBackground && ArbDBPrinter.currentPrintAll1 < 50;
+            return ArbPluginSetting.isPrintBackground && MiderexDBPrinter.currentPrintAll1 < 50;
         }
 
         public int changeUnity(string guidMat)
@@ -884,7 +884,7 @@ namespace BelmeTix
         {
             try
             {
-                int row = ((ArbDataGridView)gridItems).getRowSelect();
+                int row = ((MiderexDataGridView)gridItems).getRowSelect();
                 if (row == -1)
                 {
                     return;

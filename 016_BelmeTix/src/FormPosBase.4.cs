@@ -25,8 +25,8 @@ namespace BelmeTix
                 if (qry.Save(false))
                 {
 
-                    string accGUID = ArbDBConvert.strGuidNull;
-                    string costMainGUID = ArbDBConvert.strGuidNull;
+                    string accGUID = ArbGlobal.ArbEmptyGUID;
+                    string costMainGUID = ArbGlobal.ArbEmptyGUID;
 
                     string sql = "select AccountGUID, CostGUID from Customers where GUID = " + ArbDBConvert.quotedGuid(custGUID); 
                     ArbDbCursor cursor = conSync().rawQuery(sql);
@@ -41,18 +41,18 @@ namespace BelmeTix
                     // from the Customers row, even though types 0 and 2 to 5 replace that account
                     // below.
                     if (payType == 1
-                        && custGUID.Equals(ArbDBConvert.strGuidNull))
+                        && custGUID.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         showWarning("Please make sure the customer");//الرجاء تأكيد الزبون
                     }
-                    else if (accGUID.Equals(ArbDBConvert.strGuidNull))
+                    else if (accGUID.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         showWarning("Please make sure the account");//الرجاء تأكيد الحساب
                     }
                     else
                     {
                         string patternGUID = posPatterns.billsPatternsGUID;/*GUID*/
-                        if (patternGUID.Equals(ArbDBConvert.strGuidNull))
+                        if (patternGUID.Equals(ArbGlobal.ArbEmptyGUID))
                         {
                             showWarning("Please make sure the pattern");//الرجاء تأكيد النمط
                         }
@@ -83,7 +83,7 @@ namespace BelmeTix
                                 cursor.moveToFirst();
                                 if (!cursor.isAfterLast())
                                 {
-                                    if (storeGUID.Equals(ArbDBConvert.strGuidNull))
+                                    if (storeGUID.Equals(ArbGlobal.ArbEmptyGUID))
                                         storeGUID = cursor.getGuid("DefStoreGUID");
 
                                     string cashAccGUID = cursor.getGuid("DefCashAccGUID");
@@ -107,13 +107,13 @@ namespace BelmeTix
                                     if (!cursor1.isAfterLast())
                                     {
                                         var userStoreGUID = cursor1.getGuid("StoreGUID");
-                                        if (!userStoreGUID.Equals(ArbDBConvert.strGuidNull))
+                                        if (!userStoreGUID.Equals(ArbGlobal.ArbEmptyGUID))
                                         {
                                             storeGUID = userStoreGUID;
                                         }
                                     }
 
-                                    if (storeGUID.Equals(ArbDBConvert.strGuidNull))
+                                    if (storeGUID.Equals(ArbGlobal.ArbEmptyGUID))
                                     {
                                         showWarning("Please make sure the store ?");//الرجاء تأكيد المخزن ؟
                                     }
@@ -260,7 +260,7 @@ namespace BelmeTix
                                         // the Bills table.
                                         if (notesBill.Equals(""))
                                         {
-                                            var posNumber = con.getValueInt("Bills", "Number", "GUID = " + ArbDBConvert.quotedGuid(newBillGUID));
+                                            var posNumber = con.getValueInt32("Bills", "Number", "GUID = " + ArbDBConvert.quotedGuid(newBillGUID));
                                             // If no bill number can be read back, the method
                                             // returns before the notes are set, the row is reset
                                             // or the dialog is shown.
@@ -385,7 +385,7 @@ namespace BelmeTix
                 {
                     string posGUID = qry.GuidValue;
 
-                    if (!posGUID.Equals(ArbDBConvert.strGuidNull))
+                    if (!posGUID.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         FormSeparatePrinting frm = new FormSeparatePrinting();
                         frm.GuidValue = posGUID;
@@ -453,7 +453,7 @@ namespace BelmeTix
                 {
                     if (getStateBill() == 1)
                     {
-                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                         {
                             if (!isNotModified && !checkIsExport.Checked)
                             {
@@ -475,7 +475,7 @@ namespace BelmeTix
                     {
                         if (!checkIsExport.Checked)
                         {
-                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -490,7 +490,7 @@ namespace BelmeTix
                                     showWarning("You do not have permission to access");
                                 }
                             }
-                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -550,7 +550,7 @@ namespace BelmeTix
                 // unchanged.
                 editPrinter.IncInteger();
 
-                if (!posPatterns.defInternalVatGUID.Equals(ArbDBConvert.strGuidNull) && posPatterns.isCalVAT)
+                if (!posPatterns.defInternalVatGUID.Equals(ArbGlobal.ArbEmptyGUID) && posPatterns.isCalVAT)
                 {
                     updateInternalVat(getTypeBill());
                 }
@@ -581,7 +581,7 @@ namespace BelmeTix
                         qry.getRowAuto(posGUID);
                     }
 
-                    if (isEnableOrderWeb && Setting.isChangeStatusBillPrintShop && !editWebGUID.getText().Equals(ArbDBConvert.strGuidNull))
+                    if (isEnableOrderWeb && Setting.isChangeStatusBillPrintShop && !editWebGUID.getText().Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         GlobalShop.setSendOrder(this, con, posGUID, isSalesPrint(), typeBill, posPatterns.isUserPoint, false);
                     }
@@ -620,7 +620,7 @@ namespace BelmeTix
 
             if (qry.IsPrintNotSave())
             {
-                if (!qry.GuidValue.Equals(ArbDBConvert.strGuidNull) && getStateBill() == 0)
+                if (!qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID) && getStateBill() == 0)
                 {
                     string sql = "update Pos set StateBill = " + 2;
                     sql += " , Printer = Printer + 1 ";
@@ -682,7 +682,7 @@ namespace BelmeTix
         /// </summary>
         public virtual string getEditorGUID()
         {
-            return ArbDBConvert.strGuidNull;
+            return ArbGlobal.ArbEmptyGUID;
         }
 
         private void butSaveBottom_Click(object sender, EventArgs e)
@@ -727,7 +727,7 @@ namespace BelmeTix
 
                 if (getStateBill() == 1)
                 {
-                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         isAddHoldBillAutoMain = true;
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
@@ -815,7 +815,7 @@ namespace BelmeTix
                 {
                     #region target hold bill.
 
-                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -827,7 +827,7 @@ namespace BelmeTix
                         qry.setAddTemp(ArbDBClass.PowerTemp.Allow);
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
                     }
-                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbDBConvert.strGuidNull))
+                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -871,7 +871,7 @@ namespace BelmeTix
         private void qry_OnEventAfterTransactionSuccess(object sender, EventArgs e, QuasaLin.QryRow qryRow, ref bool isResult)
         {
 
-            if (qryRow.EventQty == QuasaLin.EventQty.New)
+            if (qryRow.EventQty == QuasaLin.EventQty.Add)
             {
                 sendPosNewSMS(qryRow.GUID);
             }
@@ -880,7 +880,7 @@ namespace BelmeTix
 
         public void sendPosNewSMS(string posGUID)
         {
-            if (posGUID.Equals(ArbDBConvert.strGuidNull))
+            if (posGUID.Equals(ArbGlobal.ArbEmptyGUID))
                 return;
 
             if (!Setting.isSendNewSMS)
@@ -921,7 +921,7 @@ namespace BelmeTix
 
         public void sendPosCloseSMS(string posGUID)
         {
-            if (posGUID.Equals(ArbDBConvert.strGuidNull))
+            if (posGUID.Equals(ArbGlobal.ArbEmptyGUID))
                 return;
 
             try

@@ -559,9 +559,9 @@ namespace BelmeTix {
                 if (this.isReturnedSale()) {
                     this.getEditBarcode().setColorAll(colorReturnedSale);
                 } else if (isDeleteOrderMat) {
-                    this.getEditBarcode().setColorAll("00FF00");
+                    this.getEditBarcode().setColorAll(ArbConvert.HexToColor("00FF00"));
                 } else if (isDeleteRow) {
-                    this.getEditBarcode().setColorAll("FF0000");
+                    this.getEditBarcode().setColorAll(ArbConvert.HexToColor("FF0000"));
                 } else {
                     this.getEditBarcode().setColorEnter(this.editAddressID.ColorEnter);
                     this.getEditBarcode().setColorLeave(this.editAddressID.ColorLeave);

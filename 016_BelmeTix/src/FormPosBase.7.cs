@@ -1,7 +1,8 @@
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ClassPOS;
+using static BelmeTix.ClassPOS;
+using static DorleVel.ArbPluginClass;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -568,7 +569,7 @@ namespace BelmeTix
             {
                 try
                 {
-                    new System.Threading.Thread(delegate
+                    new System.Threading.Thread(delegate ()
                     {
                         try
                         {

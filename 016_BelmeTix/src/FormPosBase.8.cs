@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using SolveRix;
 using QuasaLin;
 using DorleVel;
-using ArbExtra;
 
 
 namespace BelmeTix {
@@ -27,6 +26,26 @@ namespace BelmeTix {
                 // Runs even when the check or sync throws, so a failed pass still clears the
                 // running flag and a later check can start.
                 isRunOrderWeb = false;
+            }
+        }
+
+        private bool isSyncInvProduct = false;
+
+        /// <summary>
+        /// Sends the materials changed since the last export, with their stock, to the web shop.
+        /// With no form (act null) it shows no progress or messages.
+        /// </summary>
+        private void syncInvProduct(ArbFormGeneral act) {
+            isSyncInvProduct = true;
+            try {
+                SyncShopping sync = new SyncShopping(act, con);
+                sync.IsMaterials = true;
+                sync.IsShowMes = false;
+                sync.Execut();
+            } catch (Exception ex) {
+                ArbGlobal.addError("BelmeTix887", ex);
+            } finally {
+                isSyncInvProduct = false;
             }
         }
     }

@@ -1,10 +1,5 @@
 using QuasaLin;
-using ArbExtra;
-using ArbLineControl;
 using SolveRix;
-using GoldenBusiness;
-using GoldenIncome;
-using GoldenMain;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

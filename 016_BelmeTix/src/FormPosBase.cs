@@ -9,7 +9,7 @@ using DorleVel;
 
 namespace BelmeTix
 {
-	public partial class FormPosBase : DorleVel.FormLibraryPos
+	public partial class FormPosBase : FormLibraryPos
 	{
 		public string tableGuid = "00000000-0000-0000-0000-000000000000";
 		public string customerGuid = "00000000-0000-0000-0000-000000000000";

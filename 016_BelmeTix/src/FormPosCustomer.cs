@@ -9,17 +9,17 @@ using ArbArabic = SolveRix.ArbArabic;
 using ArbFormat = SolveRix.ArbFormat;
 using ArbConvert = SolveRix.ArbConvert;
 using ArbFormLang = SolveRix.ArbFormLang;
-using ArbPluginGlobal = ArbPlugin.ArbPluginGlobal;
+using ArbPluginGlobal = DorleVel.ArbPluginGlobal;
 using ArbFiles = SolveRix.ArbFiles;
 using ArbListBox = SolveRix.ArbListBox;
 using ArbPanel = SolveRix.ArbPanel;
 using ArbLabel = SolveRix.ArbLabel;
-using ArbDataGridView = SolveRix.ArbDataGridView;
+using MiderexDataGridView = SolveRix.MiderexDataGridView;
 
 using ArbDBSetting = QuasaLin.ArbDBSetting;
 using ArbDBConvert = QuasaLin.ArbDBConvert;
 
-using ArbBillItems = ArbPlugin.ArbPluginClass.BillItems;
+using ArbBillItems = DorleVel.ArbPluginClass.BillItems;
 using SolveRix;
 using DorleVel;
 using QuasaLin;

@@ -3,7 +3,6 @@ using System .Windows .Forms ;
 using QuasaLin;
 using SolveRix ;
 using System .IO;
-using ArbExtra;
 using DorleVel;
 
 namespace BelmeTix
@@ -96,7 +95,7 @@ namespace BelmeTix
 
                 // The return button lists bills when this form is itself a return sale, or when no
                 // return pattern is set.
-                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.gEmptyGuid))
+                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.ArbEmptyGUID))
                 {
                     butReturn.setText(getLang("Bills"));
                 }
@@ -140,7 +139,7 @@ namespace BelmeTix
                 }
                 else
                 {
-                    string Info = DorleVel.ArbPluginCustomers.funGetCustomerInfo(this,con, editCustomers.GuidValue, ArbGlobal.gEmptyGuid, ArbGlobal.gEmptyGuid, ArbGlobal.gEmptyGuid, true, false).BalanceText;
+                    string Info = DorleVel.ArbPluginCustomers.funGetCustomerInfo(this,con, editCustomers.GuidValue, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, true, false).BalanceText;
                     if (Info.Equals(""))
                     {
                         Info = getLang("Customer");
@@ -161,7 +160,7 @@ namespace BelmeTix
             
             // The empty GUID means a new bill. The dates are reset, the keypad is cleared, and the
             // next number from getInfoBill is shown. A saved bill shows its stored number instead.
-            if (qryRow.GUID == ArbGlobal.gEmptyGuid)
+            if (qryRow.GUID == ArbGlobal.ArbEmptyGUID)
             {
                 pickerDate.Now();
                 pickerDateTime.Now();
@@ -182,7 +181,7 @@ namespace BelmeTix
             reloadDetail(qryRow.GUID);
             sendCustomer();
 
-            reloadImage(ArbGlobal.gEmptyGuid);
+            reloadImage(ArbGlobal.ArbEmptyGUID);
             // Delete-row mode is turned off on every row load, so it does not carry over to
             // another bill.
             isDeleteRow = false;
@@ -206,10 +205,10 @@ namespace BelmeTix
 
                 // Opens the bill requested through GuidValue once, then clears it so that showing
                 // the form again does not reload it.
-                if (GuidValue != ArbGlobal.gEmptyGuid)
+                if (GuidValue != ArbGlobal.ArbEmptyGUID)
                 {
                     qry.getRowAuto(GuidValue);
-                    GuidValue = ArbGlobal.gEmptyGuid;
+                    GuidValue = ArbGlobal.ArbEmptyGUID;
 
                 }
 
@@ -524,7 +523,7 @@ namespace BelmeTix
             if (editPayType.getNumber() == 1)
             {
                 string CustGUID = editCustomers.GuidValue;
-                if (CustGUID.Equals(ArbGlobal.gEmptyGuid) || CustGUID.Equals(posPatterns.defCustGUID))
+                if (CustGUID.Equals(ArbGlobal.ArbEmptyGUID) || CustGUID.Equals(posPatterns.defCustGUID))
                 {
                     uResult = false;
                     showWarning("Please make sure the customer");
@@ -664,7 +663,7 @@ namespace BelmeTix
                         }
                     }
                     // Условия оплаты
-                    string payGUID = ArbGlobal.gEmptyGuid;
+                    string payGUID = ArbGlobal.ArbEmptyGUID;
                     // Payment terms come from Hold4 only when it holds a valid GUID. Otherwise the
                     // empty GUID is passed.
                     if (ArbDBGlobal.isValueGUID(editCustomers.getHold4())) // Условия оплаты
@@ -1036,7 +1035,7 @@ namespace BelmeTix
 
                 // The picker opens only when at least one visible note exists that is tied to
                 // neither a material nor a group. Both GUIDs are the empty GUID.
-                if (con.getCountE("Notes", "IsView = 1 and MaterialGUID = '" + ArbGlobal.gEmptyGuid  + "' and GroupGUID = '" + ArbGlobal.gEmptyGuid +"'") != 0)
+                if (con.getCountE("Notes", "IsView = 1 and MaterialGUID = '" + ArbGlobal.ArbEmptyGUID  + "' and GroupGUID = '" + ArbGlobal.ArbEmptyGUID +"'") != 0)
                 {
 
                     ArbFormSearchBox formObject = new ArbFormSearchBox();
@@ -1050,7 +1049,7 @@ namespace BelmeTix
                     formObject.TableName = "Notes";
                     formObject.IsShowCode = false;
                     formObject.Where = "IsView = 1";
-                    formObject.Where += " and MaterialGUID = '" + ArbGlobal.gEmptyGuid + "' and GroupGUID = '" + ArbGlobal.gEmptyGuid + "'";
+                    formObject.Where += " and MaterialGUID = '" + ArbGlobal.ArbEmptyGUID + "' and GroupGUID = '" + ArbGlobal.ArbEmptyGUID + "'";
 
 
 

@@ -126,7 +126,7 @@ namespace BelmeTix
 
                 // The daily number is taken only when a new bill is inserted, so an existing bill
                 // keeps its number when saved again.
-                if (qryRow.EventQty == EventQty.Insert)
+                if (qryRow.EventQty == EventQty.Add)
                 {
                     ArbPluginClass.InfoBillPos info = getInfoBill(DateTime.Now, false, true);
                     editNumberDay.setText(info.numberDay.ToString());
@@ -952,8 +952,8 @@ namespace BelmeTix
             // The image panel takes half the height of the bottom panel.
             panelSimpleImages.Height = panelSimpleBottom.Height / 2;
 
-            panelButtonTop.reloadSizeParent();
-            panelSimpleImages.reloadSizeParent();
+            panelButtonTop.reloadSizeParent(0, 0);
+            panelSimpleImages.reloadSizeParent(0, 0);
         }
 
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using QuasaLin;
 using SolveRix;
-using ArbExtra;
 
 using DorleVel;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
@@ -212,7 +211,7 @@ namespace BelmeTix {
                 butBalance.Visible = posPatterns.isListWarehouse && ArbDBUser.isView("show_warehouse_quantity_pos");
                 // On a return screen, or when no return pattern is set, the return button opens
                 // bills instead.
-                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbDBClass.getEmptyGUID())) {
+                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.ArbEmptyGUID)) {
                     butReturn.setText(getLang("Bills"));
                 }
                 // When bill numbers are hidden, the number field is masked and its label is hidden
@@ -245,7 +244,7 @@ namespace BelmeTix {
                     if (editCustomers.GuidValue.Equals(posPatterns.defCustGUID)) {
                         labelBalance.setText("");
                     } else {
-                        string str = ArbPluginCustomers.funGetCustomerInfo(this, con, editCustomers.GuidValue, ArbDBClass.getEmptyGUID(), ArbDBClass.getEmptyGUID(), ArbDBClass.getEmptyGUID(), recalculationCustomerBalances: true).BalanceText;
+                        string str = ArbPluginCustomers.funGetCustomerInfo(this, con, editCustomers.GuidValue, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, recalculationCustomerBalances: true).BalanceText;
                         if (str.Equals("")) {
                             str = getLang("Customer");
                         }
@@ -263,7 +262,7 @@ namespace BelmeTix {
         /// and the next bill numbers. An existing bill shows its stored number.
         /// </summary>
         private void qry_OnEventGetRow(object sender, EventArgs e, QryRow qryRow) {
-            if (qryRow.GUID == ArbDBClass.getEmptyGUID()) {
+            if (qryRow.GUID == ArbGlobal.ArbEmptyGUID) {
                 pickerDate.Now();
                 pickerDateTime.Now();
                 pickerDeliveryDate.Now();
@@ -284,7 +283,7 @@ namespace BelmeTix {
             }
             reloadDetail(qryRow.GUID);
             sendCustomer();
-            reloadImage(ArbDBClass.getEmptyGUID());
+            reloadImage(ArbGlobal.ArbEmptyGUID);
             // The delete-row flag is cleared again after the detail reload, so the delete-row
             // state is read with it false.
             isDeleteRow = false;
@@ -531,9 +530,9 @@ namespace BelmeTix {
                     setFocusBarcode();
                 }
                 // Cleared after use so a later Shown event does not reload the same bill.
-                if (GuidValue != ArbDBClass.getEmptyGUID()) {
+                if (GuidValue != ArbGlobal.ArbEmptyGUID) {
                     qry.getRowAuto(GuidValue);
-                    GuidValue = ArbDBClass.getEmptyGUID();
+                    GuidValue = ArbGlobal.ArbEmptyGUID;
                 }
                 editBarcode.reloadLabel();
                 afterShowForm();

@@ -596,8 +596,8 @@ namespace BelmeTix
                     importWeb();
                     if (ArbDBSetting.isSyncStartup())
                     {
-                        ArbDbSyncOffline.showSyncOffline2(null, "Accounts", "'" + AccountGUID + "'");
-                        ArbDbSyncOffline.showSyncOffline2(null, "Customers", "'" + Guid + "'");
+                        MiderexDbSyncOffline.showSyncOffline2(null, "Accounts", "'" + AccountGUID + "'");
+                        MiderexDbSyncOffline.showSyncOffline2(null, "Customers", "'" + Guid + "'");
                     }
 
                 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 

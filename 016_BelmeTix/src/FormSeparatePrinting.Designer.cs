@@ -19,7 +19,7 @@ namespace BelmeTix
         private QuasaLin.ArbDBButtonPrint butPrint;
         public SolveRix.ArbPanel arbPanel1;
         public SolveRix.ArbPanel arbPanel3;
-        private QuasaLin.ArbDBButton butFull;
+        private QuasaLin.MiderexDBButton butFull;
         public QuasaLin.ArbDBTextBox editQtyItems;
         public QuasaLin.ArbDBTextBox editTotalItems;
         private System.Windows.Forms.DataGridViewTextBoxColumn clmName1;
@@ -70,7 +70,7 @@ namespace BelmeTix
             this.arbPanel3 = new SolveRix.ArbPanel();
             this.editQtyItems = new QuasaLin.ArbDBTextBox();
             this.editTotalItems = new QuasaLin.ArbDBTextBox();
-            this.butFull = new QuasaLin.ArbDBButton();
+            this.butFull = new QuasaLin.MiderexDBButton();
             this.butPrint = new QuasaLin.ArbDBButtonPrint();
             this.panelPrint.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridPrint)).BeginInit();

@@ -1,6 +1,6 @@
 using QuasaLin;
 using DorleVel;
-using ArbPlugin.ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 using System;
 using System.Windows.Forms;

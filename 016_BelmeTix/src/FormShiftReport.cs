@@ -3,7 +3,7 @@ using SolveRix;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 using DorleVel;
 
 namespace BelmeTix

@@ -5,7 +5,6 @@ using System.Drawing;
 using SolveRix;
 using DorleVel;
 using QuasaLin;
-using ArbExtra;
 
 namespace BelmeTix
 {

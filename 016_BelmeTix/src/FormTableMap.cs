@@ -246,7 +246,7 @@ namespace BelmeTix
                 // Sums TotalNet of bills tied to a table whose StateBill is below 2; bills without
                 // a table are left out.
                 var SQLText = @" select sum(Pos.TotalNet) as Total from Pos where TableGUID <> '00000000-0000-0000-0000-000000000000' and StateBill < " + 2 . ToString ( ) ;
-                totalNetHold = con . getValueSQL ( SQLText , "Total" ) ;
+                totalNetHold = con . getValueSQL ( SQLText , "Total", "0" ) ;
                  
                  
                 SQLText = " select * from viewTableMap " ;

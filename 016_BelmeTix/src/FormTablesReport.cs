@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 
 namespace BelmeTix

@@ -3,12 +3,13 @@ using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
 using SolveRix;
-using ArbExtra;
 
 namespace BelmeTix
 {
     public partial class FormTouchBase : FormPosBase
     {
+        private const string DefValueGUID = "00000000-0000-0000-0000-000000000000";
+
         private static string sqlQuoted(string value)
         {
             // Doubles any single quote and wraps the result in quotes so the text can sit inside a
@@ -64,7 +65,7 @@ namespace BelmeTix
                 }
                 // The daily number is assigned only on insert, so editing an existing order keeps
                 // its original number.
-                if (qryRow.EventQty == QuasaLin.EventQty.Insert)
+                if (qryRow.EventQty == QuasaLin.EventQty.Add)
                 {
                     ArbPluginClass.InfoBillPos ib = getInfoBill(DateTime.Now, false, true);
                     editNumberDay.setText(ib.numberDay.ToString());
@@ -218,7 +219,7 @@ namespace BelmeTix
         }
         #endregion  
         #region     ---   editTables    
-        private void editTables_OnSelectedIndexColor(object sender, EventArgs e, QuasaLin.ArbDbCursor c1, ref QuasaLin.ArbDBButton[] buttonInfo)
+        private void editTables_OnSelectedIndexColor(object sender, EventArgs e, QuasaLin.ArbDbCursor c1, ref QuasaLin.MiderexDBButton[] buttonInfo)
         {
             try
             {
@@ -845,7 +846,7 @@ namespace BelmeTix
                 editHosts.GuidValue = frm.GuidSelect;
             }
         }
-        private void witerDelivery_OnSelectedIndexColor(object sender, EventArgs e, QuasaLin.ArbDbCursor c1, ref QuasaLin.ArbDBButton[] buttonInfo)
+        private void witerDelivery_OnSelectedIndexColor(object sender, EventArgs e, QuasaLin.ArbDbCursor c1, ref QuasaLin.MiderexDBButton[] buttonInfo)
         {
             try
             {

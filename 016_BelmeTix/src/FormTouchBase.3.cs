@@ -6,7 +6,6 @@ using System.Resources;
 using SolveRix;
 using DorleVel;
 using QuasaLin;
-using ArbExtra;
 
 
 
@@ -151,12 +150,12 @@ namespace BelmeTix
 
         private void menuDesignDelivery_Click(object sender, EventArgs e)
         {
-            ArbDBPrinter.designTable(this, "Pos_delivery", "", false, ArbDBSetting.isDefPrintA4Pos, ArbDBClass.TPrintTemplates.POS, qry.GuidValue);
+            MiderexDBPrinter.designTable(this, "Pos_delivery", "", false, ArbDBSetting.isDefPrintA4Pos, ArbDBClass.TPrintTemplates.POS, qry.GuidValue);
         }
 
         private void menuDesignTemplates_Click(object sender, EventArgs e)
         {
-            ArbDBPrinter.defaultDesign("Pos_delivery", butPrintBottom.Items, ArbDBSetting.isDefPrintA4Pos, base.Lang, false, "", ArbDBClass.TPrintTemplates.POS);
+            MiderexDBPrinter.defaultDesign("Pos_delivery", butPrintBottom.Items, ArbDBSetting.isDefPrintA4Pos, base.Lang, false, "", ArbDBClass.TPrintTemplates.POS);
         }
 
         private void butSave_ClickMenu(object sender, EventArgs e, int menuID)
@@ -713,7 +712,7 @@ namespace BelmeTix
                 {
                     if (ArbDBReg.getGuidDBSync().Equals("") == false && ArbDBReg.getIsSyncStartup() == true)
                     {
-                        new ArbDbSyncOffline().executeSync(true, false);
+                        new MiderexDbSyncOffline().executeSync(true, false);
                     }
                 }
             }

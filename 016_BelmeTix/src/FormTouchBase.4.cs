@@ -3,17 +3,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DorleVel;
-using ClassPOS;
+using static BelmeTix.ClassPOS;
 using System.Linq;
 
-using DBProperty = QuasaLin.ArbDBClass.DBProperty;
-using DBPropertyType = QuasaLin.ArbDBClass.DBPropertyType;
-using DBColumnList = QuasaLin.ArbDBClass.DBColumnList;
 using ArbClass = SolveRix.ArbClass;
-using TArbPhotoChange = SolveRix.ArbClass.TArbPhotoChange;
-using TExportType = SolveRix.ArbClass.TExportType;
 using ArbGlobal = SolveRix.ArbGlobal;
-using LanguageConstants = SolveRix.ArbResourceManagerLang.LanguageConstants;
 
 
 namespace BelmeTix
@@ -462,7 +456,7 @@ namespace BelmeTix
 
         void buttonGroups_OnEventAfterExecuteFull(object sender, EventArgs e, string guid)
         {
-            this.reloadMaterials(guid, ArbGlobal.eQueryType.groups);
+            this.reloadMaterials(guid, 1);
             this.reloadNotes("00000000-0000-0000-0000-000000000000");
         }
 

@@ -7,8 +7,6 @@ using SolveRix;
 using QuasaLin;
 using BelmeTix.Properties;
 using static QuasaLin.ArbDBClass;
-using static DorleVel.ArbPluginTax;
-using static SolveRix.CustomWinMessageBox;
 using static DorleVel.ArbPluginClass;
 using System.Threading;
 
@@ -157,14 +155,14 @@ namespace BelmeTix
                 }
                 defFileNamePrint = butPrintBottom.FileName;
                 reloadStyleA();
-                (editCustomers as ArbDBSearchEdit).DefaultGUID = posPatterns.defCustGUID;
+                (editCustomers as MiderexDBSearchEdit).DefaultGUID = posPatterns.defCustGUID;
                 (editTypeBill as ArbDBComboBox).DefaultValue = posPatterns.defTypeBill;
                 (editStateBill as ArbDBComboBox).DefaultValue = posPatterns.defStateBill;
                 (editPayType as ArbDBComboBox).DefaultValue = posPatterns.defPayType;
                 panelButtonSmartMain.Visible = posPatterns.isShowState;
-                (editEditor as ArbDBSearchEdit).DefaultGUID = ArbDBGlobal.userGUID;
-                (editEditor as ArbDBSearchEdit).IsEnableNull = !posPatterns.isShowEditor;
-                editCustomers.executePos(conAndMUsersGUID);
+                (editEditor as MiderexDBSearchEdit).DefaultGUID = ArbDBGlobal.userGUID;
+                (editEditor as MiderexDBSearchEdit).IsEnableNull = !posPatterns.isShowEditor;
+                editCustomers.executePos(con);
                 editTables.execute(con);
                 editHosts.execute(con);
                 editPayType.execute(posPatterns.isCardPayment, posPatterns.isGiftPayment, posPatterns.isPaypalPayment);

@@ -1,9 +1,8 @@
-using ArbControl;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 namespace BelmeTix
 {
     public class FormTouchBill : FormTouchBase

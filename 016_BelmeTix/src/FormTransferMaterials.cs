@@ -34,13 +34,13 @@ namespace BelmeTix
 
 		public ArbPanel panelButtomTo;
 
-		private ArbDBButton butSave;
+		private MiderexDBButton butSave;
 
 		public ArbPanel arbPanel1;
 
 		public ArbPanel arbPanel3;
 
-		private ArbDBButton butFull;
+		private MiderexDBButton butFull;
 
 		private TablesEdit editTablesTo;
 
@@ -52,7 +52,7 @@ namespace BelmeTix
 
 		public ArbPanel arbPanel6;
 
-		private ArbDBButton butPrint;
+		private MiderexDBButton butPrint;
 
 		private ArbPanel arPanel1;
 
@@ -566,14 +566,14 @@ namespace BelmeTix
 			this.arbPanel1 = new SolveRix.ArbPanel();
 			this.arbPanel3 = new SolveRix.ArbPanel();
 			this.arbPanel2 = new SolveRix.ArbPanel();
-			this.butFull = new QuasaLin.ArbDBButton();
+			this.butFull = new QuasaLin.MiderexDBButton();
 			this.arbPanel5 = new SolveRix.ArbPanel();
 			this.arPanel1 = new SolveRix.ArbPanel();
 			this.arbPanel4 = new SolveRix.ArbPanel();
 			this.arbPanel7 = new SolveRix.ArbPanel();
 			this.buttonMergingTables = new SolveRix.ArbButton();
-			this.butPrint = new QuasaLin.ArbDBButton();
-			this.butSave = new QuasaLin.ArbDBButton();
+			this.butPrint = new QuasaLin.MiderexDBButton();
+			this.butSave = new QuasaLin.MiderexDBButton();
 			this.panelGridTo.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.gridTo).BeginInit();
 			this.panelButtomTo.SuspendLayout();

@@ -1,4 +1,3 @@
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 using QuasaLin;

@@ -9,6 +9,14 @@ namespace BelmeTix
     /// </summary>
     public class Setting : ArbPluginSetting
     {
+        // Codes shared by pay types (cash 0, futures 1, bank 2, card 3, gift 4, paypal 5), bill states
+        // (open 0, hold 1, close 2) and unit indexes.
+        public const int IS_FALSE_0 = 0;
+        public const int IS_TRUE_1 = 1;
+        public const int IS_POS_2 = 2;
+        public const int IS_POS_3 = 3;
+        public const int IS_POS_4 = 4;
+        public const int IS_POS_5 = 5;
 
         //عدد المجموعات
         public static int groupCountWin = 5;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 

@@ -13,8 +13,8 @@ namespace BriraLia
         private ArbDBGraph graph;
         private bool isReloadBalance = false;
         public ArbPanel arbPanel2;
-        public ArbDateTimePicker pickerEnd;
-        public ArbDateTimePicker pickerBegin;
+        public MiderexDateTimePicker pickerEnd;
+        public MiderexDateTimePicker pickerBegin;
         public ArbButton buttonClose;
         public ArbButton butRefresh;
         public ArbPanel arbPanel3;
@@ -396,8 +396,8 @@ namespace BriraLia
         {
             this.components = (IContainer)new System.ComponentModel.Container();
             this.arbPanel2 = new SolveRix.ArbPanel();
-            this.pickerBegin = new SolveRix.ArbDateTimePicker();
-            this.pickerEnd = new SolveRix.ArbDateTimePicker();
+            this.pickerBegin = new SolveRix.MiderexDateTimePicker();
+            this.pickerEnd = new SolveRix.MiderexDateTimePicker();
             this.checkBalanceRevenue = new QuasaLin.ArbDBCheckBox();
             this.editAccountRevenue = new DorleVel.AccountsEdit();
             this.editAccountExpenses = new DorleVel.AccountsEdit();

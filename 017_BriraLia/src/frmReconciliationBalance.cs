@@ -41,7 +41,7 @@ namespace BriraLia
 		public ArbDBGrid gridItems;
 		private ArbButton buttonSave;
 		private AccountsEdit editAccounts;
-		public ArbDateTimePicker pickerDate;
+		public MiderexDateTimePicker pickerDate;
 		private DataGridViewTextBoxColumn clmGUID;
 		private DataGridViewTextBoxColumn clmAcc;
 		private DataGridViewTextBoxColumn clmDate;
@@ -349,7 +349,7 @@ namespace BriraLia
 			this.arbPanel3 = new SolveRix.ArbPanel();
 			this.editCostCenter = new DorleVel.CostCenterEdit();
 			this.editAccounts = new DorleVel.AccountsEdit();
-			this.pickerDate = new SolveRix.ArbDateTimePicker();
+			this.pickerDate = new SolveRix.MiderexDateTimePicker();
 			this.editCurrency = new DorleVel.CurrencyBox();
 			this.arbPanel4 = new SolveRix.ArbPanel();
 			this.butReload = new SolveRix.ArbButton();

@@ -19,7 +19,7 @@ namespace BriraLia
         private ArbButton buttonOk;
         private ArbButton buttonClose;
         public ArbDBTextBox editNotes;
-        public ArbDateTimePicker pickerDate;
+        public MiderexDateTimePicker pickerDate;
         private AccountsEdit editAccounts;
         public ArbDBTextBox editDebit;
         public ArbDBTextBox editCredit;
@@ -190,7 +190,7 @@ namespace BriraLia
             this.buttonOk = new ArbButton();
             this.buttonClose = new ArbButton();
             this.editNotes = new ArbDBTextBox();
-            this.pickerDate = new ArbDateTimePicker();
+            this.pickerDate = new MiderexDateTimePicker();
             this.editAccounts = new AccountsEdit();
             this.editDebit = new ArbDBTextBox();
             this.editCredit = new ArbDBTextBox();

@@ -8,7 +8,7 @@ namespace FensaNo
     /// <summary>
     /// Lookup box over the Subscriptions table, searching by Number, Code and the name fields.
     /// </summary>
-    public class SubscriptionsEdit : ArbDBSearchEdit
+    public class SubscriptionsEdit : MiderexDBSearchEdit
     {
         public SubscriptionsEdit()
         {

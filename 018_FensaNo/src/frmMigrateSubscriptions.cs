@@ -64,7 +64,7 @@ namespace FensaNo
                 editPrinter.GuidValue = ArbPluginSetting.printerBillsDef;
 
                 reloadUsers();
-                ((ArbDataGridView)gridItems).startRegistry("migrate_subscriptions_grid");
+                ((MiderexDataGridView)gridItems).startRegistry("migrate_subscriptions_grid");
             }
             catch (Exception ex)
             {

@@ -11,7 +11,7 @@ namespace SelveRio
         /// <summary>
         /// Evaluates the whole input text on Enter; the form itself never parses numbers.
         /// </summary>
-        ArbCalculator calculator = new ArbCalculator();
+        MiderexCalculator calculator = new MiderexCalculator();
         /// <summary>
         /// Arms the two-step clear. False means the next clear resets only the input, and true
         /// means the next clear also wipes the history. Nothing else resets it, so the step that

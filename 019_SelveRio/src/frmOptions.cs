@@ -995,8 +995,8 @@ namespace SelveRio
             this.editBackupTime03 = new QuasaLin.ArbDBDateTimePicker();
             this.editBackupTime04 = new QuasaLin.ArbDBDateTimePicker();
             this.pageConstants = new SolveRix.ArbMultiPanelPage();
-            this.editFormatTimeSystem = new SolveRix.ArbComboBox();
-            this.editFormatDateSystem = new SolveRix.ArbComboBox();
+            this.editFormatTimeSystem = new SolveRix.MiderexComboBox();
+            this.editFormatDateSystem = new SolveRix.MiderexComboBox();
             this.pickerClosingDate = new QuasaLin.ArbDBDateTimePicker();
             this.pickerBeginningDate = new QuasaLin.ArbDBDateTimePicker();
             this.listProgramProperties = new QuasaLin.ArbDBCheckedListBox();
@@ -1035,7 +1035,7 @@ namespace SelveRio
             this.textRegisterSMS13 = new SolveRix.ArbLabel();
             this.pageEmail = new SolveRix.ArbMultiPanelPage();
             this.panelEmail = new SolveRix.ArbPanel();
-            this.editPortEmail = new SolveRix.ArbComboBox();
+            this.editPortEmail = new SolveRix.MiderexComboBox();
             this.editFromEmail = new SolveRix.ArbTextBox();
             this.editSmtpEmail = new SolveRix.ArbTextBox();
             this.editToEmailAdmin = new SolveRix.ArbTextBox();
@@ -1051,8 +1051,8 @@ namespace SelveRio
             this.editLangPrinterLatin = new DorleVel.LanguageBox();
             this.editLangPrinter = new DorleVel.LanguageBox();
             this.editPrintPatternQR = new DorleVel.QrPrintBox();
-            this.editFormatTimeReport = new SolveRix.ArbComboBox();
-            this.editFormatDateReport = new SolveRix.ArbComboBox();
+            this.editFormatTimeReport = new SolveRix.MiderexComboBox();
+            this.editFormatDateReport = new SolveRix.MiderexComboBox();
             this.listPrint = new QuasaLin.ArbDBCheckedListBox();
             this.editCurrencySecondPrint = new DorleVel.CurrencyEdit();
             this.editPrintersRunRefresh = new SolveRix.ArbTextBox();
@@ -2613,17 +2613,17 @@ namespace SelveRio
         private QuasaLin.ArbDBCheckedListBox listReportDefault;
         private SolveRix.ArbTextBox editShowDecimalQty;
         private SolveRix.ArbTextBox editShowDecimalPrice;
-        private SolveRix.ArbComboBox editFormatTimeSystem;
-        private SolveRix.ArbComboBox editFormatDateSystem;
-        private SolveRix.ArbComboBox editFormatTimeReport;
-        private SolveRix.ArbComboBox editFormatDateReport;
+        private SolveRix.MiderexComboBox editFormatTimeSystem;
+        private SolveRix.MiderexComboBox editFormatDateSystem;
+        private SolveRix.MiderexComboBox editFormatTimeReport;
+        private SolveRix.MiderexComboBox editFormatDateReport;
         private SolveRix.ArbTextBox editAccuracyExportPDF;
         private DorleVel.LanguageBox editLangPrinterLatin;
         private DorleVel.LanguageBox editLangPrinter;
         private SolveRix.ArbTextBox editPrintersRunRefresh;
         private SolveRix.ArbTextBox editShowMaxSearch;
         #region Emails setting
-        private ArbComboBox editPortEmail;
+        private MiderexComboBox editPortEmail;
         private ArbButton buttonEmailTest;
         private ArbTextBox editSmtpEmail;
         private ArbTextBox editPasswordEmail;

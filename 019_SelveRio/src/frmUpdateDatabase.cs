@@ -84,7 +84,7 @@ namespace SelveRio
 
             // A server newer than this program turns off record upgrading by default, so an older
             // build does not rewrite a newer schema.
-            if (ArbGlobal.infoDB.versionCodeDB > ArbDBConst.versionCode)
+            if (ArbGlobal.infoDB.versionCodeDB > MiderexDBConst.versionCode)
             {
                 checkUpdateDatabase.Checked = false;
                 string mes = ArbGlobal.getLang("This version is the least version of the server version") + ": " + ArbGlobal.infoDB.versionCodeDB.ToString();

@@ -33,7 +33,7 @@ public class ArbDbActiveWeb {
 				ArbGlobal.addMes("Open Active: false");
                 activeWeb.isContact = false;
 				if(isDialog) {
-					((ArbFormMes) form).showWarning("Please check your connection settings");
+					((MiderexFormMes) form).showWarning("Please check your connection settings");
 				}
 				return activeWeb;
 			}
@@ -154,7 +154,7 @@ public class ArbDbActiveWeb {
 				st.executeInsert();
 
 				if(isDialog) {
-					((ArbFormMes) form).showMes("Successfully registered");
+					((MiderexFormMes) form).showMes("Successfully registered");
 				}
 
 				// The new row's ID is read back by the same identifier, because the insert returns

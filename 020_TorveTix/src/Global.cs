@@ -167,7 +167,7 @@ namespace TorveTix
             // here.
             string[] nowInfoRegDatabase = ArbPluginSetting.getVersion(ArbDBGlobal.conMain);
             ArbGlobal.addMes("Version: " + nowInfoRegDatabase[0]);
-            ArbGlobal.addMes("VersionCode: " + nowInfoRegDatabase[1] + " _ " + ArbDBConst.versionCode.ToString());
+            ArbGlobal.addMes("VersionCode: " + nowInfoRegDatabase[1] + " _ " + MiderexDBConst.versionCode.ToString());
             string dbVersion = nowInfoRegDatabase[0];
             int dbVersionCode = ArbConvert.StrToInt(nowInfoRegDatabase[1]);
             int versionMiniServer = ArbConvert.StrToInt(nowInfoRegDatabase[2]);
@@ -251,7 +251,7 @@ namespace TorveTix
 
                     pluginRefreshDatabase.refreshProcedure(ArbDBGlobal.conMain);
 
-                    ArbDBSetting.setInt("VersionCode", ArbDBConst.versionCode, "00000000-0000-0000-0000-000000000000");
+                    ArbDBSetting.setInt("VersionCode", MiderexDBConst.versionCode, "00000000-0000-0000-0000-000000000000");
                 }
 
                 ArbDBSetting.setStartDB(ArbDBGlobal.conMain);
@@ -260,7 +260,7 @@ namespace TorveTix
                 // The full refresh has just run, so the generic refresh below is skipped.
                 isRefreshDatabase = false;
             }
-            else if (dbVersionCode < ArbDBConst.versionCode)
+            else if (dbVersionCode < MiderexDBConst.versionCode)
             {
                 // Databases below code 218234 are rejected. The update script is applied starting
                 // from the stored code, and older databases cannot be brought up to date from
@@ -281,7 +281,7 @@ namespace TorveTix
                 ArbDBGlobal.conMain.updateVersion(ArbFiles.PathScripts + "update_mssql.sql", dbVersionCode, true);
                 pluginRefreshDatabase.refreshProcedure(ArbDBGlobal.conMain);
 
-                ArbDBSetting.setInt("VersionCode", ArbDBConst.versionCode, "00000000-0000-0000-0000-000000000000");
+                ArbDBSetting.setInt("VersionCode", MiderexDBConst.versionCode, "00000000-0000-0000-0000-000000000000");
                 // versionExtra is cleared so that any extra version state from the previous code
                 // does not carry over.
                 ArbDBSetting.setStr("versionExtra", "", "00000000-0000-0000-0000-000000000000");
@@ -289,7 +289,7 @@ namespace TorveTix
                 pluginRefreshDatabase.refreshDatabaseStart(ArbGlobal.frmMain, ArbDBGlobal.conMain);
                 isRefreshDatabase = false;
             }
-            else if (dbVersionCode > ArbDBConst.versionCode)
+            else if (dbVersionCode > MiderexDBConst.versionCode)
             {
                 // A database newer than this client is only reported. The connection still
                 // succeeds.

@@ -24,21 +24,21 @@ namespace TorveTix
             val.Key = TorveTix.Properties.Settings.Default.serial;
             if (TorveTix.Properties.Settings.Default.serial == "")
             {
-                Form1 f = new Form1();
+                frmActive f = new frmActive();
                 f.ShowDialog();
                 Application.Exit();
             }
 
             if (val.IsValid == false)
             {
-                Form1 f = new Form1();
+                frmActive f = new frmActive();
                 f.ShowDialog();
                 Application.Exit();
             }
 
             if (val.DaysLeft <= 0)
             {
-                Form1 f = new Form1();
+                frmActive f = new frmActive();
                 f.ShowDialog();
             }
             else

@@ -180,7 +180,7 @@ namespace TorveTix {
         /// parent. The picker is cleared afterwards because its stored GuidValue no longer exists
         /// in Accounts.
         /// </summary>
-        private void changeAccount(ArbDBSearchEdit accDB, string guidNew) {
+        private void changeAccount(MiderexDBSearchEdit accDB, string guidNew) {
             bool isEx = accDB.isClear();
             if (isEx == false) {
                 bool isEx1 = accDB.GuidValue.ToUpper().Equals(guidNew.ToUpper());
@@ -754,9 +754,9 @@ namespace TorveTix {
         /// </summary>
         private void FullTables() {
             try {
-                for (int i = 0; i < ArbDbTables.tablesAll.Length; i++) {
+                for (int i = 0; i < MiderexDbTables.tablesAll.Length; i++) {
                     ArbDBClass.DBRow item = new ArbDBClass.DBRow();
-                    item.NameValue = ArbDbTables.tablesAll[i];
+                    item.NameValue = MiderexDbTables.tablesAll[i];
                     item.NameShow = item.NameValue;
                     item.Number = (i + 1);
 

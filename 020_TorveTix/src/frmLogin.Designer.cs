@@ -27,7 +27,7 @@ namespace TorveTix
             this.panelInput = new SolveRix.ArbPanel();
             this.checkIsAuto = new QuasaLin.ArbDBCheckBox();
             this.pictureLogin = new System.Windows.Forms.PictureBox();
-            this.editUsers = new SolveRix.ArbComboBox();
+            this.editUsers = new SolveRix.MiderexComboBox();
             this.panelCalc = new SolveRix.ArbPanel();
             this.butClear = new SolveRix.ArbButton();
             this.butCalc2 = new SolveRix.ArbButton();
@@ -411,7 +411,7 @@ namespace TorveTix
         private System.Windows.Forms.PictureBox pictureLogin;
         private QuasaLin.ArbDBTextBox editPassword;
         private SolveRix.ArbPanel panelInput;
-        private SolveRix.ArbComboBox editUsers;
+        private SolveRix.MiderexComboBox editUsers;
         public QuasaLin.ArbDBCheckBox checkIsAuto;
         private SolveRix.ArbButton butCalc;
         private SolveRix.ArbPanel panelCalc;

@@ -1,9 +1,9 @@
 using QuasaLin;
 using ArbNFCCoder;
 using DorleVel;
-using ArbPlugin.Classes;
+//TMPX using ArbPlugin.Classes;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 using TorveTix.Properties;
 using System;
 using System.Drawing;

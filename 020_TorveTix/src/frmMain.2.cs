@@ -20,7 +20,7 @@ namespace TorveTix
                 // start. A locked screen always goes to the login form.
                 if (!ArbGlobal.stateApp.isLockScreen)
                 {
-                    ArbDBPrinter.countPrintAll = 0;
+                    MiderexDBPrinter.countPrintAll = 0;
                     menuLogout.Visible = false;
                     menuLock.Visible = false;
                     menuLogin.Visible = true;

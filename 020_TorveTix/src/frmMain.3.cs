@@ -162,7 +162,7 @@ namespace TorveTix
             {
 
             }
-            ArbMessageBox.showInfo(new ArbFormLang(), "Sync", "Sync Successfully");
+            MiderexMessageBox.showInfo(new ArbFormLang(), "Sync", "Sync Successfully");
 
             return true;
         }

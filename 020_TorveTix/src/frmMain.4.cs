@@ -215,7 +215,7 @@ namespace TorveTix
                     // are loaded afterwards, so settings come from the connected database.
                     if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.offline)
                         if (!ArbDBReg.getGuidDBSync().Equals("") && ArbDBReg.getIsSyncStartup())
-                            new ArbDbSyncOffline().openConnection();
+                            new MiderexDbSyncOffline().openConnection();
                     Setting.reloadSetting();
                     ArbGlobal.companyInfo = Global.getBranchInfo(ArbSetting.companyInfoGUID);
                 }

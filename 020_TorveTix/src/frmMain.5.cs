@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System.Linq;
 using Microsoft.Win32;
 using Utf8Json;
-using Utf8Json.Resolvers;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
@@ -59,7 +58,7 @@ namespace TorveTix
                     // jobs are in flight. With 7 in flight the job runs on a thread; with 8 it
                     // runs in line. The pos, bill, merge and bond branches set isThread to true
                     // themselves and ignore this value.
-                    isPrintThread = ArbDBPrinter.currentPrintAll1 < 8;
+                    isPrintThread = MiderexDBPrinter.currentPrintAll1 < 8;
                 }
                 // Backup requests from the print server are honoured only on an offline connection
                 // and are silently ignored otherwise.
@@ -667,7 +666,7 @@ namespace TorveTix
 
         public override int getVersionCode()
         {
-            return ArbDBConst.versionCode;
+            return MiderexDBConst.versionCode;
         }
 
         private void textActive_Click(object sender, EventArgs e)
@@ -785,13 +784,13 @@ namespace TorveTix
                 }
                 // The live count is shown while jobs are in flight or when nothing has been
                 // printed yet. Otherwise the total printed so far is shown.
-                if (ArbDBPrinter.currentPrintAll1 > 0 || ArbDBPrinter.countPrintAll == 0)
+                if (MiderexDBPrinter.currentPrintAll1 > 0 || MiderexDBPrinter.countPrintAll == 0)
                 {
-                    textPrintCount.Text = currentPrintingText + ": " + ArbDBPrinter.currentPrintAll1.ToString();
+                    textPrintCount.Text = currentPrintingText + ": " + MiderexDBPrinter.currentPrintAll1.ToString();
                 }
                 else
                 {
-                    textPrintCount.Text = printText + ": " + ArbDBPrinter.countPrintAll.ToString();
+                    textPrintCount.Text = printText + ": " + MiderexDBPrinter.countPrintAll.ToString();
                 }
                 
                 progressBarMain.Maximum = ArbGlobal.valueProgressHold;

@@ -239,7 +239,7 @@ namespace TorveTix
                 // database name in textDBName_Click.
                 if (ArbGlobal.infoDB.typeConnection == TypeConnection.Offline && !ArbDBReg.getGuidDBSync().Equals("") && ArbDBReg.getIsSyncStartup())
                 {
-                    new ArbDbSyncOffline().executeSync(ArbDBReg.isSyncFast, isSyncStartApp);
+                    new MiderexDbSyncOffline().executeSync(ArbDBReg.isSyncFast, isSyncStartApp);
                 }
 
                 // The session open entry is written after any sync, so it goes to whichever
@@ -417,8 +417,8 @@ namespace TorveTix
             {
                 if (ArbGlobal.stateApp.isAll())
                 {
-                    string mes = ArbGlobal.getLang("Current printing") + ": " + ArbDBPrinter.currentPrintAll1.ToString();
-                    mes += "\n" + ArbGlobal.getLang("Number of printing times") + ": " + ArbDBPrinter.countPrintAll.ToString();
+                    string mes = ArbGlobal.getLang("Current printing") + ": " + MiderexDBPrinter.currentPrintAll1.ToString();
+                    mes += "\n" + ArbGlobal.getLang("Number of printing times") + ": " + MiderexDBPrinter.countPrintAll.ToString();
                     mes += "\n" + ArbGlobal.getLang("Number of times for max printing") + ": " + ArbDBReg.currentPrintMax.ToString();
                     showMes(mes);
                 }

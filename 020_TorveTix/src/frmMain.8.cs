@@ -5,15 +5,15 @@ namespace TorveTix {
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using ArbAccounting;
-    using ArbAppControl;
+    //TMPX using ArbAccounting;
+    //TMPX using ArbAppControl;
     using QuasaLin;
-    using ArbComboBoxControl;
-    using ArbCalendarDLLControl;
-    using ArbDataGridView;
-    using ArbGlobal;
+    //TMPX using ArbComboBoxControl;
+    //TMPX using ArbCalendarDLLControl;
+    using static SolveRix.MiderexDataGridView;
+    using static SolveRix.ArbGlobal;
     using SolveRix;
-    using Arb_Process_Watcher;
+    //TMPX using Arb_Process_Watcher;
     using System.IO;
     using System.Net.NetworkInformation;
     using System.Runtime.InteropServices;    // DllImport
@@ -25,12 +25,12 @@ namespace TorveTix {
     using System.Linq.Expressions;
     using static System.Net.Mime.MediaTypeNames;
     using Microsoft.Win32;
-    using Arb_Cachier;
+    //TMPX using Arb_Cachier;
     using System.Threading.Tasks;
     using System.Net.Http;
     using System.Management;
-    using ArbAccountingGL;
-    using ArbAllPackage;
+    //TMPX using ArbAccountingGL;
+    //TMPX using ArbAllPackage;
 
     #region==== Class Pos ======
     public partial class frmMain : DorleVel.ArbPluginFormMain
@@ -1109,40 +1109,6 @@ namespace TorveTix {
 
 
 
-        #region [ Balance] 
-        public class BalanceAcc
-        {
-            public Double balance { get; set; }
-        }
-        #endregion
-
-        #region [ JSON Class] 
-        public class ObbevexDBS
-        {
-            public List<BillItems> BillItems { get; set; }
-            public List<Bills> Bills { get; set; }
-            public List<Bonds> Bonds { get; set; }
-            public List<EntryBonds> EntryBonds { get; set; }
-            public List<EntryBondsItems> EntryBondsItems { get; set; }
-            public List<StoresInventory> StoresInventory { get; set; }
-            public List<JAssetsAvailable> JAssetsAvailable { get; set; }
-            public List<JAssetsDepreciation> JAssetsDepreciation { get; set; }
-        }
-        #endregion
-
-        #region [ JSON Class 2] 
-        public class ObbevexDB
-        {
-            public List<JCustomers> MJCustomers { get; set; }
-            public List<JAccounts> MJAccounts { get; set; }
-            public List<JCurrency> MJCurrency { get; set; }
-            public List<JGroups> MJGroups { get; set; }
-            public List<JMaterials> MJMaterials { get; set; }
-            public List<JUsers> MJUsers { get; set; }
-        }
-
-
-        #endregion
 
     }
     #endregion

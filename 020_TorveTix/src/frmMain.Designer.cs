@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
-using ArbPlugin.Extension;
+//TMPX using ArbPlugin.Extension;
 using System.Collections.Generic;
 using ArbExtra;
 using System.IO;
 using System.Data.OleDb;
 using ArbExtra;
-using ArbExtra.Report;
+//TMPX using ArbExtra.Report;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

@@ -126,7 +126,6 @@ namespace TorveTix
         string fileDownload = "";
         string pathDownload = "";
         ArbPluginClass.UpdateType checkUpdateType = ArbPluginClass.UpdateType.None;
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Takes the first command-line argument. Recognised switches choose the startup screen;
@@ -171,7 +170,7 @@ namespace TorveTix
             {
                 // Global state is set up before InitializeComponent, so no control exists yet when
                 // these calls run. Nothing in this block may touch designer fields.
-                ArbDBConst.versionCode = 2400000;
+                MiderexDBConst.versionCode = 2400000;
                 Global.frmMain = this;
                 Global.stateApp.clear();
                 Global.stateApp.isRunApp = true;
@@ -438,7 +437,7 @@ namespace TorveTix
         /// is refused. Auto-login of both database and user is then turned off, so the reopen asks
         /// again instead of logging back in silently.
         /// </summary>
-        void showListDatabase2()
+        public override void showListDatabase()
         {
             try
             {
@@ -768,7 +767,7 @@ namespace TorveTix
 
                 if (isDialogClose)
                 {
-                    ArbFormDialogClose dialog = new ArbFormDialogClose();
+                    MiderexFormDialogClose dialog = new MiderexFormDialogClose();
                     if (dialog.ShowDialogLang(this) == DialogResult.OK)
                     {
                         // The automatic backup runs before logout, while the session is still

@@ -200,8 +200,8 @@ namespace TorveTix
 
                 SolveRix.ArbGlobal.addMes("DisplayAgent: " + ArbDBReg.displayAgent);
                 SolveRix.ArbGlobal.addMes("CurrentPrintMax: " + ArbDBReg.currentPrintMax.ToString());
-                SolveRix.ArbGlobal.addMes("CurrentPrint: " + ArbDBPrinter.currentPrintAll1.ToString());
-                SolveRix.ArbGlobal.addMes("CountPrint: " + ArbDBPrinter.countPrintAll.ToString());
+                SolveRix.ArbGlobal.addMes("CurrentPrint: " + MiderexDBPrinter.currentPrintAll1.ToString());
+                SolveRix.ArbGlobal.addMes("CountPrint: " + MiderexDBPrinter.countPrintAll.ToString());
                 SolveRix.ArbGlobal.addMes("ProcessorOpen: " + QuasaLin.ArbConnection.indexProcessorOpen.ToString());
                 SolveRix.ArbGlobal.addMes("ProcessorTotal: " + QuasaLin.ArbConnection.indexProcessorTotal.ToString());
                 SolveRix.ArbGlobal.addMes("ProcessorEdit: " + QuasaLin.ArbConnection.indexProcessorSelect.ToString());

@@ -1,5 +1,5 @@
 using QuasaLin;
-using ArbQRCoder;
+using MiderexQRCoder;
 using DorleVel;
 using SolveRix;
 using System;
@@ -43,7 +43,7 @@ namespace TorveTix
                     txt = mAES.Encrypt(txt, "YOUR_RECOVERY_ENCRYPTION_KEY");
 
                     Bitmap Logo = ArbDBGlobal.reloadInfoCompany();
-                    picturePassword.Image = ArbQR.getQR(txt, Logo);
+                    picturePassword.Image = MiderexQR.getQR(txt, Logo);
                 }
             }
             catch (Exception e)

@@ -1,5 +1,5 @@
 using DorleVel;
-using ArbPlugin.ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using ZenteRex;
 
 

@@ -8,18 +8,18 @@ namespace DorleVel.AppLibrary
     /// Posts a voucher: every given line is paired with a balancing line on the voucher account,
     /// then the voucher header is inserted.
     /// </summary>
-    public class DorleVelBonds
+    public class ArbPluginBonds
     {
         //Создать пачку проводок
-        public string createBonds(MiderexDbForm form, MiderexConnection con, string patternGUID, string accountGUID, string date, string datetime, string numberRegester, string notes, DorleVelClass.BondItems[] bondItems)
+        public string createBonds(ArbDbForm form, ArbConnection con, string patternGUID, string accountGUID, string date, string datetime, string numberRegester, string notes, ArbPluginClass.BondItems[] bondItems)
         {
             // An empty account falls back to the pattern's default account.
             if (accountGUID.Equals("00000000-0000-0000-0000-000000000000"))
-                accountGUID = con.getValueGuid("BondsPatterns", "DefAccGUID", "GUID = " + MiderexDBConvert.quotedGuid(patternGUID));
+                accountGUID = con.getValueGuid("BondsPatterns", "DefAccGUID", "GUID = " + ArbDBConvert.quotedGuid(patternGUID));
 
             // The array is sized for two lines per input; null inputs leave trailing null slots,
             // which are passed on as they are.
-            DorleVelClass.BondItems[] bondItemsArr = new DorleVelClass.BondItems[bondItems.Length * 2];
+            ArbPluginClass.BondItems[] bondItemsArr = new ArbPluginClass.BondItems[bondItems.Length * 2];
             int cur = -1;
             for (int i = 0; i < bondItems.Length; i++)
             {
@@ -32,7 +32,7 @@ namespace DorleVel.AppLibrary
                     bondItemsArr[cur].contraGUID = accountGUID;
 
                     cur++;
-                    bondItemsArr[cur] = new DorleVelClass.BondItems();
+                    bondItemsArr[cur] = new ArbPluginClass.BondItems();
                     bondItemsArr[cur].accGUID = accountGUID;
                     bondItemsArr[cur].contraGUID = bondItems[i].accGUID;
                     // The balancing line swaps sides: a credit of 100 becomes a debit of 100,
@@ -52,18 +52,18 @@ namespace DorleVel.AppLibrary
 
             // The next number is the highest existing number for this pattern plus one, read
             // before the insert, so two concurrent posts can get the same number.
-            int num = con.getValueMaxE("Bonds", "Number", "BondsPatternsGUID = " + MiderexDBConvert.quotedGuid(patternGUID)) + 1;
+            int num = con.getValueMaxE("Bonds", "Number", "BondsPatternsGUID = " + ArbDBConvert.quotedGuid(patternGUID)) + 1;
 
             // The voucher is always stored in the default currency at rate 1.
-            string currency = MiderexGlobal.infoDB.CurrencyDefGUID;
+            string currency = ArbGlobal.infoDB.CurrencyDefGUID;
             double currencyVal = 1;
 
-            string guid = MiderexDBGlobal.newGuid();
+            string guid = ArbDBGlobal.newGuid();
             string q = @" insert into Bonds " +
             " (Number, GUID, Date, DateTime, NumberRegester, Notes, BondsPatternsGUID, CurrencyGUID, CurrencyVal, AccountGUID, EntryGUID, ModifiedDate, UserGUID) " +
             " values " +
             " (@Number, @GUID, @Date, @DateTime, @NumberRegester, @Notes, @BondsPatternsGUID, @CurrencyGUID, @CurrencyVal, @AccountGUID, @EntryGUID, @ModifiedDate, @UserGUID) ";
-            MiderexDbStatement st = con.compileStatement(q);
+            ArbDbStatement st = con.compileStatement(q);
 
             st.bindInt("@Number", num);
             st.bindGuid("@GUID", guid);
@@ -79,7 +79,7 @@ namespace DorleVel.AppLibrary
             st.bindGuid("@AccountGUID", accountGUID);
             st.bindGuid("@EntryGUID", guidEntry);
             st.bindDateTime("@ModifiedDate", DateTime.Now);
-            st.bindGuid("@UserGUID", MiderexDBUser.GuidValue);
+            st.bindGuid("@UserGUID", ArbDBUser.GuidValue);
             st.executeInsert();
 
             return guid;

@@ -13,10 +13,10 @@ namespace DorleVel.AppLibrary
     /// Builds an SMS text for one event type and posts it to the configured gateway URL on a
     /// background thread.
     /// </summary>
-    public class DorleVelSMS
+    public class ArbPluginSMS
     {
         // Подготовка СМС для отправки
-        public void sendSMS(MiderexConnection con, string guid, string phone, string mes, DorleVelClass.TypeSMS type)
+        public void sendSMS(ArbConnection con, string guid, string phone, string mes, ArbPluginClass.TypeSMS type)
         {
             try
             {
@@ -25,10 +25,10 @@ namespace DorleVel.AppLibrary
 
                 // An empty message is still sent when the type has a template to fill; only a
                 // blank text with type None is dropped.
-                if (mes.Trim().Equals("") && type == DorleVelClass.TypeSMS.None)
+                if (mes.Trim().Equals("") && type == ArbPluginClass.TypeSMS.None)
                     return;
 
-                string url_web = DorleVelSetting.urlSMS.Trim();
+                string url_web = ArbPluginSetting.urlSMS.Trim();
                 if (url_web.Equals(""))
                     return;
 
@@ -38,24 +38,24 @@ namespace DorleVel.AppLibrary
                     return;
 
                 string phone2 = phone;
-                if (!DorleVelSetting.countryCodeSMS.Equals(""))
+                if (!ArbPluginSetting.countryCodeSMS.Equals(""))
                 {
                     // With a country code set, one leading zero is removed before the code is
                     // prefixed, so "0551234" with code "966" becomes "966551234".
                     if (phone2.Substring(0, 1).Equals("0"))
                         phone2 = phone2.Substring(1, phone2.Length - 1);
 
-                    phone2 = DorleVelSetting.countryCodeSMS + phone2;
+                    phone2 = ArbPluginSetting.countryCodeSMS + phone2;
                 }
 
                 #region Новый заказ
 
-                if (type == DorleVelClass.TypeSMS.NewPos && !DorleVelSetting.messageNewPosSMS.Equals(""))
+                if (type == ArbPluginClass.TypeSMS.NewPos && !ArbPluginSetting.messageNewPosSMS.Equals(""))
                 {
                     if (!mes.Equals(""))
                         mes += " \n";
 
-                    string messageNewPos = DorleVelSetting.messageNewPosSMS;
+                    string messageNewPos = ArbPluginSetting.messageNewPosSMS;
 
                     // Placeholders are only filled when "@" appears after the first character and
                     // the guid is not the empty GUID; otherwise the raw template is appended.
@@ -68,7 +68,7 @@ namespace DorleVel.AppLibrary
                                 left join Hosts on Hosts.GUID = Pos.HostGUID
                                 where Pos.GUID = '" + Guid.Parse(guid).ToString() + @"'";
 
-                        MiderexDbCursor cur = con.rawQuery(q);
+                        ArbDbCursor cur = con.rawQuery(q);
                         cur.moveToFirst();
                         // An order with no matching row (or no customer, due to the inner join)
                         // sends nothing at all.
@@ -80,8 +80,8 @@ namespace DorleVel.AppLibrary
                         string hostPhone = cur.getStr("HostPhone");
                         string address = cur.getStr("Address");
                         string address2 = cur.getStr("Address2");
-                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
-                        string dateDelivery = MiderexFormat.dateF(cur.getDate("DeliveryDate", false));
+                        string date = ArbFormat.dateF(cur.getDate("Date", false));
+                        string dateDelivery = ArbFormat.dateF(cur.getDate("DeliveryDate", false));
 
                         // Clearing mes drops the caller's text once the template is filled, so the
                         // caller's text only survives when placeholders are not substituted.
@@ -106,12 +106,12 @@ namespace DorleVel.AppLibrary
 
                 #region Доставка заказа
 
-                if (type == DorleVelClass.TypeSMS.SendPos && !DorleVelSetting.messageSendPosSMS.Equals(""))
+                if (type == ArbPluginClass.TypeSMS.SendPos && !ArbPluginSetting.messageSendPosSMS.Equals(""))
                 {
                     if (!mes.Equals(""))
                         mes += " \n";
 
-                    string messageSendPos = DorleVelSetting.messageSendPosSMS;
+                    string messageSendPos = ArbPluginSetting.messageSendPosSMS;
 
                     if (messageSendPos.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
                     {
@@ -122,7 +122,7 @@ namespace DorleVel.AppLibrary
                                 left join Hosts on Hosts.GUID = Pos.HostGUID
                                 where Pos.GUID = '" + Guid.Parse(guid).ToString() + @"'";
 
-                        MiderexDbCursor cur = con.rawQuery(q);
+                        ArbDbCursor cur = con.rawQuery(q);
                         cur.moveToFirst();
                         if (cur.isAfterLast())
                             return;
@@ -132,8 +132,8 @@ namespace DorleVel.AppLibrary
                         string hostPhone = cur.getStr("HostPhone");
                         string address = cur.getStr("Address");
                         string address2 = cur.getStr("Address2");
-                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
-                        string dateDelivery = MiderexFormat.dateF(cur.getDate("DeliveryDate", false));
+                        string date = ArbFormat.dateF(cur.getDate("Date", false));
+                        string dateDelivery = ArbFormat.dateF(cur.getDate("DeliveryDate", false));
 
                         mes = "";
                         messageSendPos = messageSendPos.Replace("@customer", cName);
@@ -153,12 +153,12 @@ namespace DorleVel.AppLibrary
 
                 #region Новый клиент
 
-                if (type == DorleVelClass.TypeSMS.NewCustomer && !DorleVelSetting.messageNewCustomerSMS.Equals(""))
+                if (type == ArbPluginClass.TypeSMS.NewCustomer && !ArbPluginSetting.messageNewCustomerSMS.Equals(""))
                 {
                     if (!mes.Equals(""))
                         mes += " \n";
 
-                    string messageNewCustomer = DorleVelSetting.messageNewCustomerSMS;
+                    string messageNewCustomer = ArbPluginSetting.messageNewCustomerSMS;
 
                     // Unlike the other types, a template without placeholders or an empty guid
                     // stops the whole send here.
@@ -168,7 +168,7 @@ namespace DorleVel.AppLibrary
                     string q = @"select Customers.Name, Customers.Address, Customers.Address2 from Customers
                                 where Customers.GUID = '" + Guid.Parse(guid).ToString() + @"'";
 
-                    MiderexDbCursor cur = con.rawQuery(q);
+                    ArbDbCursor cur = con.rawQuery(q);
                     cur.moveToFirst();
                     // A missing customer still sends the template with its placeholders
                     // unreplaced.
@@ -192,12 +192,12 @@ namespace DorleVel.AppLibrary
 
                 #region Отчет по проводке
 
-                if (type == DorleVelClass.TypeSMS.SendBond && !DorleVelSetting.messageSendBondSMS.Equals(""))
+                if (type == ArbPluginClass.TypeSMS.SendBond && !ArbPluginSetting.messageSendBondSMS.Equals(""))
                 {
                     if (!mes.Equals(""))
                         mes += " \n";
 
-                    string messageSendBond = DorleVelSetting.messageSendBondSMS;
+                    string messageSendBond = ArbPluginSetting.messageSendBondSMS;
 
                     if (messageSendBond.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
                     {
@@ -207,7 +207,7 @@ namespace DorleVel.AppLibrary
                                 inner join Customers on Customers.AccountGUID = Accounts.GUID
                                 where Bonds.GUID = '" + Guid.Parse(guid).ToString() + @"'";
 
-                        MiderexDbCursor cur = con.rawQuery(q);
+                        ArbDbCursor cur = con.rawQuery(q);
                         cur.moveToFirst();
                         if (cur.isAfterLast())
                             return;
@@ -222,7 +222,7 @@ namespace DorleVel.AppLibrary
                         // the amount: debit 0 and credit 150 gives 150.
                         double amount = debit > 0 ? debit : credit;
 
-                        string date = MiderexFormat.dateF(cur.getDate("Date", false));
+                        string date = ArbFormat.dateF(cur.getDate("Date", false));
 
                         mes = "";
                         messageSendBond = messageSendBond.Replace("@customer", cName);
@@ -232,7 +232,7 @@ namespace DorleVel.AppLibrary
                         // template using "@date" inside a longer tag would be split the same way
                         // as above.
                         messageSendBond = messageSendBond.Replace("@date", date);
-                        messageSendBond = messageSendBond.Replace("@amount", MiderexFormat.price(amount));
+                        messageSendBond = messageSendBond.Replace("@amount", ArbFormat.price(amount));
                     }
 
                     mes += messageSendBond;
@@ -240,7 +240,7 @@ namespace DorleVel.AppLibrary
 
                 #endregion
 
-                MiderexGlobal.addMes(mes);
+                ArbGlobal.addMes(mes);
 
                 // The phone is inserted before the text, so a "%@1" appearing inside the message
                 // is not replaced again; the text itself is inserted without URL encoding.
@@ -262,25 +262,25 @@ namespace DorleVel.AppLibrary
                         // reported as sent.
                         if (resSend.Equals(""))
                         {
-                            MiderexGlobal.addProcess(MiderexGlobal.getLang("Error sending messages") + ": " + phone, Color.Red);
+                            ArbGlobal.addProcess(ArbGlobal.getLang("Error sending messages") + ": " + phone, Color.Red);
                         }
                         else
                         {
-                            MiderexGlobal.addProcess(MiderexGlobal.getLang("Send a text message to a number") + ": " + phone);
+                            ArbGlobal.addProcess(ArbGlobal.getLang("Send a text message to a number") + ": " + phone);
                         }
 
-                        MiderexGlobal.addMes("sendSMS Res: " + resSend);
+                        ArbGlobal.addMes("sendSMS Res: " + resSend);
                     }
                     catch (Exception ex)
                     {
-                        MiderexGlobal.addError("DorleVel721", ex);
+                        ArbGlobal.addError("DorleVel721", ex);
                     }
                 });
                 thres_webCheck.Start();
             }
             catch (Exception ex)
             {
-                MiderexGlobal.addError("DorleVel721", ex);
+                ArbGlobal.addError("DorleVel721", ex);
             }
         }
     }

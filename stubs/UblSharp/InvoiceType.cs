@@ -1,0 +1,53 @@
+// Stand-in for UblSharp: the UBL 2.1 Invoice document and its ToXDocument extension.
+using System.Collections.Generic;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using UblSharp.CommonAggregateComponents;
+using UblSharp.CoreComponentTypes;
+using UblSharp.UnqualifiedDataTypes;
+
+namespace UblSharp
+{
+    [XmlRoot("Invoice", Namespace = Ns.Invoice)]
+    public class InvoiceType
+    {
+        [XmlNamespaceDeclarations] public XmlSerializerNamespaces Xmlns { get; set; }
+
+        [XmlElement(Namespace = Ns.Cbc)] public IdentifierType UBLVersionID { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public IdentifierType ProfileID { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public IdentifierType ID { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public IdentifierType UUID { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public DateType IssueDate { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public TimeType IssueTime { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public DateType DueDate { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public CodeType InvoiceTypeCode { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public CodeType DocumentCurrencyCode { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public CodeType TaxCurrencyCode { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public CodeType PricingCurrencyCode { get; set; }
+        [XmlElement(Namespace = Ns.Cbc)] public NumericType LineCountNumeric { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<BillingReferenceType> BillingReference { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<DocumentReferenceType> AdditionalDocumentReference { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public SupplierPartyType AccountingSupplierParty { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public CustomerPartyType AccountingCustomerParty { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<DeliveryType> Delivery { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<PaymentMeansType> PaymentMeans { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<AllowanceChargeType> AllowanceCharge { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<TaxTotalType> TaxTotal { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public MonetaryTotalType LegalMonetaryTotal { get; set; }
+        [XmlElement(Namespace = Ns.Cac)] public List<InvoiceLineType> InvoiceLine { get; set; }
+    }
+
+    public static class UblDocumentExtensions
+    {
+        /// <summary>Serializes the document into an XDocument, declaring the prefixes in Xmlns.</summary>
+        public static XDocument ToXDocument(this InvoiceType document)
+        {
+            XDocument result = new XDocument();
+            using (System.Xml.XmlWriter writer = result.CreateWriter())
+            {
+                new XmlSerializer(typeof(InvoiceType)).Serialize(writer, document, document.Xmlns ?? new XmlSerializerNamespaces());
+            }
+            return result;
+        }
+    }
+}

@@ -36,7 +36,7 @@ namespace DorleVel
             try
             {
                 ArbCurrencyInfo.Currencies country = ArbConvert.getCurrencies(codeCurrncy);
-                if (country == ArbCurrencyInfo.Currencies.LebanaseLIRA)
+                if (country == ArbCurrencyInfo.Currencies.Lebanon)
                 {
                     pictureMoney1.openImage(ArbFiles.PathIcon + "lebanon_1.png");
                     pictureMoney2.openImage(ArbFiles.PathIcon + "lebanon_2.png");
@@ -61,7 +61,7 @@ namespace DorleVel
                     pictureMoney025.Visible = false;
                     pictureMoney005.Visible = false;
                 }
-                else if (country == ArbCurrencyInfo.Currencies.IraqiDINAR)
+                else if (country == ArbCurrencyInfo.Currencies.Iraqi)
                 {
                     pictureMoney1.openImage(ArbFiles.PathIcon + "iraq_1.png");
                     pictureMoney2.openImage(ArbFiles.PathIcon + "iraq_2.png");
@@ -94,9 +94,9 @@ namespace DorleVel
                 }
                 else
                 {
-                    if (country == ArbCurrencyInfo.Currencies.LebanaseLIRA ||
-                        country == ArbCurrencyInfo.Currencies.TurkishLIRA ||
-                        country == ArbCurrencyInfo.Currencies.UnitedStatesDOLLAR)
+                    if (country == ArbCurrencyInfo.Currencies.Lebanon ||
+                        country == ArbCurrencyInfo.Currencies.Turkish ||
+                        country == ArbCurrencyInfo.Currencies.US)
                     {
                         pictureMoney1.openImage(ArbFiles.PathIcon + "lira_1.png");
                         pictureMoney2.openImage(ArbFiles.PathIcon + "lira_2.png");
@@ -106,7 +106,7 @@ namespace DorleVel
                         pictureMoney50.openImage(ArbFiles.PathIcon + "lira_50.png");
                         pictureMoney100.openImage(ArbFiles.PathIcon + "lira_100.png");
                     }
-                    else if (country == ArbCurrencyInfo.Currencies.KuwaitiDINAR)
+                    else if (country == ArbCurrencyInfo.Currencies.Kuwait)
                     {
                         pictureMoney1.openImage(ArbFiles.PathIcon + "saudi_1.png");
                         pictureMoney2.openImage(ArbFiles.PathIcon + "saudi_2.png");
@@ -116,7 +116,7 @@ namespace DorleVel
                         pictureMoney50.openImage(ArbFiles.PathIcon + "saudi_50.png");
                         pictureMoney100.openImage(ArbFiles.PathIcon + "saudi_100.png");
                     }
-                    else if (country == ArbCurrencyInfo.Currencies.SaudiRIYAL)
+                    else if (country == ArbCurrencyInfo.Currencies.SaudiArabia)
                     {
                         pictureMoney1.openImage(ArbFiles.PathIcon + "saudi_1.png");
                         pictureMoney2.openImage(ArbFiles.PathIcon + "saudi_2.png");
@@ -384,7 +384,7 @@ namespace DorleVel
                     }
                 }
 
-                getEditAmond().setPrice(str);
+                getEditAmond().setText(str);
             }
             catch (Exception sss)
             {

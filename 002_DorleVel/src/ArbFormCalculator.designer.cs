@@ -534,7 +534,7 @@ namespace DorleVel
             this.Name = "ArbFormCalculator";
             this.RegName = "calculator_payment";
             this.Text = "Calculator";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.small;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Calculator;
             this.Shown += new System.EventHandler(this.FormMergeTable_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureMoney50)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureMoney20)).EndInit();

@@ -287,7 +287,7 @@ namespace DorleVel
             this.editDays.TabIndex = 115;
             this.editDays.Text = "0";
             this.editDays.TitleLabel = "Days";
-            this.editDays.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.NUMBER_ONLY;
+            this.editDays.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // panelButton
             // 
@@ -298,7 +298,7 @@ namespace DorleVel
             this.panelButton.Location = new System.Drawing.Point(0, 301);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(353, 46);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelButton.TabIndex = 114;
             // 
             // buttonClose
@@ -345,7 +345,7 @@ namespace DorleVel
             this.MaximizeBox = false;
             this.Name = "ArbFormPaymentTerms";
             this.Text = "Payment Terms";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Discount;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Bill;
             this.Shown += new System.EventHandler(this.ArbFormPaymentTerms_Shown);
             this.panelButtonSmart.ResumeLayout(false);
             this.panelButtonSmart.PerformLayout();

@@ -415,7 +415,7 @@ namespace DorleVel
             public string guid = "00000000-0000-0000-0000-000000000000";
             public string accGUID = "00000000-0000-0000-0000-000000000000";
             public string accName = "";
-            public int accType = (int)SolveRix.ArbAccountTree.eAccountType.Account;
+            public int accType = ArbPluginConst.typeAccNotrmal;
             public string contraGUID = "00000000-0000-0000-0000-000000000000";
             public double debit = 0;
             public double credit = 0;
@@ -775,6 +775,12 @@ namespace DorleVel
             public SourceBillType type = SourceBillType.None;
         }
 
+        /// <summary>
+        /// BillType of a bills pattern (see ArbPluginConst.itemsBillsPatterns): buy, sale, returned
+        /// buy, returned sale.
+        /// </summary>
+        public enum ENumBillType { AutoBill = 0, Bill = 1, AutoBillReturned = 2, BillReturned = 3 }
+
         public enum SourceBillType
         { 
             None = 0,
@@ -945,8 +951,8 @@ namespace DorleVel
 
         public class ReportOption
         {
-            public int BackColor = (int)SolveRix.ZenteRexForm.eBack.StaticBackground;
-            public int FontColor = (int)SolveRix.ZenteRexForm.eFont.Black;
+            public int BackColor = (int)ZenteRexForm.eBack.StaticBackground;
+            public int FontColor = (int)ZenteRexForm.eFont.Black;
         }
 
         public class ReportInfo

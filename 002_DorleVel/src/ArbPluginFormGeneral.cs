@@ -275,7 +275,7 @@ using QuasaLin;
             this.buttonFirst.TabIndex = 1002;
             this.buttonFirst.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.First;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.Start;
             this.buttonFirst.UseVisualStyleBackColor = true;
             // 
             // buttonGrid
@@ -331,7 +331,7 @@ using QuasaLin;
             this.buttonNew.TabIndex = 2001;
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNew.TipText = "New";
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.NewRecord;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Empty;
             this.buttonNew.UseVisualStyleBackColor = true;
             // 
             // buttonNext
@@ -345,7 +345,7 @@ using QuasaLin;
             this.buttonNext.TabIndex = 1005;
             this.buttonNext.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNext.TipText = "Next";
-            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Next;
+            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
             this.buttonNext.UseVisualStyleBackColor = true;
             // 
             // buttonPrior
@@ -359,7 +359,7 @@ using QuasaLin;
             this.buttonPrior.TabIndex = 1003;
             this.buttonPrior.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Prior;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.ArrowUp;
             this.buttonPrior.UseVisualStyleBackColor = true;
             // 
             // panelGrid
@@ -403,7 +403,7 @@ using QuasaLin;
             this.panelBottomRight.Location = new System.Drawing.Point(504, 0);
             this.panelBottomRight.Name = "panelBottomRight";
             this.panelBottomRight.Size = new System.Drawing.Size(215, 50);
-            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Administrator;
+            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottomRight.TabIndex = 3000;
             // 
             // panelTopLeftMain333
@@ -416,7 +416,7 @@ using QuasaLin;
             this.panelTopLeftMain333.Location = new System.Drawing.Point(0, 0);
             this.panelTopLeftMain333.Name = "panelTopLeftMain333";
             this.panelTopLeftMain333.Size = new System.Drawing.Size(175, 49);
-            this.panelTopLeftMain333.StyleForm = SolveRix.ArbClass.StyleForm.Main;
+            this.panelTopLeftMain333.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTopLeftMain333.TabIndex = 2000;
             // 
             // panelBottom
@@ -427,7 +427,7 @@ using QuasaLin;
             this.panelBottom.Location = new System.Drawing.Point(0, 427);
             this.panelBottom.Name = "panelBottom";
             this.panelBottom.Size = new System.Drawing.Size(719, 50);
-            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Administrator;
+            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottom.TabIndex = 19;
             // 
             // panelBottomLeft
@@ -436,7 +436,7 @@ using QuasaLin;
             this.panelBottomLeft.Location = new System.Drawing.Point(0, 0);
             this.panelBottomLeft.Name = "panelBottomLeft";
             this.panelBottomLeft.Size = new System.Drawing.Size(215, 50);
-            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.Administrator;
+            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottomLeft.TabIndex = 3001;
             // 
             // editNumber
@@ -462,7 +462,7 @@ using QuasaLin;
             this.panelTop.Location = new System.Drawing.Point(0, 0);
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(719, 49);
-            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Main;
+            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTop.TabIndex = 18;
             // 
             // editDeviceSave
@@ -474,7 +474,7 @@ using QuasaLin;
             this.editDeviceSave.Size = new System.Drawing.Size(36, 20);
             this.editDeviceSave.TabIndex = 2004;
             this.editDeviceSave.Text = "0";
-            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editDeviceSave.Visible = false;
             // 
             // panelTopLeftMain222
@@ -490,7 +490,7 @@ using QuasaLin;
             this.panelTopLeftMain222.Location = new System.Drawing.Point(430, 0);
             this.panelTopLeftMain222.Name = "panelTopLeftMain222";
             this.panelTopLeftMain222.Size = new System.Drawing.Size(289, 49);
-            this.panelTopLeftMain222.StyleForm = SolveRix.ArbClass.StyleForm.Main;
+            this.panelTopLeftMain222.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTopLeftMain222.TabIndex = 1000;
             // 
             // buttonSecurity
@@ -505,7 +505,7 @@ using QuasaLin;
             this.buttonSecurity.TabIndex = 1007;
             this.buttonSecurity.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonSecurity.TipText = "Confidentiality";
-            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Specific;
+            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Low;
             this.buttonSecurity.UseVisualStyleBackColor = true;
             // 
             // ArbPluginFormGeneral

@@ -334,7 +334,7 @@ namespace DorleVel
             this.panelButton.Location = new System.Drawing.Point(874, 0);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(125, 52);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Options;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 150;
             // 
             // editSearchCol
@@ -402,7 +402,7 @@ namespace DorleVel
             this.buttonSendEmail.TabIndex = 7;
             this.buttonSendEmail.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonSendEmail.TipText = "Send Email";
-            this.buttonSendEmail.TypeImage = SolveRix.ArbClass.TypeImage.Email;
+            this.buttonSendEmail.TypeImage = SolveRix.ArbClass.TypeImage.Mail32;
             this.buttonSendEmail.UseVisualStyleBackColor = true;
             this.buttonSendEmail.Click += new System.EventHandler(this.buttonSendEmail_Click);
             // 
@@ -417,7 +417,7 @@ namespace DorleVel
             this.buttonGraph.TabIndex = 8;
             this.buttonGraph.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonGraph.TipText = "Graph";
-            this.buttonGraph.TypeImage = SolveRix.ArbClass.TypeImage.GraphChart;
+            this.buttonGraph.TypeImage = SolveRix.ArbClass.TypeImage.Graph;
             this.buttonGraph.UseVisualStyleBackColor = true;
             this.buttonGraph.Click += new System.EventHandler(this.buttonGraph_Click);
             // 
@@ -432,7 +432,7 @@ namespace DorleVel
             this.buttonExportPDF.TabIndex = 4;
             this.buttonExportPDF.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportPDF.TipText = "Export Pdf";
-            this.buttonExportPDF.TypeImage = SolveRix.ArbClass.TypeImage.ExportPDF;
+            this.buttonExportPDF.TypeImage = SolveRix.ArbClass.TypeImage.PDF;
             this.buttonExportPDF.UseVisualStyleBackColor = true;
             this.buttonExportPDF.Click += new System.EventHandler(this.buttonExportPDF_Click);
             // 
@@ -447,7 +447,7 @@ namespace DorleVel
             this.buttonExportCSV.TabIndex = 5;
             this.buttonExportCSV.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportCSV.TipText = "Export CSV";
-            this.buttonExportCSV.TypeImage = SolveRix.ArbClass.TypeImage.ExportCSV;
+            this.buttonExportCSV.TypeImage = SolveRix.ArbClass.TypeImage.CSV;
             this.buttonExportCSV.UseVisualStyleBackColor = true;
             this.buttonExportCSV.Click += new System.EventHandler(this.buttonExportCSV_Click);
             // 
@@ -477,7 +477,7 @@ namespace DorleVel
             this.buttonExportExcel.TabIndex = 6;
             this.buttonExportExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportExcel.TipText = "Export Excel";
-            this.buttonExportExcel.TypeImage = SolveRix.ArbClass.TypeImage.ExportExcel;
+            this.buttonExportExcel.TypeImage = SolveRix.ArbClass.TypeImage.Excel;
             this.buttonExportExcel.UseVisualStyleBackColor = true;
             this.buttonExportExcel.Click += new System.EventHandler(this.buttonExportExcel_Click);
             // 
@@ -492,7 +492,7 @@ namespace DorleVel
             this.butDefault.TabIndex = 3;
             this.butDefault.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butDefault.TipText = "Default design templates";
-            this.butDefault.TypeImage = SolveRix.ArbClass.TypeImage.Default;
+            this.butDefault.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.butDefault.UseVisualStyleBackColor = true;
             this.butDefault.Click += new System.EventHandler(this.butDefault_Click);
             // 
@@ -562,7 +562,7 @@ namespace DorleVel
             this.RegVersion = 2;
             this.Text = "Preview";
             this.Timeout = 10000;
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.DataGrid;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Preview;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.ArbFormViewPreview_OnReloadSize);
             this.Load += new System.EventHandler(this.ArbPluginFormPreview_Load);
             this.multiPanel.ResumeLayout(false);

@@ -315,25 +315,25 @@ namespace DorleVel
             bool isChangeView = false;
             if (typeField == ArbDBClass.TypeFieldReport.BackColor) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.FontColor) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.AccountGUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.AccGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.CardGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.FieldCustomizeGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.CustomerGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.LocationCustomerString) isChangeView = true;           
+            else if (typeField == ArbDBClass.TypeFieldReport.CustGUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.Location) isChangeView = true;           
             else if (typeField == ArbDBClass.TypeFieldReport.EmployeeGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.From) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.To) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.From2) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.To2) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.Permanence10GUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.Permanence11GUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.Permanence20GUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.Permanence21GUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.EntryGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.BondGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.BondPosGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.MaterialGUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.MatGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.PosGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.BillGUID) isChangeView = true;
             else if (typeField == ArbDBClass.TypeFieldReport.ReconciliationGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.ManufactFormGUID) isChangeView = true;
-            else if (typeField == ArbDBClass.TypeFieldReport.ManufactOperationGUID) isChangeView = true;            
+            else if (typeField == ArbDBClass.TypeFieldReport.ManufacturingFormGUID) isChangeView = true;
+            else if (typeField == ArbDBClass.TypeFieldReport.ManufacturingOperationGUID) isChangeView = true;            
 
             // Any other hidden or zero-width column gets no descriptor and no grid column.
             if (!isChangeView) return;
@@ -622,7 +622,7 @@ namespace DorleVel
                         {
                            option.FontColor = cursorMain.getInt(name);
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.String)
+                        else if (type == ArbDBClass.TypeFieldReport.Text)
                         {
                            gridBody[i, index].Value = cursorMain.getInt64(name);
                         }
@@ -666,7 +666,7 @@ namespace DorleVel
                               gridBody[i, index].Value = cursorMain.getStr(name);
                            }
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.Time2)
+                        else if (type == ArbDBClass.TypeFieldReport.IntToTime)
                         {
                            // Time2 values come as integers, and 0 shows as empty. Any failure
                            // falls back to the raw text.
@@ -676,14 +676,14 @@ namespace DorleVel
                               if (value == 0)
                                  gridBody[i, index].Value = "";
                               else
-                                 gridBody[i, index].Value = ArbDateTime.intToTime(value, false);
+                                 gridBody[i, index].Value = ArbDateTime.intToTime(value, false, false);
                            }
                            catch
                            {
                               gridBody[i, index].Value = cursorMain.getStr(name);
                            }
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.Time3)
+                        else if (type == ArbDBClass.TypeFieldReport.TimeS)
                         {
                            try
                            {
@@ -712,7 +712,7 @@ namespace DorleVel
                         {
                            setQtyGridBody(i, index, ArbFormat.qty(cursorMain.getDouble(name), isZero));
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.AccountGUID)
+                        else if (type == ArbDBClass.TypeFieldReport.AccGUID)
                         {
                            // A link column stores the GUID and records its column index for the
                            // context menu. A single non-null value in any row is enough to record
@@ -730,12 +730,12 @@ namespace DorleVel
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldFieldCustomize = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.CustomerGUID)
+                        else if (type == ArbDBClass.TypeFieldReport.CustGUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldCustomer = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.LocationCustomerString)
+                        else if (type == ArbDBClass.TypeFieldReport.Location)
                         {
                            gridBody[i, index].Value = cursorMain.getStr(name);
                            colHoldLocation = i;
@@ -750,22 +750,22 @@ namespace DorleVel
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldEmployee = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.From)
+                        else if (type == ArbDBClass.TypeFieldReport.Permanence10GUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldPermanence10 = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.To)
+                        else if (type == ArbDBClass.TypeFieldReport.Permanence11GUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldPermanence11 = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.From2)
+                        else if (type == ArbDBClass.TypeFieldReport.Permanence20GUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldPermanence20 = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.To2)
+                        else if (type == ArbDBClass.TypeFieldReport.Permanence21GUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldPermanence21 = i;
@@ -785,7 +785,7 @@ namespace DorleVel
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldBondPos = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.MaterialGUID)
+                        else if (type == ArbDBClass.TypeFieldReport.MatGUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldMaterial = i;
@@ -800,12 +800,12 @@ namespace DorleVel
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldBill = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.ManufactFormGUID)
+                        else if (type == ArbDBClass.TypeFieldReport.ManufacturingFormGUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldManufacturingForm = i;
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.ManufactOperationGUID)
+                        else if (type == ArbDBClass.TypeFieldReport.ManufacturingOperationGUID)
                         {
                            gridBody[i, index].Value = cursorMain.getGuid(name);
                            colHoldManufacturingOperation = i;
@@ -1047,73 +1047,73 @@ namespace DorleVel
          }
 
          // add banner information
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "TitleReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "TitleReport");
          // Banner columns carry the report header under fixed names. These names are what
          // printTable finds on the cursor, so renaming one changes what a template can refer to.
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "TypeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "DateReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.DateTime, "DateFrom");
-         cursorMain.AddColumns(ArbDBClass.TDataType.DateTime, "DateTo");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CurrencyReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CurrencyCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "UserReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "SearchReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "TypeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "DateReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtDateTime, "DateFrom");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtDateTime, "DateTo");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CurrencyReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CurrencyCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "UserReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "SearchReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CustomerCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CustomerNameReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CustomerEmailReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CustomerCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CustomerNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CustomerEmailReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "AccountCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "AccountNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "AccountCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "AccountNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CurrencyCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CurrencyNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CurrencyCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CurrencyNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CostCenterCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CostCenterNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CostCenterCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CostCenterNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "StoreCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "StoreNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "StoreCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "StoreNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "GroupCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "GroupNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "GroupCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "GroupNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "PartCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "PartNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "PartCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "PartNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "MaterialCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "MaterialNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "MaterialCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "MaterialNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "RegionCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "RegionNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "RegionCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "RegionNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "TableCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "TableNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "TableCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "TableNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CatalogCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "CatalogNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CatalogCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "CatalogNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "ManufactureFormCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "ManufactureFormNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "ManufactureFormCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "ManufactureFormNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "EmployeeCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "EmployeeNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "EmployeeCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "EmployeeNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "DepartmentCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "DepartmentNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "DepartmentCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "DepartmentNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "JobCodeReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "JobNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "JobCodeReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "JobNameReport");
 
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "UserNameReport");
-         cursorMain.AddColumns(ArbDBClass.TDataType.String, "EditorNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "UserNameReport");
+         cursorMain.AddColumns(ArbDBClass.TDataType.dtString, "EditorNameReport");
 
          // Adds one column per search option, named after the field with a "SearchOptions" suffix
          // and holding that option's title.
          if (fieldReportTitle != null)
             for (int i = 0; i < fieldReportTitle.Length; i++)
                if (fieldReportTitle[i] != null)
-                  cursorMain.AddColumns(ArbDBClass.TDataType.String, fieldReportTitle[i].Field + "SearchOptions");
+                  cursorMain.AddColumns(ArbDBClass.TDataType.dtString, fieldReportTitle[i].Field + "SearchOptions");
 
          // load value
          int rowMaster = 0;
@@ -1179,7 +1179,7 @@ namespace DorleVel
                      string str1 = qty.ToString();
                      cursorMain.SetValue(name, str1);
                   }
-                  else if (type == ArbDBClass.TypeFieldReport.String)
+                  else if (type == ArbDBClass.TypeFieldReport.Text)
                   {
                      int qty = gridTotal.GetCellInt(i, index);
                      string str1 = qty.ToString();
@@ -1449,7 +1449,7 @@ namespace DorleVel
 
       private void butDesigner_Click(object sender, EventArgs e)
       {
-         MiderexDBPrinter.designTable(this, PrinterFileName, "", isLatin, true, ArbDBClass.TPrintTemplates.preview);
+         MiderexDBPrinter.designTable(this, PrinterFileName, "", isLatin, true, ArbDBClass.TPrintTemplates.None, ArbGlobal.nullGUID);
       }
 
       /// <summary>
@@ -2699,7 +2699,7 @@ namespace DorleVel
       private void butDefault_Click(object sender, EventArgs e)
       {
          // Restores the default templates for f_Items with the current language.
-         MiderexDBPrinter.defaultDesign(PrinterFileName, f_Items, true, base.Lang, isLatin, "", ArbDBClass.TPrintTemplates.preview);
+         MiderexDBPrinter.defaultDesign(PrinterFileName, f_Items, true, base.Lang, isLatin, "", ArbDBClass.TPrintTemplates.None);
       }
 
       private void gridBody_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
@@ -2980,7 +2980,7 @@ namespace DorleVel
          if (isViewGraph)
          {
             multiPanel.SelectedPage = pageGrid;
-            buttonGraph.TypeImage = ArbClass.TypeImage.GraphChart;
+            buttonGraph.TypeImage = ArbClass.TypeImage.Graph;
 
             isViewGraph = false;
          }
@@ -3005,7 +3005,7 @@ namespace DorleVel
 
             reloadGraph();
 
-            buttonGraph.TypeImage = ArbClass.TypeImage.GraphUpdate;
+            buttonGraph.TypeImage = ArbClass.TypeImage.Refresh;
             
          }
       }

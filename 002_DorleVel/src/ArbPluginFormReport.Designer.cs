@@ -123,7 +123,7 @@ namespace DorleVel
             this.arbPanel1.Location = new System.Drawing.Point(0, 281);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(667, 45);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.arbPanel1.TabIndex = 10;
             // 
             // butPreviewLatin

@@ -439,7 +439,7 @@ namespace DorleVel
                         "CurrencyCodeDef"            
                     };
                 }
-                printOption.typePrintInfo = ArbDBClass.TTypePrintInfo.print_info_pos;
+                printOption.typePrintInfo = ArbDBClass.TTypePrintInfo.Pos;
                 //----------
                 string sql  = "exec proPosPrint " + ArbDBConvert.quotedGuid(guid);
                 sql = (sql 
@@ -570,7 +570,7 @@ namespace DorleVel
                     // file saving turned off, so the remote-system print does not alter the
                     // receipt's options.
                     printRemoteSystem(act, co, guid
-                                        , new ArbDBClass.PrintOption(printOption) { typePrintInfo = ArbDBClass.TTypePrintInfo.print_info_none, fieldFileName = "", isSaveFile = false });
+                                        , new ArbDBClass.PrintOption(printOption) { typePrintInfo = ArbDBClass.TTypePrintInfo.None, fieldFileName = "", isSaveFile = false });
                 }
                 //------------
             }
@@ -645,7 +645,7 @@ namespace DorleVel
                 }
 
                 printOption.fieldFileName = "CustomerName";
-                printOption.typePrintInfo = ArbDBClass.TTypePrintInfo.print_info_bill;
+                printOption.typePrintInfo = ArbDBClass.TTypePrintInfo.Bills;
                 ArbGlobal.addMes("isPrintCardImage000: " + printOption.isPrintCardImage);
                 ArbGlobal.addMes("fieldCard000: " + printOption.fieldCard);
                 //---------------

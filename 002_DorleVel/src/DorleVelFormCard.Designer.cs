@@ -92,7 +92,7 @@ namespace DorleVel
             this.panelButton.Location = new Point(0, 280);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new Size(558, 45);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButton.TabIndex = 11;
 
             // 
@@ -103,7 +103,7 @@ namespace DorleVel
             this.panelButtonRight.Location = new Point(463, 0);
             this.panelButtonRight.Name = "panelButtonRight";
             this.panelButtonRight.Size = new Size(95, 45);
-            this.panelButtonRight.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
+            this.panelButtonRight.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButtonRight.TabIndex = 5004;
 
             // 
@@ -135,7 +135,7 @@ namespace DorleVel
             this.panelButtonLeft.Location = new Point(0, 0);
             this.panelButtonLeft.Name = "panelButtonLeft";
             this.panelButtonLeft.Size = new Size(460, 45);
-            this.panelButtonLeft.StyleForm = SolveRix.ArbClass.StyleForm.uTransparentTwo;
+            this.panelButtonLeft.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButtonLeft.TabIndex = 5003;
 
             // 
@@ -173,7 +173,7 @@ namespace DorleVel
             this.buttonNew.TabIndex = 5;
             this.buttonNew.Text = "New";
             this.buttonNew.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Empty;
             this.buttonNew.UseVisualStyleBackColor = true;
 
             // 
@@ -205,7 +205,7 @@ namespace DorleVel
             this.buttonDelete.TabIndex = 8;
             this.buttonDelete.Text = "Delete";
             this.buttonDelete.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonDelete.TypeImage = SolveRix.ArbClass.TypeImage.Del;
+            this.buttonDelete.TypeImage = SolveRix.ArbClass.TypeImage.Delete;
             this.buttonDelete.UseVisualStyleBackColor = true;
 
             // 
@@ -221,7 +221,7 @@ namespace DorleVel
             this.buttonModified.TabIndex = 7;
             this.buttonModified.Text = "Modified";
             this.buttonModified.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Edit;
+            this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Modified;
             this.buttonModified.UseVisualStyleBackColor = true;
 
             // 
@@ -272,7 +272,7 @@ namespace DorleVel
             this.editOrd.TabIndex = 2;
             this.editOrd.Text = "0";
             this.editOrd.TitleLabel = "Order";
-            this.editOrd.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editOrd.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
 
             // 
             // editName
@@ -369,7 +369,7 @@ namespace DorleVel
             this.buttonSecurity.TabIndex = 1006;
             this.buttonSecurity.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonSecurity.TipText = "Confidentiality";
-            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Open;
+            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Low;
             this.buttonSecurity.UseVisualStyleBackColor = true;
 
             // 
@@ -415,7 +415,7 @@ namespace DorleVel
             this.buttonPrior.TabIndex = 1002;
             this.buttonPrior.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Arrow180;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.ArrowUp;
             this.buttonPrior.UseVisualStyleBackColor = true;
 
             // 
@@ -460,7 +460,7 @@ namespace DorleVel
             this.buttonFirst.TabIndex = 1001;
             this.buttonFirst.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.First;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.Start;
             this.buttonFirst.UseVisualStyleBackColor = true;
 
             // 
@@ -477,7 +477,7 @@ namespace DorleVel
             this.Name = "DorleVelFormCard";
             this.RegVersion = 3;
             this.Text = "AppFormCard";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Clients;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.Shown += new EventHandler(this.DorleVelFormCard_Shown);
             this.panelButton.ResumeLayout(false);
             this.panelButtonRight.ResumeLayout(false);

@@ -302,7 +302,7 @@ namespace DorleVel
         private void qry_OnEventAfterTransactionSuccess(object sender, EventArgs e, QryRow qryRow, ref bool isResult) {
             try {
                 this.checkAfterShownClose();
-                if (qryRow.EventQty == EventQty.uAdd || qryRow.EventQty == EventQty.uModified) {
+                if (qryRow.EventQty == EventQty.Add || qryRow.EventQty == EventQty.Modified) {
                     this.isRefreshData = true;
                     this.addHistoryGUID(qryRow.GUID);
                 }
@@ -407,7 +407,7 @@ namespace DorleVel
         /// Returns the card's record Number as shown in the read-only number box.
         /// </summary>
         public int getNumberCard() {
-            return this.editNumber.getInt32();
+            return this.editNumber.getInt();
         }
 
         public virtual void showSmartInput() {

@@ -369,7 +369,7 @@ namespace DorleVel
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 286);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(574, 43);
-            this.panelButtonSmart.StyleForm = ArbClass.StyleForm.Asunder;
+            this.panelButtonSmart.StyleForm = ArbClass.StyleForm.Normal;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // miderexPanel1
@@ -393,7 +393,7 @@ namespace DorleVel
             this.buttonClose.TabIndex = 10;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = ArbClass.TypeImage.Exit;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -418,7 +418,7 @@ namespace DorleVel
             this.buttonSave.TabIndex = 137;
             this.buttonSave.Text = "Save";
             this.buttonSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonSave.TypeImage = ArbClass.TypeImage.Registry;
+            this.buttonSave.TypeImage = ArbClass.TypeImage.Save;
             this.buttonSave.UseVisualStyleBackColor = true;
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
@@ -469,7 +469,7 @@ namespace DorleVel
             this.IsConnection = true;
             this.Name = "DorleVelFormListOptions";
             this.Text = "List Options";
-            this.TypeIcon = ArbClass.TypeIcon.Book;
+            this.TypeIcon = ArbClass.TypeIcon.Setting;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.DorleVelFormListOptions_OnReloadSize);
             this.Shown += new System.EventHandler(this.DorleVelFormListOptions_Shown);
             this.Resize += new System.EventHandler(this.DorleVelFormListOptions_Resize);

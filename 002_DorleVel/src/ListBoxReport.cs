@@ -91,7 +91,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Text;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -103,7 +103,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Pos;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.PosGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -115,7 +115,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Bill;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BillGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -127,7 +127,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingForm;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingFormGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -139,7 +139,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingOperation;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ManufacturingOperationGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -151,7 +151,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.FieldCustomize;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.FieldCustomizeGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -163,7 +163,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Mat;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.MatGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -175,7 +175,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Acc;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.AccGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -187,7 +187,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Reconciliation;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.ReconciliationGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -199,7 +199,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Cust;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.CustGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -223,7 +223,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Card;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.CardGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -235,7 +235,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Employee;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.EmployeeGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -247,7 +247,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence10;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence10GUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -259,7 +259,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence11;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence11GUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -271,7 +271,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence20;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence20GUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -283,7 +283,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence21;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Permanence21GUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -295,7 +295,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Entry;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.EntryGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -307,7 +307,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Bond_Delete;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BondGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -319,7 +319,7 @@ namespace DorleVel
             ArbDBClass.FieldReport dbColFieldStr = new ArbDBClass.FieldReport();
             dbColFieldStr.Field = field;
             dbColFieldStr.Text = field;
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BondPos;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.BondPosGUID;
             dbColFieldStr.isVisible = false;
             dbColFieldStr.Width = 0;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -375,7 +375,7 @@ namespace DorleVel
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
             dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Text;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -388,7 +388,7 @@ namespace DorleVel
             dbColFieldStr.Field = field;
             dbColFieldStr.Title = title;
             dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang1;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsBody(indexColBody, dbColFieldStr);
@@ -535,7 +535,7 @@ namespace DorleVel
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
             dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Str;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Text;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);
@@ -553,7 +553,7 @@ namespace DorleVel
             dbColFieldStr.FieldHold = fieldHold;
             dbColFieldStr.Title = title;
             dbColFieldStr.Text = SolveRix.ArbGlobal.getLang(title);
-            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang1;
+            dbColFieldStr.TypeField = ArbDBClass.TypeFieldReport.Lang;
             dbColFieldStr.isVisible = true;
             dbColFieldStr.Width = width;
             AddColsTotal(indexColTotal, dbColFieldStr);

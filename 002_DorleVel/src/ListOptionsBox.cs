@@ -31,7 +31,7 @@ namespace DorleVel
             FieldGUID = "GUID";
             IsShowCode = false;
             OrderBy = "Number";
-            DataType = ArbDBClass.TDataType.Table;
+            DataType = ArbDBClass.TDataType.dtString;
         }
 		#endregion
 		#region //**************** Загрузка данных *************
@@ -42,7 +42,7 @@ namespace DorleVel
             IsMenuCard = ArbDBUser.isView("material_options");
             //Считывание строки запроса
             this.Where = "Type = " + getTypeListOptions().ToString();
-            DataType = ArbDBClass.TDataType.Table;
+            DataType = ArbDBClass.TDataType.dtString;
             Connection = con;
             FieldName = "Name";
             FieldLatinName = "Name";

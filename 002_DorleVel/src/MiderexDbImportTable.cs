@@ -133,11 +133,11 @@ namespace DorleVel
                         {
                             stat.bindDateTime("@" + fields[i].Name.ToLower(), cur.getDateTime(fields[i].Name));
                         }
-                        else if (fields[i].Type == TypeField.Bool)
+                        else if (fields[i].Type == TypeField.Boolean)
                         {
                             stat.bindBool("@" + fields[i].Name.ToLower(), cur.getBool(fields[i].Name));
                         }
-                        else if (fields[i].Type == TypeField.Guid)
+                        else if (fields[i].Type == TypeField.GUID)
                         {
                             stat.bindGuid("@" + fields[i].Name.ToLower(), cur.getGuid(fields[i].Name));
                         }

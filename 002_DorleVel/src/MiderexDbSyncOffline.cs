@@ -766,19 +766,19 @@ namespace DorleVel
 
                   for (int k = 0; k < fieldTables.Length; k++)
                   {
-                     if (fieldTables[k].Type == QuasaLin.TypeField.Int)
+                     if (fieldTables[k].Type == QuasaLin.TypeField.Integer)
                      {
                         STMT.bindInt("@" + fieldTables[k].Name.ToLower(), conCur.getInt(fieldTables[k].Name));
                      }
-                     else if (fieldTables[k].Type == QuasaLin.TypeField.Date)
+                     else if (fieldTables[k].Type == QuasaLin.TypeField.DateTime)
                      {
                         STMT.bindDateTime("@" + fieldTables[k].Name.ToLower(), conCur.getDateTime(fieldTables[k].Name));
                      }
-                     else if (fieldTables[k].Type == QuasaLin.TypeField.Bool)
+                     else if (fieldTables[k].Type == QuasaLin.TypeField.Boolean)
                      {
                         STMT.bindBool("@" + fieldTables[k].Name.ToLower(), conCur.getBool(fieldTables[k].Name));
                      }
-                     else if (fieldTables[k].Type == QuasaLin.TypeField.Guid)
+                     else if (fieldTables[k].Type == QuasaLin.TypeField.GUID)
                      {
                         STMT.bindGuid("@" + fieldTables[k].Name.ToLower(), conCur.getGuid(fieldTables[k].Name));
                      }

@@ -96,7 +96,7 @@ namespace DorleVel
                 }
             }
             // Selects the entry at index 0 after filling; the return value is not used.
-            int b1 = setNumber(0);
+            setNumber(0);
         }
         //===============================================================================
     }

@@ -36,7 +36,7 @@ namespace DorleVel
                 this.Items.Add(row);
             }
             // Selects stored value 2, which is "Deported".
-            int number1 = this.setNumber(2);
+            this.setNumber(2);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace DorleVel
                 this.Items.Add(row);
             }
             // Selects the entry at index 0; the return value is not used.
-            int number1 = this.setNumber(0);
+            this.setNumber(0);
         }
 
     }

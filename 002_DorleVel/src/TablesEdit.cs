@@ -67,7 +67,7 @@ namespace DorleVel
             // This local Where hides the inherited property until the assignment below copies it
             // across.
             string Where = "(IsView=1)";
-            Where += " and (GUID in (select TableGUID from Pos where IsRecycleBin = 0 and StateBill = " + ((int)BillState.stateOpen).ToString() + ")) ";
+            Where += " and (GUID in (select TableGUID from Pos where IsRecycleBin = 0 and StateBill = " + ((int)ArbPluginConst.statePosOpen).ToString() + ")) ";
 
             if (!ArbPluginSetting.showroomsDef.Equals("00000000-0000-0000-0000-000000000000"))
             {

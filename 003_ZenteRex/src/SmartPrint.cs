@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using QuasaLin;
-using ArbExtra;
 using static ZenteRex.ZenteRexClass;
 using SolveRix;
 

@@ -96,6 +96,15 @@ namespace ZenteRex {
             }
         }
 
+        /// <summary>
+        /// Opens the report last opened in the designer; loadFile falls back to a blank report
+        /// when there is none or it is gone.
+        /// </summary>
+        private void openLastFile() {
+            fileReport = ArbReg.lastDesignFile;
+            loadFile();
+        }
+
         private void butOpen_Click(object sender, EventArgs e) {
             try {
                 // The background is cleared before the dialog opens, so it is also cleared when

@@ -1,6 +1,5 @@
 using System;
 using SolveRix;
-using ArbExtra;
 using QuasaLin;
 using static ZenteRex.ZenteRexClass;
 

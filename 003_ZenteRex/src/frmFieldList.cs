@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ArbExtra;
 using QuasaLin;
 using static ZenteRex.ZenteRexClass;
 using SolveRix;

@@ -196,5 +196,22 @@ namespace GalleVik
             public string bondGUID = "00000000-0000-0000-0000-000000000000";
             public string patternsGUID = "00000000-0000-0000-0000-000000000000";
         }
+
+        /// <summary>
+        /// One discount or extra row of an imported bill, as read by AppBills.importBill and
+        /// placed into the extra grid by frmBaseBills.importExtraGrid.
+        /// </summary>
+        public class ExtraItems
+        {
+            public string accountGUID = "00000000-0000-0000-0000-000000000000";
+            public string accCosntraGUID = "00000000-0000-0000-0000-000000000000";
+            public string costGUID = "00000000-0000-0000-0000-000000000000";
+            public string currencyGUID = "00000000-0000-0000-0000-000000000000";
+            public double disc = 0;
+            public double discCelsius = 0;
+            public double extra = 0;
+            public double extraCelsius = 0;
+            public string notes = "";
+        }
     }
 }

@@ -810,7 +810,7 @@ namespace GalleVik
                                     sourceBill.patternsGUID = arbDbCursor.getGuid("TransferPatternsInGUID");
                                     sourceBill.number = arbDbCursor.getInt32("TransferOperationInNumber");
                                     sourceBill.name = arbDbCursor.getStr("TransferPatternsInName");
-                                    sourceBill.type = SourceBillType.Transfer;
+                                    sourceBill.type = SourceBillType.Transfers;
                                 }
                                 else
                                 {
@@ -821,7 +821,7 @@ namespace GalleVik
                                         sourceBill.patternsGUID = arbDbCursor.getGuid("TransferPatternsOutGUID");
                                         sourceBill.number = arbDbCursor.getInt32("TransferOperationOutNumber");
                                         sourceBill.name = arbDbCursor.getStr("TransferPatternsOutName");
-                                        sourceBill.type = SourceBillType.Transfer;
+                                        sourceBill.type = SourceBillType.Transfers;
                                     }
                                     else
                                     {
@@ -831,7 +831,7 @@ namespace GalleVik
                                             sourceBill.guid = guid5;
                                             sourceBill.number = arbDbCursor.getInt32("ManufactOperationInNumber");
                                             sourceBill.name = base.getLang("Manufacture operation");
-                                            sourceBill.type = SourceBillType.Manufact;
+                                            sourceBill.type = SourceBillType.Manufacture;
                                         }
                                         else
                                         {
@@ -841,7 +841,7 @@ namespace GalleVik
                                                 sourceBill.guid = guid6;
                                                 sourceBill.number = arbDbCursor.getInt32("ManufactOperationOutNumber");
                                                 sourceBill.name = base.getLang("Manufacture operation");
-                                                sourceBill.type = SourceBillType.Manufact;
+                                                sourceBill.type = SourceBillType.Manufacture;
                                             }
                                         }
                                     }
@@ -859,7 +859,7 @@ namespace GalleVik
                             // Manufacture sources, and assemble sources when assembly modification
                             // is allowed, block only deletion; every other source locks the bill
                             // completely.
-                            bool flag13 = sourceBill.type == SourceBillType.Manufact;
+                            bool flag13 = sourceBill.type == SourceBillType.Manufacture;
                             if (flag13)
                             {
                                 qry.setDeleteTemp(PowerTemp.USED);

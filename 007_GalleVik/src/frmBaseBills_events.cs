@@ -154,6 +154,8 @@ namespace GalleVik
                         GuidValue = "00000000-0000-0000-0000-000000000000";
                     }
 
+                    importBillTransfer();
+
                 }
                 catch (Exception ex)
                 {

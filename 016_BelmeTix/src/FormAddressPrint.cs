@@ -241,7 +241,7 @@ namespace BelmeTix
             this.MinimizeBox = false;
             this.Name = "FormAddressPrint";
             this.Text = "Address";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Edit;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.Shown += new System.EventHandler(this.FormAddressPrint_Shown);
             this.arPanel1.ResumeLayout(false);
             this.arbPanel1.ResumeLayout(false);

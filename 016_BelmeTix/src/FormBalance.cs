@@ -272,7 +272,7 @@ namespace BelmeTix
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(320, 151);
             this.arbPanel2.TabIndex = 7;
-            this.arbPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.arbPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textBalance
             // 
@@ -294,7 +294,7 @@ namespace BelmeTix
             this.panelMat.Name = "panelMat";
             this.panelMat.Size = new System.Drawing.Size(170, 151);
             this.panelMat.TabIndex = 6;
-            this.panelMat.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.panelMat.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureMat
             // 
@@ -349,7 +349,7 @@ namespace BelmeTix
             this.MinimizeBox = false;
             this.Name = "FormBalance";
             this.Text = "Electronic balance";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Edit;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormBalance_FormClosing);
             this.arPanel1.ResumeLayout(false);
             this.arbPanel1.ResumeLayout(false);

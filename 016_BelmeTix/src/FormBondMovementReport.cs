@@ -437,7 +437,7 @@ namespace BelmeTix
             this.Name = "FormBondMovementReport";
             this.RegVersion = 6;
             this.Text = "Bond movement report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Date;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.Shown += new System.EventHandler(this.FormLedgerReport_Shown);
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();

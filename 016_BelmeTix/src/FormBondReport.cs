@@ -337,7 +337,7 @@ namespace BelmeTix
             this.Name = "FormBondReport";
             this.RegVersion = 4;
             this.Text = "Bonds Report";
-            this.TypeGraph = ArbDBClass.TypeGraph.Line;
+            this.TypeGraph = ArbDBClass.TypeGraph.None;
             this.Shown += new EventHandler(this.FormLedgerReport_Shown);
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();

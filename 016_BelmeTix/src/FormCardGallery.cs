@@ -132,8 +132,8 @@ namespace BelmeTix
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new Size(234, 136);
             this.pictureCard.TabIndex = 1007;
-            this.pictureCard.TypeGradient = ArbClass.ArTypeGradient.None;
-            this.pictureCard.TypePicture = ArbDBClass.TTypePicture.Card;
+            this.pictureCard.TypeGradient = ArbClass.ArTypeGradient.tgClassic;
+            this.pictureCard.TypePicture = ArbDBClass.TTypePicture.tpCard;
             // editGroups
             this.editGroups.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.editGroups.BackColor = Color.White;

@@ -289,7 +289,7 @@ namespace BelmeTix
             this.editAmount.TabIndex = 6;
             this.editAmount.Text = "0";
             this.editAmount.TitleLabel = "Booking amount";
-            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttNumberGeneral;
+            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // arPanel1
             // 
@@ -300,7 +300,7 @@ namespace BelmeTix
             this.arPanel1.Location = new System.Drawing.Point(0, 277);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(419, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.sfFooter;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.arPanel1.TabIndex = 131;
             // 
             // buttonOk
@@ -315,7 +315,7 @@ namespace BelmeTix
             this.buttonOk.TabIndex = 3;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.tiOk;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -331,7 +331,7 @@ namespace BelmeTix
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.tiClose;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -376,7 +376,7 @@ namespace BelmeTix
             // editTables
             // 
             this.editTables.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etReadOnly;
+            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editTables.FieldCode = "Code";
             this.editTables.FieldData = "TableGUID";
             this.editTables.FieldGUID = "GUID";
@@ -441,7 +441,7 @@ namespace BelmeTix
             this.pickerStartTime.Size = new System.Drawing.Size(177, 20);
             this.pickerStartTime.TabIndex = 1;
             this.pickerStartTime.TitleLabel = "From time";
-            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.tdDateTime;
+            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.DateTime;
             this.pickerStartTime.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // editHours
@@ -455,7 +455,7 @@ namespace BelmeTix
             this.editHours.TabIndex = 5;
             this.editHours.Text = "0";
             this.editHours.TitleLabel = "Number of hours";
-            this.editHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttNumberGeneral;
+            this.editHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // FormCardReservation
             // 
@@ -474,7 +474,7 @@ namespace BelmeTix
             this.Name = "FormCardReservation";
             this.RegName = "Reservation";
             this.Text = "Reservation";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.tiCalendar;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.Load += new System.EventHandler(this.FormCardReservation_Load);
             this.Shown += new System.EventHandler(this.FormMergeTable_Shown);
             this.arPanel1.ResumeLayout(false);

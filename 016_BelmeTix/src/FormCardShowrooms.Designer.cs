@@ -161,7 +161,7 @@ namespace BelmeTix
             this.butChart.TabIndex = 7;
             this.butChart.Text = "Chart of Tables";
             this.butChart.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Window;
+            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Graph;
             this.butChart.UseVisualStyleBackColor = true;
             this.butChart.Click += new System.EventHandler(this.butChart_Click);
             // 

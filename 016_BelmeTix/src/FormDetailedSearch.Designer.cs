@@ -191,7 +191,7 @@ namespace BelmeTix {
             this.buttonOk.TabIndex = 3;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -204,7 +204,7 @@ namespace BelmeTix {
             this.arPanel1.Location = new System.Drawing.Point(0, 514);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(728, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Ok;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 132;
             // 
             // arbPanel1
@@ -217,7 +217,7 @@ namespace BelmeTix {
             this.arbPanel1.Location = new System.Drawing.Point(0, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(728, 62);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Options;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.arbPanel1.TabIndex = 133;
             // 
             // editSearch
@@ -234,7 +234,7 @@ namespace BelmeTix {
             // 
             this.editCustomers.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.editCustomers.CustomerType = DorleVel.ArbPluginClass.CustType.Customer;
-            this.editCustomers.EditType = QuasaLin.ArbDBClass.TEditType.ecfX;
+            this.editCustomers.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editCustomers.Enabled = false;
             this.editCustomers.FieldCode = "Code";
             this.editCustomers.FieldData = "CustomerGUID";

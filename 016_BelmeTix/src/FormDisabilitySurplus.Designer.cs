@@ -58,7 +58,7 @@ namespace BelmeTix
             this.editBalanceAll.TabIndex = 2;
             this.editBalanceAll.Text = "0";
             this.editBalanceAll.TitleLabel = "Current balance";
-            this.editBalanceAll.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Full;
+            this.editBalanceAll.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editBalanceAll.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editBalance_KeyDown);
             // 
             // arPanel1
@@ -70,7 +70,7 @@ namespace BelmeTix
             this.arPanel1.Location = new System.Drawing.Point(0, 327);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Both;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             // 
             // editBalanceAcc
@@ -171,7 +171,7 @@ namespace BelmeTix
             this.editCashBalance.TabIndex = 3;
             this.editCashBalance.Text = "0";
             this.editCashBalance.TitleLabel = "Cash balance";
-            this.editCashBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Full;
+            this.editCashBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editCashBalance.TextChanged += new System.EventHandler(this.editCashBalance_TextChanged);
             this.editCashBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editBalance_KeyDown);
             // 
@@ -185,7 +185,7 @@ namespace BelmeTix
             this.editBankBalance.TabIndex = 4;
             this.editBankBalance.Text = "0";
             this.editBankBalance.TitleLabel = "Bank balance";
-            this.editBankBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Full;
+            this.editBankBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editBankBalance.TextChanged += new System.EventHandler(this.editCashBalance_TextChanged);
             this.editBankBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editBalance_KeyDown);
             // 
@@ -199,7 +199,7 @@ namespace BelmeTix
             this.editCardBalance.TabIndex = 5;
             this.editCardBalance.Text = "0";
             this.editCardBalance.TitleLabel = "Credit card balance";
-            this.editCardBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Full;
+            this.editCardBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editCardBalance.TextChanged += new System.EventHandler(this.editCashBalance_TextChanged);
             this.editCardBalance.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editBalance_KeyDown);
             // 
@@ -228,7 +228,7 @@ namespace BelmeTix
             this.buttonOk.TabIndex = 2;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -258,7 +258,7 @@ namespace BelmeTix
             this.Name = "FormDisabilitySurplus";
             this.RegName = "Inventory settlement Edit";
             this.Text = "Deficit and Surplus";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Settings;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
             this.Shown += new System.EventHandler(this.FormMergeTable_Shown);
             this.arPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -69,7 +69,7 @@ namespace BelmeTix
             this.buttonSyncLast.TabIndex = 101;
             this.buttonSyncLast.Text = "Sync recent records";
             this.buttonSyncLast.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonSyncLast.TypeImage = SolveRix.ArbClass.TypeImage.Synchronize;
+            this.buttonSyncLast.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonSyncLast.UseVisualStyleBackColor = true;
             this.buttonSyncLast.Click += new System.EventHandler(this.buttonSyncLast_Click);
             // 
@@ -102,7 +102,7 @@ namespace BelmeTix
             this.buttonSyncAll.TabIndex = 1;
             this.buttonSyncAll.Text = "Sync all";
             this.buttonSyncAll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonSyncAll.TypeImage = SolveRix.ArbClass.TypeImage.Synchronize;
+            this.buttonSyncAll.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonSyncAll.UseVisualStyleBackColor = true;
             this.buttonSyncAll.Click += new System.EventHandler(this.buttonSyncAll_Click);
             // 
@@ -331,7 +331,7 @@ namespace BelmeTix
             this.RegVersion = 3;
             this.Text = "Sync Web";
             this.Timeout = 300;
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Export_Tools;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Report;
             this.groupOptions.ResumeLayout(false);
             this.arbPanel2.ResumeLayout(false);
             this.arbGroupBox1.ResumeLayout(false);

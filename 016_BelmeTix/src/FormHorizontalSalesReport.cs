@@ -432,7 +432,7 @@ namespace BelmeTix
             this.pickerEndTime.Size = new System.Drawing.Size(177, 20);
             this.pickerEndTime.TabIndex = 14;
             this.pickerEndTime.TitleLabel = "To time";
-            this.pickerEndTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime._NoDate;
+            this.pickerEndTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerEndTime.Value = new System.DateTime(2019, 1, 16, 10, 19, 56, 0);
             // 
             // pickerStartTime
@@ -450,7 +450,7 @@ namespace BelmeTix
             this.pickerStartTime.Size = new System.Drawing.Size(177, 20);
             this.pickerStartTime.TabIndex = 13;
             this.pickerStartTime.TitleLabel = "From time";
-            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime._NoDate;
+            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerStartTime.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // editType
@@ -481,7 +481,7 @@ namespace BelmeTix
             this.Name = "FormHorizontalSalesReport";
             this.RegVersion = 4;
             this.Text = "Horizontal Sales Report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph._Table;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

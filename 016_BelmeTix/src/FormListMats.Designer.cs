@@ -140,7 +140,7 @@ namespace BelmeTix {
             this.editQtyItems.TabIndex = 135;
             this.editQtyItems.Text = "0";
             this.editQtyItems.TitleLabel = "Qty";
-            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.NUMBER;
+            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editTotalItems
             // 
@@ -153,7 +153,7 @@ namespace BelmeTix {
             this.editTotalItems.TabIndex = 134;
             this.editTotalItems.Text = "0";
             this.editTotalItems.TitleLabel = "Total";
-            this.editTotalItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.NUMBER;
+            this.editTotalItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // butFull
             // 
@@ -177,7 +177,7 @@ namespace BelmeTix {
             this.MinimizeBox = false;
             this.Name = "FormListMats";
             this.Text = "Separate printing";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.CUP;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Pos;
             ((System.ComponentModel.ISupportInitialize)(this.gridItems)).EndInit();
             this.arbPanel1.ResumeLayout(false);
             this.arbPanel3.ResumeLayout(false);

@@ -254,7 +254,7 @@ namespace BelmeTix
             this.Name = "FormMergeReport";
             this.RegVersion = 6;
             this.Text = "Merge report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Column;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
 			this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

@@ -263,7 +263,7 @@ namespace BelmeTix
             this.arPanel1.Location = new System.Drawing.Point(0, 140);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Default;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 4;
             // 
             // buttonClose

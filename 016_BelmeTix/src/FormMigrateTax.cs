@@ -143,7 +143,7 @@ namespace BelmeTix
             this.editTaxID.TabIndex = 0;
             this.editTaxID.Text = "0";
             this.editTaxID.TitleLabel = "الأسم";
-            this.editTaxID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editTaxID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             this.editTaxID.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editTaxID_KeyDown);
             // 
             // arPanel1
@@ -155,7 +155,7 @@ namespace BelmeTix
             this.arPanel1.Location = new System.Drawing.Point(0, 96);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Default;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             // 
             // buttonClose

@@ -165,7 +165,7 @@ namespace BelmeTix
             this.comboPrice.TabIndex = 3;
             this.comboPrice.Text = "0";
             this.comboPrice.TitleLabel = "Price";
-            this.comboPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.comboPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editColor
             // 
@@ -230,7 +230,7 @@ namespace BelmeTix
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(222, 125);
             this.pictureCard.TabIndex = 1007;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.DarkBackward;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgBackwardDiagonal;
             // 
             // textImage
             // 

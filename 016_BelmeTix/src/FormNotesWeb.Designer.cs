@@ -111,7 +111,7 @@ namespace BelmeTix
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(222, 125);
             this.pictureCard.TabIndex = 1007;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Normal;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // FormNotesWeb
             // 

@@ -889,7 +889,7 @@ namespace BelmeTix
             this.editRoundTotalNet.TabIndex = 139;
             this.editRoundTotalNet.Text = "0";
             this.editRoundTotalNet.TitleLabel = "Rounding the net total";
-            this.editRoundTotalNet.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Currency;
+            this.editRoundTotalNet.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editRoundPriceMaterialDefaultCurrencyPos
             // 
@@ -904,7 +904,7 @@ namespace BelmeTix
             this.editRoundPriceMaterialDefaultCurrencyPos.TabIndex = 137;
             this.editRoundPriceMaterialDefaultCurrencyPos.Text = "0";
             this.editRoundPriceMaterialDefaultCurrencyPos.TitleLabel = "Material price rounding (Default currency)";
-            this.editRoundPriceMaterialDefaultCurrencyPos.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Currency;
+            this.editRoundPriceMaterialDefaultCurrencyPos.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editTimeDelayMaps
             // 
@@ -919,7 +919,7 @@ namespace BelmeTix
             this.editTimeDelayMaps.TabIndex = 140;
             this.editTimeDelayMaps.Text = "0";
             this.editTimeDelayMaps.TitleLabel = "Time delay between table map and material display";
-            this.editTimeDelayMaps.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Currency;
+            this.editTimeDelayMaps.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editRoundPriceMaterialOtherCurrencyPos
             // 
@@ -934,7 +934,7 @@ namespace BelmeTix
             this.editRoundPriceMaterialOtherCurrencyPos.TabIndex = 142;
             this.editRoundPriceMaterialOtherCurrencyPos.Text = "0";
             this.editRoundPriceMaterialOtherCurrencyPos.TitleLabel = "Material price rounding";
-            this.editRoundPriceMaterialOtherCurrencyPos.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Currency;
+            this.editRoundPriceMaterialOtherCurrencyPos.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // tabCustomerDisplay
             // 
@@ -1782,7 +1782,7 @@ namespace BelmeTix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = global::SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOK.TypeImage = global::SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new global::System.EventHandler(this.buttonOK_Click);
             // 

@@ -633,7 +633,7 @@ namespace BelmeTix
             this.editBillGUID.Qry = this.qry;
             this.editBillGUID.Size = new System.Drawing.Size(36, 20);
             this.editBillGUID.TabIndex = 131;
-            this.editBillGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Guid;
+            this.editBillGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editBillGUID.Visible = false;
             // 
             // labelAddress
@@ -655,7 +655,7 @@ namespace BelmeTix
             this.arbPanel1.Location = new System.Drawing.Point(0, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(222, 62);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Transparent;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 153;
             // 
             // butOrder
@@ -688,7 +688,7 @@ namespace BelmeTix
             // editTables
             // 
             this.editTables.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.Search;
+            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etList;
             this.editTables.FieldCode = "Code";
             this.editTables.FieldData = "TableGUID";
             this.editTables.FieldGUID = "GUID";

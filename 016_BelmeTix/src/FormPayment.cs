@@ -345,7 +345,7 @@ namespace BelmeTix
 			this.RegName = "form_payment";
 			this.RegVersion = 2;
 			this.Text = "Payment";
-			this.TypeIcon = SolveRix.ArbClass.TypeIcon.Money;
+			this.TypeIcon = SolveRix.ArbClass.TypeIcon.Bill;
 			this.Shown += new System.EventHandler(this.FormPayment_Shown);
 			this.panelFull.ResumeLayout(false);
 			this.panelPaypalCard.ResumeLayout(false);

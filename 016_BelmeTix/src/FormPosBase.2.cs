@@ -568,9 +568,9 @@ namespace BelmeTix {
                     sql += " and (Pos.UserGUID = " + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + ") ";
                 // A browse right of All adds a filter to the current user's bills. NotShow adds an
                 // always-false condition, so no rows are returned.
-                if (qry.PowerBrowse() == TypeFieldUser.All) { // All
+                if (qry.PowerBrowse() == TypeFieldUser.High) { // All
                     sql += " and Pos.UserGUID = " + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue);
-                } else if (qry.PowerBrowse() == TypeFieldUser.NotShow) { // Not Show
+                } else if (qry.PowerBrowse() == TypeFieldUser.Block) { // Not Show
                     sql += " and (1 = 2) ";
                 }
                 // whereAdd is appended as a raw SQL condition. An empty string adds nothing.

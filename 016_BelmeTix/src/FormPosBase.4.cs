@@ -453,7 +453,7 @@ namespace BelmeTix
                 {
                     if (getStateBill() == 1)
                     {
-                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                         {
                             if (!isNotModified && !checkIsExport.Checked)
                             {
@@ -475,7 +475,7 @@ namespace BelmeTix
                     {
                         if (!checkIsExport.Checked)
                         {
-                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -490,7 +490,7 @@ namespace BelmeTix
                                     showWarning("You do not have permission to access");
                                 }
                             }
-                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -599,10 +599,10 @@ namespace BelmeTix
             // The temporary permissions are reset outside the try block so they never stay at
             // Allow after a failed print.
             if (isModifHoldBillAutoMain)
-                qry.setModifiedTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setModifiedTemp(ArbDBClass.PowerTemp.None);
 
             if (isModifHoldBillUser)
-                qry.setAddTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setAddTemp(ArbDBClass.PowerTemp.None);
         }
         /// <summary>
         /// Closes a saved, still-open bill (state 0) directly in the database, without going
@@ -727,7 +727,7 @@ namespace BelmeTix
 
                 if (getStateBill() == 1)
                 {
-                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         isAddHoldBillAutoMain = true;
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
@@ -751,10 +751,10 @@ namespace BelmeTix
             }
 
             if (isAddHoldBillAutoMain)
-                qry.setModifiedTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setModifiedTemp(ArbDBClass.PowerTemp.None);
 
             if (isNewHoldBillAutoMain)
-                qry.setAddTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setAddTemp(ArbDBClass.PowerTemp.None);
         }
 
         private void saveWithoutModifyingUser()
@@ -815,7 +815,7 @@ namespace BelmeTix
                 {
                     #region target hold bill.
 
-                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.User && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -827,7 +827,7 @@ namespace BelmeTix
                         qry.setAddTemp(ArbDBClass.PowerTemp.Allow);
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
                     }
-                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.User && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -858,10 +858,10 @@ namespace BelmeTix
             }
 
             if (isAddHoldBillAutoMain)
-                qry.setModifiedTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setModifiedTemp(ArbDBClass.PowerTemp.None);
 
             if (isNewHoldBillAutoMain)
-                qry.setAddTemp(ArbDBClass.PowerTemp.Normal);
+                qry.setAddTemp(ArbDBClass.PowerTemp.None);
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace BelmeTix
                     // An empty customer phone silently skips the text.
                     if (!phone.Equals(""))
                     {
-                        new ArbPluginSMS().sendSMS(con, posGUID, phone, "", ArbPluginClass.TypeSMS.New);
+                        new ArbPluginSMS().sendSMS(con, posGUID, phone, "", ArbPluginClass.TypeSMS.NewPos);
                     }
                 }
             }
@@ -937,7 +937,7 @@ namespace BelmeTix
 
                         if (!phone.Equals(""))
                         {
-                            new ArbPluginSMS().sendSMS(con, posGUID, phone, "", ArbPluginClass.TypeSMS.Close);
+                            new ArbPluginSMS().sendSMS(con, posGUID, phone, "", ArbPluginClass.TypeSMS.SendPos);
                         }
                     }
                 }

@@ -98,17 +98,17 @@ namespace BelmeTix {
                 int idPrint = this.editPrinter.getInt();
                 bool isPrinted = idPrint > 0 && !ArbGlobal.frmMain.isActiveModifiedBill();
                 if (isPrinted) {
-                    this.qry.setAllTemp(ArbDBClass.PowerTemp.readOnly);
+                    this.qry.setAllTemp(ArbDBClass.PowerTemp.Block);
                 } else if (isExport) {
-                    this.qry.setAllTemp(ArbDBClass.PowerTemp.readOnly);
+                    this.qry.setAllTemp(ArbDBClass.PowerTemp.Block);
                 } else if (!isExport && !isAllowModify && !ArbDBUser.isAdmin && !qry.GuidValue.Equals("00000000-0000-0000-0000-000000000000")) {
                     if (stateBill == 2) {
-                        this.qry.setAllTemp(ArbDBClass.PowerTemp.readOnly);
+                        this.qry.setAllTemp(ArbDBClass.PowerTemp.Block);
                     } else {
-                        this.qry.setAllTemp(ArbDBClass.PowerTemp.disable);
+                        this.qry.setAllTemp(ArbDBClass.PowerTemp.None);
                     }
                 } else {
-                    this.qry.setAllTemp(ArbDBClass.PowerTemp.disable);
+                    this.qry.setAllTemp(ArbDBClass.PowerTemp.None);
                 }
             } catch (Exception err) {
                 ArbGlobal.addError("BelmeTix869", err);

@@ -275,7 +275,7 @@ namespace BelmeTix
 			this.editPrinter.TabIndex = 105;
 			this.editPrinter.Text = "0";
 			this.editPrinter.TitleLabel = "الترتيب";
-			this.editPrinter.TypeEdit = ArbTextBox.TTypeEdit.tteText;
+			this.editPrinter.TypeEdit = ArbTextBox.TTypeEdit.Text;
 			this.editPrinter.Visible = false;
 			this.editExportGUID.DefaultValue = "00000000-0000-0000-0000-000000000000";
 			this.editExportGUID.FieldData = "ExportGUID";
@@ -286,7 +286,7 @@ namespace BelmeTix
 			this.editExportGUID.Size = new System.Drawing.Size(33, 20);
 			this.editExportGUID.TabIndex = 106;
 			this.editExportGUID.TitleLabel = "الترتيب";
-			this.editExportGUID.TypeEdit = ArbTextBox.TTypeEdit.tteGUID;
+			this.editExportGUID.TypeEdit = ArbTextBox.TTypeEdit.ID;
 			this.editExportGUID.Visible = false;
 			this.editWebGUID.DefaultValue = "00000000-0000-0000-0000-000000000000";
 			this.editWebGUID.FieldData = "WebGUID";
@@ -297,7 +297,7 @@ namespace BelmeTix
 			this.editWebGUID.Size = new System.Drawing.Size(33, 20);
 			this.editWebGUID.TabIndex = 107;
 			this.editWebGUID.TitleLabel = "الترتيب";
-			this.editWebGUID.TypeEdit = ArbTextBox.TTypeEdit.tteGUID;
+			this.editWebGUID.TypeEdit = ArbTextBox.TTypeEdit.ID;
 			this.editWebGUID.Visible = false;
 			this.editCloseType.DefaultValue = "0";
 			this.editCloseType.FieldData = "CloseType";
@@ -309,7 +309,7 @@ namespace BelmeTix
 			this.editCloseType.TabIndex = 108;
 			this.editCloseType.Text = "0";
 			this.editCloseType.TitleLabel = "الترتيب";
-			this.editCloseType.TypeEdit = ArbTextBox.TTypeEdit.tteText;
+			this.editCloseType.TypeEdit = ArbTextBox.TTypeEdit.Text;
 			this.editCloseType.Visible = false;
 			this.editNumberDay.DefaultValue = "0";
 			this.editNumberDay.FieldData = "NumberDay";
@@ -321,7 +321,7 @@ namespace BelmeTix
 			this.editNumberDay.TabIndex = 109;
 			this.editNumberDay.Text = "0";
 			this.editNumberDay.TitleLabel = "الترتيب";
-			this.editNumberDay.TypeEdit = ArbTextBox.TTypeEdit.tteText;
+			this.editNumberDay.TypeEdit = ArbTextBox.TTypeEdit.Text;
 			this.editNumberDay.Visible = false;
 			this.pickerDateTime.ColorEnter = System.Drawing.Color.Azure;
 			this.pickerDateTime.ColorLeave = System.Drawing.Color.White;
@@ -354,7 +354,7 @@ namespace BelmeTix
 			this.buttonLock.TabIndex = 71;
 			this.buttonLock.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.buttonLock.TipText = "Lock the screen with a password";
-			this.buttonLock.TypeImage = ArbClass.TypeImage.BarLock;
+			this.buttonLock.TypeImage = ArbClass.TypeImage.Lock;
 			this.buttonLock.UseVisualStyleBackColor = true;
 			this.buttonLock.Click += new System.EventHandler(this.buttonLock_Click);
 			this.editUserCreateGUID.DefaultValue = "00000000-0000-0000-0000-000000000000";
@@ -365,7 +365,7 @@ namespace BelmeTix
 			this.editUserCreateGUID.Qry = this.qry;
 			this.editUserCreateGUID.Size = new System.Drawing.Size(33, 20);
 			this.editUserCreateGUID.TabIndex = 130;
-			this.editUserCreateGUID.TypeEdit = ArbTextBox.TTypeEdit.tteGUID;
+			this.editUserCreateGUID.TypeEdit = ArbTextBox.TTypeEdit.ID;
 			this.editUserCreateGUID.Visible = false;
 			this.editAddressID.DefaultValue = "0";
 			this.editAddressID.FieldData = "AddressID";
@@ -376,7 +376,7 @@ namespace BelmeTix
 			this.editAddressID.Size = new System.Drawing.Size(33, 20);
 			this.editAddressID.TabIndex = 131;
 			this.editAddressID.Text = "0";
-			this.editAddressID.TypeEdit = ArbTextBox.TTypeEdit.tteText;
+			this.editAddressID.TypeEdit = ArbTextBox.TTypeEdit.Text;
 			this.editAddressID.Visible = false;
 			this.panelPrintBottom.BackColor = System.Drawing.Color.White;
 			this.panelPrintBottom.Controls.Add(this.butOrderBottom);
@@ -386,7 +386,7 @@ namespace BelmeTix
 			this.panelPrintBottom.Location = new System.Drawing.Point(0, 0);
 			this.panelPrintBottom.Name = "panelPrintBottom";
 			this.panelPrintBottom.Size = new System.Drawing.Size(298, 50);
-			this.panelPrintBottom.StyleForm = SolveRix.ArbClass.StyleForm.None;
+			this.panelPrintBottom.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.panelPrintBottom.TabIndex = 154;
 			this.butOrderBottom.ColorGradationTopForm = System.Drawing.Color.White;
 			this.butOrderBottom.ColorGradationTopTo = System.Drawing.Color.White;
@@ -594,7 +594,7 @@ namespace BelmeTix
 			this.editReferenceGUID.Size = new System.Drawing.Size(90, 20);
 			this.editReferenceGUID.TabIndex = 4017;
 			this.editReferenceGUID.Text = "00000000-0000-0000-0000-000000000000";
-			this.editReferenceGUID.TypeEdit = ArbTextBox.TTypeEdit.tteGUID;
+			this.editReferenceGUID.TypeEdit = ArbTextBox.TTypeEdit.ID;
 			this.editReferenceGUID.Visible = false;
 			this.timerWeb.Interval = 1000;
 			this.timerWeb.Tick += new System.EventHandler(this.timerWeb_Tick);

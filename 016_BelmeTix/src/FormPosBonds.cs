@@ -341,11 +341,11 @@ namespace BelmeTix
 			// access.
 			if (this.checkIsExport.isChecked())
 			{
-				this.qry.setAllTemp(ArbDBClass.PowerTemp.AllHidden);
+				this.qry.setAllTemp(ArbDBClass.PowerTemp.Block);
 			}
 			else
 			{
-				this.qry.setAllTemp(ArbDBClass.PowerTemp.Normal);
+				this.qry.setAllTemp(ArbDBClass.PowerTemp.None);
 			}
 			this.textBalance.setText("");
 			this.reloadTotal();
@@ -969,7 +969,7 @@ namespace BelmeTix
 			this.butPrint.TabIndex = 134;
 			this.butPrint.Text = "Print";
 			this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Voile;
+			this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
 			this.butPrint.UseVisualStyleBackColor = true;
 			this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
 			// 
@@ -1004,7 +1004,7 @@ namespace BelmeTix
 			this.textPatterns.Qry = this.qry;
 			this.textPatterns.Size = new System.Drawing.Size(23, 20);
 			this.textPatterns.TabIndex = 105;
-			this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.General;
+			this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
 			this.textPatterns.Visible = false;
 			// 
 			// editAccFace
@@ -1041,7 +1041,7 @@ namespace BelmeTix
 			this.editAmount.TabIndex = 2;
 			this.editAmount.Text = "0";
 			this.editAmount.TitleLabel = "Amount";
-			this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+			this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			this.editAmount.TextChanged += new System.EventHandler(this.editAmount_TextChanged);
 			// 
 			// textAmount2
@@ -1054,7 +1054,7 @@ namespace BelmeTix
 			this.textAmount2.TabIndex = 110;
 			this.textAmount2.Text = "0";
 			this.textAmount2.TitleLabel = "Order";
-			this.textAmount2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+			this.textAmount2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			this.textAmount2.Visible = false;
 			// 
 			// checkIsExport
@@ -1080,7 +1080,7 @@ namespace BelmeTix
 			this.editExportGUID.TabIndex = 129;
 			this.editExportGUID.Text = "00000000-0000-0000-0000-000000000000";
 			this.editExportGUID.TitleLabel = "الترتيب";
-			this.editExportGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.General;
+			this.editExportGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
 			this.editExportGUID.Visible = false;
 			// 
 			// editEditor
@@ -1114,7 +1114,7 @@ namespace BelmeTix
 			this.editVATValue.TabIndex = 3;
 			this.editVATValue.Text = "0";
 			this.editVATValue.TitleLabel = "VAT value";
-			this.editVATValue.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+			this.editVATValue.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			this.editVATValue.OnChangeTextLeave += new SolveRix.ArbClass.EventChangeText(this.editVATValueItems_OnChangeTextLeave);
 			// 
 			// pickerDate
@@ -1181,7 +1181,7 @@ namespace BelmeTix
 			this.editVATRate.TabIndex = 216;
 			this.editVATRate.Text = "0";
 			this.editVATRate.TitleLabel = "VAT rate";
-			this.editVATRate.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+			this.editVATRate.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			this.editVATRate.TextChanged += new System.EventHandler(this.editVATRateItems_TextChanged);
 			// 
 			// editNumberRegester
@@ -1205,7 +1205,7 @@ namespace BelmeTix
 			this.editPrinter.Size = new System.Drawing.Size(33, 20);
 			this.editPrinter.TabIndex = 4016;
 			this.editPrinter.Text = "0";
-			this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+			this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
 			this.editPrinter.Visible = false;
 			// 
 			// pickerDateTime

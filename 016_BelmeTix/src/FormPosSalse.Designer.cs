@@ -1008,7 +1008,7 @@ namespace BelmeTix
             this.editTableGUID.Size = new System.Drawing.Size(25, 20);
             this.editTableGUID.TabIndex = 114;
             this.editTableGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editTableGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GUID;
+            this.editTableGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editTableGUID.Visible = false;
             // 
             // editHostGUID
@@ -1023,7 +1023,7 @@ namespace BelmeTix
             this.editHostGUID.Size = new System.Drawing.Size(25, 20);
             this.editHostGUID.TabIndex = 115;
             this.editHostGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editHostGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GUID;
+            this.editHostGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editHostGUID.Visible = false;
             // 
             // pickerDate
@@ -1070,7 +1070,7 @@ namespace BelmeTix
             this.panelBarocde55.Name = "panelBarocde55";
             this.panelBarocde55.Size = new System.Drawing.Size(1054, 53);
             this.panelBarocde55.TabIndex = 18;
-            this.panelBarocde55.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBarocde55.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // textTimer
             // 

@@ -88,7 +88,7 @@ namespace BelmeTix
                 butOutstandingBills.Visible = ArbDBUser.isView("hold_bill");
                
 
-                if (qry.PowerSave() == ArbDBClass.TypeFieldUser.NoView)
+                if (qry.PowerSave() == ArbDBClass.TypeFieldUser.Block)
                 {
                     butOrderBottom.Visible = false;
                 }

@@ -202,7 +202,7 @@ namespace BelmeTix
             this.panelPrintBottom.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelPrintBottom.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelPrintBottom.Size = new System.Drawing.Size(202, 10);
-            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // butPrintBottom
             // 
@@ -215,7 +215,7 @@ namespace BelmeTix
             this.butPrintBottom.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.butPrintBottom.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.butPrintBottom.TipText = "Print";
-            this.butPrintBottom.TypeImage = SolveRix.ArbClass.TypeImage.LoadImage;
+            this.butPrintBottom.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             // 
             // butSaveBottom
             // 
@@ -228,7 +228,7 @@ namespace BelmeTix
             this.butSaveBottom.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.butSaveBottom.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
             this.butSaveBottom.TipText = "Save";
-            this.butSaveBottom.TypeImage = SolveRix.ArbClass.TypeImage.LoadImage;
+            this.butSaveBottom.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             // 
             // buttonGridBills
             // 
@@ -434,7 +434,7 @@ namespace BelmeTix
             this.panelBottomTotalNet.Location = new System.Drawing.Point(0, 0);
             this.panelBottomTotalNet.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotalNet.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editTotalMatsBottom, 0);
             this.panelBottomTotalNet.Controls.SetChildIndex(this.textBottomTotalNet, 0);
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editBottomTotalNet, 0);
@@ -445,7 +445,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentCash.Location = new System.Drawing.Point(0, 0);
             this.panelBottomFirstPaymentCash.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomFirstPaymentCash.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomFirstPaymentCash.Controls.SetChildIndex(this.textBottomFirstPaymentCash, 0);
             this.panelBottomFirstPaymentCash.Controls.SetChildIndex(this.editBottomFirstPaymentCash, 0);
             // 
@@ -455,7 +455,7 @@ namespace BelmeTix
             this.panelBottomTax.Location = new System.Drawing.Point(0, 0);
             this.panelBottomTax.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTax.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomTax.Controls.SetChildIndex(this.textBottomTax, 0);
             this.panelBottomTax.Controls.SetChildIndex(this.editBottomTax, 0);
             // 
@@ -465,7 +465,7 @@ namespace BelmeTix
             this.panelBottomExtra.Location = new System.Drawing.Point(225, 0);
             this.panelBottomExtra.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomExtra.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomExtra.Controls.SetChildIndex(this.textBottomExtra, 0);
             this.panelBottomExtra.Controls.SetChildIndex(this.editBottomExtra, 0);
             // 
@@ -475,7 +475,7 @@ namespace BelmeTix
             this.panelBottomDisc.Location = new System.Drawing.Point(0, 0);
             this.panelBottomDisc.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomDisc.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomDisc.Controls.SetChildIndex(this.textBottomDisc, 0);
             this.panelBottomDisc.Controls.SetChildIndex(this.editBottomDisc, 0);
             // 
@@ -485,7 +485,7 @@ namespace BelmeTix
             this.panelBottomTotal.Location = new System.Drawing.Point(225, 0);
             this.panelBottomTotal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotal.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomTotal.Controls.SetChildIndex(this.textBottomTotal, 0);
             this.panelBottomTotal.Controls.SetChildIndex(this.editBottomTotal, 0);
             // 
@@ -506,7 +506,7 @@ namespace BelmeTix
             this.panelBottomPaid.Location = new System.Drawing.Point(225, 0);
             this.panelBottomPaid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomPaid.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomPaid.Controls.SetChildIndex(this.textBottomPaid, 0);
             this.panelBottomPaid.Controls.SetChildIndex(this.editBottomPaid, 0);
             // 
@@ -523,7 +523,7 @@ namespace BelmeTix
             this.panelBottomVAT.Location = new System.Drawing.Point(0, 0);
             this.panelBottomVAT.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomVAT.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomVAT.Controls.SetChildIndex(this.textBottomVAT, 0);
             this.panelBottomVAT.Controls.SetChildIndex(this.editBottomVAT, 0);
             // 
@@ -549,7 +549,7 @@ namespace BelmeTix
             this.panelBottomDiscTable.Location = new System.Drawing.Point(0, 0);
             this.panelBottomDiscTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomDiscTable.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomDiscTable.Controls.SetChildIndex(this.textBottomDiscTable, 0);
             this.panelBottomDiscTable.Controls.SetChildIndex(this.editBottomDiscTable, 0);
             // 
@@ -571,7 +571,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentBank.Location = new System.Drawing.Point(225, 0);
             this.panelBottomFirstPaymentBank.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomFirstPaymentBank.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomFirstPaymentBank.Controls.SetChildIndex(this.textBottomFirstPaymentBank, 0);
             this.panelBottomFirstPaymentBank.Controls.SetChildIndex(this.editBottomFirstPaymentBank, 0);
             // 
@@ -599,7 +599,7 @@ namespace BelmeTix
             this.panelBottomExtraTable.Location = new System.Drawing.Point(225, 0);
             this.panelBottomExtraTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomExtraTable.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomExtraTable.Controls.SetChildIndex(this.textBottomExtraTable, 0);
             this.panelBottomExtraTable.Controls.SetChildIndex(this.editBottomExtraTable, 0);
             // 
@@ -625,7 +625,7 @@ namespace BelmeTix
             this.panelBottomTotalFinal.Location = new System.Drawing.Point(225, 0);
             this.panelBottomTotalFinal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotalFinal.Size = new System.Drawing.Size(225, 44);
-            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             this.panelBottomTotalFinal.Controls.SetChildIndex(this.textBottomTotalFinal, 0);
             this.panelBottomTotalFinal.Controls.SetChildIndex(this.editBottomTotalFinal, 0);
             // 
@@ -921,7 +921,7 @@ namespace BelmeTix
             this.panelSimpleTotal.RegName = "panelSimpleTotalPOS";
             this.panelSimpleTotal.Size = new System.Drawing.Size(314, 274);
             this.panelSimpleTotal.TabIndex = 21;
-            this.panelSimpleTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelSimpleTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelBoxMat
             // 
@@ -962,7 +962,7 @@ namespace BelmeTix
             this.panelTotal01.Name = "panelTotal01";
             this.panelTotal01.Size = new System.Drawing.Size(314, 44);
             this.panelTotal01.TabIndex = 21;
-            this.panelTotal01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelTotal01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelTotal02
             // 
@@ -973,7 +973,7 @@ namespace BelmeTix
             this.panelTotal02.Name = "panelTotal02";
             this.panelTotal02.Size = new System.Drawing.Size(314, 44);
             this.panelTotal02.TabIndex = 22;
-            this.panelTotal02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelTotal02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelTotal03
             // 
@@ -984,7 +984,7 @@ namespace BelmeTix
             this.panelTotal03.Name = "panelTotal03";
             this.panelTotal03.Size = new System.Drawing.Size(314, 44);
             this.panelTotal03.TabIndex = 23;
-            this.panelTotal03.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelTotal03.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelTotal04
             // 
@@ -996,7 +996,7 @@ namespace BelmeTix
             this.panelTotal04.Name = "panelTotal04";
             this.panelTotal04.Size = new System.Drawing.Size(314, 44);
             this.panelTotal04.TabIndex = 24;
-            this.panelTotal04.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelTotal04.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelTotal05
             // 
@@ -1007,7 +1007,7 @@ namespace BelmeTix
             this.panelTotal05.Name = "panelTotal05";
             this.panelTotal05.Size = new System.Drawing.Size(314, 44);
             this.panelTotal05.TabIndex = 25;
-            this.panelTotal05.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelTotal05.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textBottomExtraTable
             // 
@@ -1113,7 +1113,7 @@ namespace BelmeTix
             this.panelRightBalance.Name = "panelRightBalance";
             this.panelRightBalance.Size = new System.Drawing.Size(334, 20);
             this.panelRightBalance.TabIndex = 136;
-            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // labelBalance
             // 
@@ -1151,7 +1151,7 @@ namespace BelmeTix
             this.panelRightAddress.Name = "panelRightAddress";
             this.panelRightAddress.Size = new System.Drawing.Size(334, 20);
             this.panelRightAddress.TabIndex = 151;
-            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // labelAddress
             // 
@@ -1170,7 +1170,7 @@ namespace BelmeTix
             this.panelNumberRegester.Name = "panelNumberRegester";
             this.panelNumberRegester.Size = new System.Drawing.Size(334, 50);
             this.panelNumberRegester.TabIndex = 150;
-            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editNumberRegester
             // 
@@ -1194,7 +1194,7 @@ namespace BelmeTix
             this.panelRightNotes.Name = "panelRightNotes";
             this.panelRightNotes.Size = new System.Drawing.Size(334, 50);
             this.panelRightNotes.TabIndex = 149;
-            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editEditor
             // 
@@ -1220,11 +1220,11 @@ namespace BelmeTix
             // 
             // editNotes
             // 
-            this.editNotes.EditType = QuasaLin.ArbDBClass.TEditType.Notes;
+            this.editNotes.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editNotes.FieldData = "Notes";
             this.editNotes.IsLabel = true;
             this.editNotes.IsShowMemo = false;
-            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.Notes;
+            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.NotesPos;
             this.editNotes.Location = new System.Drawing.Point(20, 20);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -1242,7 +1242,7 @@ namespace BelmeTix
             this.panelRightDate.Name = "panelRightDate";
             this.panelRightDate.Size = new System.Drawing.Size(334, 50);
             this.panelRightDate.TabIndex = 148;
-            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pickerDate
             // 
@@ -1276,7 +1276,7 @@ namespace BelmeTix
             this.pickerDeliveryDate.Size = new System.Drawing.Size(147, 23);
             this.pickerDeliveryDate.TabIndex = 7;
             this.pickerDeliveryDate.TitleLabel = "Delivery date";
-            this.pickerDeliveryDate.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.LocalTime;
+            this.pickerDeliveryDate.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.DateTime;
             // 
             // panelRightPayment
             // 
@@ -1287,7 +1287,7 @@ namespace BelmeTix
             this.panelRightPayment.Name = "panelRightPayment";
             this.panelRightPayment.Size = new System.Drawing.Size(334, 50);
             this.panelRightPayment.TabIndex = 147;
-            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editTypeBill
             // 
@@ -1336,7 +1336,7 @@ namespace BelmeTix
             this.panelRightCustomers.Name = "panelRightCustomers";
             this.panelRightCustomers.Size = new System.Drawing.Size(334, 50);
             this.panelRightCustomers.TabIndex = 145;
-            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editStateBill
             // 
@@ -1360,7 +1360,7 @@ namespace BelmeTix
             // editCustomers
             // 
             this.editCustomers.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editCustomers.CustomerType = ArbPluginClass.CustType.POSCustomers;
+            this.editCustomers.CustomerType = ArbPluginClass.CustType.Customer;
             this.editCustomers.FieldCode = "Code";
             this.editCustomers.FieldData = "CustomerGUID";
             this.editCustomers.FieldGUID = "GUID";
@@ -1402,7 +1402,7 @@ namespace BelmeTix
             this.panelRightDefinitionCust.Name = "panelRightDefinitionCust";
             this.panelRightDefinitionCust.Size = new System.Drawing.Size(334, 50);
             this.panelRightDefinitionCust.TabIndex = 144;
-            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editCustPhone
             // 
@@ -1437,7 +1437,7 @@ namespace BelmeTix
             this.panelRightNumber.Name = "panelRightNumber";
             this.panelRightNumber.Size = new System.Drawing.Size(334, 20);
             this.panelRightNumber.TabIndex = 137;
-            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Round;
+            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textNumberDay
             // 
@@ -1491,7 +1491,7 @@ namespace BelmeTix
             this.panelButtonTop.Location = new System.Drawing.Point(0, 0);
             this.panelButtonTop.Name = "panelButtonTop";
             this.panelButtonTop.Size = new System.Drawing.Size(334, 162);
-            this.panelButtonTop.StyleForm = SolveRix.ArbClass.StyleForm.Gradient;
+            this.panelButtonTop.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelButtonTop.TabIndex = 147;
             // 
             // butDetailedSearch
@@ -1639,7 +1639,7 @@ namespace BelmeTix
             this.panelSimpleImages.Location = new System.Drawing.Point(0, 162);
             this.panelSimpleImages.Name = "panelSimpleImages";
             this.panelSimpleImages.Size = new System.Drawing.Size(334, 170);
-            this.panelSimpleImages.StyleForm = SolveRix.ArbClass.StyleForm.Gradient;
+            this.panelSimpleImages.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelSimpleImages.TabIndex = 145;
             this.panelSimpleImages.Controls.SetChildIndex(this.buttonGiftCard, 0);
             this.panelSimpleImages.Controls.SetChildIndex(this.buttonPaypal, 0);
@@ -1758,7 +1758,7 @@ namespace BelmeTix
             this.editHostGUID.Size = new System.Drawing.Size(25, 20);
             this.editHostGUID.TabIndex = 117;
             this.editHostGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editHostGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GuidType;
+            this.editHostGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editHostGUID.Visible = false;
             // 
             // editTableGUID
@@ -1773,7 +1773,7 @@ namespace BelmeTix
             this.editTableGUID.Size = new System.Drawing.Size(25, 20);
             this.editTableGUID.TabIndex = 116;
             this.editTableGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editTableGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GuidType;
+            this.editTableGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editTableGUID.Visible = false;
             // 
             // panelWebBill

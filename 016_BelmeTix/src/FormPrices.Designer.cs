@@ -147,7 +147,7 @@ namespace BelmeTix
             this.editPrice0.TabIndex = 3;
             this.editPrice0.Text = "0";
             this.editPrice0.TitleLabel = "Price 1";
-            this.editPrice0.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice0.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice1
             // 
@@ -161,7 +161,7 @@ namespace BelmeTix
             this.editPrice1.TabIndex = 4;
             this.editPrice1.Text = "0";
             this.editPrice1.TitleLabel = "Price 2";
-            this.editPrice1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice3
             // 
@@ -175,7 +175,7 @@ namespace BelmeTix
             this.editPrice3.TabIndex = 6;
             this.editPrice3.Text = "0";
             this.editPrice3.TitleLabel = "Price 4";
-            this.editPrice3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice2
             // 
@@ -189,7 +189,7 @@ namespace BelmeTix
             this.editPrice2.TabIndex = 5;
             this.editPrice2.Text = "0";
             this.editPrice2.TitleLabel = "Price 3";
-            this.editPrice2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice5
             // 
@@ -203,7 +203,7 @@ namespace BelmeTix
             this.editPrice5.TabIndex = 8;
             this.editPrice5.Text = "0";
             this.editPrice5.TitleLabel = "Price 6";
-            this.editPrice5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice4
             // 
@@ -217,7 +217,7 @@ namespace BelmeTix
             this.editPrice4.TabIndex = 7;
             this.editPrice4.Text = "0";
             this.editPrice4.TitleLabel = "Price 5";
-            this.editPrice4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice7
             // 
@@ -231,7 +231,7 @@ namespace BelmeTix
             this.editPrice7.TabIndex = 10;
             this.editPrice7.Text = "0";
             this.editPrice7.TitleLabel = "Price 8";
-            this.editPrice7.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice7.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice6
             // 
@@ -245,7 +245,7 @@ namespace BelmeTix
             this.editPrice6.TabIndex = 9;
             this.editPrice6.Text = "0";
             this.editPrice6.TitleLabel = "Price 7";
-            this.editPrice6.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice6.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice9
             // 
@@ -259,7 +259,7 @@ namespace BelmeTix
             this.editPrice9.TabIndex = 12;
             this.editPrice9.Text = "0";
             this.editPrice9.TitleLabel = "Price 10";
-            this.editPrice9.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice9.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice8
             // 
@@ -273,7 +273,7 @@ namespace BelmeTix
             this.editPrice8.TabIndex = 11;
             this.editPrice8.Text = "0";
             this.editPrice8.TitleLabel = "Price 9";
-            this.editPrice8.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice8.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice11
             // 
@@ -287,7 +287,7 @@ namespace BelmeTix
             this.editPrice11.TabIndex = 14;
             this.editPrice11.Text = "0";
             this.editPrice11.TitleLabel = "Price 12";
-            this.editPrice11.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice11.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice10
             // 
@@ -301,7 +301,7 @@ namespace BelmeTix
             this.editPrice10.TabIndex = 13;
             this.editPrice10.Text = "0";
             this.editPrice10.TitleLabel = "Price 11";
-            this.editPrice10.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice10.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice14
             // 
@@ -315,7 +315,7 @@ namespace BelmeTix
             this.editPrice14.TabIndex = 17;
             this.editPrice14.Text = "0";
             this.editPrice14.TitleLabel = "Price 15";
-            this.editPrice14.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice14.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice13
             // 
@@ -329,7 +329,7 @@ namespace BelmeTix
             this.editPrice13.TabIndex = 16;
             this.editPrice13.Text = "0";
             this.editPrice13.TitleLabel = "Price 14";
-            this.editPrice13.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice13.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice12
             // 
@@ -343,7 +343,7 @@ namespace BelmeTix
             this.editPrice12.TabIndex = 15;
             this.editPrice12.Text = "0";
             this.editPrice12.TitleLabel = "Price 13";
-            this.editPrice12.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.UDouble;
+            this.editPrice12.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // FormPrices
             // 

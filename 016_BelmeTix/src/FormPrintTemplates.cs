@@ -170,7 +170,7 @@ namespace BelmeTix {
             this.MinimizeBox = false;
             this.Name = "FormPrintTemplates";
             this.Text = "Print templates";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Register;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Print;
             this.ResumeLayout(false);
         }
     }

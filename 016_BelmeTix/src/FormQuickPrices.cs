@@ -546,7 +546,7 @@ namespace BelmeTix
             this.RegVersion = 3;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Price";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.General;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.ResumeLayout(false);
 
         }

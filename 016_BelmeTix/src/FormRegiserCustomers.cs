@@ -905,7 +905,7 @@ namespace BelmeTix
 			this.arbPanel4.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel4.Name = "arbPanel4";
 			this.arbPanel4.Size = new System.Drawing.Size(753, 155);
-			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
 			this.arbPanel4.TabIndex = 112;
 			// 
 			// editDefExtra
@@ -1055,7 +1055,7 @@ namespace BelmeTix
 			this.panel1.Location = new System.Drawing.Point(0, 155);
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(763, 49);
-			this.panel1.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+			this.panel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
 			this.panel1.TabIndex = 1525;
 			// 
 			// arbPanel3
@@ -1068,7 +1068,7 @@ namespace BelmeTix
 			this.arbPanel3.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel3.Name = "arbPanel3";
 			this.arbPanel3.Size = new System.Drawing.Size(507, 49);
-			this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+			this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
 			this.arbPanel3.TabIndex = 112;
 			// 
 			// arbPanel1
@@ -1078,7 +1078,7 @@ namespace BelmeTix
 			this.arbPanel1.Location = new System.Drawing.Point(647, 0);
 			this.arbPanel1.Name = "arbPanel1";
 			this.arbPanel1.Size = new System.Drawing.Size(116, 49);
-			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
 			this.arbPanel1.TabIndex = 111;
 			// 
 			// workerImport
@@ -1117,7 +1117,7 @@ namespace BelmeTix
 			this.buttonPassword.TabIndex = 97;
 			this.buttonPassword.Text = "Modify your password";
 			this.buttonPassword.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonPassword.TypeImage = SolveRix.ArbClass.TypeImage.Edit;
+			this.buttonPassword.TypeImage = SolveRix.ArbClass.TypeImage.Modified;
 			this.buttonPassword.UseVisualStyleBackColor = true;
 			this.buttonPassword.Click += new System.EventHandler(this.buttonPassword_Click);
 			// 
@@ -1162,7 +1162,7 @@ namespace BelmeTix
 			this.buttonModified.TabIndex = 96;
 			this.buttonModified.Text = "Modified";
 			this.buttonModified.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Edit;
+			this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Modified;
 			this.buttonModified.UseVisualStyleBackColor = true;
 			this.buttonModified.Click += new System.EventHandler(this.buttonModified_Click);
 			// 

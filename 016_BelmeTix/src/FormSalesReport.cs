@@ -820,7 +820,7 @@ namespace BelmeTix
             this.Name = "FormSalesReport";
             this.RegVersion = 4;
             this.Text = "Sales Report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Bars;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

@@ -118,7 +118,7 @@ namespace BelmeTix
             this.arPanel1.Location = new System.Drawing.Point(0, 222);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = ArbClass.StyleForm.None;
+            this.arPanel1.StyleForm = ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             this.panel1.Controls.Add(this.editLogoWidthScreen);
             this.panel1.Controls.Add(this.editTableSize);
@@ -138,7 +138,7 @@ namespace BelmeTix
             this.editTableSize.TabIndex = 118;
             this.editTableSize.Text = "0";
             this.editTableSize.TitleLabel = "Table font size";
-            this.editTableSize.TypeEdit = ArbTextBox.TTypeEdit.Int;
+            this.editTableSize.TypeEdit = ArbTextBox.TTypeEdit.Number;
             this.editLogoWidthScreen.IsLabel = true;
             this.editLogoWidthScreen.Location = new System.Drawing.Point(24, 141);
             this.editLogoWidthScreen.Name = "editLogoWidthScreen";
@@ -146,7 +146,7 @@ namespace BelmeTix
             this.editLogoWidthScreen.TabIndex = 114;
             this.editLogoWidthScreen.Text = "0";
             this.editLogoWidthScreen.TitleLabel = "Logo Width";
-            this.editLogoWidthScreen.TypeEdit = ArbTextBox.TTypeEdit.Int;
+            this.editLogoWidthScreen.TypeEdit = ArbTextBox.TTypeEdit.Number;
             this.checkRunSaverScreen.Location = new System.Drawing.Point(24, 99);
             this.checkRunSaverScreen.Name = "checkRunSaverScreen";
             this.checkRunSaverScreen.Size = new System.Drawing.Size(379, 20);
@@ -181,7 +181,7 @@ namespace BelmeTix
             this.buttonOk.TabIndex = 0;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = ArbClass.TypeImage.OK;
+            this.buttonOk.TypeImage = ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new EventHandler(buttonOk_Click);
             this.buttonClose.ColorGradationTopForm = System.Drawing.Color.White;
@@ -194,7 +194,7 @@ namespace BelmeTix
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = ArbClass.TypeImage.Back;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new EventHandler(buttonClose_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -207,7 +207,7 @@ namespace BelmeTix
             base.Name = "FormScreenProperties";
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Screen properties";
-            base.TypeIcon = ArbClass.TypeIcon.DataBase;
+            base.TypeIcon = ArbClass.TypeIcon.Setting;
             this.arPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

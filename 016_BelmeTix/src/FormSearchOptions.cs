@@ -129,7 +129,7 @@ namespace BelmeTix
             this.editCurrency.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.UID;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -183,7 +183,7 @@ namespace BelmeTix
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = ArbClass.TypeImage.Back;
+            this.buttonClose.TypeImage = ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new EventHandler(buttonClose_Click);
             this.buttonOK.ColorGradationTopForm = System.Drawing.Color.White;
@@ -196,7 +196,7 @@ namespace BelmeTix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = ArbClass.TypeImage.OK;
+            this.buttonOK.TypeImage = ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new EventHandler(buttonOK_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -212,7 +212,7 @@ namespace BelmeTix
             base.Name = "FormSearchOptions";
             base.RegName = "OptionsDesktop";
             this.Text = "Settings";
-            base.TypeIcon = ArbClass.TypeIcon.Config;
+            base.TypeIcon = ArbClass.TypeIcon.Setting;
             this.panelButton.ResumeLayout(false);
             this.arbPanel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -257,7 +257,7 @@ namespace BelmeTix
             this.IsReg = false;
             this.Name = "FormSearchWindow";
             this.Text = "Search window";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.POS;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Pos;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.FormSearchWindow_OnReloadSize);
             this.Shown += new System.EventHandler(this.FormSearchWindow_Shown);
             this.panelInfo.ResumeLayout(false);

@@ -430,9 +430,9 @@ namespace BelmeTix
             try
             {
                 // Для POS делаем полноэкранный режим.
-                if (ArbGlobal.stateApp.typeShow == ArbClass.TypeShowApp.WINDOW_BELMETIX)
+                if (ArbGlobal.stateApp.typeShow == ArbClass.TypeShowApp.Search)
                 {
-                    this.TypeIcon = ArbClass.TypeIcon.THEME;
+                    this.TypeIcon = ArbClass.TypeIcon.Search;
                     this.IsCloseDialog = true;
 
                     this.FormBorderStyle = FormBorderStyle.None;

@@ -180,7 +180,7 @@ namespace BelmeTix
             this.editQtyPrint.TabIndex = 79;
             this.editQtyPrint.Text = "0";
             this.editQtyPrint.TitleLabel = "Qty";
-            this.editQtyPrint.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fgFloat;
+            this.editQtyPrint.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editTotalPrint
             // 
@@ -194,7 +194,7 @@ namespace BelmeTix
             this.editTotalPrint.TabIndex = 77;
             this.editTotalPrint.Text = "0";
             this.editTotalPrint.TitleLabel = "Total";
-            this.editTotalPrint.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fgFloat;
+            this.editTotalPrint.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // gridItems
             // 
@@ -297,7 +297,7 @@ namespace BelmeTix
             this.editQtyItems.TabIndex = 133;
             this.editQtyItems.Text = "0";
             this.editQtyItems.TitleLabel = "Qty";
-            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fgFloat;
+            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editTotalItems
             // 
@@ -311,7 +311,7 @@ namespace BelmeTix
             this.editTotalItems.TabIndex = 131;
             this.editTotalItems.Text = "0";
             this.editTotalItems.TitleLabel = "Total";
-            this.editTotalItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fgFloat;
+            this.editTotalItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // butFull
             // 
@@ -340,7 +340,7 @@ namespace BelmeTix
             this.butPrint.TabIndex = 130;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.PrintOperaEnds;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             // 

@@ -511,7 +511,7 @@ namespace BelmeTix
             this.pickerFromShiftTime1.Size = new System.Drawing.Size(85, 20);
             this.pickerFromShiftTime1.TabIndex = 8;
             this.pickerFromShiftTime1.TitleLabel = "From";
-            this.pickerFromShiftTime1.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerFromShiftTime1.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerFromShiftTime1.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // pickerToShiftTime1
@@ -529,7 +529,7 @@ namespace BelmeTix
             this.pickerToShiftTime1.Size = new System.Drawing.Size(85, 20);
             this.pickerToShiftTime1.TabIndex = 9;
             this.pickerToShiftTime1.TitleLabel = "To";
-            this.pickerToShiftTime1.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerToShiftTime1.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerToShiftTime1.Value = new System.DateTime(2019, 1, 16, 10, 19, 56, 0);
             // 
             // checkShowGiftMaterial
@@ -583,7 +583,7 @@ namespace BelmeTix
             this.pickerToShiftTime2.Size = new System.Drawing.Size(85, 20);
             this.pickerToShiftTime2.TabIndex = 9;
             this.pickerToShiftTime2.TitleLabel = "To";
-            this.pickerToShiftTime2.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerToShiftTime2.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerToShiftTime2.Value = new System.DateTime(2019, 1, 16, 10, 19, 56, 0);
             // 
             // pickerFromShiftTime2
@@ -601,7 +601,7 @@ namespace BelmeTix
             this.pickerFromShiftTime2.Size = new System.Drawing.Size(85, 20);
             this.pickerFromShiftTime2.TabIndex = 8;
             this.pickerFromShiftTime2.TitleLabel = "From";
-            this.pickerFromShiftTime2.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerFromShiftTime2.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerFromShiftTime2.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // groupBox3
@@ -630,7 +630,7 @@ namespace BelmeTix
             this.pickerToShiftTime3.Size = new System.Drawing.Size(85, 20);
             this.pickerToShiftTime3.TabIndex = 9;
             this.pickerToShiftTime3.TitleLabel = "To";
-            this.pickerToShiftTime3.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerToShiftTime3.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerToShiftTime3.Value = new System.DateTime(2019, 1, 16, 10, 19, 56, 0);
             // 
             // pickerFromShiftTime3
@@ -648,7 +648,7 @@ namespace BelmeTix
             this.pickerFromShiftTime3.Size = new System.Drawing.Size(85, 20);
             this.pickerFromShiftTime3.TabIndex = 8;
             this.pickerFromShiftTime3.TitleLabel = "From";
-            this.pickerFromShiftTime3.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerFromShiftTime3.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerFromShiftTime3.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // groupBox4
@@ -677,7 +677,7 @@ namespace BelmeTix
             this.pickerToShiftTime4.Size = new System.Drawing.Size(85, 20);
             this.pickerToShiftTime4.TabIndex = 9;
             this.pickerToShiftTime4.TitleLabel = "To";
-            this.pickerToShiftTime4.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerToShiftTime4.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerToShiftTime4.Value = new System.DateTime(2019, 1, 16, 10, 19, 56, 0);
             // 
             // pickerFromShiftTime4
@@ -695,7 +695,7 @@ namespace BelmeTix
             this.pickerFromShiftTime4.Size = new System.Drawing.Size(85, 20);
             this.pickerFromShiftTime4.TabIndex = 8;
             this.pickerFromShiftTime4.TitleLabel = "From";
-            this.pickerFromShiftTime4.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.IsTime;
+            this.pickerFromShiftTime4.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerFromShiftTime4.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // FormShiftReport

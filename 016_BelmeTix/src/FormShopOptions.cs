@@ -693,7 +693,7 @@ namespace BelmeTix
             this.editCountPhoneShop.TabIndex = 1524;
             this.editCountPhoneShop.Text = "0";
             this.editCountPhoneShop.TitleLabel = "Size of phone numbers";
-            this.editCountPhoneShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Int;
+            this.editCountPhoneShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editDefStoresShop
             // 
@@ -806,7 +806,7 @@ namespace BelmeTix
             this.editMinimumOrder.TabIndex = 67;
             this.editMinimumOrder.Text = "0";
             this.editMinimumOrder.TitleLabel = "Minimum order";
-            this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Float;
+            this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPhoneHintShop
             // 
@@ -829,7 +829,7 @@ namespace BelmeTix
             this.editMiniDiscShop.TabIndex = 1526;
             this.editMiniDiscShop.Text = "0";
             this.editMiniDiscShop.TitleLabel = "Minimum disc";
-            this.editMiniDiscShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Int;
+            this.editMiniDiscShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editDefDiscShop
             // 
@@ -841,7 +841,7 @@ namespace BelmeTix
             this.editDefDiscShop.TabIndex = 1523;
             this.editDefDiscShop.Text = "0";
             this.editDefDiscShop.TitleLabel = "Default Disc";
-            this.editDefDiscShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Int;
+            this.editDefDiscShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editExtraFiles
             // 
@@ -874,7 +874,7 @@ namespace BelmeTix
             this.editShippingAmountShop.TabIndex = 101;
             this.editShippingAmountShop.Text = "0";
             this.editShippingAmountShop.TitleLabel = "Shipping amount";
-            this.editShippingAmountShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Float;
+            this.editShippingAmountShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editMessageStop
             // 
@@ -928,7 +928,7 @@ namespace BelmeTix
             this.editGroupsColumnShop.TabIndex = 102;
             this.editGroupsColumnShop.Text = "0";
             this.editGroupsColumnShop.TitleLabel = "Columns groups";
-            this.editGroupsColumnShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Float;
+            this.editGroupsColumnShop.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // checkBillAccWeb
             // 
@@ -952,7 +952,7 @@ namespace BelmeTix
             this.buttonApply.TabIndex = 6;
             this.buttonApply.Text = "Apply";
             this.buttonApply.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonApply.TypeImage = SolveRix.ArbClass.TypeImage.Apply;
+            this.buttonApply.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonApply.UseVisualStyleBackColor = true;
             this.buttonApply.Click += new System.EventHandler(this.buttonApply_Click);
             // 
@@ -984,7 +984,7 @@ namespace BelmeTix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 

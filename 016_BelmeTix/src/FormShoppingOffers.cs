@@ -214,7 +214,7 @@ namespace BelmeTix {
     this.panelBottomCenter2.Location = new System.Drawing.Point(0, 0);
     this.panelBottomCenter2.Name = "panelBottomCenter2";
     this.panelBottomCenter2.Size = new System.Drawing.Size(106, 44);
-    this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.Small;
+    this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.panelBottomCenter2.TabIndex = 109;
     // 
     // arbPanel1
@@ -224,7 +224,7 @@ namespace BelmeTix {
     this.arbPanel1.Location = new System.Drawing.Point(448, 0);
     this.arbPanel1.Name = "arbPanel1";
     this.arbPanel1.Size = new System.Drawing.Size(108, 44);
-    this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Small;
+    this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
     this.arbPanel1.TabIndex = 110;
     // 
     // gridItems
@@ -300,7 +300,7 @@ namespace BelmeTix {
     this.Margin = new System.Windows.Forms.Padding(3, 17, 3, 17);
     this.Name = "FormShoppingOffers";
     this.Text = "Shopping Offers";
-    this.TypeIcon = SolveRix.ArbClass.TypeIcon.DiscountVip;
+    this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
     this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.FormShoppingOffers_OnReloadSize);
     this.panelButton.ResumeLayout(false);
     this.panelBottomCenter2.ResumeLayout(false);

@@ -177,7 +177,7 @@ namespace BelmeTix {
             this.MinimizeBox = false;
             this.Name = "FormStoresMats";
             this.Text = "Warehouses quantity";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.ti16_Warehouse16;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.FormStoresMats_OnReloadSize);
             this.Load += new System.EventHandler(this.FormStoresMats_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridItems)).EndInit();

@@ -33,7 +33,7 @@ namespace BelmeTix {
         protected override void loadForm() {
             base.loadForm();
             try {
-                if (Lang.defType == ArbClass.LanguageType.ltLatin) {
+                if (Lang.defType == ArbClass.LanguageType.EngToLat) {
                     picturePos00.Load(ArbFiles.PathIcon + "pos_salse_00.jpg");
                     picturePos01.Load(ArbFiles.PathIcon + "pos_salse_01.jpg");
                     picturePos02.Load(ArbFiles.PathIcon + "pos_salse_02.jpg");
@@ -147,7 +147,7 @@ namespace BelmeTix {
             this.editDetailsWidthWin.TabIndex = 1529;
             this.editDetailsWidthWin.Text = "0";
             this.editDetailsWidthWin.TitleLabel = "Details width";
-            this.editDetailsWidthWin.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.teInt;
+            this.editDetailsWidthWin.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editWeightMaterialsWidth
             // 
@@ -159,7 +159,7 @@ namespace BelmeTix {
             this.editWeightMaterialsWidth.TabIndex = 1534;
             this.editWeightMaterialsWidth.Text = "0";
             this.editWeightMaterialsWidth.TitleLabel = "Weight materials width";
-            this.editWeightMaterialsWidth.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.teInt;
+            this.editWeightMaterialsWidth.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // picturePos03
             // 
@@ -213,7 +213,7 @@ namespace BelmeTix {
             this.buttonOK.TabIndex = 1531;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.tiOK;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -233,7 +233,7 @@ namespace BelmeTix {
             this.MinimizeBox = false;
             this.Name = "FormStylePosSales";
             this.Text = "Display format";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.ti16_Sale;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Pos;
             this.Load += new System.EventHandler(this.FormStylePosSales_Load);
             ((System.ComponentModel.ISupportInitialize)(this.picturePos03)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picturePos02)).EndInit();

@@ -31,7 +31,7 @@ namespace BelmeTix
                 // Images are chosen by language. If any file fails to load, the exception skips
                 // the remaining loads and the text box filling below, leaving those boxes at their
                 // designer value "0".
-                if (base.Lang.defType == ArbClass.LanguageType.ar)
+                if (base.Lang.defType == ArbClass.LanguageType.EngToArb)
                 {
                     pictureTouch00.Load(ArbFiles.PathIcon + "pos_touch_ar_00.jpg");
                     pictureTouch01.Load(ArbFiles.PathIcon + "pos_touch_ar_01.jpg");
@@ -268,7 +268,7 @@ namespace BelmeTix
             this.buttonOK.TabIndex = 1531;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Done;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -305,7 +305,7 @@ namespace BelmeTix
             this.panelBotton.Location = new System.Drawing.Point(0, 338);
             this.panelBotton.Name = "panelBotton";
             this.panelBotton.Size = new System.Drawing.Size(782, 59);
-            this.panelBotton.StyleForm = SolveRix.ArbClass.StyleForm.GradationLowToHeight;
+            this.panelBotton.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBotton.TabIndex = 1534;
             // 
             // FormStylePosTouch
@@ -324,7 +324,7 @@ namespace BelmeTix
             this.MinimizeBox = false;
             this.Name = "FormStylePosTouch";
             this.Text = "Display format";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.switchIcon;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Pos;
             this.panelBotton.ResumeLayout(false);
             this.panelBotton.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureQuick02)).EndInit();

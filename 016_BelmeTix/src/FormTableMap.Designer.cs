@@ -119,7 +119,7 @@ namespace BelmeTix
             this . panelButtonSmart . Location = new System . Drawing . Point ( 0 , 0 ) ;
             this . panelButtonSmart . Name = "panelButtonSmart" ;
             this . panelButtonSmart . Size = new System . Drawing . Size ( 1000 , 59 ) ;
-            this . panelButtonSmart . StyleForm = SolveRix . ArbClass . StyleForm . Fixed ;
+            this . panelButtonSmart . StyleForm = SolveRix . ArbClass . StyleForm . Normal ;
             this . panelButtonSmart . TabIndex = 112 ;
              
              
@@ -142,7 +142,7 @@ namespace BelmeTix
             this . arbPanel1 . Location = new System . Drawing . Point ( 817 , 0 ) ;
             this . arbPanel1 . Name = "arbPanel1" ;
             this . arbPanel1 . Size = new System . Drawing . Size ( 183 , 59 ) ;
-            this . arbPanel1 . StyleForm = SolveRix . ArbClass . StyleForm . Fixed ;
+            this . arbPanel1 . StyleForm = SolveRix . ArbClass . StyleForm . Normal ;
             this . arbPanel1 . TabIndex = 136 ;
              
              
@@ -155,7 +155,7 @@ namespace BelmeTix
             this . butOrder . Size = new System . Drawing . Size ( 100 , 50 ) ;
             this . butOrder . TabIndex = 132 ;
             this . butOrder . TextImageRelation = System . Windows . Forms . TextImageRelation . ImageBeforeText ;
-            this . butOrder . TypeImage = SolveRix . ArbClass . TypeImage . refresh_sa ;
+            this . butOrder . TypeImage = SolveRix . ArbClass . TypeImage . Refresh ;
             this . butOrder . UseVisualStyleBackColor = true ;
             this . butOrder . Click += new System . EventHandler ( this . butOrder_Click ) ;
              
@@ -169,7 +169,7 @@ namespace BelmeTix
             this . buttonLock . Size = new System . Drawing . Size ( 48 , 48 ) ;
             this . buttonLock . TabIndex = 134 ;
             this . buttonLock . TextImageRelation = System . Windows . Forms . TextImageRelation . ImageBeforeText ;
-            this . buttonLock . TypeImage = SolveRix . ArbClass . TypeImage . lock_regular ;
+            this . buttonLock . TypeImage = SolveRix . ArbClass . TypeImage . Lock ;
             this . buttonLock . UseVisualStyleBackColor = true ;
             this . buttonLock . Click += new System . EventHandler ( this . buttonLock_Click ) ;
              
@@ -180,7 +180,7 @@ namespace BelmeTix
             this . panelTopRight . Location = new System . Drawing . Point ( 0 , 0 ) ;
             this . panelTopRight . Name = "panelTopRight" ;
             this . panelTopRight . Size = new System . Drawing . Size ( 121 , 59 ) ;
-            this . panelTopRight . StyleForm = SolveRix . ArbClass . StyleForm . Fixed ;
+            this . panelTopRight . StyleForm = SolveRix . ArbClass . StyleForm . Normal ;
             this . panelTopRight . TabIndex = 135 ;
              
              
@@ -206,7 +206,7 @@ namespace BelmeTix
             this . IsConnection = true ;
             this . Name = "FormTableMap" ;
             this . Text = "Tables Map" ;
-            this . TypeIcon = SolveRix . ArbClass . TypeIcon . user_group ;
+            this . TypeIcon = SolveRix . ArbClass . TypeIcon . Card ;
             this . Shown += new System . EventHandler ( this . FormTableMap_Shown ) ;
             this . panelButtonSmart . ResumeLayout ( false ) ;
             this . arbPanel1 . ResumeLayout ( false ) ;

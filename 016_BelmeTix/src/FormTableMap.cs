@@ -192,10 +192,10 @@ namespace BelmeTix
                 reloadShowroom ( ) ;
                 timerRefresh . Enabled = true ;
                 // In table-map-only mode the form fills the screen with no border.
-                if ( ArbGlobal . stateApp . typeShow == ArbClass . TypeShowApp . viewTableMap )
+                if ( ArbGlobal . stateApp . typeShow == ArbClass . TypeShowApp . Tables )
                 {
                     this . WindowState = FormWindowState . Maximized ;
-                    TypeIcon = ArbClass . TypeIcon . calendar_event_01 ;
+                    TypeIcon = ArbClass . TypeIcon . Card ;
                     this . FormBorderStyle = FormBorderStyle . None ;
                     IsCloseDialog = true ;
                 }

@@ -489,7 +489,7 @@ namespace BelmeTix
 			this.panelButtonSmart.Location = new System.Drawing.Point(0, 0);
 			this.panelButtonSmart.Name = "panelButtonSmart";
 			this.panelButtonSmart.Size = new System.Drawing.Size(1000, 59);
-			this.panelButtonSmart.StyleForm = ArbClass.StyleForm.Header;
+			this.panelButtonSmart.StyleForm = ArbClass.StyleForm.Title;
 			this.panelButtonSmart.TabIndex = 112;
 			// 
 			// arbPanel2
@@ -500,7 +500,7 @@ namespace BelmeTix
 			this.arbPanel2.Location = new System.Drawing.Point(121, 0);
 			this.arbPanel2.Name = "arbPanel2";
 			this.arbPanel2.Size = new System.Drawing.Size(277, 59);
-			this.arbPanel2.StyleForm = ArbClass.StyleForm.Header;
+			this.arbPanel2.StyleForm = ArbClass.StyleForm.Title;
 			this.arbPanel2.TabIndex = 137;
 			// 
 			// textDate55
@@ -533,7 +533,7 @@ namespace BelmeTix
 			this.arbPanel1.Location = new System.Drawing.Point(817, 0);
 			this.arbPanel1.Name = "arbPanel1";
 			this.arbPanel1.Size = new System.Drawing.Size(183, 59);
-			this.arbPanel1.StyleForm = ArbClass.StyleForm.Header;
+			this.arbPanel1.StyleForm = ArbClass.StyleForm.Title;
 			this.arbPanel1.TabIndex = 136;
 			// 
 			// butOrder
@@ -571,7 +571,7 @@ namespace BelmeTix
 			this.panelShowAll.Location = new System.Drawing.Point(0, 0);
 			this.panelShowAll.Name = "panelShowAll";
 			this.panelShowAll.Size = new System.Drawing.Size(121, 59);
-			this.panelShowAll.StyleForm = ArbClass.StyleForm.Header;
+			this.panelShowAll.StyleForm = ArbClass.StyleForm.Title;
 			this.panelShowAll.TabIndex = 135;
 			// 
 			// butShowAll
@@ -663,7 +663,7 @@ namespace BelmeTix
 			this.IsConnection = true;
 			this.Name = "FormTableReservation";
 			this.Text = "Reservation of tables";
-			this.TypeIcon = ArbClass.TypeIcon.Reservation;
+			this.TypeIcon = ArbClass.TypeIcon.Card;
 			this.Shown += new System.EventHandler(this.FormTableMap_Shown);
 			this.panelButtonSmart.ResumeLayout(false);
 			this.arbPanel2.ResumeLayout(false);

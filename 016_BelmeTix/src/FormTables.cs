@@ -192,7 +192,7 @@ namespace BelmeTix
             this.editPassword2.TabIndex = 6;
             this.editPassword2.Text = "0";
             this.editPassword2.TitleLabel = "Persons";
-            this.editPassword2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InputInt;
+            this.editPassword2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editShowrooms
             // 
@@ -257,7 +257,7 @@ namespace BelmeTix
             this.editMinimumOrder.TabIndex = 5;
             this.editMinimumOrder.Text = "0";
             this.editMinimumOrder.TitleLabel = "Minimum order";
-            this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InputMoney;
+            this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // FormTables
             // 

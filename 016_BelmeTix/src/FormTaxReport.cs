@@ -713,7 +713,7 @@ namespace BelmeTix {
             this.Name = "FormTaxReport";
             this.RegVersion = 6;
             this.Text = "VAT report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.SaleMatDate;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

@@ -150,12 +150,12 @@ namespace BelmeTix
 
         private void menuDesignDelivery_Click(object sender, EventArgs e)
         {
-            MiderexDBPrinter.designTable(this, "Pos_delivery", "", false, ArbDBSetting.isDefPrintA4Pos, ArbDBClass.TPrintTemplates.POS, qry.GuidValue);
+            MiderexDBPrinter.designTable(this, "Pos_delivery", "", false, ArbDBSetting.isDefPrintA4Pos, ArbDBClass.TPrintTemplates.None, qry.GuidValue);
         }
 
         private void menuDesignTemplates_Click(object sender, EventArgs e)
         {
-            MiderexDBPrinter.defaultDesign("Pos_delivery", butPrintBottom.Items, ArbDBSetting.isDefPrintA4Pos, base.Lang, false, "", ArbDBClass.TPrintTemplates.POS);
+            MiderexDBPrinter.defaultDesign("Pos_delivery", butPrintBottom.Items, ArbDBSetting.isDefPrintA4Pos, base.Lang, false, "", ArbDBClass.TPrintTemplates.None);
         }
 
         private void butSave_ClickMenu(object sender, EventArgs e, int menuID)
@@ -445,7 +445,7 @@ namespace BelmeTix
                 // language: for non-English languages the layout is mirrored relative to English.
                 if (isRightStylePOS)
                 {
-                    if (base.Lang.defType == SolveRix.ArbClass.LanguageType.En)
+                    if (base.Lang.defType == SolveRix.ArbClass.LanguageType.None)
                     {
                         panelButtonSmartMain.Dock = DockStyle.Left;
                         panelGrid.Dock = DockStyle.Right;
@@ -458,7 +458,7 @@ namespace BelmeTix
                 }
                 else
                 {
-                    if (base.Lang.defType == SolveRix.ArbClass.LanguageType.En)
+                    if (base.Lang.defType == SolveRix.ArbClass.LanguageType.None)
                     {
                         panelButtonSmartMain.Dock = DockStyle.Right;
                         panelGrid.Dock = DockStyle.Left;

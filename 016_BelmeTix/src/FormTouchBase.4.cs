@@ -369,7 +369,7 @@ namespace BelmeTix
                     frm.inputPrice = inputPrice;
 
                 frm.codeCurrncy = "";
-                frm.TypeWindow = SolveRix.ArbClass.TNumbersWindow.Persons;
+                frm.TypeWindow = SolveRix.ArbClass.TNumbersWindow.Number;
                 frm.Text = "Persons";
                 if (frm.ShowDialogLang(this) == DialogResult.OK)
                 {

@@ -245,7 +245,7 @@ namespace BelmeTix
             // 
             this.panelPrintBottom.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelPrintBottom.Size = new System.Drawing.Size(297, 58);
-            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // butPrintBottom
             // 
@@ -289,8 +289,8 @@ namespace BelmeTix
             // 
             this.panelQuickPrint.Location = new System.Drawing.Point(248, 0);
             this.panelQuickPrint.Size = new System.Drawing.Size(63, 50);
-            this.panelQuickPrint.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelQuickPrint.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelQuickPrint.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelQuickPrint.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // buttonAdd
             // 
@@ -355,8 +355,8 @@ namespace BelmeTix
             this.panelCenter.Location = new System.Drawing.Point(0, 50);
             this.panelCenter.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelCenter.Size = new System.Drawing.Size(1078, 574);
-            this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelCenter.Controls.SetChildIndex(this.panelGrid, 0);
             this.panelCenter.Controls.SetChildIndex(this.panelDetailQuick, 0);
             this.panelCenter.Controls.SetChildIndex(this.panelGroupMaster, 0);
@@ -370,8 +370,8 @@ namespace BelmeTix
             this.panelGrid.Location = new System.Drawing.Point(735, 0);
             this.panelGrid.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelGrid.Size = new System.Drawing.Size(343, 574);
-            this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelRight2
             // 
@@ -390,8 +390,8 @@ namespace BelmeTix
             this.panelRight2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRight2.RegName = "penel_right_pos_base";
             this.panelRight2.Size = new System.Drawing.Size(341, 425);
-            this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editBottomTax
             // 
@@ -410,8 +410,8 @@ namespace BelmeTix
             this.panelBottomRight.Location = new System.Drawing.Point(297, 0);
             this.panelBottomRight.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomRight.Size = new System.Drawing.Size(777, 58);
-            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // editExtraCelsius
             // 
@@ -455,19 +455,19 @@ namespace BelmeTix
             this.panelBottomMain.Location = new System.Drawing.Point(0, 624);
             this.panelBottomMain.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomMain.Size = new System.Drawing.Size(1078, 62);
-            this.panelBottomMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelTop
             // 
             this.panelTop.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelTop.Size = new System.Drawing.Size(1078, 50);
-            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelTopRight
             // 
             this.panelTopRight.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelTopRight.Size = new System.Drawing.Size(248, 50);
-            this.panelTopRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelTopRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // editNumber
             // 
@@ -475,21 +475,21 @@ namespace BelmeTix
             this.editNumber.Location = new System.Drawing.Point(227, 7);
             this.editNumber.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.editNumber.Size = new System.Drawing.Size(99, 33);
-            this.editNumber.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Int;
+            this.editNumber.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // panelTopLeftMain
             // 
             this.panelTopLeftMain.Location = new System.Drawing.Point(655, 0);
             this.panelTopLeftMain.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelTopLeftMain.Size = new System.Drawing.Size(423, 50);
-            this.panelTopLeftMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelTopLeftMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottomTotalNet
             // 
             this.panelBottomTotalNet.Location = new System.Drawing.Point(1245, 0);
             this.panelBottomTotalNet.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotalNet.Size = new System.Drawing.Size(95, 58);
-            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editTotalMatsBottom, 0);
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editBottomTotalNet, 0);
             // 
@@ -498,7 +498,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentCash.Location = new System.Drawing.Point(885, 0);
             this.panelBottomFirstPaymentCash.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomFirstPaymentCash.Size = new System.Drawing.Size(95, 58);
-            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomFirstPaymentCash.Controls.SetChildIndex(this.editBottomFirstPaymentCash, 0);
             // 
             // panelBottomTax
@@ -506,7 +506,7 @@ namespace BelmeTix
             this.panelBottomTax.Location = new System.Drawing.Point(685, 0);
             this.panelBottomTax.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTax.Size = new System.Drawing.Size(105, 58);
-            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomTax.Controls.SetChildIndex(this.editBottomTax, 0);
             // 
             // panelBottomExtra
@@ -514,7 +514,7 @@ namespace BelmeTix
             this.panelBottomExtra.Location = new System.Drawing.Point(580, 0);
             this.panelBottomExtra.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomExtra.Size = new System.Drawing.Size(105, 58);
-            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomExtra.Controls.SetChildIndex(this.editBottomExtra, 0);
             // 
             // panelBottomDisc
@@ -522,7 +522,7 @@ namespace BelmeTix
             this.panelBottomDisc.Location = new System.Drawing.Point(475, 0);
             this.panelBottomDisc.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomDisc.Size = new System.Drawing.Size(105, 58);
-            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomDisc.Controls.SetChildIndex(this.editBottomDisc, 0);
             // 
             // panelBottomTotal
@@ -530,21 +530,21 @@ namespace BelmeTix
             this.panelBottomTotal.Location = new System.Drawing.Point(380, 0);
             this.panelBottomTotal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotal.Size = new System.Drawing.Size(95, 58);
-            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomTotal.Controls.SetChildIndex(this.editBottomTotal, 0);
             // 
             // panelBottomCenter2
             // 
             this.panelBottomCenter2.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomCenter2.Size = new System.Drawing.Size(297, 58);
-            this.panelBottomCenter2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomCenter2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottomPaid
             // 
             this.panelBottomPaid.Location = new System.Drawing.Point(1340, 0);
             this.panelBottomPaid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomPaid.Size = new System.Drawing.Size(85, 58);
-            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomPaid.Controls.SetChildIndex(this.editBottomPaid, 0);
             this.editBottomPaid.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomPaid.Size = new System.Drawing.Size(70, 26);
@@ -554,7 +554,7 @@ namespace BelmeTix
             this.panelBottomVAT.Location = new System.Drawing.Point(295, 0);
             this.panelBottomVAT.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomVAT.Size = new System.Drawing.Size(85, 58);
-            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomVAT.Controls.SetChildIndex(this.editBottomVAT, 0);
             this.editBottomVAT.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomVAT.Size = new System.Drawing.Size(74, 26);
@@ -564,14 +564,14 @@ namespace BelmeTix
             this.panelBottomGrid.Location = new System.Drawing.Point(0, 560);
             this.panelBottomGrid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomGrid.Size = new System.Drawing.Size(341, 12);
-            this.panelBottomGrid.StyleForm = SolveRix.ArbClass.StyleForm.Borders;
-            this.panelBottomGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomGrid.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelBottomGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottomDiscTable
             // 
             this.panelBottomDiscTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomDiscTable.Size = new System.Drawing.Size(105, 58);
-            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomDiscTable.Controls.SetChildIndex(this.editBottomDiscTable, 0);
             this.editBottomDiscTable.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.editBottomDiscTable.Size = new System.Drawing.Size(95, 26);
@@ -586,7 +586,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentBank.Location = new System.Drawing.Point(980, 0);
             this.panelBottomFirstPaymentBank.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomFirstPaymentBank.Size = new System.Drawing.Size(95, 58);
-            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomFirstPaymentBank.Controls.SetChildIndex(this.editBottomFirstPaymentBank, 0);
             this.editBottomFirstPaymentBank.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomFirstPaymentBank.Location = new System.Drawing.Point(7, 23);
@@ -608,7 +608,7 @@ namespace BelmeTix
             this.panelBottomExtraTable.Location = new System.Drawing.Point(190, 0);
             this.panelBottomExtraTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomExtraTable.Size = new System.Drawing.Size(105, 58);
-            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomExtraTable.Controls.SetChildIndex(this.editBottomExtraTable, 0);
             this.editBottomExtraTable.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomExtraTable.Size = new System.Drawing.Size(95, 26);
@@ -627,7 +627,7 @@ namespace BelmeTix
             this.panelBottomTotalFinal.Location = new System.Drawing.Point(790, 0);
             this.panelBottomTotalFinal.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomTotalFinal.Size = new System.Drawing.Size(95, 58);
-            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomTotalFinal.Controls.SetChildIndex(this.editBottomTotalFinal, 0);
             this.editBottomTotalFinal.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomTotalFinal.Size = new System.Drawing.Size(80, 26);
@@ -636,13 +636,13 @@ namespace BelmeTix
             // 
             this.panelBottomHide.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottomHide.Size = new System.Drawing.Size(85, 58);
-            this.panelBottomHide.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomHide.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottomFirstPaymentPoints
             // 
             this.panelBottomFirstPaymentPoints.Location = new System.Drawing.Point(1075, 0);
             this.panelBottomFirstPaymentPoints.Size = new System.Drawing.Size(85, 58);
-            this.panelBottomFirstPaymentPoints.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomFirstPaymentPoints.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomFirstPaymentPoints.Controls.SetChildIndex(this.editBottomFirstPaymentPoints, 0);
             this.editBottomFirstPaymentPoints.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.editBottomFirstPaymentPoints.Size = new System.Drawing.Size(95, 26);
@@ -651,7 +651,7 @@ namespace BelmeTix
             // 
             this.panelBottomCurrencyTotal.Location = new System.Drawing.Point(1160, 0);
             this.panelBottomCurrencyTotal.Size = new System.Drawing.Size(85, 58);
-            this.panelBottomCurrencyTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.TopBottom;
+            this.panelBottomCurrencyTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottomCurrencyTotal.Controls.SetChildIndex(this.editBottomCurrencyTotal, 0);
             this.editBottomCurrencyTotal.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.editBottomCurrencyTotal.Size = new System.Drawing.Size(70, 26);
@@ -668,12 +668,12 @@ namespace BelmeTix
             // 
             // editNotes
             // 
-            this.editNotes.EditType = QuasaLin.ArbDBClass.TEditType.Static;
+            this.editNotes.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editNotes.FieldData = "Notes";
             this.editNotes.FormParent = this;
             this.editNotes.IsLabel = true;
             this.editNotes.IsShowMemo = false;
-            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.ReferenceNumber;
+            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.NotesPos;
             this.editNotes.Location = new System.Drawing.Point(20, 20);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -777,7 +777,7 @@ namespace BelmeTix
             // editHosts
             // 
             this.editHosts.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editHosts.EditType = QuasaLin.ArbDBClass.TEditType.Static;
+            this.editHosts.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editHosts.FieldCode = "Code";
             this.editHosts.FieldData = "HostGUID";
             this.editHosts.FieldGUID = "GUID";
@@ -822,7 +822,7 @@ namespace BelmeTix
             // 
             this.editCustomers.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.editCustomers.CustomerType = DorleVel.ArbPluginClass.CustType.Customer;
-            this.editCustomers.EditType = QuasaLin.ArbDBClass.TEditType.Static;
+            this.editCustomers.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editCustomers.FieldCode = "Code";
             this.editCustomers.FieldData = "CustomerGUID";
             this.editCustomers.FieldGUID = "GUID";
@@ -925,7 +925,7 @@ namespace BelmeTix
             this.panelButtonSmartMain.Size = new System.Drawing.Size(64, 574);
             this.panelButtonSmartMain.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButtonSmartMain.TabIndex = 110;
-            this.panelButtonSmartMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelButtonSmartMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelButtonSmart
             // 
@@ -956,7 +956,7 @@ namespace BelmeTix
             this.panelButtonSmart.Size = new System.Drawing.Size(64, 796);
             this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButtonSmart.TabIndex = 111;
-            this.panelButtonSmart.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelButtonSmart.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelCallLog
             // 
@@ -966,7 +966,7 @@ namespace BelmeTix
             this.panelCallLog.Name = "panelCallLog";
             this.panelCallLog.Size = new System.Drawing.Size(64, 60);
             this.panelCallLog.TabIndex = 176;
-            this.panelCallLog.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelCallLog.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureCallLog
             // 
@@ -988,7 +988,7 @@ namespace BelmeTix
             this.panelReturn.Name = "panelReturn";
             this.panelReturn.Size = new System.Drawing.Size(64, 60);
             this.panelReturn.TabIndex = 174;
-            this.panelReturn.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelReturn.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureReturn
             // 
@@ -1058,7 +1058,7 @@ namespace BelmeTix
             this.panelSMS.Name = "panelSMS";
             this.panelSMS.Size = new System.Drawing.Size(64, 60);
             this.panelSMS.TabIndex = 171;
-            this.panelSMS.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelSMS.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureSMS
             // 
@@ -1079,7 +1079,7 @@ namespace BelmeTix
             this.panelPersons.Name = "panelPersons";
             this.panelPersons.Size = new System.Drawing.Size(64, 60);
             this.panelPersons.TabIndex = 172;
-            this.panelPersons.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelPersons.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // picturePersons
             // 
@@ -1101,7 +1101,7 @@ namespace BelmeTix
             this.panelPosSync.Name = "panelPosSync";
             this.panelPosSync.Size = new System.Drawing.Size(64, 58);
             this.panelPosSync.TabIndex = 168;
-            this.panelPosSync.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelPosSync.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // picturePosSync
             // 
@@ -1122,7 +1122,7 @@ namespace BelmeTix
             this.panelPosGroup.Name = "panelPosGroup";
             this.panelPosGroup.Size = new System.Drawing.Size(64, 58);
             this.panelPosGroup.TabIndex = 169;
-            this.panelPosGroup.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelPosGroup.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // picturePosGroup
             // 
@@ -1143,7 +1143,7 @@ namespace BelmeTix
             this.panelSearch.Name = "panelSearch";
             this.panelSearch.Size = new System.Drawing.Size(64, 58);
             this.panelSearch.TabIndex = 167;
-            this.panelSearch.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelSearch.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureSearch
             // 
@@ -1164,7 +1164,7 @@ namespace BelmeTix
             this.panelWarehouse.Name = "panelWarehouse";
             this.panelWarehouse.Size = new System.Drawing.Size(64, 60);
             this.panelWarehouse.TabIndex = 175;
-            this.panelWarehouse.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelWarehouse.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureWarehouse
             // 
@@ -1187,7 +1187,7 @@ namespace BelmeTix
             this.panelAddress.Name = "panelAddress";
             this.panelAddress.Size = new System.Drawing.Size(64, 58);
             this.panelAddress.TabIndex = 166;
-            this.panelAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureAddress
             // 
@@ -1209,7 +1209,7 @@ namespace BelmeTix
             this.panelOpenDrawer.Name = "panelOpenDrawer";
             this.panelOpenDrawer.Size = new System.Drawing.Size(64, 60);
             this.panelOpenDrawer.TabIndex = 165;
-            this.panelOpenDrawer.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelOpenDrawer.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureOpenDrawer
             // 
@@ -1231,7 +1231,7 @@ namespace BelmeTix
             this.panelNotes.Name = "panelNotes";
             this.panelNotes.Size = new System.Drawing.Size(64, 60);
             this.panelNotes.TabIndex = 164;
-            this.panelNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureNotes
             // 
@@ -1253,7 +1253,7 @@ namespace BelmeTix
             this.panelDelivery.Name = "panelDelivery";
             this.panelDelivery.Size = new System.Drawing.Size(64, 60);
             this.panelDelivery.TabIndex = 163;
-            this.panelDelivery.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelDelivery.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureDelivery
             // 
@@ -1277,7 +1277,7 @@ namespace BelmeTix
             this.panelGift.Name = "panelGift";
             this.panelGift.Size = new System.Drawing.Size(64, 60);
             this.panelGift.TabIndex = 162;
-            this.panelGift.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelGift.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureGift
             // 
@@ -1299,7 +1299,7 @@ namespace BelmeTix
             this.panelPosDelete.Name = "panelPosDelete";
             this.panelPosDelete.Size = new System.Drawing.Size(64, 60);
             this.panelPosDelete.TabIndex = 161;
-            this.panelPosDelete.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelPosDelete.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // imagePosDelete
             // 
@@ -1320,7 +1320,7 @@ namespace BelmeTix
             this.panelDelete.Name = "panelDelete";
             this.panelDelete.Size = new System.Drawing.Size(64, 60);
             this.panelDelete.TabIndex = 160;
-            this.panelDelete.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelDelete.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureDelete
             // 
@@ -1342,7 +1342,7 @@ namespace BelmeTix
             this.panelMergeTable.Name = "panelMergeTable";
             this.panelMergeTable.Size = new System.Drawing.Size(64, 60);
             this.panelMergeTable.TabIndex = 159;
-            this.panelMergeTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelMergeTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureMergeTable
             // 
@@ -1364,7 +1364,7 @@ namespace BelmeTix
             this.panelMinus.Name = "panelMinus";
             this.panelMinus.Size = new System.Drawing.Size(64, 60);
             this.panelMinus.TabIndex = 158;
-            this.panelMinus.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelMinus.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureMinus
             // 
@@ -1386,7 +1386,7 @@ namespace BelmeTix
             this.panelAdd.Name = "panelAdd";
             this.panelAdd.Size = new System.Drawing.Size(64, 60);
             this.panelAdd.TabIndex = 156;
-            this.panelAdd.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelAdd.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureAdd
             // 
@@ -1408,7 +1408,7 @@ namespace BelmeTix
             this.panelWeight.Name = "panelWeight";
             this.panelWeight.Size = new System.Drawing.Size(64, 60);
             this.panelWeight.TabIndex = 170;
-            this.panelWeight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelWeight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureWeight
             // 
@@ -1430,7 +1430,7 @@ namespace BelmeTix
             this.panelSerachDetails.Name = "panelSerachDetails";
             this.panelSerachDetails.Size = new System.Drawing.Size(64, 60);
             this.panelSerachDetails.TabIndex = 173;
-            this.panelSerachDetails.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelSerachDetails.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureSerachDetails
             // 
@@ -1452,7 +1452,7 @@ namespace BelmeTix
             this.panelTimer.Name = "panelTimer";
             this.panelTimer.Size = new System.Drawing.Size(64, 15);
             this.panelTimer.TabIndex = 155;
-            this.panelTimer.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelTimer.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textTimer
             // 
@@ -1477,7 +1477,7 @@ namespace BelmeTix
             // editTables
             // 
             this.editTables.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.Static;
+            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
             this.editTables.FieldCode = "Code";
             this.editTables.FieldData = "TableGUID";
             this.editTables.FieldGUID = "GUID";
@@ -1740,7 +1740,7 @@ namespace BelmeTix
             this.panelRightBalance.Name = "panelRightBalance";
             this.panelRightBalance.Size = new System.Drawing.Size(341, 20);
             this.panelRightBalance.TabIndex = 135;
-            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightNumber
             // 
@@ -1751,7 +1751,7 @@ namespace BelmeTix
             this.panelRightNumber.Name = "panelRightNumber";
             this.panelRightNumber.Size = new System.Drawing.Size(341, 20);
             this.panelRightNumber.TabIndex = 136;
-            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightCustomers
             // 
@@ -1762,7 +1762,7 @@ namespace BelmeTix
             this.panelRightCustomers.Name = "panelRightCustomers";
             this.panelRightCustomers.Size = new System.Drawing.Size(341, 50);
             this.panelRightCustomers.TabIndex = 137;
-            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightHost
             // 
@@ -1773,7 +1773,7 @@ namespace BelmeTix
             this.panelRightHost.Name = "panelRightHost";
             this.panelRightHost.Size = new System.Drawing.Size(341, 50);
             this.panelRightHost.TabIndex = 138;
-            this.panelRightHost.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightHost.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightPayment
             // 
@@ -1784,7 +1784,7 @@ namespace BelmeTix
             this.panelRightPayment.Name = "panelRightPayment";
             this.panelRightPayment.Size = new System.Drawing.Size(341, 50);
             this.panelRightPayment.TabIndex = 139;
-            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightDate
             // 
@@ -1795,7 +1795,7 @@ namespace BelmeTix
             this.panelRightDate.Name = "panelRightDate";
             this.panelRightDate.Size = new System.Drawing.Size(341, 50);
             this.panelRightDate.TabIndex = 140;
-            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightNotes
             // 
@@ -1806,7 +1806,7 @@ namespace BelmeTix
             this.panelRightNotes.Name = "panelRightNotes";
             this.panelRightNotes.Size = new System.Drawing.Size(341, 50);
             this.panelRightNotes.TabIndex = 141;
-            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightAddress
             // 
@@ -1816,7 +1816,7 @@ namespace BelmeTix
             this.panelRightAddress.Name = "panelRightAddress";
             this.panelRightAddress.Size = new System.Drawing.Size(341, 20);
             this.panelRightAddress.TabIndex = 142;
-            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // panelRightDefinitionCust
             // 
@@ -1827,7 +1827,7 @@ namespace BelmeTix
             this.panelRightDefinitionCust.Name = "panelRightDefinitionCust";
             this.panelRightDefinitionCust.Size = new System.Drawing.Size(341, 50);
             this.panelRightDefinitionCust.TabIndex = 143;
-            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editCustName
             // 
@@ -1861,7 +1861,7 @@ namespace BelmeTix
             this.panelNumberRegester.Name = "panelNumberRegester";
             this.panelNumberRegester.Size = new System.Drawing.Size(341, 50);
             this.panelNumberRegester.TabIndex = 144;
-            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.To;
+            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editNumberRegester
             // 

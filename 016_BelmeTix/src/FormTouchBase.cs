@@ -185,7 +185,7 @@ namespace BelmeTix
                 pickerDateTime.DefaultNow();
                 pickerDeliveryDate.DefaultNow();
 
-                if (qry.PowerSave() == TypeFieldUser.Null)
+                if (qry.PowerSave() == TypeFieldUser.Block)
                 {
                     butOrderBottom.Visible = false;
                 }

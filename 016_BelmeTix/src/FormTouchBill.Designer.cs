@@ -175,7 +175,7 @@ namespace BelmeTix
             this.buttonMaterials.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.buttonMaterials.Size = new System.Drawing.Size(42, 0);
             this.buttonMaterials.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.buttonMaterials.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.buttonMaterials.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // buttonGroups
             // 
@@ -183,7 +183,7 @@ namespace BelmeTix
             this.buttonGroups.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.buttonGroups.Size = new System.Drawing.Size(42, 27);
             this.buttonGroups.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.buttonGroups.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.buttonGroups.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.buttonGroups.Where = "0, 1, 0, 0, \'00000000-0000-0000-0000-000000000000\', \'00000000-0000-0000-0000-0000" +
     "00000000\', \'00000000-0000-0000-0000-000000000000\', 0, 1";
             // 
@@ -244,7 +244,7 @@ namespace BelmeTix
             this.panelRightMat.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightMat.Size = new System.Drawing.Size(42, 110);
             this.panelRightMat.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightMat.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelRightMat.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightMat.Visible = false;
             // 
             // panelBarcode
@@ -254,14 +254,14 @@ namespace BelmeTix
             this.panelBarcode.Padding = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBarcode.Size = new System.Drawing.Size(42, 37);
             this.panelBarcode.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelBarcode.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBarcode.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // editBarcode
             // 
             this.editBarcode.Location = new System.Drawing.Point(64, 4);
             this.editBarcode.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.editBarcode.Size = new System.Drawing.Size(0, 31);
-            this.editBarcode.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editBarcode.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // textBarcode
             // 
@@ -278,26 +278,26 @@ namespace BelmeTix
             this.panelWeb.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelWeb.Size = new System.Drawing.Size(42, 46);
             this.panelWeb.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelWeb.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelWeb.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelWebBill
             // 
             this.panelWebBill.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelWebBill.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelWebBill.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelOrderStatus
             // 
             this.panelOrderStatus.Location = new System.Drawing.Point(-97, 0);
             this.panelOrderStatus.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelOrderStatus.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelOrderStatus.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelOrderStatus.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // buttonNotes
             // 
             this.buttonNotes.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.buttonNotes.Size = new System.Drawing.Size(99, 187);
             this.buttonNotes.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.buttonNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.buttonNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelOpenDrawer
             // 
@@ -370,7 +370,7 @@ namespace BelmeTix
             this.panelDetailQuick.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelDetailQuick.Size = new System.Drawing.Size(99, 223);
             this.panelDetailQuick.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelDetailQuick.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelDetailQuick.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelDetailQuick.Visible = false;
             // 
             // panelPosGroup
@@ -388,7 +388,7 @@ namespace BelmeTix
             // editNotes
             // 
             this.editNotes.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editNotes.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editNotes.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // pickerDate
             // 
@@ -412,24 +412,24 @@ namespace BelmeTix
             // editTables
             // 
             this.editTables.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editTables.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editTables.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // editEditor
             // 
             this.editEditor.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editEditor.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editEditor.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // editCustomers
             // 
             this.editCustomers.Location = new System.Drawing.Point(20, 20);
             this.editCustomers.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.editCustomers.Size = new System.Drawing.Size(307, 23);
-            this.editCustomers.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editCustomers.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // editHosts
             // 
             this.editHosts.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editHosts.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editHosts.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // panelRightHost
             // 
@@ -438,7 +438,7 @@ namespace BelmeTix
             this.panelRightHost.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightHost.Size = new System.Drawing.Size(350, 50);
             this.panelRightHost.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightHost.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightHost.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightHost.Controls.SetChildIndex(this.editHosts, 0);
             this.panelRightHost.Controls.SetChildIndex(this.editStateBill, 0);
             // 
@@ -449,19 +449,19 @@ namespace BelmeTix
             this.panelRightCustomers.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightCustomers.Size = new System.Drawing.Size(350, 50);
             this.panelRightCustomers.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightCustomers.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightCustomers.Controls.SetChildIndex(this.editTables, 0);
             this.panelRightCustomers.Controls.SetChildIndex(this.editCustomers, 0);
             // 
             // editCustPhone
             // 
             this.editCustPhone.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editCustPhone.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editCustPhone.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // editCustName
             // 
             this.editCustName.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.editCustName.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editCustName.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // panelRightBalance
             // 
@@ -469,7 +469,7 @@ namespace BelmeTix
             this.panelRightBalance.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightBalance.Size = new System.Drawing.Size(353, 20);
             this.panelRightBalance.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightBalance.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelRightAddress
             // 
@@ -478,7 +478,7 @@ namespace BelmeTix
             this.panelRightAddress.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightAddress.Size = new System.Drawing.Size(732, 20);
             this.panelRightAddress.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightAddress.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelRightNotes
             // 
@@ -487,7 +487,7 @@ namespace BelmeTix
             this.panelRightNotes.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightNotes.Size = new System.Drawing.Size(350, 50);
             this.panelRightNotes.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightNotes.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightNotes.Controls.SetChildIndex(this.editEditor, 0);
             this.panelRightNotes.Controls.SetChildIndex(this.editNotes, 0);
             // 
@@ -498,7 +498,7 @@ namespace BelmeTix
             this.panelRightDate.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightDate.Size = new System.Drawing.Size(350, 50);
             this.panelRightDate.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightDate.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightDate.Controls.SetChildIndex(this.pickerDate, 0);
             this.panelRightDate.Controls.SetChildIndex(this.pickerDeliveryDate, 0);
             // 
@@ -509,7 +509,7 @@ namespace BelmeTix
             this.panelRightPayment.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightPayment.Size = new System.Drawing.Size(350, 50);
             this.panelRightPayment.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightPayment.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightPayment.Controls.SetChildIndex(this.editPayType, 0);
             this.panelRightPayment.Controls.SetChildIndex(this.editTypeBill, 0);
             // 
@@ -520,7 +520,7 @@ namespace BelmeTix
             this.panelRightNumber.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightNumber.Size = new System.Drawing.Size(353, 20);
             this.panelRightNumber.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightNumber.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelRightDefinitionCust
             // 
@@ -529,7 +529,7 @@ namespace BelmeTix
             this.panelRightDefinitionCust.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRightDefinitionCust.Size = new System.Drawing.Size(350, 50);
             this.panelRightDefinitionCust.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRightDefinitionCust.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRightDefinitionCust.Visible = false;
             this.panelRightDefinitionCust.Controls.SetChildIndex(this.editCustName, 0);
             this.panelRightDefinitionCust.Controls.SetChildIndex(this.editCustPhone, 0);
@@ -540,7 +540,7 @@ namespace BelmeTix
             this.panelNumberRegester.Location = new System.Drawing.Point(356, 135);
             this.panelNumberRegester.Size = new System.Drawing.Size(350, 50);
             this.panelNumberRegester.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelNumberRegester.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelNumberRegester.Controls.SetChildIndex(this.editNumberRegester, 0);
             // 
             // panelPersons
@@ -553,20 +553,20 @@ namespace BelmeTix
             // 
             // editNumberRegester
             // 
-            this.editNumberRegester.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editNumberRegester.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // panelGroupMaster
             // 
             this.panelGroupMaster.Location = new System.Drawing.Point(626, 0);
             this.panelGroupMaster.Size = new System.Drawing.Size(108, 529);
             this.panelGroupMaster.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelGroupMaster.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelGroupMaster.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // buttonGroupMaster
             // 
             this.buttonGroupMaster.Size = new System.Drawing.Size(108, 529);
             this.buttonGroupMaster.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.buttonGroupMaster.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.buttonGroupMaster.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelReturn
             // 
@@ -632,7 +632,7 @@ namespace BelmeTix
             // 
             this.panelPrintBottom.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelPrintBottom.Size = new System.Drawing.Size(0, 46);
-            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelPrintBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // butPrintBottom
             // 
@@ -655,11 +655,11 @@ namespace BelmeTix
             // 
             this.buttonGridBills.Location = new System.Drawing.Point(46, 4);
             this.buttonGridBills.Size = new System.Drawing.Size(32, 32);
-            this.buttonGridBills.TypeImage = SolveRix.ArbClass.TypeImage.bmp;
+            this.buttonGridBills.TypeImage = SolveRix.ArbClass.TypeImage.Grid;
             // 
             // butOrderBottom
             // 
-            this.butOrderBottom.TypeImage = SolveRix.ArbClass.TypeImage.bmp;
+            this.butOrderBottom.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             // 
             // buttonQuickPrint
             // 
@@ -668,14 +668,14 @@ namespace BelmeTix
             this.buttonQuickPrint.ForeColor = System.Drawing.Color.Black;
             this.buttonQuickPrint.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.buttonQuickPrint.Size = new System.Drawing.Size(32, 32);
-            this.buttonQuickPrint.TypeImage = SolveRix.ArbClass.TypeImage.bmp;
+            this.buttonQuickPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             // 
             // panelQuickPrint
             // 
             this.panelQuickPrint.Location = new System.Drawing.Point(205, 0);
             this.panelQuickPrint.Size = new System.Drawing.Size(63, 43);
             this.panelQuickPrint.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelQuickPrint.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelQuickPrint.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // buttonAdd
             // 
@@ -736,7 +736,7 @@ namespace BelmeTix
             this.panelCenter.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelCenter.Size = new System.Drawing.Size(734, 529);
             this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelGrid
             // 
@@ -745,7 +745,7 @@ namespace BelmeTix
             this.panelGrid.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelGrid.Size = new System.Drawing.Size(734, 529);
             this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelRight2
             // 
@@ -753,7 +753,7 @@ namespace BelmeTix
             this.panelRight2.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelRight2.Size = new System.Drawing.Size(732, 204);
             this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Right;
+            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelRight2.Controls.SetChildIndex(this.panelNumberRegester, 0);
             this.panelRight2.Controls.SetChildIndex(this.panelRightBalance, 0);
             this.panelRight2.Controls.SetChildIndex(this.panelRightNumber, 0);
@@ -791,7 +791,7 @@ namespace BelmeTix
             this.panelBottomRight.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelBottomRight.Size = new System.Drawing.Size(730, 46);
             this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // editExtraCelsius
             // 
@@ -838,19 +838,19 @@ namespace BelmeTix
             this.panelBottomMain.Location = new System.Drawing.Point(0, 572);
             this.panelBottomMain.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelBottomMain.Size = new System.Drawing.Size(734, 50);
-            this.panelBottomMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelTop
             // 
             this.panelTop.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelTop.Size = new System.Drawing.Size(734, 43);
-            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelTopRight
             // 
             this.panelTopRight.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelTopRight.Size = new System.Drawing.Size(205, 43);
-            this.panelTopRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelTopRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // editNumber
             // 
@@ -858,21 +858,21 @@ namespace BelmeTix
             this.editNumber.Location = new System.Drawing.Point(198, 10);
             this.editNumber.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.editNumber.Size = new System.Drawing.Size(61, 20);
-            this.editNumber.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.String;
+            this.editNumber.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             // 
             // panelTopLeftMain
             // 
             this.panelTopLeftMain.Location = new System.Drawing.Point(390, 0);
             this.panelTopLeftMain.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelTopLeftMain.Size = new System.Drawing.Size(344, 43);
-            this.panelTopLeftMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelTopLeftMain.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelBottomTotalNet
             // 
             this.panelBottomTotalNet.Location = new System.Drawing.Point(1170, 0);
             this.panelBottomTotalNet.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomTotalNet.Size = new System.Drawing.Size(95, 46);
-            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomTotalNet.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editTotalMatsBottom, 0);
             this.panelBottomTotalNet.Controls.SetChildIndex(this.editBottomTotalNet, 0);
             // 
@@ -881,7 +881,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentCash.Location = new System.Drawing.Point(810, 0);
             this.panelBottomFirstPaymentCash.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomFirstPaymentCash.Size = new System.Drawing.Size(95, 46);
-            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomFirstPaymentCash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomFirstPaymentCash.Controls.SetChildIndex(this.editBottomFirstPaymentCash, 0);
             // 
             // panelBottomTax
@@ -889,7 +889,7 @@ namespace BelmeTix
             this.panelBottomTax.Location = new System.Drawing.Point(633, 0);
             this.panelBottomTax.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomTax.Size = new System.Drawing.Size(92, 46);
-            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomTax.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomTax.Controls.SetChildIndex(this.editBottomTax, 0);
             // 
             // panelBottomExtra
@@ -897,7 +897,7 @@ namespace BelmeTix
             this.panelBottomExtra.Location = new System.Drawing.Point(541, 0);
             this.panelBottomExtra.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomExtra.Size = new System.Drawing.Size(92, 46);
-            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomExtra.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomExtra.Controls.SetChildIndex(this.editBottomExtra, 0);
             // 
             // panelBottomDisc
@@ -905,7 +905,7 @@ namespace BelmeTix
             this.panelBottomDisc.Location = new System.Drawing.Point(449, 0);
             this.panelBottomDisc.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomDisc.Size = new System.Drawing.Size(92, 46);
-            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomDisc.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomDisc.Controls.SetChildIndex(this.editBottomDisc, 0);
             // 
             // panelBottomTotal
@@ -913,21 +913,21 @@ namespace BelmeTix
             this.panelBottomTotal.Location = new System.Drawing.Point(354, 0);
             this.panelBottomTotal.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomTotal.Size = new System.Drawing.Size(95, 46);
-            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomTotal.Controls.SetChildIndex(this.editBottomTotal, 0);
             // 
             // panelBottomCenter2
             // 
             this.panelBottomCenter2.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
             this.panelBottomCenter2.Size = new System.Drawing.Size(0, 46);
-            this.panelBottomCenter2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomCenter2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelBottomPaid
             // 
             this.panelBottomPaid.Location = new System.Drawing.Point(1265, 0);
             this.panelBottomPaid.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomPaid.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomPaid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomPaid.Controls.SetChildIndex(this.editBottomPaid, 0);
             // 
             // editBottomPaid
@@ -941,7 +941,7 @@ namespace BelmeTix
             this.panelBottomVAT.Location = new System.Drawing.Point(269, 0);
             this.panelBottomVAT.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomVAT.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomVAT.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomVAT.Controls.SetChildIndex(this.editBottomVAT, 0);
             // 
             // editBottomVAT
@@ -956,13 +956,13 @@ namespace BelmeTix
             this.panelBottomGrid.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomGrid.Size = new System.Drawing.Size(732, 12);
             this.panelBottomGrid.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
-            this.panelBottomGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelBottomDiscTable
             // 
             this.panelBottomDiscTable.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomDiscTable.Size = new System.Drawing.Size(92, 46);
-            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomDiscTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomDiscTable.Controls.SetChildIndex(this.editBottomDiscTable, 0);
             // 
             // editBottomDiscTable
@@ -981,7 +981,7 @@ namespace BelmeTix
             this.panelBottomFirstPaymentBank.Location = new System.Drawing.Point(905, 0);
             this.panelBottomFirstPaymentBank.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomFirstPaymentBank.Size = new System.Drawing.Size(95, 46);
-            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomFirstPaymentBank.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomFirstPaymentBank.Controls.SetChildIndex(this.editBottomFirstPaymentBank, 0);
             // 
             // editBottomFirstPaymentBank
@@ -999,14 +999,14 @@ namespace BelmeTix
             this.buttonSecurity.Location = new System.Drawing.Point(6, 4);
             this.buttonSecurity.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.buttonSecurity.Size = new System.Drawing.Size(32, 32);
-            this.buttonSecurity.TypeImage = SolveRix.ArbClass.TypeImage.bmp;
+            this.buttonSecurity.TypeImage = SolveRix.ArbClass.TypeImage.Lock;
             // 
             // panelBottomExtraTable
             // 
             this.panelBottomExtraTable.Location = new System.Drawing.Point(177, 0);
             this.panelBottomExtraTable.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomExtraTable.Size = new System.Drawing.Size(92, 46);
-            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomExtraTable.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomExtraTable.Controls.SetChildIndex(this.editBottomExtraTable, 0);
             // 
             // editBottomExtraTable
@@ -1029,7 +1029,7 @@ namespace BelmeTix
             // 
             this.panelBottomTotalFinal.Location = new System.Drawing.Point(725, 0);
             this.panelBottomTotalFinal.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomTotalFinal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomTotalFinal.Controls.SetChildIndex(this.editBottomTotalFinal, 0);
             // 
             // editBottomTotalFinal
@@ -1039,20 +1039,20 @@ namespace BelmeTix
             // panelBottomHide
             // 
             this.panelBottomHide.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomHide.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomHide.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // panelBottomFirstPaymentPoints
             // 
             this.panelBottomFirstPaymentPoints.Location = new System.Drawing.Point(1000, 0);
             this.panelBottomFirstPaymentPoints.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomFirstPaymentPoints.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomFirstPaymentPoints.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomFirstPaymentPoints.Controls.SetChildIndex(this.editBottomFirstPaymentPoints, 0);
             // 
             // panelBottomCurrencyTotal
             // 
             this.panelBottomCurrencyTotal.Location = new System.Drawing.Point(1085, 0);
             this.panelBottomCurrencyTotal.Size = new System.Drawing.Size(85, 46);
-            this.panelBottomCurrencyTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Left;
+            this.panelBottomCurrencyTotal.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.panelBottomCurrencyTotal.Controls.SetChildIndex(this.editBottomCurrencyTotal, 0);
             // 
             // panelBillTitle
@@ -1061,7 +1061,7 @@ namespace BelmeTix
             this.panelBillTitle.Location = new System.Drawing.Point(0, 0);
             this.panelBillTitle.Name = "panelBillTitle";
             this.panelBillTitle.Size = new System.Drawing.Size(2, 184);
-            this.panelBillTitle.StyleForm = SolveRix.ArbClass.StyleForm.Panel_Up_Line_Gradiant;
+            this.panelBillTitle.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBillTitle.TabIndex = 153;
             // 
             // FormTouchBill

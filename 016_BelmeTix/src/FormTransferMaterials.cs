@@ -644,10 +644,10 @@ namespace BelmeTix
 			this.arbPanel6.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel6.Name = "arbPanel6";
 			this.arbPanel6.Size = new System.Drawing.Size(190, 61);
-			this.arbPanel6.StyleForm = SolveRix.ArbClass.StyleForm.Mini;
+			this.arbPanel6.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel6.TabIndex = 139;
 			this.editTablesTo.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-			this.editTablesTo.EditType = QuasaLin.ArbDBClass.TEditType.None;
+			this.editTablesTo.EditType = QuasaLin.ArbDBClass.TEditType.etList;
 			this.editTablesTo.FieldCode = "Code";
 			this.editTablesTo.FieldData = "TableGUID";
 			this.editTablesTo.FieldGUID = "GUID";
@@ -669,7 +669,7 @@ namespace BelmeTix
 			this.editTablesTo.TitleLabel = "To Table";
 			this.editTablesTo.TextChanged += new System.EventHandler(editTablesTo_TextChanged);
 			this.editTablesFrom.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-			this.editTablesFrom.EditType = QuasaLin.ArbDBClass.TEditType.None;
+			this.editTablesFrom.EditType = QuasaLin.ArbDBClass.TEditType.etList;
 			this.editTablesFrom.FieldCode = "Code";
 			this.editTablesFrom.FieldData = "TableGUID";
 			this.editTablesFrom.FieldGUID = "GUID";
@@ -747,7 +747,7 @@ namespace BelmeTix
 			this.arbPanel2.Location = new System.Drawing.Point(294, 0);
 			this.arbPanel2.Name = "arbPanel2";
 			this.arbPanel2.Size = new System.Drawing.Size(100, 61);
-			this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Mini;
+			this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel2.TabIndex = 137;
 			this.butFull.ColorGradationTopForm = System.Drawing.Color.White;
 			this.butFull.ColorGradationTopTo = System.Drawing.Color.White;
@@ -765,7 +765,7 @@ namespace BelmeTix
 			this.arbPanel5.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel5.Name = "arbPanel5";
 			this.arbPanel5.Size = new System.Drawing.Size(190, 61);
-			this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Mini;
+			this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel5.TabIndex = 138;
 			this.arPanel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.arPanel1.Controls.Add(this.arbPanel4);
@@ -774,14 +774,14 @@ namespace BelmeTix
 			this.arPanel1.Location = new System.Drawing.Point(0, 0);
 			this.arPanel1.Name = "arPanel1";
 			this.arPanel1.Size = new System.Drawing.Size(778, 56);
-			this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Flat;
+			this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arPanel1.TabIndex = 1525;
 			this.arbPanel4.Controls.Add(this.buttonMergingTables);
 			this.arbPanel4.Dock = System.Windows.Forms.DockStyle.Right;
 			this.arbPanel4.Location = new System.Drawing.Point(607, 0);
 			this.arbPanel4.Name = "arbPanel4";
 			this.arbPanel4.Size = new System.Drawing.Size(169, 54);
-			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Mini;
+			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel4.TabIndex = 139;
 			this.arbPanel7.Controls.Add(this.butPrint);
 			this.arbPanel7.Controls.Add(this.butSave);
@@ -789,7 +789,7 @@ namespace BelmeTix
 			this.arbPanel7.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel7.Name = "arbPanel7";
 			this.arbPanel7.Size = new System.Drawing.Size(226, 54);
-			this.arbPanel7.StyleForm = SolveRix.ArbClass.StyleForm.Mini;
+			this.arbPanel7.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel7.TabIndex = 138;
 			this.buttonMergingTables.ColorGradationTopForm = System.Drawing.Color.White;
 			this.buttonMergingTables.ColorGradationTopTo = System.Drawing.Color.White;
@@ -841,7 +841,7 @@ namespace BelmeTix
 			base.MinimizeBox = false;
 			base.Name = "FormTransferMaterials";
 			this.Text = "Materials transfer";
-			base.TypeIcon = SolveRix.ArbClass.TypeIcon.NotClose;
+			base.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
 			base.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(FormSeparatePrinting_OnReloadSize);
 			base.Shown += new System.EventHandler(FormTransferMaterials_Shown);
 			this.panelGridTo.ResumeLayout(false);

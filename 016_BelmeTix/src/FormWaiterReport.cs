@@ -396,7 +396,7 @@ namespace BelmeTix
             this.pickerEndTime.Size = new System.Drawing.Size(177, 20);
             this.pickerEndTime.TabIndex = 7;
             this.pickerEndTime.TitleLabel = "To time";
-            this.pickerEndTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.ttTime;
+            this.pickerEndTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerEndTime.Value = new System.DateTime(2018, 12, 10, 14, 41, 3, 0);
             // 
             // pickerStartTime
@@ -414,7 +414,7 @@ namespace BelmeTix
             this.pickerStartTime.Size = new System.Drawing.Size(177, 20);
             this.pickerStartTime.TabIndex = 6;
             this.pickerStartTime.TitleLabel = "From time";
-            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.ttTime;
+            this.pickerStartTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerStartTime.Value = new System.DateTime(2018, 11, 29, 15, 41, 15, 0);
             // 
             // checkDetailsBill

@@ -182,7 +182,7 @@ namespace BelmeTix
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 0);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(1000, 59);
-            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.LeftToRight;
+            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // arbPanel1
@@ -193,7 +193,7 @@ namespace BelmeTix
             this.arbPanel1.Location = new System.Drawing.Point(817, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(183, 59);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.LeftToRight;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.arbPanel1.TabIndex = 136;
             // 
             // butOrder
@@ -206,7 +206,7 @@ namespace BelmeTix
             this.butOrder.Size = new System.Drawing.Size(100, 50);
             this.butOrder.TabIndex = 132;
             this.butOrder.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butOrder.TypeImage = SolveRix.ArbClass.TypeImage.Homeland;
+            this.butOrder.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butOrder.UseVisualStyleBackColor = true;
             this.butOrder.Click += new System.EventHandler(this.butOrder_Click);
             // 
@@ -220,7 +220,7 @@ namespace BelmeTix
             this.buttonLock.Size = new System.Drawing.Size(48, 48);
             this.buttonLock.TabIndex = 134;
             this.buttonLock.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonLock.TypeImage = SolveRix.ArbClass.TypeImage.halalan;
+            this.buttonLock.TypeImage = SolveRix.ArbClass.TypeImage.Lock;
             this.buttonLock.UseVisualStyleBackColor = true;
             this.buttonLock.Click += new System.EventHandler(this.buttonLock_Click);
             // 

@@ -360,7 +360,7 @@ namespace BelmeTix
 			this.arbPanel1.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel1.Name = "arbPanel1";
 			this.arbPanel1.Size = new System.Drawing.Size(325, 415);
-			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Group;
+			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
 			this.arbPanel1.TabIndex = 137;
             // 
             // butAddCustomer
@@ -433,7 +433,7 @@ namespace BelmeTix
 			// editCustomers
 			// 
 			this.editCustomers.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-			this.editCustomers.CustomerType = DorleVel.ArbPluginClass.CustType.None;
+			this.editCustomers.CustomerType = DorleVel.ArbPluginClass.CustType.CustomerSupplier;
 			this.editCustomers.FieldCode = "Code";
 			this.editCustomers.FieldGUID = "GUID";
 			this.editCustomers.FieldLatinName = "LatinName";
@@ -500,7 +500,7 @@ namespace BelmeTix
 			this.IsConnection = true;
 			this.Name = "frmCallCentre";
 			this.Text = "Call Centre";
-			this.TypeIcon = SolveRix.ArbClass.TypeIcon.Main;
+			this.TypeIcon = SolveRix.ArbClass.TypeIcon.Pos;
 			this.Load += new System.EventHandler(this.frmCallCentre_Load);
 			this.panel1.ResumeLayout(false);
 			this.arbPanel1.ResumeLayout(false);

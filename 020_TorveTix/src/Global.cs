@@ -531,15 +531,15 @@ namespace TorveTix
             {
                 if (ArbSetting.indexLangApp == 1)
                 {
-                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.Arabic, ArbSetting.indexLangApp);
+                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.EngToArb, ArbSetting.indexLangApp);
                 }
                 else if (ArbSetting.indexLangApp == 0)
                 {
-                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.English, ArbSetting.indexLangApp);
+                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.None, ArbSetting.indexLangApp);
                 }
                 else
                 {
-                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.Other, ArbSetting.indexLangApp);
+                    ArbGlobal.lang.Load(SolveRix.ArbClass.LanguageType.EngToLat, ArbSetting.indexLangApp);
                 }
             }
             catch (Exception ex)

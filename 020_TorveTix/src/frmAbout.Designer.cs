@@ -846,7 +846,7 @@ namespace TorveTix
             this.arPanel2.Name = "arPanel2";
             this.arPanel2.Size = new System.Drawing.Size(719, 100);
             this.arPanel2.TabIndex = 6;
-            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.BackwardDiagonal;
+            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgBackwardDiagonal;
             // 
             // frmAbout
             // 

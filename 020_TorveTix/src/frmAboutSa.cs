@@ -131,7 +131,7 @@ namespace TorveTix
             this.arPanel2.Name = "arPanel2";
             this.arPanel2.Size = new System.Drawing.Size(573, 100);
             this.arPanel2.TabIndex = 6;
-            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Solid;
+            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // labelViewer
             // 

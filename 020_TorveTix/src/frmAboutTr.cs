@@ -129,7 +129,7 @@ namespace TorveTix
             arPanel2.Name = "arPanel2";
             arPanel2.Size = new System.Drawing.Size(573, 100);
             arPanel2.TabIndex = 6;
-            arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // labelViewer
             // 

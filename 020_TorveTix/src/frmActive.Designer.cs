@@ -114,7 +114,7 @@ partial class frmActive {
             this.arPanel2.Name = "arPanel2";
             this.arPanel2.Size = new System.Drawing.Size(491, 173);
             this.arPanel2.TabIndex = 6;
-            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Active;
+            this.arPanel2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textIMEI
             // 

@@ -286,7 +286,7 @@ namespace TorveTix
         {
             // Wired to buttonReinstall in InitializeComponent despite the handler's name; it
             // requests a reinstallation, not a plain update.
-            ArbPluginGlobal.frmPluginMain().checkUpdate(ArbPluginClass.UpdateType.Reinstallation);
+            ArbPluginGlobal.frmPluginMain().checkUpdate(ArbPluginClass.UpdateType.Reinstall);
         }
 
         // ==================================================================
@@ -294,7 +294,7 @@ namespace TorveTix
         // ==================================================================
         {
             // The main plugin form does the work; this form only picks the update kind.
-            ArbPluginGlobal.frmPluginMain().checkUpdate(ArbPluginClass.UpdateType.Update);
+            ArbPluginGlobal.frmPluginMain().checkUpdate(ArbPluginClass.UpdateType.Manual);
         }
 
         // ==================================================================

@@ -85,7 +85,7 @@ namespace TorveTix
             this.buttonOk.TabIndex = 0;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.ok;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -102,7 +102,7 @@ namespace TorveTix
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.cancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -127,7 +127,7 @@ namespace TorveTix
             this.panelInput.Name = "panelInput";
             this.panelInput.Size = new System.Drawing.Size(389, 388);
             this.panelInput.TabIndex = 6;
-            this.panelInput.TypeGradient = SolveRix.ArbClass.ArTypeGradient.vertical;
+            this.panelInput.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // checkIsAuto
             // 

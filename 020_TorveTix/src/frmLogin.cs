@@ -1,7 +1,6 @@
 using QuasaLin;
 using ArbNFCCoder;
 using DorleVel;
-//TMPX using ArbPlugin.Classes;
 using SolveRix;
 using static SolveRix.ArbClass;
 using TorveTix.Properties;

@@ -118,7 +118,7 @@ namespace TorveTix
                 {
                     workerCheckActive.RunWorkerAsync();
                     if (ArbPluginSetting.isAutoUpdate)
-                        checkUpdate(ArbPluginClass.UpdateType.Check);
+                        checkUpdate(ArbPluginClass.UpdateType.Auto);
                     else
                         menuUpdate.Visible = false;
                 }
@@ -213,7 +213,7 @@ namespace TorveTix
                 {
                     // Offline sync is opened only after a full connection succeeds and settings
                     // are loaded afterwards, so settings come from the connected database.
-                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.offline)
+                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Offline)
                         if (!ArbDBReg.getGuidDBSync().Equals("") && ArbDBReg.getIsSyncStartup())
                             new MiderexDbSyncOffline().openConnection();
                     Setting.reloadSetting();
@@ -389,11 +389,11 @@ namespace TorveTix
                 // Index 1 loads English, index 0 loads Farsi, and any other index loads the system
                 // language.
                 if (ArbSetting.indexLangApp == 1)
-                    Lang.Load(ArbClass.LanguageType.laEnglish, ArbSetting.indexLangApp);
+                    Lang.Load(ArbClass.LanguageType.EngToArb, ArbSetting.indexLangApp);
                 else if (ArbSetting.indexLangApp == 0)
-                    Lang.Load(ArbClass.LanguageType.laFarsi, ArbSetting.indexLangApp);
+                    Lang.Load(ArbClass.LanguageType.None, ArbSetting.indexLangApp);
                 else
-                    Lang.Load(ArbClass.LanguageType.laSystem, ArbSetting.indexLangApp);
+                    Lang.Load(ArbClass.LanguageType.EngToLat, ArbSetting.indexLangApp);
                 setLang();
                 GalleryBack.IsReload = true;
             }
@@ -596,7 +596,7 @@ namespace TorveTix
                     // fails is not picked up again on the next poll.
                     Global.conPrinter.execute("delete from Network where GUID = " + ArbDBConvert.quotedGuid(guid));
                     printerServerHistory(keyName, printGuid, printerGuid, isLatin, branchGuid);
-                    rs.moveNext();
+                    rs.moveToNext();
                 }
             }
             catch (Exception Err)

@@ -36,7 +36,7 @@ namespace TorveTix
         {
             try
             {
-                checkUpdate(ArbPluginClass.UpdateType.one);
+                checkUpdate(ArbPluginClass.UpdateType.Manual);
             }
             catch (Exception ex)
             {
@@ -64,14 +64,14 @@ namespace TorveTix
                 // and are silently ignored otherwise.
                 if (id.Equals("backup_date"))
                 {
-                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.offline)
+                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Offline)
                     {
                         ArbDBGlobal.backupDate();
                     }
                 }
                 else if (id.Equals("backup_time"))
                 {
-                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.offline)
+                    if (ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Offline)
                     {
                         ArbDBGlobal.backupTime();
                     }

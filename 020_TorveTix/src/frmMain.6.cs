@@ -54,8 +54,8 @@ namespace TorveTix
             {
                 // Both keys include the user GUID, so each user has their own quick-button layout
                 // stored in the registry.
-                bool isSmall = ArbReg.registryDB.ReadBool("quick_buttons_" + ArbDBUser.GuidValue + "_Small_Icons");
-                bool isText = ArbReg.registryDB.ReadBool("quick_buttons_" + ArbDBUser.GuidValue + "_Show_Text");
+                bool isSmall = ArbReg.registryDB.ReadBool("quick_buttons_" + ArbDBUser.GuidValue + "_Small_Icons", false);
+                bool isText = ArbReg.registryDB.ReadBool("quick_buttons_" + ArbDBUser.GuidValue + "_Show_Text", false);
                 if (isSmall)
                 {
                     toolStripMain.ImageScalingSize = new System.Drawing.Size(32, 32);
@@ -244,7 +244,7 @@ namespace TorveTix
 
                 // The session open entry is written after any sync, so it goes to whichever
                 // database the sync left current.
-                addUserLog(ArbDBClass.StateUserLog.Open);
+                addUserLog(ArbDBClass.StateUserLog.Login);
 
                 ArbGlobal.branchInfo = Global.getBranchInfo(ArbDBUser.BranchGUID);
 
@@ -262,11 +262,11 @@ namespace TorveTix
             {
                 // Open maps to 0 and Close to 1. Any other state falls back to 0.
                 int stateInt = 0;
-                if (state == ArbDBClass.StateUserLog.Open)
+                if (state == ArbDBClass.StateUserLog.Login)
                 {
                     stateInt = 0;
                 }
-                else if (state == ArbDBClass.StateUserLog.Close)
+                else if (state == ArbDBClass.StateUserLog.Logout)
                 {
                     stateInt = 1;
                 }
@@ -312,7 +312,7 @@ namespace TorveTix
                 // later syncs do not open it again.
                 if (!startFilePath.Equals(""))
                 {
-                    openSmartDesign(this, startFilePath);
+                    openSmartDesign(this, startFilePath, "00000000-0000-0000-0000-000000000000");
                     startFilePath = "";
                 }
             }
@@ -760,7 +760,7 @@ namespace TorveTix
                 // they stay set even when OpenConnection returns false.
                 ArbGlobal.infoDB.isConOffline1 = true;
                 ArbGlobal.infoDB.databaseOffline = ArbDBGlobal.databaseMain.DBName;
-                isFullConnect = Global.OpenConnection(ArbDBReg.getGuidDBSync(), ArbDBReg.LoginDatabase);
+                isFullConnect = Global.OpenConnection(ArbDBReg.getGuidDBSync(), ArbDBReg.LoginDatabase, true);
                 if (isFullConnect)
                 {
                     // Open forms are walked from the last index down to the first, so a form that

@@ -5,15 +5,10 @@ namespace TorveTix {
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    //TMPX using ArbAccounting;
-    //TMPX using ArbAppControl;
     using QuasaLin;
-    //TMPX using ArbComboBoxControl;
-    //TMPX using ArbCalendarDLLControl;
     using static SolveRix.MiderexDataGridView;
     using static SolveRix.ArbGlobal;
     using SolveRix;
-    //TMPX using Arb_Process_Watcher;
     using System.IO;
     using System.Net.NetworkInformation;
     using System.Runtime.InteropServices;    // DllImport
@@ -25,12 +20,9 @@ namespace TorveTix {
     using System.Linq.Expressions;
     using static System.Net.Mime.MediaTypeNames;
     using Microsoft.Win32;
-    //TMPX using Arb_Cachier;
     using System.Threading.Tasks;
     using System.Net.Http;
     using System.Management;
-    //TMPX using ArbAccountingGL;
-    //TMPX using ArbAllPackage;
 
     #region==== Class Pos ======
     public partial class frmMain : DorleVel.ArbPluginFormMain
@@ -463,7 +455,7 @@ namespace TorveTix {
  + ", @GUID, @DeviceSave, @IsOffline, @IsRecycleBin, @SecurityID"
  + ", @Signatures, @ReferenceGUID, @ModifiedDate, @EditorGUID, @UserGUID"
  + ") ";
-                            ArbDBStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
+                            ArbDbStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
                             if (pdbs.Bills[i].BillsPatternsGUID == "8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2")
                                 ins1.bindInt("@Number", pid1);
                             if (pdbs.Bills[i].BillsPatternsGUID == "8DC7CE8C-5271-5CD9-B2DD-89FD4D713CF2")
@@ -539,7 +531,7 @@ namespace TorveTix {
                                     {
                                         //صندوق نقدي DEBIT
                                         sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + dbs[0].getGuid("CashAccGUID") + "' ";
-                                        ArbDBStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd0.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
                                         try
@@ -553,7 +545,7 @@ namespace TorveTix {
 
                                         //بضاعة  CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + "432BF919-CB5B-4246-8EE9-2B6EF4F1C087" + "' ";
-                                        ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Credit", pdbs.Bills[i].TotalFinal);
 
                                         try
@@ -570,7 +562,7 @@ namespace TorveTix {
                                     {
                                         //زبون DEBIT
                                         sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + SqlText(pdbs.Bills[i].CustAccGUID) + "' ";
-                                        ArbDBStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd0.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
                                         try
@@ -584,7 +576,7 @@ namespace TorveTix {
 
                                         //بضاعة CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + "432BF919-CB5B-4246-8EE9-2B6EF4F1C087" + "' ";
-                                        ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Credit", pdbs.Bills[i].TotalFinal);
 
                                         try
@@ -603,14 +595,14 @@ namespace TorveTix {
                                     {
                                         //بضاعة  DEBIT
                                         sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + "2842AC64-2873-42D9-8ECA-5DBF323E4CE3" + "' ";
-                                        ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
                                         _upd1.executeUpdate();
 
                                         //صندوق نقدي CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + dbs[0].getGuid("CashAccGUID") + "' ";
-                                        ArbDBStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd0.bindDouble("@Credit", pdbs.Bills[i].TotalFinal);
                                         try
                                         {
@@ -626,14 +618,14 @@ namespace TorveTix {
                                     {
                                         //بضاعة  DEBIT
                                         sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + "2842AC64-2873-42D9-8ECA-5DBF323E4CE3" + "' ";
-                                        ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
                                         _upd1.executeUpdate();
 
                                         //مورد CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + SqlText(pdbs.Bills[i].CustAccGUID) + "' ";
-                                        ArbDBStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
+                                        ArbDbStatement _upd0 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd0.bindDouble("@Credit", pdbs.Bills[i].TotalFinal);
 
                                         try
@@ -663,7 +655,7 @@ namespace TorveTix {
 
 
                                 sql = "update Materials " + " set " + " Qty = Qty - @Qty" + " where GUID = '" + SqlText(F) + "' ";
-                                ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd1.bindDouble("@Qty", t);
 
                                 try
@@ -681,7 +673,7 @@ namespace TorveTix {
                                 if (dt.Length > 0)
                                 {
                                     sql = "update StoresInventory " + " set " + " Qty = Qty - @Qty" + " where MaterialGUID='" + SqlText(F) + "' and StoreGUID='" + dbs[0].getGuid("StoreGUID") + "'";
-                                    ArbDBStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
+                                    ArbDbStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
                                     _upd2.bindDouble("@Qty", t);
 
                                     try
@@ -697,7 +689,7 @@ namespace TorveTix {
                                 else
                                 {
                                     sql = "insert into StoresInventory (GUID, MaterialGUID, StoreGUID, Qty) Values (@GUID, @MaterialGUID, @StoreGUID, @Qty)";
-                                    ArbDBStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
+                                    ArbDbStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
                                     ins.bindGuid("@GUID", ArbDBGlobal.newGuid());
                                     ins.bindGuid("@MaterialGUID", F);
                                     ins.bindGuid("@StoreGUID", dbs[0].getGuid("StoreGUID"));
@@ -726,7 +718,7 @@ namespace TorveTix {
                                 });
 
                                 sql = "update Materials " + " set " + " Qty = Qty + @Qty" + " where GUID = '" + SqlText(F) + "' ";
-                                ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd1.bindDouble("@Qty", t);
 
                                 try
@@ -744,7 +736,7 @@ namespace TorveTix {
                                 if (dt.Length > 0)
                                 {
                                     sql = "update StoresInventory " + " set " + " Qty = Qty + @Qty" + " where MaterialGUID='" + SqlText(F) + "' and StoreGUID='" + dbs[0].getGuid("StoreGUID") + "'";
-                                    ArbDBStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
+                                    ArbDbStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
                                     _upd2.bindDouble("@Qty", t);
 
                                     try
@@ -760,7 +752,7 @@ namespace TorveTix {
                                 else
                                 {
                                     sql = "insert into StoresInventory (GUID, MaterialGUID, StoreGUID, Qty) Values (@GUID, @MaterialGUID, @StoreGUID, @Qty)";
-                                    ArbDBStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
+                                    ArbDbStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
                                     ins.bindGuid("@GUID", ArbDBGlobal.newGuid());
                                     ins.bindGuid("@MaterialGUID", F);
                                     ins.bindGuid("@StoreGUID", dbs[0].getGuid("StoreGUID"));
@@ -796,7 +788,7 @@ namespace TorveTix {
  ,@CostGUID, @StoreGUID, @Printer, @GUID, @ParentGUID, @ExpireDate, @ModifiedDate, @UserGUID) ";
 
 
-                            ArbDBStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
+                            ArbDbStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
                             ins1.bindInt("@Number", pdbs.BillItems[i].Number);
                             ins1.bindGuid("@MaterialGUID", pdbs.BillItems[i].MaterialGUID);
                             ins1.bindGuid("@VatGUID", pdbs.BillItems[i].VatGUID);
@@ -871,7 +863,7 @@ namespace TorveTix {
   " ,@UserGUID " +
   ") ";
 
-                            ArbDBStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
+                            ArbDbStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
                             if (pdbs.Bonds[i].BondsPatternsGUID == "8DD7CE8C-6271-6CD1-B2DD-89FD4D713CF2")
                             {
                                 ins.bindInt("@Number", pid1x);
@@ -921,7 +913,7 @@ namespace TorveTix {
 
 
                                 sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + SqlText(F) + "' ";
-                                ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd1.bindDouble("@Debit", t);
 
                                 try
@@ -934,7 +926,7 @@ namespace TorveTix {
                                 }
 
                                 sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + SqlText(C) + "' ";
-                                ArbDBStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd2.bindDouble("@Credit", t);
 
                                 try
@@ -962,7 +954,7 @@ namespace TorveTix {
 
 
                                 sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + SqlText(C) + "' ";
-                                ArbDBStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd1.bindDouble("@Debit", t);
 
                                 try
@@ -975,7 +967,7 @@ namespace TorveTix {
                                 }
 
                                 sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + SqlText(F) + "' ";
-                                ArbDBStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
+                                ArbDbStatement _upd2 = ArbDBGlobal.conMain.compileStatement(sql);
                                 _upd2.bindDouble("@Credit", t);
 
                                 try
@@ -1011,7 +1003,7 @@ namespace TorveTix {
   " ,@UserGUID " +
   ") ";
 
-                            ArbDBStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
+                            ArbDbStatement ins = ArbDBGlobal.conMain.compileStatement(sql);
                             ins.bindInt("@Number", pid1y);
                             ins.bindGuid("@GUID", pdbs.EntryBonds[i].GUID);
                             ins.bindDate("@Date", pdbs.EntryBonds[i].Date);
@@ -1049,7 +1041,7 @@ namespace TorveTix {
 ,@GUID, @ParentGUID, @ModifiedDate, @UserGUID
 ) ";
 
-                            ArbDBStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
+                            ArbDbStatement ins1 = ArbDBGlobal.conMain.compileStatement(sql);
                             ins1.bindInt("@Number", pdbs.EntryBondsItems[i].Number);
                             ins1.bindGuid("@AccountGUID", pdbs.EntryBondsItems[i].AccountGUID);
                             ins1.bindGuid("@ContraAccGUID", pdbs.EntryBondsItems[i].ContraAccGUID);

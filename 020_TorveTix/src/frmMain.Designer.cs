@@ -3,13 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
-//TMPX using ArbPlugin.Extension;
 using System.Collections.Generic;
 using ArbExtra;
 using System.IO;
 using System.Data.OleDb;
 using ArbExtra;
-//TMPX using ArbExtra.Report;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

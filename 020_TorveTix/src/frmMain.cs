@@ -125,7 +125,7 @@ namespace TorveTix
 
         string fileDownload = "";
         string pathDownload = "";
-        ArbPluginClass.UpdateType checkUpdateType = ArbPluginClass.UpdateType.None;
+        ArbPluginClass.UpdateType checkUpdateType = ArbPluginClass.UpdateType.Auto;
 
         /// <summary>
         /// Takes the first command-line argument. Recognised switches choose the startup screen;
@@ -141,11 +141,11 @@ namespace TorveTix
                     // Switches must match exactly after trimming, so "/POS" or "-pos" is not
                     // recognised.
                     if (path.Trim() == "/pos")
-                        Global.stateApp.typeShow = ArbClass.TypeShowApp.POS_StartPOS;
+                        Global.stateApp.typeShow = ArbClass.TypeShowApp.Pos;
                     else if (path.Trim() == "/search")
-                        Global.stateApp.typeShow = ArbClass.TypeShowApp.POS_SearchBill;
+                        Global.stateApp.typeShow = ArbClass.TypeShowApp.Search;
                     else if (path.Trim() == "/tables")
-                        Global.stateApp.typeShow = ArbClass.TypeShowApp.POS_TableControl;
+                        Global.stateApp.typeShow = ArbClass.TypeShowApp.Tables;
                     else if (File.Exists(path) && Path.GetExtension(path).ToLower() == ".rpg")
                     {
                         startFilePath = path;
@@ -234,7 +234,7 @@ namespace TorveTix
                 // This relies on every special startup mode (POS, search, tables) having an enum
                 // value greater than Main. In those modes the whole menu strip and panel stay
                 // hidden whatever isView is.
-                if (Global.stateApp.typeShow > ArbClass.TypeShowApp.Main)
+                if (Global.stateApp.typeShow > ArbClass.TypeShowApp.None)
                 {
                     menuStripMain.Visible = false;
                     panelStrip.Visible = false;
@@ -269,7 +269,7 @@ namespace TorveTix
                 splash.ShowDialog(this);
                 // The strip panel is shown only in the normal main mode, which matches the hiding
                 // done in menuSettingStart.
-                if (Global.stateApp.typeShow == ArbClass.TypeShowApp.Main)
+                if (Global.stateApp.typeShow == ArbClass.TypeShowApp.None)
                 {
                     panelStrip.Visible = true;
                 }
@@ -625,7 +625,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style1;
+                Global.styleApplication = ArbClass.StyleApp.tpClassic;
                 // The style is stored as its number so StartSetting can restore it on the next run
                 // through setStyleInt.
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
@@ -653,13 +653,13 @@ namespace TorveTix
         {
             try
             {
-                menuStyleBule.Checked = Global.styleApplication == ArbClass.StyleApp.Style2;
-                menuStyleGreen.Checked = Global.styleApplication == ArbClass.StyleApp.Style3;
-                menuStyleAndroid.Checked = Global.styleApplication == ArbClass.StyleApp.Style4;
-                menuStyleClassic.Checked = Global.styleApplication == ArbClass.StyleApp.Style1;
+                menuStyleBule.Checked = Global.styleApplication == ArbClass.StyleApp.tpBlue;
+                menuStyleGreen.Checked = Global.styleApplication == ArbClass.StyleApp.tpGreen;
+                menuStyleAndroid.Checked = Global.styleApplication == ArbClass.StyleApp.tpAndroid;
+                menuStyleClassic.Checked = Global.styleApplication == ArbClass.StyleApp.tpClassic;
 
-                menuStyleRed.Checked = Global.styleApplication == ArbClass.StyleApp.Style6;
-                menuStyleGray.Checked = Global.styleApplication == ArbClass.StyleApp.Style5;
+                menuStyleRed.Checked = Global.styleApplication == ArbClass.StyleApp.tpRed;
+                menuStyleGray.Checked = Global.styleApplication == ArbClass.StyleApp.tpGray;
             }
             catch (Exception ex)
             {
@@ -671,7 +671,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style2;
+                Global.styleApplication = ArbClass.StyleApp.tpBlue;
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
                 ArbPluginGlobal.refreshStyle();
                 reloadMenuStyle();
@@ -687,7 +687,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style3;
+                Global.styleApplication = ArbClass.StyleApp.tpGreen;
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
                 ArbPluginGlobal.refreshStyle();
                 reloadMenuStyle();
@@ -703,7 +703,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style5;
+                Global.styleApplication = ArbClass.StyleApp.tpGray;
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
                 ArbPluginGlobal.refreshStyle();
                 reloadMenuStyle();
@@ -719,7 +719,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style6;
+                Global.styleApplication = ArbClass.StyleApp.tpRed;
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
                 ArbPluginGlobal.refreshStyle();
                 reloadMenuStyle();
@@ -735,7 +735,7 @@ namespace TorveTix
         {
             try
             {
-                Global.styleApplication = ArbClass.StyleApp.Style4;
+                Global.styleApplication = ArbClass.StyleApp.tpAndroid;
                 Reg.styleApp = Global.getStyleInt(Global.styleApplication);
                 ArbPluginGlobal.refreshStyle();
                 reloadMenuStyle();

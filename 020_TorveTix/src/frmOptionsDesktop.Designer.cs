@@ -164,7 +164,7 @@ namespace TorveTix
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -390,7 +390,7 @@ namespace TorveTix
             this.editMaxUseMemorySize.TabIndex = 1035;
             this.editMaxUseMemorySize.Text = "0";
             this.editMaxUseMemorySize.TitleLabel = "Maximum memory used";
-            this.editMaxUseMemorySize.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.DigitOnly;
+            this.editMaxUseMemorySize.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editTimeAutoLock
             // 
@@ -402,7 +402,7 @@ namespace TorveTix
             this.editTimeAutoLock.TabIndex = 1031;
             this.editTimeAutoLock.Text = "0";
             this.editTimeAutoLock.TitleLabel = "Lock screen time";
-            this.editTimeAutoLock.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.DigitOnly;
+            this.editTimeAutoLock.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editPathBackupOnline
             // 
@@ -439,7 +439,7 @@ namespace TorveTix
             this.editSizeFontWin.TabIndex = 80;
             this.editSizeFontWin.Text = "0";
             this.editSizeFontWin.TitleLabel = "Size Font";
-            this.editSizeFontWin.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.DigitOnly;
+            this.editSizeFontWin.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // tabQR
             // 
@@ -496,7 +496,7 @@ namespace TorveTix
             this.editPortQR.TabIndex = 71;
             this.editPortQR.Text = "0";
             this.editPortQR.TitleLabel = "Port";
-            this.editPortQR.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.DigitOnly;
+            this.editPortQR.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editTitleQR
             // 
@@ -985,7 +985,7 @@ namespace TorveTix
             this.Name = "frmOptionsDesktop";
             this.RegName = "OptionsDesktop";
             this.Text = "Options";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Settings;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
             this.Load += new System.EventHandler(this.frmOptionsDesktop_Load);
             this.panelButton.ResumeLayout(false);
             this.arbPanel2.ResumeLayout(false);

@@ -163,7 +163,7 @@ namespace TorveTix
             this.panelBottomCenter2.Location = new System.Drawing.Point(0, 0);
             this.panelBottomCenter2.Name = "panelBottomCenter2";
             this.panelBottomCenter2.Size = new System.Drawing.Size(213, 40);
-            this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.Color;
+            this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottomCenter2.TabIndex = 110;
             // 
             // buttonDefault
@@ -200,7 +200,7 @@ namespace TorveTix
             this.arbPanel4.Location = new System.Drawing.Point(362, 0);
             this.arbPanel4.Name = "arbPanel4";
             this.arbPanel4.Size = new System.Drawing.Size(105, 40);
-            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Color;
+            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel4.TabIndex = 111;
             // 
             // buttonClose

@@ -51,7 +51,7 @@ namespace TorveTix
             this.panelSplash.Name = "panelSplash";
             this.panelSplash.Size = new System.Drawing.Size(640, 400);
             this.panelSplash.TabIndex = 1;
-            this.panelSplash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.panelSplash.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // labelLoadSplash
             //

@@ -22,7 +22,7 @@ public partial class Session
     public string Virtual(string db, string key)
     {
         const string objs = "select name, rowid as id, rowid as object_id, case type when 'view' then 'V' when 'trigger' then 'TR' when 'index' then 'K' else 'U' end as xtype, " +
-                            "case type when 'view' then 'V' when 'trigger' then 'TR' when 'index' then 'K' else 'U' end as type, 1 as uid, 0 as parent_obj, 1 as schema_id, '2000-01-01 00:00:00' as crdate from sqlite_master where name not like 'sqlite_%' and name not like '\\_\\_%' escape '\\' " +
+                            "case type when 'view' then 'V' when 'trigger' then 'TR' when 'index' then 'K' else 'U' end as type, 1 as uid, 0 as parent_obj, 1 as schema_id, '2000-01-01 00:00:00' as crdate from sqlite_master where type in ('table', 'view', 'trigger') and name not like 'sqlite_%' and name not like '\\_\\_%' escape '\\' " +
                             "union all select name, 1000000 + rowid, 1000000 + rowid, 'P', 'P', 1, 0, 1, '2000-01-01 00:00:00' from __procs";
         const string cols = "select m.name as TABLE_NAME, p.name as COLUMN_NAME, dtype_(p.type) as DATA_TYPE, p.cid + 1 as ORDINAL_POSITION, case when p.\"notnull\" then 'NO' else 'YES' end as IS_NULLABLE, " +
                             "p.dflt_value as COLUMN_DEFAULT, null as CHARACTER_MAXIMUM_LENGTH, 'dbo' as TABLE_SCHEMA, m.rowid as id, m.rowid as object_id, p.name as name, p.cid + 1 as colid, p.cid + 1 as column_id " +

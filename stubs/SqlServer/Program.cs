@@ -65,11 +65,11 @@ public class TokenWriter
     public void BVar(string s) { s ??= ""; B(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
     public void UsVar(string s) { s ??= ""; U16(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
-    public void Done(int status, long count, bool inProc = false, int token = 0)
+    public void Done(int status, long count, bool inProc = false, int token = 0, int curCmd = 0xC5)
     {
         B(token != 0 ? token : inProc ? 0xFF : 0xFD);
         lastDone = (int)Buf.Position;
-        U16(status | 0x01); U16(0xC1); I64(count);
+        U16(status | 0x01); U16(curCmd); I64(count);
     }
     /// <summary>Clears the MORE bit of the last DONE token, or adds a final DONE.</summary>
     public void Finish(bool rpc = false)
@@ -166,7 +166,7 @@ public class TokenWriter
     {
         ColMetadata(r.Cols);
         foreach (var row in r.Rows) { B(0xD1); for (int i = 0; i < r.Cols.Count; i++) Value(r.Cols[i], row[i]); }
-        Done(0x10, r.Rows.Count, inProc);
+        Done(0x10, r.Rows.Count, inProc, 0, 0xC1);
     }
 }
 

@@ -62,7 +62,7 @@ public partial class Session : IDisposable
     }
 
     // ---- requests ----
-    static string AfterHeaders(byte[] m, out int pos) { pos = m.Length >= 4 ? BitConverter.ToInt32(m, 0) : 0; if (pos < 4 || pos > m.Length) pos = 0; return null; }
+    static void AfterHeaders(byte[] m, out int pos) { pos = m.Length >= 4 ? BitConverter.ToInt32(m, 0) : 0; if (pos < 4 || pos > m.Length) pos = 0; }
 
     public byte[] Batch(byte[] m)
     {
@@ -83,13 +83,19 @@ public partial class Session : IDisposable
         }
     }
 
-    void Fail(Exception e)
+    static (string, int) Clean(Exception e)
     {
         var msg = e is SqliteException se ? se.Message.Replace("SQLite Error " + se.SqliteErrorCode + ": ", "").Trim('\'', ' ', '.') : e.Message;
         int num = e is SqlErr x ? x.Number : 50000;
         foreach (var (re, text, n) in Errors)
             if (e is SqliteException && System.Text.RegularExpressions.Regex.Match(msg, re) is { Success: true } mt) { msg = string.Format(text, mt.Groups[1].Value); num = n; break; }
+        return (msg, num);
+    }
+
+    void Fail(Exception e)
+    {
         if (e is not SqlErr && e is not SqliteException) Console.Error.WriteLine(e);
+        var (msg, num) = Clean(e);
         V.LastError = msg;
         w.Error(msg, num);
         w.Done(0x02, 0, inProc);
@@ -163,7 +169,6 @@ public partial class Session : IDisposable
                 if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
                 {
                     var f = new Frame();
-                    var decl = args.Count > 1 ? args[1].Value as string ?? "" : "";
                     foreach (var a in args.Skip(2)) { f.Vars[a.Name.ToLowerInvariant()] = a.Value; f.Types[a.Name.ToLowerInvariant()] = a.TypeName; }
                     RunText(args[0].Value as string ?? "", f);
                     WriteOutputs(args.Skip(2), f);
@@ -294,7 +299,7 @@ public partial class Session : IDisposable
         using var cmd = Cmd(sql);
         foreach (var kv in ps) cmd.Parameters.AddWithValue(kv.Key, kv.Value ?? DBNull.Value);
         using var r = cmd.ExecuteReader();
-        if (r.FieldCount == 0) { r.Close(); if (send) Done(r.RecordsAffected < 0 ? 0 : r.RecordsAffected, r.RecordsAffected >= 0); return null; }
+        if (r.FieldCount == 0) { r.Close(); if (Trace) Console.WriteLine("affected " + r.RecordsAffected); if (send) Done(r.RecordsAffected < 0 ? 0 : r.RecordsAffected, r.RecordsAffected >= 0); return null; }
         var res = new Result();
         var decl = new string[r.FieldCount];
         while (r.Read())
@@ -432,7 +437,7 @@ public partial class Session : IDisposable
             case BeginEndBlockStatement be2: foreach (var s2 in be2.StatementList.Statements) Exec(s2, tx, f); break;
             case TryCatchStatement tc:
                 try { foreach (var s2 in tc.TryStatements.Statements) Exec(s2, tx, f); }
-                catch (Exception e) when (e is SqlErr || e is SqliteException) { V.LastError = e.Message; foreach (var s2 in tc.CatchStatements.Statements) Exec(s2, tx, f); }
+                catch (Exception e) when (e is SqlErr || e is SqliteException) { V.LastError = Clean(e).Item1; foreach (var s2 in tc.CatchStatements.Statements) Exec(s2, tx, f); }
                 break;
             case ReturnStatement rs: if (rs.Expression != null) f.Ret = Scalar(tx, rs.Expression, f); throw new ReturnEx();
             case PrintStatement pr: w.Error(Convert.ToString(Scalar(tx, pr.Expression, f)) ?? "", 0, 0, true); break;
@@ -543,7 +548,6 @@ public partial class Session : IDisposable
         var pr = (ExecutableProcedureReference)spec.ExecutableEntity;
         var name = pr.ProcedureReference.ProcedureReference.Name.BaseIdentifier.Value;
         var args = pr.Parameters.Select(p => (p.Variable?.Name ?? "", p.ParameterValue is VariableReference vr && p.IsOutput ? f.Vars.GetValueOrDefault(vr.Name.ToLowerInvariant()) : Scalar(tx, p.ParameterValue, f))).ToList();
-        List<Param> ps = null;
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             var nf = new Frame();
@@ -555,6 +559,5 @@ public partial class Session : IDisposable
         foreach (var p in pr.Parameters.Where(p => p.IsOutput && p.ParameterValue is VariableReference))
             Assign(f, ((VariableReference)p.ParameterValue).Name, res.Vars.GetValueOrDefault((p.Variable?.Name ?? "").ToLowerInvariant()));
         if (spec.Variable != null) Assign(f, spec.Variable.Name, res.Ret ?? 0L);
-        _ = ps;
     }
 }

@@ -23,7 +23,13 @@ public class Tx : TSqlFragmentVisitor
         l.Add(new Ov { S = f.FirstTokenIndex, E = f.LastTokenIndex, F = fn });
     }
 
-    public string E(TSqlFragment f) => f == null ? "" : Emit(f.FirstTokenIndex, f.LastTokenIndex);
+    public string E(TSqlFragment f)
+    {
+        if (f == null) return "";
+        int a = f.FirstTokenIndex;
+        if (f is ExistsPredicate) while (a > 0 && toks[a].TokenType != TSqlTokenType.Exists) a--;
+        return Emit(a, f.LastTokenIndex);
+    }
     public string Emit(int a, int b)
     {
         var sb = new StringBuilder();
@@ -110,7 +116,6 @@ public class Tx : TSqlFragmentVisitor
     public override void Visit(IIfCall c) => Add(c, () => "(case when " + E(c.Predicate) + " then " + E(c.ThenExpression) + " else " + E(c.ElseExpression) + " end)");
     public override void Visit(ParameterlessCall c) => Add(c, () => c.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'");
     public override void Visit(BinaryExpression b) { if (b.BinaryExpressionType == BinaryExpressionType.Add) Add(b, () => "add_(" + E(b.FirstExpression) + ", " + E(b.SecondExpression) + ")"); }
-    public override void Visit(ExistsPredicate e) => Add(e, () => "exists " + E(e.Subquery));
     public override void Visit(SelectSetVariable s) => Add(s, () => E(s.Expression));
     public override void Visit(GlobalVariableExpression g) => Add(g, () => g.Name.ToLowerInvariant() switch
     {
@@ -123,8 +128,10 @@ public class Tx : TSqlFragmentVisitor
         if (q.TopRowFilter == null) return;
         var top = q.TopRowFilter;
         Add(top, () => "");
-        if (!top.Percent) Add(q, () => E(q) + " limit " + E(top.Expression));
+        if (!top.Percent) Add(q, () => unionParts.Contains(q) ? "select * from (" + E(q) + " limit " + E(top.Expression) + ")" : E(q) + " limit " + E(top.Expression));
     }
+    readonly HashSet<QueryExpression> unionParts = new();
+    public override void Visit(BinaryQueryExpression b) { unionParts.Add(b.FirstQueryExpression); unionParts.Add(b.SecondQueryExpression); }
 
     public override void Visit(SelectStatement s)
     {

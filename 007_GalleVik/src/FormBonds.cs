@@ -957,7 +957,7 @@ namespace GalleVik
                 }
                 else
                 {
-                    DorleVel.ArbFormGallery uForm = new DorleVel.ArbFormGallery();
+                    ArbFormGallery uForm = new ArbFormGallery();
                     uForm.PhotoGUID = qry.GuidValue;
                     uForm.ShowDialogLang(this);
                 }

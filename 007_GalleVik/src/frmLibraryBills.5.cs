@@ -871,6 +871,20 @@ namespace GalleVik
             }
         }
 
+        private void editFirstPaymentPoints_TextChanged(object sender, EventArgs e)
+        {
+            if (!qry.IsRunGetRow)
+            {
+                reloadTotal();
+            }
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            // The query owns this button (qry.ButtonDelete) and deletes the bill on the same
+            // click, after its own confirmation; nothing is left for the form to do.
+        }
+
         private void editExtraTable_OnClickButton(object sender, EventArgs e)
         {
             if (billsPatterns.isShowExtraTable)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SolveRix;
 using DorleVel;
 using QuasaLin;
-using ArbExtra;
 
 namespace EvdeLio
 {

@@ -189,7 +189,7 @@ namespace EvdeLio
             this.editCurrencyVal.TabIndex = 5;
             this.editCurrencyVal.Text = "0";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.eFloat;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPartPrecision
             // 
@@ -203,7 +203,7 @@ namespace EvdeLio
             this.editPartPrecision.TabIndex = 6;
             this.editPartPrecision.Text = "0";
             this.editPartPrecision.TitleLabel = "Precision";
-            this.editPartPrecision.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.eFloat;
+            this.editPartPrecision.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPartLatinName
             // 

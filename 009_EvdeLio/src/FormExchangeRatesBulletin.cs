@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 using QuasaLin;
@@ -312,7 +311,7 @@ namespace EvdeLio
             butReload.TabIndex = 132;
             butReload.Text = "Refresh";
             butReload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            butReload.TypeImage = ArbClass.TypeImage.Reload;
+            butReload.TypeImage = ArbClass.TypeImage.Refresh;
             butReload.UseVisualStyleBackColor = true;
             butReload.Click += new System.EventHandler(butReload_Click);
             // 

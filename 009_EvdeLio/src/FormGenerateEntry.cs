@@ -178,7 +178,7 @@ namespace EvdeLio
             this.arbPanel1.Location = new System.Drawing.Point(0, 153);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(350, 40);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 114;
             // 
             // buttonClose

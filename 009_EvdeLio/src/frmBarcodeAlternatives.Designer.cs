@@ -78,7 +78,7 @@ namespace EvdeLio
             this.arbPanel1.Location = new System.Drawing.Point(0, 348);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(396, 40);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Medium;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 114;
             // 
             // buttonClose
@@ -94,7 +94,7 @@ namespace EvdeLio
             this.buttonClose.TabIndex = 2;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.close;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -111,7 +111,7 @@ namespace EvdeLio
             this.buttonOK.TabIndex = 1;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.ok;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 

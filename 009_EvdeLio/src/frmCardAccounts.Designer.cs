@@ -261,7 +261,7 @@ namespace EvdeLio
             this.editTypeBalance.TabIndex = 111;
             this.editTypeBalance.Text = "0";
             this.editTypeBalance.TitleLabel = "Nature of account";
-            this.editTypeBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttInt;
+            this.editTypeBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editTypeBalance.Visible = false;
             // 
             // editCostCenter
@@ -340,7 +340,7 @@ namespace EvdeLio
             this.editCredit.TabIndex = 113;
             this.editCredit.Text = "0";
             this.editCredit.TitleLabel = "Credit";
-            this.editCredit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttPrice;
+            this.editCredit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editDebit
             // 
@@ -357,7 +357,7 @@ namespace EvdeLio
             this.editDebit.TabIndex = 112;
             this.editDebit.Text = "0";
             this.editDebit.TitleLabel = "Debit";
-            this.editDebit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttPrice;
+            this.editDebit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editBalance
             // 
@@ -372,7 +372,7 @@ namespace EvdeLio
             this.editBalance.TabIndex = 116;
             this.editBalance.Text = "0";
             this.editBalance.TitleLabel = "Balance";
-            this.editBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttPrice;
+            this.editBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // butBalance
             // 
@@ -412,7 +412,7 @@ namespace EvdeLio
             this.editMaxBalance.Size = new System.Drawing.Size(241, 20);
             this.editMaxBalance.TabIndex = 116;
             this.editMaxBalance.Text = "0";
-            this.editMaxBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttPrice;
+            this.editMaxBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWarnBalance
             // 
@@ -425,7 +425,7 @@ namespace EvdeLio
             this.editWarnBalance.TabIndex = 208;
             this.editWarnBalance.Text = "0";
             this.editWarnBalance.TitleLabel = "Debit";
-            this.editWarnBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttInt;
+            this.editWarnBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editWarnBalance.Visible = false;
             // 
             // radioCredit2
@@ -509,7 +509,7 @@ namespace EvdeLio
             this.editCurrencyVal.TabIndex = 211;
             this.editCurrencyVal.Text = "1";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttFloat;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editTaxes
             // 

@@ -194,7 +194,7 @@ namespace EvdeLio
 			this.butChart.TabIndex = 10;
 			this.butChart.Text = "Chart of Address";
 			this.butChart.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Directory;
+			this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Graph;
 			this.butChart.UseVisualStyleBackColor = true;
 			this.butChart.Click += new System.EventHandler(this.butChart_Click);
 			//
@@ -233,7 +233,7 @@ namespace EvdeLio
 			this.editConsumer.TabIndex = 5;
 			this.editConsumer.Text = "0";
 			this.editConsumer.TitleLabel = "Shipping";
-			this.editConsumer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.eMoney;
+			this.editConsumer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
 			//
 			// editMinimumOrder
 			//
@@ -249,7 +249,7 @@ namespace EvdeLio
 			this.editMinimumOrder.TabIndex = 6;
 			this.editMinimumOrder.Text = "0";
 			this.editMinimumOrder.TitleLabel = "Minimum order";
-			this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.eMoney;
+			this.editMinimumOrder.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
 			//
 			// frmCardAddress
 			//

@@ -889,7 +889,7 @@ namespace EvdeLio
             this.picturePhoto02.Qry = this.qry;
             this.picturePhoto02.Size = new System.Drawing.Size(224, 224);
             this.picturePhoto02.TabIndex = 1022;
-            this.picturePhoto02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.picturePhoto02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // textPhoto01
             // 
@@ -908,7 +908,7 @@ namespace EvdeLio
             this.picturePhoto01.Qry = this.qry;
             this.picturePhoto01.Size = new System.Drawing.Size(224, 224);
             this.picturePhoto01.TabIndex = 1020;
-            this.picturePhoto01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.picturePhoto01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // textPhoto00
             // 
@@ -927,7 +927,7 @@ namespace EvdeLio
             this.picturePhoto00.Qry = this.qry;
             this.picturePhoto00.Size = new System.Drawing.Size(224, 224);
             this.picturePhoto00.TabIndex = 1018;
-            this.picturePhoto00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.picturePhoto00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // pictureCard
             // 
@@ -937,7 +937,7 @@ namespace EvdeLio
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(224, 112);
             this.pictureCard.TabIndex = 1016;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.pictureCard.TypePicture = QuasaLin.ArbDBClass.TTypePicture.General;
             // 
             // textLogo
@@ -965,7 +965,7 @@ namespace EvdeLio
             this.pictureDocument00.Qry = this.qry;
             this.pictureDocument00.Size = new System.Drawing.Size(224, 112);
             this.pictureDocument00.TabIndex = 1014;
-            this.pictureDocument00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.pictureDocument00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             this.pictureDocument00.TypePicture = QuasaLin.ArbDBClass.TTypePicture.General;
             // 
             // tabLicense

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using DorleVel.AppLibrary;
-using ArbPlugin.ArbPluginClass;
+using static DorleVel.ArbPluginClass;
 using SolveRix;
 
 namespace EvdeLio
@@ -1154,7 +1154,7 @@ namespace EvdeLio
             this.editDefDiscount.TabIndex = 10;
             this.editDefDiscount.Text = "0";
             this.editDefDiscount.TitleLabel = "Default Discount";
-            this.editDefDiscount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Value;
+            this.editDefDiscount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editDefPrice
             // 
@@ -1374,7 +1374,7 @@ namespace EvdeLio
             this.editDefExtra.TabIndex = 10;
             this.editDefExtra.Text = "0";
             this.editDefExtra.TitleLabel = "Default Extra";
-            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Value;
+            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editCommercialRegistry
             // 

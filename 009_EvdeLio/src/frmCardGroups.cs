@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 
@@ -489,7 +488,7 @@ namespace EvdeLio
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(224, 125);
             this.pictureCard.TabIndex = 1007;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // textImage
             // 
@@ -511,7 +510,7 @@ namespace EvdeLio
             this.editMaterialsCells.TabIndex = 1;
             this.editMaterialsCells.Text = "0";
             this.editMaterialsCells.TitleLabel = "Materials cells";
-            this.editMaterialsCells.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editMaterialsCells.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editType
             // 

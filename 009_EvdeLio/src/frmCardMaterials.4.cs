@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using QuasaLin;
 using SolveRix;
 using DorleVel;
-using ArbExtra;
 
 namespace EvdeLio
 {
@@ -431,7 +430,7 @@ namespace EvdeLio
             this.editIncQty.TabIndex = 7;
             this.editIncQty.Text = "0";
             this.editIncQty.TitleLabel = "Qty is increasing";
-            this.editIncQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Percent;
+            this.editIncQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPrice
             // 
@@ -644,7 +643,7 @@ namespace EvdeLio
             this.editWeigh.TabIndex = 6;
             this.editWeigh.Text = "0";
             this.editWeigh.TitleLabel = "Weigh";
-            this.editWeigh.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Percent;
+            this.editWeigh.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // checkIsWeb
             // 
@@ -668,7 +667,7 @@ namespace EvdeLio
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(200, 125);
             this.pictureCard.TabIndex = 142;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.LeftToRight;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // checkIsWaiters
             // 
@@ -965,7 +964,7 @@ namespace EvdeLio
             this.editUnit2Fact.TabIndex = 20;
             this.editUnit2Fact.Text = "0";
             this.editUnit2Fact.TitleLabel = "Conversion factor 2";
-            this.editUnit2Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Naturalnumber;
+            this.editUnit2Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editUnit5Fact
             // 
@@ -981,7 +980,7 @@ namespace EvdeLio
             this.editUnit5Fact.TabIndex = 29;
             this.editUnit5Fact.Text = "0";
             this.editUnit5Fact.TitleLabel = "Conversion factor 5";
-            this.editUnit5Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Naturalnumber;
+            this.editUnit5Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editBarcode5
             // 
@@ -1027,7 +1026,7 @@ namespace EvdeLio
             this.editUnit3Fact.TabIndex = 23;
             this.editUnit3Fact.Text = "0";
             this.editUnit3Fact.TitleLabel = "Conversion factor 3";
-            this.editUnit3Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Naturalnumber;
+            this.editUnit3Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editUnit4Fact
             // 
@@ -1043,7 +1042,7 @@ namespace EvdeLio
             this.editUnit4Fact.TabIndex = 26;
             this.editUnit4Fact.Text = "0";
             this.editUnit4Fact.TitleLabel = "Conversion factor 4";
-            this.editUnit4Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Naturalnumber;
+            this.editUnit4Fact.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editBarcode4
             // 
@@ -1101,7 +1100,7 @@ namespace EvdeLio
             this.butBarcode5.TabIndex = 106;
             this.butBarcode5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butBarcode5.TipText = "Barcode alternatives";
-            this.butBarcode5.TypeImage = SolveRix.ArbClass.TypeImage.Check;
+            this.butBarcode5.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butBarcode5.UseVisualStyleBackColor = true;
             this.butBarcode5.Click += new System.EventHandler(this.butBarcode5_Click);
             // 
@@ -1116,7 +1115,7 @@ namespace EvdeLio
             this.butBarcode4.TabIndex = 105;
             this.butBarcode4.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butBarcode4.TipText = "Barcode alternatives";
-            this.butBarcode4.TypeImage = SolveRix.ArbClass.TypeImage.Check;
+            this.butBarcode4.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butBarcode4.UseVisualStyleBackColor = true;
             this.butBarcode4.Click += new System.EventHandler(this.butBarcode4_Click);
             // 
@@ -1131,7 +1130,7 @@ namespace EvdeLio
             this.butBarcode3.TabIndex = 104;
             this.butBarcode3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butBarcode3.TipText = "Barcode alternatives";
-            this.butBarcode3.TypeImage = SolveRix.ArbClass.TypeImage.Check;
+            this.butBarcode3.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butBarcode3.UseVisualStyleBackColor = true;
             this.butBarcode3.Click += new System.EventHandler(this.butBarcode3_Click);
             // 
@@ -1146,7 +1145,7 @@ namespace EvdeLio
             this.butBarcode2.TabIndex = 103;
             this.butBarcode2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butBarcode2.TipText = "Barcode alternatives";
-            this.butBarcode2.TypeImage = SolveRix.ArbClass.TypeImage.Check;
+            this.butBarcode2.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butBarcode2.UseVisualStyleBackColor = true;
             this.butBarcode2.Click += new System.EventHandler(this.butBarcode2_Click);
             // 
@@ -1161,7 +1160,7 @@ namespace EvdeLio
             this.butBarcode1.TabIndex = 102;
             this.butBarcode1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.butBarcode1.TipText = "Barcode alternatives";
-            this.butBarcode1.TypeImage = SolveRix.ArbClass.TypeImage.Check;
+            this.butBarcode1.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.butBarcode1.UseVisualStyleBackColor = true;
             this.butBarcode1.Click += new System.EventHandler(this.butBarcode1_Click);
             // 
@@ -1443,7 +1442,7 @@ namespace EvdeLio
             this.editConsumer5.TabIndex = 83;
             this.editConsumer5.Text = "0";
             this.editConsumer5.TitleLabel = "Consumer 5";
-            this.editConsumer5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editConsumer5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editConsumer4
             // 
@@ -1458,7 +1457,7 @@ namespace EvdeLio
             this.editConsumer4.TabIndex = 75;
             this.editConsumer4.Text = "0";
             this.editConsumer4.TitleLabel = "Consumer 4";
-            this.editConsumer4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editConsumer4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editConsumer3
             // 
@@ -1473,7 +1472,7 @@ namespace EvdeLio
             this.editConsumer3.TabIndex = 67;
             this.editConsumer3.Text = "0";
             this.editConsumer3.TitleLabel = "Consumer 3";
-            this.editConsumer3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editConsumer3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editConsumer2
             // 
@@ -1488,7 +1487,7 @@ namespace EvdeLio
             this.editConsumer2.TabIndex = 59;
             this.editConsumer2.Text = "0";
             this.editConsumer2.TitleLabel = "Consumer 2";
-            this.editConsumer2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editConsumer2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editConsumer
             // 
@@ -1503,7 +1502,7 @@ namespace EvdeLio
             this.editConsumer.TabIndex = 50;
             this.editConsumer.Text = "0";
             this.editConsumer.TitleLabel = "Consumer";
-            this.editConsumer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editConsumer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editConsumer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editConsumer_KeyDown);
             // 
             // labelFiveUnit
@@ -1643,7 +1642,7 @@ namespace EvdeLio
             this.editWholesaleHalf3.TabIndex = 69;
             this.editWholesaleHalf3.Text = "0";
             this.editWholesaleHalf3.TitleLabel = "Wholesale half 3";
-            this.editWholesaleHalf3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesaleHalf3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesaleHalf4
             // 
@@ -1658,7 +1657,7 @@ namespace EvdeLio
             this.editWholesaleHalf4.TabIndex = 77;
             this.editWholesaleHalf4.Text = "0";
             this.editWholesaleHalf4.TitleLabel = "Wholesale half 4";
-            this.editWholesaleHalf4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesaleHalf4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesaleHalf2
             // 
@@ -1673,7 +1672,7 @@ namespace EvdeLio
             this.editWholesaleHalf2.TabIndex = 61;
             this.editWholesaleHalf2.Text = "0";
             this.editWholesaleHalf2.TitleLabel = "Wholesale half 2";
-            this.editWholesaleHalf2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesaleHalf2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textOffer
             // 
@@ -1696,7 +1695,7 @@ namespace EvdeLio
             this.editWholesaleHalf5.TabIndex = 85;
             this.editWholesaleHalf5.Text = "0";
             this.editWholesaleHalf5.TitleLabel = "Wholesale half 5";
-            this.editWholesaleHalf5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesaleHalf5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesaleHalf
             // 
@@ -1711,7 +1710,7 @@ namespace EvdeLio
             this.editWholesaleHalf.TabIndex = 52;
             this.editWholesaleHalf.Text = "0";
             this.editWholesaleHalf.TitleLabel = "Wholesale half";
-            this.editWholesaleHalf.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesaleHalf.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editWholesaleHalf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editWholesaleHalf_KeyDown);
             // 
             // editOffer5
@@ -1727,7 +1726,7 @@ namespace EvdeLio
             this.editOffer5.TabIndex = 90;
             this.editOffer5.Text = "0";
             this.editOffer5.TitleLabel = "Offer 5";
-            this.editOffer5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editOffer5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesale
             // 
@@ -1742,7 +1741,7 @@ namespace EvdeLio
             this.editWholesale.TabIndex = 51;
             this.editWholesale.Text = "0";
             this.editWholesale.TitleLabel = "Wholesale";
-            this.editWholesale.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesale.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editWholesale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editWholesale_KeyDown);
             // 
             // editDistributor5
@@ -1758,7 +1757,7 @@ namespace EvdeLio
             this.editDistributor5.TabIndex = 86;
             this.editDistributor5.Text = "0";
             this.editDistributor5.TitleLabel = "Distributor 5";
-            this.editDistributor5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editDistributor5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editOffer4
             // 
@@ -1773,7 +1772,7 @@ namespace EvdeLio
             this.editOffer4.TabIndex = 82;
             this.editOffer4.Text = "0";
             this.editOffer4.TitleLabel = "Offer 4";
-            this.editOffer4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editOffer4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesale2
             // 
@@ -1788,7 +1787,7 @@ namespace EvdeLio
             this.editWholesale2.TabIndex = 60;
             this.editWholesale2.Text = "0";
             this.editWholesale2.TitleLabel = "Wholesale 2";
-            this.editWholesale2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesale2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editLast
             // 
@@ -1803,7 +1802,7 @@ namespace EvdeLio
             this.editLast.TabIndex = 56;
             this.editLast.Text = "0";
             this.editLast.TitleLabel = "The last";
-            this.editLast.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editLast.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editLast.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editLast_KeyDown);
             // 
             // editDistributor4
@@ -1819,7 +1818,7 @@ namespace EvdeLio
             this.editDistributor4.TabIndex = 78;
             this.editDistributor4.Text = "0";
             this.editDistributor4.TitleLabel = "Distributor 4";
-            this.editDistributor4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editDistributor4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editOffer3
             // 
@@ -1834,7 +1833,7 @@ namespace EvdeLio
             this.editOffer3.TabIndex = 74;
             this.editOffer3.Text = "0";
             this.editOffer3.TitleLabel = "Offer 3";
-            this.editOffer3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editOffer3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesale3
             // 
@@ -1849,7 +1848,7 @@ namespace EvdeLio
             this.editWholesale3.TabIndex = 68;
             this.editWholesale3.Text = "0";
             this.editWholesale3.TitleLabel = "Wholesale 3";
-            this.editWholesale3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesale3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editLast2
             // 
@@ -1864,7 +1863,7 @@ namespace EvdeLio
             this.editLast2.TabIndex = 65;
             this.editLast2.Text = "0";
             this.editLast2.TitleLabel = "The last 2";
-            this.editLast2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editLast2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editDistributor3
             // 
@@ -1879,7 +1878,7 @@ namespace EvdeLio
             this.editDistributor3.TabIndex = 70;
             this.editDistributor3.Text = "0";
             this.editDistributor3.TitleLabel = "Distributor 3";
-            this.editDistributor3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editDistributor3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editOffer2
             // 
@@ -1894,7 +1893,7 @@ namespace EvdeLio
             this.editOffer2.TabIndex = 66;
             this.editOffer2.Text = "0";
             this.editOffer2.TitleLabel = "Offer 2";
-            this.editOffer2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editOffer2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editWholesale4
             // 
@@ -1909,7 +1908,7 @@ namespace EvdeLio
             this.editWholesale4.TabIndex = 76;
             this.editWholesale4.Text = "0";
             this.editWholesale4.TitleLabel = "Wholesale 4";
-            this.editWholesale4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesale4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editLast3
             // 
@@ -1924,7 +1923,7 @@ namespace EvdeLio
             this.editLast3.TabIndex = 73;
             this.editLast3.Text = "0";
             this.editLast3.TitleLabel = "The last 3";
-            this.editLast3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editLast3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editDistributor2
             // 
@@ -1939,7 +1938,7 @@ namespace EvdeLio
             this.editDistributor2.TabIndex = 62;
             this.editDistributor2.Text = "0";
             this.editDistributor2.TitleLabel = "Distributor 2";
-            this.editDistributor2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editDistributor2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editOffer
             // 
@@ -1954,7 +1953,7 @@ namespace EvdeLio
             this.editOffer.TabIndex = 57;
             this.editOffer.Text = "0";
             this.editOffer.TitleLabel = "Offer";
-            this.editOffer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editOffer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editOffer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editOffer_KeyDown);
             // 
             // editWholesale5
@@ -1970,7 +1969,7 @@ namespace EvdeLio
             this.editWholesale5.TabIndex = 84;
             this.editWholesale5.Text = "0";
             this.editWholesale5.TitleLabel = "Wholesale 5";
-            this.editWholesale5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editWholesale5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editLast4
             // 
@@ -1985,7 +1984,7 @@ namespace EvdeLio
             this.editLast4.TabIndex = 81;
             this.editLast4.Text = "0";
             this.editLast4.TitleLabel = "The last 4";
-            this.editLast4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editLast4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editDistributor
             // 
@@ -2000,7 +1999,7 @@ namespace EvdeLio
             this.editDistributor.TabIndex = 53;
             this.editDistributor.Text = "0";
             this.editDistributor.TitleLabel = "Distributor";
-            this.editDistributor.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editDistributor.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDistributor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editDistributor_KeyDown);
             // 
             // textLast
@@ -2024,7 +2023,7 @@ namespace EvdeLio
             this.editLast5.TabIndex = 89;
             this.editLast5.Text = "0";
             this.editLast5.TitleLabel = "The last 5";
-            this.editLast5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editLast5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editExport5
             // 
@@ -2039,7 +2038,7 @@ namespace EvdeLio
             this.editExport5.TabIndex = 87;
             this.editExport5.Text = "0";
             this.editExport5.TitleLabel = "Export 5";
-            this.editExport5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editExport5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textMafraq
             // 
@@ -2062,7 +2061,7 @@ namespace EvdeLio
             this.editMafraq.TabIndex = 55;
             this.editMafraq.Text = "0";
             this.editMafraq.TitleLabel = "Mafraq";
-            this.editMafraq.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editMafraq.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editMafraq.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editMafraq_KeyDown);
             // 
             // editExport4
@@ -2078,7 +2077,7 @@ namespace EvdeLio
             this.editExport4.TabIndex = 79;
             this.editExport4.Text = "0";
             this.editExport4.TitleLabel = "Export 4";
-            this.editExport4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editExport4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textExport
             // 
@@ -2101,7 +2100,7 @@ namespace EvdeLio
             this.editMafraq2.TabIndex = 64;
             this.editMafraq2.Text = "0";
             this.editMafraq2.TitleLabel = "Mafraq 2";
-            this.editMafraq2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editMafraq2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editExport3
             // 
@@ -2116,7 +2115,7 @@ namespace EvdeLio
             this.editExport3.TabIndex = 71;
             this.editExport3.Text = "0";
             this.editExport3.TitleLabel = "Export 3";
-            this.editExport3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editExport3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textDistributor
             // 
@@ -2139,7 +2138,7 @@ namespace EvdeLio
             this.editMafraq3.TabIndex = 72;
             this.editMafraq3.Text = "0";
             this.editMafraq3.TitleLabel = "Mafraq 3";
-            this.editMafraq3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editMafraq3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editExport2
             // 
@@ -2154,7 +2153,7 @@ namespace EvdeLio
             this.editExport2.TabIndex = 63;
             this.editExport2.Text = "0";
             this.editExport2.TitleLabel = "Export 2";
-            this.editExport2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editExport2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textWholesaleHalf
             // 
@@ -2177,7 +2176,7 @@ namespace EvdeLio
             this.editMafraq4.TabIndex = 80;
             this.editMafraq4.Text = "0";
             this.editMafraq4.TitleLabel = "Mafraq 4";
-            this.editMafraq4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editMafraq4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editExport
             // 
@@ -2192,7 +2191,7 @@ namespace EvdeLio
             this.editExport.TabIndex = 54;
             this.editExport.Text = "0";
             this.editExport.TitleLabel = "Export";
-            this.editExport.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editExport.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editExport.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editExport_KeyDown);
             // 
             // textWholesale
@@ -2226,7 +2225,7 @@ namespace EvdeLio
             this.editMafraq5.TabIndex = 88;
             this.editMafraq5.Text = "0";
             this.editMafraq5.TitleLabel = "Mafraq 5";
-            this.editMafraq5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Money;
+            this.editMafraq5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // tabOptions
             // 
@@ -2284,7 +2283,7 @@ namespace EvdeLio
             this.butChartAssembled.TabIndex = 123;
             this.butChartAssembled.Text = "Assembled chart";
             this.butChartAssembled.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butChartAssembled.TypeImage = SolveRix.ArbClass.TypeImage.Bill;
+            this.butChartAssembled.TypeImage = SolveRix.ArbClass.TypeImage.Report;
             this.butChartAssembled.UseVisualStyleBackColor = true;
             this.butChartAssembled.Click += new System.EventHandler(this.butChartAssembled_Click);
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuasaLin;
 using SolveRix;
-using ArbExtra;
 using DorleVel;
 
 namespace EvdeLio

@@ -183,7 +183,7 @@ namespace EvdeLio
             this.butChart.TabIndex = 97;
             this.butChart.Text = "Chart of Parts";
             this.butChart.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Tree;
+            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Graph;
             this.butChart.UseVisualStyleBackColor = true;
             this.butChart.Click += new System.EventHandler(this.butChart_Click);
             // 

@@ -329,7 +329,7 @@ namespace EvdeLio
             this.editType.TabIndex = 1050;
             this.editType.Text = "0";
             this.editType.TitleLabel = "Submenu";
-            this.editType.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeInt;
+            this.editType.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editType.Visible = false;
             // 
             // editCostCenter

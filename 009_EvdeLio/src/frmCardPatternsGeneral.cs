@@ -1173,7 +1173,7 @@ namespace EvdeLio
             this.editPatternsOutGUID.Qry = this.qry;
             this.editPatternsOutGUID.Size = new System.Drawing.Size(50, 20);
             this.editPatternsOutGUID.TabIndex = 1572;
-            this.editPatternsOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Others;
+            this.editPatternsOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editPatternsOutGUID.Visible = false;
             // 
             // editPatternsInGUID
@@ -1187,7 +1187,7 @@ namespace EvdeLio
             this.editPatternsInGUID.Qry = this.qry;
             this.editPatternsInGUID.Size = new System.Drawing.Size(50, 20);
             this.editPatternsInGUID.TabIndex = 1573;
-            this.editPatternsInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Others;
+            this.editPatternsInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editPatternsInGUID.Visible = false;
             // 
             // listGrid

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using SolveRix;
 using QuasaLin;
 using DorleVel;
-using QuasaLin.ArbDBClass;
-using ArbExtra;
-using ArbExtra.frmNotes;
+using static QuasaLin.ArbDBClass;
 using System.Data.SqlClient;
 
 namespace EvdeLio
@@ -937,7 +935,7 @@ namespace EvdeLio
             this.editDefExtra.TabIndex = 218;
             this.editDefExtra.Text = "0";
             this.editDefExtra.TitleLabel = "Default Extra";
-            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Real;
+            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // listGrid
             // 
@@ -990,7 +988,7 @@ namespace EvdeLio
             this.editDefTax.TabIndex = 1024;
             this.editDefTax.Text = "0";
             this.editDefTax.TitleLabel = "Default Tax";
-            this.editDefTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Real;
+            this.editDefTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editDefDisc
             // 
@@ -1004,7 +1002,7 @@ namespace EvdeLio
             this.editDefDisc.TabIndex = 1028;
             this.editDefDisc.Text = "0";
             this.editDefDisc.TitleLabel = "Default Disc";
-            this.editDefDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Real;
+            this.editDefDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editInternalVat
             // 

@@ -137,7 +137,7 @@ namespace EvdeLio
 			this.editTax.TabIndex = 3;
 			this.editTax.Text = "0";
 			this.editTax.TitleLabel = "Value";
-			this.editTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.editTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// buttonChangePoints
 			// 
@@ -209,7 +209,7 @@ namespace EvdeLio
 			this.arbDBTextBox5.TabIndex = 8;
 			this.arbDBTextBox5.Text = "0";
 			this.arbDBTextBox5.TitleLabel = "Five Unit";
-			this.arbDBTextBox5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.arbDBTextBox5.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// arbDBTextBox4
 			// 
@@ -224,7 +224,7 @@ namespace EvdeLio
 			this.arbDBTextBox4.TabIndex = 7;
 			this.arbDBTextBox4.Text = "0";
 			this.arbDBTextBox4.TitleLabel = "Fourth unit";
-			this.arbDBTextBox4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.arbDBTextBox4.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// arbDBTextBox3
 			// 
@@ -239,7 +239,7 @@ namespace EvdeLio
 			this.arbDBTextBox3.TabIndex = 6;
 			this.arbDBTextBox3.Text = "0";
 			this.arbDBTextBox3.TitleLabel = "Third unit";
-			this.arbDBTextBox3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.arbDBTextBox3.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// arbDBTextBox2
 			// 
@@ -254,7 +254,7 @@ namespace EvdeLio
 			this.arbDBTextBox2.TabIndex = 5;
 			this.arbDBTextBox2.Text = "0";
 			this.arbDBTextBox2.TitleLabel = "Second unit";
-			this.arbDBTextBox2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.arbDBTextBox2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// arbDBTextBox1
 			// 
@@ -269,7 +269,7 @@ namespace EvdeLio
 			this.arbDBTextBox1.TabIndex = 4;
 			this.arbDBTextBox1.Text = "0";
 			this.arbDBTextBox1.TitleLabel = "First unit";
-			this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digital;
+			this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// editType
 			// 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DorleVel;
 using SolveRix;
-using ArbExtra;
 using QuasaLin;
 
 namespace EvdeLio

@@ -422,7 +422,7 @@ namespace EvdeLio
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(200, 125);
             this.pictureCard.TabIndex = 1010;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.BackwardDiagonal;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgBackwardDiagonal;
             // 
             // textImage
             // 

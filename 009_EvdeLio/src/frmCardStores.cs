@@ -172,7 +172,7 @@ namespace EvdeLio
             this.butChart.TabIndex = 98;
             this.butChart.Text = "Chart of Stores";
             this.butChart.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Detail;
+            this.butChart.TypeImage = SolveRix.ArbClass.TypeImage.Graph;
             this.butChart.UseVisualStyleBackColor = true;
             this.butChart.Click += new System.EventHandler(this.butChart_Click);
             // 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using QuasaLin;
 using SolveRix;
 using DorleVel;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 
@@ -519,7 +519,7 @@ namespace EvdeLio
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(256, 159);
             this.pictureCard.TabIndex = 11;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Horizontal;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
             // 
             // buttonWriteNFC
             // 

@@ -198,7 +198,7 @@ namespace EvdeLio
             this.arbPanel1.Location = new System.Drawing.Point(0, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(557, 64);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 1;
             // 
             // checkSubChart
@@ -232,7 +232,7 @@ namespace EvdeLio
             this.arbPanel2.Location = new System.Drawing.Point(0, 0);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(108, 64);
-            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 34;
             // 
             // buttonExportExcel
@@ -260,7 +260,7 @@ namespace EvdeLio
             this.buttonRefresh.Size = new System.Drawing.Size(40, 40);
             this.buttonRefresh.TabIndex = 33;
             this.buttonRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.Reload;
+            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonRefresh.UseVisualStyleBackColor = true;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 

@@ -90,7 +90,7 @@ namespace EvdeLio
 
                 // The trees are docked right-to-left by default, so for left-to-right languages
                 // the docks are swapped to put the main tree on the left.
-                if (Lang.defType == ArbClass.LanguageType.Left)
+                if (Lang.defType == ArbClass.LanguageType.None)
                 {
                     treeMain.Dock = DockStyle.Right;
                     treeDetails.Dock = DockStyle.Left;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DorleVel;
 using SolveRix;
-using ArbExtra;
 
 namespace EvdeLio
 {

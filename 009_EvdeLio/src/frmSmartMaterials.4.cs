@@ -609,7 +609,7 @@ namespace EvdeLio
             this.panelSmartTotal222.Location = new System.Drawing.Point(3, 401);
             this.panelSmartTotal222.Name = "panelSmartTotal222";
             this.panelSmartTotal222.Size = new System.Drawing.Size(848, 45);
-            this.panelSmartTotal222.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.panelSmartTotal222.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelSmartTotal222.TabIndex = 125;
             // 
             // arbPanel371557445
@@ -619,7 +619,7 @@ namespace EvdeLio
             this.arbPanel371557445.Location = new System.Drawing.Point(661, 0);
             this.arbPanel371557445.Name = "arbPanel371557445";
             this.arbPanel371557445.Size = new System.Drawing.Size(187, 45);
-            this.arbPanel371557445.StyleForm = SolveRix.ArbClass.StyleForm.Vertical2;
+            this.arbPanel371557445.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel371557445.TabIndex = 35;
             // 
             // butDownloadAllMaterials
@@ -634,7 +634,7 @@ namespace EvdeLio
             this.butDownloadAllMaterials.TabIndex = 155;
             this.butDownloadAllMaterials.Text = "Download all materials";
             this.butDownloadAllMaterials.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butDownloadAllMaterials.TypeImage = SolveRix.ArbClass.TypeImage.UploadOutput;
+            this.butDownloadAllMaterials.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
             this.butDownloadAllMaterials.UseVisualStyleBackColor = true;
             this.butDownloadAllMaterials.Click += new System.EventHandler(this.butDownloadAllMaterials_Click);
             // 
@@ -646,7 +646,7 @@ namespace EvdeLio
             this.arbPanel274575.Location = new System.Drawing.Point(0, 0);
             this.arbPanel274575.Name = "arbPanel274575";
             this.arbPanel274575.Size = new System.Drawing.Size(369, 45);
-            this.arbPanel274575.StyleForm = SolveRix.ArbClass.StyleForm.Vertical2;
+            this.arbPanel274575.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel274575.TabIndex = 34;
             // 
             // buttonAddAllRecords
@@ -854,7 +854,7 @@ namespace EvdeLio
             this.arbPanel1.Location = new System.Drawing.Point(3, 401);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(848, 45);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 126;
             // 
             // arbPanel2
@@ -864,7 +864,7 @@ namespace EvdeLio
             this.arbPanel2.Location = new System.Drawing.Point(662, 0);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(186, 45);
-            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Vertical2;
+            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 35;
             // 
             // butDownloadAllBarcode
@@ -879,7 +879,7 @@ namespace EvdeLio
             this.butDownloadAllBarcode.TabIndex = 155;
             this.butDownloadAllBarcode.Text = "Download all barcode";
             this.butDownloadAllBarcode.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butDownloadAllBarcode.TypeImage = SolveRix.ArbClass.TypeImage.UploadOutput;
+            this.butDownloadAllBarcode.TypeImage = SolveRix.ArbClass.TypeImage.ArrowDown;
             this.butDownloadAllBarcode.UseVisualStyleBackColor = true;
             this.butDownloadAllBarcode.Click += new System.EventHandler(this.butDownloadAllBarcode_Click);
             // 
@@ -890,7 +890,7 @@ namespace EvdeLio
             this.arbPanel3.Location = new System.Drawing.Point(0, 0);
             this.arbPanel3.Name = "arbPanel3";
             this.arbPanel3.Size = new System.Drawing.Size(201, 45);
-            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Vertical2;
+            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel3.TabIndex = 34;
             // 
             // buttonAddAllRecordsBarcode
@@ -1012,7 +1012,7 @@ namespace EvdeLio
             this.arbPanel5.Location = new System.Drawing.Point(3, 401);
             this.arbPanel5.Name = "arbPanel5";
             this.arbPanel5.Size = new System.Drawing.Size(848, 45);
-            this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel5.TabIndex = 127;
             // 
             // arbPanel7
@@ -1022,7 +1022,7 @@ namespace EvdeLio
             this.arbPanel7.Location = new System.Drawing.Point(0, 0);
             this.arbPanel7.Name = "arbPanel7";
             this.arbPanel7.Size = new System.Drawing.Size(187, 45);
-            this.arbPanel7.StyleForm = SolveRix.ArbClass.StyleForm.Vertical2;
+            this.arbPanel7.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel7.TabIndex = 34;
             // 
             // buttonSavePrice
@@ -1238,7 +1238,7 @@ namespace EvdeLio
             this.editAddition_Price.TabIndex = 128;
             this.editAddition_Price.Text = "0";
             this.editAddition_Price.TitleLabel = "Addition";
-            this.editAddition_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digits;
+            this.editAddition_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editDecrease_Price
             // 
@@ -1253,7 +1253,7 @@ namespace EvdeLio
             this.editDecrease_Price.TabIndex = 129;
             this.editDecrease_Price.Text = "0";
             this.editDecrease_Price.TitleLabel = "Decrease";
-            this.editDecrease_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digits;
+            this.editDecrease_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editGroups_Price
             // 
@@ -1308,7 +1308,7 @@ namespace EvdeLio
             this.editRound_Price.TabIndex = 135;
             this.editRound_Price.Text = "0";
             this.editRound_Price.TitleLabel = "Round";
-            this.editRound_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Digits;
+            this.editRound_Price.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editPatterns_Price
             // 
@@ -1697,7 +1697,7 @@ namespace EvdeLio
             this.arbPanel4.Location = new System.Drawing.Point(0, 0);
             this.arbPanel4.Name = "arbPanel4";
             this.arbPanel4.Size = new System.Drawing.Size(143, 52);
-            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel4.TabIndex = 149;
             // 
             // buttonEmpty
@@ -1711,7 +1711,7 @@ namespace EvdeLio
             this.buttonEmpty.TabIndex = 1526;
             this.buttonEmpty.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonEmpty.TipText = "Empty";
-            this.buttonEmpty.TypeImage = SolveRix.ArbClass.TypeImage.Stop;
+            this.buttonEmpty.TypeImage = SolveRix.ArbClass.TypeImage.Empty;
             this.buttonEmpty.UseVisualStyleBackColor = true;
             this.buttonEmpty.Click += new System.EventHandler(this.buttonEmpty_Click);
             // 
@@ -1726,7 +1726,7 @@ namespace EvdeLio
             this.buttonExportExcel.TabIndex = 4;
             this.buttonExportExcel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportExcel.TipText = "Export";
-            this.buttonExportExcel.TypeImage = SolveRix.ArbClass.TypeImage.UploadVizeOk;
+            this.buttonExportExcel.TypeImage = SolveRix.ArbClass.TypeImage.Excel;
             this.buttonExportExcel.UseVisualStyleBackColor = true;
             this.buttonExportExcel.Click += new System.EventHandler(this.buttonExportExcel_Click_1);
             // 
@@ -1741,7 +1741,7 @@ namespace EvdeLio
             this.buttonExportCSV.TabIndex = 1525;
             this.buttonExportCSV.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonExportCSV.TipText = "Export";
-            this.buttonExportCSV.TypeImage = SolveRix.ArbClass.TypeImage.UploadNew;
+            this.buttonExportCSV.TypeImage = SolveRix.ArbClass.TypeImage.CSV;
             this.buttonExportCSV.UseVisualStyleBackColor = true;
             this.buttonExportCSV.Click += new System.EventHandler(this.buttonExportCSV_Click);
             // 
@@ -1754,7 +1754,7 @@ namespace EvdeLio
             this.arbPanel1Search.Location = new System.Drawing.Point(468, 0);
             this.arbPanel1Search.Name = "arbPanel1Search";
             this.arbPanel1Search.Size = new System.Drawing.Size(394, 52);
-            this.arbPanel1Search.StyleForm = SolveRix.ArbClass.StyleForm.Vertical;
+            this.arbPanel1Search.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1Search.TabIndex = 150;
             // 
             // editSearchCol

@@ -1,4 +1,3 @@
-using ArbExtra;
 using SolveRix;
 using System;
 using System.Windows.Forms;

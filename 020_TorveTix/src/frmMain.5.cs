@@ -9,7 +9,6 @@ using Utf8Json;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ArbExtra;
 using System.Drawing;
 
 namespace TorveTix
@@ -79,7 +78,7 @@ namespace TorveTix
                 else if (id.Equals("sync_customers"))
                 {
                     ArbGlobal.addProcess(ArbGlobal.getLang("Sync customers"));
-                    ArbPluginGlobal.showForm("sync_customers", ArbGlobal.GUIDEmpty, this);
+                    ArbPluginGlobal.showForm("sync_customers", ArbGlobal.GUID_ZERO, this);
                 }
                 else if (id.Equals("cash_drawer"))
                 {
@@ -112,7 +111,7 @@ namespace TorveTix
                     int typeBill = -1;
                     bool isTypeMerge = false;
                     bool isPartPoint = false;
-                    string printerPatternGUID = ArbGlobal.GUIDEmpty;
+                    string printerPatternGUID = ArbGlobal.GUID_ZERO;
                     string sqlLoadBills = @" select PosPatterns.IsUserPoint, Pos.NumberDay, PosPatterns.PrinterGUID, Pos.TypeBill, PosPatterns.TypeMerge from Pos
                                     inner join PosPatterns on PosPatterns.GUID = Pos.PosPatternsGUID
                                     where Pos.GUID = '" + (guid ?? "").Replace("'", "''") + "'";
@@ -130,7 +129,7 @@ namespace TorveTix
 
                     // When no Pos row matches, or its pattern has no printer, the printer passed
                     // with the job is used instead.
-                    if (printerPatternGUID.Equals(ArbGlobal.GUIDEmpty))
+                    if (printerPatternGUID.Equals(ArbGlobal.GUID_ZERO))
                     {
                         printerPatternGUID = printerGUID;
                     }
@@ -577,7 +576,7 @@ namespace TorveTix
                 // The button's Tag must hold the form id. A missing Tag throws, and the exception
                 // is logged.
                 string tagID = ((ToolStripButton)sender).Tag.ToString();
-                ArbPluginGlobal.showForm(tagID, ArbGlobal.GUIDEmpty, this);
+                ArbPluginGlobal.showForm(tagID, ArbGlobal.GUID_ZERO, this);
             }
             catch (Exception ex)
             {

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using System.Collections.Generic;
-using ArbExtra;
 using System.IO;
 using System.Data.OleDb;
-using ArbExtra;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

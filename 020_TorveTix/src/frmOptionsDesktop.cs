@@ -4,7 +4,6 @@ using DorleVel;
 using QuasaLin;
 using ZenteRex;
 using SolveRix;
-using ArbExtra;
 using Newtonsoft.Json;
 
 namespace TorveTix

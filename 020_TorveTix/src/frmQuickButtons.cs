@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 

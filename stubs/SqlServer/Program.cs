@@ -19,7 +19,7 @@ public class Settings
         var s = new Settings();
         string file = Path.Combine(AppContext.BaseDirectory, "appsettings.json");
         for (int i = 0; i + 1 < args.Length; i++) if (args[i] == "--settings") file = args[i + 1];
-        if (File.Exists(file)) s = JsonSerializer.Deserialize<Settings>(File.ReadAllText(file), new JsonSerializerOptions { PropertyNameCaseInsensitive = true }) ?? s;
+        if (File.Exists(file)) s = JsonSerializer.Deserialize<Settings>(File.ReadAllText(file), new JsonSerializerOptions { PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip }) ?? s;
         for (int i = 0; i + 1 < args.Length; i += 2)
             switch (args[i].TrimStart('-').ToLowerInvariant())
             {

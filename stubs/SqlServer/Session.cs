@@ -378,7 +378,10 @@ public partial class Session : IDisposable
                 Query((into.StartsWith("#") ? "create temp table " : "create table ") + Tx.Q(into) + " as " + tx.E(s), tx, f, null, false);
                 Done(Convert.ToInt32(Run("select changes()") ), true); colTypes = null; break;
             case SelectStatement s: Query(tx.E(s), tx, f, Types(tx, s.QueryExpression, f)); break;
-            case CreateTableStatement c: CreateTable(c, tx, f); break;
+            case CreateTableStatement c: CreateTable(c.SchemaObjectName.BaseIdentifier.Value, c.Definition, tx, c.SchemaObjectName.BaseIdentifier.Value.StartsWith("#")); break;
+            case DeclareTableVariableStatement dt:
+                var tv = dt.Body.VariableName.Value.ToLowerInvariant(); Run("drop table if exists temp." + Tx.Q(tv));
+                CreateTable(tv, dt.Body.Definition, tx, true); break;
             case AlterTableAddTableElementStatement a:
                 foreach (var cd in a.Definition.ColumnDefinitions) { Run("alter table " + tx.Table(a.SchemaObjectName) + " add column " + ColumnDef(cd, tx, true, out _)); }
                 colTypes = null; Done(0, false); break;
@@ -487,12 +490,12 @@ public partial class Session : IDisposable
         return sb.ToString();
     }
 
-    void CreateTable(CreateTableStatement c, Tx tx, Frame f)
+    void CreateTable(string name, TableDefinition def, Tx tx, bool temp)
     {
-        var name = c.SchemaObjectName.BaseIdentifier.Value; var parts = new List<string>(); var triggers = new List<string>();
-        var tablePk = c.Definition.TableConstraints.OfType<UniqueConstraintDefinition>().FirstOrDefault(u => u.IsPrimaryKey);
+        var parts = new List<string>(); var triggers = new List<string>();
+        var tablePk = def.TableConstraints.OfType<UniqueConstraintDefinition>().FirstOrDefault(u => u.IsPrimaryKey);
         bool autoPk = false;
-        foreach (var cd in c.Definition.ColumnDefinitions)
+        foreach (var cd in def.ColumnDefinitions)
         {
             var col = cd.ColumnIdentifier.Value;
             bool isTablePk = tablePk != null && tablePk.Columns.Count == 1 && tablePk.Columns[0].Column.MultiPartIdentifier.Identifiers.Last().Value.Equals(col, StringComparison.OrdinalIgnoreCase);
@@ -501,9 +504,9 @@ public partial class Session : IDisposable
             if (cd.IdentityOptions != null && !a)
                 triggers.Add($"create trigger {Tx.Q(name + "_" + col + "_identity")} after insert on {Tx.Q(name)} when new.{Tx.Q(col)} is null begin update {Tx.Q(name)} set {Tx.Q(col)} = (select ifnull(max({Tx.Q(col)}), 0) + 1 from {Tx.Q(name)}) where rowid = new.rowid; end");
         }
-        foreach (var u in c.Definition.TableConstraints.OfType<UniqueConstraintDefinition>())
+        foreach (var u in def.TableConstraints.OfType<UniqueConstraintDefinition>())
             if (!(u.IsPrimaryKey && autoPk)) parts.Add((u.IsPrimaryKey ? "primary key (" : "unique (") + string.Join(", ", u.Columns.Select(x => Tx.Q(x.Column.MultiPartIdentifier.Identifiers.Last().Value))) + ")");
-        Run((name.StartsWith("#") ? "create temp table " : "create table ") + Tx.Q(name) + " (" + string.Join(", ", parts) + ")");
+        Run((temp ? "create temp table " : "create table ") + Tx.Q(name) + " (" + string.Join(", ", parts) + ")");
         foreach (var t in triggers) Run(t);
         colTypes = null; Done(0, false);
     }

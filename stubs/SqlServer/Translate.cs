@@ -85,6 +85,8 @@ public class Tx : TSqlFragmentVisitor
 
     public override void Visit(NamedTableReference n) => Add(n, () => Table(n.SchemaObject) + (n.Alias != null ? " as " + Q(n.Alias.Value) : ses.IsVirtual(n.SchemaObject) ? " as " + Q(n.SchemaObject.BaseIdentifier.Value) : ""));
 
+    public override void Visit(VariableTableReference v) => Add(v, () => Q(v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " as " + Q(v.Alias.Value) : ""));
+
     public override void Visit(ColumnReferenceExpression c)
     {
         var ids = c.MultiPartIdentifier?.Identifiers;

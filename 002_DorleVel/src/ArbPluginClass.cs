@@ -947,6 +947,7 @@ namespace DorleVel
             Malaysia = 6,
             Kurdistan = 7,
             Lebanon = 8,
+            Mauritania = 9,
         }
 
         public class ReportOption

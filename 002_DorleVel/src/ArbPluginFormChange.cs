@@ -20,5 +20,13 @@ namespace DorleVel
         {
             qry = new MiderexDBQry();
         }
+
+        /// <summary>
+        /// Marks the record as changed, so leaving it asks to save.
+        /// </summary>
+        public void setChangeTrue()
+        {
+            qry.setChangeTrue();
+        }
     }
 }

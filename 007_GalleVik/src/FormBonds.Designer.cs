@@ -254,7 +254,7 @@ namespace GalleVik {
             this.editNotes.FieldData = "Notes";
             this.editNotes.FormParent = this;
             this.editNotes.IsLabel = true;
-            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.TransactionNotes;
+            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.NotesBonds;
             this.editNotes.Location = new System.Drawing.Point(11, 24);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -275,7 +275,7 @@ namespace GalleVik {
             this.editCurrencyVal.TabIndex = 3;
             this.editCurrencyVal.Text = "0";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.tCurrency;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editCurrencyVal.TextChanged += new System.EventHandler(this.editCurrencyVal_TextChanged);
             // 
             // editCurrency
@@ -284,7 +284,7 @@ namespace GalleVik {
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.tString;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -338,7 +338,7 @@ namespace GalleVik {
             this.textPatterns.Qry = this.qry;
             this.textPatterns.Size = new System.Drawing.Size(58, 20);
             this.textPatterns.TabIndex = 105;
-            this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.tGUID;
+            this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.textPatterns.Visible = false;
             // 
             // editEntryGUID
@@ -352,7 +352,7 @@ namespace GalleVik {
             this.editEntryGUID.Qry = this.qry;
             this.editEntryGUID.Size = new System.Drawing.Size(58, 20);
             this.editEntryGUID.TabIndex = 104;
-            this.editEntryGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.tGUID;
+            this.editEntryGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editEntryGUID.Visible = false;
             // 
             // butPrint
@@ -385,7 +385,7 @@ namespace GalleVik {
             this.panelTotalLeft33.Location = new System.Drawing.Point(0, 0);
             this.panelTotalLeft33.Name = "panelTotalLeft33";
             this.panelTotalLeft33.Size = new System.Drawing.Size(377, 50);
-            this.panelTotalLeft33.StyleForm = SolveRix.ArbClass.StyleForm.signed;
+            this.panelTotalLeft33.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelTotalLeft33.TabIndex = 5000;
             // 
             // groupButtonTop
@@ -413,7 +413,7 @@ namespace GalleVik {
             this.buttonMore.TabIndex = 5006;
             this.buttonMore.Text = "Options";
             this.buttonMore.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonMore.TypeImage = SolveRix.ArbClass.TypeImage.Case;
+            this.buttonMore.TypeImage = SolveRix.ArbClass.TypeImage.ArrowMenu;
             this.buttonMore.UseVisualStyleBackColor = true;
             this.buttonMore.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonMore_MouseDown);
             // 
@@ -488,7 +488,7 @@ namespace GalleVik {
             this.editPrinter.Size = new System.Drawing.Size(33, 20);
             this.editPrinter.TabIndex = 4015;
             this.editPrinter.Text = "0";
-            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.tInteger;
+            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editPrinter.Visible = false;
             // 
             // FormBonds

@@ -301,7 +301,7 @@ namespace GalleVik
             this.editBillInGUID.TabIndex = 119;
             this.editBillInGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillInGUID.TitleLabel = "Notes";
-            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Guid;
+            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editBillInGUID.Visible = false;
             // 
             // editBillOutGUID
@@ -318,7 +318,7 @@ namespace GalleVik
             this.editBillOutGUID.TabIndex = 120;
             this.editBillOutGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillOutGUID.TitleLabel = "Notes";
-            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Guid;
+            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editBillOutGUID.Visible = false;
             // 
             // buttonInBill

@@ -13,26 +13,26 @@ namespace GalleVik
         private int typeAssemble = 0;
 
         //String
-        private string patternsInGUID = ArbDBGlobal.GuidNull;
-        private string defBillAccInGUID = ArbDBGlobal.GuidNull;
-        private string defDiscAccInGUID = ArbDBGlobal.GuidNull;
-        private string defCashAccInGUID = ArbDBGlobal.GuidNull;
-        private string defBankAccInGUID = ArbDBGlobal.GuidNull;
-        private string defExtraAccInGUID = ArbDBGlobal.GuidNull;
-        private string defTaxAccInGUID = ArbDBGlobal.GuidNull;
-        private string defStoreInGUID = ArbDBGlobal.GuidNull;
-        private string defCostInGUID = ArbDBGlobal.GuidNull;
-        private string patternsOutGUID = ArbDBGlobal.GuidNull;
-        private string defBillAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defDiscAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defCashAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defBankAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defExtraAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defTaxAccOutGUID = ArbDBGlobal.GuidNull;
-        private string defStoreOutGUID = ArbDBGlobal.GuidNull;
-        private string defCostOutGUID = ArbDBGlobal.GuidNull;
-        private string billsInPatternsGUID = ArbDBGlobal.GuidNull;
-        private string billsOutPatternsGUID = ArbDBGlobal.GuidNull;
+        private string patternsInGUID = ArbDBGlobal.nullGUID;
+        private string defBillAccInGUID = ArbDBGlobal.nullGUID;
+        private string defDiscAccInGUID = ArbDBGlobal.nullGUID;
+        private string defCashAccInGUID = ArbDBGlobal.nullGUID;
+        private string defBankAccInGUID = ArbDBGlobal.nullGUID;
+        private string defExtraAccInGUID = ArbDBGlobal.nullGUID;
+        private string defTaxAccInGUID = ArbDBGlobal.nullGUID;
+        private string defStoreInGUID = ArbDBGlobal.nullGUID;
+        private string defCostInGUID = ArbDBGlobal.nullGUID;
+        private string patternsOutGUID = ArbDBGlobal.nullGUID;
+        private string defBillAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defDiscAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defCashAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defBankAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defExtraAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defTaxAccOutGUID = ArbDBGlobal.nullGUID;
+        private string defStoreOutGUID = ArbDBGlobal.nullGUID;
+        private string defCostOutGUID = ArbDBGlobal.nullGUID;
+        private string billsInPatternsGUID = ArbDBGlobal.nullGUID;
+        private string billsOutPatternsGUID = ArbDBGlobal.nullGUID;
 
         private ArbPluginAssemble assemble = new ArbPluginAssemble();
 
@@ -218,10 +218,10 @@ namespace GalleVik
                 //Check defGroups
                 if (billsPatterns.isAutoEntry)
                 {
-                    if (defBillAccInGUID.Equals(ArbDBGlobal.GuidNull) ||
-                        defCashAccInGUID.Equals(ArbDBGlobal.GuidNull) ||
-                        defBillAccOutGUID.Equals(ArbDBGlobal.GuidNull) ||
-                        defCashAccOutGUID.Equals(ArbDBGlobal.GuidNull))
+                    if (defBillAccInGUID.Equals(ArbDBGlobal.nullGUID) ||
+                        defCashAccInGUID.Equals(ArbDBGlobal.nullGUID) ||
+                        defBillAccOutGUID.Equals(ArbDBGlobal.nullGUID) ||
+                        defCashAccOutGUID.Equals(ArbDBGlobal.nullGUID))
                     {
                         showError("Please check the settings");
                         Close();
@@ -230,10 +230,10 @@ namespace GalleVik
 
                 // Jumps once to a row passed in by the caller. The value is then cleared, so a
                 // later Shown does not jump again.
-                if (GuidValue != ArbDBGlobal.GuidNull)
+                if (GuidValue != ArbDBGlobal.nullGUID)
                 {
                     qry.getRowAuto(GuidValue);
-                    GuidValue = ArbDBGlobal.GuidNull;
+                    GuidValue = ArbDBGlobal.nullGUID;
                 }
 
                 resizeGrid();
@@ -274,12 +274,12 @@ namespace GalleVik
 
                 // Bill GUIDs are assigned before the row is saved, so the operation row stores
                 // them. createBillInOut then writes the bills under those same ids.
-                if (editBillInGUID.getStr() == ArbDBGlobal.GuidNull)
+                if (editBillInGUID.getStr() == ArbDBGlobal.nullGUID)
                 {
                     editBillInGUID.setText(ArbDBGlobal.newGuid());
                 }
 
-                if (editBillOutGUID.getStr() == ArbDBGlobal.GuidNull)
+                if (editBillOutGUID.getStr() == ArbDBGlobal.nullGUID)
                 {
                     editBillOutGUID.setText(ArbDBGlobal.newGuid());
                 }
@@ -320,7 +320,7 @@ namespace GalleVik
                 buttonOutBill.Enabled = false;
                 buttonInBill.setText(getLang("In"));
                 buttonOutBill.setText(getLang("Out"));
-                if ((!bill_IN.Equals(ArbDBGlobal.GuidNull)) || (!bill_OUT.Equals(ArbDBGlobal.GuidNull)))
+                if ((!bill_IN.Equals(ArbDBGlobal.nullGUID)) || (!bill_OUT.Equals(ArbDBGlobal.nullGUID)))
                 {
                     String strB = "select Bills.GUID, Bills.Number, Bills.StoreGUID, BillsPatternsGUID, BillsPatterns." + ArbDBGlobal.getFieldName() + " as Name" +
                         " from Bills " +
@@ -425,8 +425,8 @@ namespace GalleVik
         {
             // A copy must not share bills with its source. Clearing the ids makes the next save
             // create new bills instead of rewriting the source's items.
-            editBillInGUID.setText(ArbDBGlobal.GuidNull);
-            editBillOutGUID.setText(ArbDBGlobal.GuidNull);
+            editBillInGUID.setText(ArbDBGlobal.nullGUID);
+            editBillOutGUID.setText(ArbDBGlobal.nullGUID);
             changeButton();
         }
 
@@ -524,25 +524,25 @@ namespace GalleVik
 
                     if (typeAssemble == 2)
                     {
-                        objBill.createBill(this, con, idBill_OUT, billsPatterns.isAutoEntry, false, patOUT, date, dateAccount, notes, payType, ArbDBGlobal.GuidNull, cashAcc_OUT, store_OUT,
+                        objBill.createBill(this, con, idBill_OUT, billsPatterns.isAutoEntry, false, patOUT, date, dateAccount, notes, payType, ArbDBGlobal.nullGUID, cashAcc_OUT, store_OUT,
                                   price_IN, price_IN, price_IN, price_IN, 0, 0, 0, 0, 0, 0,
                                   cashMoney, bankMoney, payFirstPoints, false, modifiedUserGUID, createUserGUID, rateGUID, rateVal, accCost_OUT, bills_ItemsOUT, null, false, billsPatterns.isAutoWarehouses, "");
                         // The in items are recalculated for the in store and in cost center from
                         // the out items, after the out bill exists.
                         ArbPluginClass.BillItems[] bills_Items = assemble.getBillItems(con, bills_ItemsOUT, store_IN, accCost_IN, date, billsPatterns.defCostPrice);
-                        objBill.createBill(this, con, idBill_IN, billsPatterns.isAutoEntry, false, patIN, date, dateAccount, notes, payType, ArbDBGlobal.GuidNull, cashAcc_In, store_IN,
+                        objBill.createBill(this, con, idBill_IN, billsPatterns.isAutoEntry, false, patIN, date, dateAccount, notes, payType, ArbDBGlobal.nullGUID, cashAcc_In, store_IN,
                                   price_IN, price_IN, price_IN, price_IN, 0, 0, 0, 0, 0, 0,
                                   cashMoney, bankMoney, payFirstPoints, false, modifiedUserGUID, createUserGUID, rateGUID, rateVal, accCost_IN, bills_Items, null, false, billsPatterns.isAutoWarehouses, "");
                     }
                     else
                     {
-                        objBill.createBill(this, con, idBill_IN, billsPatterns.isAutoEntry, false, patIN, date, dateAccount, notes, payType, ArbDBGlobal.GuidNull, cashAcc_In, store_IN,
+                        objBill.createBill(this, con, idBill_IN, billsPatterns.isAutoEntry, false, patIN, date, dateAccount, notes, payType, ArbDBGlobal.nullGUID, cashAcc_In, store_IN,
                                  price_IN, price_IN, price_IN, price_IN, 0, 0, 0, 0, 0, 0,
                                  cashMoney, bankMoney, payFirstPoints, false, modifiedUserGUID, createUserGUID, rateGUID, rateVal, accCost_IN, bills_ItemsOUT, null, false, billsPatterns.isAutoWarehouses, "");
                         // The mirror of type 2: the in bill takes the grid items, and the out
                         // items are derived for the out store and out cost center.
                         ArbPluginClass.BillItems[] bills_Items = assemble.getBillItems(con, bills_ItemsOUT, store_OUT, accCost_OUT, date, billsPatterns.defCostPrice);
-                        objBill.createBill(this, con, idBill_OUT, billsPatterns.isAutoEntry, false, patOUT, date, dateAccount, notes, payType, ArbDBGlobal.GuidNull, cashAcc_OUT, store_OUT,
+                        objBill.createBill(this, con, idBill_OUT, billsPatterns.isAutoEntry, false, patOUT, date, dateAccount, notes, payType, ArbDBGlobal.nullGUID, cashAcc_OUT, store_OUT,
                                  price_IN, price_IN, price_IN, price_IN, 0, 0, 0, 0, 0, 0,
                                  cashMoney, bankMoney, payFirstPoints, false, modifiedUserGUID, createUserGUID, rateGUID, rateVal, accCost_OUT, bills_Items, null, false, billsPatterns.isAutoWarehouses, "");
                     }

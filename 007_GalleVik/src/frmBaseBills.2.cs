@@ -752,7 +752,7 @@ namespace GalleVik
                     if (flag2)
                     {
                         // Imported bills are fully locked with setAllTemp.
-                        qry.setAllTemp(PowerTemp.USED);
+                        qry.setAllTemp(PowerTemp.Block);
                     }
                     // Printed sales bills are also locked unless modifying bills is globally
                     // allowed.
@@ -762,7 +762,7 @@ namespace GalleVik
                         bool flag4 = editPrinter.getInt() > 0;
                         if (flag4)
                         {
-                            qry.setAllTemp(PowerTemp.USED);
+                            qry.setAllTemp(PowerTemp.Block);
                         }
                     }
                     string strQry = " select * from viewSourceBill where GUID = " + ArbDBConvert.quotedGuid(billGUID);
@@ -862,18 +862,18 @@ namespace GalleVik
                             bool flag13 = sourceBill.type == SourceBillType.Manufacture;
                             if (flag13)
                             {
-                                qry.setDeleteTemp(PowerTemp.USED);
+                                qry.setDeleteTemp(PowerTemp.Block);
                             }
                             else
                             {
                                 bool flag14 = ArbPluginSetting.isAssemblyAllowModified && sourceBill.type == SourceBillType.Assemble;
                                 if (flag14)
                                 {
-                                    qry.setDeleteTemp(PowerTemp.USED);
+                                    qry.setDeleteTemp(PowerTemp.Block);
                                 }
                                 else
                                 {
-                                    qry.setAllTemp(PowerTemp.USED);
+                                    qry.setAllTemp(PowerTemp.Block);
                                 }
                             }
                         }

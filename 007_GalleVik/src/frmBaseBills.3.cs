@@ -206,24 +206,14 @@ namespace GalleVik
         }
 
         /// <summary>
-        /// A copy must not share the source's entry, import mark or print count, and its lines
-        /// get new GUIDs without serial numbers.
+        /// A copy must not share the source's entry, import mark or print count, and has no
+        /// source operation yet. The base form's handler gives the lines new GUIDs.
         /// </summary>
         private void qry_OnEventCopyForm(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
             editEntryGUID.setText("00000000-0000-0000-0000-000000000000");
             checkIsImport.setChecked(false);
             editPrinter.setInt(0);
-            gridItems.clearSerialNumber();
-            for (int i = 0; i < gridItems.RowCount; i++)
-            {
-                BillItems item = getMatGrid(i);
-                if (item != null)
-                {
-                    item.guid = ArbDBGlobal.newGuid();
-                    setMatGrid(i, item);
-                }
-            }
             settingButtonSource("00000000-0000-0000-0000-000000000000");
         }
 
@@ -487,14 +477,14 @@ namespace GalleVik
                     stmt.bindGuid("@Empty", "00000000-0000-0000-0000-000000000000");
                     stmt.bindGuid("@GUID", billGUID);
                     stmt.executeUpdate();
-                    qry.setDeleteTemp(PowerTemp.Update);
+                    qry.setDeleteTemp(PowerTemp.Allow);
                     try
                     {
                         qry.deleteRow();
                     }
                     finally
                     {
-                        qry.setDeleteTemp(PowerTemp.Exe);
+                        qry.setDeleteTemp(PowerTemp.None);
                     }
                     qry.clearRow();
                 }

@@ -309,7 +309,7 @@ namespace GalleVik
 			editEntryGUID.Size = new global::System.Drawing.Size(90, 20);
 			editEntryGUID.TabIndex = 126;
 			editEntryGUID.Text = "00000000-0000-0000-0000-000000000000";
-			editEntryGUID.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Guid;
+			editEntryGUID.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.ID;
 			editEntryGUID.Visible = false;
 			buttonEntryBonds.ColorGradationTopForm = global::System.Drawing.Color.White;
 			buttonEntryBonds.ColorGradationTopTo = global::System.Drawing.Color.White;
@@ -367,7 +367,7 @@ namespace GalleVik
 			textColor2.Size = new global::System.Drawing.Size(34, 20);
 			textColor2.TabIndex = 129;
 			textColor2.Text = "0";
-			textColor2.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Int;
+			textColor2.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Number;
 			textColor2.Visible = false;
 			butIntegratedBilling.ColorGradationTopForm = global::System.Drawing.Color.White;
 			butIntegratedBilling.ColorGradationTopTo = global::System.Drawing.Color.White;
@@ -395,12 +395,12 @@ namespace GalleVik
 			editCurrencyVal.TabIndex = 2;
 			editCurrencyVal.Text = "1";
 			editCurrencyVal.TitleLabel = "Tie";
-			editCurrencyVal.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Currency;
+			editCurrencyVal.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Price;
 			editCurrency.AutoCompleteMode = global::System.Windows.Forms.AutoCompleteMode.Suggest;
 			editCurrency.AutoCompleteSource = global::System.Windows.Forms.AutoCompleteSource.ListItems;
 			editCurrency.ColorEnter = global::System.Drawing.Color.Azure;
 			editCurrency.ColorLeave = global::System.Drawing.Color.White;
-			editCurrency.DataType = global::QuasaLin.ArbDBClass.TDataType.Int;
+			editCurrency.DataType = global::QuasaLin.ArbDBClass.TDataType.dtGuid;
 			editCurrency.DefaultValue = 0;
 			editCurrency.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
 			editCurrency.FieldCode = "Code";
@@ -434,7 +434,7 @@ namespace GalleVik
 			panelBottomPrint.Location = new global::System.Drawing.Point(0, 0);
 			panelBottomPrint.Name = "panelBottomPrint";
 			panelBottomPrint.Size = new global::System.Drawing.Size(218, 152);
-			panelBottomPrint.StyleForm = global::SolveRix.ArbClass.StyleForm.Bottom;
+			panelBottomPrint.StyleForm = global::SolveRix.ArbClass.StyleForm.Total;
 			panelBottomPrint.TabIndex = 5000;
 			groupBottomPrint.Controls.Add(buttonOperations);
 			groupBottomPrint.Controls.Add(butPrint);
@@ -458,7 +458,7 @@ namespace GalleVik
 			buttonOperations.TabIndex = 5005;
 			buttonOperations.Text = "Operations";
 			buttonOperations.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			buttonOperations.TypeImage = global::SolveRix.ArbClass.TypeImage.DropDown;
+			buttonOperations.TypeImage = global::SolveRix.ArbClass.TypeImage.ArrowMenu;
 			buttonOperations.UseVisualStyleBackColor = true;
 			buttonOperations.MouseDown += new global::System.Windows.Forms.MouseEventHandler(buttonMore_MouseDown);
 			menuOperations.ImageScalingSize = new global::System.Drawing.Size(20, 20);
@@ -555,7 +555,7 @@ namespace GalleVik
 			editNotes.FieldData = "Notes";
 			editNotes.FormParent = this;
 			editNotes.IsLabel = true;
-			editNotes.ListOptions = global::DorleVel.ArbPluginClass.ListOptions.ListNotesBills;
+			editNotes.ListOptions = global::DorleVel.ArbPluginClass.ListOptions.NotesBills;
 			editNotes.Location = new global::System.Drawing.Point(11, 118);
 			editNotes.MaxLength = 250;
 			editNotes.Name = "editNotes";
@@ -613,7 +613,7 @@ namespace GalleVik
 			editPrinter.Size = new global::System.Drawing.Size(77, 20);
 			editPrinter.TabIndex = 4013;
 			editPrinter.Text = "0";
-			editPrinter.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Int;
+			editPrinter.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Number;
 			editPrinter.Visible = false;
 			checkIsPosted.Checked = true;
 			checkIsPosted.CheckState = global::System.Windows.Forms.CheckState.Checked;
@@ -639,7 +639,7 @@ namespace GalleVik
 			editReferenceGUID.Size = new global::System.Drawing.Size(90, 20);
 			editReferenceGUID.TabIndex = 4016;
 			editReferenceGUID.Text = "00000000-0000-0000-0000-000000000000";
-			editReferenceGUID.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.Guid;
+			editReferenceGUID.TypeEdit = global::SolveRix.ArbTextBox.TTypeEdit.ID;
 			editReferenceGUID.Visible = false;
 			editSignatures.FieldData = "Signatures";
 			editSignatures.IsNotInsert = true;

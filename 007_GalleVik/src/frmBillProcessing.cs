@@ -609,7 +609,7 @@ namespace GalleVik
             this.buttonConfidentiality = new ArbButton();
             this.buttonRefresh = new ArbButton();
             this.panel1.SuspendLayout();
-            this.gridBills.BeginInit();
+            ((ISupportInitialize)this.gridBills).BeginInit();
             this.arbPanel2.SuspendLayout();
             this.arbPanel5.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -737,7 +737,7 @@ namespace GalleVik
             this.arbPanel2.Location = new Point(0, 0);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new Size(805, 244);
-            this.arbPanel2.StyleForm = ArbClass.StyleForm.white;
+            this.arbPanel2.StyleForm = ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 1525;
             this.arbPanel5.Controls.Add((Control)this.pickerBegin);
             this.arbPanel5.Controls.Add((Control)this.pickerEnd);
@@ -875,7 +875,7 @@ namespace GalleVik
             this.editCustomers.Where = "IsView = 1";
             this.editNotes.FieldData = "Notes";
             this.editNotes.IsLabel = true;
-            this.editNotes.ListOptions = ArbPluginClass.ListOptions.MatName_InBillEnterDialod;
+            this.editNotes.ListOptions = ArbPluginClass.ListOptions.NotesBills;
             this.editNotes.Location = new Point(12, 216);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -1079,7 +1079,7 @@ namespace GalleVik
             this.buttonExportPDF.TabIndex = 5005;
             this.buttonExportPDF.Text = "Export PDF";
             this.buttonExportPDF.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonExportPDF.TypeImage = ArbClass.TypeImage.exportpdf;
+            this.buttonExportPDF.TypeImage = ArbClass.TypeImage.PDF;
             this.buttonExportPDF.UseVisualStyleBackColor = true;
             this.buttonExportPDF.OnClickPrint += new ArbDBClass.EventPrint(this.buttonExportPDF_OnClickPrint);
             this.buttonExport.ColorGradationTopForm = Color.White;
@@ -1092,7 +1092,7 @@ namespace GalleVik
             this.buttonExport.TabIndex = 5004;
             this.buttonExport.Text = "Export";
             this.buttonExport.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonExport.TypeImage = ArbClass.TypeImage.exportjson;
+            this.buttonExport.TypeImage = ArbClass.TypeImage.Json32;
             this.buttonExport.UseVisualStyleBackColor = true;
             this.buttonExport.Click += new EventHandler(this.buttonExport_Click);
             this.butPrint.ColorGradationTopForm = Color.White;
@@ -1110,7 +1110,7 @@ namespace GalleVik
             this.butPrint.TabIndex = 5002;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = ArbClass.TypeImage.print;
+            this.butPrint.TypeImage = ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             this.buttonConfidentiality.ColorGradationTopForm = Color.White;
@@ -1123,7 +1123,7 @@ namespace GalleVik
             this.buttonConfidentiality.TabIndex = 5004;
             this.buttonConfidentiality.Text = "Modified";
             this.buttonConfidentiality.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonConfidentiality.TypeImage = ArbClass.TypeImage.bill;
+            this.buttonConfidentiality.TypeImage = ArbClass.TypeImage.Lock;
             this.buttonConfidentiality.UseVisualStyleBackColor = true;
             this.buttonConfidentiality.Click += new EventHandler(this.buttonConfidentiality_Click);
             this.buttonRefresh.ColorGradationTopForm = Color.White;
@@ -1136,7 +1136,7 @@ namespace GalleVik
             this.buttonRefresh.TabIndex = 5003;
             this.buttonRefresh.Text = "Refresh";
             this.buttonRefresh.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonRefresh.TypeImage = ArbClass.TypeImage.reload;
+            this.buttonRefresh.TypeImage = ArbClass.TypeImage.Refresh;
             this.buttonRefresh.UseVisualStyleBackColor = true;
             this.buttonRefresh.Click += new EventHandler(this.buttonRefresh_Click);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
@@ -1149,10 +1149,10 @@ namespace GalleVik
             this.Name = nameof(frmBillProcessing);
             this.Text = "Bill Processing";
             this.Timeout = 3000;
-            this.TypeIcon = ArbClass.TypeIcon.file;
+            this.TypeIcon = ArbClass.TypeIcon.Bill;
             this.OnReloadSize += new ArbClass.EventReloadSize(this.frmBillProcessing_OnReloadSize);
             this.panel1.ResumeLayout(false);
-            this.gridBills.EndInit();
+            ((ISupportInitialize)this.gridBills).EndInit();
             this.arbPanel2.ResumeLayout(false);
             this.arbPanel5.ResumeLayout(false);
             this.arbPanel5.PerformLayout();

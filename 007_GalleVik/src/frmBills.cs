@@ -735,7 +735,7 @@ namespace GalleVik
         {
             if (!uResult)
                 return;
-            if (qryRow.EventQty == EventQty.Del)
+            if (qryRow.EventQty == EventQty.Delete)
             {
                 String sql = "delete from BillExtra where ParentGUID = " + ArbDBConvert.quotedGuid(qryRow.GUID);
                 con.execSQL(sql);

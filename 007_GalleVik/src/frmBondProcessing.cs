@@ -632,7 +632,7 @@ namespace GalleVik
             this.buttonRefresh = new ArbButton();
             this.workerReload = new BackgroundWorker();
             this.panel1.SuspendLayout();
-            this.gridBonds.BeginInit();
+            ((ISupportInitialize)this.gridBonds).BeginInit();
             this.arbPanel2.SuspendLayout();
             this.arbPanel5.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -756,7 +756,7 @@ namespace GalleVik
             this.arbPanel2.Location = new System.Drawing.Point(0, 0);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(0x325, 0xf4);
-            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Small;
+            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 0x5f5;
             this.arbPanel5.Controls.Add(this.editFromNumber);
             this.arbPanel5.Controls.Add(this.editNotes);
@@ -777,7 +777,7 @@ namespace GalleVik
             this.arbPanel5.Paint += new PaintEventHandler(this.arbPanel5_Paint);
             this.editNotes.FieldData = "Notes";
             this.editNotes.IsLabel = true;
-            this.editNotes.ListOptions = ArbPluginClass.ListOptions.Notes;
+            this.editNotes.ListOptions = ArbPluginClass.ListOptions.NotesBonds;
             this.editNotes.Location = new System.Drawing.Point(12, 0xb3);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -949,7 +949,7 @@ namespace GalleVik
             this.buttonExportPDF.TabIndex = 0x138d;
             this.buttonExportPDF.Text = "Export PDF";
             this.buttonExportPDF.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.buttonExportPDF.TypeImage = SolveRix.ArbClass.TypeImage.Currency;
+            this.buttonExportPDF.TypeImage = SolveRix.ArbClass.TypeImage.PDF;
             this.buttonExportPDF.UseVisualStyleBackColor = true;
             this.buttonExportPDF.OnClickPrint += new ArbDBClass.EventPrint(this.buttonExportPDF_OnClickPrint);
             this.butPrint.ColorGradationTopForm = Color.White;
@@ -966,7 +966,7 @@ namespace GalleVik
             this.butPrint.TabIndex = 0x138a;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Normal;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             this.groupBillStatus.Controls.Add(this.checkNotDeported);
@@ -1077,7 +1077,7 @@ namespace GalleVik
             base.TypeIcon = SolveRix.ArbClass.TypeIcon.Report;
             base.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.frmBillProcessing_OnReloadSize);
             this.panel1.ResumeLayout(false);
-            this.gridBonds.EndInit();
+            ((ISupportInitialize)this.gridBonds).EndInit();
             this.arbPanel2.ResumeLayout(false);
             this.arbPanel5.ResumeLayout(false);
             this.arbPanel5.PerformLayout();

@@ -499,7 +499,7 @@ namespace GalleVik
         private void qry_OnEventAfterTransactionSuccess(object sender, EventArgs e, QryRow qryRow, ref bool isResult)
         {
             // Only a newly inserted voucher triggers a message; edits do not.
-            if (qryRow.EventQty == QuasaLin.EventQty.Insert)
+            if (qryRow.EventQty == QuasaLin.EventQty.Add)
             {
                 sendPosNewSMS(qryRow.GUID);
             }
@@ -525,7 +525,7 @@ namespace GalleVik
                             if (!mobile.Equals(""))
                             {
                                 ArbPluginSMS sms = new ArbPluginSMS();
-                                sms.sendSMS(con, posGUID, mobile, "", ArbPluginClass.TypeSMS.EntryBond);
+                                sms.sendSMS(con, posGUID, mobile, "", ArbPluginClass.TypeSMS.SendBond);
                             } 
                         }
 

@@ -46,7 +46,7 @@ namespace GalleVik
             this.arPanel1.Location = new System.Drawing.Point(0, 87);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.ImageCreater;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             // 
             // buttonOk
@@ -61,7 +61,7 @@ namespace GalleVik
             this.buttonOk.TabIndex = 1;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.bord;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -77,7 +77,7 @@ namespace GalleVik
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.close;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 

@@ -77,21 +77,21 @@ namespace GalleVik
             this.panelCenter.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelCenter.Size = new System.Drawing.Size(690, 415);
             this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
-            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelGrid
             // 
             this.panelGrid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelGrid.Size = new System.Drawing.Size(690, 415);
             this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
-            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelRight2
             // 
             this.panelRight2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelRight2.Size = new System.Drawing.Size(690, 103);
             this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
-            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottom
             // 
@@ -99,7 +99,7 @@ namespace GalleVik
             this.panelBottom.Location = new System.Drawing.Point(0, 464);
             this.panelBottom.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBottom.Size = new System.Drawing.Size(690, 50);
-            this.panelBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottom.Controls.SetChildIndex(this.panelBottomRight, 0);
             this.panelBottom.Controls.SetChildIndex(this.panelPrintBottom, 0);
             // 
@@ -107,7 +107,7 @@ namespace GalleVik
             // 
             this.panelBottomRight.Location = new System.Drawing.Point(383, 0);
             this.panelBottomRight.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // editCreditTotal
             // 
@@ -126,7 +126,7 @@ namespace GalleVik
             this.panelTop.Controls.Add(this.checkIsEntryStart);
             this.panelTop.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelTop.Size = new System.Drawing.Size(690, 49);
-            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelTop.Controls.SetChildIndex(this.panelTopLeftMain333, 0);
             this.panelTop.Controls.SetChildIndex(this.checkIsEntryStart, 0);
             this.panelTop.Controls.SetChildIndex(this.groupInfoTop, 0);
@@ -135,7 +135,7 @@ namespace GalleVik
             // 
             // panelTopLeftMain333
             // 
-            this.panelTopLeftMain333.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelTopLeftMain333.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBondTitle
             // 
@@ -144,7 +144,7 @@ namespace GalleVik
             this.panelBondTitle.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.panelBondTitle.Size = new System.Drawing.Size(575, 103);
             this.panelBondTitle.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
-            this.panelBondTitle.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBondTitle.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // editVAT
             // 
@@ -243,7 +243,7 @@ namespace GalleVik
             this.panelPrintBottom.Location = new System.Drawing.Point(0, 0);
             this.panelPrintBottom.Name = "panelPrintBottom";
             this.panelPrintBottom.Size = new System.Drawing.Size(378, 50);
-            this.panelPrintBottom.StyleForm = SolveRix.ArbClass.StyleForm.White;
+            this.panelPrintBottom.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelPrintBottom.TabIndex = 5000;
             // 
             // groupPrintBottom
@@ -288,7 +288,7 @@ namespace GalleVik
             this.editNotes.FieldData = "Notes";
             this.editNotes.FormParent = this;
             this.editNotes.IsLabel = true;
-            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.Notes;
+            this.editNotes.ListOptions = DorleVel.ArbPluginClass.ListOptions.NotesBonds;
             this.editNotes.Location = new System.Drawing.Point(11, 24);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -310,7 +310,7 @@ namespace GalleVik
             this.editCurrencyVal.TabIndex = 3;
             this.editCurrencyVal.Text = "0";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editCurrency
             // 
@@ -318,7 +318,7 @@ namespace GalleVik
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Guid;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -408,7 +408,7 @@ namespace GalleVik
             this.editPrinter.Size = new System.Drawing.Size(33, 20);
             this.editPrinter.TabIndex = 4016;
             this.editPrinter.Text = "0";
-            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editPrinter.Visible = false;
             // 
             // frmEntryBonds

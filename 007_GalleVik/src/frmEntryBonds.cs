@@ -323,7 +323,7 @@ namespace GalleVik
                 // IsStateButton is off during the lookup and is restored in the finally block,
                 // even if a query throws.
                 this.qry.IsStateButton = false;
-                this.qry.setAllTemp(PowerTemp.Exe);
+                this.qry.setAllTemp(PowerTemp.None);
 
                 // The empty GUID, used for new or copied rows, only resets the button to a
                 // disabled "Source". The four source fields keep their previous values.
@@ -349,7 +349,7 @@ namespace GalleVik
                         this.patternsGUID = cur.getGuid("BillsPatternsGUID");
                         this.buttonEntryBonds.setText(cur.getStr("Name") + ": " + cur.getStr("Number"));
                         this.buttonEntryBonds.setEnabled(true);
-                        this.qry.setAllTemp(PowerTemp.Save);
+                        this.qry.setAllTemp(PowerTemp.Block);
                     } else
                     {
                         Que1 = "select " +
@@ -374,7 +374,7 @@ namespace GalleVik
                             this.patternsGUID = cur.getGuid("BondsPatternsGUID");
                             this.buttonEntryBonds.setText(cur.getStr("Name") + ": " + cur.getStr("Number"));
                             this.buttonEntryBonds.setEnabled(true);
-                            this.qry.setAllTemp(PowerTemp.Save);
+                            this.qry.setAllTemp(PowerTemp.Block);
                         } else
                         {
                             Que1 = "select count(*) as Num from PosBonds where ExportGUID = '" + safeGuid(guid) + "' ";
@@ -389,7 +389,7 @@ namespace GalleVik
                                 // "Pos: 3".
                                 this.buttonEntryBonds.setText(getLang("Pos") + ": " + Num.ToString());
                                 this.buttonEntryBonds.setEnabled(true);
-                                this.qry.setAllTemp(PowerTemp.Save);
+                                this.qry.setAllTemp(PowerTemp.Block);
                             }
                             else
                             {
@@ -403,7 +403,7 @@ namespace GalleVik
                                     subscriptionGUID = guid;
                                     this.buttonEntryBonds.setText(getLang("Subscription") + ": " + Num.ToString());
                                     this.buttonEntryBonds.setEnabled(true);
-                                    this.qry.setAllTemp(PowerTemp.Save);
+                                    this.qry.setAllTemp(PowerTemp.Block);
                                 }
                             }
                         }
@@ -532,14 +532,14 @@ namespace GalleVik
                         this.con.execSQL("update PosBonds set IsExport = 0, ExportGUID = '" + Guid.Empty.ToString() + "' where ExportGUID = '" + safeGuid(PG) + "'");
                         // The delete runs with the Update temp, and the finally block always
                         // restores Exe, even if deleteRow throws.
-                        this.qry.setDeleteTemp(PowerTemp.Update);
+                        this.qry.setDeleteTemp(PowerTemp.Allow);
                         try
                         {
                             this.qry.deleteRow();
                         }
                         finally
                         {
-                            this.qry.setDeleteTemp(PowerTemp.Exe);
+                            this.qry.setDeleteTemp(PowerTemp.None);
                         }
                         this.qry.clearRow();
                     }
@@ -553,14 +553,14 @@ namespace GalleVik
                         {
                             string PG = this.qry.GuidValue;
                             this.con.execSQL("update SubscriptionBonds set IsExport = 0, ExportGUID = '" + Guid.Empty.ToString() + "' where ExportGUID = '" + safeGuid(PG) + "'");
-                            this.qry.setDeleteTemp(PowerTemp.Update);
+                            this.qry.setDeleteTemp(PowerTemp.Allow);
                             try
                             {
                                 this.qry.deleteRow();
                             }
                             finally
                             {
-                                this.qry.setDeleteTemp(PowerTemp.Exe);
+                                this.qry.setDeleteTemp(PowerTemp.None);
                             }
                             this.qry.clearRow();
                         }
@@ -925,7 +925,7 @@ namespace GalleVik
         //=============================================================================
         public void editCurrency_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.setSelectedIndexChangedCurrency(sender, e);
+            this.setSelectedIndexChangedCurrency(sender, e, null);
         }
         //=============================================================================
         #region Delete and UnDelete

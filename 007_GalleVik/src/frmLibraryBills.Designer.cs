@@ -578,7 +578,7 @@ namespace GalleVik
             this.editTaxVal.TabIndex = 84;
             this.editTaxVal.Text = "0";
             this.editTaxVal.TitleLabel = "Tax";
-            this.editTaxVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTaxVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editTaxVal.Visible = false;
             // 
             // editTaxBottom
@@ -593,7 +593,7 @@ namespace GalleVik
             this.editTaxBottom.TabIndex = 4006;
             this.editTaxBottom.Text = "0";
             this.editTaxBottom.TitleLabel = "Tax";
-            this.editTaxBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTaxBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editTaxBottom.OnClickButton += new System.EventHandler(this.editTax_OnClickButton);
             this.editTaxBottom.TextChanged += new System.EventHandler(this.textTax_TextChanged);
             // 
@@ -609,7 +609,7 @@ namespace GalleVik
             this.editDiscCelsius.TabIndex = 80;
             this.editDiscCelsius.Text = "0";
             this.editDiscCelsius.TitleLabel = "Disc Celsius";
-            this.editDiscCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editDiscCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDiscCelsius.Visible = false;
             // 
             // editDiscVal
@@ -623,7 +623,7 @@ namespace GalleVik
             this.editDiscVal.TabIndex = 86;
             this.editDiscVal.Text = "0";
             this.editDiscVal.TitleLabel = "Disc";
-            this.editDiscVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editDiscVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDiscVal.Visible = false;
             // 
             // panelBottomRight
@@ -644,7 +644,7 @@ namespace GalleVik
             this.panelBottom03.Location = new System.Drawing.Point(436, 0);
             this.panelBottom03.Name = "panelBottom03";
             this.panelBottom03.Size = new System.Drawing.Size(218, 146);
-            this.panelBottom03.StyleForm = SolveRix.ArbClass.StyleForm.ContainerChild;
+            this.panelBottom03.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottom03.TabIndex = 3009;
             // 
             // groupBottom03
@@ -691,7 +691,7 @@ namespace GalleVik
             this.editTotalFinalBottom.TabIndex = 4010;
             this.editTotalFinalBottom.Text = "0";
             this.editTotalFinalBottom.TitleLabel = "Net";
-            this.editTotalFinalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTotalFinalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editTotalMatsBottom
             // 
@@ -708,7 +708,7 @@ namespace GalleVik
             this.editTotalMatsBottom.TabIndex = 4004;
             this.editTotalMatsBottom.Text = "0";
             this.editTotalMatsBottom.TitleLabel = "TotalMats";
-            this.editTotalMatsBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTotalMatsBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editTotalMatsBottom.Visible = false;
             // 
             // textTotalQtyBottom
@@ -756,7 +756,7 @@ namespace GalleVik
             this.editTotalNetBottom.TabIndex = 4013;
             this.editTotalNetBottom.Text = "0";
             this.editTotalNetBottom.TitleLabel = "Total";
-            this.editTotalNetBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTotalNetBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textPaidBottom
             // 
@@ -780,7 +780,7 @@ namespace GalleVik
             this.editPaidBottom.TabIndex = 4011;
             this.editPaidBottom.Text = "0";
             this.editPaidBottom.TitleLabel = "Paid";
-            this.editPaidBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Amount;
+            this.editPaidBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editPaidBottom.Visible = false;
             this.editPaidBottom.TextChanged += new System.EventHandler(this.editPaid_TextChanged);
             // 
@@ -799,7 +799,7 @@ namespace GalleVik
             this.editTotalBottom.TabIndex = 4012;
             this.editTotalBottom.Text = "0";
             this.editTotalBottom.TitleLabel = "Total";
-            this.editTotalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTotalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // textTotalBottom
             // 
@@ -822,7 +822,7 @@ namespace GalleVik
             this.editTotalBeforeVAT.TabIndex = 4015;
             this.editTotalBeforeVAT.Text = "0";
             this.editTotalBeforeVAT.TitleLabel = "Total before VAT";
-            this.editTotalBeforeVAT.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTotalBeforeVAT.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editTotalBeforeVAT.Visible = false;
             // 
             // textTotalBeforeVAT
@@ -840,7 +840,7 @@ namespace GalleVik
             this.panelBottom02.Location = new System.Drawing.Point(218, 0);
             this.panelBottom02.Name = "panelBottom02";
             this.panelBottom02.Size = new System.Drawing.Size(218, 146);
-            this.panelBottom02.StyleForm = SolveRix.ArbClass.StyleForm.ContainerChild;
+            this.panelBottom02.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottom02.TabIndex = 3008;
             // 
             // groupBottom02
@@ -874,7 +874,7 @@ namespace GalleVik
             this.editFirstPaymentPoints.TabIndex = 4013;
             this.editFirstPaymentPoints.Text = "0";
             this.editFirstPaymentPoints.TitleLabel = "Bank payment";
-            this.editFirstPaymentPoints.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editFirstPaymentPoints.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editFirstPaymentPoints.Visible = false;
             this.editFirstPaymentPoints.TextChanged += new System.EventHandler(this.editFirstPaymentPoints_TextChanged);
             // 
@@ -900,7 +900,7 @@ namespace GalleVik
             this.editFirstPaymentBank.TabIndex = 4009;
             this.editFirstPaymentBank.Text = "0";
             this.editFirstPaymentBank.TitleLabel = "Bank payment";
-            this.editFirstPaymentBank.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editFirstPaymentBank.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editFirstPaymentBank.TextChanged += new System.EventHandler(this.editFirstPaymentBank_TextChanged);
             // 
             // textFirstPaymentCash
@@ -931,7 +931,7 @@ namespace GalleVik
             this.editVATBottom.TabIndex = 4005;
             this.editVATBottom.Text = "0";
             this.editVATBottom.TitleLabel = "VAT";
-            this.editVATBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editVATBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editFirstPaymentCash
             // 
@@ -946,7 +946,7 @@ namespace GalleVik
             this.editFirstPaymentCash.TabIndex = 4008;
             this.editFirstPaymentCash.Text = "0";
             this.editFirstPaymentCash.TitleLabel = "Cash payment";
-            this.editFirstPaymentCash.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editFirstPaymentCash.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editFirstPaymentCash.TextChanged += new System.EventHandler(this.editFirstPaymentCash_TextChanged);
             // 
             // textTaxBottom
@@ -972,7 +972,7 @@ namespace GalleVik
             this.panelBottom01.Location = new System.Drawing.Point(0, 0);
             this.panelBottom01.Name = "panelBottom01";
             this.panelBottom01.Size = new System.Drawing.Size(218, 146);
-            this.panelBottom01.StyleForm = SolveRix.ArbClass.StyleForm.ContainerChild;
+            this.panelBottom01.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottom01.TabIndex = 3007;
             // 
             // groupBottom01
@@ -1018,7 +1018,7 @@ namespace GalleVik
             this.editDiscTableBottom.TabIndex = 4001;
             this.editDiscTableBottom.Text = "0";
             this.editDiscTableBottom.TitleLabel = "Table Disc";
-            this.editDiscTableBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editDiscTableBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDiscTableBottom.OnClickButton += new System.EventHandler(this.editDiscTable_OnClickButton);
             this.editDiscTableBottom.TextChanged += new System.EventHandler(this.editDiscTable_TextChanged);
             // 
@@ -1033,7 +1033,7 @@ namespace GalleVik
             this.editExtraTableBottom.TabIndex = 4003;
             this.editExtraTableBottom.Text = "0";
             this.editExtraTableBottom.TitleLabel = "Table Extra";
-            this.editExtraTableBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editExtraTableBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editExtraTableBottom.OnClickButton += new System.EventHandler(this.editExtraTable_OnClickButton);
             this.editExtraTableBottom.TextChanged += new System.EventHandler(this.editExtraTableBottom_TextChanged);
             // 
@@ -1057,7 +1057,7 @@ namespace GalleVik
             this.editExtraBottom.TabIndex = 4002;
             this.editExtraBottom.Text = "0";
             this.editExtraBottom.TitleLabel = "Extra";
-            this.editExtraBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editExtraBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editExtraBottom.OnClickButton += new System.EventHandler(this.editExtraBottom_OnClickButton);
             this.editExtraBottom.TextChanged += new System.EventHandler(this.textExtra_TextChanged);
             // 
@@ -1081,7 +1081,7 @@ namespace GalleVik
             this.editDiscBottom.TabIndex = 4000;
             this.editDiscBottom.Text = "0";
             this.editDiscBottom.TitleLabel = "Disc";
-            this.editDiscBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editDiscBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDiscBottom.OnClickButton += new System.EventHandler(this.editDisc_OnClickButton);
             this.editDiscBottom.TextChanged += new System.EventHandler(this.textDisc_TextChanged);
             // 
@@ -1097,7 +1097,7 @@ namespace GalleVik
             this.editExtraCelsius.TabIndex = 79;
             this.editExtraCelsius.Text = "0";
             this.editExtraCelsius.TitleLabel = "Extra Celsius";
-            this.editExtraCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editExtraCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editExtraCelsius.Visible = false;
             // 
             // editTaxCelsius
@@ -1112,7 +1112,7 @@ namespace GalleVik
             this.editTaxCelsius.TabIndex = 78;
             this.editTaxCelsius.Text = "0";
             this.editTaxCelsius.TitleLabel = "Tax Celsius";
-            this.editTaxCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editTaxCelsius.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editTaxCelsius.Visible = false;
             // 
             // panelBottom
@@ -1126,7 +1126,7 @@ namespace GalleVik
             this.panelBottom.Location = new System.Drawing.Point(0, 415);
             this.panelBottom.Name = "panelBottom";
             this.panelBottom.Size = new System.Drawing.Size(857, 146);
-            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.ContainerChild;
+            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottom.TabIndex = IndexColConsumer;
             // 
             // panelBottomCenter2
@@ -1135,7 +1135,7 @@ namespace GalleVik
             this.panelBottomCenter2.Location = new System.Drawing.Point(0, 0);
             this.panelBottomCenter2.Name = "panelBottomCenter2";
             this.panelBottomCenter2.Size = new System.Drawing.Size(202, 146);
-            this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.ContainerChild;
+            this.panelBottomCenter2.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottomCenter2.TabIndex = 108;
             // 
             // panelTop
@@ -1153,7 +1153,7 @@ namespace GalleVik
             this.panelTop.Location = new System.Drawing.Point(0, 0);
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(857, 49);
-            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Layout;
+            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelTop.TabIndex = IndexColBasePrice;
             // 
             // panelInfoTop
@@ -1191,7 +1191,7 @@ namespace GalleVik
             this.editQtyItems.Size = new System.Drawing.Size(IndexColGroup, IndexColWholesale);
             this.editQtyItems.TabIndex = 4013;
             this.editQtyItems.Text = "0";
-            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Amount;
+            this.editQtyItems.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.QTY;
             this.editQtyItems.Visible = false;
             // 
             // editExtraVal
@@ -1205,7 +1205,7 @@ namespace GalleVik
             this.editExtraVal.TabIndex = 4009;
             this.editExtraVal.Text = "0";
             this.editExtraVal.TitleLabel = "Extra";
-            this.editExtraVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editExtraVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editExtraVal.Visible = false;
             // 
             // pickerDateTime
@@ -1223,7 +1223,7 @@ namespace GalleVik
             this.pickerDateTime.Size = new System.Drawing.Size(105, IndexColWholesale);
             this.pickerDateTime.TabIndex = 4008;
             this.pickerDateTime.TitleLabel = "Time.Bill";
-            this.pickerDateTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.TimerNow;
+            this.pickerDateTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             // 
             // textTimeTop
             // 
@@ -1271,7 +1271,7 @@ namespace GalleVik
             this.editFirstPayment.Size = new System.Drawing.Size(60, IndexColWholesale);
             this.editFirstPayment.TabIndex = 4007;
             this.editFirstPayment.Text = "0";
-            this.editFirstPayment.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Numeric;
+            this.editFirstPayment.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editFirstPayment.Visible = false;
             // 
             // editDeviceSave
@@ -1284,7 +1284,7 @@ namespace GalleVik
             this.editDeviceSave.Size = new System.Drawing.Size(IndexColPart, IndexColWholesale);
             this.editDeviceSave.TabIndex = 2002;
             this.editDeviceSave.Text = "0";
-            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editDeviceSave.Visible = false;
             // 
             // editFirstPaymentID
@@ -1299,7 +1299,7 @@ namespace GalleVik
             this.editFirstPaymentID.Size = new System.Drawing.Size(IndexColPart, IndexColWholesale);
             this.editFirstPaymentID.TabIndex = 2001;
             this.editFirstPaymentID.Text = "0";
-            this.editFirstPaymentID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editFirstPaymentID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editFirstPaymentID.Visible = false;
             // 
             // panelTopLeftMain
@@ -1315,7 +1315,7 @@ namespace GalleVik
             this.panelTopLeftMain.Location = new System.Drawing.Point(563, 0);
             this.panelTopLeftMain.Name = "panelTopLeftMain";
             this.panelTopLeftMain.Size = new System.Drawing.Size(294, 49);
-            this.panelTopLeftMain.StyleForm = SolveRix.ArbClass.StyleForm.Layout;
+            this.panelTopLeftMain.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelTopLeftMain.TabIndex = 1000;
             // 
             // editNumber
@@ -1343,7 +1343,7 @@ namespace GalleVik
             this.panelTopRight.Location = new System.Drawing.Point(0, 0);
             this.panelTopRight.Name = "panelTopRight";
             this.panelTopRight.Size = new System.Drawing.Size(175, 49);
-            this.panelTopRight.StyleForm = SolveRix.ArbClass.StyleForm.Layout;
+            this.panelTopRight.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelTopRight.TabIndex = 2000;
             // 
             // editPatterns
@@ -1356,7 +1356,7 @@ namespace GalleVik
             this.editPatterns.Qry = this.qry;
             this.editPatterns.Size = new System.Drawing.Size(IndexColPart, IndexColWholesale);
             this.editPatterns.TabIndex = 104;
-            this.editPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Code;
+            this.editPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editPatterns.Visible = false;
             // 
             // buttonAdd
@@ -1399,7 +1399,7 @@ namespace GalleVik
             this.buttonFirst.TabIndex = 1002;
             this.buttonFirst.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.First;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.Start;
             this.buttonFirst.UseVisualStyleBackColor = true;
             // 
             // buttonGrid
@@ -1441,7 +1441,7 @@ namespace GalleVik
             this.buttonModified.TabIndex = 2003;
             this.buttonModified.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonModified.TipText = "Modified";
-            this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Codified;
+            this.buttonModified.TypeImage = SolveRix.ArbClass.TypeImage.Modified;
             this.buttonModified.UseVisualStyleBackColor = true;
             // 
             // buttonNew
@@ -1455,7 +1455,7 @@ namespace GalleVik
             this.buttonNew.TabIndex = 2001;
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNew.TipText = "New";
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Empty;
             this.buttonNew.UseVisualStyleBackColor = true;
             // 
             // buttonNext
@@ -1469,7 +1469,7 @@ namespace GalleVik
             this.buttonNext.TabIndex = 1005;
             this.buttonNext.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNext.TipText = "Next";
-            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Next;
+            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Right;
             this.buttonNext.UseVisualStyleBackColor = true;
             // 
             // buttonPrior
@@ -1483,7 +1483,7 @@ namespace GalleVik
             this.buttonPrior.TabIndex = 1003;
             this.buttonPrior.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Previous;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Left;
             this.buttonPrior.UseVisualStyleBackColor = true;
             // 
             // buttonSecurity
@@ -1498,7 +1498,7 @@ namespace GalleVik
             this.buttonSecurity.TabIndex = 1007;
             this.buttonSecurity.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonSecurity.TipText = "Confidentiality";
-            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Master;
+            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Low;
             this.buttonSecurity.UseVisualStyleBackColor = true;
             // 
             // frmLibraryBills

@@ -280,7 +280,7 @@ namespace GalleVik
             this.panelBottomRight.Location = new System.Drawing.Point(437, 0);
             this.panelBottomRight.Name = "panelBottomRight";
             this.panelBottomRight.Size = new System.Drawing.Size(307, 50);
-            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelBottomRight.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottomRight.TabIndex = 3000;
             // 
             // groupTotalBottom
@@ -318,7 +318,7 @@ namespace GalleVik
             this.panelTopLeftMain333.Location = new System.Drawing.Point(0, 0);
             this.panelTopLeftMain333.Name = "panelTopLeftMain333";
             this.panelTopLeftMain333.Size = new System.Drawing.Size(175, 49);
-            this.panelTopLeftMain333.StyleForm = SolveRix.ArbClass.StyleForm.Top;
+            this.panelTopLeftMain333.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTopLeftMain333.TabIndex = 2000;
             // 
             // panelBottom
@@ -328,7 +328,7 @@ namespace GalleVik
             this.panelBottom.Location = new System.Drawing.Point(0, 427);
             this.panelBottom.Name = "panelBottom";
             this.panelBottom.Size = new System.Drawing.Size(744, 50);
-            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottom.TabIndex = 19;
             // 
             // editNumber
@@ -356,7 +356,7 @@ namespace GalleVik
             this.panelTop.Location = new System.Drawing.Point(0, 0);
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(744, 49);
-            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Top;
+            this.panelTop.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTop.TabIndex = 18;
             // 
             // groupInfoTop
@@ -418,7 +418,7 @@ namespace GalleVik
             this.editDeviceSave.Size = new System.Drawing.Size(36, 20);
             this.editDeviceSave.TabIndex = 2003;
             this.editDeviceSave.Text = "0";
-            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Int;
+            this.editDeviceSave.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editDeviceSave.Visible = false;
             // 
             // panelTopLeftMain222
@@ -434,7 +434,7 @@ namespace GalleVik
             this.panelTopLeftMain222.Location = new System.Drawing.Point(464, 0);
             this.panelTopLeftMain222.Name = "panelTopLeftMain222";
             this.panelTopLeftMain222.Size = new System.Drawing.Size(280, 49);
-            this.panelTopLeftMain222.StyleForm = SolveRix.ArbClass.StyleForm.Top;
+            this.panelTopLeftMain222.StyleForm = SolveRix.ArbClass.StyleForm.Title;
             this.panelTopLeftMain222.TabIndex = 1000;
             // 
             // buttonAdd
@@ -476,7 +476,7 @@ namespace GalleVik
             this.buttonFirst.TabIndex = 1002;
             this.buttonFirst.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonFirst.TipText = "First";
-            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.First;
+            this.buttonFirst.TypeImage = SolveRix.ArbClass.TypeImage.Start;
             this.buttonFirst.UseVisualStyleBackColor = true;
             // 
             // buttonGrid
@@ -532,7 +532,7 @@ namespace GalleVik
             this.buttonNew.TabIndex = 2001;
             this.buttonNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNew.TipText = "New";
-            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonNew.TypeImage = SolveRix.ArbClass.TypeImage.Empty;
             this.buttonNew.UseVisualStyleBackColor = true;
             // 
             // buttonNext
@@ -546,7 +546,7 @@ namespace GalleVik
             this.buttonNext.TabIndex = 1005;
             this.buttonNext.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonNext.TipText = "Next";
-            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Next;
+            this.buttonNext.TypeImage = SolveRix.ArbClass.TypeImage.Right;
             this.buttonNext.UseVisualStyleBackColor = true;
             // 
             // buttonPrior
@@ -560,7 +560,7 @@ namespace GalleVik
             this.buttonPrior.TabIndex = 1003;
             this.buttonPrior.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonPrior.TipText = "Prior";
-            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Prior;
+            this.buttonPrior.TypeImage = SolveRix.ArbClass.TypeImage.Left;
             this.buttonPrior.UseVisualStyleBackColor = true;
             // 
             // buttonSecurity
@@ -575,7 +575,7 @@ namespace GalleVik
             this.buttonSecurity.TabIndex = 1008;
             this.buttonSecurity.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonSecurity.TipText = "Confidentiality";
-            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Bonds;
+            this.buttonSecurity.TypeSecurity = QuasaLin.ArbDBClass.TypeSecurity.Low;
             this.buttonSecurity.UseVisualStyleBackColor = true;
             // 
             // frmLibraryBond

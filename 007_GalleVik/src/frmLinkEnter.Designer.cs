@@ -59,7 +59,7 @@ namespace GalleVik
             this.arPanel1.Location = new System.Drawing.Point(0, 417);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(372, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.D;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 132;
             // 
             // panel1
@@ -270,7 +270,7 @@ namespace GalleVik
             this.buttonOk.TabIndex = 8;
             this.buttonOk.Text = "OK";
             this.buttonOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.OK;
+            this.buttonOk.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -302,7 +302,7 @@ namespace GalleVik
             this.MaximizeBox = false;
             this.Name = "frmLinkEnter";
             this.Text = "Linked payments";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Accounting;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Bill;
             this.Shown += new System.EventHandler(this.FormLinkEnter_Shown);
             this.arPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

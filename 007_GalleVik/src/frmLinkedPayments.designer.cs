@@ -66,7 +66,7 @@ namespace GalleVik
             this.arPanel1.Location = new System.Drawing.Point(0, 390);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(693, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.arPanel1.TabIndex = 132;
             // 
             // arbPanel3
@@ -264,7 +264,7 @@ namespace GalleVik
             this.Controls.Add(this.arPanel1);
             this.Name = "frmLinkedPayments";
             this.Text = "Linked payments";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Attach;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Bill;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.FormMoreInfo_OnReloadSize);
             this.arPanel1.ResumeLayout(false);
             this.arbPanel3.ResumeLayout(false);

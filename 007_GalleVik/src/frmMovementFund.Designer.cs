@@ -81,7 +81,7 @@ namespace GalleVik
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(640, 61);
-            this.panel1.StyleForm = SolveRix.ArbClass.StyleForm.Gray;
+            this.panel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panel1.TabIndex = 150;
             // 
             // editAccount
@@ -129,7 +129,7 @@ namespace GalleVik
             this.panelBottom.Location = new System.Drawing.Point(0, 417);
             this.panelBottom.Name = "panelBottom";
             this.panelBottom.Size = new System.Drawing.Size(643, 50);
-            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Red;
+            this.panelBottom.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottom.TabIndex = 18;
             // 
             // arbPanel2
@@ -140,7 +140,7 @@ namespace GalleVik
             this.arbPanel2.Location = new System.Drawing.Point(428, 0);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(215, 50);
-            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Red;
+            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 107;
             // 
             // editCreditTotal
@@ -174,7 +174,7 @@ namespace GalleVik
             this.arbPanel3.Location = new System.Drawing.Point(0, 0);
             this.arbPanel3.Name = "arbPanel3";
             this.arbPanel3.Size = new System.Drawing.Size(420, 50);
-            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Red;
+            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel3.TabIndex = 155;
             // 
             // checkBillingMerge
@@ -254,7 +254,7 @@ namespace GalleVik
             this.buttonRefresh.TabIndex = 136;
             this.buttonRefresh.Text = "Refresh";
             this.buttonRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.btn_refreh_16;
+            this.buttonRefresh.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonRefresh.UseVisualStyleBackColor = true;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
@@ -270,7 +270,7 @@ namespace GalleVik
             this.butSave.TabIndex = 138;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.btn_save;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             this.butSave.Click += new System.EventHandler(this.butSave_Click);
             // 
@@ -288,7 +288,7 @@ namespace GalleVik
             this.butPrint.TabIndex = 137;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.btn_print;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             // 

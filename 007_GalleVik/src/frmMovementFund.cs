@@ -143,7 +143,7 @@ namespace GalleVik
             {
                 // For Arabic, the arrow images are swapped to match right-to-left layout. The
                 // click handlers stay the same.
-                if (Lang.defType == ArbClass.LanguageType.Arabic)
+                if (Lang.defType == ArbClass.LanguageType.EngToArb)
                 {
                     pictureAdd.Image = Properties.Resources.arb_db_right_default;
                     pictureMin.Image = Properties.Resources.arb_db_left_default;

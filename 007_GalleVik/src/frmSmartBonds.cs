@@ -316,7 +316,7 @@ namespace GalleVik
         private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
             // Deletion skips all field checks.
-            if (qryRow.EventQty != QuasaLin.EventQty.DELETE)
+            if (qryRow.EventQty != QuasaLin.EventQty.Delete)
             {
                 // Both accounts must be set and must differ; an entry posting an account against
                 // itself is refused.
@@ -370,7 +370,7 @@ namespace GalleVik
         private void qry_OnEventAfterTransaction(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
             // Entry lines are deleted before the entry header that they reference by ParentGUID.
-            if (qryRow.EventQty == QuasaLin.EventQty.DELETE)
+            if (qryRow.EventQty == QuasaLin.EventQty.Delete)
             {
                 string guid = editEntryGUID.getText();
                 string delSql = "delete from EntryBondsItems where ParentGUID = @GUID";
@@ -425,7 +425,7 @@ namespace GalleVik
         {
             // Runs after the voucher row is written. The journal entry header is written first,
             // then its lines, using the GUID assigned in qry_OnEventBeforeCheckFields.
-            if (qryRow.EventQty != QuasaLin.EventQty.DELETE)
+            if (qryRow.EventQty != QuasaLin.EventQty.Delete)
             {
                 string guidEntry = editEntryGUID.getStr();
                 this.addSaveEntry(guidEntry);
@@ -1105,8 +1105,8 @@ namespace GalleVik
             this.panelAccountInformation.Dock = System.Windows.Forms.DockStyle.None;
             this.panelAccountInformation.Location = new System.Drawing.Point(483, 20);
             this.panelAccountInformation.Size = new System.Drawing.Size(120, 212);
-            this.panelAccountInformation.StyleForm = SolveRix.ArbClass.StyleForm.Cs;
-            this.panelAccountInformation.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelAccountInformation.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelAccountInformation.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // accountInformation
             // 
@@ -1141,27 +1141,27 @@ namespace GalleVik
             // panelCenter
             // 
             this.panelCenter.Size = new System.Drawing.Size(611, 247);
-            this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Cs;
-            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelCenter.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelCenter.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelGrid
             // 
             this.panelGrid.Size = new System.Drawing.Size(611, 247);
-            this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Cs;
-            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelGrid.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelGrid.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelRight2
             // 
             this.panelRight2.Size = new System.Drawing.Size(611, 244);
-            this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Cs;
-            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelRight2.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelRight2.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBottom
             // 
             this.panelBottom.Controls.Add(this.arbPanel3);
             this.panelBottom.Location = new System.Drawing.Point(0, 296);
             this.panelBottom.Size = new System.Drawing.Size(611, 50);
-            this.panelBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBottom.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBottom.Controls.SetChildIndex(this.panelBottomRight, 0);
             this.panelBottom.Controls.SetChildIndex(this.arbPanel3, 0);
             // 
@@ -1169,30 +1169,30 @@ namespace GalleVik
             // 
             this.panelBottomRight.Location = new System.Drawing.Point(480, 0);
             this.panelBottomRight.Size = new System.Drawing.Size(131, 50);
-            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBottomRight.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // editCreditTotal
             // 
             this.editCreditTotal.Location = new System.Drawing.Point(158, 21);
             this.editCreditTotal.Size = new System.Drawing.Size(70, 20);
-            this.editCreditTotal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GENERAL;
+            this.editCreditTotal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editCreditTotal.Visible = false;
             // 
             // editDebitTotal
             // 
             this.editDebitTotal.Location = new System.Drawing.Point(158, 19);
             this.editDebitTotal.Size = new System.Drawing.Size(70, 20);
-            this.editDebitTotal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GENERAL;
+            this.editDebitTotal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editDebitTotal.Visible = false;
             // 
             // panelTop
             // 
             this.panelTop.Size = new System.Drawing.Size(611, 49);
-            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelTop.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelTopLeftMain333
             // 
-            this.panelTopLeftMain333.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelTopLeftMain333.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // panelBondTitle
             // 
@@ -1211,8 +1211,8 @@ namespace GalleVik
             this.panelBondTitle.Controls.Add(this.textPatterns);
             this.panelBondTitle.Controls.Add(this.editEntryGUID);
             this.panelBondTitle.Size = new System.Drawing.Size(611, 244);
-            this.panelBondTitle.StyleForm = SolveRix.ArbClass.StyleForm.Cs;
-            this.panelBondTitle.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.panelBondTitle.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
+            this.panelBondTitle.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             this.panelBondTitle.Controls.SetChildIndex(this.panelAccountInformation, 0);
             this.panelBondTitle.Controls.SetChildIndex(this.editEntryGUID, 0);
             this.panelBondTitle.Controls.SetChildIndex(this.textPatterns, 0);
@@ -1233,7 +1233,7 @@ namespace GalleVik
             // 
             this.editVAT.Location = new System.Drawing.Point(154, 19);
             this.editVAT.Size = new System.Drawing.Size(70, 20);
-            this.editVAT.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GENERAL;
+            this.editVAT.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editVAT.Visible = false;
             // 
             // groupInfoTop
@@ -1279,7 +1279,7 @@ namespace GalleVik
             this.butSave.TabIndex = 5002;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Styles3;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             // 
             // butPrint
@@ -1297,7 +1297,7 @@ namespace GalleVik
             this.butPrint.TabIndex = 5001;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Styles1;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             // 
@@ -1346,7 +1346,7 @@ namespace GalleVik
             this.textPatterns.Qry = this.qry;
             this.textPatterns.Size = new System.Drawing.Size(23, 20);
             this.textPatterns.TabIndex = 105;
-            this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GUID;
+            this.textPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.textPatterns.Visible = false;
             // 
             // editEntryGUID
@@ -1358,7 +1358,7 @@ namespace GalleVik
             this.editEntryGUID.Qry = this.qry;
             this.editEntryGUID.Size = new System.Drawing.Size(23, 20);
             this.editEntryGUID.TabIndex = 104;
-            this.editEntryGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.GUID;
+            this.editEntryGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editEntryGUID.Visible = false;
             // 
             // editAccFace
@@ -1397,7 +1397,7 @@ namespace GalleVik
             this.editAmount.TabIndex = 6;
             this.editAmount.Text = "0";
             this.editAmount.TitleLabel = "Amount";
-            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.MONEY;
+            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editAmount.TextChanged += new System.EventHandler(this.editAmount_TextChanged);
             // 
             // arbPanel3
@@ -1408,7 +1408,7 @@ namespace GalleVik
             this.arbPanel3.Location = new System.Drawing.Point(0, 0);
             this.arbPanel3.Name = "arbPanel3";
             this.arbPanel3.Size = new System.Drawing.Size(342, 50);
-            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.GradientButtom;
+            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.arbPanel3.TabIndex = 5000;
             // 
             // groupPrintBottom
@@ -1436,7 +1436,7 @@ namespace GalleVik
             this.buttonMore.TabIndex = 5007;
             this.buttonMore.Text = "Options";
             this.buttonMore.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonMore.TypeImage = SolveRix.ArbClass.TypeImage.Styles8;
+            this.buttonMore.TypeImage = SolveRix.ArbClass.TypeImage.ArrowMenu;
             this.buttonMore.UseVisualStyleBackColor = true;
             this.buttonMore.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonMore_MouseDown);
             // 
@@ -1498,7 +1498,7 @@ namespace GalleVik
             this.editVATValue.TabIndex = 211;
             this.editVATValue.Text = "0";
             this.editVATValue.TitleLabel = "VAT value";
-            this.editVATValue.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.MONEY;
+            this.editVATValue.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editVATValue.OnChangeTextLeave += new SolveRix.ArbClass.EventChangeText(this.editVATValueItems_OnChangeTextLeave);
             this.editVATValue.TextChanged += new System.EventHandler(this.editVATValue_TextChanged);
             // 
@@ -1512,7 +1512,7 @@ namespace GalleVik
             this.editVATRate.TabIndex = 212;
             this.editVATRate.Text = "0";
             this.editVATRate.TitleLabel = "VAT rate";
-            this.editVATRate.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.MONEY;
+            this.editVATRate.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editVATRate.TextChanged += new System.EventHandler(this.editVATRateItems_TextChanged);
             // 
             // editNumberRegester
@@ -1532,7 +1532,7 @@ namespace GalleVik
             this.editNotes.FieldData = "Notes";
             this.editNotes.FormParent = this;
             this.editNotes.IsLabel = true;
-            this.editNotes.ListOptions = ArbPluginClass.ListOptions.editNotes;
+            this.editNotes.ListOptions = ArbPluginClass.ListOptions.NotesBonds;
             this.editNotes.Location = new System.Drawing.Point(253, 212);
             this.editNotes.MaxLength = 250;
             this.editNotes.Name = "editNotes";
@@ -1555,7 +1555,7 @@ namespace GalleVik
             this.editCurrencyVal.TabIndex = 3;
             this.editCurrencyVal.Text = "0";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.MONEY;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             this.editCurrencyVal.TextChanged += new System.EventHandler(this.editCurrencyVal_TextChanged);
             // 
             // editCurrency
@@ -1564,7 +1564,7 @@ namespace GalleVik
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.GUID;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -1620,7 +1620,7 @@ namespace GalleVik
             this.editTotalFinal.TabIndex = 4009;
             this.editTotalFinal.Text = "0";
             this.editTotalFinal.TitleLabel = "Total final";
-            this.editTotalFinal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TOTAL;
+            this.editTotalFinal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editPrinter
             // 
@@ -1632,7 +1632,7 @@ namespace GalleVik
             this.editPrinter.Size = new System.Drawing.Size(33, 20);
             this.editPrinter.TabIndex = 4016;
             this.editPrinter.Text = "0";
-            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.INTEGER;
+            this.editPrinter.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editPrinter.Visible = false;
             // 
             // frmSmartBonds

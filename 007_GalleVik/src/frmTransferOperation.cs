@@ -1388,7 +1388,7 @@ namespace GalleVik
             this.butSave.TabIndex = 5002;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Normal;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             // 
             // menuOperations
@@ -1434,7 +1434,7 @@ namespace GalleVik
             this.editBillOutGUID.TabIndex = 123;
             this.editBillOutGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillOutGUID.TitleLabel = "Notes";
-            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Normal;
+            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editBillOutGUID.Visible = false;
             // 
             // editBillInGUID
@@ -1450,7 +1450,7 @@ namespace GalleVik
             this.editBillInGUID.TabIndex = 124;
             this.editBillInGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillInGUID.TitleLabel = "Notes";
-            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Normal;
+            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editBillInGUID.Visible = false;
             // 
             // buttonFromBill
@@ -1503,7 +1503,7 @@ namespace GalleVik
             this.panelBottomPrint.Location = new System.Drawing.Point(0, 0);
             this.panelBottomPrint.Name = "panelBottomPrint";
             this.panelBottomPrint.Size = new System.Drawing.Size(155, 146);
-            this.panelBottomPrint.StyleForm = SolveRix.ArbClass.StyleForm.SalesNine;
+            this.panelBottomPrint.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelBottomPrint.TabIndex = 5000;
             // 
             // groupBottomPrint
@@ -1623,7 +1623,7 @@ namespace GalleVik
             this.editTransferPatternsGUID.TabIndex = 202;
             this.editTransferPatternsGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editTransferPatternsGUID.TitleLabel = "Notes";
-            this.editTransferPatternsGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Normal;
+            this.editTransferPatternsGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Text;
             this.editTransferPatternsGUID.Visible = false;
             // 
             // editAccountsOut
@@ -1778,7 +1778,7 @@ namespace GalleVik
             this.editIsPosted.TabIndex = 4012;
             this.editIsPosted.Text = "0";
             this.editIsPosted.TitleLabel = "IsPosted";
-            this.editIsPosted.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+            this.editIsPosted.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editIsPosted.Visible = false;
             // 
             // frmTransferOperation

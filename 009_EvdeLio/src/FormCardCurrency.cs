@@ -53,7 +53,7 @@ namespace EvdeLio
         {
             // A disabled rate box marks the default row, so this doubles as the default-currency
             // test and blocks only deletion of it.
-            if (!editCurrencyVal.isEnabled() && qryRow.EventQty == EventQty.eqDel)
+            if (!editCurrencyVal.isEnabled() && qryRow.EventQty == EventQty.Delete)
             {
                 showMes("The default currency can not be deleted");
                 uResult = false;

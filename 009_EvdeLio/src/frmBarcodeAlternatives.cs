@@ -10,7 +10,7 @@ namespace EvdeLio
     {
         public int indexColBarcode = 0;
         public int indexColPrice = 1;
-        public string materialGUID = ArbGlobal.nullGuid;
+        public string materialGUID = ArbGlobal.nullGUID;
         public string materiaName = String.Empty;
 
 

@@ -182,7 +182,7 @@ namespace EvdeLio
             else if (qryRow.EventQty != EventQty.Delete)
             {
                 #region حفظ البيانات
-                if (qryRow.EventQty == EventQty.Insert)
+                if (qryRow.EventQty == EventQty.Add)
                 {
                     // يجب أن يتأكد أن الحساب الرئيسي غير مرتبط في ترحيل القيود لأن القيود المفردة سيتأثر توازنها
                     string uParentGUID = editParent.getGUID();

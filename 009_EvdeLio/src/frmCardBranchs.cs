@@ -938,7 +938,7 @@ namespace EvdeLio
             this.pictureCard.Size = new System.Drawing.Size(224, 112);
             this.pictureCard.TabIndex = 1016;
             this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
-            this.pictureCard.TypePicture = QuasaLin.ArbDBClass.TTypePicture.General;
+            this.pictureCard.TypePicture = QuasaLin.ArbDBClass.TTypePicture.tpCard;
             // 
             // textLogo
             // 
@@ -966,7 +966,7 @@ namespace EvdeLio
             this.pictureDocument00.Size = new System.Drawing.Size(224, 112);
             this.pictureDocument00.TabIndex = 1014;
             this.pictureDocument00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgHorizontal;
-            this.pictureDocument00.TypePicture = QuasaLin.ArbDBClass.TTypePicture.General;
+            this.pictureDocument00.TypePicture = QuasaLin.ArbDBClass.TTypePicture.tpCard;
             // 
             // tabLicense
             // 

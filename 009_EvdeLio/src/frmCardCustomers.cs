@@ -613,7 +613,7 @@ namespace EvdeLio
                 if (!mobile.Equals(""))
                 {
                     ArbPluginSMS smsNew = new ArbPluginSMS();
-                    smsNew.sendSMS(con, custGUID, mobile, "", TypeSMS.SumPos);
+                    smsNew.sendSMS(con, custGUID, mobile, "", TypeSMS.NewCustomer);
                     return true;
                 }
             }
@@ -656,7 +656,7 @@ namespace EvdeLio
         private void qry_OnEventFieldSmartExtra(object sender, EventArgs e, ref ArbDBClass.FieldSmart fieldSmart)
         {
             fieldSmart.Title = getLang("Main account");
-            fieldSmart.Type = TypeField.Text;
+            fieldSmart.Type = TypeField.String;
             fieldSmart.Where = editParent.Where;
             fieldSmart.TableName = editParent.TableName;
             fieldSmart.IsSearch = true;
@@ -854,7 +854,7 @@ namespace EvdeLio
             this.editAddress2.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editAddress2.ColorEnter = System.Drawing.Color.Azure;
             this.editAddress2.ColorLeave = System.Drawing.Color.White;
-            this.editAddress2.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editAddress2.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editAddress2.FieldData = "Address2";
             this.editAddress2.FieldGUID = "GUID";
             this.editAddress2.FieldHold = "Value";
@@ -864,7 +864,7 @@ namespace EvdeLio
             this.editAddress2.IsLabel = true;
             this.editAddress2.IsShowCode = false;
             this.editAddress2.IsSmartInput = true;
-            this.editAddress2.ListOptions = DorleVel.ArbPluginClass.ListOptions.Address;
+            this.editAddress2.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustAddress;
             this.editAddress2.Location = new System.Drawing.Point(297, 72);
             this.editAddress2.Name = "editAddress2";
             this.editAddress2.OrderBy = "Number";
@@ -880,7 +880,7 @@ namespace EvdeLio
             this.editAddress.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editAddress.ColorEnter = System.Drawing.Color.Azure;
             this.editAddress.ColorLeave = System.Drawing.Color.White;
-            this.editAddress.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editAddress.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editAddress.FieldData = "Address";
             this.editAddress.FieldGUID = "GUID";
             this.editAddress.FieldHold = "Value";
@@ -890,7 +890,7 @@ namespace EvdeLio
             this.editAddress.IsLabel = true;
             this.editAddress.IsShowCode = false;
             this.editAddress.IsSmartInput = true;
-            this.editAddress.ListOptions = DorleVel.ArbPluginClass.ListOptions.Address;
+            this.editAddress.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustAddress;
             this.editAddress.Location = new System.Drawing.Point(22, 72);
             this.editAddress.Name = "editAddress";
             this.editAddress.OrderBy = "Number";
@@ -1280,7 +1280,7 @@ namespace EvdeLio
             this.editCustomizeField1.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCustomizeField1.ColorEnter = System.Drawing.Color.Azure;
             this.editCustomizeField1.ColorLeave = System.Drawing.Color.White;
-            this.editCustomizeField1.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editCustomizeField1.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editCustomizeField1.FieldData = "CustomizeField1";
             this.editCustomizeField1.FieldGUID = "GUID";
             this.editCustomizeField1.FieldHold = "Value";
@@ -1290,7 +1290,7 @@ namespace EvdeLio
             this.editCustomizeField1.IsLabel = true;
             this.editCustomizeField1.IsShowCode = false;
             this.editCustomizeField1.IsSmartInput = true;
-            this.editCustomizeField1.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustomerGroup1;
+            this.editCustomizeField1.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustCustomizeField1;
             this.editCustomizeField1.Location = new System.Drawing.Point(562, 251);
             this.editCustomizeField1.Name = "editCustomizeField1";
             this.editCustomizeField1.OrderBy = "Number";
@@ -1306,7 +1306,7 @@ namespace EvdeLio
             this.editCustomizeField2.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCustomizeField2.ColorEnter = System.Drawing.Color.Azure;
             this.editCustomizeField2.ColorLeave = System.Drawing.Color.White;
-            this.editCustomizeField2.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editCustomizeField2.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editCustomizeField2.FieldData = "CustomizeField2";
             this.editCustomizeField2.FieldGUID = "GUID";
             this.editCustomizeField2.FieldHold = "Value";
@@ -1316,7 +1316,7 @@ namespace EvdeLio
             this.editCustomizeField2.IsLabel = true;
             this.editCustomizeField2.IsShowCode = false;
             this.editCustomizeField2.IsSmartInput = true;
-            this.editCustomizeField2.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustomerGroup2;
+            this.editCustomizeField2.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustCustomizeField2;
             this.editCustomizeField2.Location = new System.Drawing.Point(562, 297);
             this.editCustomizeField2.Name = "editCustomizeField2";
             this.editCustomizeField2.OrderBy = "Number";
@@ -1341,7 +1341,7 @@ namespace EvdeLio
             this.editCustomizeField3.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCustomizeField3.ColorEnter = System.Drawing.Color.Azure;
             this.editCustomizeField3.ColorLeave = System.Drawing.Color.White;
-            this.editCustomizeField3.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editCustomizeField3.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editCustomizeField3.FieldData = "CustomizeField3";
             this.editCustomizeField3.FieldGUID = "GUID";
             this.editCustomizeField3.FieldHold = "Value";
@@ -1351,7 +1351,7 @@ namespace EvdeLio
             this.editCustomizeField3.IsLabel = true;
             this.editCustomizeField3.IsShowCode = false;
             this.editCustomizeField3.IsSmartInput = true;
-            this.editCustomizeField3.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustomerGroup3;
+            this.editCustomizeField3.ListOptions = DorleVel.ArbPluginClass.ListOptions.CustCustomizeField3;
             this.editCustomizeField3.Location = new System.Drawing.Point(562, 343);
             this.editCustomizeField3.Name = "editCustomizeField3";
             this.editCustomizeField3.OrderBy = "Number";
@@ -1396,7 +1396,7 @@ namespace EvdeLio
             this.editCity.BackColor = System.Drawing.Color.White;
             this.editCity.ColorEnter = System.Drawing.Color.Azure;
             this.editCity.ColorLeave = System.Drawing.Color.White;
-            this.editCity.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editCity.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editCity.FieldData = "City";
             this.editCity.FieldGUID = "GUID";
             this.editCity.FieldHold = "Value";
@@ -1423,7 +1423,7 @@ namespace EvdeLio
             this.editCity2.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCity2.ColorEnter = System.Drawing.Color.Azure;
             this.editCity2.ColorLeave = System.Drawing.Color.White;
-            this.editCity2.DataType = QuasaLin.ArbDBClass.TDataType.Text;
+            this.editCity2.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
             this.editCity2.FieldData = "City2";
             this.editCity2.FieldGUID = "GUID";
             this.editCity2.FieldHold = "Value";

@@ -29,19 +29,19 @@ namespace EvdeLio
             {
                 #region Guid
                 string GUIDStore = ArbDBUser.StoreGUID;
-                if (!GUIDStore.Equals(ArbGlobal.emptyGuid))
+                if (!GUIDStore.Equals(ArbGlobal.nullGUID))
                 {
                     return GUIDStore;
                 }
                 else
                 {
-                    return ArbGlobal.emptyGuid;
+                    return ArbGlobal.nullGUID;
                 }
                 #endregion
             }
             else
             {
-                return ArbGlobal.emptyGuid;
+                return ArbGlobal.nullGUID;
             }
         }
         /// <summary>
@@ -52,7 +52,7 @@ namespace EvdeLio
         {
             try
             {
-                if (guid.Equals(ArbGlobal.emptyGuid))
+                if (guid.Equals(ArbGlobal.nullGUID))
                 {
                     // An unsaved card has no movement, so only the empty row is kept.
                     gridMovementSummary.setRowCount(1);
@@ -62,7 +62,7 @@ namespace EvdeLio
                     string currencyGUID = editCurrency.getGUID();
                     // With no currency chosen on the card, figures are priced in the database
                     // default currency.
-                    if (currencyGUID.Equals(ArbGlobal.emptyGuid))
+                    if (currencyGUID.Equals(ArbGlobal.nullGUID))
                     {
                         currencyGUID = ArbGlobal.infoDB.CurrencyDefGUID;
                     }
@@ -84,8 +84,8 @@ namespace EvdeLio
                     ArbPluginClass.CostTypeMat costType = new ArbPluginClass.CostTypeMat(true);
                     // The flag after defUnit is true here and false in the second call; their
                     // results fill the inputs and outputs columns of the summary grid.
-                    ArbDbCursor dr = ArbPluginMaterials.getCostList(con, guid, ArbGlobal.emptyGuid, ArbGlobal.emptyGuid,
-                        currencyGUID, ArbGlobal.emptyGuid,
+                    ArbDbCursor dr = ArbPluginMaterials.getCostList(con, guid, ArbGlobal.nullGUID, ArbGlobal.nullGUID,
+                        currencyGUID, ArbGlobal.nullGUID,
                         ArbPluginGlobal.getDateNow(),
                         defUnit, true, false, false, costType, -1, true);
                     dr.moveToFirst();
@@ -104,8 +104,8 @@ namespace EvdeLio
 
                     // Reusing the same cursor variable drops the first result; all values needed
                     // from it are already copied.
-                    dr = ArbPluginMaterials.getCostList(con, guid, ArbGlobal.emptyGuid, ArbGlobal.emptyGuid,
-                        currencyGUID, ArbGlobal.emptyGuid,
+                    dr = ArbPluginMaterials.getCostList(con, guid, ArbGlobal.nullGUID, ArbGlobal.nullGUID,
+                        currencyGUID, ArbGlobal.nullGUID,
                         ArbPluginGlobal.getDateNow(),
                         defUnit, false, false, false, costType, -1, true);
                     dr.moveToFirst();
@@ -203,7 +203,7 @@ namespace EvdeLio
             reloadMovementSummary(qry.GuidValue);
 
             // A new, unsaved card takes its defaults from the currently chosen group.
-            if (qryRow.GUID == ArbGlobal.emptyGuid)
+            if (qryRow.GUID == ArbGlobal.nullGUID)
             {
                 changedParent(editGroups.GuidValue);
             }
@@ -597,7 +597,7 @@ namespace EvdeLio
             {
                 // A new card is saved first, since the branch price form needs a saved material
                 // GUID.
-                if (qry.GuidValue.Equals(ArbGlobal.emptyGuid))
+                if (qry.GuidValue.Equals(ArbGlobal.nullGUID))
                 {
                     if (qry.IsAllowSave() && qry.Save())
                     {
@@ -606,7 +606,7 @@ namespace EvdeLio
                 #region frmBranch
 
                 // Checked again because the save can be refused or fail, leaving the GUID empty.
-                if (qry.GuidValue.Equals(ArbGlobal.emptyGuid))
+                if (qry.GuidValue.Equals(ArbGlobal.nullGUID))
                 {
                     showMes("The card must be saved");
                 }
@@ -786,7 +786,7 @@ namespace EvdeLio
                     {
                         for (int i = 0; i < t.Length; i++)
                         {
-                            if (!t[i].GuidValue.Equals(ArbGlobal.emptyGuid))
+                            if (!t[i].GuidValue.Equals(ArbGlobal.nullGUID))
                             {
                                 // Hold carries the unit id of each picked material; a multi-pick
                                 // fills consecutive rows starting at the edited one, and rows
@@ -857,7 +857,7 @@ namespace EvdeLio
             {
                 parentForm = this;
                 // The default of an empty GUID is returned when the row holds no material.
-                guid = ArbGlobal.emptyGuid;
+                guid = ArbGlobal.nullGUID;
                 if (gridAssembled[0, property.row].Value != null)
                 {
                     if (gridAssembled[0, property.row].Value is ArbDBClass.DBRow)
@@ -865,7 +865,7 @@ namespace EvdeLio
                         ArbDBClass.DBRow dBRow = (ArbDBClass.DBRow)gridAssembled[0, property.row].Value;
                         if (dBRow != null)
                         {
-                            if (!dBRow.GuidValue.Equals(ArbGlobal.emptyGuid))
+                            if (!dBRow.GuidValue.Equals(ArbGlobal.nullGUID))
                             {
                                 guid = dBRow.GuidValue;
                             }

@@ -26,7 +26,7 @@ namespace EvdeLio
                         {
                             // The code proposed for the group is used as it stands, unless it is
                             // empty, is "1", or is already taken by another item.
-                            string code = ArbDBGlobal.getCode(con, qry.TableName, "Code", "GroupGUID = " + ArbDBConvert.quotedGuid(uGuid));
+                            string code = ArbDBGlobal.getCode(con, qry.TableName, "Code", "GroupGUID = " + ArbDBConvert.quotedGuid(uGuid), false);
                             if (code == "" || code == "1" || con.getCountE("Materials", "Code = " + ArbDBConvert.quotedStr(code)) > 0)
                             {
                                 string sql = "select Code from Groups where GUID = " + ArbDBConvert.quotedGuid(uGuid);
@@ -291,7 +291,7 @@ namespace EvdeLio
         {
             // Deleting is refused while the item is still referenced by invoice lines or sales
             // lines. No other checks run on delete.
-            if (qryRow.EventQty == EventQty.qtyBeforeDelete)
+            if (qryRow.EventQty == EventQty.Delete)
             {
                 if (!qry.isCheckDelete("BillItems", "MaterialGUID", qryRow.GUID) ||
                      !qry.isCheckDelete("PosItems", "MaterialGUID", qryRow.GUID)) uResult = false;
@@ -301,7 +301,7 @@ namespace EvdeLio
                 if (!isCheckUnity()) uResult = false;
                 else
                 {
-                    if (qryRow.EventQty == EventQty.qtyBeforeAdd)
+                    if (qryRow.EventQty == EventQty.Add)
                     {
                         if (!isCheckBeforeAdd())
                         {
@@ -392,7 +392,7 @@ namespace EvdeLio
         {
             // Barcodes and branch prices are removed by MaterialGUID, and only when the row is
             // deleted.
-            if (qryRow.EventQty == EventQty.qtyBeforeDelete)
+            if (qryRow.EventQty == EventQty.Delete)
             {
                 con.execSQL("delete from BarcodeMat where MaterialGUID = " + ArbDBConvert.quotedGuid(qryRow.GUID));
                 con.execSQL("delete from PriceBranch where MaterialGUID = " + ArbDBConvert.quotedGuid(qryRow.GUID));

@@ -303,7 +303,7 @@ namespace EvdeLio
             this.editSize.IsLabel = true;
             this.editSize.IsShowCode = false;
             this.editSize.IsSmartInput = true;
-            this.editSize.ListOptions = DorleVel.ArbPluginClass.ListOptions.Size;
+            this.editSize.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatSize;
             this.editSize.Location = new System.Drawing.Point(223, 229);
             this.editSize.MaxLength = 100;
             this.editSize.Name = "editSize";
@@ -569,7 +569,7 @@ namespace EvdeLio
             this.editFactory.IsLabel = true;
             this.editFactory.IsShowCode = false;
             this.editFactory.IsSmartInput = true;
-            this.editFactory.ListOptions = DorleVel.ArbPluginClass.ListOptions.Factory;
+            this.editFactory.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatFactory;
             this.editFactory.Location = new System.Drawing.Point(15, 320);
             this.editFactory.MaxLength = 100;
             this.editFactory.Name = "editFactory";
@@ -597,7 +597,7 @@ namespace EvdeLio
             this.editForm.IsLabel = true;
             this.editForm.IsShowCode = false;
             this.editForm.IsSmartInput = true;
-            this.editForm.ListOptions = DorleVel.ArbPluginClass.ListOptions.Style;
+            this.editForm.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatStyle;
             this.editForm.Location = new System.Drawing.Point(15, 230);
             this.editForm.MaxLength = 100;
             this.editForm.Name = "editForm";
@@ -817,7 +817,7 @@ namespace EvdeLio
             this.editUnit4.IsLabel = true;
             this.editUnit4.IsShowCode = false;
             this.editUnit4.IsSmartInput = true;
-            this.editUnit4.ListOptions = DorleVel.ArbPluginClass.ListOptions.Units;
+            this.editUnit4.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatUnity;
             this.editUnit4.Location = new System.Drawing.Point(20, 211);
             this.editUnit4.MaxLength = 100;
             this.editUnit4.Name = "editUnit4";
@@ -847,7 +847,7 @@ namespace EvdeLio
             this.editUnit3.IsLabel = true;
             this.editUnit3.IsShowCode = false;
             this.editUnit3.IsSmartInput = true;
-            this.editUnit3.ListOptions = DorleVel.ArbPluginClass.ListOptions.Units;
+            this.editUnit3.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatUnity;
             this.editUnit3.Location = new System.Drawing.Point(20, 152);
             this.editUnit3.MaxLength = 100;
             this.editUnit3.Name = "editUnit3";
@@ -877,7 +877,7 @@ namespace EvdeLio
             this.editUnit2.IsLabel = true;
             this.editUnit2.IsShowCode = false;
             this.editUnit2.IsSmartInput = true;
-            this.editUnit2.ListOptions = DorleVel.ArbPluginClass.ListOptions.Units;
+            this.editUnit2.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatUnity;
             this.editUnit2.Location = new System.Drawing.Point(20, 97);
             this.editUnit2.MaxLength = 100;
             this.editUnit2.Name = "editUnit2";
@@ -907,7 +907,7 @@ namespace EvdeLio
             this.editUnit5.IsLabel = true;
             this.editUnit5.IsShowCode = false;
             this.editUnit5.IsSmartInput = true;
-            this.editUnit5.ListOptions = DorleVel.ArbPluginClass.ListOptions.Units;
+            this.editUnit5.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatUnity;
             this.editUnit5.Location = new System.Drawing.Point(20, 270);
             this.editUnit5.MaxLength = 100;
             this.editUnit5.Name = "editUnit5";
@@ -938,7 +938,7 @@ namespace EvdeLio
             this.editUnity.IsLabel = true;
             this.editUnity.IsShowCode = false;
             this.editUnity.IsSmartInput = true;
-            this.editUnity.ListOptions = DorleVel.ArbPluginClass.ListOptions.Units;
+            this.editUnity.ListOptions = DorleVel.ArbPluginClass.ListOptions.MatUnity;
             this.editUnity.Location = new System.Drawing.Point(20, 43);
             this.editUnity.MaxLength = 100;
             this.editUnity.Name = "editUnity";

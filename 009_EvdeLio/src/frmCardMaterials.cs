@@ -22,7 +22,7 @@ namespace EvdeLio
         public ListOptionsBox editFactory;
         public ArbDBCheckBox checkIsWeight;
 
-        public String GroupGuidValue = ArbGlobal.FULL_GUID_DEFAULT;
+        public String GroupGuidValue = ArbGlobal.nullGUID;
 
         public ArbDBTextBox editConsumer5;
         public ArbDBTextBox editConsumer4;
@@ -216,7 +216,7 @@ namespace EvdeLio
                 // restricted to the user's group and its parent groups.
                 bool isShowAccountOnly = (ArbDBUser.IsShowAccountOnly == true) &&
                                         (ArbDBUser.isAdmin == false) &&
-                                        (ArbDBUser.GroupGUID.Equals(ArbGlobal.FULL_GUID_DEFAULT) == false);
+                                        (ArbDBUser.GroupGUID.Equals(ArbGlobal.nullGUID) == false);
                 if (isShowAccountOnly == true)
                 {
                     // A neutral number filter, so that only the group condition below restricts
@@ -412,7 +412,7 @@ namespace EvdeLio
         {
             try
             {
-                bool isGroup = GroupGuidValue.Equals(ArbGlobal.FULL_GUID_DEFAULT) == false;
+                bool isGroup = GroupGuidValue.Equals(ArbGlobal.nullGUID) == false;
                 if (isGroup == true)
                 {
                     editGroups.GuidValue = GroupGuidValue;
@@ -459,7 +459,7 @@ namespace EvdeLio
         private void setEnableBarcode(String matGUID)
         {
             // The default GUID marks a card that has not been saved yet.
-            if (matGUID.Equals(ArbGlobal.FULL_GUID_DEFAULT)) // new row
+            if (matGUID.Equals(ArbGlobal.nullGUID)) // new row
             {
                 editUnit2Fact.setEnabled(true);
                 editUnit3Fact.setEnabled(true);
@@ -530,7 +530,7 @@ namespace EvdeLio
             try
             {
                 String materialGUID = qry.GuidValue;
-                bool isNew = materialGUID.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isNew = materialGUID.Equals(ArbGlobal.nullGUID);
                 if (isNew == true)
                 {
                     qry.showWarning("Barcode", "Can not generate before saving the card");
@@ -641,7 +641,7 @@ namespace EvdeLio
                     return;
                 }
 
-                bool isNew = qry.GuidValue.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isNew = qry.GuidValue.Equals(ArbGlobal.nullGUID);
                 if (isNew)
                 {
                     // When IsAllowSave is false, nothing is saved and the GUID stays the default.
@@ -660,7 +660,7 @@ namespace EvdeLio
                 ArbGlobal.addMes("showBarcode: " + qry.GuidValue);
                 // This is checked again because the save above may have been skipped. The form
                 // must never open against the default GUID.
-                bool isGuidEmpty = qry.GuidValue.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isGuidEmpty = qry.GuidValue.Equals(ArbGlobal.nullGUID);
                 if (isGuidEmpty == true)
                 {
                     qry.showWarning("The card must be saved", "Warning");
@@ -710,7 +710,7 @@ namespace EvdeLio
         {
             try
             {
-                bool isAllow = !qry.GuidValue.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isAllow = !qry.GuidValue.Equals(ArbGlobal.nullGUID);
                 if (isAllow == true)
                 {
                     ArbGlobal.openUrl("http://" + ArbPluginSetting.serverWeb + "/description/admin.php?guid=" + qry.GuidValue);
@@ -729,7 +729,7 @@ namespace EvdeLio
         {
             try
             {
-                bool isAllow = !qry.GuidValue.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isAllow = !qry.GuidValue.Equals(ArbGlobal.nullGUID);
                 if (isAllow == true)
                 {
                     ArbGlobal.openUrl("http://" + ArbPluginSetting.serverWeb + "/description/admin.php?delete=ok&guid=" + qry.GuidValue);
@@ -749,7 +749,7 @@ namespace EvdeLio
         {
             try
             {
-                bool isNew = guid.Equals(ArbGlobal.FULL_GUID_DEFAULT);
+                bool isNew = guid.Equals(ArbGlobal.nullGUID);
                 if (isNew)
                 {
                     gridQuantity.setRowCount(1);

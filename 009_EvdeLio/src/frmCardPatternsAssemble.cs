@@ -52,7 +52,7 @@ namespace EvdeLio
         private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
             // Deleted rows skip the store check, so a pattern can be removed with no stores set.
-            if (qryRow.EventQty != EventQty.Deleted)
+            if (qryRow.EventQty != EventQty.Delete)
             {
                 if (editDefStoreIn.GuidValue == "00000000-0000-0000-0000-000000000000" ||
                     editDefStoreOut.GuidValue == "00000000-0000-0000-0000-000000000000") 

@@ -128,7 +128,7 @@ namespace EvdeLio
 
         private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
-            if (qryRow.EventQty == EventQty.DELETE)
+            if (qryRow.EventQty == EventQty.Delete)
             {
                 // Deleting the template with this fixed GUID is refused with a warning. The check
                 // compares in upper case, so the stored GUID's letter case does not matter.

@@ -205,7 +205,7 @@ namespace EvdeLio
                         return;
                     }
                 }
-                if (qryRow.EventQty == EventQty.New)
+                if (qryRow.EventQty == EventQty.Add)
                 {
                     // Runs while both pattern GUIDs may still be empty. An override sees the new
                     // card's GUID before any pattern row is written.

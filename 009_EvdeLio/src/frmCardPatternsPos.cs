@@ -381,7 +381,7 @@ namespace EvdeLio
         {
             if (qryRow.EventQty == EventQty.Delete)
             {
-                if (!qry.isCheckDelete(TableName.Pos, Filed.PosPatternsGUID, qryRow.GUID))
+                if (!qry.isCheckDelete("Pos", "PosPatternsGUID", qryRow.GUID))
                     uResult = false;
             }
         }
@@ -1104,7 +1104,7 @@ namespace EvdeLio
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.tChar;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";

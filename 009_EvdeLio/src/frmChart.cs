@@ -27,9 +27,9 @@ namespace EvdeLio
         public static int hrID = 8;
         public static int assembledID = 9;
 
-        string selectMatGuid = ArbDBGlobal.emptyGuid;
-        string selectGroupGuid = ArbDBGlobal.emptyGuid;
-        string selectAccGuid = ArbDBGlobal.emptyGuid;
+        string selectMatGuid = ArbDBGlobal.nullGUID;
+        string selectGroupGuid = ArbDBGlobal.nullGUID;
+        string selectAccGuid = ArbDBGlobal.nullGUID;
         public string proName = "";
 
         public frmChart()
@@ -66,7 +66,7 @@ namespace EvdeLio
             {
                 // The empty GUID is used as the "no record" value, so a double click on it opens
                 // no card.
-                if (rowDB.GuidValue != ArbDBGlobal.emptyGuid)
+                if (rowDB.GuidValue != ArbDBGlobal.nullGUID)
                 {
                     showCard(rowDB.GuidValue, rowDB.Hold);
                 }
@@ -371,7 +371,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectMatGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectMatGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("article_movement_report", selectMatGuid, this);
                 }
@@ -386,7 +386,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectMatGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectMatGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("daily_movement_report", selectMatGuid, this);
                 }                
@@ -401,7 +401,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectMatGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectMatGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("materials_inventory_report", selectMatGuid, this);
                 }
@@ -416,7 +416,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectAccGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectAccGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("report_ledger", selectAccGuid, this);
                 }
@@ -431,7 +431,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectAccGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectAccGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("card_accounts", selectAccGuid, this);
                 }
@@ -446,7 +446,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectAccGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectAccGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     frmCardAccounts fAcc = new frmCardAccounts();
                     // A sibling account is added under the parent of the selected account, read
@@ -466,7 +466,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectAccGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectAccGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     frmCardAccounts fAcc = new frmCardAccounts();
                     fAcc.ParentGUID = selectAccGuid;
@@ -483,7 +483,7 @@ namespace EvdeLio
         {
             try
             {
-                if (!selectMatGuid.Equals(ArbDBGlobal.emptyGuid))
+                if (!selectMatGuid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm("card_materials", selectMatGuid, this);
                 }
@@ -502,12 +502,12 @@ namespace EvdeLio
                 // With no group selected, the new material's group is taken from the selected
                 // material's GroupGUID. If neither a group nor a material is selected, nothing
                 // opens.
-                if ((guid.Equals(ArbDBGlobal.emptyGuid)) && (!selectMatGuid.Equals(ArbDBGlobal.emptyGuid)))
+                if ((guid.Equals(ArbDBGlobal.nullGUID)) && (!selectMatGuid.Equals(ArbDBGlobal.nullGUID)))
                 {
                     guid = conSync().getValueGuid("Materials", "GroupGUID", "GUID = " + ArbDBConvert.quotedGuid(selectMatGuid));
                 }
 
-                if (!guid.Equals(ArbDBGlobal.emptyGuid))
+                if (!guid.Equals(ArbDBGlobal.nullGUID))
                 {
                     frmCardMaterials fAcc = new frmCardMaterials();
                     fAcc.GroupGuidValue = guid;
@@ -529,7 +529,7 @@ namespace EvdeLio
                 if (!workerReload.IsBusy)
                 {
                     ArbGlobal.addMes("Reload");
-                    treeMain.SQL = getProcedure(ArbDBGlobal.emptyGuid);
+                    treeMain.SQL = getProcedure(ArbDBGlobal.nullGUID);
                     treeMain.FieldName = ArbDBGlobal.getFieldName();
                     treeMain.Connection = con;
                     workerReload.RunWorkerAsync();
@@ -580,7 +580,7 @@ namespace EvdeLio
         {
             try
             {
-                if (uGuid != ArbDBGlobal.emptyGuid)
+                if (uGuid != ArbDBGlobal.nullGUID)
                 {
                     // A selection made while the details worker is still running is dropped
                     // entirely, and the selection fields keep their previous values.
@@ -597,11 +597,11 @@ namespace EvdeLio
                         if (uHold == "0")
                         {
                             selectGroupGuid = uGuid;
-                            selectMatGuid = ArbDBGlobal.emptyGuid;
+                            selectMatGuid = ArbDBGlobal.nullGUID;
                         }
                         else
                         {
-                            selectGroupGuid = ArbDBGlobal.emptyGuid;
+                            selectGroupGuid = ArbDBGlobal.nullGUID;
                             selectMatGuid = uGuid;
                         }
 

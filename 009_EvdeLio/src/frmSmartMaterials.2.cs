@@ -35,6 +35,178 @@ namespace EvdeLio
             }
         }
 
+        private void buttonExportExcel_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+                // The same grid choice as the CSV export: the active tab's grid, else the input grid.
+                if (tabSmartMain.SelectedTab == tabSmartPrices)
+                {
+                    gridSmartPrice.exportToExcel(qry.TableName, isRightLayout());
+                }
+                else if (tabSmartMain.SelectedTab == tabSmartBarcode)
+                {
+                    gridSmartBarcode.exportToExcel(qry.TableName, isRightLayout());
+                }
+                else
+                {
+                    gridSmartInupt.rowVisibleAll(true);
+                    gridSmartInupt.exportToExcel(qry.TableName, isRightLayout());
+                }
+            }
+            catch (Exception er)
+            {
+                ArbGlobal.addError("EvdeLio144", er);
+            }
+        }
+
+        /// <summary>
+        /// Relative widths of the input grid: the name columns twice a plain column.
+        /// </summary>
+        private double gridBodyInupt_OnColSize(object sender, EventArgs e, int col)
+        {
+            return (col == indexColName || col == indexColLatinName) ? 2.0 : 1.0;
+        }
+
+        private void buttonAddAllRecords_Click(object sender, EventArgs e)
+        {
+            saveAllRecords(buttonAddAllRecords, false);
+        }
+
+        private void buttonModifiedAllRecords_Click(object sender, EventArgs e)
+        {
+            saveAllRecords(buttonModifiedAllRecords, true);
+        }
+
+        private string getCell(int col, int row)
+        {
+            return ArbConvert.Str(gridSmartInupt[col, row].Value).Trim();
+        }
+
+        /// <summary>
+        /// Saves every row of the input grid through the card's query, one item a row, as the
+        /// generic smart input does. In add mode a row whose code names an existing item adds its
+        /// unit or barcode to that item (setBarcodeOptions) instead of a new item; in modify mode
+        /// the item is found by its code. A barcode cell may hold several barcodes separated by
+        /// commas: the first is the unit's barcode, the others go to the item's barcode list.
+        /// </summary>
+        private void saveAllRecords(ArbButton but, bool isModified)
+        {
+            int[] cols = { indexColName, indexColLatinName, indexColUnit1, indexColConsumer1, indexColWholesale1, indexColWholesaleHalf1,
+                indexColMafraq1, indexColLast1, indexColUnit2, indexColUnit2Fact, indexColConsumer2, indexColWholesale2, indexColWholesaleHalf2,
+                indexColMafraq2, indexColLast2, indexColUnit3, indexColUnit3Fact, indexColConsumer3, indexColWholesale3, indexColWholesaleHalf3,
+                indexColMafraq3, indexColLast3, indexColSize, indexColFactory, indexColForm, indexColWeigh };
+            string[] fields = { "Name", "LatinName", "Unity", "Consumer", "Wholesale", "WholesaleHalf",
+                "Mafraq", "Last", "Unit2", "Unit2Fact", "Consumer2", "Wholesale2", "WholesaleHalf2",
+                "Mafraq2", "Last2", "Unit3", "Unit3Fact", "Consumer3", "Wholesale3", "WholesaleHalf3",
+                "Mafraq3", "Last3", "Size", "Factory", "Form", "Weigh" };
+            int[] colsBarcode = { indexColBarcode1, indexColBarcode2, indexColBarcode3 };
+            string[] fieldsBarcode = { "Barcode", "Barcode2", "Barcode3" };
+            showDialogWaiting("");
+            qry.IsShowMesWarning = false;
+            try
+            {
+                editError.Text = "";
+                if (qry.getTextBox("Name") != null)
+                    qry.getTextBox("Name").IsAllowRepeat = checkAllowDuplicateName.Checked;
+                int countRecord = 0;
+                int numError = 0;
+                for (int i = 0; i < gridSmartInupt.RowCount; i++)
+                {
+                    string code = getCell(indexColCode, i);
+                    string name = getCell(indexColName, i);
+                    if (name.Equals("") && (isModified ? code.Equals("") : true))
+                    {
+                        continue;
+                    }
+                    but.setText(getLang("Index") + ": " + (i + 1).ToString());
+                    string[] barcodes = getCell(indexColBarcode1, i).Split(',');
+                    qry.clearRow();
+                    if (isModified)
+                    {
+                        string guid = con.getValueGuid("Materials", "GUID", "Code = " + ArbDBConvert.quotedStr(code));
+                        if (guid.Equals(ArbGlobal.nullGUID))
+                        {
+                            numError++;
+                            editError.addLine(getLang("Not found") + ": " + code);
+                            continue;
+                        }
+                        qry.getRowGUID(guid);
+                    }
+                    else
+                    {
+                        if (!setBarcodeOptions(code, name, getCell(indexColUnit1, i), ArbConvert.StrToDouble(getCell(indexColUnit1Fact, i)),
+                            barcodes[0].Trim(), getCell(indexColConsumer1, i), getCell(indexColMafraq1, i), getCell(indexColWholesale1, i), getCell(indexColWholesaleHalf1, i)))
+                        {
+                            countRecord++;
+                            continue;
+                        }
+                        if (!getCell(indexColGroup, i).Equals(""))
+                            MiderexDbTables.createGroup(con, getCell(indexColGroup, i));
+                        if (!getCell(indexColPart, i).Equals(""))
+                            MiderexDbTables.createPart(con, getCell(indexColPart, i));
+                        if (!code.Equals(""))
+                            qry.setValue("Code", code);
+                    }
+                    qry.setValue("GroupGUID", con.valueToGUID("Groups", getCell(indexColGroup, i)));
+                    qry.setValue("PartGUID", con.valueToGUID("Parts", getCell(indexColPart, i)));
+                    if (!getCell(indexColCurrency, i).Equals(""))
+                        qry.setValue("CurrencyGUID", con.valueToGUID("Currency", getCell(indexColCurrency, i)));
+                    for (int c = 0; c < cols.Length; c++)
+                    {
+                        qry.setValue(fields[c], getCell(cols[c], i));
+                    }
+                    for (int c = 0; c < colsBarcode.Length; c++)
+                    {
+                        qry.setValue(fieldsBarcode[c], getCell(colsBarcode[c], i).Split(',')[0].Trim());
+                    }
+                    // The type column shows "Service" for a service item and anything else for a
+                    // warehouse item, as the download writes it.
+                    qry.setValue("Type", getCell(indexColType, i).Equals(getLang("Service")) ? "1" : "0");
+                    qry.setSmartInput();
+                    bool isOK = isModified ? qry.modifiedRowNotNew() : qry.addRowNotNew();
+                    if (!isOK)
+                    {
+                        numError++;
+                        editError.addLine("-------" + numError.ToString() + "-------");
+                        editError.addLine(getLang(qry.MessageWarningLast));
+                        editError.addLine(code + "-" + name);
+                        continue;
+                    }
+                    countRecord++;
+                    for (int c = 0; c < colsBarcode.Length; c++)
+                    {
+                        string[] list = getCell(colsBarcode[c], i).Split(',');
+                        for (int b = 1; b < list.Length; b++)
+                        {
+                            setBarcodeMultiple(list[b].Trim(), c);
+                        }
+                    }
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                if (numError > 0)
+                {
+                    showWarning(getLang("Input errors") + " " + numError.ToString());
+                    tabSmartMain.SelectedTab = tabSmartError;
+                }
+                if (countRecord > 0)
+                {
+                    string mes = isModified ? "Modified successfully" : "Added successfully";
+                    showMes(mes);
+                    but.setText(getLang(mes) + " " + countRecord.ToString());
+                }
+            }
+            catch (Exception er)
+            {
+                ArbGlobal.addError("EvdeLio144", er);
+            }
+            finally
+            {
+                qry.IsShowMesWarning = true;
+                closeDialogWaiting1();
+            }
+        }
+
         private void editSearch_KeyPress_1(object sender, KeyPressEventArgs e)
         {
             try

@@ -442,7 +442,7 @@ namespace RalvoRix
             editCurrency.AutoCompleteSource = AutoCompleteSource.ListItems;
             editCurrency.ColorEnter = Color.Azure;
             editCurrency.ColorLeave = Color.White;
-            editCurrency.DataType = ArbDBClass.TDataType.typeGuid;
+            editCurrency.DataType = ArbDBClass.TDataType.dtGuid;
             editCurrency.DefaultValue = 0;
             editCurrency.DropDownStyle = ComboBoxStyle.DropDownList;
             editCurrency.FieldCode = "Code";

@@ -215,7 +215,7 @@ namespace RalvoRix
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.GUID;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -390,7 +390,7 @@ namespace RalvoRix
             this.Name = "frmArticleMovement";
             this.RegVersion = 4;
             this.Text = "Article movement report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Line;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.Shown += new System.EventHandler(this.FormArticleMovementReport_Shown);
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();

@@ -164,7 +164,7 @@ namespace RalvoRix
         {
             try
             {
-                int tmpDays = editDaysDelay.getInt32();
+                int tmpDays = editDaysDelay.getInt();
                 if (tmpDays != 0)
                 {
                     // Sets the start so the period covers tmpDays days, counting the end day. For

@@ -135,7 +135,7 @@ namespace RalvoRix
 			this.editMaxBalance.TabIndex = 116;
 			this.editMaxBalance.Text = "3";
 			this.editMaxBalance.TitleLabel = "Value";
-			this.editMaxBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Integer;
+			this.editMaxBalance.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
 			// 
 			// radioNone
 			// 

@@ -191,7 +191,7 @@ namespace RalvoRix
             this.buttonSaveSettings.TabIndex = 166;
             this.buttonSaveSettings.Text = "Save settings";
             this.buttonSaveSettings.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonSaveSettings.TypeImage = SolveRix.ArbClass.TypeImage.SAVE;
+            this.buttonSaveSettings.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.buttonSaveSettings.UseVisualStyleBackColor = true;
             this.buttonSaveSettings.Click += new System.EventHandler(this.buttonOK_Click);
             // 

@@ -54,7 +54,7 @@ namespace RalvoRix
             this.arPanel1.Location = new System.Drawing.Point(0, 219);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(428, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.No;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             // 
             // buttonOk
@@ -116,7 +116,7 @@ namespace RalvoRix
             this.editQty.TabIndex = 4;
             this.editQty.Text = "0";
             this.editQty.TitleLabel = "Accounting balance";
-            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editUnity
             // 

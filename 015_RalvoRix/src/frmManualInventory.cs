@@ -130,7 +130,7 @@ namespace RalvoRix
             string storeGUID = editStoresManual.getReportGUID();
             // The warehouse is checked before any lookup, so no row is written without a
             // StoreGUID.
-            if (storeGUID.Equals(emptyGUID))
+            if (storeGUID.Equals(nullGUID))
             {
                 showWarning("The warehouse must be selected");
                 selectAllBarcode();
@@ -162,7 +162,7 @@ namespace RalvoRix
                 barcode = barcode.Trim();
                 if (barcode != "")
                 {
-                    string matGUID = ArbDBGlobal.EmptyGUID;
+                    string matGUID = ArbDBGlobal.nullGUID;
                     int matUnity = 0;
                     double matFact = 1;
                     // Each scan adds exactly one of the material's default unit.
@@ -184,7 +184,7 @@ namespace RalvoRix
                         matFact = myCursor.getDouble("Fact");
                     }
 
-                    if (matGUID != ArbDBGlobal.EmptyGUID)
+                    if (matGUID != ArbDBGlobal.nullGUID)
                     {
                         addMaterial(storeGUID, matGUID, qty, matUnity, matFact);
                         // Scan and edit pass the material's GUID here, while refresh and delete
@@ -282,7 +282,7 @@ namespace RalvoRix
             {
                 string storeGUID = editStoresManual.getReportGUID();
                 // The warehouse is checked again here because refresh calls this method directly.
-                if (storeGUID.Equals(emptyGUID))
+                if (storeGUID.Equals(nullGUID))
                 {
                     showWarning("The warehouse must be selected");
                     selectAllBarcode();
@@ -346,7 +346,7 @@ namespace RalvoRix
                     return;
 
                 string storeGUID = editStoresManual.getReportGUID();
-                if (storeGUID.Equals(emptyGUID))
+                if (storeGUID.Equals(nullGUID))
                 {
                     showWarning("The warehouse must be selected");
                     selectAllBarcode();
@@ -358,7 +358,7 @@ namespace RalvoRix
                 string where = "StoreGUID = '" + storeGUID + "'";
                 con.execSQL("delete from InventoryStore where " + where);
                 showInfo("Update successfully");
-                reloadManualInventory(emptyGUID);
+                reloadManualInventory(nullGUID);
             }
             catch (Exception ex)
             {
@@ -368,7 +368,7 @@ namespace RalvoRix
 
         private void butRefreshManual_Click(object sender, EventArgs e)
         {
-            reloadManualInventory(emptyGUID);
+            reloadManualInventory(nullGUID);
         }
 
         private void gridMenual_OnGetGUID(object sender, EventArgs e, ref ArbClass.EventGridProperty property, ref ArbDbForm parentForm, ref string guid)
@@ -376,7 +376,7 @@ namespace RalvoRix
             try
             {
                 // The defaults mean any early return yields emptyGUID with this form as parent.
-                guid = emptyGUID;
+                guid = nullGUID;
                 parentForm = this;
 
                 int row = property.row;
@@ -387,7 +387,7 @@ namespace RalvoRix
                 {
                     ArbDBClass.DBRow matDB = (ArbDBClass.DBRow)gridMenual[indexColMat, row].Value;
                     // A row whose material GUID is empty leaves guid as emptyGUID.
-                    if (!matDB.GuidValue.Equals(emptyGUID))
+                    if (!matDB.GuidValue.Equals(nullGUID))
                     {
                         guid = matDB.GuidValue;
                         return;
@@ -408,7 +408,7 @@ namespace RalvoRix
         private void clickEdit()
         {
             string storeGUID = editStoresManual.getReportGUID();
-            if (storeGUID.Equals(emptyGUID))
+            if (storeGUID.Equals(nullGUID))
             {
                 showWarning("The warehouse must be selected");
                 selectAllBarcode();
@@ -587,7 +587,7 @@ namespace RalvoRix
             this.panelTopManual.Location = new System.Drawing.Point(3, 4);
             this.panelTopManual.Name = "panelTopManual";
             this.panelTopManual.Size = new System.Drawing.Size(826, 54);
-            this.panelTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Form;
+            this.panelTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelTopManual.TabIndex = 1529;
             // 
             // panelLeftTopManual
@@ -597,7 +597,7 @@ namespace RalvoRix
             this.panelLeftTopManual.Location = new System.Drawing.Point(0, 0);
             this.panelLeftTopManual.Name = "panelLeftTopManual";
             this.panelLeftTopManual.Size = new System.Drawing.Size(384, 54);
-            this.panelLeftTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Form;
+            this.panelLeftTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelLeftTopManual.TabIndex = 150;
             // 
             // editBarcodeManual
@@ -619,7 +619,7 @@ namespace RalvoRix
             this.panelRightTopManual.Location = new System.Drawing.Point(619, 0);
             this.panelRightTopManual.Name = "panelRightTopManual";
             this.panelRightTopManual.Size = new System.Drawing.Size(207, 54);
-            this.panelRightTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Form;
+            this.panelRightTopManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelRightTopManual.TabIndex = 149;
             // 
             // editStoresManual
@@ -655,7 +655,7 @@ namespace RalvoRix
             this.butDeleteManualInventory.TabIndex = 171;
             this.butDeleteManualInventory.Text = "Delete manual inventory";
             this.butDeleteManualInventory.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butDeleteManualInventory.TypeImage = SolveRix.ArbClass.TypeImage.Clear;
+            this.butDeleteManualInventory.TypeImage = SolveRix.ArbClass.TypeImage.Delete;
             this.butDeleteManualInventory.UseVisualStyleBackColor = true;
             this.butDeleteManualInventory.Click += new System.EventHandler(this.butDeleteManualInventory_Click);
             // 
@@ -667,7 +667,7 @@ namespace RalvoRix
             this.panelBottomManual.Location = new System.Drawing.Point(3, 515);
             this.panelBottomManual.Name = "panelBottomManual";
             this.panelBottomManual.Size = new System.Drawing.Size(826, 45);
-            this.panelBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Button;
+            this.panelBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottomManual.TabIndex = 1530;
             // 
             // panelRightBottomManual
@@ -677,7 +677,7 @@ namespace RalvoRix
             this.panelRightBottomManual.Location = new System.Drawing.Point(628, 0);
             this.panelRightBottomManual.Name = "panelRightBottomManual";
             this.panelRightBottomManual.Size = new System.Drawing.Size(198, 45);
-            this.panelRightBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Button;
+            this.panelRightBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelRightBottomManual.TabIndex = 151;
             // 
             // panelLeftBottomManual
@@ -687,7 +687,7 @@ namespace RalvoRix
             this.panelLeftBottomManual.Location = new System.Drawing.Point(0, 0);
             this.panelLeftBottomManual.Name = "panelLeftBottomManual";
             this.panelLeftBottomManual.Size = new System.Drawing.Size(146, 45);
-            this.panelLeftBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Button;
+            this.panelLeftBottomManual.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelLeftBottomManual.TabIndex = 152;
             // 
             // butRefreshManual

@@ -5,7 +5,7 @@ using DorleVel;
 using SolveRix;
 using System.Drawing;
 using DBRow = QuasaLin.ArbDBClass.DBRow;
-using UnityItems = ArbPlugin.ArbPluginClass.UnityItems;
+using UnityItems = DorleVel.ArbPluginClass.UnityItems;
 
 namespace RalvoRix
 {

@@ -366,7 +366,7 @@ namespace RalvoRix
             this.panelTotalList.Location = new System.Drawing.Point(3, 431);
             this.panelTotalList.Name = "panelTotalList";
             this.panelTotalList.Size = new System.Drawing.Size(835, 45);
-            this.panelTotalList.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelTotalList.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelTotalList.TabIndex = 1522;
             // 
             // panelRightBottomList
@@ -377,7 +377,7 @@ namespace RalvoRix
             this.panelRightBottomList.Location = new System.Drawing.Point(541, 0);
             this.panelRightBottomList.Name = "panelRightBottomList";
             this.panelRightBottomList.Size = new System.Drawing.Size(294, 45);
-            this.panelRightBottomList.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelRightBottomList.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelRightBottomList.TabIndex = 151;
             // 
             // butWarehouseReset
@@ -438,7 +438,7 @@ namespace RalvoRix
             this.panelLeftBottomList.Location = new System.Drawing.Point(0, 0);
             this.panelLeftBottomList.Name = "panelLeftBottomList";
             this.panelLeftBottomList.Size = new System.Drawing.Size(138, 45);
-            this.panelLeftBottomList.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelLeftBottomList.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelLeftBottomList.TabIndex = 152;
             // 
             // frmMaterialList

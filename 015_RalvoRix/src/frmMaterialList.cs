@@ -104,7 +104,7 @@ namespace RalvoRix
             {
                 // A zero store GUID cannot take a balance, so only a message is shown and nothing
                 // is written.
-                if (defStoreGUID.Equals(ArbSetting.GUID_ZERO))
+                if (defStoreGUID.Equals(ArbGlobal.nullGUID))
                 {
                     this.showMes("Please make sure the store");
                 }
@@ -157,7 +157,7 @@ namespace RalvoRix
                                 // A zero store GUID on the row falls back to the store chosen in
                                 // the filter. If both are zero there is no store to write to, so
                                 // the edit stops before the dialog opens.
-                                if ((storeRow.GuidValue.Equals(ArbSetting.GUID_ZERO)) && (editStoresList.getReportGUID().Equals(ArbSetting.GUID_ZERO)))
+                                if ((storeRow.GuidValue.Equals(ArbGlobal.nullGUID)) && (editStoresList.getReportGUID().Equals(ArbGlobal.nullGUID)))
                                 {
                                     this.showWarning("Please make sure the store");
                                     return;
@@ -171,7 +171,7 @@ namespace RalvoRix
                                 if (frm.ShowDialogLang(this) == DialogResult.OK)
                                 {
                                     string storeGUID = storeRow.GuidValue;
-                                    if (storeGUID.Equals(ArbSetting.GUID_ZERO))
+                                    if (storeGUID.Equals(ArbGlobal.nullGUID))
                                         storeGUID = editStoresList.getReportGUID();
 
                                     // The balance change runs in its own transaction and is rolled
@@ -547,7 +547,7 @@ namespace RalvoRix
                     s = s.Trim();
                     if (!s.Equals(""))
                     {
-                        string materialGUID = ArbSetting.GUID_ZERO;
+                        string materialGUID = ArbGlobal.nullGUID;
                         // Single quotes are doubled so the typed text stays one SQL string
                         // literal.
                         string sqlMain = "select * from dbo.funGetBarcodeGUID('" + s.Replace("'", "''") + "')";
@@ -561,7 +561,7 @@ namespace RalvoRix
 
                         // When no barcode matches, materialGUID stays GUID_ZERO and the search
                         // falls back to plain text from row 0.
-                        if (materialGUID != ArbSetting.GUID_ZERO)
+                        if (materialGUID != ArbGlobal.nullGUID)
                         {
                             // Both sides are upper-cased so a match does not depend on GUID letter
                             // case. The loop stops at the first matching row.
@@ -641,7 +641,7 @@ namespace RalvoRix
             try
             {
                 // The defaults are set first, so a row without a material hands back GUID_ZERO.
-                guid = ArbSetting.GUID_ZERO;
+                guid = ArbGlobal.nullGUID;
                 parentForm = this;
                 int row = property.row;
                 if (this.gridList[IndexColMat, row].Value != null)
@@ -649,7 +649,7 @@ namespace RalvoRix
                     if (this.gridList[IndexColMat, row].Value is QuasaLin.ArbDBClass.DBRow)
                     {
                         ArbDBClass.DBRow matRow = (ArbDBClass.DBRow)this.gridList[IndexColMat, row].Value;
-                        if (!matRow.GuidValue.Equals(ArbSetting.GUID_ZERO))
+                        if (!matRow.GuidValue.Equals(ArbGlobal.nullGUID))
                         {
                             guid = matRow.GuidValue;
                         }
@@ -669,7 +669,7 @@ namespace RalvoRix
                     {
                         ArbDBClass.DBRow storeRow = (ArbDBClass.DBRow)this.gridList[IndexColStore, row].Value;
                         // A zero store GUID leaves storeGUID as the caller passed it.
-                        if (!storeRow.GuidValue.Equals(ArbSetting.GUID_ZERO))
+                        if (!storeRow.GuidValue.Equals(ArbGlobal.nullGUID))
                         {
                             storeGUID = storeRow.GuidValue;
                         }

@@ -1,8 +1,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ArbPlugins;
-using ArbDB;
+using DorleVel;
+using QuasaLin;
 
 namespace RalvoRix
 {

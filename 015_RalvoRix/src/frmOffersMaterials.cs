@@ -242,7 +242,7 @@ namespace RalvoRix
               // follow this one.
               if (!r1[i].GuidValue.Equals("00000000-0000-0000-0000-000000000000"))
               {
-                gridItems.fullUnity(r1[i].GuidValue, 0, row + i, base.conSync(), ArbPluginClass.TypeUnity.materialGUID, "");
+                gridItems.fullUnity(r1[i].GuidValue, 0, row + i, base.conSync(), IndexColUnity, "");
                 fullGroup(r1[i].GuidValue, row + i);
               }
             }
@@ -250,7 +250,7 @@ namespace RalvoRix
         }
         if (col == IndexColUnity)
         {
-          gridItems.changeUnity(row, base.conSync(), 0, ArbPluginClass.TypeUnity.materialGUID, "");
+          gridItems.changeUnity(row, base.conSync(), 0, IndexColUnity, "");
         }
         
         qry.setChangeTrue();
@@ -263,7 +263,7 @@ namespace RalvoRix
 
     public void fullUnity(string guid, int unityID, int row)
     {
-        gridItems.fullUnity(guid, unityID, row, con, ArbPluginClass.TypeUnity.materialGUID, "");
+        gridItems.fullUnity(guid, unityID, row, con, IndexColUnity, "");
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ namespace RalvoRix
     /// </summary>
     private void qry_OnEventAfterExecute(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
     {
-      if (qryRow.EventQty != EventQty.OnDelete)
+      if (qryRow.EventQty != EventQty.Delete)
       {
         saveItemsMaterial(qryRow.GUID);
         saveDetailWithout(qryRow.GUID);
@@ -506,7 +506,7 @@ namespace RalvoRix
     /// </summary>
     private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
     {
-      if (qryRow.EventQty != EventQty.OnDelete)
+      if (qryRow.EventQty != EventQty.Delete)
       {
         checkIsDiscRate.setChecked(radioDiscRate.isChecked());
         pickerTo.setValue(pickerToHold.getValue());
@@ -520,7 +520,7 @@ namespace RalvoRix
     /// </summary>
     private void qry_OnEventAfterTransaction(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
     {
-      if (qryRow.EventQty == EventQty.OnDelete)
+      if (qryRow.EventQty == EventQty.Delete)
       {
         string sql = "delete from OffersFormWithout where ParentGUID = '" + quoteSql(qryRow.GUID) + "'";
         con.execSQL(sql);
@@ -950,7 +950,7 @@ namespace RalvoRix
             this.editDiscOffer.TabIndex = 140;
             this.editDiscOffer.Text = "0";
             this.editDiscOffer.TitleLabel = "Discount";
-            this.editDiscOffer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.number;
+            this.editDiscOffer.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editQty
             // 
@@ -965,7 +965,7 @@ namespace RalvoRix
             this.editQty.TabIndex = 139;
             this.editQty.Text = "0";
             this.editQty.TitleLabel = "Qty start of offer";
-            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.number;
+            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // checkUseOfferItems
             // 
@@ -1096,7 +1096,7 @@ namespace RalvoRix
             this.pickerTo.Qry = this.qry;
             this.pickerTo.Size = new System.Drawing.Size(213, 20);
             this.pickerTo.TabIndex = 2006;
-            this.pickerTo.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.onlyTime;
+            this.pickerTo.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerTo.Visible = false;
             // 
             // listSource

@@ -81,7 +81,7 @@ namespace BriraLia
         {
             try
             {
-                int days = editDaysDelay.getInt32();
+                int days = editDaysDelay.getInt();
                 if (days != 0)
                 {
                     // Begin is derived from end, e.g. end 3 Nov with 45 days gives begin 19 Sep;

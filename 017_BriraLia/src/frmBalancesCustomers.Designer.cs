@@ -114,7 +114,7 @@ namespace BriraLia {
 
         private void reloadDaysDelay() {
             try {
-                int daysDelay = editDaysDelay.getInt32();
+                int daysDelay = editDaysDelay.getInt();
                 bool isDays = daysDelay != 0;
                 if (isDays) {
                     pickerBegin.Value = pickerEnd.Value.AddDays(daysDelay * -1);
@@ -331,7 +331,7 @@ namespace BriraLia {
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Int;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";

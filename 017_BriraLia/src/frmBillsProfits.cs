@@ -406,7 +406,7 @@ namespace BriraLia
 			this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
 			this.editCurrency.ColorLeave = System.Drawing.Color.White;
-			this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.ilArb;
+			this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
 			this.editCurrency.DefaultValue = 0;
 			this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.editCurrency.FieldCode = "Code";
@@ -544,7 +544,7 @@ namespace BriraLia
 			this.Name = "frmBillsProfits";
 			this.RegVersion = 5;
 			this.Text = "Bills profits report";
-			this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Two;
+			this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Add;
 			this.panelReport.ResumeLayout(false);
 			this.panelReport.PerformLayout();
 			this.ResumeLayout(false);

@@ -1,5 +1,5 @@
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using DorleVel;
 using SolveRix;
 using System;
@@ -312,7 +312,7 @@ namespace BriraLia
           this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
           this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
           this.editCurrency.ColorLeave = System.Drawing.Color.White;
-          this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.tINT32;
+          this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
           this.editCurrency.DefaultValue = 0;
           this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
           this.editCurrency.FieldCode = "Code";
@@ -451,7 +451,7 @@ namespace BriraLia
           this.Name = "frmBondMovementReport";
           this.RegVersion = 6;
           this.Text = "Bond movement report";
-          this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.BondMovementReport;
+          this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Add;
           this.Shown += new System.EventHandler(this.FormLedgerReport_Shown);
           this.panelReport.ResumeLayout(false);
           this.panelReport.PerformLayout();

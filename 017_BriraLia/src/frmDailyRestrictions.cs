@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 
 namespace BriraLia

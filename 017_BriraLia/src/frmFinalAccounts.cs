@@ -499,7 +499,7 @@ namespace BriraLia
             this.editLevel.TabIndex = 9;
             this.editLevel.Text = "1";
             this.editLevel.TitleLabel = "Level";
-            this.editLevel.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttInt;
+            this.editLevel.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editLevel.TextChanged += new System.EventHandler(this.editLevel_TextChanged);
             // 
             // editStores
@@ -528,7 +528,7 @@ namespace BriraLia
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.ftString;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = ((short)(0));
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -619,7 +619,7 @@ namespace BriraLia
             this.editCurrencyVal.TabIndex = 6;
             this.editCurrencyVal.Text = "1";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttPrice;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // checkShowLetterT
             // 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using SolveRix;
 using DorleVel;
 
@@ -509,7 +509,7 @@ namespace BriraLia
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Integer;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -711,7 +711,7 @@ namespace BriraLia
             this.Name = "frmHorizontalBills";
             this.RegVersion = 4;
             this.Text = "Horizontal billing report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Line;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

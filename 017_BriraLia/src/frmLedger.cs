@@ -390,7 +390,7 @@ namespace BriraLia
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Guid;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -607,7 +607,7 @@ namespace BriraLia
             this.Name = "frmLedger";
             this.RegVersion = 8;
             this.Text = "Ledger";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Account;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.Shown += new System.EventHandler(this.FormLedgerReport_Shown);
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();

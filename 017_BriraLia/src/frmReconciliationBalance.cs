@@ -7,13 +7,12 @@ using System.Windows.Forms;
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 using static QuasaLin.ArbDBClass;
-using static DorleVel.ArbPluginDesign;
 using static SolveRix.ArbGlobal;
 using static QuasaLin.ArbDBConvert;
-using Currency = ArbPlugin.CurrencyBox;
-using CostCenter = ArbPlugin.CostCenterEdit;
+using Currency = DorleVel.CurrencyBox;
+using CostCenter = DorleVel.CostCenterEdit;
 
 #endregion
 
@@ -401,7 +400,7 @@ namespace BriraLia
 			this.arbPanel3.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel3.Name = "arbPanel3";
 			this.arbPanel3.Size = new System.Drawing.Size(386, 121);
-			this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Page;
+			this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel3.TabIndex = 148;
 			// 
 			// editCostCenter
@@ -466,7 +465,7 @@ namespace BriraLia
 			this.editCurrency.AutoCompleteSource = AutoCompleteSource.ListItems;
 			this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
 			this.editCurrency.ColorLeave = System.Drawing.Color.White;
-			this.editCurrency.DataType = ArbDBClass.TDataType.guid;
+			this.editCurrency.DataType = ArbDBClass.TDataType.dtGuid;
 			this.editCurrency.DefaultValue = 0;
 			this.editCurrency.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.editCurrency.FieldCode = "Code";
@@ -499,7 +498,7 @@ namespace BriraLia
 			this.arbPanel4.Location = new System.Drawing.Point(655, 0);
 			this.arbPanel4.Name = "arbPanel4";
 			this.arbPanel4.Size = new System.Drawing.Size(110, 121);
-			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Page;
+			this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel4.TabIndex = 149;
 			// 
 			// butReload
@@ -514,7 +513,7 @@ namespace BriraLia
 			this.butReload.TabIndex = 132;
 			this.butReload.Text = "Refresh";
 			this.butReload.TextImageRelation = TextImageRelation.ImageBeforeText;
-			this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.ICOReload;
+			this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
 			this.butReload.UseVisualStyleBackColor = true;
 			this.butReload.Click += new EventHandler(this.butReload_Click);
 			// 
@@ -550,7 +549,7 @@ namespace BriraLia
 			this.buttonSave.TabIndex = 137;
 			this.buttonSave.Text = "Add";
 			this.buttonSave.TextImageRelation = TextImageRelation.ImageBeforeText;
-			this.buttonSave.TypeImage = SolveRix.ArbClass.TypeImage.ICOAdd;
+			this.buttonSave.TypeImage = SolveRix.ArbClass.TypeImage.Add;
 			this.buttonSave.UseVisualStyleBackColor = true;
 			this.buttonSave.Click += new EventHandler(this.buttonAdd_Click);
 			// 
@@ -653,7 +652,7 @@ namespace BriraLia
 			this.arbPanel1.Location = new System.Drawing.Point(0, 443);
 			this.arbPanel1.Name = "arbPanel1";
 			this.arbPanel1.Size = new System.Drawing.Size(765, 58);
-			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Page;
+			this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel1.TabIndex = 114;
 			// 
 			// arbPanel2
@@ -663,7 +662,7 @@ namespace BriraLia
 			this.arbPanel2.Location = new System.Drawing.Point(654, 0);
 			this.arbPanel2.Name = "arbPanel2";
 			this.arbPanel2.Size = new System.Drawing.Size(111, 58);
-			this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Page;
+			this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel2.TabIndex = 147;
 			// 
 			// arbPanel5
@@ -674,7 +673,7 @@ namespace BriraLia
 			this.arbPanel5.Location = new System.Drawing.Point(0, 0);
 			this.arbPanel5.Name = "arbPanel5";
 			this.arbPanel5.Size = new System.Drawing.Size(201, 58);
-			this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Page;
+			this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.arbPanel5.TabIndex = 148;
 			// 
 			// butDelete
@@ -689,7 +688,7 @@ namespace BriraLia
 			this.butDelete.TabIndex = 146;
 			this.butDelete.Text = "Delete";
 			this.butDelete.TextImageRelation = TextImageRelation.ImageBeforeText;
-			this.butDelete.TypeImage = SolveRix.ArbClass.TypeImage.ICODelete;
+			this.butDelete.TypeImage = SolveRix.ArbClass.TypeImage.Delete;
 			this.butDelete.UseVisualStyleBackColor = true;
 			this.butDelete.Click += new EventHandler(this.butDelete_Click);
 			// 

@@ -24,8 +24,8 @@ namespace BriraLia
         public ArbDBTextBox editDebit;
         public ArbDBTextBox editCredit;
         public ArbDBTextBox editBalance;
-        public string accGuid = ArbGlobal.guidEmpty;
-        public string currencyGUID = ArbGlobal.guidEmpty;
+        public string accGuid = ArbGlobal.nullGUID;
+        public string currencyGUID = ArbGlobal.nullGUID;
         double debit = 0;
         double credit = 0;
         private IContainer components = null;
@@ -60,7 +60,7 @@ namespace BriraLia
             {
                 string accGuid = editAccounts.GuidValue;
                 // With no account selected the fields keep whatever they last showed.
-                if (!accGuid.Equals(ArbGlobal.guidEmpty))
+                if (!accGuid.Equals(ArbGlobal.nullGUID))
                 {
                     // Reset first so a query that returns no row shows and stores zeros instead of
                     // the previous date's figures.
@@ -107,13 +107,13 @@ namespace BriraLia
             try
             {
                 string accGuid = editAccounts.GuidValue;
-                if (!accGuid.Equals(ArbGlobal.guidEmpty))
+                if (!accGuid.Equals(ArbGlobal.nullGUID))
                 {
                     // Recomputed here so the stored amounts match the date in the picker at the
                     // moment OK is pressed, not an earlier load.
                     reloadBalance();
 
-                    string parentGUID = ArbGlobal.guidEmpty;
+                    string parentGUID = ArbGlobal.nullGUID;
 
                     double currencyVal = ArbPluginGlobal.getCurrencyVal(con, currencyGUID, pickerDate.getValue().ToString());
 
@@ -207,7 +207,7 @@ namespace BriraLia
             this.arPanel1.Location = new Point(0, 257);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new Size(428, 42);
-            this.arPanel1.StyleForm = ArbClass.StyleForm.Style2;
+            this.arPanel1.StyleForm = ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 131;
             // 
             // buttonOk

@@ -183,7 +183,7 @@ namespace BriraLia
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Int64;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -363,7 +363,7 @@ namespace BriraLia
             this.Name = "frmTaxBills";
             this.RegVersion = 9;
             this.Text = "Billing Tax Report";
-            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.Seasonally;
+            this.TypeGraph = QuasaLin.ArbDBClass.TypeGraph.None;
             this.panelReport.ResumeLayout(false);
             this.panelReport.PerformLayout();
             this.ResumeLayout(false);

@@ -89,22 +89,22 @@ namespace BriraLia
             {
                 // Arguments are positional and must stay in the same order as the parameters of
                 // proTaxBondReport; adding, dropping or reordering one shifts every later value.
-                Sql = "EXECUTE proTaxBondReport " + pickerBegin.Value.quotedDate() + ", " + pickerEnd.Value.quotedDateEnd();
+                Sql = "EXECUTE proTaxBondReport " + ArbDBConvert.quotedDate(pickerBegin.Value) + ", " + ArbDBConvert.quotedDateEnd(pickerEnd.Value);
                 // A blank or non-numeric voucher number becomes 0 through the fallback of
                 // StrToInt32.
-                Sql += ", " + ArbConvert.StrToInt32(this.editNumber.Text, 0).quotedInt32();
-                Sql += ", " + editAccounts.GuidValue.quotedGuid();
-                Sql += ", " + editCostCenter.getReportGUID().quotedGuid();
-                Sql += ", " + editCurrency.getGUID().quotedGuid();
-                Sql += ", " + editUsers.GuidValue.quotedGuid();
-                Sql += ", " + editEditor.GuidValue.quotedGuid();
+                Sql += ", " + ArbDBConvert.quotedInt32(ArbConvert.StrToInt32(this.editNumber.Text, 0));
+                Sql += ", " + ArbDBConvert.quotedGuid(editAccounts.GuidValue);
+                Sql += ", " + ArbDBConvert.quotedGuid(editCostCenter.getReportGUID());
+                Sql += ", " + ArbDBConvert.quotedGuid(editCurrency.getGUID());
+                Sql += ", " + ArbDBConvert.quotedGuid(editUsers.GuidValue);
+                Sql += ", " + ArbDBConvert.quotedGuid(editEditor.GuidValue);
                 // The list of source GUIDs is passed as one quoted string, not as a GUID.
-                Sql += ", " + listSourceReport.getListGUID().quotedStr();
-                Sql += ", " + checkEffectTax.Checked.quotedBool();
-                Sql += ", " + IsLatin.quotedBool();
-                Sql += " ," + checkShowRecycleBin.Checked.quotedBool();
+                Sql += ", " + ArbDBConvert.quotedStr(listSourceReport.getListGUID());
+                Sql += ", " + ArbDBConvert.quotedBool(checkEffectTax.Checked);
+                Sql += ", " + ArbDBConvert.quotedBool(IsLatin);
+                Sql += " ," + ArbDBConvert.quotedBool(checkShowRecycleBin.Checked);
                 // The localized "Delete" text is sent to the procedure as its final argument.
-                Sql += ", " + getLangReport("Delete").quotedStr();
+                Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Delete"));
 
                 TitleReport = "Bond tax report";
                 // FileName matches a layout name in Items; the "_ar" variants share that prefix.

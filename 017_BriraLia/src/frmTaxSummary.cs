@@ -298,7 +298,7 @@ namespace BriraLia
             editCurrency.AutoCompleteSource = AutoCompleteSource.ListItems;
             editCurrency.ColorEnter = Color.Azure;
             editCurrency.ColorLeave = Color.White;
-            editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Money;
+            editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             editCurrency.DefaultValue = 0;
             editCurrency.DropDownStyle = ComboBoxStyle.DropDownList;
             editCurrency.FieldCode = "Code";

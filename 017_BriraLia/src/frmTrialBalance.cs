@@ -351,7 +351,7 @@ namespace BriraLia
             editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             editCurrency.ColorEnter = Color.Azure;
             editCurrency.ColorLeave = Color.White;
-            editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Str;
+            editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             editCurrency.DefaultValue = 0;
             editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             editCurrency.FieldCode = "Code";

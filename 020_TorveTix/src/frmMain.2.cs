@@ -67,7 +67,7 @@ namespace TorveTix
                     // When the form returns the zero GUID, the sign-in was cancelled or failed.
                     // From a lock screen this also turns off automatic sign-in and logs the
                     // session out, so the next start asks for credentials again.
-                    if (showLoginForm(true).Equals(ArbGlobal.GUID_ZERO))
+                    if (showLoginForm(true).Equals(ArbGlobal.nullGUID))
                     {
                         if (ArbGlobal.stateApp.isLockScreen)
                         {
@@ -120,7 +120,7 @@ namespace TorveTix
 
                 // The POS start screen opens only when a start system is configured. The customer
                 // screen needs a second monitor to show on.
-                if (!ArbPluginSetting.posStartSystem.Equals(ArbGlobal.GUID_ZERO))
+                if (!ArbPluginSetting.posStartSystem.Equals(ArbGlobal.nullGUID))
                 {
                     ArbPluginGlobal.showForm(ArbPluginSetting.posStartSystem, this);
                     if (Screen.AllScreens.Length > 1)
@@ -193,7 +193,7 @@ namespace TorveTix
             {
                 ArbGlobal.addError("ElreVik090", ex);
             }
-            return ArbGlobal.GUID_ZERO;
+            return ArbGlobal.nullGUID;
         }
         private static string getJobDef()
         {
@@ -213,7 +213,7 @@ namespace TorveTix
             {
                 ArbGlobal.addError("ElreVik090", ex);
             }
-            return ArbGlobal.GUID_ZERO;
+            return ArbGlobal.nullGUID;
         }
         private static string getShiftDef()
         {
@@ -233,7 +233,7 @@ namespace TorveTix
             {
                 ArbGlobal.addError("ElreVik090", ex);
             }
-            return ArbGlobal.GUID_ZERO;
+            return ArbGlobal.nullGUID;
         }
         private static string getSalarySystemsDef()
         {
@@ -253,7 +253,7 @@ namespace TorveTix
             {
                 ArbGlobal.addError("ElreVik090", ex);
             }
-            return ArbGlobal.GUID_ZERO;
+            return ArbGlobal.nullGUID;
         }
         /// <summary>
         /// Creates an employee from attendance data with default department, job, shift and salary
@@ -275,11 +275,11 @@ namespace TorveTix
                 string HrPartGUID = getHrPartDef();
                 string JobGUID = getJobDef();
                 string ShiftGUID = getShiftDef();
-                if (AccountGUID.Equals(ArbGlobal.GUID_ZERO))
+                if (AccountGUID.Equals(ArbGlobal.nullGUID))
                 {
                     return false;
                 }
-                if (HrPartGUID.Equals(ArbGlobal.GUID_ZERO) || SalarySystemGUID.Equals(ArbGlobal.GUID_ZERO) || JobGUID.Equals(ArbGlobal.GUID_ZERO) || ShiftGUID.Equals(ArbGlobal.GUID_ZERO))
+                if (HrPartGUID.Equals(ArbGlobal.nullGUID) || SalarySystemGUID.Equals(ArbGlobal.nullGUID) || JobGUID.Equals(ArbGlobal.nullGUID) || ShiftGUID.Equals(ArbGlobal.nullGUID))
                 {
                     return false;
                 }

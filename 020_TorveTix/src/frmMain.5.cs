@@ -78,7 +78,7 @@ namespace TorveTix
                 else if (id.Equals("sync_customers"))
                 {
                     ArbGlobal.addProcess(ArbGlobal.getLang("Sync customers"));
-                    ArbPluginGlobal.showForm("sync_customers", ArbGlobal.GUID_ZERO, this);
+                    ArbPluginGlobal.showForm("sync_customers", ArbGlobal.nullGUID, this);
                 }
                 else if (id.Equals("cash_drawer"))
                 {
@@ -111,7 +111,7 @@ namespace TorveTix
                     int typeBill = -1;
                     bool isTypeMerge = false;
                     bool isPartPoint = false;
-                    string printerPatternGUID = ArbGlobal.GUID_ZERO;
+                    string printerPatternGUID = ArbGlobal.nullGUID;
                     string sqlLoadBills = @" select PosPatterns.IsUserPoint, Pos.NumberDay, PosPatterns.PrinterGUID, Pos.TypeBill, PosPatterns.TypeMerge from Pos
                                     inner join PosPatterns on PosPatterns.GUID = Pos.PosPatternsGUID
                                     where Pos.GUID = '" + (guid ?? "").Replace("'", "''") + "'";
@@ -129,7 +129,7 @@ namespace TorveTix
 
                     // When no Pos row matches, or its pattern has no printer, the printer passed
                     // with the job is used instead.
-                    if (printerPatternGUID.Equals(ArbGlobal.GUID_ZERO))
+                    if (printerPatternGUID.Equals(ArbGlobal.nullGUID))
                     {
                         printerPatternGUID = printerGUID;
                     }
@@ -576,7 +576,7 @@ namespace TorveTix
                 // The button's Tag must hold the form id. A missing Tag throws, and the exception
                 // is logged.
                 string tagID = ((ToolStripButton)sender).Tag.ToString();
-                ArbPluginGlobal.showForm(tagID, ArbGlobal.GUID_ZERO, this);
+                ArbPluginGlobal.showForm(tagID, ArbGlobal.nullGUID, this);
             }
             catch (Exception ex)
             {

@@ -42,12 +42,16 @@ namespace UblSharp
         /// <summary>Serializes the document into an XDocument, declaring the prefixes in Xmlns.</summary>
         public static XDocument ToXDocument(this InvoiceType document)
         {
-            XDocument result = new XDocument();
-            using (System.Xml.XmlWriter writer = result.CreateWriter())
+            // Written as UTF-8 text first: an XDocument writer takes no base64 content.
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
             {
-                new XmlSerializer(typeof(InvoiceType)).Serialize(writer, document, document.Xmlns ?? new XmlSerializerNamespaces());
+                using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(stream, new System.Xml.XmlWriterSettings { Encoding = new System.Text.UTF8Encoding(false) }))
+                {
+                    new XmlSerializer(typeof(InvoiceType)).Serialize(writer, document, document.Xmlns ?? new XmlSerializerNamespaces());
+                }
+                stream.Position = 0;
+                return XDocument.Load(stream);
             }
-            return result;
         }
     }
 }

@@ -1,0 +1,17 @@
+-- Industrial chart, job orders: perpetual inventory as in extra_perpetual_inventory.sql, plus the two bill patterns
+-- of a job order: materials issued to work in process (...116) and finished goods received from it.
+UPDATE BillsPatterns SET IsPerpetualInventory = 1, DefStoreAccGUID = 'A0000000-0000-0000-0000-000000000104',
+  DefCostAccGUID = 'A0000000-0000-0000-0000-000000000114'
+WHERE Type = 1
+GO
+UPDATE BillsPatterns SET DefBillAccGUID = 'A0000000-0000-0000-0000-000000000104' WHERE Type = 1 AND BillType IN (0, 2)
+GO
+INSERT INTO BillsPatterns (GUID, Number, Code, Name, LatinName, Type, BillType, IsInput, Ord, DefBillAccGUID, DefStoreGUID,
+  DefStoreAccGUID, DefCostAccGUID, DefCurrencyGUID, IsAutoEntry, IsAutoWarehouses, IsPrice, IsPerpetualInventory)
+SELECT 'F1000000-0000-0000-0000-000000000009', 9, '9', N'Materials Issued to Job Orders', N'Materials Issued to Job Orders', 1, 5, 0, 9,
+  'A0000000-0000-0000-0000-000000000116', 'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104',
+  'A0000000-0000-0000-0000-000000000116', 'C0000000-0000-0000-0000-000000000001', 1, 1, 1, 1
+UNION ALL SELECT 'F1000000-0000-0000-0000-000000000010', 10, '10', N'Finished Goods from Job Orders', N'Finished Goods from Job Orders', 1, 4, 1, 10,
+  'A0000000-0000-0000-0000-000000000116', 'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104',
+  'A0000000-0000-0000-0000-000000000116', 'C0000000-0000-0000-0000-000000000001', 1, 1, 1, 1
+GO

@@ -1,0 +1,109 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using SolveRix;
+using ZenteRex;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// ZatcaXml turns a stored bill into the UBL e-invoice XML that is validated, signed and sent:
+    /// its type codes, its totals and its line amounts are the e-invoicing rules.
+    /// </summary>
+    public class ZenteRexTests
+    {
+        private static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
+        private static readonly XNamespace cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
+
+        private static decimal Amount(XElement parent, params string[] path)
+        {
+            XElement e = parent;
+            foreach (string p in path) e = e.Element((p.StartsWith("cac:") ? cac : cbc) + p.Substring(4));
+            return decimal.Parse(e.Value, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void ReturnedSimplifiedBillGivesCreditNoteWithTotalsAndLines()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zenterex_test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ArbSetting.pathFolderApp = dir;
+            try
+            {
+                byte[] qr = { 1, 3, (byte)'A', (byte)'B', (byte)'C' };
+                ZatcaXml zatca = new ZatcaXml
+                {
+                    typeBill = ZatcaClass.TypeBill.SimplifiedCreditNote,
+                    isReturnedZ = true,
+                    ReferenceNameZ = "INV-11",
+                    CurrencyCodeZ = "SAR",
+                    NumberBillZ = "12",
+                    GuidBillZ = Guid.NewGuid().ToString(),
+                    IssueDateZ = "2024-03-07",
+                    IssueTimeZ = "14:25:42Z",
+                    QrBinaryZ = Convert.ToBase64String(qr),
+                    TotalMatsZ = 100, TotalExtraZ = 10, TotalDiscZ = 5,
+                    TotalBeforeVatZ = 100, TotalVatZ = 15, TotalAfterVatZ = 115,
+                    TotalPaidZ = 0, TotalPayableZ = 120
+                };
+                ZatcaClass.ZatcaItems[] items =
+                {
+                    new ZatcaClass.ZatcaItems { MaterialCode = "M1", MaterialName = "Tea", UnityName = "BOX", UnityFact = 12,
+                        Price = 2.5, Qty = 4, Total = 115, VAT = 15, Disc = 4, TaxName = "S", VATRate = 15 }
+                };
+                ZatcaClass.ZatcaVAT[] vats =
+                {
+                    new ZatcaClass.ZatcaVAT { Name = "S", Rate = 15, Vat = 15, Net = 100, Total = 115, Extra = 10, Disc = 5 },
+                    new ZatcaClass.ZatcaVAT { Name = "" }
+                };
+                zatca.createInvoiceType(items, vats);
+                string file = Path.Combine(dir, "invoice.xml");
+                zatca.saveFile(file);
+
+                string text = File.ReadAllText(file);
+                Assert.Contains("<cbc:IssueTime>14:25:42</cbc:IssueTime>", text);
+                XElement inv = XDocument.Parse(text).Root;
+
+                XElement code = inv.Element(cbc + "InvoiceTypeCode");
+                Assert.Equal("381", code.Value);
+                Assert.Equal("0200000", (string)code.Attribute("name"));
+                Assert.Equal("INV-11", inv.Element(cac + "BillingReference").Element(cac + "InvoiceDocumentReference").Element(cbc + "ID").Value);
+
+                // Bill totals add the bill extra and take off the discount.
+                Assert.Equal(105m, Amount(inv, "cac:LegalMonetaryTotal", "cbc:LineExtensionAmount"));
+                Assert.Equal(105m, Amount(inv, "cac:LegalMonetaryTotal", "cbc:TaxExclusiveAmount"));
+                Assert.Equal(120m, Amount(inv, "cac:LegalMonetaryTotal", "cbc:TaxInclusiveAmount"));
+                Assert.Equal(120m, Amount(inv, "cac:LegalMonetaryTotal", "cbc:PayableAmount"));
+
+                // Only named tax groups are listed; their extra and discount become charge and allowance.
+                Assert.Single(inv.Element(cac + "TaxTotal").Elements(cac + "TaxSubtotal"));
+                var charges = inv.Elements(cac + "AllowanceCharge").ToList();
+                Assert.Equal(2, charges.Count);
+                Assert.Equal("true", charges[0].Element(cbc + "ChargeIndicator").Value);
+                Assert.Equal(10m, Amount(charges[0], "cbc:Amount"));
+                Assert.Equal("false", charges[1].Element(cbc + "ChargeIndicator").Value);
+
+                // A line is its total without VAT; the price is for the unit's base quantity; a
+                // per-piece discount adds an allowance on the price.
+                XElement line = inv.Element(cac + "InvoiceLine");
+                Assert.Equal("1", line.Element(cbc + "ID").Value);
+                Assert.Equal(100m, Amount(line, "cbc:LineExtensionAmount"));
+                Assert.Equal(4m, Amount(line, "cbc:InvoicedQuantity"));
+                Assert.Equal(30m, Amount(line, "cac:Price", "cbc:PriceAmount"));
+                Assert.Equal(12m, Amount(line, "cac:Price", "cbc:BaseQuantity"));
+                Assert.Single(line.Element(cac + "Price").Elements(cac + "AllowanceCharge"));
+
+                XElement qrRef = inv.Elements(cac + "AdditionalDocumentReference").Single(d => d.Element(cbc + "ID").Value == "QR");
+                Assert.Equal(qr, Convert.FromBase64String(qrRef.Element(cac + "Attachment").Element(cbc + "EmbeddedDocumentBinaryObject").Value));
+            }
+            finally
+            {
+                ArbSetting.pathFolderApp = "";
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+    }
+}

@@ -1049,6 +1049,8 @@ namespace DorleVel
             Developer = 2,
             History =3,
             Reinstall = 4,
+            Trial = 5,
+            Mandatory = 6,
         };
         #endregion
 

@@ -14,6 +14,7 @@ namespace ZenteRex
         private System.ComponentModel.IContainer components = null;
 
         public System.Drawing.Color ResultColor;
+        public System.Windows.Forms.Form fromMain;
         private ArbButton buttonChange;
         private ArbPanel miderexPanel2;
         private ArbPanel miderexPanel1;

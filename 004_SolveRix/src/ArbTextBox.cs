@@ -163,6 +163,9 @@ namespace SolveRix
 
         /// <summary>Raised on leaving the box when its text changed since it was entered.</summary>
         public event ArbClass.EventChangeText OnChangeTextLeave;
+        public delegate void EventChangeEnd(object sender);
+        /// <summary>Raised with OnChangeTextLeave: the edit of the text ended with a new value.</summary>
+        public event EventChangeEnd OnChangeEnd;
         #endregion
 
         MiderexLabelTitle labelTitle = new MiderexLabelTitle();
@@ -248,6 +251,8 @@ namespace SolveRix
                 BackColor = f_ColorLeave;
             if (OnChangeTextLeave != null && !textEnter.Equals(Text))
                 OnChangeTextLeave(this, new EventArgs(), textEnter, Text);
+            if (OnChangeEnd != null && !textEnter.Equals(Text))
+                OnChangeEnd(this);
         }
 
         /// <summary>Number takes digits and a leading minus; the amounts also take one decimal point.</summary>

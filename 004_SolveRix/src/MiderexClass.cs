@@ -47,7 +47,7 @@ namespace SolveRix
       public string Value = "";
     }
 
-    public enum LanguageType { None, EngToArb, EngToLat, ArbToEng, LatToEng }
+    public enum LanguageType { None, EngToArb, EngToLat, ArbToEng, LatToEng, laSyStem, laSortName, laSysReplace, laSysReplaceSort }
 
     #endregion
 
@@ -150,7 +150,7 @@ namespace SolveRix
     public enum RegType { rtLoad, rtWrite, rtDelete };
 
     public enum TypeConnection { Server, Client, Offline, CloudOnline, HTTP, LocalServer };
-    public enum TypeShowApp { None, Acc, HR, Pos, Search, Tables, ChileForm, TouchScreen, TopBottomTouchScreen, MainGun, MainRes };
+    public enum TypeShowApp { None, Acc, HR, Pos, Search, Tables, ChileForm, TouchScreen, TopBottomTouchScreen, MainGun, MainRes, trader, factory, traderFactory, factoryTrader, admin };
     #endregion
 
     #region TypeTable & StringField

@@ -66,11 +66,11 @@ namespace DemoAcc
         /// <summary>
         /// Default cash account of the pattern
         /// </summary>
-        private string defCashAccGUID = ArbDBGlobal.zeroGuid;
+        private string defCashAccGUID = ArbDBGlobal.nullGUID;
         /// <summary>
         /// Default bank account of the pattern
         /// </summary>
-        private string defBankAccGUID = ArbDBGlobal.zeroGuid;
+        private string defBankAccGUID = ArbDBGlobal.nullGUID;
         /// <summary>
         /// The pattern makes an automatic entry
         /// </summary>
@@ -204,14 +204,14 @@ namespace DemoAcc
         /// <param name="e"></param>
         private void butAdd_Click(object sender, EventArgs e)
         {
-            if (editPatterns.GuidValue.Equals(ArbDBGlobal.zeroGuid)) { showMes("Please make sure the pattern"); return; }
+            if (editPatterns.GuidValue.Equals(ArbDBGlobal.nullGUID)) { showMes("Please make sure the pattern"); return; }
             // An empty account blocks the bill only when the pattern makes an automatic entry.
-            if (editAccounts.GuidValue.Equals(ArbDBGlobal.zeroGuid) && isAutoEntry) { showMes("Please make sure the account"); return; }
-            if (editStores.GuidValue.Equals(ArbDBGlobal.zeroGuid)) { showMes("Please make sure the store"); return; }
-            if (comboPayment.getNumber() == 1 && editCustomers.GuidValue.Equals(ArbDBGlobal.zeroGuid))
+            if (editAccounts.GuidValue.Equals(ArbDBGlobal.nullGUID) && isAutoEntry) { showMes("Please make sure the account"); return; }
+            if (editStores.GuidValue.Equals(ArbDBGlobal.nullGUID)) { showMes("Please make sure the store"); return; }
+            if (comboPayment.getNumber() == 1 && editCustomers.GuidValue.Equals(ArbDBGlobal.nullGUID))
             { showMes("Please make sure the customer"); return; }
             // A zero quantity counts as having no detail line; a zero price is accepted.
-            if (editMaterials.GuidValue.Equals(ArbDBGlobal.zeroGuid) || editQty.getDouble() == 0)
+            if (editMaterials.GuidValue.Equals(ArbDBGlobal.nullGUID) || editQty.getDouble() == 0)
             { showMes("There are no details"); return; }
 
           
@@ -427,7 +427,7 @@ namespace DemoAcc
             this.editQty.TabIndex = 1530;
             this.editQty.Text = "1";
             this.editQty.TitleLabel = "Qty";
-            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Qty;
+            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.QTY;
             // 
             // editPrice
             // 

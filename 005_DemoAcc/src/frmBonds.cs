@@ -1,7 +1,6 @@
 using QuasaLin;
 using DorleVel;
 using SolveRix;
-using ArbExtra;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -179,7 +178,7 @@ namespace DemoAcc
             this.editDebit.TabIndex = 1532;
             this.editDebit.Text = "1";
             this.editDebit.TitleLabel = "Debit";
-            this.editDebit.TypeEdit = ArbTextBox.TTypeEdit.teDouble;
+            this.editDebit.TypeEdit = ArbTextBox.TTypeEdit.Decimal;
             this.editDebit.TextChanged += new EventHandler(this.editDebit_TextChanged);
             // 
             // editNotes
@@ -218,7 +217,7 @@ namespace DemoAcc
             this.editCredit.TabIndex = 1538;
             this.editCredit.Text = "0";
             this.editCredit.TitleLabel = "Credit";
-            this.editCredit.TypeEdit = ArbTextBox.TTypeEdit.teDouble;
+            this.editCredit.TypeEdit = ArbTextBox.TTypeEdit.Decimal;
             this.editCredit.TextChanged += new EventHandler(this.editCredit_TextChanged);
             // 
             // editAccounts2

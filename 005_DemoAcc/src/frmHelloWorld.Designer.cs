@@ -100,7 +100,7 @@ namespace DemoAcc
 			this.editPrice.TabIndex = 162;
 			this.editPrice.Text = "1,020";
 			this.editPrice.TitleLabel = "Price";
-			this.editPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+			this.editPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
 			// 
 			// pickerTime
 			// 
@@ -211,7 +211,7 @@ namespace DemoAcc
 			// editWaiter
 			// 
 			this.editWaiter.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-			this.editWaiter.EditType = QuasaLin.ArbDBClass.TEditType.Edit;
+			this.editWaiter.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
 			this.editWaiter.FieldCode = "Code";
 			this.editWaiter.FieldData = "HostGUID";
 			this.editWaiter.FieldGUID = "GUID";
@@ -232,7 +232,7 @@ namespace DemoAcc
 			// editTables
 			// 
 			this.editTables.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-			this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.Edit;
+			this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etBox;
 			this.editTables.FieldCode = "Code";
 			this.editTables.FieldData = "TableGUID";
 			this.editTables.FieldGUID = "GUID";
@@ -258,7 +258,7 @@ namespace DemoAcc
 			this.comboCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.comboCurrency.ColorEnter = System.Drawing.Color.Azure;
 			this.comboCurrency.ColorLeave = System.Drawing.Color.White;
-			this.comboCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Guid;
+			this.comboCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
 			this.comboCurrency.DefaultValue = 0;
 			this.comboCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboCurrency.FieldCode = "Code";

@@ -113,7 +113,7 @@ namespace DemoAcc
             this.editQty.TabIndex = 1530;
             this.editQty.Text = "1";
             this.editQty.TitleLabel = "Qty";
-            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Qty;
+            this.editQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.QTY;
             // 
             // editPrice
             // 

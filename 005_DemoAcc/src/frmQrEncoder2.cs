@@ -1,5 +1,4 @@
 using QuasaLin;
-using ArbExtra;
 using DorleVel;
 using SolveRix;
 using System;

@@ -10,7 +10,7 @@ namespace DemoAcc
     /// <summary>
     /// Books a table reservation for a chosen customer with amount, notes and state.
     /// </summary>
-    public class frmReservations : ArbPlugin.ArbPluginForm
+    public class frmReservations : DorleVel.ArbPluginForm
     {
         private SolveRix.ArbButton butAdd;
         private CustomersEdit editCustomers;
@@ -92,12 +92,12 @@ namespace DemoAcc
         {
             this.components = new System.ComponentModel.Container();
             this.butAdd = new SolveRix.ArbButton();
-            this.editCustomers = new ArbPlugin.CustomersEdit();
+            this.editCustomers = new DorleVel.CustomersEdit();
             this.editAmount = new QuasaLin.ArbDBTextBox();
             this.editNotes = new QuasaLin.ArbDBTextBox();
             this.arbPanel1 = new SolveRix.ArbPanel();
-            this.editTables = new ArbPlugin.TablesEdit();
-            this.editState = new ArbPlugin.StateTableBox();
+            this.editTables = new DorleVel.TablesEdit();
+            this.editState = new DorleVel.StateTableBox();
             this.pickerDate = new QuasaLin.ArbDBDateTimePicker();
             this.arbPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -151,7 +151,7 @@ namespace DemoAcc
             this.editAmount.TabIndex = 1532;
             this.editAmount.Text = "0";
             this.editAmount.TitleLabel = "Amount";
-            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Amount;
+            this.editAmount.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
             // 
             // editNotes
             // 
@@ -182,7 +182,7 @@ namespace DemoAcc
             // editTables
             // 
             this.editTables.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
-            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.ComboBox;
+            this.editTables.EditType = QuasaLin.ArbDBClass.TEditType.etList;
             this.editTables.FieldCode = "Code";
             this.editTables.FieldData = "TableGUID";
             this.editTables.FieldGUID = "GUID";

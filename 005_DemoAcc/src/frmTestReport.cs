@@ -1,5 +1,4 @@
 using System;
-using ArbExtra;
 using QuasaLin;
 using DorleVel;
 using SolveRix;

@@ -12,7 +12,7 @@ namespace DemoAcc
     /// Test screen for a MySQL connection over the web: connect, create the Demo table, insert a
     /// test row, list rows and upload a picture.
     /// </summary>
-    public class frmWeb : ArbPlugin.ArbPluginForm
+    public class frmWeb : DorleVel.ArbPluginForm
     {
         ArbConnectionMySQL connection;
         SolveRix.ArbButton butConnect;
@@ -43,7 +43,7 @@ namespace DemoAcc
         {
             try
             {
-                string serverWeb = ArbPlugin.ArbPluginSetting.serverWeb;
+                string serverWeb = DorleVel.ArbPluginSetting.serverWeb;
                 string db = "";
                 string usr = "";
                 string pwd = "";

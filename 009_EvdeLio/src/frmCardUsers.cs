@@ -360,7 +360,6 @@ namespace EvdeLio
         {
             int row = grid.Rows.Add();
             grid[0, row].Value = name;
-            grid[grid.ColumnCount - 1, row].Value = key;
             grid.Rows[row].Tag = new RowHistory { KeyName = key };
             setRow(grid, row, null);
         }

@@ -121,7 +121,7 @@ namespace EvviLix
             this.panelButton.Location = new System.Drawing.Point(0, 176);
             this.panelButton.Name = "panelButton";
             this.panelButton.Size = new System.Drawing.Size(403, 45);
-            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Bottom;
+            this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelButton.TabIndex = 1;
             // 
             // buttonClose
@@ -152,7 +152,7 @@ namespace EvviLix
             this.buttonAdd.TabIndex = 0;
             this.buttonAdd.Text = "Add";
             this.buttonAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonAdd.TypeImage = SolveRix.ArbClass.TypeImage.New;
+            this.buttonAdd.TypeImage = SolveRix.ArbClass.TypeImage.Add;
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
@@ -167,7 +167,7 @@ namespace EvviLix
             this.MaximizeBox = false;
             this.Name = "frmAddVisited";
             this.Text = "Add";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.AddressBook;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Card;
             this.panelCardInput.ResumeLayout(false);
             this.panelCardInput.PerformLayout();
             this.panelButton.ResumeLayout(false);

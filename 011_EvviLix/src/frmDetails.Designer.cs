@@ -48,7 +48,7 @@ namespace EvviLix
             this.butLastLocation.TabIndex = 1;
             this.butLastLocation.Text = "Last Location";
             this.butLastLocation.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butLastLocation.TypeImage = SolveRix.ArbClass.TypeImage.Local;
+            this.butLastLocation.TypeImage = SolveRix.ArbClass.TypeImage.Map32;
             this.butLastLocation.UseVisualStyleBackColor = true;
             this.butLastLocation.Click += new System.EventHandler(this.butLastLocation_Click);
             // 
@@ -64,7 +64,7 @@ namespace EvviLix
             this.butBillLocation.TabIndex = 2;
             this.butBillLocation.Text = "Bill Location";
             this.butBillLocation.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butBillLocation.TypeImage = SolveRix.ArbClass.TypeImage.Local;
+            this.butBillLocation.TypeImage = SolveRix.ArbClass.TypeImage.Map32;
             this.butBillLocation.UseVisualStyleBackColor = true;
             this.butBillLocation.Click += new System.EventHandler(this.butBillLocation_Click);
             // 
@@ -80,7 +80,7 @@ namespace EvviLix
             this.butBill.TabIndex = 3;
             this.butBill.Text = "Bill";
             this.butBill.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butBill.TypeImage = SolveRix.ArbClass.TypeImage.Sentmail;
+            this.butBill.TypeImage = SolveRix.ArbClass.TypeImage.Mail32;
             this.butBill.UseVisualStyleBackColor = true;
             this.butBill.Click += new System.EventHandler(this.butBill_Click);
             // 
@@ -112,7 +112,7 @@ namespace EvviLix
             this.butMaps.TabIndex = 0;
             this.butMaps.Text = "Road map";
             this.butMaps.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butMaps.TypeImage = SolveRix.ArbClass.TypeImage.Local;
+            this.butMaps.TypeImage = SolveRix.ArbClass.TypeImage.Map32;
             this.butMaps.UseVisualStyleBackColor = true;
             this.butMaps.Click += new System.EventHandler(this.butMaps_Click);
             // 
@@ -130,7 +130,7 @@ namespace EvviLix
             this.MinimizeBox = false;
             this.Name = "frmDetails";
             this.Text = "Details";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.LockSortUp;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
             this.ResumeLayout(false);
 
         }

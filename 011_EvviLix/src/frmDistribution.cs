@@ -3,9 +3,9 @@ using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using SolveRix;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 using QuasaLin;
-using QuasaLin.ArbDBClass;
+using static QuasaLin.ArbDBClass;
 using DorleVel;
 
 namespace EvviLix
@@ -127,7 +127,7 @@ namespace EvviLix
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 0);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(852, 59);
-            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Tab;
+            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // panelBottomLeft
@@ -138,7 +138,7 @@ namespace EvviLix
             this.panelBottomLeft.Location = new System.Drawing.Point(0, 0);
             this.panelBottomLeft.Name = "panelBottomLeft";
             this.panelBottomLeft.Size = new System.Drawing.Size(175, 59);
-            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.Tab;
+            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.panelBottomLeft.TabIndex = 3002;
             // 
             // arbPanel1
@@ -148,7 +148,7 @@ namespace EvviLix
             this.arbPanel1.Location = new System.Drawing.Point(658, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(194, 59);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Tab;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Panel;
             this.arbPanel1.TabIndex = 3003;
             // 
             // pickerDate
@@ -234,7 +234,7 @@ namespace EvviLix
             this.IsConnection = true;
             this.Name = "frmDistribution";
             this.Text = "Status of distributors";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Monitor;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
             this.Shown += new System.EventHandler(this.FormDistribution_Shown);
             this.panelButtonSmart.ResumeLayout(false);
             this.panelBottomLeft.ResumeLayout(false);

@@ -65,7 +65,7 @@ namespace EvviLix
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 0);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(730, 59);
-            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // arbPanel1
@@ -76,7 +76,7 @@ namespace EvviLix
             this.arbPanel1.Location = new System.Drawing.Point(354, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(376, 59);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 1;
             // 
             // editEditor
@@ -128,7 +128,7 @@ namespace EvviLix
             this.panelBottomLeft.Location = new System.Drawing.Point(0, 0);
             this.panelBottomLeft.Name = "panelBottomLeft";
             this.panelBottomLeft.Size = new System.Drawing.Size(259, 59);
-            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.panelBottomLeft.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottomLeft.TabIndex = 0;
             // 
             // butAdd
@@ -175,7 +175,7 @@ namespace EvviLix
             this.butPrint.TabIndex = 140;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print_Form;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             // 
@@ -251,7 +251,7 @@ namespace EvviLix
             this.arbPanel2.Location = new System.Drawing.Point(0, 436);
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(730, 59);
-            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.arbPanel2.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel2.TabIndex = 113;
             // 
             // arbPanel3
@@ -261,7 +261,7 @@ namespace EvviLix
             this.arbPanel3.Location = new System.Drawing.Point(595, 0);
             this.arbPanel3.Name = "arbPanel3";
             this.arbPanel3.Size = new System.Drawing.Size(135, 59);
-            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.arbPanel3.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel3.TabIndex = 1;
             // 
             // butMaps
@@ -275,7 +275,7 @@ namespace EvviLix
             this.butMaps.TabIndex = 3;
             this.butMaps.Text = "Road map";
             this.butMaps.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butMaps.TypeImage = SolveRix.ArbClass.TypeImage.Google__16x16;
+            this.butMaps.TypeImage = SolveRix.ArbClass.TypeImage.Map32;
             this.butMaps.UseVisualStyleBackColor = true;
             this.butMaps.Click += new System.EventHandler(this.butMaps_Click);
             // 
@@ -287,7 +287,7 @@ namespace EvviLix
             this.arbPanel4.Location = new System.Drawing.Point(0, 0);
             this.arbPanel4.Name = "arbPanel4";
             this.arbPanel4.Size = new System.Drawing.Size(183, 59);
-            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.LightYello;
+            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel4.TabIndex = 0;
             // 
             // frmVisitedList
@@ -301,7 +301,7 @@ namespace EvviLix
             this.IsConnection = true;
             this.Name = "frmVisitedList";
             this.Text = "Visited list";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Visited_List;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.None;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.frmVisitedList_OnReloadSize);
             this.panelButtonSmart.ResumeLayout(false);
             this.arbPanel1.ResumeLayout(false);

@@ -56,7 +56,7 @@ namespace EvviLix
                         for (int i = 0; i < arrayDBRow.Length; i++)
                         {
                             // Rows whose GUID is empty get no region or location.
-                            if (!arrayDBRow[i].GuidValue.Equals(ArbDBGlobal.EmptyGuid))
+                            if (!arrayDBRow[i].GuidValue.Equals(ArbDBGlobal.nullGUID))
                             {
                                 fullRegion(arrayDBRow[i].GuidValue, row + i);
                             }
@@ -115,7 +115,7 @@ namespace EvviLix
                     DBRow row = (DBRow)gridItems[IndexColAcc, property.row].Value;
                     if (row != null)
                     {
-                        if (!row.GuidValue.Equals(ArbDBGlobal.EmptyGuid))
+                        if (!row.GuidValue.Equals(ArbDBGlobal.nullGUID))
                         {
                             guid = row.GuidValue;
                         }
@@ -165,7 +165,7 @@ namespace EvviLix
                     if (((gridItems[IndexColAcc, row].Value != null) && (gridItems[IndexColAcc, row].Value is DBRow)))//account
                     {
                         DBRow rowAcc = (DBRow)gridItems[IndexColAcc, row].Value;
-                        if ((rowAcc != null) && !rowAcc.GuidValue.Equals(ArbDBGlobal.EmptyGuid))//account
+                        if ((rowAcc != null) && !rowAcc.GuidValue.Equals(ArbDBGlobal.nullGUID))//account
                         {
                             index++;
                             // A visit is stored against the customer, not the account, so the
@@ -328,7 +328,7 @@ namespace EvviLix
             try
             {
                 string guid = editEditor.GuidValue;
-                if (guid.Equals(ArbDBGlobal.EmptyGuid))
+                if (guid.Equals(ArbDBGlobal.nullGUID))
                 {
                     showWarning("Please make sure the user");
                     return;
@@ -379,7 +379,7 @@ namespace EvviLix
                     if (((gridItems[IndexColAcc, row].Value != null) && (gridItems[IndexColAcc, row].Value is DBRow)))//hessab
                     {
                         DBRow rowAcc = (DBRow)gridItems[IndexColAcc, row].Value;
-                        if ((rowAcc != null) && !rowAcc.GuidValue.Equals(ArbDBGlobal.EmptyGuid))
+                        if ((rowAcc != null) && !rowAcc.GuidValue.Equals(ArbDBGlobal.nullGUID))
                         {
                             string ll = ArbConvert.strToGUID(gridItems[IndexColVisited, row].Tag);
                             // Rows are skipped when there is no location: an empty Tag, "," when

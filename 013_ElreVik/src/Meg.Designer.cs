@@ -1,6 +1,6 @@
 namespace ElreVik {
 	using System.Resources;
-	using Arb.Business;
+	using DorleVel;
 
 	internal class Meg {
 		public const string Error0001 = "ElreVik0001";

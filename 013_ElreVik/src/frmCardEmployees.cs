@@ -105,7 +105,7 @@ namespace ElreVik
                 // account.
                 this.editCostCenter.IsEnableNull = !ArbPluginSetting.isForceCostCustAuto;
                 // The user's own cost center, when set, replaces the default for new cards.
-                if (!ArbDBUser.CostGUID.Equals(ArbDBGlobal.GuidDef))
+                if (!ArbDBUser.CostGUID.Equals(ArbDBGlobal.nullGUID))
                 {
                     this.editCostCenter.DefaultGUID = ArbDBUser.CostGUID;
                 }
@@ -190,7 +190,7 @@ namespace ElreVik
         /// </summary>
         private void qry_OnEventGetRow(object sender, EventArgs e, QryRow qryRow)
         {
-            if (qryRow.GUID == ArbDBGlobal.GuidDef)
+            if (qryRow.GUID == ArbDBGlobal.nullGUID)
             {
                 this.checkParent.setChecked(true);
                 this.editParent.GuidValue = this.getParentDef();
@@ -198,7 +198,7 @@ namespace ElreVik
             else
             {
                 this.checkParent.setChecked(false);
-                this.editParent.GuidValue = ArbDBGlobal.GuidDef;
+                this.editParent.GuidValue = ArbDBGlobal.nullGUID;
             }
             // The branch check box and the two account pickers must be synchronised on every row
             // change, not just when the box is clicked.
@@ -269,7 +269,7 @@ namespace ElreVik
         {
             try
             {
-                if (!guid.Equals(ArbDBGlobal.GuidDef))
+                if (!guid.Equals(ArbDBGlobal.nullGUID))
                 {
                     ArbPluginSetting.parentEmployeeDef = guid;
                     ArbDBSetting.setStr("parentEmployeeDef", ArbPluginSetting.parentEmployeeDef);
@@ -310,8 +310,8 @@ namespace ElreVik
             }
             else
             {
-                if (this.editParent.getGUID().Equals(ArbDBGlobal.GuidDef)
-                     && this.editAccount.getGUID().Equals(ArbDBGlobal.GuidDef))
+                if (this.editParent.getGUID().Equals(ArbDBGlobal.nullGUID)
+                     && this.editAccount.getGUID().Equals(ArbDBGlobal.nullGUID))
                 {
                     this.showWarning("Please make sure the account");
                     uResult = false;
@@ -355,7 +355,7 @@ namespace ElreVik
                 string parent = this.editParent.GuidValue;
                 // With branch mode on but no parent chosen, no account is created, so the check
                 // below fails the transaction.
-                if (parent != ArbDBGlobal.GuidDef)
+                if (parent != ArbDBGlobal.nullGUID)
                 {
                     // A fresh GUID is generated for every call, so saving the same card twice in
                     // branch mode creates two accounts.
@@ -371,7 +371,7 @@ namespace ElreVik
 
             // This runs after the create-or-update step, so it judges the final link. A card saved
             // without an account is rejected here even if the check before saving passed.
-            if (this.editAccount.getGUID().Equals(ArbDBGlobal.GuidDef))
+            if (this.editAccount.getGUID().Equals(ArbDBGlobal.nullGUID))
             {
                 this.showWarning("Please make sure the account");
                 uResult = false;
@@ -380,7 +380,7 @@ namespace ElreVik
             {
                 string GUID_cost = this.editCostCenter.GuidValue;
                 string GUID_acc = this.editAccount.GuidValue;
-                if (!GUID_acc.Equals(ArbDBGlobal.GuidDef) && !GUID_cost.Equals(ArbDBGlobal.GuidDef))
+                if (!GUID_acc.Equals(ArbDBGlobal.nullGUID) && !GUID_cost.Equals(ArbDBGlobal.nullGUID))
                 {
                     string sqlCom = "update Accounts set ";
                     sqlCom += " IsForceCostCenter = " + ArbDBConvert.quotedBool(true);
@@ -658,7 +658,7 @@ namespace ElreVik
             this.textColor2.Size = new System.Drawing.Size(200, 20);
             this.textColor2.TabIndex = 136;
             this.textColor2.Text = "0";
-            this.textColor2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InInteger;
+            this.textColor2.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.textColor2.Visible = false;
             // 
             // editSalarySystem
@@ -856,7 +856,7 @@ namespace ElreVik
             this.editHolidayMonth.TabIndex = 23;
             this.editHolidayMonth.Text = "0";
             this.editHolidayMonth.TitleLabel = "The number of holidays per month";
-            this.editHolidayMonth.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editHolidayMonth.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editParts
             // 
@@ -1036,7 +1036,7 @@ namespace ElreVik
             this.editDailyWorkHours.TabIndex = 1018;
             this.editDailyWorkHours.Text = "0";
             this.editDailyWorkHours.TitleLabel = "Daily work hours";
-            this.editDailyWorkHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editDailyWorkHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editMonthlyWorkHours
             // 
@@ -1052,7 +1052,7 @@ namespace ElreVik
             this.editMonthlyWorkHours.TabIndex = 1017;
             this.editMonthlyWorkHours.Text = "0";
             this.editMonthlyWorkHours.TitleLabel = "Monthly work hours";
-            this.editMonthlyWorkHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editMonthlyWorkHours.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editMainSalary
             // 
@@ -1067,7 +1067,7 @@ namespace ElreVik
             this.editMainSalary.TabIndex = 1015;
             this.editMainSalary.Text = "0";
             this.editMainSalary.TitleLabel = "Main salary";
-            this.editMainSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editMainSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editOvertimeSalary
             // 
@@ -1082,7 +1082,7 @@ namespace ElreVik
             this.editOvertimeSalary.TabIndex = 1014;
             this.editOvertimeSalary.Text = "0";
             this.editOvertimeSalary.TitleLabel = "Overtime salary";
-            this.editOvertimeSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editOvertimeSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editBasicSalary
             // 
@@ -1097,7 +1097,7 @@ namespace ElreVik
             this.editBasicSalary.TabIndex = 1013;
             this.editBasicSalary.Text = "0";
             this.editBasicSalary.TitleLabel = "Basic salary";
-            this.editBasicSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editBasicSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editProfessionSalary
             // 
@@ -1112,7 +1112,7 @@ namespace ElreVik
             this.editProfessionSalary.TabIndex = 1016;
             this.editProfessionSalary.Text = "0";
             this.editProfessionSalary.TitleLabel = "Profession salary";
-            this.editProfessionSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editProfessionSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editSalary
             // 
@@ -1127,7 +1127,7 @@ namespace ElreVik
             this.editSalary.TabIndex = 1012;
             this.editSalary.Text = "0";
             this.editSalary.TitleLabel = "Salary";
-            this.editSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editSalary.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             this.editSalary.Visible = false;
             // 
             // groupBox1
@@ -1155,7 +1155,7 @@ namespace ElreVik
             this.editAbsenceDayDisc.TabIndex = 1021;
             this.editAbsenceDayDisc.Text = "0";
             this.editAbsenceDayDisc.TitleLabel = "Absence day discount";
-            this.editAbsenceDayDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editAbsenceDayDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editLateHourDisc
             // 
@@ -1170,7 +1170,7 @@ namespace ElreVik
             this.editLateHourDisc.TabIndex = 1020;
             this.editLateHourDisc.Text = "0";
             this.editLateHourDisc.TitleLabel = "Late hour discount";
-            this.editLateHourDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editLateHourDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editOvertimeHourFare
             // 
@@ -1185,7 +1185,7 @@ namespace ElreVik
             this.editOvertimeHourFare.TabIndex = 1019;
             this.editOvertimeHourFare.Text = "0";
             this.editOvertimeHourFare.TitleLabel = "Overtime hour fare";
-            this.editOvertimeHourFare.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.InDecimal;
+            this.editOvertimeHourFare.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // tabPersonalInformation
             // 
@@ -1431,7 +1431,7 @@ namespace ElreVik
             this.pictureCard.Qry = this.qry;
             this.pictureCard.Size = new System.Drawing.Size(200, 125);
             this.pictureCard.TabIndex = 141;
-            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.pictureCard.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textImage
             // 
@@ -1493,7 +1493,7 @@ namespace ElreVik
             this.pictureDocument02.Qry = this.qry;
             this.pictureDocument02.Size = new System.Drawing.Size(200, 125);
             this.pictureDocument02.TabIndex = 1014;
-            this.pictureDocument02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.pictureDocument02.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textDocument02
             // 
@@ -1512,7 +1512,7 @@ namespace ElreVik
             this.pictureDocument01.Qry = this.qry;
             this.pictureDocument01.Size = new System.Drawing.Size(200, 125);
             this.pictureDocument01.TabIndex = 1012;
-            this.pictureDocument01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.pictureDocument01.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textDocument01
             // 
@@ -1531,7 +1531,7 @@ namespace ElreVik
             this.pictureDocument00.Qry = this.qry;
             this.pictureDocument00.Size = new System.Drawing.Size(200, 125);
             this.pictureDocument00.TabIndex = 1010;
-            this.pictureDocument00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.None;
+            this.pictureDocument00.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // textDocument00
             // 

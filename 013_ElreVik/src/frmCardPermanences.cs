@@ -51,7 +51,7 @@ namespace ElreVik
         private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
         {
             // Deletion skips these steps, so deleting never triggers the duplicate warning.
-            if (qryRow.EventQty != EventQty.Deleting )
+            if (qryRow.EventQty != EventQty.Delete )
             {
                 // Name and LatinName are hidden and copied from the hidden code, so they never
                 // need user input.
@@ -261,7 +261,7 @@ namespace ElreVik
             this.pickerTime.Size = new System.Drawing.Size(467, 20);
             this.pickerTime.TabIndex = 2;
             this.pickerTime.TitleLabel = "Time";
-            this.pickerTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Manual;
+            this.pickerTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             // 
             // frmCardPermanences
             // 

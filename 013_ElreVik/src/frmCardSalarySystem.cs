@@ -314,7 +314,7 @@ namespace ElreVik
             this.editFirstOvertime.TabIndex = 146;
             this.editFirstOvertime.Text = "0";
             this.editFirstOvertime.TitleLabel = "The First";
-            this.editFirstOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editFirstOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editSecondOvertime
             // 
@@ -328,7 +328,7 @@ namespace ElreVik
             this.editSecondOvertime.TabIndex = 147;
             this.editSecondOvertime.Text = "0";
             this.editSecondOvertime.TitleLabel = "The Second";
-            this.editSecondOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editSecondOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editThirdOvertime
             // 
@@ -342,7 +342,7 @@ namespace ElreVik
             this.editThirdOvertime.TabIndex = 148;
             this.editThirdOvertime.Text = "0";
             this.editThirdOvertime.TitleLabel = "The Third";
-            this.editThirdOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editThirdOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editFourthOvertime
             // 
@@ -356,7 +356,7 @@ namespace ElreVik
             this.editFourthOvertime.TabIndex = 149;
             this.editFourthOvertime.Text = "0";
             this.editFourthOvertime.TitleLabel = "The Fourth";
-            this.editFourthOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editFourthOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editOfficialHolidayOvertime
             // 
@@ -370,7 +370,7 @@ namespace ElreVik
             this.editOfficialHolidayOvertime.TabIndex = 158;
             this.editOfficialHolidayOvertime.Text = "0";
             this.editOfficialHolidayOvertime.TitleLabel = "The official holiday";
-            this.editOfficialHolidayOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editOfficialHolidayOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editEarlyOvertime
             // 
@@ -384,7 +384,7 @@ namespace ElreVik
             this.editEarlyOvertime.TabIndex = 160;
             this.editEarlyOvertime.Text = "0";
             this.editEarlyOvertime.TitleLabel = "Early";
-            this.editEarlyOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editEarlyOvertime.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // arbLabel12
             // 
@@ -530,7 +530,7 @@ namespace ElreVik
             this.editPathologicalDaysAbsence.TabIndex = 149;
             this.editPathologicalDaysAbsence.Text = "0";
             this.editPathologicalDaysAbsence.TitleLabel = "Pathological";
-            this.editPathologicalDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editPathologicalDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editUnexcusedDaysAbsence
             // 
@@ -544,7 +544,7 @@ namespace ElreVik
             this.editUnexcusedDaysAbsence.TabIndex = 148;
             this.editUnexcusedDaysAbsence.Text = "0";
             this.editUnexcusedDaysAbsence.TitleLabel = "Unexcused";
-            this.editUnexcusedDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editUnexcusedDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editExcusedDaysAbsence
             // 
@@ -558,7 +558,7 @@ namespace ElreVik
             this.editExcusedDaysAbsence.TabIndex = 147;
             this.editExcusedDaysAbsence.Text = "0";
             this.editExcusedDaysAbsence.TitleLabel = "Excused";
-            this.editExcusedDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editExcusedDaysAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // groupPeriod
             // 
@@ -584,7 +584,7 @@ namespace ElreVik
             this.editExcusedHoursAbsence.TabIndex = 147;
             this.editExcusedHoursAbsence.Text = "0";
             this.editExcusedHoursAbsence.TitleLabel = "Excused";
-            this.editExcusedHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editExcusedHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPathologicalHoursAbsence
             // 
@@ -598,7 +598,7 @@ namespace ElreVik
             this.editPathologicalHoursAbsence.TabIndex = 149;
             this.editPathologicalHoursAbsence.Text = "0";
             this.editPathologicalHoursAbsence.TitleLabel = "Pathological";
-            this.editPathologicalHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editPathologicalHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editUnexcusedHoursAbsence
             // 
@@ -612,7 +612,7 @@ namespace ElreVik
             this.editUnexcusedHoursAbsence.TabIndex = 148;
             this.editUnexcusedHoursAbsence.Text = "0";
             this.editUnexcusedHoursAbsence.TitleLabel = "Unexcused";
-            this.editUnexcusedHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ttReal;
+            this.editUnexcusedHoursAbsence.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // checkIsCalcAbsence
             // 

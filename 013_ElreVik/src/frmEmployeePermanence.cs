@@ -925,7 +925,7 @@ namespace ElreVik {
             this.buttonAdd.Size = new System.Drawing.Size(50, 50);
             this.buttonAdd.TabIndex = 3;
             this.buttonAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonAdd.TypeImage = SolveRix.ArbClass.TypeImage.add;
+            this.buttonAdd.TypeImage = SolveRix.ArbClass.TypeImage.Add;
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
@@ -939,7 +939,7 @@ namespace ElreVik {
             this.butOpen.Size = new System.Drawing.Size(50, 50);
             this.butOpen.TabIndex = 2;
             this.butOpen.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butOpen.TypeImage = SolveRix.ArbClass.TypeImage.open;
+            this.butOpen.TypeImage = SolveRix.ArbClass.TypeImage.Folder32;
             this.butOpen.UseVisualStyleBackColor = true;
             this.butOpen.Click += new System.EventHandler(this.butOpen_Click);
             // 
@@ -953,7 +953,7 @@ namespace ElreVik {
             this.butReload.Size = new System.Drawing.Size(50, 50);
             this.butReload.TabIndex = 4;
             this.butReload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.reload;
+            this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.butReload.UseVisualStyleBackColor = true;
             this.butReload.Click += new System.EventHandler(this.butReload_Click);
             // 
@@ -967,7 +967,7 @@ namespace ElreVik {
             this.butFingerprint.Size = new System.Drawing.Size(50, 50);
             this.butFingerprint.TabIndex = 1;
             this.butFingerprint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butFingerprint.TypeImage = SolveRix.ArbClass.TypeImage.update;
+            this.butFingerprint.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.butFingerprint.UseVisualStyleBackColor = true;
             this.butFingerprint.Click += new System.EventHandler(this.butFingerprint_Click);
             // 

@@ -67,7 +67,7 @@ namespace ElreVik
 
             // An empty GUID means no employee is selected, so nothing is queried and the grid
             // keeps its old rows.
-            bool isEmplyeeNull = employeeGUID.Equals(ArbGlobal.EmptyGuid);
+            bool isEmplyeeNull = employeeGUID.Equals(ArbGlobal.nullGUID);
             if (isEmplyeeNull)
             {
                 showWarning("Please check employee records");
@@ -82,10 +82,10 @@ namespace ElreVik
 
                 allSql = allSql + ", " + ArbDBConvert.quotedGuid(employeeGUID);
                 // These four GUID arguments are always sent empty from this screen.
-                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.EmptyGuid);
-                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.EmptyGuid);
-                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.EmptyGuid);
-                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.EmptyGuid);
+                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.nullGUID);
+                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.nullGUID);
+                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.nullGUID);
+                allSql = allSql + ", " + ArbDBConvert.quotedGuid(ArbGlobal.nullGUID);
                 allSql = allSql + ", " + ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName);
 
                 // The translated captions are passed in so the procedure can label each row type
@@ -137,7 +137,7 @@ namespace ElreVik
             {
                 string employeeGUID = editEmployees.GuidValue;
 
-                bool isEmplyeeNull = employeeGUID.Equals(ArbGlobal.EmptyGuid);
+                bool isEmplyeeNull = employeeGUID.Equals(ArbGlobal.nullGUID);
                 if (isEmplyeeNull)
                 {
                     showWarning("Please check employee records");
@@ -350,7 +350,7 @@ namespace ElreVik
             this.butReload.TabIndex = 134;
             this.butReload.Text = "Reload";
             this.butReload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.reload;
+            this.butReload.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.butReload.UseVisualStyleBackColor = true;
             this.butReload.Click += new System.EventHandler(this.butReload_Click);
             // 
@@ -407,7 +407,7 @@ namespace ElreVik
             this.arPanel1.Location = new System.Drawing.Point(0, 446);
             this.arPanel1.Name = "arPanel1";
             this.arPanel1.Size = new System.Drawing.Size(648, 42);
-            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.arOnly;
+            this.arPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arPanel1.TabIndex = 132;
             // 
             // panel1
@@ -433,7 +433,7 @@ namespace ElreVik
             this.buttonPrint.TabIndex = 160;
             this.buttonPrint.Text = "Print";
             this.buttonPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonPrint.TypeImage = SolveRix.ArbClass.TypeImage.print;
+            this.buttonPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.buttonPrint.UseVisualStyleBackColor = true;
             this.buttonPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.buttonPrint_OnClickPrint);
             // 
@@ -458,7 +458,7 @@ namespace ElreVik
             this.buttonClose.TabIndex = 1;
             this.buttonClose.Text = "Close";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.close;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Close;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 

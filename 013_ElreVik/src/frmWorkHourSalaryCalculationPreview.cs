@@ -37,8 +37,8 @@ namespace ElreVik
             {
                 bool isDebit = false;
                 bool isCredit = false;
-                string bondPatGUID = ArbGlobal.EmptyGuid;
-                string defGUID = ArbGlobal.EmptyGuid;
+                string bondPatGUID = ArbGlobal.nullGUID;
+                string defGUID = ArbGlobal.nullGUID;
                 // Only the first bond pattern with Type 3 and BondType 1 is used; if there is
                 // none, nothing is posted.
                 string sql = "select * from BondsPatterns where Type = 3 and BondType = 1";
@@ -54,7 +54,7 @@ namespace ElreVik
                     isCredit = csr.getBool("IsFieldCredit");
                 }
 
-                bool isBondNull = bondPatGUID.Equals(ArbGlobal.EmptyGuid);
+                bool isBondNull = bondPatGUID.Equals(ArbGlobal.nullGUID);
                 if (isBondNull)
                 {
                     con.transactionRollback();
@@ -159,7 +159,7 @@ namespace ElreVik
                     // voucher rolls everything back.
                     con.transactionSuccess();
 
-                    bool isBondGUIDEmpty = !guidBond.Equals(ArbGlobal.EmptyGuid);
+                    bool isBondGUIDEmpty = !guidBond.Equals(ArbGlobal.nullGUID);
                     // The new voucher is opened only when createBonds returned a non-empty GUID.
                     if (isBondGUIDEmpty)
                     {

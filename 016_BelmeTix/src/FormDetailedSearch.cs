@@ -35,11 +35,11 @@ namespace BelmeTix
 
         public ArbPluginClass.BillItems[] billItems;
         public PosPatterns posPatterns;
-        public string resBillGUID = ArbGlobal.ArbEmptyGUID;
+        public string resBillGUID = ArbGlobal.nullGUID;
         public string listPosReturnGUID = "";
         public string resBillNum = "";
-        public string custGUID = ArbGlobal.ArbEmptyGUID;
-        public string branchGUID = ArbGlobal.ArbEmptyGUID;
+        public string custGUID = ArbGlobal.nullGUID;
+        public string branchGUID = ArbGlobal.nullGUID;
 
         public FormDetailedSearch()
         {
@@ -88,8 +88,8 @@ namespace BelmeTix
         /// </summary>
         private string searchBill(string numberRegester)
         {
-            string result = ArbGlobal.ArbEmptyGUID;
-            string custGUID = ArbGlobal.ArbEmptyGUID;
+            string result = ArbGlobal.nullGUID;
+            string custGUID = ArbGlobal.nullGUID;
             string date = "";
             this.editCustomers.GuidValue = custGUID;
 
@@ -116,7 +116,7 @@ namespace BelmeTix
                 // instead of querying for number 0.
                 if (number == 0)
                 {
-                    return ArbGlobal.ArbEmptyGUID;
+                    return ArbGlobal.nullGUID;
                 }
                 string posPatternsGUID = this.con.getValueGuidE("PosPatterns", "GUID", "Code = " + ArbDBConvert.quotedStr(code));
                 string sql = "select GUID, CustomerGUID, Pos.Date from Pos " +
@@ -128,7 +128,7 @@ namespace BelmeTix
                 // that no sale is picked ambiguously.
                 if (dBCursor.getCountRow() != 1)
                 {
-                    return ArbGlobal.ArbEmptyGUID;
+                    return ArbGlobal.nullGUID;
                 }
                 dBCursor.moveToFirst();
                 if (!dBCursor.isAfterLast())
@@ -140,7 +140,7 @@ namespace BelmeTix
             }
             else
             {
-                if (result.Equals(ArbGlobal.ArbEmptyGUID))
+                if (result.Equals(ArbGlobal.nullGUID))
                 {
                     // Parses resBillNum rather than numberRegester. The two hold the same text
                     // only because editSearch_KeyPress sets resBillNum just before calling this
@@ -162,12 +162,12 @@ namespace BelmeTix
                 }
                 // Runs only when the QR step found nothing, so a QR hit is never overridden by a
                 // number match.
-                if (result.Equals(ArbGlobal.ArbEmptyGUID))
+                if (result.Equals(ArbGlobal.nullGUID))
                 {
                     int number2 = ArbConvert.StrToInt(numberRegester);
                     if (number2 == 0)
                     {
-                        return ArbGlobal.ArbEmptyGUID;
+                        return ArbGlobal.nullGUID;
                     }
                     string text = " select Pos.GUID, Pos.CustomerGUID, Pos.Date from Pos " +
                                  " inner join PosPatterns on PosPatterns.GUID = Pos.PosPatternsGUID " +
@@ -190,7 +190,7 @@ namespace BelmeTix
                     // As with the code-number form, the number must identify exactly one sale.
                     if (dBCursor.getCountRow() != 1)
                     {
-                        return ArbGlobal.ArbEmptyGUID;
+                        return ArbGlobal.nullGUID;
                     }
                     dBCursor.moveToFirst();
                     if (!dBCursor.isAfterLast())
@@ -201,7 +201,7 @@ namespace BelmeTix
                     }
                 }
             }
-            if (!result.Equals(ArbGlobal.ArbEmptyGUID))
+            if (!result.Equals(ArbGlobal.nullGUID))
             {
                 this.editCustomers.GuidValue = custGUID;
                 this.pickerDate.setDateTime(date);
@@ -217,10 +217,10 @@ namespace BelmeTix
         {
             resBillGUID = billGUID;
             this.gridItems.setRowCount(0);
-            if (!billGUID.Equals(ArbGlobal.ArbEmptyGUID))
+            if (!billGUID.Equals(ArbGlobal.nullGUID))
             {
                 string sql = "exec proReloadDetailsPos " + ArbDBConvert.quotedGuid(billGUID);
-                sql += ", " + ArbDBConvert.quotedGuid(ArbGlobal.ArbEmptyGUID);
+                sql += ", " + ArbDBConvert.quotedGuid(ArbGlobal.nullGUID);
                 sql += ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isIncludeQtyBalancePOS);
                 sql += ", " + ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName);
 

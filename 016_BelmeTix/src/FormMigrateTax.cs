@@ -78,13 +78,13 @@ namespace BelmeTix
             {
                 // Zero means no record was entered. A message is shown and DialogResult is left
                 // unset, so the dialog stays open.
-                if (editTaxID.getInt32() == 0)
+                if (editTaxID.getInt() == 0)
                 {
                     showMes("Please confirm the record");
                 }
                 else
                 {
-                    taxID = editTaxID.getInt32();
+                    taxID = editTaxID.getInt();
                     // Setting DialogResult closes a dialog shown with ShowDialog.
                     DialogResult = DialogResult.OK;
                 }

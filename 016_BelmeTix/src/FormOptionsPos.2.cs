@@ -90,8 +90,8 @@ namespace BelmeTix
             ArbPluginSetting.customerDisplayPort = editCustomerDisplayPort.Text.Trim();
             // StrToInt turns the rate and length text into numbers, so an unlisted or typed-in
             // rate is passed through as typed.
-            ArbPluginSetting.customerDisplayRate = editCustomerDisplayRate.Text.StrToInt();
-            ArbPluginSetting.customerDisplayLength = editCustomerDisplayLength.Text.StrToInt();
+            ArbPluginSetting.customerDisplayRate = ArbConvert.StrToInt(editCustomerDisplayRate.Text);
+            ArbPluginSetting.customerDisplayLength = ArbConvert.StrToInt(editCustomerDisplayLength.Text);
 
             // Alternates on each click, so successive tests send the plain text and then the
             // getLang-translated text. This lets one button check both ways of showing text on the
@@ -223,7 +223,7 @@ namespace BelmeTix
             try
             {
                 modemTest.PortName = editPortModem1.Text;
-                modemTest.BaudRate = editBaudRateModem.Text.StrToInt();
+                modemTest.BaudRate = ArbConvert.StrToInt(editBaudRateModem.Text);
                 modemTest.CommandRequest = editRequsetModem.Text;
                 modemTest.CommandCallerID = editCallerIDModem.Text;
                 modemTest.CommandNumber = editNumberModem.Text;

@@ -56,7 +56,7 @@ namespace BelmeTix
                 isEnableExpire = false;
 
                 //التعديلات من الاعدادات يجب ان تكتب بعد الاستدعاء
-                if (patternsGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                if (patternsGUID.Equals(ArbGlobal.nullGUID))
                 {
                     // An explicitly passed pattern is kept, and only an unset one falls back to
                     // the web pattern from settings.
@@ -150,7 +150,7 @@ namespace BelmeTix
                 gg += Environment.NewLine + "01";
 
                 bool isFind = false;
-                if (!parentGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                if (!parentGUID.Equals(ArbGlobal.nullGUID))
                 {
                     string sql = " select it.Number as Number, it.Printer, it.GUID as GUID, Materials.IncQty, it.MaterialGUID as MaterialGUID, Materials.Code as MaterialCode, Materials."+ ArbDBGlobal.getFieldName()+" as MaterialName, Materials."+ ArbDBGlobal.getFieldNameLatin() +" as MaterialLatinName, it.Price as Price, it.Qty as Qty, it.VAT as VAT, it.VATCelsius as VATCelsius, it.BatchNumber as BatchNumber, it.Notes as Notes " +
                                  " , Materials.IsSerial, Materials.IsSerialIn, Materials.IsSerialOut , Materials.IsExpire, Materials.IsExpireIn, Materials.IsExpireOut " +
@@ -295,7 +295,7 @@ namespace BelmeTix
                         }
 
                         //اذا استحداث التعئة ولفترة محدودة نعتبر مستوى الضريبة من التعئة
-                        if (posPatterns.isCalVAT && billItem.taxGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                        if (posPatterns.isCalVAT && billItem.taxGUID.Equals(ArbGlobal.nullGUID))
                         {
                             billItem.taxGUID = cur1.getGuid("TaxGUID");
                         }
@@ -573,17 +573,17 @@ namespace BelmeTix
             try
             {
                 // Without a pattern there is nothing to save the bill against.
-                if (patternsGUID.Equals(ArbGlobal.ArbEmptyGUID)) return false;
+                if (patternsGUID.Equals(ArbGlobal.nullGUID)) return false;
 
                 // Every bill needs either a customer or a table.
-                if (custGUID.Equals(ArbGlobal.ArbEmptyGUID) && posGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                if (custGUID.Equals(ArbGlobal.nullGUID) && posGUID.Equals(ArbGlobal.nullGUID))
                 {
                     showMes("Please make sure the customer");
                     return false;
                 }
 
                 //طاولة
-                if (!posGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                if (!posGUID.Equals(ArbGlobal.nullGUID))
                 {
                     // A table that already has a bill with StateBill below 2 receives these items
                     // in that bill through saveOrderTable. In that case no new POS bill is created
@@ -591,7 +591,7 @@ namespace BelmeTix
                     string where = " TableGUID = " + ArbDBConvert.quotedGuid(posGUID) + " and StateBill < 2";
                     string posTableGUID = con.getValueGuidE("Pos", "GUID", where);
 
-                    if (!posTableGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (!posTableGUID.Equals(ArbGlobal.nullGUID))
                     {
                         saveOrderTable(guid, posTableGUID);
                         return true;
@@ -867,7 +867,7 @@ namespace BelmeTix
                         string tableGUID = cur.getGuid("TableGUID");
 
                         //زبون فارغ وطاولة ممتلئة وطلب طلب
-                        if (custGUID.Equals(ArbGlobal.ArbEmptyGUID) && !tableGUID.Equals(ArbGlobal.ArbEmptyGUID) && Setting.isAllowReceivingwithoutLoginShop)
+                        if (custGUID.Equals(ArbGlobal.nullGUID) && !tableGUID.Equals(ArbGlobal.nullGUID) && Setting.isAllowReceivingwithoutLoginShop)
                         {
                             custGUID = posPatterns.defCustGUID;
                         }
@@ -1007,7 +1007,7 @@ namespace BelmeTix
                 string size = cur.getStr("Size");
                 string color = cur.getStr("Color");
                 string notes = cur.getStr("Notes");
-                string taxGUID = ArbGlobal.ArbEmptyGUID;
+                string taxGUID = ArbGlobal.nullGUID;
                 double vat = 0;
                 double vatIn = 0;
                 double vatEx = 0;

@@ -25,8 +25,8 @@ namespace BelmeTix
                 if (qry.Save(false))
                 {
 
-                    string accGUID = ArbGlobal.ArbEmptyGUID;
-                    string costMainGUID = ArbGlobal.ArbEmptyGUID;
+                    string accGUID = ArbGlobal.nullGUID;
+                    string costMainGUID = ArbGlobal.nullGUID;
 
                     string sql = "select AccountGUID, CostGUID from Customers where GUID = " + ArbDBConvert.quotedGuid(custGUID); 
                     ArbDbCursor cursor = conSync().rawQuery(sql);
@@ -41,18 +41,18 @@ namespace BelmeTix
                     // from the Customers row, even though types 0 and 2 to 5 replace that account
                     // below.
                     if (payType == 1
-                        && custGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                        && custGUID.Equals(ArbGlobal.nullGUID))
                     {
                         showWarning("Please make sure the customer");//الرجاء تأكيد الزبون
                     }
-                    else if (accGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                    else if (accGUID.Equals(ArbGlobal.nullGUID))
                     {
                         showWarning("Please make sure the account");//الرجاء تأكيد الحساب
                     }
                     else
                     {
                         string patternGUID = posPatterns.billsPatternsGUID;/*GUID*/
-                        if (patternGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                        if (patternGUID.Equals(ArbGlobal.nullGUID))
                         {
                             showWarning("Please make sure the pattern");//الرجاء تأكيد النمط
                         }
@@ -83,7 +83,7 @@ namespace BelmeTix
                                 cursor.moveToFirst();
                                 if (!cursor.isAfterLast())
                                 {
-                                    if (storeGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                                    if (storeGUID.Equals(ArbGlobal.nullGUID))
                                         storeGUID = cursor.getGuid("DefStoreGUID");
 
                                     string cashAccGUID = cursor.getGuid("DefCashAccGUID");
@@ -107,13 +107,13 @@ namespace BelmeTix
                                     if (!cursor1.isAfterLast())
                                     {
                                         var userStoreGUID = cursor1.getGuid("StoreGUID");
-                                        if (!userStoreGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                                        if (!userStoreGUID.Equals(ArbGlobal.nullGUID))
                                         {
                                             storeGUID = userStoreGUID;
                                         }
                                     }
 
-                                    if (storeGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                                    if (storeGUID.Equals(ArbGlobal.nullGUID))
                                     {
                                         showWarning("Please make sure the store ?");//الرجاء تأكيد المخزن ؟
                                     }
@@ -385,7 +385,7 @@ namespace BelmeTix
                 {
                     string posGUID = qry.GuidValue;
 
-                    if (!posGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (!posGUID.Equals(ArbGlobal.nullGUID))
                     {
                         FormSeparatePrinting frm = new FormSeparatePrinting();
                         frm.GuidValue = posGUID;
@@ -453,7 +453,7 @@ namespace BelmeTix
                 {
                     if (getStateBill() == 1)
                     {
-                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                        if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.nullGUID))
                         {
                             if (!isNotModified && !checkIsExport.Checked)
                             {
@@ -475,7 +475,7 @@ namespace BelmeTix
                     {
                         if (!checkIsExport.Checked)
                         {
-                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                            if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.nullGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -490,7 +490,7 @@ namespace BelmeTix
                                     showWarning("You do not have permission to access");
                                 }
                             }
-                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                            else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.nullGUID))
                             {
                                 if (qry.powerOtherUser(patternsGUID, false))
                                 {
@@ -550,7 +550,7 @@ namespace BelmeTix
                 // unchanged.
                 editPrinter.IncInteger();
 
-                if (!posPatterns.defInternalVatGUID.Equals(ArbGlobal.ArbEmptyGUID) && posPatterns.isCalVAT)
+                if (!posPatterns.defInternalVatGUID.Equals(ArbGlobal.nullGUID) && posPatterns.isCalVAT)
                 {
                     updateInternalVat(getTypeBill());
                 }
@@ -581,7 +581,7 @@ namespace BelmeTix
                         qry.getRowAuto(posGUID);
                     }
 
-                    if (isEnableOrderWeb && Setting.isChangeStatusBillPrintShop && !editWebGUID.getText().Equals(ArbGlobal.ArbEmptyGUID))
+                    if (isEnableOrderWeb && Setting.isChangeStatusBillPrintShop && !editWebGUID.getText().Equals(ArbGlobal.nullGUID))
                     {
                         GlobalShop.setSendOrder(this, con, posGUID, isSalesPrint(), typeBill, posPatterns.isUserPoint, false);
                     }
@@ -620,7 +620,7 @@ namespace BelmeTix
 
             if (qry.IsPrintNotSave())
             {
-                if (!qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID) && getStateBill() == 0)
+                if (!qry.GuidValue.Equals(ArbGlobal.nullGUID) && getStateBill() == 0)
                 {
                     string sql = "update Pos set StateBill = " + 2;
                     sql += " , Printer = Printer + 1 ";
@@ -682,7 +682,7 @@ namespace BelmeTix
         /// </summary>
         public virtual string getEditorGUID()
         {
-            return ArbGlobal.ArbEmptyGUID;
+            return ArbGlobal.nullGUID;
         }
 
         private void butSaveBottom_Click(object sender, EventArgs e)
@@ -727,7 +727,7 @@ namespace BelmeTix
 
                 if (getStateBill() == 1)
                 {
-                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (qry.IsPrintNotSave() && qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.nullGUID))
                     {
                         isAddHoldBillAutoMain = true;
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
@@ -815,7 +815,7 @@ namespace BelmeTix
                 {
                     #region target hold bill.
 
-                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    if (qry.PowerAdd() == ArbDBClass.TypeFieldUser.High && qry.GuidValue.Equals(ArbGlobal.nullGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -827,7 +827,7 @@ namespace BelmeTix
                         qry.setAddTemp(ArbDBClass.PowerTemp.Allow);
                         qry.setModifiedTemp(ArbDBClass.PowerTemp.Allow);
                     }
-                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.ArbEmptyGUID))
+                    else if (qry.PowerModified() == ArbDBClass.TypeFieldUser.High && !qry.GuidValue.Equals(ArbGlobal.nullGUID))
                     {
                         if (!qry.powerOtherUser(patternsGUID, false))
                         {
@@ -880,7 +880,7 @@ namespace BelmeTix
 
         public void sendPosNewSMS(string posGUID)
         {
-            if (posGUID.Equals(ArbGlobal.ArbEmptyGUID))
+            if (posGUID.Equals(ArbGlobal.nullGUID))
                 return;
 
             if (!Setting.isSendNewSMS)
@@ -921,7 +921,7 @@ namespace BelmeTix
 
         public void sendPosCloseSMS(string posGUID)
         {
-            if (posGUID.Equals(ArbGlobal.ArbEmptyGUID))
+            if (posGUID.Equals(ArbGlobal.nullGUID))
                 return;
 
             try

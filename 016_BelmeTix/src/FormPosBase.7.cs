@@ -149,9 +149,9 @@ namespace BelmeTix
 					{
 						text,
 						" and MaterialGUID = ",
-						"00000000-0000-0000-0000-000000000000".quotedGuid(),
+						ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000"),
 						" and GroupGUID = ",
-						"00000000-0000-0000-0000-000000000000".quotedGuid()
+						ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000")
 					});
                 }
 
@@ -314,7 +314,7 @@ namespace BelmeTix
                     string text = "00000000-0000-0000-0000-000000000000";
                     int num = -1;
                     double num2 = 0.0;
-                    string cmd = "exec proSearchMaterials " + this.whereMaterial.quotedStr() + "," + barcode.quotedStr() + "," + true.quotedBool();
+                    string cmd = "exec proSearchMaterials " + ArbDBConvert.quotedStr(this.whereMaterial) + "," + ArbDBConvert.quotedStr(barcode) + "," + ArbDBConvert.quotedBool(true);
                     ArbDbCursor arbDbCursor = this.conSync().rawQuery(cmd);
                     arbDbCursor.moveToFirst();
                     if (!arbDbCursor.isAfterLast())
@@ -418,7 +418,7 @@ namespace BelmeTix
                 string text = barcode.Substring(1, barcode.Length - 1);
                 // -1 is the fallback for text that does not parse. A literal "+-1" is therefore
                 // indistinguishable from bad input and is rejected.
-                double num = text.StrToDouble(-1.0);
+                double num = ArbConvert.StrToDouble(text, -1.0);
                 if (num == -1.0)
                 {
                     result2 = false;
@@ -452,7 +452,7 @@ namespace BelmeTix
         /// </summary>
         private void menuGridPaypal_Click(object sender, EventArgs e)
         {
-            this.showBillGrid("PayType = " + 5.quotedInt32(), this.menuGridInternal.Text);
+            this.showBillGrid("PayType = " + ArbDBConvert.quotedInt32(5), this.menuGridInternal.Text);
         }
 
         /// <summary>
@@ -999,20 +999,20 @@ namespace BelmeTix
                     string val = this.getDefGroupGUID(ref flag);
                     // Where receives a comma-separated positional list. The order and count of
                     // these values must stay exactly as built here.
-                    string text = val.quotedGuid();
-                    text = text + ", " + this.getStoreMainGUID().quotedGuid();
-                    text = text + ", " + ArbDBSetting.isUseLatinName.quotedBool();
-                    text = text + ", " + true.quotedBool();
-                    text = text + ", " + this.isShowAllStores().quotedBool();
-                    text = text + ", " + quotedGuid.quotedGuid();
-                    text = text + ", " + false.quotedBool();
-                    text = text + ", " + ArbPluginSetting.isMatWarehouseHide.quotedBool();
-                    text = text + ", " + Setting.isExchangeMaterialsPOS.quotedBool();
-                    text = text + ", " + ArbPluginSetting.isIncludeQtyBalancePOS.quotedBool();
-                    text = text + ", " + this.posPatterns.defCurrencyVal.quotedDouble();
-                    text = text + ", " + "00000000-0000-0000-0000-000000000000".quotedGuid();
-                    text = text + ", " + false.quotedBool();
-                    text = text + ", " + true.quotedBool();
+                    string text = ArbDBConvert.quotedGuid(val);
+                    text = text + ", " + ArbDBConvert.quotedGuid(this.getStoreMainGUID());
+                    text = text + ", " + ArbDBConvert.quotedBool(ArbDBSetting.isUseLatinName);
+                    text = text + ", " + ArbDBConvert.quotedBool(true);
+                    text = text + ", " + ArbDBConvert.quotedBool(this.isShowAllStores());
+                    text = text + ", " + ArbDBConvert.quotedGuid(quotedGuid);
+                    text = text + ", " + ArbDBConvert.quotedBool(false);
+                    text = text + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isMatWarehouseHide);
+                    text = text + ", " + ArbDBConvert.quotedBool(Setting.isExchangeMaterialsPOS);
+                    text = text + ", " + ArbDBConvert.quotedBool(ArbPluginSetting.isIncludeQtyBalancePOS);
+                    text = text + ", " + ArbDBConvert.quotedDouble(this.posPatterns.defCurrencyVal);
+                    text = text + ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+                    text = text + ", " + ArbDBConvert.quotedBool(false);
+                    text = text + ", " + ArbDBConvert.quotedBool(true);
                     buttonWeight.Where = text;
                     buttonWeight.Execute();
                 }
@@ -1034,7 +1034,7 @@ namespace BelmeTix
             {
                 try
                 {
-                    string cmd = "select GUID, Code, Name, LatinName, dbo.funGetCurrencyVal(GUID, null) as CurrencyVal from Currency where GUID = " + ArbPluginSetting.currencySecondPrint.quotedGuid();
+                    string cmd = "select GUID, Code, Name, LatinName, dbo.funGetCurrencyVal(GUID, null) as CurrencyVal from Currency where GUID = " + ArbDBConvert.quotedGuid(ArbPluginSetting.currencySecondPrint);
                     ArbDbCursor arbDbCursor = this.conSync().rawQuery(cmd);
                     arbDbCursor.moveToFirst();
                     if (!arbDbCursor.isAfterLast())
@@ -1060,7 +1060,7 @@ namespace BelmeTix
             string text = "";
             if (!ArbGlobal.branchInfo.GUID.Equals("00000000-0000-0000-0000-000000000000"))
             {
-                text = "BranchGUID = " + ArbGlobal.branchInfo.GUID.quotedGuid();
+                text = "BranchGUID = " + ArbDBConvert.quotedGuid(ArbGlobal.branchInfo.GUID);
             }
             ArbFormSearchBox arbFormSearchBox = new ArbFormSearchBox();
             arbFormSearchBox.buttonBox.reloadProperties("penel_CallLog_pos_base_search");

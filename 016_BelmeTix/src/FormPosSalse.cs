@@ -95,7 +95,7 @@ namespace BelmeTix
 
                 // The return button lists bills when this form is itself a return sale, or when no
                 // return pattern is set.
-                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.ArbEmptyGUID))
+                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.nullGUID))
                 {
                     butReturn.setText(getLang("Bills"));
                 }
@@ -139,7 +139,7 @@ namespace BelmeTix
                 }
                 else
                 {
-                    string Info = DorleVel.ArbPluginCustomers.funGetCustomerInfo(this,con, editCustomers.GuidValue, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, true, false).BalanceText;
+                    string Info = DorleVel.ArbPluginCustomers.funGetCustomerInfo(this,con, editCustomers.GuidValue, ArbGlobal.nullGUID, ArbGlobal.nullGUID, ArbGlobal.nullGUID, true, false).BalanceText;
                     if (Info.Equals(""))
                     {
                         Info = getLang("Customer");
@@ -160,7 +160,7 @@ namespace BelmeTix
             
             // The empty GUID means a new bill. The dates are reset, the keypad is cleared, and the
             // next number from getInfoBill is shown. A saved bill shows its stored number instead.
-            if (qryRow.GUID == ArbGlobal.ArbEmptyGUID)
+            if (qryRow.GUID == ArbGlobal.nullGUID)
             {
                 pickerDate.Now();
                 pickerDateTime.Now();
@@ -181,7 +181,7 @@ namespace BelmeTix
             reloadDetail(qryRow.GUID);
             sendCustomer();
 
-            reloadImage(ArbGlobal.ArbEmptyGUID);
+            reloadImage(ArbGlobal.nullGUID);
             // Delete-row mode is turned off on every row load, so it does not carry over to
             // another bill.
             isDeleteRow = false;
@@ -205,10 +205,10 @@ namespace BelmeTix
 
                 // Opens the bill requested through GuidValue once, then clears it so that showing
                 // the form again does not reload it.
-                if (GuidValue != ArbGlobal.ArbEmptyGUID)
+                if (GuidValue != ArbGlobal.nullGUID)
                 {
                     qry.getRowAuto(GuidValue);
-                    GuidValue = ArbGlobal.ArbEmptyGUID;
+                    GuidValue = ArbGlobal.nullGUID;
 
                 }
 
@@ -523,7 +523,7 @@ namespace BelmeTix
             if (editPayType.getNumber() == 1)
             {
                 string CustGUID = editCustomers.GuidValue;
-                if (CustGUID.Equals(ArbGlobal.ArbEmptyGUID) || CustGUID.Equals(posPatterns.defCustGUID))
+                if (CustGUID.Equals(ArbGlobal.nullGUID) || CustGUID.Equals(posPatterns.defCustGUID))
                 {
                     uResult = false;
                     showWarning("Please make sure the customer");
@@ -663,7 +663,7 @@ namespace BelmeTix
                         }
                     }
                     // Условия оплаты
-                    string payGUID = ArbGlobal.ArbEmptyGUID;
+                    string payGUID = ArbGlobal.nullGUID;
                     // Payment terms come from Hold4 only when it holds a valid GUID. Otherwise the
                     // empty GUID is passed.
                     if (ArbDBGlobal.isValueGUID(editCustomers.getHold4())) // Условия оплаты
@@ -1035,7 +1035,7 @@ namespace BelmeTix
 
                 // The picker opens only when at least one visible note exists that is tied to
                 // neither a material nor a group. Both GUIDs are the empty GUID.
-                if (con.getCountE("Notes", "IsView = 1 and MaterialGUID = '" + ArbGlobal.ArbEmptyGUID  + "' and GroupGUID = '" + ArbGlobal.ArbEmptyGUID +"'") != 0)
+                if (con.getCountE("Notes", "IsView = 1 and MaterialGUID = '" + ArbGlobal.nullGUID  + "' and GroupGUID = '" + ArbGlobal.nullGUID +"'") != 0)
                 {
 
                     ArbFormSearchBox formObject = new ArbFormSearchBox();
@@ -1049,7 +1049,7 @@ namespace BelmeTix
                     formObject.TableName = "Notes";
                     formObject.IsShowCode = false;
                     formObject.Where = "IsView = 1";
-                    formObject.Where += " and MaterialGUID = '" + ArbGlobal.ArbEmptyGUID + "' and GroupGUID = '" + ArbGlobal.ArbEmptyGUID + "'";
+                    formObject.Where += " and MaterialGUID = '" + ArbGlobal.nullGUID + "' and GroupGUID = '" + ArbGlobal.nullGUID + "'";
 
 
 

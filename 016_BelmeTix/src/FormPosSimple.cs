@@ -211,7 +211,7 @@ namespace BelmeTix {
                 butBalance.Visible = posPatterns.isListWarehouse && ArbDBUser.isView("show_warehouse_quantity_pos");
                 // On a return screen, or when no return pattern is set, the return button opens
                 // bills instead.
-                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.ArbEmptyGUID)) {
+                if (isReturnedSale() || posPatterns.posReturnGUID.Equals(ArbGlobal.nullGUID)) {
                     butReturn.setText(getLang("Bills"));
                 }
                 // When bill numbers are hidden, the number field is masked and its label is hidden
@@ -244,7 +244,7 @@ namespace BelmeTix {
                     if (editCustomers.GuidValue.Equals(posPatterns.defCustGUID)) {
                         labelBalance.setText("");
                     } else {
-                        string str = ArbPluginCustomers.funGetCustomerInfo(this, con, editCustomers.GuidValue, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, ArbGlobal.ArbEmptyGUID, recalculationCustomerBalances: true).BalanceText;
+                        string str = ArbPluginCustomers.funGetCustomerInfo(this, con, editCustomers.GuidValue, ArbGlobal.nullGUID, ArbGlobal.nullGUID, ArbGlobal.nullGUID, true, false).BalanceText;
                         if (str.Equals("")) {
                             str = getLang("Customer");
                         }
@@ -262,7 +262,7 @@ namespace BelmeTix {
         /// and the next bill numbers. An existing bill shows its stored number.
         /// </summary>
         private void qry_OnEventGetRow(object sender, EventArgs e, QryRow qryRow) {
-            if (qryRow.GUID == ArbGlobal.ArbEmptyGUID) {
+            if (qryRow.GUID == ArbGlobal.nullGUID) {
                 pickerDate.Now();
                 pickerDateTime.Now();
                 pickerDeliveryDate.Now();
@@ -283,7 +283,7 @@ namespace BelmeTix {
             }
             reloadDetail(qryRow.GUID);
             sendCustomer();
-            reloadImage(ArbGlobal.ArbEmptyGUID);
+            reloadImage(ArbGlobal.nullGUID);
             // The delete-row flag is cleared again after the detail reload, so the delete-row
             // state is read with it false.
             isDeleteRow = false;
@@ -530,9 +530,9 @@ namespace BelmeTix {
                     setFocusBarcode();
                 }
                 // Cleared after use so a later Shown event does not reload the same bill.
-                if (GuidValue != ArbGlobal.ArbEmptyGUID) {
+                if (GuidValue != ArbGlobal.nullGUID) {
                     qry.getRowAuto(GuidValue);
-                    GuidValue = ArbGlobal.ArbEmptyGUID;
+                    GuidValue = ArbGlobal.nullGUID;
                 }
                 editBarcode.reloadLabel();
                 afterShowForm();

@@ -230,7 +230,7 @@ namespace BelmeTix
             if (listSourceReport.isClearReport(this)) return;
             // A bill number that is not a plain integer becomes 0 here, while a GUID typed in the
             // same box is passed separately further down.
-            int num = editNumber.Text.StrToInt32(0);
+            int num = ArbConvert.StrToInt32(editNumber.Text, 0);
             // The time pickers add the time of day to the date pickers, so the range runs from the
             // start time on the first day to the end time on the last.
             DateTime dateTime = pickerStartTime.getDateTime(pickerBegin.Value);
@@ -244,59 +244,59 @@ namespace BelmeTix
             // The procedure takes its arguments by position, so the order of the appends below
             // must match its parameter list exactly; inserting or moving one shifts every later
             // argument.
-            Sql = "EXECUTE proSalesPosReport " + dateTime.quotedDateTime() + ", " + dateTimeEnd.quotedDateTime();
-            Sql += " ," + checkShowIntegratedBills.Checked.quotedBool();
-            Sql += " ," + checkShowDaily.Checked.quotedBool();
+            Sql = "EXECUTE proSalesPosReport " + ArbDBConvert.quotedDateTime(dateTime) + ", " + ArbDBConvert.quotedDateTime(dateTimeEnd);
+            Sql += " ," + ArbDBConvert.quotedBool(checkShowIntegratedBills.Checked);
+            Sql += " ," + ArbDBConvert.quotedBool(checkShowDaily.Checked);
             // The procedure receives the negation of isRecycleBin, so a false value selects
             // deleted bills.
-            Sql += " ," + (!isRecycleBin).quotedBool();
-            Sql += " ," + editCustomers.GuidValue.quotedGuid();
-            Sql += " ," + editTables.GuidValue.quotedGuid();
-            Sql += " ," + editWaiter.GuidValue.quotedGuid();
-            Sql += ", " + editState.getNumber().quotedInt32();
-            Sql += ", " + editType.getNumber().quotedInt32();
-            Sql += ", " + editPayment.getNumber().quotedInt32();
-            Sql += ", " + editUsers.GuidValue.quotedGuid();
-            Sql += ", " + editEditor.GuidValue.quotedGuid();
-            Sql += ", " + num.quotedInt32();
-            Sql += ", " + editUsersFirst.GuidValue.quotedGuid();
+            Sql += " ," + ArbDBConvert.quotedBool(!isRecycleBin);
+            Sql += " ," + ArbDBConvert.quotedGuid(editCustomers.GuidValue);
+            Sql += " ," + ArbDBConvert.quotedGuid(editTables.GuidValue);
+            Sql += " ," + ArbDBConvert.quotedGuid(editWaiter.GuidValue);
+            Sql += ", " + ArbDBConvert.quotedInt32(editState.getNumber());
+            Sql += ", " + ArbDBConvert.quotedInt32(editType.getNumber());
+            Sql += ", " + ArbDBConvert.quotedInt32(editPayment.getNumber());
+            Sql += ", " + ArbDBConvert.quotedGuid(editUsers.GuidValue);
+            Sql += ", " + ArbDBConvert.quotedGuid(editEditor.GuidValue);
+            Sql += ", " + ArbDBConvert.quotedInt32(num);
+            Sql += ", " + ArbDBConvert.quotedGuid(editUsersFirst.GuidValue);
             // This position is always passed the all-zero GUID from this form.
-            Sql += ", " + "00000000-0000-0000-0000-000000000000".quotedGuid();
-            Sql += ", " + getLangReport("Cash").quotedStr();
-            Sql += ", " + getLangReport("Futures").quotedStr();
-            Sql += ", " + getLangReport("Bank").quotedStr();
+            Sql += ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000");
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Cash"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Futures"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Bank"));
             // The four bill-type captions are sent in the order of itemsTypeBill, indexes 0 to 3,
             // so the procedure can label rows in the report language.
-            Sql += ", " + getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[0]).quotedStr();
-            Sql += ", " + getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[1]).quotedStr();
-            Sql += ", " + getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[2]).quotedStr();
-            Sql += ", " + getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[3]).quotedStr();
-            Sql += ", " + getLangReport("Open").quotedStr();
-            Sql += ", " + getLangReport("Hold").quotedStr();
-            Sql += ", " + getLangReport("Close").quotedStr();
-            Sql += ", " + getLangReport("Delete").quotedStr();
-            Sql += ", " + IsLatin.quotedBool();
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[0]));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[1]));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[2]));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport(DorleVel.ArbPluginConst.itemsTypeBill[3]));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Open"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Hold"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Close"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Delete"));
+            Sql += ", " + ArbDBConvert.quotedBool(IsLatin);
             // Columns the user has switched on are reported as flags, so the procedure only
             // returns quantity, weight, tax ID, VAT and item discount or extra data when those
             // columns are shown.
-            Sql += " ," + listView.checkItems("Qty").quotedBool();
-            Sql += " ," + listView.checkItems("Weigh").quotedBool();
-            Sql += ", " + guidValue.quotedGuid();
-            Sql += ", " + listSourceReport.getListGUID().quotedStr();
-            Sql += " ," + listView.checkItems("TaxID").quotedBool();
-            Sql += ", " + getLangReport("Credit Card").quotedStr();
-            Sql += ", " + isShopping.quotedBool();
-            Sql += " ," + listView.checkItems("VAT").quotedBool();
+            Sql += " ," + ArbDBConvert.quotedBool(listView.checkItems("Qty"));
+            Sql += " ," + ArbDBConvert.quotedBool(listView.checkItems("Weigh"));
+            Sql += ", " + ArbDBConvert.quotedGuid(guidValue);
+            Sql += ", " + ArbDBConvert.quotedStr(listSourceReport.getListGUID());
+            Sql += " ," + ArbDBConvert.quotedBool(listView.checkItems("TaxID"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Credit Card"));
+            Sql += ", " + ArbDBConvert.quotedBool(isShopping);
+            Sql += " ," + ArbDBConvert.quotedBool(listView.checkItems("VAT"));
             // The confidentiality choice is shifted down by one, so the first entry is sent as 0
             // and the second as 1.
-            Sql += ", " + (editConfidentiality.getNumber() - 1).quotedInt32();
-            Sql += ", " + listView.checkItems("ItemsDisc").quotedBool();
-            Sql += ", " + listView.checkItems("ItemsExtra").quotedBool();
-            Sql += ", " + getLangReport("Medium").quotedStr();
-            Sql += ", " + getLangReport("High").quotedStr();
-            Sql += ", " + getLangReport("Low").quotedStr();
-            Sql += ", " + getLangReport("Gift Card").quotedStr();
-            Sql += ", " + getLangReport("Paypal").quotedStr();
+            Sql += ", " + ArbDBConvert.quotedInt32(editConfidentiality.getNumber() - 1);
+            Sql += ", " + ArbDBConvert.quotedBool(listView.checkItems("ItemsDisc"));
+            Sql += ", " + ArbDBConvert.quotedBool(listView.checkItems("ItemsExtra"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Medium"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("High"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Low"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Gift Card"));
+            Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Paypal"));
             
             TitleReport = titleReportSales();
             FileName = "SalesPosReport";

@@ -32,8 +32,8 @@ namespace BelmeTix
         /// </summary>
         public static string posSalesDefGUID = "8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2";                //النموذج الافتراضي لفاتورة سريعة
         //قائمه المجموعات
-        public static string openTableMaterials1 = ArbGlobal.ArbEmptyGUID;
-        public static string openTableMaterials2 = ArbGlobal.ArbEmptyGUID;
+        public static string openTableMaterials1 = ArbGlobal.nullGUID;
+        public static string openTableMaterials2 = ArbGlobal.nullGUID;
 
         /// <summary>
         /// طباعة فاتورة نقاط البيع وترحيلها الى المندوب
@@ -58,7 +58,7 @@ namespace BelmeTix
         public static bool isSeparatePrint = false;                         //طباعة الفاتورة على عدة صفحات
         public static bool isPrintRemoteSystem = false;                     //اظهار الطباعة عن بعد باستخدام الأكسس
         public static bool isSaveDatePrinting = true;                       //حفظ تاريخ الطباعة والتسليم
-        public static string groupsPosDef = ArbGlobal.ArbEmptyGUID;
+        public static string groupsPosDef = ArbGlobal.nullGUID;
         public static bool isShowDeficitSurplusMerge = false;               // عرض سجل الفائض والعجز
         /// <summary>
         /// This starts at 0 and is reset to 0. It is saved and reloaded as a double.
@@ -74,9 +74,9 @@ namespace BelmeTix
         /// change together.
         /// </summary>
         public static string parentDisabilityPOS = "3DD5CE8C-6376-7CD3-B4DD-89FD4D713CF6";             //الحساب العجز
-        public static string userAccountGUID = ArbGlobal.ArbEmptyGUID;
+        public static string userAccountGUID = ArbGlobal.nullGUID;
         public static string assemblePosDef = "9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2";
-        public static string disassemblyPosDef = ArbGlobal.ArbEmptyGUID;                   //صنف التفكيك
+        public static string disassemblyPosDef = ArbGlobal.nullGUID;                   //صنف التفكيك
         public static string parentSurplusPOS = "2DD5CE8C-6375-7CD2-B3DD-89FD4D713CF5";                //الحساب الفائض
 
         public static bool isPrintLatinAuto = false;                        // طباعة انجليزي متأخر
@@ -90,7 +90,7 @@ namespace BelmeTix
         public static bool isScreenServiceMat = true;                       //اظهار فحص الصنف
         public static bool isShowTaxScreen = false;                         //اظهار الضريبة
         public static int indexPriceScreen = 6;                             //رقم السعر
-        public static string currencyScreen = ArbGlobal.ArbEmptyGUID;
+        public static string currencyScreen = ArbGlobal.nullGUID;
 
 
         public static string pathWebsite = "";                          //مسار الموقع
@@ -175,7 +175,7 @@ namespace BelmeTix
         public static string webLatinMessageStop0 = "";
         public static string webLatinMessageStop1 = "";
         public static string webUrl = "";
-        public static string webUpdateImageGUID = ArbGlobal.ArbEmptyGUID;                        //صنف اسعار الاونلاين
+        public static string webUpdateImageGUID = ArbGlobal.nullGUID;                        //صنف اسعار الاونلاين
         public static bool isWebReceive = true;
 
         public static bool isShowCalculatorAfterDelivery = false;                       //اظهار اشعار الباقي
@@ -244,7 +244,7 @@ namespace BelmeTix
         /// </summary>
         public static string posPatternsWeb = "8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2";
         public static string billPatternsWeb = "8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2";
-        public static string defStoresShop = ArbGlobal.ArbEmptyGUID;
+        public static string defStoresShop = ArbGlobal.nullGUID;
 
         public static bool isManagerWeb = false;
         public static bool isBillAccWeb = false;
@@ -315,7 +315,7 @@ namespace BelmeTix
             parentSurplusPOS = "2DD5CE8C-6375-7CD2-B3DD-89FD4D713CF5";
             parentDisabilityPOS = "3DD5CE8C-6376-7CD3-B4DD-89FD4D713CF6";
             indexPriceScreen = 6;
-            currencyScreen = ArbGlobal.ArbEmptyGUID;
+            currencyScreen = ArbGlobal.nullGUID;
             isShowTaxScreen = false;
             userAccountGUID = "00000000-0000-0000-0000-000000000000";
             assemblePosDef = "9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2";
@@ -350,7 +350,7 @@ namespace BelmeTix
             detailsWidthWin = 0;
             weightMaterialsWidth = 0;
             notesWidthWin = 0;
-            webUpdateImageGUID = ArbGlobal.ArbEmptyGUID;
+            webUpdateImageGUID = ArbGlobal.nullGUID;
 
             isAttachBillShop = false;
             isChangeStatusBillPrintShop = false;
@@ -387,8 +387,8 @@ namespace BelmeTix
             isPrintBillByGroupsPos = false;
             isPriceVATScreen = true;
             isShowAlertAccPos = false;
-            openTableMaterials1 = ArbGlobal.ArbEmptyGUID;
-            openTableMaterials2 = ArbGlobal.ArbEmptyGUID;
+            openTableMaterials1 = ArbGlobal.nullGUID;
+            openTableMaterials2 = ArbGlobal.nullGUID;
 
             indexCustomerDisplay = 0;
             drawerCashPort = "";
@@ -401,8 +401,8 @@ namespace BelmeTix
             // The text is in hours:minutes form and is stored as a plain string under "mergeTime".
             mergeTime1 = "00:00";
 
-            printerOrdersDef = ArbGlobal.ArbEmptyGUID;
-            printerOrders2Def = ArbGlobal.ArbEmptyGUID;
+            printerOrdersDef = ArbGlobal.nullGUID;
+            printerOrders2Def = ArbGlobal.nullGUID;
             maxDaily = 100;
             isPrintOrdersDepartments = false;
             isFirstPaymentInTotal = false;
@@ -413,8 +413,8 @@ namespace BelmeTix
             isSendNewSMS = false;
 
             isAccumulationMaterialInPrinter = false;
-            posStartSystem = ArbGlobal.ArbEmptyGUID;
-            showroomsDef = ArbGlobal.ArbEmptyGUID;
+            posStartSystem = ArbGlobal.nullGUID;
+            showroomsDef = ArbGlobal.nullGUID;
 
             isUseUnityOneSales = true;
             isDeliveryInfoWindows = false;
@@ -519,7 +519,7 @@ namespace BelmeTix
             typeBillShop = -1;
             posPatternsWeb = "8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2";
             billPatternsWeb = "8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2";
-            defStoresShop = ArbGlobal.ArbEmptyGUID;
+            defStoresShop = ArbGlobal.nullGUID;
         }
         public static void reloadPOS()
         {
@@ -527,26 +527,26 @@ namespace BelmeTix
             // Each read passes the field's current value as the fallback. A key missing from the
             // store therefore leaves the field unchanged. Calling reseatPOS before reloadPOS makes
             // missing keys come back as the reset defaults.
-            isShowTimeSearchPOS = QuasaLin.ArbDBSetting.getBool("isShowTimeSearchPOS", isShowTimeSearchPOS, ArbGlobal.ArbEmptyGUID);
-            // Some entries are read with the extra ArbGlobal.ArbEmptyGUID argument and some
+            isShowTimeSearchPOS = QuasaLin.ArbDBSetting.getBool("isShowTimeSearchPOS", isShowTimeSearchPOS, ArbGlobal.nullGUID);
+            // Some entries are read with the extra ArbGlobal.nullGUID argument and some
             // without. The matching write in savePOS uses the same argument list, and the two
             // sides must stay paired.
-            assemblePosDef = QuasaLin.ArbDBSetting.getGUID("assemblePosDef", assemblePosDef, ArbGlobal.ArbEmptyGUID);
-            disassemblyPosDef = QuasaLin.ArbDBSetting.getGUID("disassemblyPosDef", disassemblyPosDef, ArbGlobal.ArbEmptyGUID);
-            openTableMaterials1 = QuasaLin.ArbDBSetting.getGUID("openTableMaterials1", openTableMaterials1, ArbGlobal.ArbEmptyGUID);
-            openTableMaterials2 = QuasaLin.ArbDBSetting.getGUID("openTableMaterials2", openTableMaterials2, ArbGlobal.ArbEmptyGUID);
-            isShowCodeMaterialPos = QuasaLin.ArbDBSetting.getBool("isShowCodeMaterialPos", isShowCodeMaterialPos, ArbGlobal.ArbEmptyGUID);
-            isShowLatinScreen = QuasaLin.ArbDBSetting.getBool("isShowLatinScreen", isShowLatinScreen, ArbGlobal.ArbEmptyGUID);
-            isPriceVATScreen = QuasaLin.ArbDBSetting.getBool("isPriceVATScreen", isPriceVATScreen, ArbGlobal.ArbEmptyGUID);
-            isShowAlertAccPos = QuasaLin.ArbDBSetting.getBool("isShowAlertAccPos", isShowAlertAccPos, ArbGlobal.ArbEmptyGUID);
-            isUseSpecialDesignDeliveryBill = QuasaLin.ArbDBSetting.getBool("isUseSpecialDesignDeliveryBill", isUseSpecialDesignDeliveryBill, ArbGlobal.ArbEmptyGUID);
-            isUseSpecialDesignQuickBill = QuasaLin.ArbDBSetting.getBool("isUseSpecialDesignQuickBill", isUseSpecialDesignQuickBill, ArbGlobal.ArbEmptyGUID);
-            barcodeBeginCreate = QuasaLin.ArbDBSetting.getStr("barcodeBeginCreate", barcodeBeginCreate, ArbGlobal.ArbEmptyGUID);
+            assemblePosDef = QuasaLin.ArbDBSetting.getGUID("assemblePosDef", assemblePosDef, ArbGlobal.nullGUID);
+            disassemblyPosDef = QuasaLin.ArbDBSetting.getGUID("disassemblyPosDef", disassemblyPosDef, ArbGlobal.nullGUID);
+            openTableMaterials1 = QuasaLin.ArbDBSetting.getGUID("openTableMaterials1", openTableMaterials1, ArbGlobal.nullGUID);
+            openTableMaterials2 = QuasaLin.ArbDBSetting.getGUID("openTableMaterials2", openTableMaterials2, ArbGlobal.nullGUID);
+            isShowCodeMaterialPos = QuasaLin.ArbDBSetting.getBool("isShowCodeMaterialPos", isShowCodeMaterialPos, ArbGlobal.nullGUID);
+            isShowLatinScreen = QuasaLin.ArbDBSetting.getBool("isShowLatinScreen", isShowLatinScreen, ArbGlobal.nullGUID);
+            isPriceVATScreen = QuasaLin.ArbDBSetting.getBool("isPriceVATScreen", isPriceVATScreen, ArbGlobal.nullGUID);
+            isShowAlertAccPos = QuasaLin.ArbDBSetting.getBool("isShowAlertAccPos", isShowAlertAccPos, ArbGlobal.nullGUID);
+            isUseSpecialDesignDeliveryBill = QuasaLin.ArbDBSetting.getBool("isUseSpecialDesignDeliveryBill", isUseSpecialDesignDeliveryBill, ArbGlobal.nullGUID);
+            isUseSpecialDesignQuickBill = QuasaLin.ArbDBSetting.getBool("isUseSpecialDesignQuickBill", isUseSpecialDesignQuickBill, ArbGlobal.nullGUID);
+            barcodeBeginCreate = QuasaLin.ArbDBSetting.getStr("barcodeBeginCreate", barcodeBeginCreate, ArbGlobal.nullGUID);
             // The field roundPriceMaterialDefaultCurrencyPos is kept under the shorter key
             // "roundPriceMaterialPos". savePOS uses the same key.
-            roundPriceMaterialDefaultCurrencyPos = QuasaLin.ArbDBSetting.getDouble("roundPriceMaterialPos", roundPriceMaterialDefaultCurrencyPos, ArbGlobal.ArbEmptyGUID);
-            roundPriceMaterialOtherCurrencyPos = QuasaLin.ArbDBSetting.getDouble("roundPriceMaterialOtherCurrencyPos", roundPriceMaterialOtherCurrencyPos, ArbGlobal.ArbEmptyGUID);
-            roundTotalNetPos = QuasaLin.ArbDBSetting.getDouble("roundTotalNetPos", roundTotalNetPos, ArbGlobal.ArbEmptyGUID);
+            roundPriceMaterialDefaultCurrencyPos = QuasaLin.ArbDBSetting.getDouble("roundPriceMaterialPos", roundPriceMaterialDefaultCurrencyPos, ArbGlobal.nullGUID);
+            roundPriceMaterialOtherCurrencyPos = QuasaLin.ArbDBSetting.getDouble("roundPriceMaterialOtherCurrencyPos", roundPriceMaterialOtherCurrencyPos, ArbGlobal.nullGUID);
+            roundTotalNetPos = QuasaLin.ArbDBSetting.getDouble("roundTotalNetPos", roundTotalNetPos, ArbGlobal.nullGUID);
 
             // The "R" variants getBoolR and getIntR are a separate accessor family. Values read
             // with them are written back with setBoolR and setIntR, so a key must keep to one
@@ -592,11 +592,11 @@ namespace BelmeTix
             isSendPrintSMS = QuasaLin.ArbDBSetting.getBool("isSendPrintSMS", isSendPrintSMS);
             isSendNewSMS = QuasaLin.ArbDBSetting.getBool("isSendNewSMS", isSendNewSMS);
             isShowButtonSavePos = QuasaLin.ArbDBSetting.getBool("isShowButtonSavePos", isShowButtonSavePos);
-            isShowBillNumber = QuasaLin.ArbDBSetting.getBool("isShowBillNumber", isShowBillNumber, ArbGlobal.ArbEmptyGUID);
-            isSearchCustBarcode = QuasaLin.ArbDBSetting.getBool("isSearchCustBarcode", isSearchCustBarcode, ArbGlobal.ArbEmptyGUID);
+            isShowBillNumber = QuasaLin.ArbDBSetting.getBool("isShowBillNumber", isShowBillNumber, ArbGlobal.nullGUID);
+            isSearchCustBarcode = QuasaLin.ArbDBSetting.getBool("isSearchCustBarcode", isSearchCustBarcode, ArbGlobal.nullGUID);
             // isPrintPosLatinDefault is stored under "isPrintLatinDefault". savePOS matches it.
             isPrintPosLatinDefault = QuasaLin.ArbDBSetting.getBool("isPrintLatinDefault", isPrintPosLatinDefault);
-            isPrintBillByGroupsPos = QuasaLin.ArbDBSetting.getBool("isPrintBillByGroupsPos", isPrintBillByGroupsPos, ArbGlobal.ArbEmptyGUID);
+            isPrintBillByGroupsPos = QuasaLin.ArbDBSetting.getBool("isPrintBillByGroupsPos", isPrintBillByGroupsPos, ArbGlobal.nullGUID);
 
             typeModem = QuasaLin.ArbDBSetting.getStr("typeModem", typeModem);
             portModem1 = QuasaLin.ArbDBSetting.getStr("portModem1", portModem1);
@@ -639,28 +639,28 @@ namespace BelmeTix
             barcodeCount = QuasaLin.ArbDBSetting.getInt("barcodeCount", barcodeCount);
             // mergeTime1 is stored under "mergeTime". Like the save side, it is passed the extra
             // empty-GUID argument.
-            mergeTime1 = QuasaLin.ArbDBSetting.getStr("mergeTime", mergeTime1, ArbGlobal.ArbEmptyGUID);
+            mergeTime1 = QuasaLin.ArbDBSetting.getStr("mergeTime", mergeTime1, ArbGlobal.nullGUID);
             printerOrdersDef = QuasaLin.ArbDBSetting.getGUID("printerOrdersDef", printerOrdersDef);
             printerOrders2Def = QuasaLin.ArbDBSetting.getGUID("printerOrders2Def", printerOrders2Def);
-            maxDaily = QuasaLin.ArbDBSetting.getInt("maxDaily", maxDaily, ArbGlobal.ArbEmptyGUID);
+            maxDaily = QuasaLin.ArbDBSetting.getInt("maxDaily", maxDaily, ArbGlobal.nullGUID);
             // maxDaily is raised to at least 25 after loading. A stored value below 25, such as
             // 10, comes back as 25. savePOS applies the same floor before writing, so the two stay
             // in step.
             if (maxDaily < 25)
                 maxDaily = 25;
             isPrintOrdersDepartments = QuasaLin.ArbDBSetting.getBool("isPrintOrdersDepartments", isPrintOrdersDepartments);
-            isShowPersonsWindow = QuasaLin.ArbDBSetting.getBool("isShowPersonsWindow", isShowPersonsWindow, ArbGlobal.ArbEmptyGUID);
-            isFirstPaymentInTotal = QuasaLin.ArbDBSetting.getBool("isFirstPaymentInTotal", isFirstPaymentInTotal, ArbGlobal.ArbEmptyGUID);
-            isExchangeMaterialsPOS = QuasaLin.ArbDBSetting.getBool("isExchangeMaterialsPOS", isExchangeMaterialsPOS, ArbGlobal.ArbEmptyGUID);
-            isAccumulationMaterialInPrinter = QuasaLin.ArbDBSetting.getBool("isAccumulationMaterialInPrinter", isAccumulationMaterialInPrinter, ArbGlobal.ArbEmptyGUID);
+            isShowPersonsWindow = QuasaLin.ArbDBSetting.getBool("isShowPersonsWindow", isShowPersonsWindow, ArbGlobal.nullGUID);
+            isFirstPaymentInTotal = QuasaLin.ArbDBSetting.getBool("isFirstPaymentInTotal", isFirstPaymentInTotal, ArbGlobal.nullGUID);
+            isExchangeMaterialsPOS = QuasaLin.ArbDBSetting.getBool("isExchangeMaterialsPOS", isExchangeMaterialsPOS, ArbGlobal.nullGUID);
+            isAccumulationMaterialInPrinter = QuasaLin.ArbDBSetting.getBool("isAccumulationMaterialInPrinter", isAccumulationMaterialInPrinter, ArbGlobal.nullGUID);
             posStartSystem = QuasaLin.ArbDBSetting.getGUID("posStartSystem", posStartSystem);
-            isQuickPriceTotal = QuasaLin.ArbDBSetting.getBool("isQuickPriceTotal", isQuickPriceTotal, ArbGlobal.ArbEmptyGUID);
-            isResetTotalAfterSavingPOS = QuasaLin.ArbDBSetting.getBool("isResetTotalAfterSavingPOS", isResetTotalAfterSavingPOS, ArbGlobal.ArbEmptyGUID);
-            isChangePriceTotalPos = QuasaLin.ArbDBSetting.getBool("isChangePriceTotalPos", isChangePriceTotalPos, ArbGlobal.ArbEmptyGUID);
+            isQuickPriceTotal = QuasaLin.ArbDBSetting.getBool("isQuickPriceTotal", isQuickPriceTotal, ArbGlobal.nullGUID);
+            isResetTotalAfterSavingPOS = QuasaLin.ArbDBSetting.getBool("isResetTotalAfterSavingPOS", isResetTotalAfterSavingPOS, ArbGlobal.nullGUID);
+            isChangePriceTotalPos = QuasaLin.ArbDBSetting.getBool("isChangePriceTotalPos", isChangePriceTotalPos, ArbGlobal.nullGUID);
 
-            isUseUnityOneSales = QuasaLin.ArbDBSetting.getBool("isUseUnityOneSales", isUseUnityOneSales, ArbGlobal.ArbEmptyGUID);
-            isShowWithNotes = QuasaLin.ArbDBSetting.getBool("isShowWithNotes", isShowWithNotes, ArbGlobal.ArbEmptyGUID);
-            isSaveDateDelivery = QuasaLin.ArbDBSetting.getBool("isSaveDateDelivery", isSaveDateDelivery, ArbGlobal.ArbEmptyGUID);
+            isUseUnityOneSales = QuasaLin.ArbDBSetting.getBool("isUseUnityOneSales", isUseUnityOneSales, ArbGlobal.nullGUID);
+            isShowWithNotes = QuasaLin.ArbDBSetting.getBool("isShowWithNotes", isShowWithNotes, ArbGlobal.nullGUID);
+            isSaveDateDelivery = QuasaLin.ArbDBSetting.getBool("isSaveDateDelivery", isSaveDateDelivery, ArbGlobal.nullGUID);
             isModifHoldBill = QuasaLin.ArbDBSetting.getBool("isModifHoldBill", isModifHoldBill);
             isAllowWaiterModifClose = QuasaLin.ArbDBSetting.getBool("isAllowWaiterModifClose", isAllowWaiterModifClose);
             isShowPrice = QuasaLin.ArbDBSetting.getBool("isShowPrice", isShowPrice);
@@ -694,13 +694,13 @@ namespace BelmeTix
             isNotShowGroups = QuasaLin.ArbDBSetting.getBool("isNotShowGroups", isNotShowGroups);
             isPosAllowGroups = QuasaLin.ArbDBSetting.getBool("isPosAllowGroups", isPosAllowGroups);
             isDeliveryInfoWindows = QuasaLin.ArbDBSetting.getBool("isDeliveryInfoWindows", isDeliveryInfoWindows);
-            isRestartNumberDay = QuasaLin.ArbDBSetting.getBool("isRestartNumberDay", isRestartNumberDay, ArbGlobal.ArbEmptyGUID);
+            isRestartNumberDay = QuasaLin.ArbDBSetting.getBool("isRestartNumberDay", isRestartNumberDay, ArbGlobal.nullGUID);
             isShowCurrencyCalc = QuasaLin.ArbDBSetting.getBool("isShowCurrencyCalc", isShowCurrencyCalc);
 
             isAllowModifyAfterPrinting = QuasaLin.ArbDBSetting.getBool("isAllowModifyAfterPrinting", isAllowModifyAfterPrinting);
             isAllowModifyAfterSaving = QuasaLin.ArbDBSetting.getBool("isAllowModifyAfterSaving", isAllowModifyAfterSaving);
             isScreenServiceMat = QuasaLin.ArbDBSetting.getBool("isScreenServiceMat", isScreenServiceMat);
-            isSavePaymentCurrencies = QuasaLin.ArbDBSetting.getBool("isSavePaymentCurrencies", isSavePaymentCurrencies, ArbGlobal.ArbEmptyGUID);
+            isSavePaymentCurrencies = QuasaLin.ArbDBSetting.getBool("isSavePaymentCurrencies", isSavePaymentCurrencies, ArbGlobal.nullGUID);
             isShowCalculatorBank = QuasaLin.ArbDBSetting.getBool("isShowCalculatorBank", isShowCalculatorBank);
 
             // These offer flags use the older keys "isOffersDiscount", "isOffersMaterials" and
@@ -710,12 +710,12 @@ namespace BelmeTix
             isOffersGrantOne = QuasaLin.ArbDBSetting.getBool("isOffersMaterials", isOffersGrantOne);
             isOffersGrantTotal = QuasaLin.ArbDBSetting.getBool("isOffersTotalMaterials", isOffersGrantTotal);
             isOffersLowestPrice = QuasaLin.ArbDBSetting.getBool("isOffersLowestPrice", isOffersLowestPrice);
-            isOffersShowWindow = QuasaLin.ArbDBSetting.getBool("isOffersShowWindow", isOffersShowWindow, ArbGlobal.ArbEmptyGUID);
-            isOffersMoreMats = QuasaLin.ArbDBSetting.getBool("isOffersMoreMats", isOffersMoreMats, ArbGlobal.ArbEmptyGUID);
-            isOffersShowUnity = QuasaLin.ArbDBSetting.getBool("isOffersShowUnity", isOffersShowUnity, ArbGlobal.ArbEmptyGUID);
+            isOffersShowWindow = QuasaLin.ArbDBSetting.getBool("isOffersShowWindow", isOffersShowWindow, ArbGlobal.nullGUID);
+            isOffersMoreMats = QuasaLin.ArbDBSetting.getBool("isOffersMoreMats", isOffersMoreMats, ArbGlobal.nullGUID);
+            isOffersShowUnity = QuasaLin.ArbDBSetting.getBool("isOffersShowUnity", isOffersShowUnity, ArbGlobal.nullGUID);
 
-            isSubMaterialAssemblyOrder = QuasaLin.ArbDBSetting.getBool("isSubMaterialAssemblyOrder", isSubMaterialAssemblyOrder, ArbGlobal.ArbEmptyGUID);
-            colorScreenLCD = QuasaLin.ArbDBSetting.getInt("colorScreenLCD", colorScreenLCD, ArbGlobal.ArbEmptyGUID);
+            isSubMaterialAssemblyOrder = QuasaLin.ArbDBSetting.getBool("isSubMaterialAssemblyOrder", isSubMaterialAssemblyOrder, ArbGlobal.nullGUID);
+            colorScreenLCD = QuasaLin.ArbDBSetting.getInt("colorScreenLCD", colorScreenLCD, ArbGlobal.nullGUID);
 
             showroomsDef = QuasaLin.ArbDBSetting.getGUID("showroomsDef", showroomsDef);
             // The older "isPrintBillA4" entry is read only when it holds text, and the newer
@@ -778,10 +778,10 @@ namespace BelmeTix
             QuasaLin.ArbDBSetting.setBool("isSendNewSMS", isSendNewSMS);
 
             QuasaLin.ArbDBSetting.setBool("isShowButtonSavePos", isShowButtonSavePos);
-            QuasaLin.ArbDBSetting.setBool("isShowBillNumber", isShowBillNumber, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isSearchCustBarcode", isSearchCustBarcode, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowBillNumber", isShowBillNumber, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isSearchCustBarcode", isSearchCustBarcode, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isPrintLatinDefault", isPrintPosLatinDefault);
-            QuasaLin.ArbDBSetting.setBool("isPrintBillByGroupsPos", isPrintBillByGroupsPos, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isPrintBillByGroupsPos", isPrintBillByGroupsPos, ArbGlobal.nullGUID);
 
             QuasaLin.ArbDBSetting.setStr("typeModem", typeModem);
             QuasaLin.ArbDBSetting.setStr("portModem1", portModem1);
@@ -794,22 +794,22 @@ namespace BelmeTix
 
             QuasaLin.ArbDBSetting.setGUID("posPatternsDef", posSalesDefGUID);
 
-            QuasaLin.ArbDBSetting.setDouble("roundPriceMaterialPos", roundPriceMaterialDefaultCurrencyPos, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setDouble("roundPriceMaterialOtherCurrencyPos", roundPriceMaterialOtherCurrencyPos, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setDouble("roundTotalNetPos", roundTotalNetPos, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setGUID("openTableMaterials1", openTableMaterials1, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setGUID("openTableMaterials2", openTableMaterials2, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowTimeSearchPOS", isShowTimeSearchPOS, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowCodeMaterialPos", isShowCodeMaterialPos, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowLatinScreen", isShowLatinScreen, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isPriceVATScreen", isPriceVATScreen, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowAlertAccPos", isShowAlertAccPos, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseSpecialDesignDeliveryBill", isUseSpecialDesignDeliveryBill, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseSpecialDesignQuickBill", isUseSpecialDesignQuickBill, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("barcodeBeginCreate", barcodeBeginCreate, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setDouble("roundPriceMaterialPos", roundPriceMaterialDefaultCurrencyPos, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setDouble("roundPriceMaterialOtherCurrencyPos", roundPriceMaterialOtherCurrencyPos, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setDouble("roundTotalNetPos", roundTotalNetPos, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setGUID("openTableMaterials1", openTableMaterials1, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setGUID("openTableMaterials2", openTableMaterials2, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowTimeSearchPOS", isShowTimeSearchPOS, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowCodeMaterialPos", isShowCodeMaterialPos, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowLatinScreen", isShowLatinScreen, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isPriceVATScreen", isPriceVATScreen, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowAlertAccPos", isShowAlertAccPos, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseSpecialDesignDeliveryBill", isUseSpecialDesignDeliveryBill, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseSpecialDesignQuickBill", isUseSpecialDesignQuickBill, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("barcodeBeginCreate", barcodeBeginCreate, ArbGlobal.nullGUID);
 
-            QuasaLin.ArbDBSetting.setGUID("assemblePosDef", assemblePosDef, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setGUID("disassemblyPosDef", disassemblyPosDef, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setGUID("assemblePosDef", assemblePosDef, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setGUID("disassemblyPosDef", disassemblyPosDef, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setStr("barcodeExample", barcodeExample);
             QuasaLin.ArbDBSetting.setStr("barcodeBegin", barcodeBegin);
             QuasaLin.ArbDBSetting.setInt("barcodeCode", barcodeCode);
@@ -835,20 +835,20 @@ namespace BelmeTix
             QuasaLin.ArbDBSetting.setInt("customerDisplayLength", customerDisplayLength);
             QuasaLin.ArbDBSetting.setBool("isCustomerLatinName", isCustomerLatinName);
             QuasaLin.ArbDBSetting.setInt("barcodeCount", barcodeCount);
-            QuasaLin.ArbDBSetting.setStr("mergeTime", mergeTime1, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setStr("mergeTime", mergeTime1, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setGUID("printerOrdersDef", printerOrdersDef);
             QuasaLin.ArbDBSetting.setGUID("printerOrders2Def", printerOrders2Def);
             // This is the same floor of 25 that reloadPOS applies. It changes the in-memory field
             // too, not just the stored value.
             if (maxDaily < 25)
                 maxDaily = 25;
-            QuasaLin.ArbDBSetting.setInt("maxDaily", maxDaily, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setInt("maxDaily", maxDaily, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isPrintOrdersDepartments", isPrintOrdersDepartments);
-            QuasaLin.ArbDBSetting.setBool("isFirstPaymentInTotal", isFirstPaymentInTotal, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isExchangeMaterialsPOS", isExchangeMaterialsPOS, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isAccumulationMaterialInPrinter", isAccumulationMaterialInPrinter, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isFirstPaymentInTotal", isFirstPaymentInTotal, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isExchangeMaterialsPOS", isExchangeMaterialsPOS, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isAccumulationMaterialInPrinter", isAccumulationMaterialInPrinter, ArbGlobal.nullGUID);
             // partPosType is written from ArbDBSetting's own field. reloadPOS never reads it back.
-            QuasaLin.ArbDBSetting.setInt("partPosType", QuasaLin.ArbDBSetting.partPosType, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setInt("partPosType", QuasaLin.ArbDBSetting.partPosType, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setGUID("posStartSystem", posStartSystem);
 
             QuasaLin.ArbDBSetting.setBool("isModifHoldBill", isModifHoldBill);
@@ -879,35 +879,35 @@ namespace BelmeTix
             QuasaLin.ArbDBSetting.setBool("isAllowNegativeStocks", isAllowNegativeStocks);
             QuasaLin.ArbDBSetting.setBool("isBanningSaleZeroPrice", isBanningSaleZeroPrice);
             QuasaLin.ArbDBSetting.setBool("isBarcodeDelivery", isBarcodeDelivery);
-            QuasaLin.ArbDBSetting.setBool("isQuickPriceTotal", isQuickPriceTotal, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isSaveDateDelivery", isSaveDateDelivery, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isResetTotalAfterSavingPOS", isResetTotalAfterSavingPOS, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseUnityOneSales", isUseUnityOneSales, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowWithNotes", isShowWithNotes, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isQuickPriceTotal", isQuickPriceTotal, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isSaveDateDelivery", isSaveDateDelivery, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isResetTotalAfterSavingPOS", isResetTotalAfterSavingPOS, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseUnityOneSales", isUseUnityOneSales, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowWithNotes", isShowWithNotes, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isPosAllowGroups", isPosAllowGroups);
             QuasaLin.ArbDBSetting.setBool("isDeliveryInfoWindows", isDeliveryInfoWindows);
-            QuasaLin.ArbDBSetting.setBool("isChangePriceTotalPos", isChangePriceTotalPos, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isChangePriceTotalPos", isChangePriceTotalPos, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isNotShowGroups", isNotShowGroups);
-            QuasaLin.ArbDBSetting.setBool("isRestartNumberDay", isRestartNumberDay, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isRestartNumberDay", isRestartNumberDay, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isShowCurrencyCalc", isShowCurrencyCalc);
 
             QuasaLin.ArbDBSetting.setBool("isAllowModifyAfterPrinting", isAllowModifyAfterPrinting);
             QuasaLin.ArbDBSetting.setBool("isAllowModifyAfterSaving", isAllowModifyAfterSaving);
             QuasaLin.ArbDBSetting.setBool("isScreenServiceMat", isScreenServiceMat);
-            QuasaLin.ArbDBSetting.setBool("isSavePaymentCurrencies", isSavePaymentCurrencies, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isSavePaymentCurrencies", isSavePaymentCurrencies, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setBool("isShowCalculatorBank", isShowCalculatorBank);
 
             QuasaLin.ArbDBSetting.setBool("isOffersDiscount", isOffersDiscountPos);
             QuasaLin.ArbDBSetting.setBool("isOffersMaterials", isOffersGrantOne);
             QuasaLin.ArbDBSetting.setBool("isOffersTotalMaterials", isOffersGrantTotal);
             QuasaLin.ArbDBSetting.setBool("isOffersLowestPrice", isOffersLowestPrice);
-            QuasaLin.ArbDBSetting.setBool("isOffersShowWindow", isOffersShowWindow, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isOffersMoreMats", isOffersMoreMats, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isOffersShowUnity", isOffersShowUnity, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isOffersShowWindow", isOffersShowWindow, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isOffersMoreMats", isOffersMoreMats, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isOffersShowUnity", isOffersShowUnity, ArbGlobal.nullGUID);
 
-            QuasaLin.ArbDBSetting.setBool("isSubMaterialAssemblyOrder", isSubMaterialAssemblyOrder, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("colorScreenLCD", colorScreenLCD, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowPersonsWindow", isShowPersonsWindow, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isSubMaterialAssemblyOrder", isSubMaterialAssemblyOrder, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("colorScreenLCD", colorScreenLCD, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowPersonsWindow", isShowPersonsWindow, ArbGlobal.nullGUID);
 
             QuasaLin.ArbDBSetting.setBool("isDefPrintA4Pos", QuasaLin.ArbDBSetting.isDefPrintA4Pos);
 
@@ -928,65 +928,65 @@ namespace BelmeTix
             posPatternsWeb = QuasaLin.ArbDBSetting.getGUID("posPatternsWeb", posPatternsWeb);
             billPatternsWeb = QuasaLin.ArbDBSetting.getGUID("billPatternsWeb", billPatternsWeb);
             isManagerWeb = QuasaLin.ArbDBSetting.getBool("isManagerWeb", isManagerWeb);
-            defStoresShop = QuasaLin.ArbDBSetting.getGUID("defStoresShop", defStoresShop, ArbGlobal.ArbEmptyGUID);
+            defStoresShop = QuasaLin.ArbDBSetting.getGUID("defStoresShop", defStoresShop, ArbGlobal.nullGUID);
             // The "0" fields are kept under keys without a suffix, such as "webMessage" and
             // "webLatinMessageStop". Only the "1" fields keep their suffix in the key.
-            webMessage0 = QuasaLin.ArbDBSetting.getStr("webMessage", webMessage0, ArbGlobal.ArbEmptyGUID);
-            webMessage1 = QuasaLin.ArbDBSetting.getStr("webMessage1", webMessage1, ArbGlobal.ArbEmptyGUID);
-            webLatinMessage0 = QuasaLin.ArbDBSetting.getStr("webLatinMessage", webLatinMessage0, ArbGlobal.ArbEmptyGUID);
-            webLatinMessage1 = QuasaLin.ArbDBSetting.getStr("webLatinMessage1", webLatinMessage1, ArbGlobal.ArbEmptyGUID);
-            webMessageStop0 = QuasaLin.ArbDBSetting.getStr("webMessageStop", webMessageStop0, ArbGlobal.ArbEmptyGUID);
-            webMessageStop1 = QuasaLin.ArbDBSetting.getStr("webMessageStop1", webMessageStop1, ArbGlobal.ArbEmptyGUID);
-            webLatinMessageStop0 = QuasaLin.ArbDBSetting.getStr("webLatinMessageStop", webLatinMessageStop0, ArbGlobal.ArbEmptyGUID);
-            webLatinMessageStop1 = QuasaLin.ArbDBSetting.getStr("webLatinMessageStop1", webLatinMessageStop1, ArbGlobal.ArbEmptyGUID);
-            phoneHintShop = QuasaLin.ArbDBSetting.getStr("phoneHintShop", phoneHintShop, ArbGlobal.ArbEmptyGUID);
+            webMessage0 = QuasaLin.ArbDBSetting.getStr("webMessage", webMessage0, ArbGlobal.nullGUID);
+            webMessage1 = QuasaLin.ArbDBSetting.getStr("webMessage1", webMessage1, ArbGlobal.nullGUID);
+            webLatinMessage0 = QuasaLin.ArbDBSetting.getStr("webLatinMessage", webLatinMessage0, ArbGlobal.nullGUID);
+            webLatinMessage1 = QuasaLin.ArbDBSetting.getStr("webLatinMessage1", webLatinMessage1, ArbGlobal.nullGUID);
+            webMessageStop0 = QuasaLin.ArbDBSetting.getStr("webMessageStop", webMessageStop0, ArbGlobal.nullGUID);
+            webMessageStop1 = QuasaLin.ArbDBSetting.getStr("webMessageStop1", webMessageStop1, ArbGlobal.nullGUID);
+            webLatinMessageStop0 = QuasaLin.ArbDBSetting.getStr("webLatinMessageStop", webLatinMessageStop0, ArbGlobal.nullGUID);
+            webLatinMessageStop1 = QuasaLin.ArbDBSetting.getStr("webLatinMessageStop1", webLatinMessageStop1, ArbGlobal.nullGUID);
+            phoneHintShop = QuasaLin.ArbDBSetting.getStr("phoneHintShop", phoneHintShop, ArbGlobal.nullGUID);
             extraFilesShop = QuasaLin.ArbDBSetting.getStr("extraFilesShop", extraFilesShop);
-            webUpdateImageGUID = QuasaLin.ArbDBSetting.getGUID("webUpdateImageGUID", webUpdateImageGUID, ArbGlobal.ArbEmptyGUID);
-            webUrl = QuasaLin.ArbDBSetting.getStr("webUrl", webUrl, ArbGlobal.ArbEmptyGUID);
-            isWebReceive = QuasaLin.ArbDBSetting.getBool("isWebReceive", isWebReceive, ArbGlobal.ArbEmptyGUID);
-            isBillAccWeb = QuasaLin.ArbDBSetting.getBool("isBillAccWeb", isBillAccWeb, ArbGlobal.ArbEmptyGUID);
-            maxQtyShop = QuasaLin.ArbDBSetting.getInt("maxQtyShop", maxQtyShop, ArbGlobal.ArbEmptyGUID);
-            refreshShop = QuasaLin.ArbDBSetting.getInt("refreshShop", refreshShop, ArbGlobal.ArbEmptyGUID);
-            imageSizeShop = QuasaLin.ArbDBSetting.getInt("imageSizeShop", imageSizeShop, ArbGlobal.ArbEmptyGUID);
-            isUsePhotosLogoShop = QuasaLin.ArbDBSetting.getBool("isUsePhotosLogoShop", isUsePhotosLogoShop, ArbGlobal.ArbEmptyGUID);
-            isSyncMainGroupsShop = QuasaLin.ArbDBSetting.getBool("isSyncMainGroupsShop", isSyncMainGroupsShop, ArbGlobal.ArbEmptyGUID);
-            isUseTablesSystemShop = QuasaLin.ArbDBSetting.getBool("isUseTablesSystemShop", isUseTablesSystemShop, ArbGlobal.ArbEmptyGUID);
-            isUseMaterialPropertiesShop = QuasaLin.ArbDBSetting.getBool("isUseMaterialPropertiesShop", isUseMaterialPropertiesShop, ArbGlobal.ArbEmptyGUID);
-            isUseOrderExternalShop = QuasaLin.ArbDBSetting.getBool("isUseOrderExternalShop", isUseOrderExternalShop, ArbGlobal.ArbEmptyGUID);
-            isUseOrderDeliveryShop = QuasaLin.ArbDBSetting.getBool("isUseOrderDeliveryShop", isUseOrderDeliveryShop, ArbGlobal.ArbEmptyGUID);
-            isUseFingerprintShop = QuasaLin.ArbDBSetting.getBool("isUseFingerprintShop", isUseFingerprintShop, ArbGlobal.ArbEmptyGUID);
-            isUseBarcodeShop = QuasaLin.ArbDBSetting.getBool("isUseBarcodeShop", isUseBarcodeShop, ArbGlobal.ArbEmptyGUID);
-            isUsePaymentMethodsShop = QuasaLin.ArbDBSetting.getBool("isUsePaymentMethodsShop", isUsePaymentMethodsShop, ArbGlobal.ArbEmptyGUID);
-            isHttpsConnectShop = QuasaLin.ArbDBSetting.getBool("isHttpsConnectShop", isHttpsConnectShop, ArbGlobal.ArbEmptyGUID);
-            isUseUnitsShop = QuasaLin.ArbDBSetting.getBool("isUseUnitsShop", isUseUnitsShop, ArbGlobal.ArbEmptyGUID);
-            isStretchImageShop = QuasaLin.ArbDBSetting.getBool("isStretchImageShop", isStretchImageShop, ArbGlobal.ArbEmptyGUID);
-            isAllowAddressNullShop = QuasaLin.ArbDBSetting.getBool("isAllowAddressNullShop", isAllowAddressNullShop, ArbGlobal.ArbEmptyGUID);
-            isAttachBillShop = QuasaLin.ArbDBSetting.getBool("isAttachBillShop", isAttachBillShop, ArbGlobal.ArbEmptyGUID);
-            isChangeStatusBillPrintShop = QuasaLin.ArbDBSetting.getBool("isChangeStatusBillPrintShop", isChangeStatusBillPrintShop, ArbGlobal.ArbEmptyGUID);
-            isShortMaterialShop = QuasaLin.ArbDBSetting.getBool("isShortMaterialShop", isShortMaterialShop, ArbGlobal.ArbEmptyGUID);
+            webUpdateImageGUID = QuasaLin.ArbDBSetting.getGUID("webUpdateImageGUID", webUpdateImageGUID, ArbGlobal.nullGUID);
+            webUrl = QuasaLin.ArbDBSetting.getStr("webUrl", webUrl, ArbGlobal.nullGUID);
+            isWebReceive = QuasaLin.ArbDBSetting.getBool("isWebReceive", isWebReceive, ArbGlobal.nullGUID);
+            isBillAccWeb = QuasaLin.ArbDBSetting.getBool("isBillAccWeb", isBillAccWeb, ArbGlobal.nullGUID);
+            maxQtyShop = QuasaLin.ArbDBSetting.getInt("maxQtyShop", maxQtyShop, ArbGlobal.nullGUID);
+            refreshShop = QuasaLin.ArbDBSetting.getInt("refreshShop", refreshShop, ArbGlobal.nullGUID);
+            imageSizeShop = QuasaLin.ArbDBSetting.getInt("imageSizeShop", imageSizeShop, ArbGlobal.nullGUID);
+            isUsePhotosLogoShop = QuasaLin.ArbDBSetting.getBool("isUsePhotosLogoShop", isUsePhotosLogoShop, ArbGlobal.nullGUID);
+            isSyncMainGroupsShop = QuasaLin.ArbDBSetting.getBool("isSyncMainGroupsShop", isSyncMainGroupsShop, ArbGlobal.nullGUID);
+            isUseTablesSystemShop = QuasaLin.ArbDBSetting.getBool("isUseTablesSystemShop", isUseTablesSystemShop, ArbGlobal.nullGUID);
+            isUseMaterialPropertiesShop = QuasaLin.ArbDBSetting.getBool("isUseMaterialPropertiesShop", isUseMaterialPropertiesShop, ArbGlobal.nullGUID);
+            isUseOrderExternalShop = QuasaLin.ArbDBSetting.getBool("isUseOrderExternalShop", isUseOrderExternalShop, ArbGlobal.nullGUID);
+            isUseOrderDeliveryShop = QuasaLin.ArbDBSetting.getBool("isUseOrderDeliveryShop", isUseOrderDeliveryShop, ArbGlobal.nullGUID);
+            isUseFingerprintShop = QuasaLin.ArbDBSetting.getBool("isUseFingerprintShop", isUseFingerprintShop, ArbGlobal.nullGUID);
+            isUseBarcodeShop = QuasaLin.ArbDBSetting.getBool("isUseBarcodeShop", isUseBarcodeShop, ArbGlobal.nullGUID);
+            isUsePaymentMethodsShop = QuasaLin.ArbDBSetting.getBool("isUsePaymentMethodsShop", isUsePaymentMethodsShop, ArbGlobal.nullGUID);
+            isHttpsConnectShop = QuasaLin.ArbDBSetting.getBool("isHttpsConnectShop", isHttpsConnectShop, ArbGlobal.nullGUID);
+            isUseUnitsShop = QuasaLin.ArbDBSetting.getBool("isUseUnitsShop", isUseUnitsShop, ArbGlobal.nullGUID);
+            isStretchImageShop = QuasaLin.ArbDBSetting.getBool("isStretchImageShop", isStretchImageShop, ArbGlobal.nullGUID);
+            isAllowAddressNullShop = QuasaLin.ArbDBSetting.getBool("isAllowAddressNullShop", isAllowAddressNullShop, ArbGlobal.nullGUID);
+            isAttachBillShop = QuasaLin.ArbDBSetting.getBool("isAttachBillShop", isAttachBillShop, ArbGlobal.nullGUID);
+            isChangeStatusBillPrintShop = QuasaLin.ArbDBSetting.getBool("isChangeStatusBillPrintShop", isChangeStatusBillPrintShop, ArbGlobal.nullGUID);
+            isShortMaterialShop = QuasaLin.ArbDBSetting.getBool("isShortMaterialShop", isShortMaterialShop, ArbGlobal.nullGUID);
 
-            isHidePriceShop = QuasaLin.ArbDBSetting.getBool("isHidePriceShop", isHidePriceShop, ArbGlobal.ArbEmptyGUID);
-            isHideMaterialsShop = QuasaLin.ArbDBSetting.getBool("isHideMaterialsShop", isHideMaterialsShop, ArbGlobal.ArbEmptyGUID);
-            isShowEmailShop = QuasaLin.ArbDBSetting.getBool("isShowEmailShop", isShowEmailShop, ArbGlobal.ArbEmptyGUID);
-            isShowRegionsShop = QuasaLin.ArbDBSetting.getBool("isShowRegionsShop", isShowRegionsShop, ArbGlobal.ArbEmptyGUID);
-            isMatStoreHideShop = QuasaLin.ArbDBSetting.getBool("isMatStoreHideShop", isMatStoreHideShop, ArbGlobal.ArbEmptyGUID);
-            isSizeStoreHideShop = QuasaLin.ArbDBSetting.getBool("isSizeStoreHideShop", isSizeStoreHideShop, ArbGlobal.ArbEmptyGUID);
-            isNotSalesMatFoundStoreShop = QuasaLin.ArbDBSetting.getBool("isNotSalesMatFoundStoreShop", isNotSalesMatFoundStoreShop, ArbGlobal.ArbEmptyGUID);
-            isShowTwitterShop = QuasaLin.ArbDBSetting.getBool("isShowTwitterShop", isShowTwitterShop, ArbGlobal.ArbEmptyGUID);
+            isHidePriceShop = QuasaLin.ArbDBSetting.getBool("isHidePriceShop", isHidePriceShop, ArbGlobal.nullGUID);
+            isHideMaterialsShop = QuasaLin.ArbDBSetting.getBool("isHideMaterialsShop", isHideMaterialsShop, ArbGlobal.nullGUID);
+            isShowEmailShop = QuasaLin.ArbDBSetting.getBool("isShowEmailShop", isShowEmailShop, ArbGlobal.nullGUID);
+            isShowRegionsShop = QuasaLin.ArbDBSetting.getBool("isShowRegionsShop", isShowRegionsShop, ArbGlobal.nullGUID);
+            isMatStoreHideShop = QuasaLin.ArbDBSetting.getBool("isMatStoreHideShop", isMatStoreHideShop, ArbGlobal.nullGUID);
+            isSizeStoreHideShop = QuasaLin.ArbDBSetting.getBool("isSizeStoreHideShop", isSizeStoreHideShop, ArbGlobal.nullGUID);
+            isNotSalesMatFoundStoreShop = QuasaLin.ArbDBSetting.getBool("isNotSalesMatFoundStoreShop", isNotSalesMatFoundStoreShop, ArbGlobal.nullGUID);
+            isShowTwitterShop = QuasaLin.ArbDBSetting.getBool("isShowTwitterShop", isShowTwitterShop, ArbGlobal.nullGUID);
 
             
-            countPhoneShop = QuasaLin.ArbDBSetting.getInt("countPhoneShop", countPhoneShop, ArbGlobal.ArbEmptyGUID);
-            indexStyleShop = QuasaLin.ArbDBSetting.getInt("indexStyleShop", indexStyleShop, ArbGlobal.ArbEmptyGUID);
+            countPhoneShop = QuasaLin.ArbDBSetting.getInt("countPhoneShop", countPhoneShop, ArbGlobal.nullGUID);
+            indexStyleShop = QuasaLin.ArbDBSetting.getInt("indexStyleShop", indexStyleShop, ArbGlobal.nullGUID);
 
 
-            isShowMainInterfaceShop = QuasaLin.ArbDBSetting.getBool("isShowMainInterfaceShop", isShowMainInterfaceShop, ArbGlobal.ArbEmptyGUID);
-            isAllowReceivingwithoutLoginShop = QuasaLin.ArbDBSetting.getBool("isAllowReceivingwithoutLoginShop", isAllowReceivingwithoutLoginShop, ArbGlobal.ArbEmptyGUID);
-            typeBillShop = QuasaLin.ArbDBSetting.getInt("typeBillShop", typeBillShop, ArbGlobal.ArbEmptyGUID);
-            minimumOrderShop = QuasaLin.ArbDBSetting.getDouble("minimumOrderShop", minimumOrderShop, ArbGlobal.ArbEmptyGUID);
-            shippingAmountShop = QuasaLin.ArbDBSetting.getDouble("shippingAmountShop", shippingAmountShop, ArbGlobal.ArbEmptyGUID);
-            groupsColumnShop = QuasaLin.ArbDBSetting.getInt("groupsColumnShop", groupsColumnShop, ArbGlobal.ArbEmptyGUID);
-            defDiscShop = QuasaLin.ArbDBSetting.getDouble("defDiscShop", defDiscShop, ArbGlobal.ArbEmptyGUID);
-            miniDiscShop = QuasaLin.ArbDBSetting.getDouble("miniDiscShop", miniDiscShop, ArbGlobal.ArbEmptyGUID);
+            isShowMainInterfaceShop = QuasaLin.ArbDBSetting.getBool("isShowMainInterfaceShop", isShowMainInterfaceShop, ArbGlobal.nullGUID);
+            isAllowReceivingwithoutLoginShop = QuasaLin.ArbDBSetting.getBool("isAllowReceivingwithoutLoginShop", isAllowReceivingwithoutLoginShop, ArbGlobal.nullGUID);
+            typeBillShop = QuasaLin.ArbDBSetting.getInt("typeBillShop", typeBillShop, ArbGlobal.nullGUID);
+            minimumOrderShop = QuasaLin.ArbDBSetting.getDouble("minimumOrderShop", minimumOrderShop, ArbGlobal.nullGUID);
+            shippingAmountShop = QuasaLin.ArbDBSetting.getDouble("shippingAmountShop", shippingAmountShop, ArbGlobal.nullGUID);
+            groupsColumnShop = QuasaLin.ArbDBSetting.getInt("groupsColumnShop", groupsColumnShop, ArbGlobal.nullGUID);
+            defDiscShop = QuasaLin.ArbDBSetting.getDouble("defDiscShop", defDiscShop, ArbGlobal.nullGUID);
+            miniDiscShop = QuasaLin.ArbDBSetting.getDouble("miniDiscShop", miniDiscShop, ArbGlobal.nullGUID);
         }
         /// <summary>
         /// حفظ معلومات مواقع الشراء من الويب
@@ -1001,61 +1001,61 @@ namespace BelmeTix
             QuasaLin.ArbDBSetting.setGUID("posPatternsWeb", posPatternsWeb);
             QuasaLin.ArbDBSetting.setGUID("billPatternsWeb", billPatternsWeb);
             QuasaLin.ArbDBSetting.setBool("isManagerWeb", isManagerWeb);
-            QuasaLin.ArbDBSetting.setGUID("defStoresShop", defStoresShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webMessage", webMessage0, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webMessage1", webMessage1, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webLatinMessage", webLatinMessage0, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webLatinMessage1", webLatinMessage1, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webMessageStop", webMessageStop0, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webMessageStop1", webMessageStop1, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webLatinMessageStop", webLatinMessageStop0, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webLatinMessageStop1", webLatinMessageStop1, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setGUID("defStoresShop", defStoresShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webMessage", webMessage0, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webMessage1", webMessage1, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webLatinMessage", webLatinMessage0, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webLatinMessage1", webLatinMessage1, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webMessageStop", webMessageStop0, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webMessageStop1", webMessageStop1, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webLatinMessageStop", webLatinMessageStop0, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webLatinMessageStop1", webLatinMessageStop1, ArbGlobal.nullGUID);
 
-            QuasaLin.ArbDBSetting.setBool("isWebReceive", isWebReceive, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("webUrl", webUrl, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setGUID("webUpdateImageGUID", webUpdateImageGUID, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isBillAccWeb", isBillAccWeb, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("refreshShop", refreshShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("imageSizeShop", imageSizeShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("maxQtyShop", maxQtyShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("typeBillShop", typeBillShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUsePhotosLogoShop", isUsePhotosLogoShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isSyncMainGroupsShop", isSyncMainGroupsShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseTablesSystemShop", isUseTablesSystemShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseMaterialPropertiesShop", isUseMaterialPropertiesShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseOrderDeliveryShop", isUseOrderDeliveryShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseOrderExternalShop", isUseOrderExternalShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseBarcodeShop", isUseBarcodeShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseFingerprintShop", isUseFingerprintShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUsePaymentMethodsShop", isUsePaymentMethodsShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isHttpsConnectShop", isHttpsConnectShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isStretchImageShop", isStretchImageShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isAllowAddressNullShop", isAllowAddressNullShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isAttachBillShop", isAttachBillShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isChangeStatusBillPrintShop", isChangeStatusBillPrintShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShortMaterialShop", isShortMaterialShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isUseUnitsShop", isUseUnitsShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isHidePriceShop", isHidePriceShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isHideMaterialsShop", isHideMaterialsShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowEmailShop", isShowEmailShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isShowRegionsShop", isShowRegionsShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isMatStoreHideShop", isMatStoreHideShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isSizeStoreHideShop", isSizeStoreHideShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isNotSalesMatFoundStoreShop", isNotSalesMatFoundStoreShop, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isWebReceive", isWebReceive, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("webUrl", webUrl, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setGUID("webUpdateImageGUID", webUpdateImageGUID, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isBillAccWeb", isBillAccWeb, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("refreshShop", refreshShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("imageSizeShop", imageSizeShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("maxQtyShop", maxQtyShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("typeBillShop", typeBillShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUsePhotosLogoShop", isUsePhotosLogoShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isSyncMainGroupsShop", isSyncMainGroupsShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseTablesSystemShop", isUseTablesSystemShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseMaterialPropertiesShop", isUseMaterialPropertiesShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseOrderDeliveryShop", isUseOrderDeliveryShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseOrderExternalShop", isUseOrderExternalShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseBarcodeShop", isUseBarcodeShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseFingerprintShop", isUseFingerprintShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUsePaymentMethodsShop", isUsePaymentMethodsShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isHttpsConnectShop", isHttpsConnectShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isStretchImageShop", isStretchImageShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isAllowAddressNullShop", isAllowAddressNullShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isAttachBillShop", isAttachBillShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isChangeStatusBillPrintShop", isChangeStatusBillPrintShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShortMaterialShop", isShortMaterialShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isUseUnitsShop", isUseUnitsShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isHidePriceShop", isHidePriceShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isHideMaterialsShop", isHideMaterialsShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowEmailShop", isShowEmailShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowRegionsShop", isShowRegionsShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isMatStoreHideShop", isMatStoreHideShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isSizeStoreHideShop", isSizeStoreHideShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isNotSalesMatFoundStoreShop", isNotSalesMatFoundStoreShop, ArbGlobal.nullGUID);
 
-            QuasaLin.ArbDBSetting.setBool("isShowTwitterShop", isShowTwitterShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("countPhoneShop", countPhoneShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("indexStyleShop", indexStyleShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setStr("phoneHintShop", phoneHintShop, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowTwitterShop", isShowTwitterShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("countPhoneShop", countPhoneShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("indexStyleShop", indexStyleShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setStr("phoneHintShop", phoneHintShop, ArbGlobal.nullGUID);
             QuasaLin.ArbDBSetting.setStr("extraFilesShop", extraFilesShop);
-            QuasaLin.ArbDBSetting.setBool("isShowMainInterfaceShop", isShowMainInterfaceShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setBool("isAllowReceivingwithoutLoginShop", isAllowReceivingwithoutLoginShop, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setBool("isShowMainInterfaceShop", isShowMainInterfaceShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setBool("isAllowReceivingwithoutLoginShop", isAllowReceivingwithoutLoginShop, ArbGlobal.nullGUID);
 
-            QuasaLin.ArbDBSetting.setDouble("minimumOrderShop", minimumOrderShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setDouble("shippingAmountShop", shippingAmountShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setInt("groupsColumnShop", groupsColumnShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setDouble("defDiscShop", defDiscShop, ArbGlobal.ArbEmptyGUID);
-            QuasaLin.ArbDBSetting.setDouble("miniDiscShop", miniDiscShop, ArbGlobal.ArbEmptyGUID);
+            QuasaLin.ArbDBSetting.setDouble("minimumOrderShop", minimumOrderShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setDouble("shippingAmountShop", shippingAmountShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setInt("groupsColumnShop", groupsColumnShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setDouble("defDiscShop", defDiscShop, ArbGlobal.nullGUID);
+            QuasaLin.ArbDBSetting.setDouble("miniDiscShop", miniDiscShop, ArbGlobal.nullGUID);
         }
         /// <summary>
         /// حفظ اعددات نافذة البحث

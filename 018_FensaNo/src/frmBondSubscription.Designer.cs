@@ -309,7 +309,7 @@ namespace FensaNo {
             this.editExportGUID.Size = new System.Drawing.Size(25, 20);
             this.editExportGUID.TabIndex = 2002;
             this.editExportGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editExportGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeGuid;
+            this.editExportGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editExportGUID.Visible = false;
             // 
             // panelBottomTotalNet
@@ -319,7 +319,7 @@ namespace FensaNo {
             this.panelBottomTotalNet.Location = new System.Drawing.Point(116, 0);
             this.panelBottomTotalNet.Name = "panelBottomTotalNet";
             this.panelBottomTotalNet.Size = new System.Drawing.Size(115, 50);
-            this.panelBottomTotalNet.StyleForm = SolveRix.ArbClass.StyleForm.frmElement;
+            this.panelBottomTotalNet.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottomTotalNet.TabIndex = 3010;
             // 
             // editTotalNetBottom
@@ -337,7 +337,7 @@ namespace FensaNo {
             this.editTotalNetBottom.TabIndex = 4007;
             this.editTotalNetBottom.Text = "0";
             this.editTotalNetBottom.TitleLabel = "Net";
-            this.editTotalNetBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeDouble;
+            this.editTotalNetBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // butPrint
             // 
@@ -359,7 +359,7 @@ namespace FensaNo {
             this.butPrint.TabIndex = 5002;
             this.butPrint.Text = "Print";
             this.butPrint.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.print;
+            this.butPrint.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrint.UseVisualStyleBackColor = true;
             this.butPrint.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butPrint_OnClickPrint);
             this.butPrint.OnClickBeforeLoad += new QuasaLin.ArbDBClass.EventMenu(this.butPrint_OnClickBeforeLoad);
@@ -376,7 +376,7 @@ namespace FensaNo {
             this.butSave.TabIndex = 5003;
             this.butSave.Text = "Save";
             this.butSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.save;
+            this.butSave.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSave.UseVisualStyleBackColor = true;
             // 
             // gridItems
@@ -501,7 +501,7 @@ namespace FensaNo {
             this.editEditorGUID.Size = new System.Drawing.Size(34, 20);
             this.editEditorGUID.TabIndex = 2003;
             this.editEditorGUID.Text = "00000000-0000-0000-0000-000000000000";
-            this.editEditorGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeGuid;
+            this.editEditorGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editEditorGUID.Visible = false;
             // 
             // checkIsExport
@@ -531,7 +531,7 @@ namespace FensaNo {
             this.pickerDateTime.Size = new System.Drawing.Size(105, 20);
             this.pickerDateTime.TabIndex = 4009;
             this.pickerDateTime.TitleLabel = "Time.Bill";
-            this.pickerDateTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.typeTime;
+            this.pickerDateTime.TypeDateTime = SolveRix.ArbClass.TTypeDateTime.Time;
             this.pickerDateTime.Visible = false;
             // 
             // panelBottomVAT
@@ -541,7 +541,7 @@ namespace FensaNo {
             this.panelBottomVAT.Location = new System.Drawing.Point(1, 0);
             this.panelBottomVAT.Name = "panelBottomVAT";
             this.panelBottomVAT.Size = new System.Drawing.Size(115, 50);
-            this.panelBottomVAT.StyleForm = SolveRix.ArbClass.StyleForm.frmElement;
+            this.panelBottomVAT.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelBottomVAT.TabIndex = 3013;
             // 
             // editVATBottom
@@ -557,7 +557,7 @@ namespace FensaNo {
             this.editVATBottom.TabIndex = 4000;
             this.editVATBottom.Text = "0";
             this.editVATBottom.TitleLabel = "VAT";
-            this.editVATBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeDouble;
+            this.editVATBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editPatterns
             // 
@@ -570,7 +570,7 @@ namespace FensaNo {
             this.editPatterns.Qry = this.qry;
             this.editPatterns.Size = new System.Drawing.Size(36, 20);
             this.editPatterns.TabIndex = 4010;
-            this.editPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeGuid;
+            this.editPatterns.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editPatterns.Visible = false;
             // 
             // editTotalBottom
@@ -588,7 +588,7 @@ namespace FensaNo {
             this.editTotalBottom.TabIndex = 4008;
             this.editTotalBottom.Text = "0";
             this.editTotalBottom.TitleLabel = "Total";
-            this.editTotalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.typeDouble;
+            this.editTotalBottom.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             this.editTotalBottom.Visible = false;
             // 
             // frmBondSubscription

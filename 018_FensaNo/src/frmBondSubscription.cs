@@ -150,7 +150,7 @@ namespace FensaNo {
         private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult) {
             // Deletes skip validation. For insert and update, the bill time is set to the chosen
             // date with the current clock time.
-            if (qryRow.EventQty != EventQty.qryRowDelete) {
+            if (qryRow.EventQty != EventQty.Delete) {
                 pickerDateTime.setValue(ArbDateTime.ReplaceTime(pickerDate.getValue(), DateTime.Now));
                 if (!reloadTotal()) {
                     uResult = false;
@@ -170,7 +170,7 @@ namespace FensaNo {
         private void qry_OnEventAfterTransaction(object sender, EventArgs e, QryRow qryRow, ref bool uResult) {
             // Item rows are removed only on delete. Inserts and updates write them in
             // qry_OnEventAfterExecute via saveDetail.
-            if (qryRow.EventQty == EventQty.qryRowDelete) {
+            if (qryRow.EventQty == EventQty.Delete) {
                 string sql = "delete from SubscriptionBondItems where ParentGUID = " +
                     ArbDBConvert.quotedGuid(qryRow.GUID);
                 con.execSQL(sql);
@@ -316,7 +316,7 @@ namespace FensaNo {
         }
         private void fullSubscription(string subscriptionGUID, int row){
             try {
-                if(!subscriptionGUID.Equals(Const.guidEmpty)) {
+                if(!subscriptionGUID.Equals(ArbGlobal.nullGUID)) {
                     //التأكد من العملية
                     if(editCustomers.isClear()) {
                         setSubscriptionGrid(row, null);
@@ -369,7 +369,7 @@ namespace FensaNo {
                 where SubscriptionGUID = " + ArbDBConvert.quotedGuid(subItems.matGUID) + @" and 
                     SubscriptionBonds.CustomerGUID = " + ArbDBConvert.quotedGuid(editCustomers.GuidValue);
             //في حال التعديل
-            if(!qry.GuidValue.Equals(Const.guidEmpty)) {
+            if(!qry.GuidValue.Equals(ArbGlobal.nullGUID)) {
                 query += " and SubscriptionBonds.GUID <> " + ArbDBConvert.quotedGuid(qry.GuidValue);
             }
 
@@ -388,15 +388,15 @@ namespace FensaNo {
             this.reloadDetail(qryRow.GUID);
             reloadTotal();
             if (checkIsExport.isChecked()) {
-                qry.setAllTemp(ArbDBClass.PowerTemp.State1);
+                qry.setAllTemp(ArbDBClass.PowerTemp.Block);
             }
             else {
-                qry.setAllTemp(ArbDBClass.PowerTemp.State0);
+                qry.setAllTemp(ArbDBClass.PowerTemp.None);
             }
         }
         private void reloadDetail(string parentGUID) {
             try {
-                if (parentGUID.Equals(Const.guidEmpty)) {
+                if (parentGUID.Equals(ArbGlobal.nullGUID)) {
                     gridItems.setRowCount(1);
                     return;
                 }
@@ -702,7 +702,7 @@ namespace FensaNo {
                 return null;
             }
             AppClass.SubItems mats = (AppClass.SubItems)gridItems[0, row].Value;
-            if (mats.matGUID.Equals(Const.guidEmpty)) {
+            if (mats.matGUID.Equals(ArbGlobal.nullGUID)) {
                 return null;
             }
             return mats;
@@ -738,7 +738,7 @@ namespace FensaNo {
             return ArbConvert.Str(gridItems[IndexColNotes, row].Value);
         }
         private void qry_OnEventAfterExecute(object sender, EventArgs e, QryRow qryRow, ref bool uResult) {
-            if (qryRow.EventQty != EventQty.qryRowDelete) {
+            if (qryRow.EventQty != EventQty.Delete) {
                 saveDetail(qryRow.GUID);
             }
         }
@@ -811,9 +811,9 @@ namespace FensaNo {
                 editCustomers.FocusThread();
                 // A GUID passed in before showing opens that bond once, then the GUID is cleared
                 // so it is not reopened.
-                if(this.GuidValue != Const.guidEmpty) {
+                if(this.GuidValue != ArbGlobal.nullGUID) {
                     this.qry.getRowAuto(GuidValue);
-                    this.GuidValue = Const.guidEmpty;
+                    this.GuidValue = ArbGlobal.nullGUID;
                 }
             }
             catch (Exception exp) {
@@ -826,7 +826,7 @@ namespace FensaNo {
                     if (gridItems[0, property.row].Value is AppClass.SubItems) {
                         AppClass.SubItems subscriptions = (AppClass.SubItems)gridItems[0, property.row].Value;
                         if (subscriptions != null) {
-                            if (!subscriptions.matGUID.Equals(Const.guidEmpty)) {
+                            if (!subscriptions.matGUID.Equals(ArbGlobal.nullGUID)) {
                                 ArbPluginGlobal.showForm("card_subscriptions", subscriptions.matGUID, this);
                             }
                         }
@@ -921,7 +921,7 @@ namespace FensaNo {
         public string getEmailCust() {
             string custGUID = editCustomers.getGUID();
             // An empty return means there is no customer to email.
-            if (custGUID.Equals(Const.guidEmpty)) {
+            if (custGUID.Equals(ArbGlobal.nullGUID)) {
                 return "";
             }
             return conSync().getValueStr("Customers", "Email", "GUID = " + ArbDBConvert.quotedGuid(custGUID), "");

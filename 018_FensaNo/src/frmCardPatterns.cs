@@ -322,7 +322,7 @@ namespace FensaNo
             this.editDefTax.TabIndex = 9;
             this.editDefTax.Text = "0";
             this.editDefTax.TitleLabel = "Default Tax";
-            this.editDefTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editDefTax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editDefExtra
             // 
@@ -336,7 +336,7 @@ namespace FensaNo
             this.editDefExtra.TabIndex = 10;
             this.editDefExtra.Text = "0";
             this.editDefExtra.TitleLabel = "Default Extra";
-            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editDefExtra.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editDefDisc
             // 
@@ -350,7 +350,7 @@ namespace FensaNo
             this.editDefDisc.TabIndex = 11;
             this.editDefDisc.Text = "0";
             this.editDefDisc.TitleLabel = "Default Disc";
-            this.editDefDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editDefDisc.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editDefVatAcc
             // 

@@ -182,7 +182,7 @@ namespace FensaNo
             this.editPrice.TabIndex = 5;
             this.editPrice.Text = "0";
             this.editPrice.TitleLabel = "Price";
-            this.editPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fmtFloat;
+            this.editPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editType
             // 
@@ -216,7 +216,7 @@ namespace FensaNo
             this.arbDBTextBox1.TabIndex = 4;
             this.arbDBTextBox1.Text = "0";
             this.arbDBTextBox1.TitleLabel = "Qty";
-            this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.fmtInteger;
+            this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editTaxes
             // 

@@ -63,7 +63,7 @@ namespace FensaNo
             this.panelTotal.Location = new System.Drawing.Point(0, 359);
             this.panelTotal.Name = "panelTotal";
             this.panelTotal.Size = new System.Drawing.Size(654, 45);
-            this.panelTotal.StyleForm = SolveRix.ArbClass.StyleForm.General;
+            this.panelTotal.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.panelTotal.TabIndex = 1521;
             // 
             // arbPanel4
@@ -74,7 +74,7 @@ namespace FensaNo
             this.arbPanel4.Location = new System.Drawing.Point(0, 0);
             this.arbPanel4.Name = "arbPanel4";
             this.arbPanel4.Size = new System.Drawing.Size(124, 45);
-            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.General;
+            this.arbPanel4.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel4.TabIndex = 153;
             // 
             // butAll
@@ -91,7 +91,7 @@ namespace FensaNo
             this.butAll.TabIndex = 42;
             this.butAll.Text = "All the bills";
             this.butAll.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butAll.TypeImage = SolveRix.ArbClass.TypeImage.SaveClose;
+            this.butAll.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butAll.UseVisualStyleBackColor = true;
             this.butAll.OnClickPrint += new QuasaLin.ArbDBClass.EventPrint(this.butAll_OnClickPrint);
             // 
@@ -103,7 +103,7 @@ namespace FensaNo
             this.arbPanel5.Location = new System.Drawing.Point(534, 0);
             this.arbPanel5.Name = "arbPanel5";
             this.arbPanel5.Size = new System.Drawing.Size(120, 45);
-            this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.General;
+            this.arbPanel5.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel5.TabIndex = 154;
             // 
             // butCancel
@@ -134,7 +134,7 @@ namespace FensaNo
             this.arbPanel1.Location = new System.Drawing.Point(0, 0);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(654, 359);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.General;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 1522;
             // 
             // editTotalClose
@@ -183,7 +183,7 @@ namespace FensaNo
             this.buttonReload.TabIndex = 146;
             this.buttonReload.Text = "Refresh";
             this.buttonReload.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonReload.TypeImage = SolveRix.ArbClass.TypeImage.Update;
+            this.buttonReload.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonReload.UseVisualStyleBackColor = true;
             this.buttonReload.Click += new System.EventHandler(this.buttonReload_Click);
             // 
@@ -276,7 +276,7 @@ namespace FensaNo
             this.MinimizeBox = false;
             this.Name = "frmMigrateSubscriptions";
             this.Text = "Merging subscriptions";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Reports;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Report;
             this.OnReloadSize += new SolveRix.ArbClass.EventReloadSize(this.frmMigrateSubscriptions_OnReloadSize);
             this.panelTotal.ResumeLayout(false);
             this.arbPanel4.ResumeLayout(false);

@@ -74,7 +74,7 @@ namespace FensaNo {
 			this.panelButton.Location = new System.Drawing.Point(0, 287);
 			this.panelButton.Name = "panelButton";
 			this.panelButton.Size = new System.Drawing.Size(454, 46);
-			this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.GradientForm;
+			this.panelButton.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
 			this.panelButton.TabIndex = 1521;
 			// 
 			// buttonClose
@@ -89,7 +89,7 @@ namespace FensaNo {
 			this.buttonClose.TabIndex = 4;
 			this.buttonClose.Text = "Cancel";
 			this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.ImageClose;
+			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Close;
 			this.buttonClose.UseVisualStyleBackColor = true;
 			this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
 			// 
@@ -105,7 +105,7 @@ namespace FensaNo {
 			this.buttonOK.TabIndex = 0;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.ImageSave;
+			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Save;
 			this.buttonOK.UseVisualStyleBackColor = true;
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
@@ -153,7 +153,7 @@ namespace FensaNo {
 			this.Name = "frmOptionsSubscription";
 			this.RegName = "OptionsDesktop";
 			this.Text = "Subscription settings";
-			this.TypeIcon = SolveRix.ArbClass.TypeIcon.icPrivilege;
+			this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
 			this.panelButton.ResumeLayout(false);
 			this.arbPanel2.ResumeLayout(false);
 			this.arbPanel1.ResumeLayout(false);

@@ -1,4 +1,4 @@
-using ArbClass;
+using static SolveRix.ArbClass;
 using QuasaLin;
 using SolveRix;
 using System;

@@ -27,7 +27,7 @@ namespace SelveRio
                 var file = ArbFiles.PathHelp;
                 // Non-Arabic languages get the English file; the name is appended directly, so
                 // PathHelp must end with a separator.
-                if (this.Lang.defType == ArbClass.LanguageType.Ar) { file += "new_ar.txt"; }
+                if (this.Lang.defType == ArbClass.LanguageType.EngToArb) { file += "new_ar.txt"; }
                 else { file += "new_en.txt"; }
                 // A missing file leaves the box empty without logging.
                 if (File.Exists(file))

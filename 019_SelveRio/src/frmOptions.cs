@@ -912,7 +912,7 @@ namespace SelveRio
                     ArbPluginSMS pluginSMS = new ArbPluginSMS();
                     // The all-zero GUID passed here means the test is not tied to any stored
                     // record.
-                    pluginSMS.sendSMS(con, "00000000-0000-0000-0000-000000000000", phone, stringMessage, ArbPluginClass.TypeSMS.Custom);
+                    pluginSMS.sendSMS(con, "00000000-0000-0000-0000-000000000000", phone, stringMessage, ArbPluginClass.TypeSMS.None);
                 }
             } catch (Exception ex) {
                 ArbGlobal.addError("SelveRio061", ex);
@@ -1169,7 +1169,7 @@ namespace SelveRio
             this.editPhoneLengthDef.TabIndex = 1032;
             this.editPhoneLengthDef.Text = "0";
             this.editPhoneLengthDef.TitleLabel = "Size of phone numbers";
-            this.editPhoneLengthDef.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editPhoneLengthDef.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editCountAdditionalCode
             // 
@@ -1181,7 +1181,7 @@ namespace SelveRio
             this.editCountAdditionalCode.TabIndex = 1033;
             this.editCountAdditionalCode.Text = "0";
             this.editCountAdditionalCode.TitleLabel = "The number of digits for the additional code";
-            this.editCountAdditionalCode.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editCountAdditionalCode.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editMaximumImageSize
             // 
@@ -1193,7 +1193,7 @@ namespace SelveRio
             this.editMaximumImageSize.TabIndex = 1034;
             this.editMaximumImageSize.Text = "0";
             this.editMaximumImageSize.TitleLabel = "Maximum image size";
-            this.editMaximumImageSize.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editMaximumImageSize.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // pageBills
             // 
@@ -1217,7 +1217,7 @@ namespace SelveRio
             this.editLimitAmountAlert.TabIndex = 1031;
             this.editLimitAmountAlert.Text = "0";
             this.editLimitAmountAlert.TitleLabel = "Alert when the amount exceeds the upper limit";
-            this.editLimitAmountAlert.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editLimitAmountAlert.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // listOptionBills
             // 
@@ -1607,7 +1607,7 @@ namespace SelveRio
             this.editShowDecimalPrice.TabIndex = 1031;
             this.editShowDecimalPrice.Text = "0";
             this.editShowDecimalPrice.TitleLabel = "Decimal number of price";
-            this.editShowDecimalPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editShowDecimalPrice.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editShowDecimalQty
             // 
@@ -1619,7 +1619,7 @@ namespace SelveRio
             this.editShowDecimalQty.TabIndex = 1032;
             this.editShowDecimalQty.Text = "0";
             this.editShowDecimalQty.TitleLabel = "Decimal number of quantity";
-            this.editShowDecimalQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editShowDecimalQty.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // editAccGoodsLast
             // 
@@ -1689,7 +1689,7 @@ namespace SelveRio
             this.editPointsTie.TabIndex = 1037;
             this.editPointsTie.Text = "0";
             this.editPointsTie.TitleLabel = "Points Tie";
-            this.editPointsTie.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editPointsTie.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // pageNotifications
             // 
@@ -1763,7 +1763,7 @@ namespace SelveRio
             this.editShowMaxSearch.TabIndex = 80;
             this.editShowMaxSearch.Text = "0";
             this.editShowMaxSearch.TitleLabel = "Number of search cells";
-            this.editShowMaxSearch.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Intager;
+            this.editShowMaxSearch.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             // 
             // listReportDefault
             // 
@@ -2315,7 +2315,7 @@ namespace SelveRio
             this.editPrintersRunRefresh.TabIndex = 93;
             this.editPrintersRunRefresh.Text = "0";
             this.editPrintersRunRefresh.TitleLabel = "Time to update the print server";
-            this.editPrintersRunRefresh.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editPrintersRunRefresh.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editAllowedPrintMax
             // 
@@ -2327,7 +2327,7 @@ namespace SelveRio
             this.editAllowedPrintMax.TabIndex = 131;
             this.editAllowedPrintMax.Text = "0";
             this.editAllowedPrintMax.TitleLabel = "The number of print times allowed at one time";
-            this.editAllowedPrintMax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editAllowedPrintMax.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editAccuracyExportPDF
             // 
@@ -2339,7 +2339,7 @@ namespace SelveRio
             this.editAccuracyExportPDF.TabIndex = 1037;
             this.editAccuracyExportPDF.Text = "2";
             this.editAccuracyExportPDF.TitleLabel = "PDF export accuracy";
-            this.editAccuracyExportPDF.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Double;
+            this.editAccuracyExportPDF.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // checkUseLatinPrintAll
             // 
@@ -2451,7 +2451,7 @@ namespace SelveRio
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Error;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -2492,7 +2492,7 @@ namespace SelveRio
             this.MaximizeBox = false;
             this.Name = "frmOptions";
             this.Text = "Setting";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Computer;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
             this.Load += new System.EventHandler(this.frmOptions_Load);
             this.Shown += new System.EventHandler(this.frmOptions_Shown);
             this.arbPanel1.ResumeLayout(false);
@@ -2531,7 +2531,7 @@ namespace SelveRio
         #endregion
         public BranchsEdit editCompanyDef;
         private SolveRix.ArbTextBox editPointsTie;
-        private System.Windows.Forms.BackgroundWorker workerSave;
+        private System.ComponentModel.BackgroundWorker workerSave;
         private SolveRix.ArbTextBox editUrlSMS;
         private SolveRix.ArbTextBox editCountryCodeSMS;
         private SolveRix.ArbLabel textRegisterSMS;

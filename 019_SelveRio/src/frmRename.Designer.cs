@@ -54,7 +54,7 @@ namespace SelveRio
             this.panelButtonSmart.Location = new System.Drawing.Point(0, 433);
             this.panelButtonSmart.Name = "panelButtonSmart";
             this.panelButtonSmart.Size = new System.Drawing.Size(574, 43);
-            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Dialog_Color;
+            this.panelButtonSmart.StyleForm = SolveRix.ArbClass.StyleForm.Total;
             this.panelButtonSmart.TabIndex = 112;
             // 
             // checkUsePartialTranslations

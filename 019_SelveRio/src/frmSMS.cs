@@ -52,7 +52,7 @@ namespace SelveRio
                         if (!pMobile.Equals(""))
                         {
                             ArbPluginSMS sms = new ArbPluginSMS();
-                            sms.sendSMS(con, "00000000-0000-0000-0000-000000000000", pMobile, pMessage, ArbPluginClass.TypeSMS.SMS);
+                            sms.sendSMS(con, "00000000-0000-0000-0000-000000000000", pMobile, pMessage, ArbPluginClass.TypeSMS.None);
                         }
                         cur.moveToNext();
                     }

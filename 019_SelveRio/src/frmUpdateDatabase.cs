@@ -77,10 +77,10 @@ namespace SelveRio
 
             // Upload defaults on only for a Master connection and download only for Local, so one
             // machine never does both by default.
-            checkUploadImage.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Master;
-            checkDownloadImage.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Local;
+            checkUploadImage.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Server;
+            checkDownloadImage.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Client;
 
-            checkUploadReport.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Master;
+            checkUploadReport.Checked = ArbGlobal.infoDB.typeConnection == ArbClass.TypeConnection.Server;
 
             // A server newer than this program turns off record upgrading by default, so an older
             // build does not rewrite a newer schema.
@@ -354,7 +354,7 @@ namespace SelveRio
             this.buttonOK.TabIndex = 1;
             this.buttonOK.Text = "Refresh";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Total;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Refresh;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 

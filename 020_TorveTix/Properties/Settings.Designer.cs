@@ -1,6 +1,6 @@
 namespace TorveTix.Properties {
 
-    /// <summary>The program's user settings: the licence serial that Program.Main checks.</summary>
+    /// <summary>The program's user settings: the licence serial that Program.Main checks, and the LMS address.</summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.0.0.0")]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
@@ -22,6 +22,19 @@ namespace TorveTix.Properties {
             }
             set {
                 this["serial"] = value;
+            }
+        }
+
+        /// <summary>The LMS site (Help > LMS, Sync LMS); it points at this machine unless set otherwise.</summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/moodle/")]
+        public string urlLMS {
+            get {
+                return ((string)(this["urlLMS"]));
+            }
+            set {
+                this["urlLMS"] = value;
             }
         }
     }

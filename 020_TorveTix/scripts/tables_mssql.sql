@@ -31,12 +31,15 @@ CREATE TABLE [Accounts] (
   [Notes] nvarchar(max) DEFAULT '',
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
+  [CashAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [CustAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [ID] float DEFAULT 0,
   [IsForceCostCenter] bit DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [IsUseTieDef] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
   [SecurityID] int DEFAULT 0,
+  [SupplierAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [UseCurrencyID] int DEFAULT 0,
   [UseTieID] int DEFAULT 0,
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
@@ -300,6 +303,7 @@ CREATE TABLE [BillsPatterns] (
   [DefAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefBankAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefBillAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefCardAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefCashAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefCostAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefCostGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -307,7 +311,9 @@ CREATE TABLE [BillsPatterns] (
   [DefCurrencyGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefDiscAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefExtraAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefGiftAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefGroupGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefPaypalAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefPrice] int DEFAULT 0,
   [DefStoreAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefStoreGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -388,6 +394,7 @@ CREATE TABLE [BillsPatterns] (
   [IsUseDiscRatio] bit DEFAULT 0,
   [IsUseExtraRatio] bit DEFAULT 0,
   [IsUseTaxRatio] bit DEFAULT 0,
+  [IsUserPoint] bit DEFAULT 0,
   [IsVAT] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
   [PrintInfo] nvarchar(max) DEFAULT '',
@@ -433,6 +440,36 @@ CREATE TABLE [BondsPatterns] (
   [Notes] nvarchar(max) DEFAULT '',
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
+  [AccountGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Color1] int DEFAULT 0,
+  [Color2] int DEFAULT 0,
+  [DefAccFaceGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefCostGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefVatAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Delay] float DEFAULT 0,
+  [Extra] float DEFAULT 0,
+  [IsAllowModifiedDate] bit DEFAULT 0,
+  [IsAllowModifiedTime] bit DEFAULT 0,
+  [IsAutoPostingAccounts] bit DEFAULT 0,
+  [IsCalVAT] bit DEFAULT 0,
+  [IsCostAccBoth] bit DEFAULT 0,
+  [IsCostCenter] bit DEFAULT 0,
+  [IsDeleteFinal] bit DEFAULT 0,
+  [IsFieldBalance] bit DEFAULT 0,
+  [IsFieldContraAcc] bit DEFAULT 0,
+  [IsFieldCurrency] bit DEFAULT 0,
+  [IsFieldEquivalent] bit DEFAULT 0,
+  [IsFieldNotes] bit DEFAULT 0,
+  [IsFieldTie] bit DEFAULT 0,
+  [IsFieldVATRate] bit DEFAULT 0,
+  [IsFieldVATValue] bit DEFAULT 0,
+  [IsMandatoryNumberRegester] bit DEFAULT 0,
+  [IsNotChangeAccount] bit DEFAULT 0,
+  [IsReadOnlyVAT] bit DEFAULT 0,
+  [IsShowAccInfo] bit DEFAULT 0,
+  [IsShowEditor] bit DEFAULT 0,
+  [IsShowNumberRegester] bit DEFAULT 0,
+  [Salary] float DEFAULT 0,
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
@@ -488,7 +525,7 @@ CREATE TABLE [Branchs] (
   [TaxSystem] int DEFAULT 0,
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [VatNumber] nvarchar(250) DEFAULT '',
-  [WebUrl] nvarchar(250) DEFAULT ''
+  [WebURL] nvarchar(250) DEFAULT ''
 )
 GO
 CREATE TABLE [CallLog] (
@@ -1043,9 +1080,9 @@ CREATE TABLE [MaterialAccountGroups] (
   [Notes] nvarchar(max) DEFAULT '',
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
-  [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
+  [SecurityID] int DEFAULT 0,
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
 )
 GO
@@ -1613,6 +1650,17 @@ CREATE TABLE [PosBondsPatterns] (
   [Notes] nvarchar(max) DEFAULT '',
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
+  [DefVatAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [IsCalVAT] bit DEFAULT 0,
+  [IsDeleteFinal] bit DEFAULT 0,
+  [IsFieldCredit] bit DEFAULT 0,
+  [IsFieldNotes] bit DEFAULT 0,
+  [IsFieldVATRate] bit DEFAULT 0,
+  [IsFieldVATValue] bit DEFAULT 0,
+  [IsNotChangeAccount] bit DEFAULT 0,
+  [IsReadOnlyVAT] bit DEFAULT 0,
+  [IsShowEditor] bit DEFAULT 0,
+  [IsShowNumberRegester] bit DEFAULT 0,
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
@@ -1993,6 +2041,20 @@ CREATE TABLE [Serial] (
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
 )
 GO
+CREATE TABLE [SerialNumbers] (
+  [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
+  [Number] int DEFAULT 0,
+  [ItemsGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [OutGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [PosGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Serial] nvarchar(250) DEFAULT '',
+  [SecurityID] int DEFAULT 0,
+  [IsRecycleBin] bit DEFAULT 0,
+  [ModifiedDate] datetime DEFAULT getdate(),
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+)
+GO
 CREATE TABLE [Shifts] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
   [Number] int DEFAULT 0,
@@ -2078,8 +2140,31 @@ GO
 CREATE TABLE [StoresPos] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
   [Number] int DEFAULT 0,
+  [Barcode] nvarchar(250) DEFAULT '',
+  [Barcode2] nvarchar(250) DEFAULT '',
+  [Code] nvarchar(250) DEFAULT '',
+  [Color] int DEFAULT 0,
+  [Consumer] float DEFAULT 0,
+  [Consumer2] float DEFAULT 0,
+  [CurrencyGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [CurrencyVal] float DEFAULT 1,
+  [DefUnit] int DEFAULT 0,
+  [Distributor] float DEFAULT 0,
+  [Distributor2] float DEFAULT 0,
+  [GroupGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [IncQty] float DEFAULT 0,
+  [IsView] bit DEFAULT 1,
+  [IsViewPos] bit DEFAULT 0,
+  [LastCurrencyVal] float DEFAULT 0,
+  [LatinName] nvarchar(250) DEFAULT '',
   [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [StoreGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [Name] nvarchar(250) DEFAULT '',
+  [Ord] int DEFAULT 0,
+  [Qty] float DEFAULT 0,
+  [QtyPos] float DEFAULT 0,
+  [StoreGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Type] int DEFAULT 0,
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
 )
 GO
 CREATE TABLE [SubscriptionBondItems] (
@@ -2168,6 +2253,7 @@ CREATE TABLE [SubscriptionsPatterns] (
   [IsFieldExtraValue] bit DEFAULT 0,
   [IsFieldNotes] bit DEFAULT 0,
   [IsFieldTotal] bit DEFAULT 0,
+  [IsFieldTotalFinal] bit DEFAULT 0,
   [IsFieldVATRate] bit DEFAULT 0,
   [IsFieldVATValue] bit DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
@@ -2228,11 +2314,11 @@ CREATE TABLE [Taxes] (
   [Notes] nvarchar(max) DEFAULT '',
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
-  [Price] float DEFAULT 0,
-  [Type] int DEFAULT 0,
-  [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
+  [Price] float DEFAULT 0,
+  [SecurityID] int DEFAULT 0,
+  [Type] int DEFAULT 0,
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
 )
 GO

@@ -31,7 +31,7 @@ namespace TorveTix
 
             var content = new FormUrlEncodedContent(values);
 
-            var response = await client.PostAsync("http://192.168.1.12/moodle/api/1.0/listOfStudents/", content);
+            var response = await client.PostAsync(Properties.Settings.Default.urlLMS + "api/1.0/listOfStudents/", content);
 
             var responseString = await response.Content.ReadAsStringAsync();
 
@@ -79,7 +79,7 @@ namespace TorveTix
 
             content = new FormUrlEncodedContent(values);
 
-            response = await client.PostAsync("http://192.168.1.12/moodle/api/1.0/listOfEmploy/", content);
+            response = await client.PostAsync(Properties.Settings.Default.urlLMS + "api/1.0/listOfEmploy/", content);
 
             responseString = await response.Content.ReadAsStringAsync();
 
@@ -110,7 +110,7 @@ namespace TorveTix
 
             content = new FormUrlEncodedContent(values);
 
-            response = await client.PostAsync("http://192.168.1.12/moodle/api/1.0/listOfCS/", content);
+            response = await client.PostAsync(Properties.Settings.Default.urlLMS + "api/1.0/listOfCS/", content);
 
             responseString = await response.Content.ReadAsStringAsync();
 

@@ -11,11 +11,6 @@ namespace TorveTix
     /// </summary>
     public class webview : ArbPluginForm
     {
-        /// <summary>
-        /// The site's address; getStudentsAsync reads its API under the same address.
-        /// </summary>
-        private const string urlLMS = "http://192.168.1.12/moodle/";
-
         private Microsoft.Web.WebView2.WinForms.WebView2 webViewLMS;
         private System.ComponentModel.IContainer components = null;
 
@@ -28,7 +23,7 @@ namespace TorveTix
         {
             try
             {
-                webViewLMS.Source = new Uri(urlLMS);
+                webViewLMS.Source = new Uri(Properties.Settings.Default.urlLMS);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,3 @@
+namespace SelveRio {
+ public class frmRecyclingDatabase : DorleVel.ArbPluginForm { public bool isRebuildEnable; }
+}

@@ -265,6 +265,12 @@ namespace DorleVel
             menuList.Add(menu);
         }
 
+        public void addMenu(ArbPluginMenu menu, bool isVisible)
+        {
+            menu.isVisible = isVisible;
+            addMenu(menu);
+        }
+
         public void addMenuParent(ArbPluginMenu menu)
         {
             menu.type = MenuType.Button;

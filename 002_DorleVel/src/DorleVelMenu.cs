@@ -14,7 +14,7 @@ namespace DorleVel
         public string Parent = "";
         public string Tag = "";
         public string Shortcut = "";
-        public event ArEventPlugin Click = null;
+        public ArEventPlugin Click = null;
 
         public delegate void ArEventPlugin(object sender, EventArgs e, MenuClick menuClick);
         public Keys ShortcutKeys = Keys.None;

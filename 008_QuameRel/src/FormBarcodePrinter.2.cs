@@ -7,7 +7,6 @@ using System.Threading;
 
 using QuasaLin;
 using SolveRix;
-using ArbExtra;
 using DorleVel;
 
 namespace QuameRel

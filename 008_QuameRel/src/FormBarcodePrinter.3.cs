@@ -1,6 +1,5 @@
 namespace QuameRel {
     using QuasaLin;
-    using ArbExtra;
     using SolveRix;
     using System;
     using System.Drawing;

@@ -5,7 +5,7 @@ using DorleVel;
 using SolveRix;
 using QuasaLin;
 using System.Drawing.Printing;
-using SolveRix.ArbClass;
+using static SolveRix.ArbClass;
 
 namespace QuameRel
 {

@@ -1,4 +1,4 @@
-using MiderexBarcodeCoder;
+using BarcodeLib;
 using QuasaLin;
 using DorleVel;
 using SolveRix;

@@ -6,7 +6,7 @@ using System.Windows.Forms ;
 
 using QuasaLin ;
 using SolveRix ;
-using QuasaLin.ArbDBClass ;
+using static QuasaLin.ArbDBClass ;
 using DorleVel ;
 
 namespace SolbeNor
@@ -212,7 +212,7 @@ namespace SolbeNor
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.Int32;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";

@@ -279,8 +279,8 @@ namespace SolbeNor
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtString;
-            this.editCurrency.DefaultValue = ((object)(0));
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
+            this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
             this.editCurrency.FieldData = "CurrencyGUID";
@@ -318,7 +318,7 @@ namespace SolbeNor
             this.editCurrencyVal.TabIndex = 1016;
             this.editCurrencyVal.Text = "1";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.teDouble;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editName
             // 
@@ -600,7 +600,7 @@ namespace SolbeNor
             this.editTotalCost.TabIndex = 4008;
             this.editTotalCost.Text = "0";
             this.editTotalCost.TitleLabel = "Total cost";
-            this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.teDouble;
+            this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // butPrintBottom
             // 
@@ -622,7 +622,7 @@ namespace SolbeNor
             this.butPrintBottom.TabIndex = 136;
             this.butPrintBottom.Text = "Print";
             this.butPrintBottom.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butPrintBottom.TypeImage = SolveRix.ArbClass.TypeImage.Bottom;
+            this.butPrintBottom.TypeImage = SolveRix.ArbClass.TypeImage.Print;
             this.butPrintBottom.UseVisualStyleBackColor = true;
             // 
             // butSaveBottom
@@ -640,7 +640,7 @@ namespace SolbeNor
             this.butSaveBottom.TabIndex = 135;
             this.butSaveBottom.Text = "Save";
             this.butSaveBottom.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.butSaveBottom.TypeImage = SolveRix.ArbClass.TypeImage.Send;
+            this.butSaveBottom.TypeImage = SolveRix.ArbClass.TypeImage.Save;
             this.butSaveBottom.UseVisualStyleBackColor = true;
             // 
             // checkFactorQty

@@ -4,6 +4,7 @@ using SolveRix;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using static DorleVel.ArbPluginClass;
 namespace SolbeNor
 {
     /// <summary>
@@ -619,7 +620,7 @@ namespace SolbeNor
             this.editCountForms.TabIndex = 1019;
             this.editCountForms.Text = "1";
             this.editCountForms.TitleLabel = "Count of forms";
-            this.editCountForms.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeInteger;
+            this.editCountForms.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
             this.editCountForms.TextChanged += new System.EventHandler(this.editCountForms_TextChanged);
 
             this.editNotes.FieldData = "Notes";
@@ -678,13 +679,13 @@ namespace SolbeNor
             this.editCurrencyVal.TabIndex = 1026;
             this.editCurrencyVal.Text = "1";
             this.editCurrencyVal.TitleLabel = "Tie";
-            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeInteger;
+            this.editCurrencyVal.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
 
             this.editCurrency.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
             this.editCurrency.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.editCurrency.ColorEnter = System.Drawing.Color.Azure;
             this.editCurrency.ColorLeave = System.Drawing.Color.White;
-            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.TDataCurrency;
+            this.editCurrency.DataType = QuasaLin.ArbDBClass.TDataType.dtGuid;
             this.editCurrency.DefaultValue = 0;
             this.editCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.editCurrency.FieldCode = "Code";
@@ -829,7 +830,7 @@ namespace SolbeNor
             this.editTotalCost.TabIndex = 1027;
             this.editTotalCost.Text = "0";
             this.editTotalCost.TitleLabel = "Total cost";
-            this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypePrice;
+            this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
 
             this.editUnitCost.DefaultValue = "1";
             this.editUnitCost.FieldData = "TotalCost";
@@ -842,7 +843,7 @@ namespace SolbeNor
             this.editUnitCost.TabIndex = 1028;
             this.editUnitCost.Text = "0";
             this.editUnitCost.TitleLabel = "Unit cost";
-            this.editUnitCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypePrice;
+            this.editUnitCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
 
             this.buttonInputBill.ColorGradationTopForm = System.Drawing.Color.White;
             this.buttonInputBill.ColorGradationTopTo = System.Drawing.Color.White;
@@ -988,7 +989,7 @@ namespace SolbeNor
             this.editBillInGUID.TabIndex = 2005;
             this.editBillInGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillInGUID.TitleLabel = "Notes";
-            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeGuid;
+            this.editBillInGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editBillInGUID.Visible = false;
 
             this.editBillOutGUID.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -1001,7 +1002,7 @@ namespace SolbeNor
             this.editBillOutGUID.TabIndex = 2006;
             this.editBillOutGUID.Text = "00000000-0000-0000-0000-000000000000";
             this.editBillOutGUID.TitleLabel = "Notes";
-            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeGuid;
+            this.editBillOutGUID.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.ID;
             this.editBillOutGUID.Visible = false;
 
             this.butSaveBottom.ColorGradationTopForm = System.Drawing.Color.White;
@@ -1051,7 +1052,7 @@ namespace SolbeNor
             this.arbDBTextBox1.TabIndex = 1030;
             this.arbDBTextBox1.Text = "0";
             this.arbDBTextBox1.TitleLabel = "Production time";
-            this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TypeDate;
+            this.arbDBTextBox1.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Number;
 
             this.checkFactorQty.FieldData = "IsFactorQty";
             this.checkFactorQty.Location = new System.Drawing.Point(229, 8);

@@ -202,7 +202,7 @@ namespace SolbeNor
 			this.buttonOK.TabIndex = 1;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Apply;
+			this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
 			this.buttonOK.UseVisualStyleBackColor = true;
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
@@ -218,7 +218,7 @@ namespace SolbeNor
 			this.buttonClose.TabIndex = 5;
 			this.buttonClose.Text = "Cancel";
 			this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Undo;
+			this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
 			this.buttonClose.UseVisualStyleBackColor = true;
 			this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
 			// 
@@ -236,7 +236,7 @@ namespace SolbeNor
 			this.editTotalCost.TabIndex = 4009;
 			this.editTotalCost.Text = "0";
 			this.editTotalCost.TitleLabel = "Total cost";
-			this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.TEdPrice;
+			this.editTotalCost.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Price;
 			// 
 			// checkFactorQty
 			// 

@@ -272,7 +272,7 @@ namespace SolbeNor
             this.buttonClose.TabIndex = 4;
             this.buttonClose.Text = "Cancel";
             this.buttonClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.cancel;
+            this.buttonClose.TypeImage = SolveRix.ArbClass.TypeImage.Cancel;
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
@@ -288,7 +288,7 @@ namespace SolbeNor
             this.buttonOK.TabIndex = 0;
             this.buttonOK.Text = "OK";
             this.buttonOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.okd;
+            this.buttonOK.TypeImage = SolveRix.ArbClass.TypeImage.Ok;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
@@ -416,7 +416,7 @@ namespace SolbeNor
             this.Name = "frmManufacturingSettings";
             this.RegName = "OptionsDesktop";
             this.Text = "Manufacturing settings";
-            this.TypeIcon = SolveRix.ArbClass.TypeIcon.all;
+            this.TypeIcon = SolveRix.ArbClass.TypeIcon.Setting;
             this.panelButton.ResumeLayout(false);
             this.arbPanel2.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);

@@ -109,7 +109,7 @@ namespace BelmeTix {
 
                             // The day number is assigned only while it is still zero, so re-saving
                             // an existing bill keeps its number.
-                            if (editNumberDay.getInt32() == 0) {
+                            if (editNumberDay.getInt() == 0) {
                                 InfoBillPos info = getInfoBill(DateTime.Now, false, true);
                                 editNumberDay.setText(info.numberDay.ToString());
                             }

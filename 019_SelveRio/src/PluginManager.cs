@@ -21,9 +21,10 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "update_the_database",
                 Text = "Update the database",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuRefreshDB_Click),
                 Image = SolveRix.ArbResources.getButRefresh(),
                 IsLastClisk = false
-            }.setEvent(menuRefreshDB_Click));
+            });
 
             addMenu(new DorleVel.ArbPluginMenu
             {
@@ -31,10 +32,11 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "setting",
                 Text = "Setting",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuSetting_Click),
                 Image = SolveRix.ArbResources.getButSetting(),
                 IsLastClisk = false,
                 IsQuickButton = true
-            }.setEvent(menuSetting_Click));
+            });
 
             addMenu(new DorleVel.ArbPluginMenu
             {
@@ -42,9 +44,10 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "report_design_editor",
                 Text = "Report Design Editor",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuReportDesignEditor_Click),
                 Image = SolveRix.ArbResources.getButDesign(),
                 IsQuickButton = true,
-            }.setEvent(menuReportDesignEditor_Click));
+            });
 
             addMenu(new DorleVel.ArbPluginMenu
             {
@@ -52,9 +55,10 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "desktop_options",
                 Text = "Options",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuOptions_Click),
                 Image = SolveRix.ArbResources.getButOptions(),
                 IsLastClisk = false
-            }.setEvent(menuOptions_Click));
+            });
 
             addSeparator("tools_main");
             addMenu(new DorleVel.ArbPluginMenu
@@ -63,10 +67,11 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "calculator",
                 Text = "Calculator",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuCalculator_Click),
                 Image = SolveRix.ArbResources.getButCalc(),
                 IsLastClisk = false,
                 IsQuickButton = true
-            }.setEvent(menuCalculator_Click));
+            });
 
             addMenu(new DorleVel.ArbPluginMenu
             {
@@ -74,8 +79,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "AnyDesk",
                 Text = "AnyDesk",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuAnyDesk_Click),
                 IsLastClisk = false
-            }.setEvent(menuAnyDesk_Click));
+            });
 
             addSeparator("tools_main");
             addMenuParent(new DorleVel.ArbPluginMenu
@@ -95,8 +101,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "rotate_year",
                 Text = "Recycle balances",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuRecyclingDatabase_Click),
                 IsLastClisk = false,
-            }.setEvent(menuRecyclingDatabase_Click);
+            };
             // Year-end recycling changes balances for every user, so it is offered only to admins,
             // and never on an offline connection where the shared database cannot be reached. The
             // menu object is built either way but added only when both conditions hold.
@@ -109,8 +116,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "rebuild",
                 Text = "Rebuild database",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuRebuildDatabase_Click),
                 IsLastClisk = false,
-            }.setEvent(menuRebuildDatabase_Click);
+            };
             // Rebuild uses the same form as recycling and carries the same gate: admin only and
             // never offline. Changing one condition without the other leaves the two entries out
             // of step.
@@ -138,8 +146,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "menuRename",
                 Text = "Rename",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuRename_Click),
                 IsLastClisk = false,
-            }.setEvent(menuRename_Click);
+            };
             // Renaming changes names the whole installation sees, so it needs view rights on
             // "setting" and an online connection.
             if (QuasaLin.ArbDBUser.isView("setting") && !SolveRix.ArbGlobal.infoDB.isConOffline1)
@@ -151,8 +160,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "sms",
                 Text = "SMS",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuSMS_Click),
                 IsLastClisk = false,
-            }.setEvent(menuSMS_Click);
+            };
             // The SMS entry appears only when an SMS URL is set; with an empty urlSMS the form has
             // nowhere to send. The check calls Equals on urlSMS, so it relies on that setting
             // never being null.
@@ -165,8 +175,9 @@ namespace SelveRio
                 Parent = "tools_main",
                 Tag = "menuExtraLibraries",
                 Text = "Extra libraries",
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuExtraLibraries_Click),
                 IsLastClisk = false,
-            }.setEvent(menuExtraLibraries_Click);
+            };
             // The main plugin form is cast to ArbFormMain to reach isSecurityExtraDLL; if that
             // form is of another type the cast throws while the menu is being built. Both the
             // "setting" view right and that check must pass.
@@ -184,7 +195,8 @@ namespace SelveRio
                 Tag = "what_new",
                 Text = "WHAT'S NEW",
                 IsLastClisk = false,
-            }.setEvent(menuNewWhat_Click), true);
+                Click = new DorleVel.ArbPluginMenu.ArEventPlugin(menuNewWhat_Click)
+            }, true);
             #endregion
 
             addSeparator("tools_main");

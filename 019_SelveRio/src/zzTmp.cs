@@ -1,3 +1,0 @@
-namespace SelveRio {
- public class frmRecyclingDatabase : DorleVel.ArbPluginForm { public bool isRebuildEnable; }
-}

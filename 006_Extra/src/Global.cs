@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
-using ArbDBFunction;
 using QuasaLin;
-using ArbGl;
 
 namespace Extra{
     /// <summary>

@@ -2,15 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using QuasaLin;
-using ArbDBFilterDetail;
-using ArbDBFunction;
 using DorleVel;
-using ArbGl;
-using ArbAPIFrame;
-using ArbAPIParameter;
-using ArbAPIValue;
 using SolveRix;
-using ArbRemoteData;
 
 namespace Extra
 {

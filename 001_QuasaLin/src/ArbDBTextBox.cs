@@ -114,6 +114,54 @@ namespace QuasaLin
             set { f_IndexRead = value; }
         }
 
+        [DefaultValueAttribute(false)]
+        public bool UseVisualStyleBackColor
+        {
+            get { return f_UseVisualStyleBackColor; }
+            set { f_UseVisualStyleBackColor = value; }
+        }
+
+        [DefaultValueAttribute(true)]
+        public bool IsNeedConvert
+        {
+            get { return f_IsNeedConvert; }
+            set { f_IsNeedConvert = value; }
+        }
+
+        [DefaultValueAttribute(FlatStyle.Standard)]
+        public FlatStyle FlatStyle
+        {
+            get { return f_FlatStyle; }
+            set { f_FlatStyle = value; }
+        }
+
+        [DefaultValueAttribute(0)]
+        public int TextWidth
+        {
+            get { return f_TextWidth; }
+            set { f_TextWidth = value; }
+        }
+
+        [DefaultValueAttribute(0)]
+        public int TextHeight
+        {
+            get { return f_TextHeight; }
+            set { f_TextHeight = value; }
+        }
+
+        [DefaultValueAttribute(SolveRix.ArbEditTextBox.CustomViewType.Text)]
+        public SolveRix.ArbEditTextBox.CustomViewType CustomView
+        {
+            get { return f_CustomView; }
+            set { f_CustomView = value; }
+        }
+
+        /// <summary>
+        /// Raised on a double click when ShowButtonType is ShowAndChange; a read-only box raises
+        /// nothing.
+        /// </summary>
+        public event EventHandler OnClickButton;
+
         String f_FieldData = "";
         MiderexDBQry f_Qry = null;
         bool enableNull = true;
@@ -127,6 +175,11 @@ namespace QuasaLin
         bool f_IsCopyForm = true;
         double f_ValueHide=0;
         int f_IndexRead=1000;
+        bool f_UseVisualStyleBackColor = false;
+        bool f_IsNeedConvert = true;
+        FlatStyle f_FlatStyle = FlatStyle.Standard;
+        int f_TextWidth = 0, f_TextHeight = 0;
+        SolveRix.ArbEditTextBox.CustomViewType f_CustomView = SolveRix.ArbEditTextBox.CustomViewType.Text;
         
         public ArbDBTextBox()
         {
@@ -137,6 +190,15 @@ namespace QuasaLin
         {
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(ArDBTextBox_KeyDown);
             this.TextChanged += new System.EventHandler(ArDBTextBox_TextChanged);
+            this.DoubleClick += new System.EventHandler(ArDBTextBox_DoubleClick);
+        }
+
+        private void ArDBTextBox_DoubleClick(object sender, System.EventArgs e)
+        {
+            if (ShowButtonType == SolveRix.ArbButtonFlatProperties.ShowButtonType.ShowAndChange && !ReadOnly && OnClickButton != null)
+            {
+                OnClickButton(this, new EventArgs());
+            }
         }
 
         private void ArDBTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

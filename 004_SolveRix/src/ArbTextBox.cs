@@ -161,6 +161,55 @@ namespace SolveRix
             }
         }
 
+        /// <summary>The English caption the language files translate; it becomes the title label.</summary>
+        [DefaultValue("")]
+        public string TextLang {
+            get { return textLang; }
+            set { textLang = value ?? ""; TitleLabel = ArbGlobal.getLang(textLang); }
+        }
+
+        [DefaultValue(null)]
+        public Label LabelValue {
+            get { return labelValue; }
+            set { labelValue = value; }
+        }
+
+        [DefaultValue(ArbButtonFlatProperties.ShowButtonType.None)]
+        public ArbButtonFlatProperties.ShowButtonType ShowButtonType {
+            get { return showButtonType; }
+            set { showButtonType = value; }
+        }
+
+        /// <summary>With it a left click on the box opens the calculator (showCalculator).</summary>
+        [DefaultValue(false)]
+        public bool IsInputCal {
+            get { return isInputCal; }
+            set { isInputCal = value; }
+        }
+
+        /// <summary>The registry name under which the calculator keeps the last value confirmed in it; empty keeps none.</summary>
+        [DefaultValue("")]
+        public string RegNameCalc {
+            get { return regNameCalc; }
+            set { regNameCalc = value ?? ""; }
+        }
+
+        /// <summary>The currency code whose banknotes the calculator shows.</summary>
+        [DefaultValue("")]
+        public string CodeCurrncy {
+            get { return codeCurrncy; }
+            set { codeCurrncy = value ?? ""; }
+        }
+
+        [DefaultValue(0)]
+        public int DecimalLength {
+            get { return decimalLength; }
+            set { decimalLength = value; }
+        }
+
+        /// <summary>Raised when the calculator closes; isEnable tells whether a value was confirmed.</summary>
+        public event ArbClass.EventEndShowCalculator OnEndShowCalculator;
+
         /// <summary>Raised on leaving the box when its text changed since it was entered.</summary>
         public event ArbClass.EventChangeText OnChangeTextLeave;
         public delegate void EventChangeEnd(object sender);
@@ -184,6 +233,11 @@ namespace SolveRix
         string textEnter = "";
         string menuCustomizeText = "";
         Keys menuCustomizeKeys = Keys.None;
+        string textLang = "", regNameCalc = "", codeCurrncy = "";
+        Label labelValue = null;
+        ArbButtonFlatProperties.ShowButtonType showButtonType = ArbButtonFlatProperties.ShowButtonType.None;
+        bool isInputCal = false;
+        int decimalLength = 0;
 
         public ArbTextBox() {
             InitializeComponent();
@@ -196,6 +250,7 @@ namespace SolveRix
             this.Enter += new System.EventHandler(this.ArbTextBox_Enter);
             this.Leave += new System.EventHandler(this.ArbTextBox_Leave);
             this.KeyPress += new KeyPressEventHandler(this.ArbTextBox_KeyPress);
+            this.MouseClick += new MouseEventHandler(this.ArbTextBox_MouseClick);
             this.ParentChanged += new System.EventHandler(this.ArbTextBox_ParentChanged);
             this.LocationChanged += new System.EventHandler(this.ArbTextBox_Changed);
             this.SizeChanged += new System.EventHandler(this.ArbTextBox_Changed);
@@ -267,6 +322,42 @@ namespace SolveRix
                 e.Handled = !(char.IsDigit(e.KeyChar) || (e.KeyChar == '-' && SelectionStart == 0)
                     || (e.KeyChar == '.' && Text.IndexOf('.') < 0));
             }
+        }
+
+        private void ArbTextBox_MouseClick(object sender, MouseEventArgs e) {
+            if (isInputCal && !ReadOnly && e.Button == MouseButtons.Left)
+                showCalculator();
+        }
+
+        /// <summary>
+        /// Opens the calculator on the value of the box and writes the confirmed value back. With
+        /// RegNameCalc an empty box starts from the last value confirmed under that name.
+        /// Cancel leaves the box as it was and returns false.
+        /// </summary>
+        public bool showCalculator() {
+            bool isEnable = false;
+            try {
+                ArbFormNumbersWindow formNumbers = new ArbFormNumbersWindow();
+                formNumbers.codeCurrncy = codeCurrncy;
+                formNumbers.TypeWindow = typeEdit == TTypeEdit.QTY ? ArbClass.TNumbersWindow.Qty
+                    : typeEdit == TTypeEdit.Number ? ArbClass.TNumbersWindow.Number : ArbClass.TNumbersWindow.Price;
+                formNumbers.inputPrice = getDouble();
+                if (formNumbers.inputPrice == 0 && !regNameCalc.Equals(""))
+                    formNumbers.inputPrice = ArbReg.registryDB.ReadDouble(regNameCalc, 0);
+                ArbFormLang owner = formParent ?? FindForm() as ArbFormLang;
+                DialogResult res = owner != null ? formNumbers.ShowDialogLang(owner) : formNumbers.ShowDialogLang();
+                if (res == DialogResult.OK) {
+                    setDouble(formNumbers.inputPrice);
+                    if (!regNameCalc.Equals(""))
+                        ArbReg.registryDB.WriteDouble(regNameCalc, formNumbers.inputPrice);
+                    isEnable = true;
+                }
+            } catch (Exception ex) {
+                ArbGlobal.addError("SolveRix2311", ex);
+            }
+            if (OnEndShowCalculator != null)
+                OnEndShowCalculator(this, new EventArgs(), isEnable);
+            return isEnable;
         }
 
         public bool isEnabled() {

@@ -141,9 +141,9 @@ namespace Extra
             this.arbPanel1.Location = new System.Drawing.Point(0, 24);
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(984, 70);
-            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Standard;
+            this.arbPanel1.StyleForm = SolveRix.ArbClass.StyleForm.Normal;
             this.arbPanel1.TabIndex = 9;
-            this.arbPanel1.TypeGradient = SolveRix.ArbClass.ArTypeGradient.Vertical;
+            this.arbPanel1.TypeGradient = SolveRix.ArbClass.ArTypeGradient.tgVertical;
             // 
             // textArabic
             // 

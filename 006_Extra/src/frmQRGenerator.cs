@@ -83,7 +83,7 @@ namespace Extra
             this.arbPanel2.Name = "arbPanel2";
             this.arbPanel2.Size = new System.Drawing.Size(683, 44);
             this.arbPanel2.TabIndex = 1521;
-            this.arbPanel2.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.Mix;
+            this.arbPanel2.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // buttonCancel
             // 
@@ -108,7 +108,7 @@ namespace Extra
             this.arbPanel1.Name = "arbPanel1";
             this.arbPanel1.Size = new System.Drawing.Size(683, 418);
             this.arbPanel1.TabIndex = 1522;
-            this.arbPanel1.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.Mix;
+            this.arbPanel1.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // arbPanel3
             // 
@@ -120,7 +120,7 @@ namespace Extra
             this.arbPanel3.Name = "arbPanel3";
             this.arbPanel3.Size = new System.Drawing.Size(411, 416);
             this.arbPanel3.TabIndex = 1522;
-            this.arbPanel3.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.Mix;
+            this.arbPanel3.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // editNotes
             // 
@@ -143,7 +143,7 @@ namespace Extra
             this.arbPanel4.Name = "arbPanel4";
             this.arbPanel4.Size = new System.Drawing.Size(270, 416);
             this.arbPanel4.TabIndex = 1523;
-            this.arbPanel4.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.Mix;
+            this.arbPanel4.TypeGradient = global::SolveRix.ArbClass.ArTypeGradient.tgClassic;
             // 
             // pictureQR
             // 

@@ -39,7 +39,7 @@ namespace RalviRostCenter
         private void FormLedgerReport_Shown(object sender, EventArgs e)
         {
             // Only when the form was opened with an account is it preselected.
-            if (!GuidValue.Equals(ArbGlobal.EMPTYGUID))
+            if (!GuidValue.Equals(ArbGlobal.nullGUID))
                 editAccounts.GuidValue = GuidValue;
         }//FormLedgerReport_Shown
 
@@ -80,7 +80,7 @@ namespace RalviRostCenter
                 string hold = editAccounts.getHold();
 
                 // The account's held currency GUID switches the currency box, unless it is empty.
-                if (!hold.Equals(ArbGlobal.EMPTYGUID) && !hold.Equals(""))
+                if (!hold.Equals(ArbGlobal.nullGUID) && !hold.Equals(""))
                     editCurrency.setGUID(hold);
             }
             catch (Exception ex)

@@ -145,7 +145,7 @@ namespace RalviRostCenter
             this.editDebit.TabIndex = 5;
             this.editDebit.Text = "0";
             this.editDebit.TitleLabel = "Debit Balance";
-            this.editDebit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Float;
+            this.editDebit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editCredit
             // 
@@ -159,7 +159,7 @@ namespace RalviRostCenter
             this.editCredit.TabIndex = 6;
             this.editCredit.Text = "0";
             this.editCredit.TitleLabel = "Credit Balance";
-            this.editCredit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Float;
+            this.editCredit.TypeEdit = SolveRix.ArbTextBox.TTypeEdit.Decimal;
             // 
             // editType
             // 

@@ -81,7 +81,11 @@ namespace QuameRel
             try
             {
                 if (barcodeBitmap == null)
+                {
                     barcodeBitmap = new Bitmap(100, 100);
+                    // A new bitmap has the screen's 96 dpi on Windows but 0 under Mono; the sizes below read it.
+                    barcodeBitmap.SetResolution(96, 96);
+                }
 
                 // Pixel sizes come from the millimetre entries at the bitmap's horizontal
                 // resolution. The height at 85 uses the same resolution.

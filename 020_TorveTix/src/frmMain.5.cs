@@ -507,6 +507,11 @@ namespace TorveTix
             return textUsername;
         }
 
+        public override void setDBText(string db)
+        {
+            textDBName.Text = "DB: " + db;
+        }
+
         private void menuLogout_Click(object sender, EventArgs e)
         {
             showLogout();

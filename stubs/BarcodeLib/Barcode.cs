@@ -134,6 +134,7 @@ namespace BarcodeLib
             int shift = Alignment == AlignmentPositions.LEFT ? 0 : Alignment == AlignmentPositions.RIGHT ? rest : rest / 2;
 
             Bitmap bmp = new Bitmap(Width, Height);
+            bmp.SetResolution(96, 96); // the screen's resolution, as a new bitmap has on Windows (Mono gives 0)
             using (Graphics g = Graphics.FromImage(bmp))
             using (SolidBrush fore = new SolidBrush(ForeColor))
             {

@@ -1,4 +1,3 @@
-using System;
 using DorleVel;
 using QuasaLin;
 
@@ -13,7 +12,6 @@ namespace RalvoRix
         public frmAccountGroups()
         {
             qry.TableName = "MaterialAccountGroups";
-            qry.OnEventBeforeCheckFields += new ArbDBClass.EventQry(qry_OnEventBeforeCheckFields);
             Name = "frmAccountGroups";
             Text = "Material Account Group";
         }
@@ -22,19 +20,6 @@ namespace RalvoRix
         {
             base.loadForm();
             openQry("material_account_groups");
-        }
-
-        private void qry_OnEventBeforeCheckFields(object sender, EventArgs e, QryRow qryRow, ref bool uResult)
-        {
-            if (qryRow.EventQty == EventQty.Delete)
-            {
-                // A group still named by a material or a materials group cannot be removed.
-                if (!qry.isCheckDelete("Materials", "MaterialAccountGroupGUID", qryRow.GUID) ||
-                    !qry.isCheckDelete("Groups", "MaterialAccountGroupGUID", qryRow.GUID))
-                {
-                    uResult = false;
-                }
-            }
         }
     }
 }

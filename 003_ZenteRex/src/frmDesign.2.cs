@@ -650,5 +650,70 @@ namespace ZenteRex {
                 refreshDesign();
             }
         }
+
+        /// <summary>
+        /// A chosen toolbox item is placed at the click point and the pointer comes back. With the
+        /// pointer, a press on a handle or the selected object starts a drag; elsewhere it selects
+        /// the object under the mouse (Ctrl adds to the selection), which can then be dragged.
+        /// </summary>
+        private void pictureDesign_MouseDown(object sender, MouseEventArgs e) {
+            try {
+                isDownKeyCtrl = (Control.ModifierKeys & Keys.Control) == Keys.Control;
+                if (indexToolbox != 0) {
+                    designManager.addObject(e.X, e.Y, indexToolbox, indexFieldName);
+                    setToolbox(0, "");
+                    refreshDesign();
+                } else if (!designManager.mouseDown(pictureDesign, e.X, e.Y)) {
+                    designManager.clickSelectObject(e.X, e.Y, isDownKeyCtrl);
+                    refreshDesign();
+                    designManager.mouseDown(pictureDesign, e.X, e.Y);
+                }
+            } catch (Exception ex) {
+                ArbGlobal.addError("MiderexDBReport0020", ex);
+            }
+        }
+
+        private void pictureDesign_MouseMove(object sender, MouseEventArgs e) {
+            designManager.mouseMove(pictureDesign, e.X, e.Y);
+        }
+
+        private void pictureDesign_MouseUp(object sender, MouseEventArgs e) {
+            if (designManager.mouseUp(pictureDesign, e.X, e.Y)) {
+                refreshDesign();
+            }
+        }
+
+        private void panelPointerObject_Click(object sender, EventArgs e) {
+            setToolbox(0, "");
+        }
+
+        private void panelTextObject_Click(object sender, EventArgs e) {
+            setToolbox(1, "");
+        }
+
+        private void panelLineObject_Click(object sender, EventArgs e) {
+            setToolbox(2, "");
+        }
+
+        private void panelBoxObject_Click(object sender, EventArgs e) {
+            setToolbox(3, "");
+        }
+
+        private void panelSpecialObject_Click(object sender, EventArgs e) {
+            setToolbox(4, "");
+        }
+
+        /// <summary>
+        /// A field of the tree is placed by the next click on the page: data fields as field objects,
+        /// company, branch, print and image fields as special objects. Group nodes choose nothing.
+        /// </summary>
+        private void treeFieldExplorer_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
+            ZenteRexClass.TFieldTreeNode node = e.Node as ZenteRexClass.TFieldTreeNode;
+            if (node != null && node.ObjectType == ZenteRexClass.TObjectType.FieldObiect) {
+                setToolbox(5, node.FieldName);
+            } else if (node != null && node.ObjectType == ZenteRexClass.TObjectType.SpecialObject) {
+                setToolbox(4, node.FieldName);
+            }
+        }
     }
 }

@@ -334,6 +334,16 @@ namespace ZenteRex {
       this.textSpecialObject.Dock = System.Windows.Forms.DockStyle.Fill;
       this.textSpecialObject.Name = "textSpecialObject";
       this.textSpecialObject.Text = "Special";
+      this.panelPointerObject.Click += new System.EventHandler(this.panelPointerObject_Click);
+      this.textPointerObject.Click += new System.EventHandler(this.panelPointerObject_Click);
+      this.panelTextObject.Click += new System.EventHandler(this.panelTextObject_Click);
+      this.textTextObject.Click += new System.EventHandler(this.panelTextObject_Click);
+      this.panelLineObject.Click += new System.EventHandler(this.panelLineObject_Click);
+      this.textLineObject.Click += new System.EventHandler(this.panelLineObject_Click);
+      this.panelBoxObject.Click += new System.EventHandler(this.panelBoxObject_Click);
+      this.textBoxObject.Click += new System.EventHandler(this.panelBoxObject_Click);
+      this.panelSpecialObject.Click += new System.EventHandler(this.panelSpecialObject_Click);
+      this.textSpecialObject.Click += new System.EventHandler(this.panelSpecialObject_Click);
       // 
       // panelFieldExplorer
       // 
@@ -343,6 +353,7 @@ namespace ZenteRex {
       this.panelFieldExplorer.Size = new System.Drawing.Size(200, 600);
       this.treeFieldExplorer.Dock = System.Windows.Forms.DockStyle.Fill;
       this.treeFieldExplorer.Name = "treeFieldExplorer";
+      this.treeFieldExplorer.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeFieldExplorer_NodeMouseClick);
       // 
       // panelProperties: one row a property, shown or collapsed by hidePanel
       // 
@@ -428,6 +439,11 @@ namespace ZenteRex {
       this.pictureDesign.Location = new System.Drawing.Point(10, 10);
       this.pictureDesign.Name = "pictureDesign";
       this.pictureDesign.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+      this.pictureDesign.IsChangeImage = false;
+      this.pictureDesign.IsMenu = false;
+      this.pictureDesign.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureDesign_MouseDown);
+      this.pictureDesign.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureDesign_MouseMove);
+      this.pictureDesign.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureDesign_MouseUp);
       // 
       // frmDesign
       // 

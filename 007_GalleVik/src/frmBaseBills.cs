@@ -326,9 +326,9 @@ namespace GalleVik
                 {
                     editCustomers.DefaultGUID = billsPatterns.defCustGUID;
                 }
-                // Types 1 and 3 label the party as supplier; types 0 and 2 keep the customer
-                // label.
-                if (billsPatterns.typeBill == 1 || billsPatterns.typeBill == 3)
+                // Types 0 and 2 (buy and returned buy) label the party as supplier; types 1 and 3
+                // keep the customer label.
+                if (billsPatterns.typeBill == 0 || billsPatterns.typeBill == 2)
                 {
                     editCustomers.TitleLabel = getLang("Supplier");
                     gridItems.TextCardTools = getLang("Barcode Printer");

@@ -183,8 +183,9 @@ namespace GalleVik {
             try
             {
                 string sql = "exec proSearchMaterials " + ArbDBConvert.quotedStr(whereMaterial) + "," + ArbDBConvert.quotedStr(search) + "," + ArbDBConvert.quotedBool(false);
+                ArbGlobal.addMes("DBG search " + sql);
                 ArbDbCursor cursor = conSync().rawQuery(sql);
-                cursor.moveToFirst();
+                cursor.moveToFirst(); ArbGlobal.addMes("DBG rows " + cursor.isAfterLast());
                 if (!cursor.isAfterLast())
                 {
                     string matGUID = cursor.getGuid("GUID");
@@ -260,7 +261,7 @@ namespace GalleVik {
             {
                 form.OnEventCardNew += newCardMat_Click;
             }
-            form.reloadGrid("bill_materials_serash_form");
+            form.reloadGrid("bill_materials_serash_form"); ArbGlobal.addMes("DBG form");
             if (form.ShowDialog() == DialogResult.OK)
             {
                 for (int i = 0, n = form.getCountSelect(); i < n; i++)
@@ -567,7 +568,7 @@ namespace GalleVik {
         {
             try
             {
-                ArbGlobal.stateApp.clearTimeLock();
+                ArbGlobal.stateApp.clearTimeLock(); ArbGlobal.addMes("DBG endedit " + e.ColumnIndex + "," + e.RowIndex + " " + isChangeCell);
                 if (isChangeCell)
                 {
                     int col = e.ColumnIndex;
@@ -629,7 +630,7 @@ namespace GalleVik {
 
                     if (col == 0)
                     {
-                        string search = ArbConvert.Str(gridItems[0, row].Value);
+                        string search = ArbConvert.Str(gridItems[0, row].Value); ArbGlobal.addMes("DBG val [" + search + "] " + (gridItems[0, row].Value == null ? "null" : gridItems[0, row].Value.GetType().Name));
                         if (!search.Trim().Equals(""))
                         {
                             searchMaterials(search, row);

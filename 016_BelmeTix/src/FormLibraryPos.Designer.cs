@@ -1234,6 +1234,7 @@ namespace BelmeTix
             this.Controls.Add(this.editFirstPaymentID);
             this.IcoFile = null;
             this.IcoID = 131;
+            this.IsConnection = true;
             this.KeyPreview = true;
             this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.MaximizeBox = true;

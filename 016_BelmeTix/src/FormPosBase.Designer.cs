@@ -169,6 +169,10 @@ namespace BelmeTix
 			this.panelTop.Controls.Add(this.editExportGUID);
 			this.panelTop.Controls.Add(this.editPrinter);
 			this.panelTop.Controls.Add(this.panelQuickPrint);
+			this.panelTop.Controls.Add(this.editQtyItems);
+			this.panelTop.Controls.Add(this.editPersons);
+			this.panelTop.Controls.Add(this.editDeviceSave);
+			this.panelTop.Controls.Add(this.editPatterns);
 			this.panelTop.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.panelTop.Size = new System.Drawing.Size(938, 49);
 			this.panelTop.Controls.SetChildIndex(this.panelTopRight, 0);
@@ -187,6 +191,10 @@ namespace BelmeTix
 			this.panelTop.Controls.SetChildIndex(this.groupInfoTop100, 0);
 			this.panelTop.Controls.SetChildIndex(this.editReferenceGUID, 0);
 			this.panelTopRight.Controls.Add(this.buttonLock);
+			this.panelTopRight.Controls.Add(this.buttonModified);
+			this.panelTopRight.Controls.Add(this.buttonAdd);
+			this.panelTopRight.Controls.Add(this.buttonNew);
+			this.panelTopRight.Controls.Add(this.buttonDelete);
 			this.panelTopRight.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.panelTopRight.Size = new System.Drawing.Size(208, 49);
 			this.panelTopRight.Controls.SetChildIndex(this.buttonLock, 0);
@@ -196,6 +204,13 @@ namespace BelmeTix
 			this.panelTopRight.Controls.SetChildIndex(this.buttonDelete, 0);
 			this.editNumber.Location = new System.Drawing.Point(195, 14);
 			this.editNumber.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+			this.panelTopLeftMain.Controls.Add(this.editNumber);
+			this.panelTopLeftMain.Controls.Add(this.buttonFirst);
+			this.panelTopLeftMain.Controls.Add(this.buttonLast);
+			this.panelTopLeftMain.Controls.Add(this.buttonNext);
+			this.panelTopLeftMain.Controls.Add(this.buttonPrior);
+			this.panelTopLeftMain.Controls.Add(this.buttonGrid);
+			this.panelTopLeftMain.Controls.Add(this.buttonSecurity);
 			this.panelTopLeftMain.Controls.Add(this.buttonGridBills);
 			this.panelTopLeftMain.Location = new System.Drawing.Point(598, 0);
 			this.panelTopLeftMain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -208,6 +223,7 @@ namespace BelmeTix
 			this.panelTopLeftMain.Controls.SetChildIndex(this.buttonGrid, 0);
 			this.panelTopLeftMain.Controls.SetChildIndex(this.buttonSecurity, 0);
 			this.panelTopLeftMain.Controls.SetChildIndex(this.buttonGridBills, 0);
+			this.panelBottomTotalNet.Controls.Add(this.editTotalMatsBottom);
 			this.panelBottomTotalNet.Controls.SetChildIndex(this.editTotalMatsBottom, 0);
 			this.panelBottomTotalNet.Controls.SetChildIndex(this.editBottomTotalNet, 0);
 			this.panelBottomFirstPaymentCash.Controls.SetChildIndex(this.editBottomFirstPaymentCash, 0);
@@ -215,6 +231,7 @@ namespace BelmeTix
 			this.panelBottomExtra.Controls.SetChildIndex(this.editBottomExtra, 0);
 			this.panelBottomDisc.Controls.SetChildIndex(this.editBottomDisc, 0);
 			this.panelBottomTotal.Controls.SetChildIndex(this.editBottomTotal, 0);
+			this.panelBottomCenter2.Controls.Add(this.editExtraValue);
 			this.panelBottomCenter2.Controls.Add(this.panelPrintBottom);
 			this.panelBottomCenter2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.panelBottomCenter2.Size = new System.Drawing.Size(298, 50);
@@ -254,6 +271,7 @@ namespace BelmeTix
 			this.qry.IsOpen = true;
 			this.qry.IsOpenConnection = true;
 			this.qry.OrderBy = "DateTime DESC";
+			this.qry.ParentForm = this;
 			this.qry.TableName = "Pos";
 			this.qry.ViewSearch = "viewSearchPos";
 			this.qry.OnEventBeforeCheckFields += new ArbDBClass.EventQry(this.qry_OnEventBeforeCheckFields);
@@ -621,6 +639,8 @@ namespace BelmeTix
 			this.Name = "FormPosBase";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormPosBase_FormClosing);
 			this.Shown += new System.EventHandler(this.FormPosBase_Shown);
+			this.Controls.Add(this.panelTop);
+			this.Controls.Add(this.panelCenter);
 			this.Controls.SetChildIndex(this.panelTop, 0);
 			this.Controls.SetChildIndex(this.panelBottomMain, 0);
 			this.Controls.SetChildIndex(this.panelCenter, 0);

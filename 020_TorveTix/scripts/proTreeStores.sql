@@ -1,5 +1,5 @@
 -- Tree of the Stores card (frmChart, ArbDBTreeView): ID numbers the rows, ParentGUID links them, Tyle is the node's hold
--- value. With a GUID only that card and its direct children are returned; with '' the whole tree.
+-- value. With a GUID only that card and its direct children are returned; with '' or the empty GUID the whole tree.
 if exists (select * from sysobjects where id = object_id('proTreeStores')) drop procedure proTreeStores
 GO
 CREATE PROCEDURE proTreeStores
@@ -9,7 +9,7 @@ BEGIN
   SET NOCOUNT ON
   SELECT ROW_NUMBER() OVER (ORDER BY Code, Number) AS ID, GUID, ParentGUID, Code, Name, LatinName, CAST(Code AS nvarchar(250)) AS Tyle
   FROM Stores
-  WHERE @GUID = '' OR CAST(GUID AS nvarchar(50)) = @GUID OR CAST(ParentGUID AS nvarchar(50)) = @GUID
+  WHERE @GUID = '' OR @GUID = '00000000-0000-0000-0000-000000000000' OR CAST(GUID AS nvarchar(50)) = @GUID OR CAST(ParentGUID AS nvarchar(50)) = @GUID
   ORDER BY Code, Number
 END
 GO

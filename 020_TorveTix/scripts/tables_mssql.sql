@@ -278,7 +278,9 @@ CREATE TABLE [Bills] (
   [TotalFinal] float DEFAULT 0,
   [TotalMats] float DEFAULT 0,
   [TotalNet] float DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate(),
+  [DeliveryDate] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [BillsPatterns] (
@@ -296,8 +298,8 @@ CREATE TABLE [BillsPatterns] (
   [IsView] bit DEFAULT 1,
   [BondType] int DEFAULT 0,
   [BranchGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [Color1] int DEFAULT 0,
-  [Color2] int DEFAULT 0,
+  [Color1] int DEFAULT 16777215,
+  [Color2] int DEFAULT 16777215,
   [CostGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefAccFaceGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -399,7 +401,43 @@ CREATE TABLE [BillsPatterns] (
   [ModifiedDate] datetime DEFAULT getdate(),
   [PrintInfo] nvarchar(max) DEFAULT '',
   [SecurityID] int DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DefCustGUID] uniqueidentifier DEFAULT 00000000-0000-0000-0000-000000000000,
+  [DefDisc] float DEFAULT 0,
+  [DefExtra] float DEFAULT 0,
+  [DefPayType] int DEFAULT 0,
+  [DefTax] float DEFAULT 0,
+  [IsAllowModificationCardMaterial] bit DEFAULT 0,
+  [IsAllowModifiedNumber] bit DEFAULT 0,
+  [IsAllowRepeatNumberRegester] bit DEFAULT 0,
+  [IsEditTotal] bit DEFAULT 0,
+  [IsFieldBasisUnity] bit DEFAULT 0,
+  [IsFieldBatchNumber] bit DEFAULT 0,
+  [IsFieldFact] bit DEFAULT 0,
+  [IsFieldFactory] bit DEFAULT 0,
+  [IsFieldForm] bit DEFAULT 0,
+  [IsFieldGroup] bit DEFAULT 0,
+  [IsFieldLastSale] bit DEFAULT 0,
+  [IsFieldMatCurrency] bit DEFAULT 0,
+  [IsFieldPart] bit DEFAULT 0,
+  [IsFieldPriceFinal] bit DEFAULT 0,
+  [IsFieldPriceNet] bit DEFAULT 0,
+  [IsFieldSerialNum] bit DEFAULT 0,
+  [IsFieldStore] bit DEFAULT 0,
+  [IsFieldSupplyDate] bit DEFAULT 0,
+  [IsFieldVATName] bit DEFAULT 0,
+  [IsFieldWeigh] bit DEFAULT 0,
+  [IsImposeCustomer] bit DEFAULT 0,
+  [IsShowCustInfo] bit DEFAULT 0,
+  [IsShowDeliveryDate] bit DEFAULT 0,
+  [IsShowDiscTable] bit DEFAULT 0,
+  [IsShowExtraTable] bit DEFAULT 0,
+  [IsShowPayFirstPoints] bit DEFAULT 0,
+  [IsShowSupplyDate] bit DEFAULT 0,
+  [IsShowTotalQty] bit DEFAULT 0,
+  [IsShowTransferBill] bit DEFAULT 0,
+  [IsVATRate] bit DEFAULT 0,
+  [IsValidationNumberRegester] bit DEFAULT 0
 )
 GO
 CREATE TABLE [Bonds] (
@@ -421,7 +459,9 @@ CREATE TABLE [Bonds] (
   [Printer] int DEFAULT 0,
   [SecurityID] int DEFAULT 0,
   [Signatures] nvarchar(max) DEFAULT '',
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate(),
+  [Total] float DEFAULT 0
 )
 GO
 CREATE TABLE [BondsPatterns] (
@@ -441,8 +481,8 @@ CREATE TABLE [BondsPatterns] (
   [Ord] int DEFAULT 0,
   [IsView] bit DEFAULT 1,
   [AccountGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [Color1] int DEFAULT 0,
-  [Color2] int DEFAULT 0,
+  [Color1] int DEFAULT 16777215,
+  [Color2] int DEFAULT 16777215,
   [DefAccFaceGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefCostGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [DefVatAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -517,6 +557,7 @@ CREATE TABLE [Branchs] (
   [PostalCode] nvarchar(250) DEFAULT '',
   [PrintInfo] nvarchar(max) DEFAULT '',
   [PrintLatinInfo] nvarchar(max) DEFAULT '',
+  [Floor] nvarchar(250) DEFAULT '',
   [Room] nvarchar(250) DEFAULT '',
   [ScreenGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [SecurityID] int DEFAULT 0,
@@ -633,6 +674,7 @@ CREATE TABLE [Customers] (
   [DefPrice] int DEFAULT 0,
   [Email] nvarchar(250) DEFAULT '',
   [Fingerprint] nvarchar(250) DEFAULT '',
+  [Floor] nvarchar(250) DEFAULT '',
   [Floor2] nvarchar(250) DEFAULT '',
   [IsRecycleBin] bit DEFAULT 0,
   [IsViewPos] bit DEFAULT 0,
@@ -734,7 +776,8 @@ CREATE TABLE [EntryBonds] (
   [ModifiedDate] datetime DEFAULT getdate(),
   [Printer] int DEFAULT 0,
   [SecurityID] int DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [EntryBondsItems] (
@@ -1499,6 +1542,7 @@ CREATE TABLE [Permanences] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
   [Number] int DEFAULT 0,
   [Date] datetime DEFAULT getdate(),
+  [DateTime] datetime DEFAULT getdate(),
   [EmployeeGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [IsActive] bit DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,

@@ -23,7 +23,8 @@ public partial class Session
     {
         const string objs = "select name, rowid as id, rowid as object_id, case type when 'view' then 'V' when 'trigger' then 'TR' when 'index' then 'K' else 'U' end as xtype, " +
                             "case type when 'view' then 'V' when 'trigger' then 'TR' when 'index' then 'K' else 'U' end as type, 1 as uid, 0 as parent_obj, 1 as schema_id, '2000-01-01 00:00:00' as crdate from sqlite_master where type in ('table', 'view', 'trigger') and name not like 'sqlite_%' and name not like '\\_\\_%' escape '\\' " +
-                            "union all select name, 1000000 + rowid, 1000000 + rowid, 'P', 'P', 1, 0, 1, '2000-01-01 00:00:00' from __procs";
+                            "union all select name, 1000000 + rowid, 1000000 + rowid, 'P', 'P', 1, 0, 1, '2000-01-01 00:00:00' from __procs " +
+                            "union all select name, 2000000 + rowid, 2000000 + rowid, type, type, 1, 0, 1, '2000-01-01 00:00:00' from __funcs";
         const string cols = "select m.name as TABLE_NAME, p.name as COLUMN_NAME, dtype_(p.type) as DATA_TYPE, p.cid + 1 as ORDINAL_POSITION, case when p.\"notnull\" then 'NO' else 'YES' end as IS_NULLABLE, " +
                             "p.dflt_value as COLUMN_DEFAULT, null as CHARACTER_MAXIMUM_LENGTH, 'dbo' as TABLE_SCHEMA, m.rowid as id, m.rowid as object_id, p.name as name, p.cid + 1 as colid, p.cid + 1 as column_id " +
                             "from sqlite_master m join pragma_table_info(m.name) p where m.type in ('table', 'view') and m.name not like '\\_\\_%' escape '\\' and m.name not like 'sqlite_%'";
@@ -42,7 +43,7 @@ public partial class Session
             case "sys.views": return "(select * from (" + objs + ") where xtype = 'V')";
             case "sys.procedures": return "(select * from (" + objs + ") where xtype = 'P')";
             case "information_schema.tables": return "(select name as TABLE_NAME, 'dbo' as TABLE_SCHEMA, case xtype when 'V' then 'VIEW' else 'BASE TABLE' end as TABLE_TYPE from (" + objs + ") where xtype in ('U', 'V'))";
-            case "information_schema.routines": return "(select name as ROUTINE_NAME, 'PROCEDURE' as ROUTINE_TYPE, 'dbo' as ROUTINE_SCHEMA from __procs)";
+            case "information_schema.routines": return "(select name as ROUTINE_NAME, 'PROCEDURE' as ROUTINE_TYPE, 'dbo' as ROUTINE_SCHEMA from __procs union all select name, 'FUNCTION', 'dbo' from __funcs)";
             case "information_schema.columns": case "syscolumns": case "sys.columns": return "(" + cols + ")";
             default: return null;
         }

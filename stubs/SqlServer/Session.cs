@@ -14,7 +14,7 @@ public partial class Session : IDisposable
 
     public string Db; string loginDb; SqliteConnection con;
     public int TranCount; long tranId;
-    TokenWriter w; bool inProc, nocount;
+    TokenWriter w; bool inProc, nocount, inFunc;
     Dictionary<string, string> colTypes;
 
     class Frame { public Dictionary<string, object> Vars = new(); public Dictionary<string, string> Types = new(); public object Ret; }
@@ -36,8 +36,8 @@ public partial class Session : IDisposable
         var c = new SqliteConnection($"Data Source={PathOf(db)};Pooling=False");
         c.Open(); V.Register(c);
         using var cmd = c.CreateCommand();
-        cmd.CommandText = "pragma journal_mode=wal; pragma busy_timeout=5000; create table if not exists __procs(name text primary key collate nocase, body text)";
-        cmd.ExecuteNonQuery();
+        cmd.CommandText = "pragma journal_mode=wal; pragma busy_timeout=5000; create table if not exists __procs(name text primary key collate nocase, body text); create table if not exists __funcs(name text primary key collate nocase, type text, body text)";
+        cmd.ExecuteNonQuery(); RegisterUdf(c);
         return c;
     }
 
@@ -75,7 +75,7 @@ public partial class Session : IDisposable
     {
         lock (Gate)
         {
-            w = new TokenWriter(); inProc = rpc;
+            w = new TokenWriter(); inProc = rpc; Cur = this;
             try { a(); }
             catch (Exception e) { Fail(e); }
             w.Finish(rpc);
@@ -379,9 +379,7 @@ public partial class Session : IDisposable
                 Done(Convert.ToInt32(Run("select changes()") ), true); colTypes = null; break;
             case SelectStatement s: Query(tx.E(s), tx, f, Types(tx, s.QueryExpression, f)); break;
             case CreateTableStatement c: CreateTable(c.SchemaObjectName.BaseIdentifier.Value, c.Definition, tx, c.SchemaObjectName.BaseIdentifier.Value.StartsWith("#")); break;
-            case DeclareTableVariableStatement dt:
-                var tv = dt.Body.VariableName.Value.ToLowerInvariant(); Run("drop table if exists temp." + Tx.Q(tv));
-                CreateTable(tv, dt.Body.Definition, tx, true); break;
+            case DeclareTableVariableStatement dt: DeclareTable(dt.Body, tx, f); break;
             case AlterTableAddTableElementStatement a:
                 foreach (var cd in a.Definition.ColumnDefinitions) { Run("alter table " + tx.Table(a.SchemaObjectName) + " add column " + ColumnDef(cd, tx, true, out _)); }
                 colTypes = null; Done(0, false); break;
@@ -398,6 +396,7 @@ public partial class Session : IDisposable
             case DropTableStatement d: DropObjects(d.Objects, "table", d.IsIfExists); break;
             case DropViewStatement d: DropObjects(d.Objects, "view", d.IsIfExists); break;
             case DropProcedureStatement d: DropObjects(d.Objects, "procedure", d.IsIfExists); break;
+            case DropFunctionStatement d: DropObjects(d.Objects, "function", d.IsIfExists); break;
             case TruncateTableStatement t: Run("delete from " + tx.Table(t.TableName)); Done(0, false); break;
             case ViewStatementBody v:
                 var vn = v.SchemaObjectName.BaseIdentifier.Value;
@@ -410,7 +409,7 @@ public partial class Session : IDisposable
                 if (p is CreateProcedureStatement && Count("select count(*) from __procs where name = @n", pn) > 0) throw new SqlErr($"There is already an object named '{pn}' in the database.", 2714);
                 Run("insert or replace into __procs(name, body) values (@n, @b)", new() { ["@n"] = pn, ["@b"] = body });
                 Done(0, false); break;
-            case FunctionStatementBody fn: throw new SqlErr("CREATE FUNCTION is not supported by the SQL Server stand-in.");
+            case FunctionStatementBody fn: CreateFunction(fn, st); break;
             case CreateDatabaseStatement cd: CreateDatabase(cd.DatabaseName.Value); break;
             case DropDatabaseStatement dd: foreach (var n in dd.Databases) DropDatabase(n.Value, dd.IsIfExists); Done(0, false); break;
             case UseStatement u: var old = Db; Open(u.DatabaseName.Value); w.EnvString(1, Db, old); Done(0, false); break;
@@ -462,7 +461,7 @@ public partial class Session : IDisposable
         foreach (var o in names)
         {
             var n = o.BaseIdentifier.Value;
-            if (kind == "procedure") { if (Run("delete from __procs where name = @n", new() { ["@n"] = n }) == 0 && !ifExists) throw new SqlErr($"Cannot drop the procedure '{n}', because it does not exist or you do not have permission.", 3701); }
+            if (kind is "procedure" or "function") { if (Run($"delete from __{(kind == "function" ? "funcs" : "procs")} where name = @n", new() { ["@n"] = n }) == 0 && !ifExists) throw new SqlErr($"Cannot drop the {kind} '{n}', because it does not exist or you do not have permission.", 3701); }
             else Run("drop " + kind + (ifExists || n.StartsWith("#") ? " if exists " : " ") + Tx.Q(n));
         }
         colTypes = null; Done(0, false);

@@ -13,6 +13,8 @@ public class Tx : TSqlFragmentVisitor
     readonly HashSet<Ov> active = new();
     readonly Session ses;
     public HashSet<string> Vars = new();
+    public Dictionary<string, string> Subst;
+    public string Prefix = "";
 
     public Tx(TSqlFragment root, Session s) { ses = s; toks = root.ScriptTokenStream; root.Accept(this); }
 
@@ -53,7 +55,7 @@ public class Tx : TSqlFragmentVisitor
         {
             case TSqlTokenType.QuotedIdentifier: return Q(s.StartsWith("[") ? s[1..^1].Replace("]]", "]") : s[1..^1].Replace("\"\"", "\""));
             case TSqlTokenType.UnicodeStringLiteral: return s[1..];
-            case TSqlTokenType.Variable: Vars.Add(s.ToLowerInvariant()); return s.ToLowerInvariant();
+            case TSqlTokenType.Variable: if (Subst != null && Subst.TryGetValue(s.ToLowerInvariant(), out var sub)) return sub; Vars.Add(s.ToLowerInvariant()); return s.ToLowerInvariant();
             case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
             case TSqlTokenType.Identifier: return s.StartsWith("#") ? Q(s) : s;
             case TSqlTokenType.Semicolon: return " ";
@@ -85,7 +87,22 @@ public class Tx : TSqlFragmentVisitor
 
     public override void Visit(NamedTableReference n) => Add(n, () => Table(n.SchemaObject) + (n.Alias != null ? " as " + Q(n.Alias.Value) : ses.IsVirtual(n.SchemaObject) ? " as " + Q(n.SchemaObject.BaseIdentifier.Value) : ""));
 
-    public override void Visit(VariableTableReference v) => Add(v, () => Q(v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " as " + Q(v.Alias.Value) : ""));
+    /// <summary>A table function in FROM: an inline one becomes its own SELECT with the arguments put in place of its
+    /// parameters; a multi-statement one reads the JSON rows udf_ returns.</summary>
+    public override void Visit(SchemaObjectFunctionTableReference t) => Add(t, () =>
+    {
+        var name = t.SchemaObject.BaseIdentifier.Value; var alias = " as " + Q(t.Alias?.Value ?? name);
+        var fn = Session.Cur.Function(name)?.Fn ?? throw new SqlErr($"Invalid object name '{name}'.", 208);
+        if (fn.ReturnType is TableValuedFunctionReturnType tv)
+            return "(select " + string.Join(", ", tv.DeclareTableVariableBody.Definition.ColumnDefinitions.Select(c => "json_extract(value, " + Lit("$.\"" + c.ColumnIdentifier.Value + "\"") + ") as " + Q(c.ColumnIdentifier.Value))) +
+                   " from json_each(" + Udf(fn, t.Parameters) + "))" + alias;
+        var inner = new Tx(fn, ses) { Subst = new() };
+        for (int i = 0; i < fn.Parameters.Count; i++)
+            inner.Subst[fn.Parameters[i].VariableName.Value.ToLowerInvariant()] = "(" + (i < t.Parameters.Count && t.Parameters[i] is not DefaultLiteral ? E(t.Parameters[i]) : inner.E(fn.Parameters[i].Value)) + ")";
+        return "(" + inner.E(((SelectFunctionReturnType)fn.ReturnType).SelectStatement) + ")" + alias;
+    });
+
+    public override void Visit(VariableTableReference v) => Add(v, () => Q(Prefix + v.Variable.Name.ToLowerInvariant()) + (v.Alias != null ? " as " + Q(v.Alias.Value) : ""));
 
     public override void Visit(ColumnReferenceExpression c)
     {
@@ -107,8 +124,12 @@ public class Tx : TSqlFragmentVisitor
                 Add(f, () => Call(n, Lit(E(f.Parameters[0]).Trim().Trim('"', '\'')) + ", " + Args(f.Parameters, 1))); break;
             case "object_id": Add(f, () => "(select id from " + ses.Virtual(null, "sysobjects") + " where name = objname_(" + E(f.Parameters[0]) + "))"); break;
             case "db_name": Add(f, () => Lit(ses.Db)); break;
+            default: if (f.CallTarget != null) Add(f, () => Session.Cur.Function(f.FunctionName.Value)?.Fn is { } fn ? Udf(fn, f.Parameters) : Emit(f.FirstTokenIndex, f.LastTokenIndex)); break;
         }
     }
+    /// <summary>Call of SQLite function udf_ for a scalar or multi-statement function; DEFAULT takes the parameter's default.</summary>
+    string Udf(FunctionStatementBody fn, IList<ScalarExpression> ps) =>
+        "udf_(" + Lit(fn.Name.BaseIdentifier.Value) + string.Concat(ps.Select((p, i) => ", " + (p is DefaultLiteral && i < fn.Parameters.Count ? new Tx(fn, ses).E(fn.Parameters[i].Value) : E(p)))) + ")";
     public override void Visit(LeftFunctionCall f) => Add(f, () => "sleft(" + Args(f.Parameters) + ")");
     public override void Visit(RightFunctionCall f) => Add(f, () => "sright(" + Args(f.Parameters) + ")");
     public override void Visit(ConvertCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");
@@ -221,6 +242,7 @@ public class Tx : TSqlFragmentVisitor
                     "newid" => "uniqueidentifier",
                     "scope_identity" => "decimal(38,0)",
                     "power" or "sqrt" or "rand" => "float",
+                    var u when f.CallTarget != null && Session.Cur.Function(u)?.Fn.ReturnType is ScalarFunctionReturnType sr => TypeName(sr.DataType),
                     _ => "nvarchar",
                 };
             default: return null;

@@ -94,6 +94,7 @@ public static class V
                 return type.StartsWith("date", StringComparison.OrdinalIgnoreCase) && !type.StartsWith("datetime", StringComparison.OrdinalIgnoreCase) ? DateText(dt.Date) : DateText(dt);
             case "uniqueidentifier":
                 if (v is byte[] g && g.Length == 16) return new Guid(g).ToString("D").ToUpperInvariant();
+                if (v is long z && z == 0 || v is byte[] { Length: < 16 } gz && gz.All(x => x == 0)) return Guid.Empty.ToString("D");
                 if (Guid.TryParse(v.ToString(), out var gg)) return gg.ToString("D").ToUpperInvariant();
                 throw new SqlErr("Conversion failed when converting from a character string to uniqueidentifier.", 8169);
             case "varbinary": return v is string vs ? System.Text.Encoding.Unicode.GetBytes(vs) : v;

@@ -1,0 +1,26 @@
+-- Report sources (SourcePatternsList): the entry bonds themselves (all-zero GUID), then the bill, bond and pos patterns,
+-- each kind only when its flag is set.
+if exists (select * from sysobjects where id = object_id('funSourceReport')) drop function funSourceReport
+GO
+CREATE FUNCTION funSourceReport
+(
+  @IsEntry bit,
+  @IsBill bit,
+  @IsBond bit,
+  @IsHR bit,
+  @IsPos bit,
+  @IsPosBond bit,
+  @EntryName nvarchar(250),
+  @EntryLatinName nvarchar(250)
+)
+RETURNS TABLE
+AS
+RETURN
+(
+  SELECT 0 AS Number, CAST('00000000-0000-0000-0000-000000000000' AS uniqueidentifier) AS GUID, '' AS Code, @EntryName AS Name, @EntryLatinName AS LatinName, CAST(0 AS bit) AS IsDrawLine WHERE @IsEntry = 1
+  UNION ALL SELECT Number, GUID, Code, Name, LatinName, CAST(0 AS bit) FROM BillsPatterns WHERE @IsBill = 1 AND IsRecycleBin = 0
+  UNION ALL SELECT Number, GUID, Code, Name, LatinName, CAST(0 AS bit) FROM BondsPatterns WHERE @IsBond = 1 AND IsRecycleBin = 0
+  UNION ALL SELECT Number, GUID, Code, Name, LatinName, CAST(0 AS bit) FROM PosPatterns WHERE @IsPos = 1 AND IsRecycleBin = 0
+  UNION ALL SELECT Number, GUID, Code, Name, LatinName, CAST(0 AS bit) FROM PosBondsPatterns WHERE @IsPosBond = 1 AND IsRecycleBin = 0
+)
+GO

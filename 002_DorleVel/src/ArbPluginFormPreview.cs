@@ -622,7 +622,7 @@ namespace DorleVel
                         {
                            option.FontColor = cursorMain.getInt(name);
                         }
-                        else if (type == ArbDBClass.TypeFieldReport.Text)
+                        else if (type == ArbDBClass.TypeFieldReport.Int)
                         {
                            gridBody[i, index].Value = cursorMain.getInt64(name);
                         }
@@ -1179,7 +1179,7 @@ namespace DorleVel
                      string str1 = qty.ToString();
                      cursorMain.SetValue(name, str1);
                   }
-                  else if (type == ArbDBClass.TypeFieldReport.Text)
+                  else if (type == ArbDBClass.TypeFieldReport.Int)
                   {
                      int qty = gridTotal.GetCellInt(i, index);
                      string str1 = qty.ToString();

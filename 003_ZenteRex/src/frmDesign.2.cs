@@ -683,6 +683,46 @@ namespace ZenteRex {
             }
         }
 
+        private void editWorkFormula_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) {
+                clickEditWorkFormula();
+            }
+        }
+
+        private void editMathFormula_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) {
+                clickEditMathFormula();
+            }
+        }
+
+        /// <summary>
+        /// The alignment buttons pass their index: left, centre, right and top, middle, bottom are
+        /// 0, 1 and 2.
+        /// </summary>
+        private void butAlignLeft_Click(object sender, EventArgs e) {
+            setTextAlignDesign(0);
+        }
+
+        private void butAlignCenter_Click(object sender, EventArgs e) {
+            setTextAlignDesign(1);
+        }
+
+        private void butAlignRight_Click(object sender, EventArgs e) {
+            setTextAlignDesign(2);
+        }
+
+        private void butAlignTop_Click(object sender, EventArgs e) {
+            setLineAlignDesign(0);
+        }
+
+        private void butAlignMiddle_Click(object sender, EventArgs e) {
+            setLineAlignDesign(1);
+        }
+
+        private void butAlignBottom_Click(object sender, EventArgs e) {
+            setLineAlignDesign(2);
+        }
+
         private void panelPointerObject_Click(object sender, EventArgs e) {
             setToolbox(0, "");
         }

@@ -279,6 +279,12 @@ namespace ZenteRex {
       this.butFormatPainter.Text = "Format Painter";
       this.butOpen.Click += new System.EventHandler(this.butOpen_Click);
       this.butSave.Click += new System.EventHandler(this.butSave_Click);
+      this.butAlignLeft.Click += new System.EventHandler(this.butAlignLeft_Click);
+      this.butAlignCenter.Click += new System.EventHandler(this.butAlignCenter_Click);
+      this.butAlignRight.Click += new System.EventHandler(this.butAlignRight_Click);
+      this.butAlignTop.Click += new System.EventHandler(this.butAlignTop_Click);
+      this.butAlignMiddle.Click += new System.EventHandler(this.butAlignMiddle_Click);
+      this.butAlignBottom.Click += new System.EventHandler(this.butAlignBottom_Click);
       this.editFontName.Dock = System.Windows.Forms.DockStyle.Left;
       this.editFontName.Name = "editFontName";
       this.editFontName.Size = new System.Drawing.Size(150, 21);
@@ -426,6 +432,8 @@ namespace ZenteRex {
       this.editText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editText_KeyDown);
       this.editTextFormula.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editTextFormula_KeyDown);
       this.editFieldList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editFieldList_KeyDown);
+      this.editWorkFormula.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editWorkFormula_KeyDown);
+      this.editMathFormula.KeyDown += new System.Windows.Forms.KeyEventHandler(this.editMathFormula_KeyDown);
       this.editBorderColor.SelectedIndexChanged += new System.EventHandler(this.editBorderColor_SelectedIndexChanged);
       this.editBackColor.SelectedIndexChanged += new System.EventHandler(this.editBackColor_SelectedIndexChanged);
       this.editTextColor.SelectedIndexChanged += new System.EventHandler(this.editTextColor_SelectedIndexChanged);

@@ -533,6 +533,13 @@ namespace SolveRix
         private ArbFormGeneral formParent = null;
 
         private MiderexCalculator calculator = null;
+		/// <summary>As on Windows, a read-only grid shows no empty row for adding.</summary>
+		protected override void OnReadOnlyChanged(EventArgs e)
+		{
+			base.OnReadOnlyChanged(e);
+			if (ReadOnly) AllowUserToAddRows = false;
+		}
+
 		public MiderexDataGridView() : base()
 		{
 			this.CreateMenu();

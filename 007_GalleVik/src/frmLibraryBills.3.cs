@@ -183,9 +183,8 @@ namespace GalleVik {
             try
             {
                 string sql = "exec proSearchMaterials " + ArbDBConvert.quotedStr(whereMaterial) + "," + ArbDBConvert.quotedStr(search) + "," + ArbDBConvert.quotedBool(false);
-                ArbGlobal.addMes("DBG search " + sql);
                 ArbDbCursor cursor = conSync().rawQuery(sql);
-                cursor.moveToFirst(); ArbGlobal.addMes("DBG rows " + cursor.isAfterLast());
+                cursor.moveToFirst();
                 if (!cursor.isAfterLast())
                 {
                     string matGUID = cursor.getGuid("GUID");
@@ -261,7 +260,7 @@ namespace GalleVik {
             {
                 form.OnEventCardNew += newCardMat_Click;
             }
-            form.reloadGrid("bill_materials_serash_form"); ArbGlobal.addMes("DBG form");
+            form.reloadGrid("bill_materials_serash_form");
             if (form.ShowDialog() == DialogResult.OK)
             {
                 for (int i = 0, n = form.getCountSelect(); i < n; i++)
@@ -568,7 +567,7 @@ namespace GalleVik {
         {
             try
             {
-                ArbGlobal.stateApp.clearTimeLock(); ArbGlobal.addMes("DBG endedit " + e.ColumnIndex + "," + e.RowIndex + " " + isChangeCell);
+                ArbGlobal.stateApp.clearTimeLock();
                 if (isChangeCell)
                 {
                     int col = e.ColumnIndex;
@@ -630,7 +629,7 @@ namespace GalleVik {
 
                     if (col == 0)
                     {
-                        string search = ArbConvert.Str(gridItems[0, row].Value); ArbGlobal.addMes("DBG val [" + search + "] " + (gridItems[0, row].Value == null ? "null" : gridItems[0, row].Value.GetType().Name));
+                        string search = ArbConvert.Str(gridItems[0, row].Value);
                         if (!search.Trim().Equals(""))
                         {
                             searchMaterials(search, row);

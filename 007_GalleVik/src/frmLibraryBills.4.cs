@@ -358,12 +358,12 @@ namespace GalleVik
         /// </summary>
         private void gridItems_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            isChangeCell = true; ArbGlobal.addMes("DBG valchg " + e.ColumnIndex + "," + e.RowIndex);
+            isChangeCell = true;
         }
 
         private void gridItems_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            isChangeCell = false; ArbGlobal.addMes("DBG enter " + e.ColumnIndex + "," + e.RowIndex);
+            isChangeCell = false;
         }
         /// <summary>
         /// Runs before a row is loaded. It zeroes every bottom amount so that nothing from the

@@ -300,7 +300,7 @@ namespace SolbeNor
                     continue;
                 UnityItems unity = grid.getUnityItems(IndexColUnity, i, mat.NameShow, true);
                 number++;
-                ArbDbStatement statement = con.compileStatement(" insert into ManufactFormItems (Number, GUID, ParentGUID, Type, MaterialGUID, Qty, Unity, Factor, Price, Percent, ModifiedDate, UserGUID) " +
+                ArbDbStatement statement = con.compileStatement(" insert into ManufactFormItems (Number, GUID, ParentGUID, Type, MaterialGUID, Qty, Unity, Factor, Price, [Percent], ModifiedDate, UserGUID) " +
                     " values (@Number, @GUID, @ParentGUID, @Type, @MaterialGUID, @Qty, @Unity, @Factor, @Price, @Percent, @ModifiedDate, @UserGUID) ");
                 statement.bindInt("@Number", number);
                 statement.bindGuid("@GUID", ArbDBGlobal.newGuid());

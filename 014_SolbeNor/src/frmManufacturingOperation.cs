@@ -452,6 +452,7 @@ namespace SolbeNor
                         this.editCostIn.GuidValue = cur.getGuid("CostInGUID");
                         this.editAccountIn.GuidValue = cur.getGuid("AccountInGUID");
                         this.editAccountMeIn.GuidValue = cur.getGuid("AccountMeInGUID");
+                        this.checkFactorQty.Checked = cur.getBool("IsFactorQty");
 
                         reloadBaseForm(formGUID, cur.getGuid("StoreInGUID"), cur.getGuid("StoreOutGUID"), cur.getGuid("CostInGUID"), count);
                     }

@@ -255,6 +255,7 @@ namespace BelmeTix
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.arPanel1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.IsConnection = true;
             this.Name = "FormDisabilitySurplus";
             this.RegName = "Inventory settlement Edit";
             this.Text = "Deficit and Surplus";

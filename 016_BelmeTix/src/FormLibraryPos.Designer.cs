@@ -634,6 +634,8 @@ namespace BelmeTix
             // 
             this.editTaxValue.IsNeedConvert = false;
             this.editTaxValue.Location = new System.Drawing.Point(65, 170);
+            this.editTaxValue.FieldData = "Tax";
+            this.editTaxValue.Qry = this.qry;
             this.editTaxValue.Name = "editTaxValue";
             this.editTaxValue.TabIndex = 140;
             this.editTaxValue.UseVisualStyleBackColor = true;
@@ -660,6 +662,8 @@ namespace BelmeTix
             // 
             this.editDiscCelsius.IsNeedConvert = false;
             this.editDiscCelsius.Location = new System.Drawing.Point(61, 190);
+            this.editDiscCelsius.FieldData = "DiscCelsius";
+            this.editDiscCelsius.Qry = this.qry;
             this.editDiscCelsius.Name = "editDiscCelsius";
             this.editDiscCelsius.TabIndex = 139;
             this.editDiscCelsius.UseVisualStyleBackColor = true;
@@ -670,6 +674,8 @@ namespace BelmeTix
             // 
             this.editDiscValue.IsNeedConvert = false;
             this.editDiscValue.Location = new System.Drawing.Point(49, 192);
+            this.editDiscValue.FieldData = "Disc";
+            this.editDiscValue.Qry = this.qry;
             this.editDiscValue.Name = "editDiscValue";
             this.editDiscValue.TabIndex = 140;
             this.editDiscValue.UseVisualStyleBackColor = true;
@@ -693,6 +699,8 @@ namespace BelmeTix
             // 
             this.editExtraCelsius.IsNeedConvert = false;
             this.editExtraCelsius.Location = new System.Drawing.Point(40, 192);
+            this.editExtraCelsius.FieldData = "ExtraCelsius";
+            this.editExtraCelsius.Qry = this.qry;
             this.editExtraCelsius.Name = "editExtraCelsius";
             this.editExtraCelsius.TabIndex = 139;
             this.editExtraCelsius.UseVisualStyleBackColor = true;
@@ -703,6 +711,8 @@ namespace BelmeTix
             // 
             this.editTaxCelsius.IsNeedConvert = false;
             this.editTaxCelsius.Location = new System.Drawing.Point(33, 195);
+            this.editTaxCelsius.FieldData = "TaxCelsius";
+            this.editTaxCelsius.Qry = this.qry;
             this.editTaxCelsius.Name = "editTaxCelsius";
             this.editTaxCelsius.TabIndex = 139;
             this.editTaxCelsius.UseVisualStyleBackColor = true;
@@ -716,6 +726,8 @@ namespace BelmeTix
             this.editBottomTotalNet.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.editBottomTotalNet.LabelValue = null;
             this.editBottomTotalNet.Location = new System.Drawing.Point(0, 70);
+            this.editBottomTotalNet.FieldData = "TotalNet";
+            this.editBottomTotalNet.Qry = this.qry;
             this.editBottomTotalNet.Name = "editBottomTotalNet";
             this.editBottomTotalNet.ReadOnly = true;
             this.editBottomTotalNet.Size = new System.Drawing.Size(122, 29);
@@ -729,6 +741,8 @@ namespace BelmeTix
             this.editBottomFirstPaymentCash.Dock = System.Windows.Forms.DockStyle.Top;
             this.editBottomFirstPaymentCash.LabelValue = null;
             this.editBottomFirstPaymentCash.Location = new System.Drawing.Point(0, 35);
+            this.editBottomFirstPaymentCash.FieldData = "PayCash";
+            this.editBottomFirstPaymentCash.Qry = this.qry;
             this.editBottomFirstPaymentCash.Name = "editBottomFirstPaymentCash";
             this.editBottomFirstPaymentCash.ShowButtonType = SolveRix.ArbButtonFlatProperties.ShowButtonType.ShowAndChange;
             this.editBottomFirstPaymentCash.Size = new System.Drawing.Size(122, 29);
@@ -774,6 +788,8 @@ namespace BelmeTix
             this.editBottomTotal.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.editBottomTotal.LabelValue = null;
             this.editBottomTotal.Location = new System.Drawing.Point(0, 70);
+            this.editBottomTotal.FieldData = "Total";
+            this.editBottomTotal.Qry = this.qry;
             this.editBottomTotal.Name = "editBottomTotal";
             this.editBottomTotal.ReadOnly = true;
             this.editBottomTotal.Size = new System.Drawing.Size(122, 29);
@@ -923,6 +939,8 @@ namespace BelmeTix
             this.editBottomPaid.Dock = System.Windows.Forms.DockStyle.Right;
             this.editBottomPaid.LabelValue = null;
             this.editBottomPaid.Location = new System.Drawing.Point(0, 0);
+            this.editBottomPaid.FieldData = "Paid";
+            this.editBottomPaid.Qry = this.qry;
             this.editBottomPaid.Name = "editBottomPaid";
             this.editBottomPaid.ShowButtonType = SolveRix.ArbButtonFlatProperties.ShowButtonType.ShowAndChange;
             this.editBottomPaid.Size = new System.Drawing.Size(122, 29);
@@ -988,6 +1006,7 @@ namespace BelmeTix
             // 
             this.editDeviceSave.IsNeedConvert = false;
             this.editDeviceSave.Location = new System.Drawing.Point(633, -89);
+            this.editDeviceSave.FieldData = "DeviceSave";
             this.editDeviceSave.Name = "editDeviceSave";
             this.editDeviceSave.TabIndex = 142;
             this.editDeviceSave.UseVisualStyleBackColor = true;
@@ -1008,6 +1027,8 @@ namespace BelmeTix
             this.editBottomFirstPaymentBank.Dock = System.Windows.Forms.DockStyle.Top;
             this.editBottomFirstPaymentBank.LabelValue = null;
             this.editBottomFirstPaymentBank.Location = new System.Drawing.Point(0, 0);
+            this.editBottomFirstPaymentBank.FieldData = "PayBank";
+            this.editBottomFirstPaymentBank.Qry = this.qry;
             this.editBottomFirstPaymentBank.Name = "editBottomFirstPaymentBank";
             this.editBottomFirstPaymentBank.ShowButtonType = SolveRix.ArbButtonFlatProperties.ShowButtonType.ShowAndChange;
             this.editBottomFirstPaymentBank.Size = new System.Drawing.Size(152, 29);
@@ -1020,6 +1041,8 @@ namespace BelmeTix
             // 
             this.editTotalMatsBottom.IsNeedConvert = false;
             this.editTotalMatsBottom.Location = new System.Drawing.Point(837, 120);
+            this.editTotalMatsBottom.FieldData = "TotalMats";
+            this.editTotalMatsBottom.Qry = this.qry;
             this.editTotalMatsBottom.Name = "editTotalMatsBottom";
             this.editTotalMatsBottom.TabIndex = 141;
             this.editTotalMatsBottom.UseVisualStyleBackColor = true;
@@ -1033,6 +1056,8 @@ namespace BelmeTix
             // 
             this.editFirstPaymentID.CustomView = SolveRix.ArbEditTextBox.CustomViewType.Label;
             this.editFirstPaymentID.Location = new System.Drawing.Point(47, 305);
+            this.editFirstPaymentID.FieldData = "PaymentID";
+            this.editFirstPaymentID.Qry = this.qry;
             this.editFirstPaymentID.Name = "editFirstPaymentID";
             this.editFirstPaymentID.Size = new System.Drawing.Size(154, 29);
             this.editFirstPaymentID.TabIndex = 147;
@@ -1043,6 +1068,8 @@ namespace BelmeTix
             // 
             this.editFirstPayment.IsNeedConvert = false;
             this.editFirstPayment.Location = new System.Drawing.Point(63, 214);
+            this.editFirstPayment.FieldData = "Payment";
+            this.editFirstPayment.Qry = this.qry;
             this.editFirstPayment.Name = "editFirstPayment";
             this.editFirstPayment.TabIndex = 149;
             this.editFirstPayment.UseVisualStyleBackColor = true;
@@ -1075,6 +1102,8 @@ namespace BelmeTix
             // 
             this.editExtraValue.IsNeedConvert = false;
             this.editExtraValue.Location = new System.Drawing.Point(49, 201);
+            this.editExtraValue.FieldData = "Extra";
+            this.editExtraValue.Qry = this.qry;
             this.editExtraValue.Name = "editExtraValue";
             this.editExtraValue.TabIndex = 150;
             this.editExtraValue.UseVisualStyleBackColor = true;
@@ -1085,6 +1114,8 @@ namespace BelmeTix
             // 
             this.editCurrencyGUID.Enabled = false;
             this.editCurrencyGUID.Location = new System.Drawing.Point(113, 258);
+            this.editCurrencyGUID.FieldData = "CurrencyGUID";
+            this.editCurrencyGUID.Qry = this.qry;
             this.editCurrencyGUID.Name = "editCurrencyGUID";
             this.editCurrencyGUID.TabIndex = 156;
             this.editCurrencyGUID.UseVisualStyleBackColor = true;
@@ -1094,6 +1125,8 @@ namespace BelmeTix
             // 
             this.editCurrencyVal.IsNeedConvert = false;
             this.editCurrencyVal.Location = new System.Drawing.Point(58, 258);
+            this.editCurrencyVal.FieldData = "CurrencyVal";
+            this.editCurrencyVal.Qry = this.qry;
             this.editCurrencyVal.Name = "editCurrencyVal";
             this.editCurrencyVal.TabIndex = 157;
             this.editCurrencyVal.UseVisualStyleBackColor = true;
@@ -1134,6 +1167,8 @@ namespace BelmeTix
             this.editQtyItems.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.editQtyItems.LabelValue = null;
             this.editQtyItems.Location = new System.Drawing.Point(0, 0);
+            this.editQtyItems.FieldData = "QtyItems";
+            this.editQtyItems.Qry = this.qry;
             this.editQtyItems.Name = "editQtyItems";
             this.editQtyItems.ReadOnly = true;
             this.editQtyItems.Size = new System.Drawing.Size(190, 29);
@@ -1156,6 +1191,8 @@ namespace BelmeTix
             this.editBottomTotalFinal.Dock = System.Windows.Forms.DockStyle.Top;
             this.editBottomTotalFinal.LabelValue = null;
             this.editBottomTotalFinal.Location = new System.Drawing.Point(0, 0);
+            this.editBottomTotalFinal.FieldData = "TotalFinal";
+            this.editBottomTotalFinal.Qry = this.qry;
             this.editBottomTotalFinal.Name = "editBottomTotalFinal";
             this.editBottomTotalFinal.ReadOnly = true;
             this.editBottomTotalFinal.Size = new System.Drawing.Size(122, 29);
@@ -1186,6 +1223,8 @@ namespace BelmeTix
             this.editBottomFirstPaymentPoints.Dock = System.Windows.Forms.DockStyle.Top;
             this.editBottomFirstPaymentPoints.LabelValue = null;
             this.editBottomFirstPaymentPoints.Location = new System.Drawing.Point(0, 0);
+            this.editBottomFirstPaymentPoints.FieldData = "PayPoints";
+            this.editBottomFirstPaymentPoints.Qry = this.qry;
             this.editBottomFirstPaymentPoints.Name = "editBottomFirstPaymentPoints";
             this.editBottomFirstPaymentPoints.ShowButtonType = SolveRix.ArbButtonFlatProperties.ShowButtonType.ShowAndChange;
             this.editBottomFirstPaymentPoints.Size = new System.Drawing.Size(152, 29);
@@ -1216,6 +1255,16 @@ namespace BelmeTix
             this.editBottomCurrencyTotal.TabIndex = 368;
             this.editBottomCurrencyTotal.TextLang = "Sar";
             this.editBottomCurrencyTotal.Visible = false;
+            // 
+            // qry
+            // 
+            this.qry.OnEventBeforeCheckFields += new QuasaLin.ArbDBClass.EventQry(this.qry_OnEventBeforeCheckFields);
+            this.qry.OnEventAfterTransaction += new QuasaLin.ArbDBClass.EventQry(this.qry_OnEventAfterTransaction);
+            this.qry.OnEventCopyForm += new QuasaLin.ArbDBClass.EventQry(this.qry_OnEventCopyForm);
+            this.qry.OnEventGetRow += new QuasaLin.ArbDBClass.EventGetRow(this.qry_OnEventGetRow);
+            this.qry.OnEventGetRowBefore += new QuasaLin.ArbDBClass.EventGetRow(this.qry_OnEventGetRowBefore);
+            this.qry.OnEventGetRowQuery += new QuasaLin.ArbDBClass.EventGetRowCursor(this.qry_OnEventGetRowQuery);
+            this.qry.OnEventAfterGetRow += new QuasaLin.ArbDBClass.EventGetRow(this.qry_OnEventAfterGetRow);
             // 
             // FormLibraryPos
             // 

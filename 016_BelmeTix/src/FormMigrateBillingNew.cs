@@ -303,6 +303,7 @@ namespace BelmeTix
             this.Controls.Add(this.checkMigrateParts);
             this.Controls.Add(this.checkDetailsMaterials);
             this.Controls.Add(this.editUsers);
+            this.IsConnection = true;
             this.Name = "FormMigrateBillingNew";
             this.RegName = "Merge and close the fund";
             this.Text = "Merge and close the fund";

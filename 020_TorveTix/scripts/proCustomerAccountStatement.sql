@@ -78,7 +78,7 @@ BEGIN
     SELECT 1, Date, NumBound, ItemNumber, 0, Debit, Credit, Notes, AccountGUID, EntryGUID, BillGUID, SourceGUID, UserGUID, @ZeroGUID
     FROM mov WHERE IsPeriod = 1
     UNION ALL
-    SELECT 1, m.Date, m.NumBound, m.ItemNumber, 1, 0.0, 0.0, bi.Notes, m.AccountGUID, m.EntryGUID, m.BillGUID, m.SourceGUID, m.UserGUID, bi.GUID
+    SELECT 1, m.Date, m.NumBound, m.ItemNumber, 1, 0.0, 0.0, mt.Code + ' - ' + CASE WHEN @IsLatin = 1 AND mt.LatinName <> '' THEN mt.LatinName ELSE mt.Name END, m.AccountGUID, m.EntryGUID, m.BillGUID, m.SourceGUID, m.UserGUID, bi.GUID
     FROM mov m INNER JOIN BillItems bi ON bi.ParentGUID = m.BillGUID AND bi.IsRecycleBin = 0
       INNER JOIN Materials mt ON mt.GUID = bi.MaterialGUID
     WHERE @IsDetailsMats = 1 AND m.IsPeriod = 1 AND m.BillGUID <> @ZeroGUID

@@ -1,7 +1,8 @@
 -- Materials inventory (frmMaterialsInventory): the quantity of each material (per store when the store column is
 -- shown) from the bill lines between two dates, income or output by the bill pattern's IsInput, priced by the chosen
 -- price field (1-8: the card's prices; 9 up: cost policies, from the income bill lines), filtered by store, group,
--- material, part, user, cost center, report sources (comma list of bill pattern GUIDs) and a quantity or limit test.
+-- material, part, user, cost center, report sources (comma list of bill pattern GUIDs) and a quantity or limit test;
+-- materials with a balance and those without are shown by their own flags ("View Balance/empty materials").
 if exists (select * from sysobjects where id = object_id('proMaterialsInventoryReports')) drop procedure proMaterialsInventoryReports
 GO
 CREATE PROCEDURE proMaterialsInventoryReports
@@ -71,7 +72,7 @@ BEGIN
   inv AS (SELECT m.GUID AS MaterialGUID, ISNULL(mv.StoreGUID, @ZeroGUID) AS StoreGUID, ISNULL(mv.UserGUID, @ZeroGUID) AS UserGUID,
       ISNULL(SUM(mv.Qty), 0.0) AS Qty, ISNULL(SUM(mv.BonusQty), 0.0) AS BonusQty, COUNT(mv.MaterialGUID) AS Moves
     FROM Materials m LEFT JOIN mov mv ON mv.MaterialGUID = m.GUID
-    WHERE m.IsRecycleBin = 0
+    WHERE m.IsRecycleBin = 0 AND (@IsNotView = 1 OR m.IsView = 1)
       AND (@MatGUID = @ZeroGUID OR m.GUID = @MatGUID)
       AND (@GroupGUID = @ZeroGUID OR m.GroupGUID IN (SELECT GUID FROM grp))
       AND (@PartGUID = @ZeroGUID OR m.PartGUID = @PartGUID)
@@ -101,9 +102,8 @@ BEGIN
     LEFT JOIN Parts pt ON pt.GUID = r.PartGUID
     LEFT JOIN Stores s ON s.GUID = r.StoreGUID
     LEFT JOIN Users u ON u.GUID = r.UserGUID
-  WHERE (@IsEmptyMaterials = 1 OR r.Qty + r.BonusQty <> 0)
-    AND (@IsNotMovement = 0 OR r.Moves = 0)
-    AND (@Op = 0 OR (
+  WHERE ((@IsEmptyMaterials = 1 AND r.Qty + r.BonusQty <> 0) OR (@IsNotMovement = 1 AND r.Qty + r.BonusQty = 0))
+    AND (@Op <= 0 OR (
       (@Op = 1 AND r.Qty = CASE WHEN @TypeMinMax >= 1000 THEN r.OrderLimit WHEN @TypeMinMax >= 100 THEN r.MaxLimit WHEN @TypeMinMax >= 10 THEN r.MinLimit ELSE @QtyAmount END)
       OR (@Op = 2 AND r.Qty > CASE WHEN @TypeMinMax >= 1000 THEN r.OrderLimit WHEN @TypeMinMax >= 100 THEN r.MaxLimit WHEN @TypeMinMax >= 10 THEN r.MinLimit ELSE @QtyAmount END)
       OR (@Op = 3 AND r.Qty >= CASE WHEN @TypeMinMax >= 1000 THEN r.OrderLimit WHEN @TypeMinMax >= 100 THEN r.MaxLimit WHEN @TypeMinMax >= 10 THEN r.MinLimit ELSE @QtyAmount END)

@@ -2,6 +2,7 @@
 -- (output bills of bill type 1) between two dates and before them, the sales value, and the profit: sales value less
 -- the cost of the sold and gift quantities, the unit cost being the card's price of the chosen field (1-8) or, for
 -- the cost policies, the average (or last) purchase price up to the end date; filtered as the inventory report.
+-- Materials with no purchase or sale in the period are shown only with "View Balance Materials" and a balance.
 if exists (select * from sysobjects where id = object_id('proMaterialsProfits')) drop procedure proMaterialsProfits
 GO
 CREATE PROCEDURE proMaterialsProfits
@@ -97,7 +98,7 @@ BEGIN
     LEFT JOIN Accounts a ON a.GUID = r.LastSupplierGUID
     LEFT JOIN Stores s ON s.GUID = r.StoreGUID
     LEFT JOIN Users u ON u.GUID = r.UserGUID
-  WHERE (@IsEmptyMaterials = 1 OR r.Moves > 0)
+  WHERE (r.PurchasesQty + r.SalesQty + r.GiftQty <> 0 OR (@IsEmptyMaterials = 1 AND r.Balance <> 0))
   SELECT * FROM #Result ORDER BY RowOrder
   SELECT SUM(Balance) AS BalanceAll, SUM(PurchasesQtyPrevious) AS PurchasesQtyPreviousAll, SUM(SalesQtyPrevious) AS SalesQtyPreviousAll, SUM(PurchasesQty) AS PurchasesQtyAll, SUM(SalesQty) AS SalesQtyAll, SUM(GiftQty) AS GiftQtyAll, SUM(PurchasesCost) AS PurchasesCostAll, SUM(SalesCost) AS SalesCostAll, SUM(GiftCost) AS GiftCostAll, SUM(Profit) AS ProfitAll FROM #Result
   DROP TABLE #Result

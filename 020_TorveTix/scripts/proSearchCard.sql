@@ -1,5 +1,5 @@
 -- Finds the card a typed text names, for the search boxes of the cards (MiderexDBSearchEdit, ArbConnection.valueToGUID):
--- first an exact code, then an exact name or Latin name, then the extra search fields; returns one column GUID.
+-- first an exact code or the "Code-Name" text the box shows for a chosen card, then an exact name or Latin name, then the extra search fields; returns one column GUID.
 -- exec proSearchCard @Value, @TableName, @FieldCode, @FieldName, @Where, @FieldSearch, @FieldSearch2, @FieldSearch3, @IsSearchCode
 if exists (select * from sysobjects where id = object_id('proSearchCard')) drop procedure proSearchCard
 GO
@@ -20,6 +20,8 @@ BEGIN
   SET @sql = 'select GUID, 1 as Ord from [' + @TableName + '] where 1 = 0'
   IF @IsSearchCode = 1 AND @FieldCode <> ''
     SET @sql = @sql + ' union all select GUID, 1 as Ord from [' + @TableName + '] where ' + @FieldCode + ' = ' + @v + @w
+  IF @IsSearchCode = 1 AND @FieldCode <> '' AND @FieldName <> ''
+    SET @sql = @sql + ' union all select GUID, 1 as Ord from [' + @TableName + '] where ' + @FieldCode + ' + ''-'' + ' + @FieldName + ' = ' + @v + @w
   IF @FieldName <> ''
     SET @sql = @sql + ' union all select GUID, 2 as Ord from [' + @TableName + '] where (' + @FieldName + ' = ' + @v + ' or LatinName = ' + @v + ')' + @w
   IF @FieldSearch <> ''

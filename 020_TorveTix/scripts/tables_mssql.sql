@@ -108,7 +108,8 @@ CREATE TABLE [AssembleOperation] (
   [Payment] float DEFAULT 0,
   [PaymentID] int DEFAULT 0,
   [SecurityID] int DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [AssemblePatterns] (
@@ -219,7 +220,8 @@ CREATE TABLE [BillItems] (
   [VATInclusive] float DEFAULT 0,
   [VatGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [SecurityID] int DEFAULT 0,
-  [IsRecycleBin] bit DEFAULT 0
+  [IsRecycleBin] bit DEFAULT 0,
+  [SupplyDate] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [BillPayment] (
@@ -437,7 +439,14 @@ CREATE TABLE [BillsPatterns] (
   [IsShowTotalQty] bit DEFAULT 0,
   [IsShowTransferBill] bit DEFAULT 0,
   [IsVATRate] bit DEFAULT 0,
-  [IsValidationNumberRegester] bit DEFAULT 0
+  [IsValidationNumberRegester] bit DEFAULT 0,
+  [IsMergingEntry] bit DEFAULT 0,
+  [IsGenerateContraAccount] bit DEFAULT 0,
+  [IsIncludeCustCashEntry] bit DEFAULT 0,
+  [DefBonusPrice] int DEFAULT 0,
+  [DefPointsAccGUID] uniqueidentifier DEFAULT 00000000-0000-0000-0000-000000000000,
+  [DefBonusAccGUID] uniqueidentifier DEFAULT 00000000-0000-0000-0000-000000000000,
+  [DefBonusContraAccGUID] uniqueidentifier DEFAULT 00000000-0000-0000-0000-000000000000
 )
 GO
 CREATE TABLE [Bonds] (
@@ -999,6 +1008,9 @@ GO
 CREATE TABLE [ManufactFormAccItems] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
   [Number] int DEFAULT 0,
+  [ParentGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [AccountGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Price] float DEFAULT 0,
   [Code] nvarchar(250) DEFAULT '',
   [Name] nvarchar(250) DEFAULT '',
   [LatinName] nvarchar(250) DEFAULT '',
@@ -1015,6 +1027,12 @@ CREATE TABLE [ManufactFormItems] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
   [Number] int DEFAULT 0,
   [ParentGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Type] int DEFAULT 0,
+  [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Qty] float DEFAULT 0,
+  [Unity] int DEFAULT 0,
+  [Factor] float DEFAULT 1,
+  [Percent] float DEFAULT 0,
   [Price] float DEFAULT 0,
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
@@ -1604,6 +1622,7 @@ CREATE TABLE [Pos] (
   [CustPhone] nvarchar(250) DEFAULT '',
   [CustomerGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [Date] datetime DEFAULT getdate(),
+  [DateTime] datetime DEFAULT getdate(),
   [DeliveryDate] datetime DEFAULT getdate(),
   [DeviceSave] int DEFAULT 0,
   [Disc] float DEFAULT 0,
@@ -1661,6 +1680,7 @@ CREATE TABLE [PosBonds] (
   [ContraAccGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [Credit] float DEFAULT 0,
   [Date] datetime DEFAULT getdate(),
+  [DateTime] datetime DEFAULT getdate(),
   [Debit] float DEFAULT 0,
   [DeviceSave] int DEFAULT 0,
   [EditorGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -1717,10 +1737,12 @@ CREATE TABLE [PosItems] (
   [ParentGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [BatchNumber] nvarchar(250) DEFAULT '',
   [BonusQty] float DEFAULT 0,
+  [Color] nvarchar(250) DEFAULT '',
   [Disc] float DEFAULT 0,
   [DiscCelsius] float DEFAULT 0,
   [Extra] float DEFAULT 0,
   [ExtraCelsius] float DEFAULT 0,
+  [ExpireDate] datetime DEFAULT getdate(),
   [IndexOffer] int DEFAULT 0,
   [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [ModifiedDate] datetime DEFAULT getdate(),
@@ -1729,6 +1751,7 @@ CREATE TABLE [PosItems] (
   [Price] float DEFAULT 0,
   [Printer] int DEFAULT 0,
   [Qty] float DEFAULT 0,
+  [Size] nvarchar(250) DEFAULT '',
   [TotalFinal] float DEFAULT 0,
   [Unity] int DEFAULT 0,
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
@@ -2175,7 +2198,6 @@ CREATE TABLE [Stores] (
 GO
 CREATE TABLE [StoresInventory] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
-  [Number] int DEFAULT 0,
   [StoreGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [Qty] float DEFAULT 0
@@ -2183,32 +2205,9 @@ CREATE TABLE [StoresInventory] (
 GO
 CREATE TABLE [StoresPos] (
   [GUID] uniqueidentifier NOT NULL DEFAULT newid() PRIMARY KEY,
-  [Number] int DEFAULT 0,
-  [Barcode] nvarchar(250) DEFAULT '',
-  [Barcode2] nvarchar(250) DEFAULT '',
-  [Code] nvarchar(250) DEFAULT '',
-  [Color] int DEFAULT 0,
-  [Consumer] float DEFAULT 0,
-  [Consumer2] float DEFAULT 0,
-  [CurrencyGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [CurrencyVal] float DEFAULT 1,
-  [DefUnit] int DEFAULT 0,
-  [Distributor] float DEFAULT 0,
-  [Distributor2] float DEFAULT 0,
-  [GroupGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [IncQty] float DEFAULT 0,
-  [IsView] bit DEFAULT 1,
-  [IsViewPos] bit DEFAULT 0,
-  [LastCurrencyVal] float DEFAULT 0,
-  [LatinName] nvarchar(250) DEFAULT '',
-  [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [Name] nvarchar(250) DEFAULT '',
-  [Ord] int DEFAULT 0,
-  [Qty] float DEFAULT 0,
-  [QtyPos] float DEFAULT 0,
   [StoreGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [Type] int DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [MaterialGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Qty] float DEFAULT 0
 )
 GO
 CREATE TABLE [SubscriptionBondItems] (
@@ -2252,7 +2251,8 @@ CREATE TABLE [SubscriptionBonds] (
   [SubscriptionsPatternsGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [Total] float DEFAULT 0,
   [TotalNet] float DEFAULT 0,
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [Subscriptions] (
@@ -2520,7 +2520,13 @@ CREATE TABLE [VisitsList] (
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Date] datetime DEFAULT getdate(),
+  [CustomerGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [Notes] nvarchar(max) DEFAULT '',
+  [Latitude] nvarchar(250) DEFAULT '',
+  [Longitude] nvarchar(250) DEFAULT '',
+  [IsConform] bit DEFAULT 0
 )
 GO
 -- Views the program selects from.
@@ -2538,7 +2544,40 @@ SELECT a.GUID, a.Number, a.Code, cu.Name, cu.LatinName, a.CurrencyGUID, ISNULL(c
 FROM Customers cu INNER JOIN Accounts a ON a.GUID = cu.AccountGUID LEFT JOIN Currency c ON c.GUID = a.CurrencyGUID
 GO
 CREATE VIEW [viewBillsPatterns] AS
-SELECT * FROM BillsPatterns
+-- Each pattern with, for every default account, its GUID, type, whether it forces a cost center and that cost center
+-- (Acc<Name>GUID, Acc<Name>Type, Acc<Name>IsForce, Acc<Name>CostGUID), as the bill entries read them.
+SELECT p.*,
+  p.DefCashAccGUID AS AccCashGUID, ISNULL(a0.Type, 0) AS AccCashType, ISNULL(a0.IsForceCostCenter, 0) AS AccCashIsForce, ISNULL(a0.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccCashCostGUID,
+  p.DefBankAccGUID AS AccBankGUID, ISNULL(a1.Type, 0) AS AccBankType, ISNULL(a1.IsForceCostCenter, 0) AS AccBankIsForce, ISNULL(a1.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccBankCostGUID,
+  p.DefCardAccGUID AS AccCardGUID, ISNULL(a2.Type, 0) AS AccCardType, ISNULL(a2.IsForceCostCenter, 0) AS AccCardIsForce, ISNULL(a2.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccCardCostGUID,
+  p.DefGiftAccGUID AS AccGiftGUID, ISNULL(a3.Type, 0) AS AccGiftType, ISNULL(a3.IsForceCostCenter, 0) AS AccGiftIsForce, ISNULL(a3.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccGiftCostGUID,
+  p.DefPaypalAccGUID AS AccPaypalGUID, ISNULL(a4.Type, 0) AS AccPaypalType, ISNULL(a4.IsForceCostCenter, 0) AS AccPaypalIsForce, ISNULL(a4.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccPaypalCostGUID,
+  p.DefPointsAccGUID AS AccPointsGUID, ISNULL(a5.Type, 0) AS AccPointsType, ISNULL(a5.IsForceCostCenter, 0) AS AccPointsIsForce, ISNULL(a5.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccPointsCostGUID,
+  p.DefBillAccGUID AS AccBillGUID, ISNULL(a6.Type, 0) AS AccBillType, ISNULL(a6.IsForceCostCenter, 0) AS AccBillIsForce, ISNULL(a6.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccBillCostGUID,
+  p.DefDiscAccGUID AS AccDiscGUID, ISNULL(a7.Type, 0) AS AccDiscType, ISNULL(a7.IsForceCostCenter, 0) AS AccDiscIsForce, ISNULL(a7.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccDiscCostGUID,
+  p.DefExtraAccGUID AS AccExtraGUID, ISNULL(a8.Type, 0) AS AccExtraType, ISNULL(a8.IsForceCostCenter, 0) AS AccExtraIsForce, ISNULL(a8.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccExtraCostGUID,
+  p.DefTaxAccGUID AS AccTaxGUID, ISNULL(a9.Type, 0) AS AccTaxType, ISNULL(a9.IsForceCostCenter, 0) AS AccTaxIsForce, ISNULL(a9.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccTaxCostGUID,
+  p.DefVatAccGUID AS AccVatGUID, ISNULL(a10.Type, 0) AS AccVatType, ISNULL(a10.IsForceCostCenter, 0) AS AccVatIsForce, ISNULL(a10.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccVatCostGUID,
+  p.DefCostAccGUID AS AccCostGUID, ISNULL(a11.Type, 0) AS AccCostType, ISNULL(a11.IsForceCostCenter, 0) AS AccCostIsForce, ISNULL(a11.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccCostCostGUID,
+  p.DefStoreAccGUID AS AccStoreGUID, ISNULL(a12.Type, 0) AS AccStoreType, ISNULL(a12.IsForceCostCenter, 0) AS AccStoreIsForce, ISNULL(a12.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccStoreCostGUID,
+  p.DefBonusAccGUID AS AccBonusGUID, ISNULL(a13.Type, 0) AS AccBonusType, ISNULL(a13.IsForceCostCenter, 0) AS AccBonusIsForce, ISNULL(a13.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccBonusCostGUID,
+  p.DefBonusContraAccGUID AS AccBonusContraGUID, ISNULL(a14.Type, 0) AS AccBonusContraType, ISNULL(a14.IsForceCostCenter, 0) AS AccBonusContraIsForce, ISNULL(a14.CostGUID, '00000000-0000-0000-0000-000000000000') AS AccBonusContraCostGUID
+FROM BillsPatterns p
+  LEFT JOIN Accounts a0 ON a0.GUID = p.DefCashAccGUID
+  LEFT JOIN Accounts a1 ON a1.GUID = p.DefBankAccGUID
+  LEFT JOIN Accounts a2 ON a2.GUID = p.DefCardAccGUID
+  LEFT JOIN Accounts a3 ON a3.GUID = p.DefGiftAccGUID
+  LEFT JOIN Accounts a4 ON a4.GUID = p.DefPaypalAccGUID
+  LEFT JOIN Accounts a5 ON a5.GUID = p.DefPointsAccGUID
+  LEFT JOIN Accounts a6 ON a6.GUID = p.DefBillAccGUID
+  LEFT JOIN Accounts a7 ON a7.GUID = p.DefDiscAccGUID
+  LEFT JOIN Accounts a8 ON a8.GUID = p.DefExtraAccGUID
+  LEFT JOIN Accounts a9 ON a9.GUID = p.DefTaxAccGUID
+  LEFT JOIN Accounts a10 ON a10.GUID = p.DefVatAccGUID
+  LEFT JOIN Accounts a11 ON a11.GUID = p.DefCostAccGUID
+  LEFT JOIN Accounts a12 ON a12.GUID = p.DefStoreAccGUID
+  LEFT JOIN Accounts a13 ON a13.GUID = p.DefBonusAccGUID
+  LEFT JOIN Accounts a14 ON a14.GUID = p.DefBonusContraAccGUID
 GO
 CREATE VIEW [viewMaterials] AS
 SELECT m.*, m.GUID AS MaterialGUID, ISNULL(g.Name, '') AS GroupName, ISNULL(g.LatinName, '') AS GroupLatinName, ISNULL(g.Code, '') AS GroupCode
@@ -2548,19 +2587,50 @@ CREATE VIEW [viewPropertyItems] AS
 SELECT pi.*, ISNULL(p.Name, '') AS PropertyName FROM PropertyItems pi LEFT JOIN Property p ON p.GUID = pi.ParentGUID
 GO
 CREATE VIEW [viewSourceBill] AS
-SELECT b.*, ISNULL(p.Name, '') AS PatternsName, ISNULL(p.LatinName, '') AS PatternsLatinName, p.BillType
+-- Each bill with its pattern and what it comes from: the assemble, transfer and manufacturing operations whose
+-- input or output bill it is (GUID, number, pattern) and the number of its entry.
+SELECT b.*, ISNULL(p.Name, '') AS PatternsName, ISNULL(p.LatinName, '') AS PatternsLatinName, p.BillType,
+  ISNULL((SELECT TOP 1 o.GUID FROM AssembleOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS AssembleOperationInGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM AssembleOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS AssembleOperationInNumber,
+  ISNULL((SELECT TOP 1 o.AssemblePatternsGUID FROM AssembleOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS AssemblePatternsInGUID,
+  ISNULL((SELECT TOP 1 tp.Name FROM AssembleOperation o INNER JOIN AssemblePatterns tp ON tp.GUID = o.AssemblePatternsGUID WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '') AS AssemblePatternsInName,
+  ISNULL((SELECT TOP 1 o.GUID FROM AssembleOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS AssembleOperationOutGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM AssembleOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS AssembleOperationOutNumber,
+  ISNULL((SELECT TOP 1 o.AssemblePatternsGUID FROM AssembleOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS AssemblePatternsOutGUID,
+  ISNULL((SELECT TOP 1 tp.Name FROM AssembleOperation o INNER JOIN AssemblePatterns tp ON tp.GUID = o.AssemblePatternsGUID WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '') AS AssemblePatternsOutName,
+  ISNULL((SELECT TOP 1 o.GUID FROM TransferOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS TransferOperationInGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM TransferOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS TransferOperationInNumber,
+  ISNULL((SELECT TOP 1 o.TransferPatternsGUID FROM TransferOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS TransferPatternsInGUID,
+  ISNULL((SELECT TOP 1 tp.Name FROM TransferOperation o INNER JOIN TransferPatterns tp ON tp.GUID = o.TransferPatternsGUID WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '') AS TransferPatternsInName,
+  ISNULL((SELECT TOP 1 o.GUID FROM TransferOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS TransferOperationOutGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM TransferOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS TransferOperationOutNumber,
+  ISNULL((SELECT TOP 1 o.TransferPatternsGUID FROM TransferOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS TransferPatternsOutGUID,
+  ISNULL((SELECT TOP 1 tp.Name FROM TransferOperation o INNER JOIN TransferPatterns tp ON tp.GUID = o.TransferPatternsGUID WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '') AS TransferPatternsOutName,
+  ISNULL((SELECT TOP 1 o.GUID FROM ManufactOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS ManufactOperationInGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM ManufactOperation o WHERE o.BillInGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS ManufactOperationInNumber,
+  ISNULL((SELECT TOP 1 o.GUID FROM ManufactOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), '00000000-0000-0000-0000-000000000000') AS ManufactOperationOutGUID,
+  ISNULL((SELECT TOP 1 o.Number FROM ManufactOperation o WHERE o.BillOutGUID = b.GUID AND o.IsRecycleBin = 0), 0) AS ManufactOperationOutNumber,
+  ISNULL((SELECT TOP 1 e.Number FROM EntryBonds e WHERE e.GUID = b.EntryGUID), 0) AS EntryBondsNumber
 FROM Bills b LEFT JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
 GO
 CREATE VIEW [viewSearchBills] AS
-SELECT b.*, ISNULL(cu.Name, '') AS CustomerName, ISNULL(p.Name, '') AS PatternsName
+SELECT b.*, ISNULL(cu.Name, '') AS CustomerName, ISNULL(p.Name, '') AS PatternsName,
+  b.Number AS Code, ISNULL(cu.Name, '') AS Name, ISNULL(cu.LatinName, '') AS LatinName, b.TotalNet AS Total2
 FROM Bills b LEFT JOIN Customers cu ON cu.GUID = b.CustGUID LEFT JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
 GO
 CREATE VIEW [viewSearchBonds] AS
-SELECT b.*, ISNULL(a.Name, '') AS AccountName, ISNULL(p.Name, '') AS PatternsName
+SELECT b.*, ISNULL(a.Name, '') AS AccountName, ISNULL(p.Name, '') AS PatternsName,
+  b.Number AS Code, ISNULL(a.Name, '') AS Name, ISNULL(a.LatinName, '') AS LatinName, b.Total AS Total2
 FROM Bonds b LEFT JOIN Accounts a ON a.GUID = b.AccountGUID LEFT JOIN BondsPatterns p ON p.GUID = b.BondsPatternsGUID
 GO
 CREATE VIEW [viewSearchEntry] AS
-SELECT e.*, ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.ParentGUID = e.GUID), 0) AS Total
+SELECT e.*, ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.ParentGUID = e.GUID), 0) AS Total,
+  e.Number AS Code,
+  ISNULL((SELECT TOP 1 p.Name FROM Bills b INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID WHERE b.EntryGUID = e.GUID),
+    ISNULL((SELECT TOP 1 p.Name FROM Bonds b INNER JOIN BondsPatterns p ON p.GUID = b.BondsPatternsGUID WHERE b.EntryGUID = e.GUID), '')) AS Name,
+  ISNULL((SELECT TOP 1 p.LatinName FROM Bills b INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID WHERE b.EntryGUID = e.GUID),
+    ISNULL((SELECT TOP 1 p.LatinName FROM Bonds b INNER JOIN BondsPatterns p ON p.GUID = b.BondsPatternsGUID WHERE b.EntryGUID = e.GUID), '')) AS LatinName,
+  ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.ParentGUID = e.GUID), 0) AS Total2
 FROM EntryBonds e
 GO
 CREATE VIEW [viewSearchTransfer] AS

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: user functions (create/alter/drop function), kept in table __funcs of each database.
-// Scalar and multi-statement table functions run through SQLite function udf_(name, args...), which calls back into the
-// session (a table function hands its rows back as JSON); inline table functions are put in place as sub-queries.
+// Scalar and multi-statement table functions run through SQLite functions udf_/tvf_(name, args...), which call back into
+// the session (a table function hands its rows back as JSON); inline table functions are put in place as sub-queries.
 using System.Text.Json;
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
@@ -12,7 +12,11 @@ public partial class Session
     /// <summary>The session whose request is running (requests run one at a time under Gate).</summary>
     public static Session Cur;
 
-    static void RegisterUdf(SqliteConnection c) => c.CreateFunction("udf_", (object[] a) => Cur.CallFunction(a[0].ToString(), a.Skip(1).Select(V.N).ToArray()), false);
+    static void RegisterUdf(SqliteConnection c)
+    {
+        c.CreateFunction("udf_", (object[] a) => Cur.CallFunction(a[0].ToString(), a.Skip(1).Select(V.N).ToArray(), false), false);
+        c.CreateFunction("tvf_", (object[] a) => Cur.CallFunction(a[0].ToString(), a.Skip(1).Select(V.N).ToArray(), true), false);
+    }
 
     void CreateFunction(FunctionStatementBody fn, TSqlStatement st)
     {
@@ -37,9 +41,9 @@ public partial class Session
     }
 
     /// <summary>Runs a scalar or multi-statement table function; a table function returns its rows as a JSON array.</summary>
-    object CallFunction(string name, object[] args)
+    object CallFunction(string name, object[] args, bool table)
     {
-        var (fn, tx) = Function(name) ?? throw new SqlErr($"Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo.{name}\", or the name is ambiguous.", 4121);
+        var (fn, tx) = Function(name) is { } u && u.Fn.ReturnType is ScalarFunctionReturnType != table ? u : throw new SqlErr($"Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo.{name}\", or the name is ambiguous.", 4121);
         var f = new Frame();
         for (int i = 0; i < fn.Parameters.Count; i++)
         {

@@ -356,8 +356,10 @@ public partial class Session : IDisposable
 
     IList<string> Types(Tx tx, QueryExpression q, Frame f)
     {
-        while (q is BinaryQueryExpression bq) q = bq.FirstQueryExpression;
-        while (q is QueryParenthesisExpression qp) q = qp.QueryExpression;
+        while (q is BinaryQueryExpression or QueryParenthesisExpression) q = q is BinaryQueryExpression bq ? bq.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
+        if (q is QuerySpecification { SelectElements: [SelectStarExpression], FromClause.TableReferences: [SchemaObjectFunctionTableReference ft] } && Function(ft.SchemaObject.BaseIdentifier.Value) is var (fn, ftx))
+            return fn.ReturnType is TableValuedFunctionReturnType tv ? tv.DeclareTableVariableBody.Definition.ColumnDefinitions.Select(c => Tx.TypeName(c.DataType)).ToList() :
+                fn.ReturnType is SelectFunctionReturnType sr ? Types(ftx, sr.SelectStatement.QueryExpression, new Frame { Types = fn.Parameters.ToDictionary(p => p.VariableName.Value.ToLowerInvariant(), p => Tx.TypeName(p.DataType)) }) : null;
         if (q is not QuerySpecification qs || qs.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
         return qs.SelectElements.Select(e => tx.TypeOf(((SelectScalarExpression)e).Expression, f.Types)).ToList();
     }

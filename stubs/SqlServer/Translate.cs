@@ -88,17 +88,17 @@ public class Tx : TSqlFragmentVisitor
     public override void Visit(NamedTableReference n) => Add(n, () => Table(n.SchemaObject) + (n.Alias != null ? " as " + Q(n.Alias.Value) : ses.IsVirtual(n.SchemaObject) ? " as " + Q(n.SchemaObject.BaseIdentifier.Value) : ""));
 
     /// <summary>A table function in FROM: an inline one becomes its own SELECT with the arguments put in place of its
-    /// parameters; a multi-statement one reads the JSON rows udf_ returns.</summary>
+    /// parameters; a multi-statement one reads the JSON rows tvf_ returns.</summary>
     public override void Visit(SchemaObjectFunctionTableReference t) => Add(t, () =>
     {
         var name = t.SchemaObject.BaseIdentifier.Value; var alias = " as " + Q(t.Alias?.Value ?? name);
         var fn = Session.Cur.Function(name)?.Fn ?? throw new SqlErr($"Invalid object name '{name}'.", 208);
         if (fn.ReturnType is TableValuedFunctionReturnType tv)
             return "(select " + string.Join(", ", tv.DeclareTableVariableBody.Definition.ColumnDefinitions.Select(c => "json_extract(value, " + Lit("$.\"" + c.ColumnIdentifier.Value + "\"") + ") as " + Q(c.ColumnIdentifier.Value))) +
-                   " from json_each(" + Udf(fn, t.Parameters) + "))" + alias;
+                   " from json_each(" + Udf("tvf_", name, fn, t.Parameters) + "))" + alias;
         var inner = new Tx(fn, ses) { Subst = new() };
         for (int i = 0; i < fn.Parameters.Count; i++)
-            inner.Subst[fn.Parameters[i].VariableName.Value.ToLowerInvariant()] = "(" + (i < t.Parameters.Count && t.Parameters[i] is not DefaultLiteral ? E(t.Parameters[i]) : inner.E(fn.Parameters[i].Value)) + ")";
+            inner.Subst[fn.Parameters[i].VariableName.Value.ToLowerInvariant()] = "conv(" + Lit(TypeName(fn.Parameters[i].DataType)) + ", " + (i < t.Parameters.Count && t.Parameters[i] is not DefaultLiteral ? E(t.Parameters[i]) : inner.E(fn.Parameters[i].Value)) + ")";
         return "(" + inner.E(((SelectFunctionReturnType)fn.ReturnType).SelectStatement) + ")" + alias;
     });
 
@@ -124,12 +124,13 @@ public class Tx : TSqlFragmentVisitor
                 Add(f, () => Call(n, Lit(E(f.Parameters[0]).Trim().Trim('"', '\'')) + ", " + Args(f.Parameters, 1))); break;
             case "object_id": Add(f, () => "(select id from " + ses.Virtual(null, "sysobjects") + " where name = objname_(" + E(f.Parameters[0]) + "))"); break;
             case "db_name": Add(f, () => Lit(ses.Db)); break;
-            default: if (f.CallTarget != null) Add(f, () => Session.Cur.Function(f.FunctionName.Value)?.Fn is { } fn ? Udf(fn, f.Parameters) : Emit(f.FirstTokenIndex, f.LastTokenIndex)); break;
+            default: if (f.CallTarget is MultiPartIdentifierCallTarget { MultiPartIdentifier.Identifiers: [{ Value: var sch }] } && sch.Equals("dbo", StringComparison.OrdinalIgnoreCase))
+                    Add(f, () => Udf("udf_", f.FunctionName.Value, Session.Cur.Function(f.FunctionName.Value)?.Fn, f.Parameters)); break;
         }
     }
-    /// <summary>Call of SQLite function udf_ for a scalar or multi-statement function; DEFAULT takes the parameter's default.</summary>
-    string Udf(FunctionStatementBody fn, IList<ScalarExpression> ps) =>
-        "udf_(" + Lit(fn.Name.BaseIdentifier.Value) + string.Concat(ps.Select((p, i) => ", " + (p is DefaultLiteral && i < fn.Parameters.Count ? new Tx(fn, ses).E(fn.Parameters[i].Value) : E(p)))) + ")";
+    /// <summary>Call of SQLite function udf_ (scalar) or tvf_ (multi-statement table function); DEFAULT takes the parameter's default.</summary>
+    string Udf(string sqlite, string name, FunctionStatementBody fn, IList<ScalarExpression> ps) =>
+        sqlite + "(" + Lit(name) + string.Concat(ps.Select((p, i) => ", " + (p is DefaultLiteral && i < fn?.Parameters.Count ? new Tx(fn, ses).E(fn.Parameters[i].Value) : E(p)))) + ")";
     public override void Visit(LeftFunctionCall f) => Add(f, () => "sleft(" + Args(f.Parameters) + ")");
     public override void Visit(RightFunctionCall f) => Add(f, () => "sright(" + Args(f.Parameters) + ")");
     public override void Visit(ConvertCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");

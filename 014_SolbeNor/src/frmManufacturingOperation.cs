@@ -195,6 +195,7 @@ namespace SolbeNor
 
         public override void reloadTotal()
         {
+            this.isFactorQty = this.checkFactorQty.isChecked();
             base.reloadTotal();
 
             double count = this.editCountForms.getDouble();

@@ -845,6 +845,8 @@ namespace BelmeTix
             this.editNumber.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.editNumber.LabelValue = null;
             this.editNumber.Location = new System.Drawing.Point(0, 35);
+            this.editNumber.FieldData = "Number";
+            this.editNumber.Qry = this.qry;
             this.editNumber.Name = "editNumber";
             this.editNumber.Size = new System.Drawing.Size(756, 29);
             this.editNumber.TabIndex = 1;

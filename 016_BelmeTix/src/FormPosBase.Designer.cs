@@ -255,6 +255,7 @@ namespace BelmeTix
 			this.editBottomExtraTable.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.editExtraValue.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.editPatterns.FieldData = "PosPatternsGUID";
+			this.editPatterns.Qry = this.qry;
 			this.editPatterns.Location = new System.Drawing.Point(-22026, 15);
 			this.editPatterns.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.editPersons.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

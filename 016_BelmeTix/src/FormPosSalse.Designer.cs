@@ -349,6 +349,13 @@ namespace BelmeTix
             this.panelBottomMain.Controls.Add(this.pickerDate);
             this.panelBottomMain.Controls.Add(this.editHostGUID);
             this.panelBottomMain.Controls.Add(this.editTableGUID);
+            this.panelBottomMain.Controls.Add(this.panelBottomCenter2);
+            this.panelBottomMain.Controls.Add(this.panelBottomRight);
+            this.panelBottomMain.Controls.Add(this.editTaxValue);
+            this.panelBottomMain.Controls.Add(this.editTaxCelsius);
+            this.panelBottomMain.Controls.Add(this.editDiscCelsius);
+            this.panelBottomMain.Controls.Add(this.editDiscValue);
+            this.panelBottomMain.Controls.Add(this.editExtraCelsius);
             this.panelBottomMain.Location = new System.Drawing.Point(0, 586);
             this.panelBottomMain.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.panelBottomMain.Size = new System.Drawing.Size(1054, 62);

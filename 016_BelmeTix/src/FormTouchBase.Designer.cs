@@ -385,6 +385,7 @@ namespace BelmeTix
             this.panelRight2.Controls.Add(this.panelRightDefinitionCust);
             this.panelRight2.Controls.Add(this.panelRightNumber);
             this.panelRight2.Controls.Add(this.panelRightBalance);
+            this.panelRight2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelRight2.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.panelRight2.IsMenu = true;
             this.panelRight2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -1,4 +1,4 @@
--- Quick balance update: account balances, material quantities, and the quantities shown at the point of sale.
+-- Quick balance update: account balances (a main account's with its sub-accounts), material quantities, and the quantities shown at the point of sale.
 -- execute proUpdateQuickBalance @IsBalanceAcc, @IsQtyAcc, @IsQtyPos
 if exists (select * from sysobjects where id = object_id('proUpdateQuickBalance')) drop procedure proUpdateQuickBalance
 GO
@@ -8,9 +8,19 @@ AS
 BEGIN
   SET NOCOUNT ON
   IF @IsBalanceAcc = 1
+  BEGIN
+    -- Each account with itself and every account below it, so a main account's balance sums its sub-accounts.
+    WITH Tree AS (
+      SELECT GUID AS RootGUID, GUID FROM Accounts
+      UNION ALL
+      SELECT t.RootGUID, a.GUID FROM Accounts a INNER JOIN Tree t ON a.ParentGUID = t.GUID
+    )
+    SELECT RootGUID, GUID INTO #Tree FROM Tree
     UPDATE Accounts SET
-      Debit = ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.AccountGUID = Accounts.GUID), 0),
-      Credit = ISNULL((SELECT SUM(i.Credit) FROM EntryBondsItems i WHERE i.AccountGUID = Accounts.GUID), 0)
+      Debit = ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i INNER JOIN #Tree t ON t.GUID = i.AccountGUID WHERE t.RootGUID = Accounts.GUID AND i.IsRecycleBin = 0), 0),
+      Credit = ISNULL((SELECT SUM(i.Credit) FROM EntryBondsItems i INNER JOIN #Tree t ON t.GUID = i.AccountGUID WHERE t.RootGUID = Accounts.GUID AND i.IsRecycleBin = 0), 0)
+    DROP TABLE #Tree
+  END
   IF @IsQtyAcc = 1
     UPDATE Materials SET Qty = ISNULL((SELECT SUM(s.Qty) FROM StoresInventory s WHERE s.MaterialGUID = Materials.GUID), 0)
   IF @IsQtyPos = 1

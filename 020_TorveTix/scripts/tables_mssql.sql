@@ -2620,7 +2620,8 @@ FROM Bills b LEFT JOIN Customers cu ON cu.GUID = b.CustGUID LEFT JOIN BillsPatte
 GO
 CREATE VIEW [viewSearchBonds] AS
 SELECT b.*, ISNULL(a.Name, '') AS AccountName, ISNULL(p.Name, '') AS PatternsName,
-  b.Number AS Code, ISNULL(a.Name, '') AS Name, ISNULL(a.LatinName, '') AS LatinName, b.Total AS Total2
+  b.Number AS Code, ISNULL(a.Name, '') AS Name, ISNULL(a.LatinName, '') AS LatinName,
+  ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.ParentGUID = b.EntryGUID AND i.IsRecycleBin = 0), 0) AS Total2
 FROM Bonds b LEFT JOIN Accounts a ON a.GUID = b.AccountGUID LEFT JOIN BondsPatterns p ON p.GUID = b.BondsPatternsGUID
 GO
 CREATE VIEW [viewSearchEntry] AS

@@ -1,0 +1,20 @@
+-- Fields of the bill layouts for the designer's field tree (frmDesign.reloadSQL reads "select * from vieBill"):
+-- the columns of proBillPrint.
+if exists (select * from sysobjects where id = object_id('vieBill')) drop view vieBill
+GO
+CREATE VIEW vieBill AS
+  SELECT b.GUID, b.Number, b.Date, b.Notes, b.NumberRegester, ISNULL(p.Name, '') AS BillName, ISNULL(c.Name, '') AS CustomerName,
+    ISNULL(c.Phone, '') AS CustomerPhone, ISNULL(c.Mobile, '') AS CustomerMobile, ISNULL(c.Address, '') AS CustomerAddress,
+    ISNULL(c.Address2, '') AS CustomerAddress2, ISNULL(c.Notes, '') AS CustomerNotes, ISNULL(c.Latitude, '') AS CustomerLatitude,
+    ISNULL(c.Longitude, '') AS CustomerLongitude, ISNULL(c.TaxNumber, '') AS CustomerTaxNumber, ISNULL(s.Name, '') AS StoreName,
+    '' AS PayTypeName, i.Number AS NumberItems, ISNULL(m.Code, '') AS MaterialCode, ISNULL(m.Name, '') AS MaterialName, i.Qty,
+    CASE i.Unity WHEN 1 THEN m.Unit2 WHEN 2 THEN m.Unit3 WHEN 3 THEN m.Unit4 WHEN 4 THEN m.Unit5 ELSE m.Unity END AS UnityName,
+    i.Price, i.Qty * i.Price AS TotalItemsBeforeVAT, i.VAT AS VATValueItems, i.TotalFinal AS TotalItemsAfterVAT, i.Notes AS NotesItems,
+    b.Total, b.Disc, b.Extra, b.Tax AS TaxValue, b.TotalFinal, b.TotalNet, b.Paid, b.QtyItems
+  FROM Bills b
+    INNER JOIN BillItems i ON i.ParentGUID = b.GUID
+    LEFT JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
+    LEFT JOIN Customers c ON c.GUID = b.CustGUID
+    LEFT JOIN Stores s ON s.GUID = b.StoreGUID
+    LEFT JOIN Materials m ON m.GUID = i.MaterialGUID
+GO

@@ -12,7 +12,9 @@ BEGIN
   DECLARE @w nvarchar(max)
   DECLARE @sql nvarchar(max)
   SET @w = ''
-  IF @Where <> ''
+  IF LTRIM(@Where) LIKE 'and %'
+    SET @w = ' ' + @Where
+  ELSE IF @Where <> ''
     SET @w = ' and (' + @Where + ')'
   SET @sql = 'select (select CAST(count(*) AS bigint) from [' + @TableName + '] where Number < ' + CAST(@Number AS nvarchar(20)) + @w + ') as Smaller, '
     + '(select CAST(count(*) AS bigint) from [' + @TableName + '] where Number > ' + CAST(@Number AS nvarchar(20)) + @w + ') as Larger'

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 
 using QuasaLin;
@@ -58,28 +57,6 @@ namespace DorleVel
                 ArbGlobal.addError("ArbPlugin767", err);
             }
             return false;
-        }
-
-        /// <summary>
-        /// Under Mono the edit of the empty new row ends before that row becomes a real one, and
-        /// until then its cells read as empty, so the end-edit handlers would find no typed code.
-        /// The row is made a real one first, as Windows does when typing starts in it.
-        /// </summary>
-        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.RowIndex == NewRowIndex)
-            {
-                FieldInfo newRowEditing = typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
-                FieldInfo editingRow = typeof(DataGridView).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
-                MethodInfo prepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (newRowEditing != null && editingRow != null && prepareEditingRow != null)
-                {
-                    newRowEditing.SetValue(this, false);
-                    editingRow.SetValue(this, null);
-                    prepareEditingRow.Invoke(this, new object[] { false, false });
-                }
-            }
-            base.OnCellEndEdit(e);
         }
 
         private void newTemplate_Click(object sender, EventArgs e, string uFiled)

@@ -533,6 +533,29 @@ namespace SolveRix
         private ArbFormGeneral formParent = null;
 
         private MiderexCalculator calculator = null;
+
+		/// <summary>
+		/// Under Mono the edit of the empty new row ends before that row becomes a real one, and
+		/// until then its cells read as empty, so the end-edit handlers would find no typed code.
+		/// The row is made a real one first, as Windows does when typing starts in it.
+		/// </summary>
+		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && e.RowIndex == NewRowIndex)
+			{
+				FieldInfo newRowEditing = typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
+				FieldInfo editingRow = typeof(DataGridView).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
+				MethodInfo prepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (newRowEditing != null && editingRow != null && prepareEditingRow != null)
+				{
+					newRowEditing.SetValue(this, false);
+					editingRow.SetValue(this, null);
+					prepareEditingRow.Invoke(this, new object[] { false, false });
+				}
+			}
+			base.OnCellEndEdit(e);
+		}
+
 		/// <summary>As on Windows, a read-only grid shows no empty row for adding.</summary>
 		protected override void OnReadOnlyChanged(EventArgs e)
 		{

@@ -2,6 +2,7 @@
 -- dates (of the chosen form and account, charged to the chosen cost center with its sub-centers), comparing the
 -- standard cost (the form's account price times the count of forms made) with the actual cost (the account's extra
 -- on the operations' raw-materials bills), in the chosen currency. QtyDifference = actual - standard.
+-- Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proManufactureCostDeviationReport')) drop procedure proManufactureCostDeviationReport
 GO
 CREATE PROCEDURE proManufactureCostDeviationReport
@@ -35,10 +36,13 @@ BEGIN
     CASE WHEN SUM(ln.CountForms) = 0 THEN SUM(ln.QtyActual) ELSE SUM(ln.QtyActual) / SUM(ln.CountForms) END AS UnitCost,
     SUM(ln.QtyActual) AS TotalCost, SUM(ln.QtyActual - ln.QtyStandard) AS Deviation,
     f.GUID AS ManufactFormGUID, a.GUID AS AccountGUID, CAST('00000000-0000-0000-0000-000000000000' AS uniqueidentifier) AS MaterialGUID
+  INTO #Result
   FROM ln
     INNER JOIN ManufactForms f ON f.GUID = ln.ManufactFormsGUID
     INNER JOIN Accounts a ON a.GUID = ln.AccountGUID
   GROUP BY f.GUID, f.Name, f.LatinName, a.GUID, a.Code, a.Name, a.LatinName
-  ORDER BY FormName, AccountCode
+  SELECT * FROM #Result ORDER BY FormName, AccountCode
+  SELECT SUM(QtyStandard) AS QtyStandardAll, SUM(QtyActual) AS QtyActualAll, SUM(QtyDifference) AS QtyDifferenceAll FROM #Result
+  DROP TABLE #Result
 END
 GO

@@ -4,6 +4,7 @@
 -- bills: raw materials (@ShowWay 0, form items of Type 0, raw-materials bill) or manufactured materials (@ShowWay 1,
 -- Type 1, manufactured bill). Filtered by material, group (with its sub-groups), part and unit (-1 all).
 -- UnitCost, TotalCost and Deviation are the actual amounts (in the chosen currency) of the bill lines.
+-- Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proManufactureMaterialsDeviationReport')) drop procedure proManufactureMaterialsDeviationReport
 GO
 CREATE PROCEDURE proManufactureMaterialsDeviationReport
@@ -46,12 +47,15 @@ BEGIN
     CASE WHEN SUM(ln.QtyActual) = 0 THEN 0.0 ELSE SUM(ln.TotalCost) / SUM(ln.QtyActual) END AS UnitCost,
     SUM(ln.TotalCost) AS TotalCost, SUM(ln.TotalCost - ln.CostStandard) AS Deviation,
     f.GUID AS ManufactFormGUID, m.GUID AS MaterialGUID, CAST('00000000-0000-0000-0000-000000000000' AS uniqueidentifier) AS AccountGUID
+  INTO #Result
   FROM ln
     INNER JOIN ManufactForms f ON f.GUID = ln.ManufactFormsGUID
     INNER JOIN Materials m ON m.GUID = ln.MaterialGUID
   WHERE (@GroupGUID = '00000000-0000-0000-0000-000000000000' OR m.GroupGUID IN (SELECT GUID FROM grp))
     AND (@PartGUID = '00000000-0000-0000-0000-000000000000' OR m.PartGUID = @PartGUID)
   GROUP BY f.GUID, f.Name, f.LatinName, m.GUID, m.Code, m.Name, m.LatinName, ln.Unity, m.Unity, m.Unit2, m.Unit3, m.Unit4, m.Unit5
-  ORDER BY FormName, MaterialCode
+  SELECT * FROM #Result ORDER BY FormName, MaterialCode
+  SELECT SUM(QtyStandard) AS QtyStandardAll, SUM(QtyActual) AS QtyActualAll, SUM(QtyDifference) AS QtyDifferenceAll FROM #Result
+  DROP TABLE #Result
 END
 GO

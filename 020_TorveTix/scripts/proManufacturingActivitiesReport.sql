@@ -2,6 +2,7 @@
 -- chosen form, charged to the chosen cost center with its sub-centers) with its count of forms, unit and total cost
 -- (the total of its raw-materials bill, in the chosen currency), deviation from the form's standard cost, production
 -- time, stage and batch numbers.
+-- Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proManufacturingActivitiesReport')) drop procedure proManufacturingActivitiesReport
 GO
 CREATE PROCEDURE proManufacturingActivitiesReport
@@ -29,7 +30,10 @@ BEGIN
   SELECT Number, FormName, Date, CountForms,
     CASE WHEN CountForms = 0 THEN TotalCost ELSE TotalCost / CountForms END AS UnitCost, TotalCost, TotalCost - CostStandard AS Deviation,
     ProductionTime, StageNumber, BatchNumber, ManufactFormsGUID AS ManufactFormGUID, GUID AS ManufactOperationGUID
+  INTO #Result
   FROM op
-  ORDER BY Date, Number
+  SELECT * FROM #Result ORDER BY Date, Number
+  SELECT SUM(UnitCost) AS UnitCostAll, SUM(TotalCost) AS TotalCostAll, SUM(Deviation) AS DeviationAll FROM #Result
+  DROP TABLE #Result
 END
 GO

@@ -4,6 +4,7 @@
 -- the employee's holidays DayHoliday1/2 (1 Sunday .. 7 Saturday), without an entry), and the salary for the chosen
 -- salary type (0 basic, 1 overtime, 2 main, 3 profession): Extra = extra hours * OvertimeHourFare, Delay = delay
 -- hours * LateHourDisc, Absence = absence days * AbsenceDayDisc, NetSalary = Salary + Extra - Delay - Absence.
+-- Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proSalaryCalculationReport')) drop procedure proSalaryCalculationReport
 GO
 CREATE PROCEDURE proSalaryCalculationReport
@@ -80,13 +81,16 @@ BEGIN
     s.DelayHours / 60.0 * em.LateHourDisc AS Delay,
     s.AbsenceDays * em.AbsenceDayDisc AS Absence,
     em.PaidSalary + s.ExtraHours / 60.0 * em.OvertimeHourFare - s.DelayHours / 60.0 * em.LateHourDisc - s.AbsenceDays * em.AbsenceDayDisc AS NetSalary,
-    CAST(em.GUID AS uniqueidentifier) AS EmployeeGUID, CAST(em.AccountGUID AS uniqueidentifier) AS AccountGUID
+    CAST(em.GUID AS uniqueidentifier) AS EmployeeGUID, CAST(em.AccountGUID AS uniqueidentifier) AS AccountGUID, em.Number
+  INTO #Result
   FROM #Emp em
     INNER JOIN #Sum s ON s.GUID = em.GUID
     LEFT JOIN HrParts hp ON hp.GUID = em.HrPartGUID
     LEFT JOIN Jobs jb ON jb.GUID = em.JobGUID
     LEFT JOIN Cost ct ON ct.GUID = em.CostGUID
-  ORDER BY em.Number
+  SELECT * FROM #Result ORDER BY Number
+  SELECT SUM(Salary) AS SalaryAll, SUM(Extra) AS ExtraAll, SUM(Delay) AS DelayAll, SUM(Absence) AS AbsenceAll, SUM(NetSalary) AS NetSalaryAll FROM #Result
+  DROP TABLE #Result
   DROP TABLE #Sum
   DROP TABLE #Hours
   DROP TABLE #Periods

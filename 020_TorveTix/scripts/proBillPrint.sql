@@ -37,11 +37,14 @@ BEGIN
       WHEN 4 THEN @GiftCard WHEN 5 THEN @Paypal ELSE '' END AS PayTypeName,
     i.Number AS NumberItems, ISNULL(m.Code, '') AS MaterialCode,
     CASE WHEN @IsLatin = 1 AND m.LatinName <> '' THEN m.LatinName ELSE ISNULL(m.Name, '') END AS MaterialName,
-    i.Qty, CASE i.Unity WHEN 1 THEN m.Unit2 WHEN 2 THEN m.Unit3 WHEN 3 THEN m.Unit4 WHEN 4 THEN m.Unit5 ELSE m.Unity END AS UnityName,
-    i.Price, i.Qty * i.Price AS TotalItemsBeforeVAT, i.VAT AS VATValueItems, i.TotalFinal AS TotalItemsAfterVAT, i.Notes AS NotesItems,
+    i.Qty / i.Fact AS Qty, CASE i.Unity WHEN 1 THEN m.Unit2 WHEN 2 THEN m.Unit3 WHEN 3 THEN m.Unit4 WHEN 4 THEN m.Unit5 ELSE m.Unity END AS UnityName,
+    i.Price, i.Qty / i.Fact * i.Price AS TotalItemsBeforeVAT, i.VAT AS VATValueItems, i.TotalFinal AS TotalItemsAfterVAT, i.Notes AS NotesItems,
     b.Total, b.Disc, b.Extra, b.Tax AS TaxValue, b.TotalFinal, b.TotalNet, b.Paid, b.QtyItems
   FROM Bills b
-    INNER JOIN BillItems i ON i.ParentGUID = b.GUID
+    INNER JOIN (SELECT it.*, CASE WHEN ISNULL(CASE it.Unity WHEN 1 THEN mu.Unit2Fact WHEN 2 THEN mu.Unit3Fact WHEN 3 THEN mu.Unit4Fact
+      WHEN 4 THEN mu.Unit5Fact ELSE 1 END, 0) = 0 THEN 1 ELSE CASE it.Unity WHEN 1 THEN mu.Unit2Fact WHEN 2 THEN mu.Unit3Fact
+      WHEN 3 THEN mu.Unit4Fact WHEN 4 THEN mu.Unit5Fact ELSE 1 END END AS Fact
+      FROM BillItems it LEFT JOIN Materials mu ON mu.GUID = it.MaterialGUID) i ON i.ParentGUID = b.GUID
     LEFT JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
     LEFT JOIN Customers c ON c.GUID = b.CustGUID
     LEFT JOIN Stores s ON s.GUID = b.StoreGUID

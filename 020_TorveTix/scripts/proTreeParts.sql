@@ -1,0 +1,15 @@
+-- Tree of the parts chart (frmChart, ArbDBTreeView): ID numbers the rows, ParentGUID links them, Tyle is the node's hold
+-- value. With a GUID only that card and its direct children are returned; with '' or the empty GUID the whole tree.
+if exists (select * from sysobjects where id = object_id('proTreeParts')) drop procedure proTreeParts
+GO
+CREATE PROCEDURE proTreeParts
+  @GUID nvarchar(50) = ''
+AS
+BEGIN
+  SET NOCOUNT ON
+  SELECT ROW_NUMBER() OVER (ORDER BY t.Kind, t.Code, t.Number) AS ID, t.GUID, t.ParentGUID, t.Code, t.Name, t.LatinName, t.Tyle
+  FROM (SELECT 0 AS Kind, Number, GUID, ParentGUID, Code, Name, LatinName, CAST('0' AS nvarchar(250)) AS Tyle FROM Parts WHERE IsRecycleBin = 0) t
+  WHERE @GUID = '' OR @GUID = '00000000-0000-0000-0000-000000000000' OR CAST(t.GUID AS nvarchar(50)) = @GUID OR CAST(t.ParentGUID AS nvarchar(50)) = @GUID
+  ORDER BY t.Kind, t.Code, t.Number
+END
+GO

@@ -33,7 +33,7 @@ public partial class Session
     public (FunctionStatementBody Fn, Tx Tx)? Function(string name)
     {
         string body;
-        using (var cmd = Cmd("select body from __funcs where name = @n")) { cmd.Parameters.AddWithValue("@n", name); body = cmd.ExecuteScalar() as string; }
+        using (var cmd = Con.CreateCommand()) { cmd.CommandText = "select body from __funcs where name = @n"; cmd.Parameters.AddWithValue("@n", name); body = cmd.ExecuteScalar() as string; }
         if (body == null) return null;
         (TSqlScript, Tx) parsed;
         lock (ProcCache) if (!ProcCache.TryGetValue(body, out parsed)) { ProcCache[body] = parsed = Parse(body); parsed.Item2.Prefix = name.ToLowerInvariant(); }

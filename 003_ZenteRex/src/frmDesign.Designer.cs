@@ -463,6 +463,7 @@ namespace ZenteRex {
       this.Controls.Add(this.panelButtonPrint);
       this.Controls.Add(this.menuStrip1);
       this.MainMenuStrip = this.menuStrip1;
+      this.IsConnection = true;
       this.Name = "frmDesign";
       this.Text = "Report Design Editor";
       this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -668,6 +668,7 @@ namespace GalleVik
                     option.specialGUID = printState.specialGUID;
                     option.isSpecialPrinting = printState.isSpecialPrinting;
                     option.isNotModified = printState.isNotModified;
+                    option.isExportPDF = printState.isExportPDF;
                     option.templates = printState.templates;
                     option.isThread = true;
 

@@ -502,6 +502,9 @@ public partial class Session : IDisposable
             bool isTablePk = tablePk != null && tablePk.Columns.Count == 1 && tablePk.Columns[0].Column.MultiPartIdentifier.Identifiers.Last().Value.Equals(col, StringComparison.OrdinalIgnoreCase);
             if (cd.IdentityOptions != null && isTablePk) { parts.Add(Tx.Q(col) + " integer primary key autoincrement"); autoPk = true; continue; }
             parts.Add(ColumnDef(cd, tx, false, out var a)); autoPk |= a;
+            if (V.TypeOf(Tx.TypeName(cd.DataType)).Type == "uniqueidentifier") // one case, as SQL Server compares GUIDs as binary
+                foreach (var ev in new[] { "insert", "update of " + Tx.Q(col) })
+                    triggers.Add($"create trigger {Tx.Q(name + "_" + col + "_" + ev.Split(' ')[0] + "_guid")} after {ev} on {Tx.Q(name)} when new.{Tx.Q(col)} glob '*[a-f]*' begin update {Tx.Q(name)} set {Tx.Q(col)} = upper(new.{Tx.Q(col)}) where rowid = new.rowid; end");
             if (cd.IdentityOptions != null && !a)
                 triggers.Add($"create trigger {Tx.Q(name + "_" + col + "_identity")} after insert on {Tx.Q(name)} when new.{Tx.Q(col)} is null begin update {Tx.Q(name)} set {Tx.Q(col)} = (select ifnull(max({Tx.Q(col)}), 0) + 1 from {Tx.Q(name)}) where rowid = new.rowid; end");
         }

@@ -116,7 +116,7 @@ public class Tx : TSqlFragmentVisitor
         string Call(string name, string args) => name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "distinct " : "") + args + ")" + (f.OverClause != null ? " " + E(f.OverClause) : "");
         switch (n)
         {
-            case "isnull": Add(f, () => Call("ifnull", Args(f.Parameters))); break;
+            case "isnull": Add(f, () => "(" + Call("ifnull", Args(f.Parameters)) + " collate nocase)"); break;
             case "substring": Add(f, () => Call("substr", Args(f.Parameters))); break;
             case "datalength": Add(f, () => Call("length", Args(f.Parameters))); break;
             case "scope_identity": Add(f, () => "last_insert_rowid()"); break;
@@ -133,10 +133,17 @@ public class Tx : TSqlFragmentVisitor
         sqlite + "(" + Lit(name) + string.Concat(ps.Select((p, i) => ", " + (p is DefaultLiteral && i < fn?.Parameters.Count ? new Tx(fn, ses).E(fn.Parameters[i].Value) : E(p)))) + ")";
     public override void Visit(LeftFunctionCall f) => Add(f, () => "sleft(" + Args(f.Parameters) + ")");
     public override void Visit(RightFunctionCall f) => Add(f, () => "sright(" + Args(f.Parameters) + ")");
-    public override void Visit(ConvertCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");
-    public override void Visit(CastCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
-    public override void Visit(TryConvertCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
-    public override void Visit(TryCastCall c) => Add(c, () => "conv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(ConvertCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");
+    public override void Visit(CastCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(TryConvertCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(TryCastCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
+    /// <summary>In WHERE / ON conditions a failed conversion gives NULL (tconv): SQL Server may filter the row out by
+    /// another condition before converting, SQLite does not promise that order.</summary>
+    readonly List<(int S, int E)> conds = new();
+    public override void Visit(WhereClause w) => conds.Add((w.FirstTokenIndex, w.LastTokenIndex));
+    public override void Visit(QualifiedJoin j) { if (j.SearchCondition != null) conds.Add((j.SearchCondition.FirstTokenIndex, j.SearchCondition.LastTokenIndex)); }
+    string Conv(TSqlFragment c) => conds.Any(r => r.S <= c.FirstTokenIndex && c.LastTokenIndex <= r.E) ? "tconv(" : "conv(";
+    public override void Visit(CoalesceExpression c) => Add(c, () => "(coalesce(" + Args(c.Expressions) + ") collate nocase)");
     public override void Visit(IIfCall c) => Add(c, () => "(case when " + E(c.Predicate) + " then " + E(c.ThenExpression) + " else " + E(c.ElseExpression) + " end)");
     public override void Visit(ParameterlessCall c) => Add(c, () => c.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'");
     public override void Visit(BinaryExpression b) { if (b.BinaryExpressionType == BinaryExpressionType.Add) Add(b, () => "add_(" + E(b.FirstExpression) + ", " + E(b.SecondExpression) + ")"); }

@@ -169,6 +169,7 @@ public static class V
         F("getutcdate", a => DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv), false);
         F("error_message", a => LastError, false);
         F("conv", a => Conv(a[0].ToString(), a[1], a.Length > 2 && a[2] != null ? Convert.ToInt32(a[2]) : 0));
+        F("tconv", a => { try { return Conv(a[0].ToString(), a[1], a.Length > 2 && a[2] != null ? Convert.ToInt32(a[2]) : 0); } catch (SqlErr) { return null; } });
         F("add_", a => Add(a[0], a[1]));
         F("len", a => a[0] == null ? null : (long)Convert.ToString(a[0], Inv).TrimEnd(' ').Length);
         F("charindex", a =>

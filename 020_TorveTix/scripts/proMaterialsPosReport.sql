@@ -40,7 +40,7 @@ BEGIN
       - CASE WHEN @IsEffecExtraDisc = 1 AND ps.TotalMats <> 0 THEN (ps.Disc - ps.Extra) * (i.Qty * i.Price) / ps.TotalMats ELSE 0.0 END AS LineTotal,
     CAST(i.MaterialGUID AS nvarchar(50))
       + CASE WHEN @IsDetailsBill = 1 THEN CAST(ps.GUID AS nvarchar(50)) ELSE '' END
-      + CASE WHEN @IsDaily = 1 THEN CONVERT(nvarchar(10), ps.Date, 120) ELSE '' END
+      + CASE WHEN @IsDaily = 1 THEN CAST(CAST(ps.Date AS date) AS nvarchar(30)) ELSE '' END
       + CASE WHEN @IsUserName = 1 THEN CAST(ps.UserGUID AS nvarchar(50)) ELSE '' END
       + CASE WHEN @IsUnity = 1 THEN CAST(i.Unity AS nvarchar(5)) ELSE '' END
       + CASE WHEN @IsMergePrice = 1 THEN '' ELSE CAST(i.Price AS nvarchar(50)) END AS RowKey
@@ -74,7 +74,7 @@ BEGIN
     LEFT JOIN Parts pt ON pt.GUID = l.PartGUID
     LEFT JOIN Users u ON u.GUID = l.PosUserGUID
   GROUP BY l.RowKey
-  SELECT * FROM #Result ORDER BY CASE WHEN @IsDetailsBill = 1 OR @IsDaily = 1 THEN CONVERT(nvarchar(10), Date, 120) ELSE '' END, Number, MaterialCode
+  SELECT * FROM #Result ORDER BY CASE WHEN @IsDetailsBill = 1 OR @IsDaily = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END, Number, MaterialCode
   SELECT SUM(Qty) AS QtyAll, SUM(BonusQty) AS BonusQtyAll, SUM(Disc) AS DiscAll, SUM(Extra) AS ExtraAll, SUM(VAT) AS VATAll, SUM(Total) AS TotalAll FROM #Result
   DROP TABLE #Result
   DROP TABLE #Lines

@@ -67,7 +67,7 @@ BEGIN
       AND CHARINDEX(UPPER(CAST(p.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0),
   sft AS (SELECT b.*, CASE WHEN b.Sec BETWEEN @F1 AND @T1 THEN 1 WHEN b.Sec BETWEEN @F2 AND @T2 THEN 2
       WHEN b.Sec BETWEEN @F3 AND @T3 THEN 3 WHEN b.Sec BETWEEN @F4 AND @T4 THEN 4 ELSE 0 END AS Shift FROM bil b)
-  SELECT Shift, CASE WHEN @IsShowDetail = 1 THEN CONVERT(nvarchar(10), Date, 120) ELSE '' END AS DayKey, MIN(Date) AS Date,
+  SELECT Shift, CASE WHEN @IsShowDetail = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END AS DayKey, MIN(Date) AS Date,
     SUM(Disc) AS Disc, SUM(Extra) AS Extra, SUM(Tax) AS Tax,
     SUM(CASE WHEN PayType = 0 THEN TotalNet ELSE 0.0 END) AS Box, SUM(CASE WHEN PayType = 1 THEN TotalNet ELSE 0.0 END) AS Futures,
     SUM(CASE WHEN PayType = 2 THEN TotalNet ELSE 0.0 END) AS Bank, SUM(CASE WHEN PayType >= 3 THEN TotalNet ELSE 0.0 END) AS Card,
@@ -75,7 +75,7 @@ BEGIN
     SUM(TotalNet + PayCash + PayBank) AS TotalAmounts
   INTO #Rows
   FROM sft WHERE Shift > 0
-  GROUP BY Shift, CASE WHEN @IsShowDetail = 1 THEN CONVERT(nvarchar(10), Date, 120) ELSE '' END
+  GROUP BY Shift, CASE WHEN @IsShowDetail = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END
   IF @IsEmptyBalances = 1 AND @IsShowDetail = 0
     INSERT INTO #Rows (Shift, DayKey, Date, Disc, Extra, Tax, Box, Futures, Bank, Card, PayCash, PayBank, Qty, QtyGift, TotalAmounts)
     SELECT n.Shift, '', @DateBegin, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0
@@ -85,7 +85,7 @@ BEGIN
     CASE Shift WHEN 1 THEN @ToShift1 WHEN 2 THEN @ToShift2 WHEN 3 THEN @ToShift3 ELSE @ToShift4 END AS ToDateTime,
     Disc, Extra, Tax, Box, Futures, Bank, Card, PayCash, PayBank, Qty, QtyGift, TotalAmounts, Shift
   INTO #Result FROM #Rows
-  SELECT * FROM #Result ORDER BY CONVERT(nvarchar(10), Date, 120), Shift
+  SELECT * FROM #Result ORDER BY CAST(Date AS date), Shift
   SELECT SUM(Disc) AS DiscAll, SUM(Extra) AS ExtraAll, SUM(Tax) AS TaxAll, SUM(Box) AS BoxAll, SUM(Futures) AS FuturesAll, SUM(Bank) AS BankAll,
     SUM(Card) AS CardAll, SUM(PayCash) AS PayCashtAll, SUM(PayBank) AS PayBankAll, SUM(Qty) AS QtyAll, SUM(QtyGift) AS QtyGiftAll,
     SUM(TotalAmounts) AS TotalAmountsAll FROM #Result

@@ -1,8 +1,8 @@
 -- Bond report (FormBondReport): the lines on the chosen account of the bonds between two dates (report sources:
 -- comma list of bond pattern GUIDs), with the line's VAT (its VAT lines) and rate, the running balance (after a
 -- previous-balance row with @IsPreviousBalance), the bond's number, state (posted: @CloseName, else @OpenName),
--- contra account, editor and user; @Type 1 keeps the debit lines only, 2 the credit lines only, 0 all; with @IsPos
--- the POS bonds are added.
+-- contra account, editor and user; @Type 1 keeps the debit lines only, 2 the credit lines only, 0 all; the POS bonds
+-- are added with @IsPos, and those of the POS voucher patterns listed in the sources (the POS vouchers report).
 if exists (select * from sysobjects where id = object_id('proBondReport')) drop procedure proBondReport
 GO
 CREATE PROCEDURE proBondReport
@@ -54,7 +54,7 @@ BEGIN
     LEFT JOIN Accounts ca ON ca.GUID = CASE WHEN p.AccountGUID = @AccGUID THEN p.ContraAccGUID ELSE p.AccountGUID END
     LEFT JOIN Users ed ON ed.GUID = p.EditorGUID
     LEFT JOIN Users u ON u.GUID = p.UserGUID
-  WHERE @IsPos = 1 AND p.IsRecycleBin = 0 AND (p.AccountGUID = @AccGUID OR p.ContraAccGUID = @AccGUID) AND p.Date <= @DateEnd
+  WHERE (@IsPos = 1 OR CHARINDEX(UPPER(CAST(p.BondsPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0) AND p.IsRecycleBin = 0 AND (p.AccountGUID = @AccGUID OR p.ContraAccGUID = @AccGUID) AND p.Date <= @DateEnd
     AND (@IsPreviousBalance = 1 OR p.Date >= @DateBegin)
     AND (@UserGUID = @ZeroGUID OR p.UserGUID = @UserGUID)
     AND (@EditorGUID = @ZeroGUID OR p.EditorGUID = @EditorGUID)

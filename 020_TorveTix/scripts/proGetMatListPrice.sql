@@ -1,5 +1,5 @@
 -- Prices and cost figures of one material in one unit (ArbPluginMaterials.getCostList: material card summary, bill and
--- point-of-sale lines): the unit's name, barcode, factor and card prices (converted from the card's currency), and from
+-- point-of-sale lines, the POS search window): the material's name, Latin name, notes and tax (type, rate), the unit's name, barcode, factor and card prices (converted from the card's currency), and from
 -- the bill lines of income (@IsInput = 1) or output patterns between the dates (by store and cost center when those
 -- settings are on), each figure only when its flag is set: maximum, middle (between lowest and highest), last, last
 -- with deductions and additions, weighted average, the last price to the given customer and the last customer's name.
@@ -58,7 +58,7 @@ BEGIN
   mov AS (SELECT Date, Number, CustGUID, Qty * LineFact AS BaseQty, Price / LineFact * CurrencyVal / @Rate AS BasePrice,
       CASE WHEN Qty = 0 THEN 0.0 ELSE (Price * Qty - Disc + Extra) / Qty / LineFact * CurrencyVal / @Rate END AS BasePriceDE
     FROM line)
-  SELECT
+  SELECT m.Name, m.LatinName, m.Notes, ISNULL(tx.Type, 0) AS TaxType, ISNULL(tx.Price, 0.0) AS TaxRate,
     CASE @Unity WHEN 1 THEN m.Unit2 WHEN 2 THEN m.Unit3 WHEN 3 THEN m.Unit4 WHEN 4 THEN m.Unit5 ELSE m.Unity END AS Unity,
     CASE @Unity WHEN 1 THEN m.Barcode2 WHEN 2 THEN m.Barcode3 WHEN 3 THEN m.Barcode4 WHEN 4 THEN m.Barcode5 ELSE m.Barcode END AS Barcode,
     @Fact AS Fact,
@@ -81,6 +81,7 @@ BEGIN
     ISNULL((SELECT TOP 1 CASE WHEN cu.Name IS NULL THEN '' ELSE cu.Name END FROM mov LEFT JOIN Customers cu ON cu.GUID = mov.CustGUID ORDER BY mov.Date DESC, mov.Number DESC), '') AS CustLastName
   FROM Materials m
     LEFT JOIN Currency c ON c.GUID = m.CurrencyGUID
+    LEFT JOIN Taxes tx ON tx.GUID = m.TaxGUID
   WHERE m.GUID = @MatGUID
 END
 GO

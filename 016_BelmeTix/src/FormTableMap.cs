@@ -225,7 +225,7 @@ namespace BelmeTix
         }
 
         /// <summary>
-        /// Runs on a background thread but sets buttonTables properties; only RunWorkerCompleted,
+        /// Runs on a background thread: sets buttonTables properties and fetches its rows; only RunWorkerCompleted,
         /// on the UI thread, calls ExecuteFull to draw the buttons. The SQL total lands in
         /// totalNetHold and is shown by the completion handler.
         /// </summary>
@@ -301,6 +301,7 @@ namespace BelmeTix
                 // tables in a 5 by 5 grid.
                 buttonTables . IsShowNext = ( getCount > buttonTables . ColCount * buttonTables . RowCount ) ;
                 buttonTables . SQL = SQLText ;
+                buttonTables . ExecuteSQL ( ) ;
 
             }
             catch ( Exception ex )

@@ -1,5 +1,9 @@
+using System;
+using System.IO;
 using BelmeTix;
 using DorleVel;
+using QuasaLin;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -31,6 +35,249 @@ namespace Tests
             Assert.Equal("M100", sized.code);
             Assert.Equal("XL", sized.size);
             Assert.Equal("07", sized.color);
+        }
+    }
+
+    /// <summary>
+    /// A new database made from the shipped scripts, holding what the point of sale writes: two
+    /// materials, a table and a waiter, bill 1 (2 x One at 10 + 1 x Two at 4 = 24, table T1,
+    /// closed, cash) with a cancelled line, bill 2 (1 x Two = 4, delivery, open), the Cash Payment
+    /// voucher of 15 (Cash on Hand against Rent) and a deleted Cash Receipt voucher of 7.
+    /// </summary>
+    public class PosDatabase
+    {
+        public const string Zero = "'00000000-0000-0000-0000-000000000000'";
+        public const string PosSources = "N'00000000-0000-0000-0000-000000000000,F5000000-0000-0000-0000-000000000001'";
+        public const string VoucherSources = "N'F6000000-0000-0000-0000-000000000001,F6000000-0000-0000-0000-000000000002'";
+        public const string Bill1 = "b1000000-0000-0000-0000-000000000001";
+        public const string Voucher = "b3000000-0000-0000-0000-000000000001";
+        public const string Cash = "e6a29055-00c0-4095-bb6e-f2ead2da1c6c";
+        public readonly ArbConnection con;
+
+        public PosDatabase()
+        {
+            string scripts = ArbFiles.PathScripts;
+            con = SqlServerStandInTests.NewDatabase();
+            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
+                Assert.True(con.executeFile(scripts + f));
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            ArbGlobal.lang = new ArbLang();
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+
+            string user = "'e0000000-0000-0000-0000-000000000001'", group = "'d1000000-0000-0000-0000-000000000001'";
+            exec("insert into Materials (GUID, Number, Code, Name, LatinName, Notes, GroupGUID, Consumer, Barcode, Unity, IsView, IsViewPos, IsWeb) values "
+                + "('a1000000-0000-0000-0000-000000000001', 1, '101', N'Pos Mat One', N'Pos Mat One', N'Fresh', " + group + ", 10, '1001', N'Piece', 1, 1, 1)");
+            exec("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, Barcode, Unity, IsView, IsViewPos) values "
+                + "('a1000000-0000-0000-0000-000000000002', 2, '102', N'Pos Mat Two', N'Pos Mat Two', " + group + ", 4, '1002', N'Piece', 1, 1)");
+            exec("insert into Showrooms (GUID, Number, Code, Name) values ('a3000000-0000-0000-0000-000000000001', 1, 'S1', N'Hall One')");
+            exec("insert into Hosts (GUID, Number, Code, Name, CommissionRate) values ('a4000000-0000-0000-0000-000000000001', 1, 'H1', N'Waiter One', 10)");
+            exec("insert into Tables (GUID, Number, Code, Name, ShowroomGUID) values ('a2000000-0000-0000-0000-000000000001', 1, 'T1', N'Table One', 'a3000000-0000-0000-0000-000000000001')");
+            exec("insert into Tables (GUID, Number, Code, Name, ShowroomGUID) values ('a2000000-0000-0000-0000-000000000002', 2, 'T2', N'Table Two', 'a3000000-0000-0000-0000-000000000001')");
+            string bill = "insert into Pos (GUID, Number, NumberDay, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, TypeBill, TableGUID, HostGUID, "
+                + "Total, TotalMats, TotalFinal, TotalNet, QtyItems, UserGUID, UserCreateGUID) values ";
+            exec(bill + "('" + Bill1 + "', 1, '1', '2026-12-13 10:00:00', '2026-12-13 10:00:00', 'cc000000-0000-0000-0000-000000000001', "
+                + "'f5000000-0000-0000-0000-000000000001', 2, 0, 0, 'a2000000-0000-0000-0000-000000000001', 'a4000000-0000-0000-0000-000000000001', 24, 24, 24, 24, 3, " + user + ", " + user + ")");
+            exec(bill + "('b1000000-0000-0000-0000-000000000002', 2, '2', '2026-12-13 11:00:00', '2026-12-13 11:00:00', 'cc000000-0000-0000-0000-000000000001', "
+                + "'f5000000-0000-0000-0000-000000000001', 0, 0, 3, " + Zero + ", 'a4000000-0000-0000-0000-000000000001', 4, 4, 4, 4, 1, " + user + ", " + user + ")");
+            string item = "insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal, IsRecycleBin) values ";
+            exec(item + "(newid(), 1, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000001', 2, 10, 20, 0)");
+            exec(item + "(newid(), 2, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
+            exec(item + "(newid(), 3, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10, 1)");
+            exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000002', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
+            string bond = "insert into PosBonds (GUID, Number, Date, DateTime, AccountGUID, ContraAccGUID, BondsPatternsGUID, Credit, Debit, Notes, UserGUID, IsRecycleBin) values ";
+            exec(bond + "('" + Voucher + "', 1, '2026-12-13 12:00:00', '2026-12-13 12:00:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
+                + "'f6000000-0000-0000-0000-000000000002', 15, 0, N'petty cash', " + user + ", 0)");
+            exec(bond + "(newid(), 2, '2026-12-13 12:30:00', '2026-12-13 12:30:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
+                + "'f6000000-0000-0000-0000-000000000001', 0, 7, N'deleted one', " + user + ", 1)");
+        }
+
+        private void exec(string sql)
+        {
+            Assert.True(con.execute(sql), sql);
+        }
+
+        /// <summary>The first result of a report procedure, its totals row moved to with setTableIndex(1).</summary>
+        public ArbDbCursor report(string sql)
+        {
+            ArbDbCursor cur = con.rawQuery(sql);
+            cur.moveToFirst();
+            return cur;
+        }
+
+        public static double total(ArbDbCursor cur, string field)
+        {
+            cur.setTableIndex(1);
+            cur.moveToFirst();
+            double d = cur.getDouble(field);
+            cur.setTableIndex(0);
+            cur.moveToFirst();
+            return d;
+        }
+    }
+
+    /// <summary>
+    /// The point of sale's prints and reports run their procedures through ArbConnection with the
+    /// arguments their screens build, on the rows the till and the voucher screen write.
+    /// </summary>
+    public class PosJobsTests : IClassFixture<PosDatabase>
+    {
+        private readonly PosDatabase db;
+        private const string Day = "'2026-12-13 00:00:00', '2026-12-13 23:59:59'";
+
+        public PosJobsTests(PosDatabase db)
+        {
+            this.db = db;
+        }
+
+        // J16-08..12: materials report, canceled, gift, returned (same call, return patterns) and without tax.
+        [Fact]
+        public void MaterialsReportsSumLinesPerMaterialAndPickCanceledOrGiftLines()
+        {
+            string head = "EXECUTE proMaterialsPosReport " + Day + ", 1, 0, ";
+            string tail = ", 1, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, 0, 0, 0, 0, " + PosDatabase.PosSources;
+            ArbDbCursor cur = db.report(head + "0, 0, 0" + tail);
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Pos Mat One", cur.getStr("MaterialName"));
+            Assert.Equal(2, cur.getDouble("Qty"));
+            Assert.Equal(20, cur.getDouble("Total"));
+            Assert.Equal(28, PosDatabase.total(cur, "TotalAll"));
+
+            // With bill details each bill's lines stand apart.
+            Assert.Equal(3, db.report(head + "1, 0, 0" + tail).getCountRow());
+            // The canceled materials report lists only the cancelled line.
+            cur = db.report(head + "0, 1, 0" + tail);
+            Assert.Equal(1, cur.getCountRow());
+            Assert.Equal(10, cur.getDouble("Total"));
+            // No line carries a gift.
+            Assert.Equal(0, db.report(head + "0, 0, 1" + tail).getCountRow());
+        }
+
+        // J16-15 shifts report.
+        [Fact]
+        public void ShiftsReportPutsEachBillInTheShiftOfItsTime()
+        {
+            ArbDbCursor cur = db.report("EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
+                + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, 0, 0, 0, " + PosDatabase.PosSources
+                + ", '2026-12-13 08:00:00', '2026-12-13 10:30:59', '2026-12-13 10:31:00', '2026-12-13 16:00:59', '2026-12-13 16:01:00', '2026-12-13 23:59:59', "
+                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'");
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Shift 1", cur.getStr("Name"));
+            Assert.Equal(24, cur.getDouble("Box"));
+            Assert.Equal(3, cur.getDouble("Qty"));
+            cur.moveToNext();
+            Assert.Equal("Shift 2", cur.getStr("Name"));
+            Assert.Equal(4, cur.getDouble("TotalAmounts"));
+            Assert.Equal(28, PosDatabase.total(cur, "BoxAll"));
+        }
+
+        // J16-17 waiters report, J16-18 delivery report (the same call under another title).
+        [Fact]
+        public void WaitersReportGivesTheWaitersAmountAndCommission()
+        {
+            string sql = "EXECUTE proWaiterReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
+                + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, N'General', 0, ";
+            ArbDbCursor cur = db.report(sql + "0");
+            Assert.Equal(1, cur.getCountRow());
+            Assert.Equal("Waiter One", cur.getStr("Name"));
+            Assert.Equal(28, cur.getDouble("Amount"));
+            Assert.Equal(2.8, cur.getDouble("Commission"), 6);
+
+            cur = db.report(sql + "1");
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Table One", cur.getStr("TableName"));
+            Assert.Equal(28, PosDatabase.total(cur, "AmountAll"));
+        }
+
+        // J16-19 tables report.
+        [Fact]
+        public void TablesReportSumsBillsPerTableAndListsIdleTables()
+        {
+            ArbDbCursor cur = db.report("EXECUTE proTablesReport " + Day + ", 0, 1, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
+                + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, N'General', 0");
+            Assert.Equal(3, cur.getCountRow());
+            Assert.Equal("General", cur.getStr("TableName"));
+            Assert.Equal(4, cur.getDouble("Box"));
+            cur.moveToNext();
+            Assert.Equal("Table One", cur.getStr("TableName"));
+            Assert.Equal(24, cur.getDouble("TotalAmounts"));
+            cur.moveToNext();
+            Assert.Equal(0, cur.getDouble("TotalAmounts"));
+        }
+
+        // J16-20 POS vouchers report: FormBondReport's call with @IsPos 0 and the voucher patterns.
+        [Fact]
+        public void VouchersReportListsThePosVoucherOnItsAccount()
+        {
+            ArbDbCursor cur = db.report("EXECUTE proBondReport " + Day + ", '" + PosDatabase.Cash + "', " + PosDatabase.Zero + ", " + PosDatabase.Zero
+                + ", 1, 0, N'Previous balance', N'Open', N'Close', 0, " + PosDatabase.VoucherSources + ", 0");
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Previous balance", cur.getStr("Notes"));
+            cur.moveToNext();
+            Assert.Equal("petty cash", cur.getStr("Notes"));
+            Assert.Equal(15, cur.getDouble("Credit"));
+            Assert.Equal("Rent", cur.getStr("AccName"));
+            Assert.Equal(-15, cur.getDouble("Balance"));
+        }
+
+        // J16-21 voucher movement, J16-24 deleted POS vouchers.
+        [Fact]
+        public void VoucherMovementShowsBothSidesAndDeletedVouchersApart()
+        {
+            string sql = "EXECUTE proPosBondMovementReport " + Day + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero
+                + ", 0, 0, " + PosDatabase.VoucherSources + ", 0, -1, ";
+            string tail = ", N'Medium', N'High', N'Low', 0, " + PosDatabase.Zero;
+            ArbDbCursor cur = db.report(sql + "0" + tail);
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Cash on Hand", cur.getStr("AccName"));
+            Assert.Equal(15, cur.getDouble("Credit"));
+            cur.moveToNext();
+            Assert.Equal("Rent", cur.getStr("AccName"));
+            Assert.Equal(15, cur.getDouble("Debit"));
+
+            cur = db.report(sql + "1" + tail);
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("deleted one", cur.getStr("NotesMain"));
+            Assert.Equal(cur.getGuid("BondGUID"), cur.getGuid("RecycleBinGUID"));
+        }
+
+        // J16-22 VAT report (POS).
+        [Fact]
+        public void VatReportGivesEachBillBeforeAndAfterTax()
+        {
+            string sql = "EXECUTE proTaxPosReport " + Day + ", 0, ";
+            string tail = ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", 0, 0, 0, " + PosDatabase.Zero + ", 0, " + PosDatabase.Zero + ", "
+                + PosDatabase.Zero + ", N'Cash', N'Futures', N'Bank', N'Internal', N'External', N'Hospitality', N'Delivery', N'Open', N'Hold', N'Close', N'Delete', 0, 1, 1, 0, 1, "
+                + "N'Credit Card', " + PosDatabase.PosSources + ", 1, 0, 0, 0";
+            ArbDbCursor cur = db.report(sql + "0" + tail);
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Close", cur.getStr("StateBill"));
+            Assert.Equal(24, cur.getDouble("AfterVAT"));
+            Assert.Equal(2, cur.getInt("ItemsCount"));
+            Assert.Equal(28, PosDatabase.total(cur, "BeforeVATAll"));
+            // One day: one row.
+            Assert.Equal(1, db.report(sql + "1" + tail).getCountRow());
+        }
+
+        // J16-05 search window (price checker): the cost list it reads for a scanned material.
+        [Fact]
+        public void SearchWindowCostListCarriesNameNotesAndPrice()
+        {
+            ArbDbCursor cur = db.con.rawQuery("exec proSearchMaterials N'(IsView=1)', N'1001', 1");
+            cur.moveToFirst();
+            string mat = cur.getGuid("GUID");
+            Assert.Equal("a1000000-0000-0000-0000-000000000001", mat.ToLower());
+
+            cur = ArbPluginMaterials.getCostList(db.con, mat, "00000000-0000-0000-0000-000000000000", "00000000-0000-0000-0000-000000000000",
+                "00000000-0000-0000-0000-000000000000", "00000000-0000-0000-0000-000000000000", DateTime.Now.ToString(), 0, true, false, true,
+                new ArbPluginClass.CostTypeMat(false), 1, false);
+            cur.moveToFirst();
+            Assert.Equal("Pos Mat One", cur.getStr("Name"));
+            Assert.Equal("Fresh", cur.getStr("Notes"));
+            Assert.Equal("Piece", cur.getStr("Unity"));
+            Assert.Equal(10, cur.getDouble("Consumer"));
+            Assert.Equal(0, cur.getInt("TaxType"));
         }
     }
 }

@@ -42,7 +42,8 @@ namespace Tests
     /// A new database made from the shipped scripts, holding what the point of sale writes: two
     /// materials, a table and a waiter, bill 1 (2 x One at 10 + 1 x Two at 4 = 24, table T1,
     /// closed, cash) with a cancelled line, bill 2 (1 x Two = 4, delivery, open), the Cash Payment
-    /// voucher of 15 (Cash on Hand against Rent) and a deleted Cash Receipt voucher of 7.
+    /// voucher of 15 (Cash on Hand against Rent), a deleted Cash Receipt voucher of 7, and bill 3 of the
+    /// day before (1 x Two = 4), merged.
     /// </summary>
     public class PosDatabase
     {
@@ -52,6 +53,7 @@ namespace Tests
         public const string Bill1 = "b1000000-0000-0000-0000-000000000001";
         public const string Voucher = "b3000000-0000-0000-0000-000000000001";
         public const string Cash = "e6a29055-00c0-4095-bb6e-f2ead2da1c6c";
+        public const string Merge = "c1000000-0000-0000-0000-000000000001";
         public readonly ArbConnection con;
 
         public PosDatabase()
@@ -86,6 +88,11 @@ namespace Tests
             exec(item + "(newid(), 2, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
             exec(item + "(newid(), 3, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10, 1)");
             exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000002', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
+            // Bill 3, of the day before, merged and closed under Merge.
+            exec(bill + "('b1000000-0000-0000-0000-000000000003', 3, '3', '2026-12-12 10:00:00', '2026-12-12 10:00:00', 'cc000000-0000-0000-0000-000000000001', "
+                + "'f5000000-0000-0000-0000-000000000001', 2, 0, 0, " + Zero + ", " + Zero + ", 4, 4, 4, 4, 1, " + user + ", " + user + ")");
+            exec("update Pos set IsExport = 1, ExportGUID = '" + Merge + "' where Number = 3");
+            exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000003', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
             string bond = "insert into PosBonds (GUID, Number, Date, DateTime, AccountGUID, ContraAccGUID, BondsPatternsGUID, Credit, Debit, Notes, UserGUID, IsRecycleBin) values ";
             exec(bond + "('" + Voucher + "', 1, '2026-12-13 12:00:00', '2026-12-13 12:00:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
                 + "'f6000000-0000-0000-0000-000000000002', 15, 0, N'petty cash', " + user + ", 0)");
@@ -258,6 +265,79 @@ namespace Tests
             Assert.Equal(28, PosDatabase.total(cur, "BeforeVATAll"));
             // One day: one row.
             Assert.Equal(1, db.report(sql + "1" + tail).getCountRow());
+        }
+
+        /// <summary>Runs a print with isSavePDF under a main window; true when it saved the record's PDF (files\GUID.pdf).</summary>
+        private static bool savedPdf(string guid, Action<ArbFormGeneral> print)
+        {
+            Func<string[]> pdf = () => Array.FindAll(Directory.GetFiles(ArbFiles.PathFiles, "*.pdf"),
+                f => Path.GetFileName(f).Equals(guid + ".pdf", StringComparison.OrdinalIgnoreCase));
+            foreach (string f in pdf()) File.Delete(f);
+            ArbFormMain main = new ArbFormMain();
+            ArbFormMain saved = ArbGlobal.frmMain;
+            ArbGlobal.frmMain = main;
+            try
+            {
+                print(main);
+            }
+            finally
+            {
+                ArbGlobal.frmMain = saved;
+                main.Dispose();
+            }
+            string[] done = pdf();
+            return done.Length == 1 && new FileInfo(done[0]).Length > 0;
+        }
+
+        private static ArbDBClass.PrintOption pdfOption()
+        {
+            return new ArbDBClass.PrintOption { isSavePDF = true, countPrint = 1 };
+        }
+
+        // J16-01 POS bill print: the till's print picks the receipt layout and the receipt reaches a PDF.
+        [Fact]
+        public void PosReceiptPrintsThroughItsLayoutToPdf()
+        {
+            ArbDBClass.PrintOption po = pdfOption();
+            Assert.True(savedPdf(PosDatabase.Bill1, act => Assert.True(ArbPluginPrinter.printPOSNew(act, db.con, PosDatabase.Bill1, po, false, false, 0, false, false, true, false))));
+            Assert.Equal("Pos", po.fileName);
+
+            // The receipt's rows: the live lines with the bill's header and total.
+            ArbDbCursor cur = db.report("exec proPosPrint '" + PosDatabase.Bill1 + "', 0, N'Cash'");
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Table One", cur.getStr("TableName"));
+            Assert.Equal("Cash", cur.getStr("PayTypeName"));
+            Assert.Equal(20, cur.getDouble("TotalItemsBeforeVAT"));
+            Assert.Equal(24, cur.getDouble("TotalFinal"));
+        }
+
+        // J16-02 POS voucher print.
+        [Fact]
+        public void PosVoucherPrintsThroughItsLayoutToPdf()
+        {
+            ArbDBClass.PrintOption po = pdfOption();
+            Assert.True(savedPdf(PosDatabase.Voucher, act => ArbPluginPrinter.printPosBondNew(act, db.con, PosDatabase.Voucher, po)));
+            Assert.Equal("BondPos", po.fileName);
+            ArbDbCursor cur = db.report("exec proPosBondPrint '" + PosDatabase.Voucher + "', N'Debit', N'Credit', N'Received from', N'Paid To', 0, 0");
+            Assert.Equal("Rent", cur.getStr("AccountNameItems"));
+            Assert.Equal("Paid To", cur.getStr("SmartText"));
+            Assert.Equal(15, cur.getDouble("TotalBalance"));
+        }
+
+        // J16-26 merge and close the fund, with Print ticked: the merge print.
+        [Fact]
+        public void MergePrintSumsTheMergedBillsToPdf()
+        {
+            ArbDBClass.PrintOption po = pdfOption();
+            Assert.True(savedPdf(PosDatabase.Merge, act => ArbPluginPrinter.printMigrateNew(act, db.con, PosDatabase.Merge, po, true, false)));
+            Assert.Equal("Migrate", po.fileName);
+            ArbDbCursor cur = db.report("exec proMigratePrint '" + PosDatabase.Merge + "', 1, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero
+                + ", N'Cash', N'Futures', N'Bank', 0, 0, N'', N'', N'', N'', N'', N'Credit Card', " + PosDatabase.Zero + ", 0");
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Cash", cur.getStr("Name"));
+            Assert.Equal(4, cur.getDouble("Total"));
+            cur.moveToNext();
+            Assert.Equal("Pos Mat Two", cur.getStr("Name"));
         }
 
         // J16-05 search window (price checker): the cost list it reads for a scanned material.

@@ -1,7 +1,7 @@
 -- Print of a merge (ArbPluginPrinter.printMigrateNew, table MigrateBill): the merged point-of-sale bills of migration
 -- @GUID summed by payment (cash, futures, bank, credit card, gift card, PayPal, with the captions passed in), then the
 -- merged vouchers, and with @IsDetailsMaterials the materials sold (quantity, average price, total). CustomerName is
--- the user who merged.
+-- the user who merged; GUID (the merge) names the saved PDF.
 if exists (select * from sysobjects where id = object_id('proMigratePrint')) drop procedure proMigratePrint
 GO
 CREATE PROCEDURE proMigratePrint
@@ -28,7 +28,7 @@ CREATE PROCEDURE proMigratePrint
 AS
 BEGIN
   SET NOCOUNT ON
-  SELECT r.Type, r.Name, r.Qty, r.Price, r.Total, ISNULL(b.Number, 0) AS Number, ISNULL(b.Date, getdate()) AS Date,
+  SELECT @GUID AS GUID, r.Type, r.Name, r.Qty, r.Price, r.Total, ISNULL(b.Number, 0) AS Number, ISNULL(b.Date, getdate()) AS Date,
     ISNULL(CASE WHEN @IsLatin = 1 AND u.LatinName <> '' THEN u.LatinName ELSE u.Name END, '') AS CustomerName
   FROM (
     SELECT 1 AS Type, CASE PayType WHEN 0 THEN @CashName WHEN 1 THEN @FuturesName WHEN 2 THEN @BankName WHEN 3 THEN @CreditCardName

@@ -238,7 +238,7 @@ namespace SelveRio
 
             // The Parent here is the recycle bin item's Tag, not "tools_main", so this report is
             // nested one level under it.
-            addMenu(new DorleVel.ArbPluginMenu
+            addMenuParent(new DorleVel.ArbPluginMenu
             {
                 Name = "menuDeletedBondReport",
                 Parent = "recycle_bin_report",
@@ -247,7 +247,7 @@ namespace SelveRio
                 Image = SolveRix.ArbResources.getButReport04(),
             });
 
-            addMenu(new DorleVel.ArbPluginMenu
+            addMenuParent(new DorleVel.ArbPluginMenu
             {
                 Name = "menuDeletedSalesBillReport",
                 Parent = "recycle_bin_report",

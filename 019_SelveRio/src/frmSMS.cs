@@ -37,10 +37,10 @@ namespace SelveRio
                 }
                 else
                 {
-                    // Picks customers whose AccountGUID equals the ParentGUID of the chosen
-                    // account. Quotes are doubled so the GUID stays inside the literal.
+                    // Picks customers whose account stands directly under the chosen account.
+                    // Quotes are doubled so the GUID stays inside the literal.
                     string sql = "select Mobile from Customers where AccountGUID in " +
-                          "(select ParentGUID from Accounts where GUID = '" + pGuid.Replace("'", "''") + "')";
+                          "(select GUID from Accounts where ParentGUID = '" + pGuid.Replace("'", "''") + "')";
 
                     QuasaLin.ArbDbCursor cur = conSync().rawQuery(sql);
                     cur.moveToFirst();

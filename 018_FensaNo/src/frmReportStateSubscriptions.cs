@@ -77,18 +77,21 @@ namespace FensaNo {
 			this.components = new System.ComponentModel.Container();
 			this.editUsers = new DorleVel.UsersEdit();
 			this.editCustomers = new DorleVel.CustomersEdit();
+			this.editSubscriptions = new FensaNo.SubscriptionsEdit();
 			this.panelReport.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// panelReport
 			// 
 			this.panelReport.Controls.Add(this.editCustomers);
+			this.panelReport.Controls.Add(this.editSubscriptions);
 			this.panelReport.Controls.Add(this.editUsers);
 			this.panelReport.Size = new System.Drawing.Size(642, 277);
 			this.panelReport.Controls.SetChildIndex(this.pickerBegin, 0);
 			this.panelReport.Controls.SetChildIndex(this.pickerEnd, 0);
 			this.panelReport.Controls.SetChildIndex(this.editUsers, 0);
 			this.panelReport.Controls.SetChildIndex(this.editCustomers, 0);
+			this.panelReport.Controls.SetChildIndex(this.editSubscriptions, 0);
 			this.panelReport.Controls.SetChildIndex(this.listView, 0);
 			// 
 			// listView
@@ -173,6 +176,16 @@ namespace FensaNo {
 			this.editCustomers.TableName = "Customers";
 			this.editCustomers.TitleLabel = "Customer";
 			this.editCustomers.Where = "IsView = 1";
+			// 
+			// editSubscriptions
+			// 
+			this.editSubscriptions.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+			this.editSubscriptions.IndexReport = 1;
+			this.editSubscriptions.IsLabel = true;
+			this.editSubscriptions.Location = new System.Drawing.Point(25, 75);
+			this.editSubscriptions.Name = "editSubscriptions";
+			this.editSubscriptions.Size = new System.Drawing.Size(375, 20);
+			this.editSubscriptions.TabIndex = 1;
 			// 
 			// frmReportStateSubscriptions
 			// 

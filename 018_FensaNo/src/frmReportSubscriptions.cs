@@ -151,6 +151,7 @@ namespace FensaNo
             this.components = new System.ComponentModel.Container();
             this.editUsers = new DorleVel.UsersEdit();
             this.editCustomers = new DorleVel.CustomersEdit();
+            this.editSubscriptions = new FensaNo.SubscriptionsEdit();
             this.checkShowIntegratedBills = new QuasaLin.ArbDBCheckBox();
             this.checkDetailsBill = new QuasaLin.ArbDBCheckBox();
             this.panelReport.SuspendLayout();
@@ -159,6 +160,7 @@ namespace FensaNo
             // panelReport
             // 
             this.panelReport.Controls.Add(this.editCustomers);
+            this.panelReport.Controls.Add(this.editSubscriptions);
             this.panelReport.Controls.Add(this.editUsers);
             this.panelReport.Controls.Add(this.checkDetailsBill);
             this.panelReport.Controls.Add(this.checkShowIntegratedBills);
@@ -169,6 +171,7 @@ namespace FensaNo
             this.panelReport.Controls.SetChildIndex(this.pickerEnd, 0);
             this.panelReport.Controls.SetChildIndex(this.editUsers, 0);
             this.panelReport.Controls.SetChildIndex(this.editCustomers, 0);
+            this.panelReport.Controls.SetChildIndex(this.editSubscriptions, 0);
             this.panelReport.Controls.SetChildIndex(this.listView, 0);
             // 
             // listView
@@ -281,6 +284,16 @@ namespace FensaNo
             this.checkDetailsBill.Text = "Details Bill";
             this.checkDetailsBill.UseVisualStyleBackColor = true;
             this.checkDetailsBill.CheckedChanged += new System.EventHandler(this.checkDetailsBill_CheckedChanged);
+            // 
+            // editSubscriptions
+            // 
+            this.editSubscriptions.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+            this.editSubscriptions.IndexReport = 1;
+            this.editSubscriptions.IsLabel = true;
+            this.editSubscriptions.Location = new System.Drawing.Point(25, 75);
+            this.editSubscriptions.Name = "editSubscriptions";
+            this.editSubscriptions.Size = new System.Drawing.Size(375, 20);
+            this.editSubscriptions.TabIndex = 1;
             // 
             // frmReportSubscriptions
             // 

@@ -416,14 +416,16 @@ namespace TorveTix
         }
 
         /// <summary>
-        /// Both server tasks are started without being awaited. Each one runs until its first
-        /// await, then StartSetting runs. Their exceptions are logged by the wrapper methods and
-        /// never reach this handler.
+        /// The server tasks are started without being awaited. Each one runs until its first
+        /// await, then StartSetting runs. Their exceptions never reach this handler; those of the
+        /// first two are logged by the wrapper methods.
         /// </summary>
         void FormMain_Load(object sender, EventArgs e)
         {
             StartServerAsync();
             StartServerAsyncMan();
+            ReceivePostData();
+            ReceivePostDataScanStatus();
             StartSetting();
         }
 

@@ -157,11 +157,8 @@ namespace TorveTix
                 reloadGallery();
             }
 
-            if (!realS)
-            {
-                SyncLMS.Visible = false;
-                LMS.Visible = false;
-            }
+            SyncLMS.Visible = realS;
+            LMS.Visible = realS;
             menuStripMain.Update();
         }
         public override void restartProgram()

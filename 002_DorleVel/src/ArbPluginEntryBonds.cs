@@ -10,6 +10,9 @@ namespace DorleVel
     /// </summary>
     public class ArbPluginEntryBonds
     {
+        // The entries of a bill posted to the warehouses are written posted.
+        public bool isPosted = false;
+
         public string addEntryBonds(QuasaLin.ArbConnection con,
             string date, string datetime, string notes,
             string currencyGUID, double currencyVal)
@@ -34,9 +37,9 @@ namespace DorleVel
                 entryGUID = QuasaLin.ArbDBGlobal.newGuid();
             }
             string q = " insert into EntryBonds " +
-                " (Number, GUID, Date, DateTime, Notes, CurrencyGUID, CurrencyVal, IsEntryStart, IsOffline, ModifiedDate, UserGUID) " +
+                " (Number, GUID, Date, DateTime, Notes, CurrencyGUID, CurrencyVal, IsEntryStart, IsPosted, IsOffline, ModifiedDate, UserGUID) " +
                 " values " +
-                " (@Number, @GUID, @Date, @DateTime, @Notes, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @IsOffline, @ModifiedDate, @UserGUID) " +
+                " (@Number, @GUID, @Date, @DateTime, @Notes, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @IsPosted, @IsOffline, @ModifiedDate, @UserGUID) " +
                 "";
             QuasaLin.ArbDbStatement s = con.compileStatement(q);
             s.bindInt("@Number", Number);
@@ -47,6 +50,7 @@ namespace DorleVel
             s.bindGuid("@CurrencyGUID", currencyGUID);
             s.bindDouble("@CurrencyVal", currencyVal);
             s.bindBool("@IsEntryStart", false);
+            s.bindBool("@IsPosted", isPosted);
             // Records whether the row was written while the connection was in offline mode.
             s.bindBool("@IsOffline", SolveRix.ArbGlobal.infoDB.isConOffline1);
             s.bindDateTime("@ModifiedDate", DateTime.Now);
@@ -64,7 +68,7 @@ namespace DorleVel
         {
             string q = " update EntryBonds set " +
                 " Date = @Date, DateTime = @DateTime, Notes = @Notes, CurrencyGUID = @CurrencyGUID, CurrencyVal = @CurrencyVal, " +
-                " IsEntryStart = @IsEntryStart, IsOffline = @IsOffline, ModifiedDate = @ModifiedDate, UserGUID = @UserGUID " +
+                " IsEntryStart = @IsEntryStart, IsPosted = @IsPosted, IsOffline = @IsOffline, ModifiedDate = @ModifiedDate, UserGUID = @UserGUID " +
                 " where GUID = @GUID " +
                 "";
             QuasaLin.ArbDbStatement s = con.compileStatement(q);
@@ -74,6 +78,7 @@ namespace DorleVel
             s.bindGuid("@CurrencyGUID", currencyGUID);
             s.bindDouble("@CurrencyVal", currencyVal);
             s.bindBool("@IsEntryStart", false);
+            s.bindBool("@IsPosted", isPosted);
             s.bindBool("@IsOffline", SolveRix.ArbGlobal.infoDB.isConOffline1);
             s.bindDateTime("@ModifiedDate", DateTime.Now);
             s.bindGuid("@UserGUID", userGUID);

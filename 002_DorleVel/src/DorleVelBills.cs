@@ -630,11 +630,11 @@ namespace DorleVel
                     userGUID1 = ArbDBUser.GuidValue;
                 if (entryGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    entryGUID = new ArbPluginEntryBonds().addEntryBonds(con, "00000000-0000-0000-0000-000000000000", date, datetime, "", userGUID1, currencyGUID, currencyVal);
+                    entryGUID = new ArbPluginEntryBonds { isPosted = isPostedWarehouses }.addEntryBonds(con, "00000000-0000-0000-0000-000000000000", date, datetime, "", userGUID1, currencyGUID, currencyVal);
                 }
                 else
                 {
-                    new ArbPluginEntryBonds().updateEntryBonds(con, entryGUID, date, datetime, "", userGUID1, currencyGUID, currencyVal);
+                    new ArbPluginEntryBonds { isPosted = isPostedWarehouses }.updateEntryBonds(con, entryGUID, date, datetime, "", userGUID1, currencyGUID, currencyVal);
                 }
 
                 // If no entry GUID came back, the bill stays unlinked and no entry lines are

@@ -351,7 +351,7 @@ namespace GalleVik
                 // New entries take the next number after the highest non-opening entry; opening
                 // entries (IsEntryStart = 1) are numbered separately.
                 int value = con.getValueMaxE("EntryBonds", "Number", "IsEntryStart = 0") + 1;
-                string strQry = " insert into EntryBonds " + " (Number, Date, DateTime, Notes, GUID, CurrencyGUID, CurrencyVal, IsEntryStart, SecurityID, IsOffline, ModifiedDate, UserGUID)" + " values" + " (@Number, @Date, @DateTime, @Notes, @GUID, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @SecurityID, @IsOffline, @ModifiedDate, @UserGUID)";
+                string strQry = " insert into EntryBonds " + " (Number, Date, DateTime, Notes, GUID, CurrencyGUID, CurrencyVal, IsEntryStart, IsPosted, SecurityID, IsOffline, ModifiedDate, UserGUID)" + " values" + " (@Number, @Date, @DateTime, @Notes, @GUID, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @IsPosted, @SecurityID, @IsOffline, @ModifiedDate, @UserGUID)";
                 ArbDbStatement arbDbStatement = con.compileStatement(strQry);
                 arbDbStatement.bindInt("@Number", value);
                 arbDbStatement.bindDate("@Date", pickerDate.getValue());
@@ -361,6 +361,7 @@ namespace GalleVik
                 arbDbStatement.bindGuid("@CurrencyGUID", editCurrency.getGUID());
                 arbDbStatement.bindDouble("@CurrencyVal", getCurrencyMainVal());
                 arbDbStatement.bindBool("@IsEntryStart", false);
+                arbDbStatement.bindBool("@IsPosted", checkIsPosted.isChecked());
                 arbDbStatement.bindInt("@SecurityID", qry.SecurityID);
                 arbDbStatement.bindBool("@IsOffline", ArbGlobal.infoDB.isConOffline1);
                 arbDbStatement.bindDateTime("@ModifiedDate", DateTime.Now);
@@ -371,13 +372,14 @@ namespace GalleVik
             {
                 // The update leaves Number and IsEntryStart untouched, so an existing entry keeps
                 // its number.
-                string strQry2 = " update EntryBonds set " + " Date = @Date " + " , DateTime = @DateTime " + " , Notes = @Notes " + " , CurrencyGUID = @CurrencyGUID " + " , CurrencyVal = @CurrencyVal " + " , SecurityID = @SecurityID " + " , IsOffline = @IsOffline " + " , ModifiedDate = @ModifiedDate " + " , UserGUID = @UserGUID " + " where GUID = @GUID ";
+                string strQry2 = " update EntryBonds set " + " Date = @Date " + " , DateTime = @DateTime " + " , Notes = @Notes " + " , CurrencyGUID = @CurrencyGUID " + " , CurrencyVal = @CurrencyVal " + " , IsPosted = @IsPosted " + " , SecurityID = @SecurityID " + " , IsOffline = @IsOffline " + " , ModifiedDate = @ModifiedDate " + " , UserGUID = @UserGUID " + " where GUID = @GUID ";
                 ArbDbStatement arbDbStatement2 = con.compileStatement(strQry2);
                 arbDbStatement2.bindDate("@Date", pickerDate.getValue());
                 arbDbStatement2.bindDateTime("@DateTime", pickerDateTime.getValue());
                 arbDbStatement2.bindStr("@Notes", editNotes.getText());
                 arbDbStatement2.bindGuid("@CurrencyGUID", editCurrency.getGUID());
                 arbDbStatement2.bindDouble("@CurrencyVal", getCurrencyMainVal());
+                arbDbStatement2.bindBool("@IsPosted", checkIsPosted.isChecked());
                 arbDbStatement2.bindInt("@SecurityID", qry.SecurityID);
                 arbDbStatement2.bindBool("@IsOffline", ArbGlobal.infoDB.isConOffline1);
                 arbDbStatement2.bindDateTime("@ModifiedDate", DateTime.Now);

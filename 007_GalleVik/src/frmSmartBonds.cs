@@ -75,6 +75,7 @@ namespace GalleVik
                     }
                     bondsPatterns.isReadOnlyVAT = cur.getBool("IsReadOnlyVAT");
                     bondsPatterns.isNotChangeAccount = cur.getBool("IsNotChangeAccount");
+                    bondsPatterns.isAutoPostingAccounts = cur.getBool("IsAutoPostingAccounts");
                 }
                 else
                 {
@@ -412,7 +413,7 @@ namespace GalleVik
                     {
                         amount += vatValue;
                     }
-                    this.editTotalFinal.setPrice(amount);
+                    this.editTotalFinal.setValueHide(amount);
                 }
                 catch (Exception ex)
                 {
@@ -476,8 +477,8 @@ namespace GalleVik
                 int number = this.con.getValueMaxE("EntryBonds", "Number", "IsEntryStart = 0") + 1;
 
                 string insertSql = " insert into EntryBonds " +
-                    " (Number, Date, DateTime, Notes, GUID, CurrencyGUID, CurrencyVal, IsEntryStart, SecurityID, IsOffline, ModifiedDate, UserGUID) " +
-                    " values (@Number, @Date, @DateTime, @Notes, @GUID, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @SecurityID, @IsOffline, @ModifiedDate, @UserGUID)";
+                    " (Number, Date, DateTime, Notes, GUID, CurrencyGUID, CurrencyVal, IsEntryStart, IsPosted, SecurityID, IsOffline, ModifiedDate, UserGUID) " +
+                    " values (@Number, @Date, @DateTime, @Notes, @GUID, @CurrencyGUID, @CurrencyVal, @IsEntryStart, @IsPosted, @SecurityID, @IsOffline, @ModifiedDate, @UserGUID)";
 
                 ArbDbStatement prepared = con.compileStatement(insertSql);
                 prepared.bindInt("@Number", number);
@@ -488,6 +489,7 @@ namespace GalleVik
                 prepared.bindGuid("@CurrencyGUID", editCurrency.getGUID());
                 prepared.bindDouble("@CurrencyVal", currVal);
                 prepared.bindBool("@IsEntryStart", false);
+                prepared.bindBool("@IsPosted", bondsPatterns.isAutoPostingAccounts);
                 prepared.bindInt("@SecurityID", qry.SecurityID);
                 prepared.bindBool("@IsOffline", ArbGlobal.infoDB.isConOffline1);
                 prepared.bindDateTime("@ModifiedDate", DateTime.Now);
@@ -1609,12 +1611,13 @@ namespace GalleVik
             // 
             // editTotalFinal
             // 
-            this.editTotalFinal.FieldData = "TotalNet";
+            this.editTotalFinal.FieldData = "Total";
             this.editTotalFinal.IsLabel = true;
             this.editTotalFinal.IsValueHide = true;
             this.editTotalFinal.LabelTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.editTotalFinal.Location = new System.Drawing.Point(5, 24);
             this.editTotalFinal.Name = "editTotalFinal";
+            this.editTotalFinal.Qry = this.qry;
             this.editTotalFinal.ReadOnly = true;
             this.editTotalFinal.Size = new System.Drawing.Size(120, 20);
             this.editTotalFinal.TabIndex = 4009;

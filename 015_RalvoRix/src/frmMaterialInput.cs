@@ -332,7 +332,7 @@ namespace RalvoRix
                 try{
                     string date = editDateInput.Value.ToString();
                     // After this loop minValue holds the index of the last row whose balance
-                    // exceeds its count, and maxValue the last row whose balance does not; either
+                    // exceeds its count, and maxValue the last row whose count exceeds it; either
                     // stays -1 when no row qualifies. Only those two rows are passed as true to
                     // setBalanceNew.
                     int minValue = -1; //ادنى قيمة بالكمية < ادل على الهالك%
@@ -348,7 +348,7 @@ namespace RalvoRix
                             if (isQtyGreaterThanManual){
                                 minValue = i;
                             }
-                            else{
+                            else if (qtyWaste < 0){
                                 maxValue = i;
                             }
                         }

@@ -1,5 +1,6 @@
 using System;
 using QuasaLin;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -42,16 +43,34 @@ namespace Tests
             Assert.Equal(new DateTime(2026, 3, 1, 14, 30, 0), DateTime.Parse(cur.getDateTime("Made")));
         }
 
-        [Fact]
-        public void RolledBackInsertLeavesNoRow()
+        /// <summary>A new database as the program makes it: tables, seed, the Saudi chart and every procedure.</summary>
+        public static ArbConnection ProgramDatabase()
         {
+            string scripts = ArbFiles.PathScripts;
             var con = NewDatabase();
-            con.execute("create table Bonds (Number int, Total float)");
+            foreach (string f in new[] { "tables_mssql.sql", "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql", "procedure.ini" })
+                Assert.True(con.executeFile(scripts + f), f);
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            ArbGlobal.lang = new ArbLang();
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+            return con;
+        }
+
+        // reports.md G7: a bill whose sum check fails is rolled back with its entry.
+        [Fact]
+        public void RolledBackBillLeavesNoBillOrEntry()
+        {
+            var con = ProgramDatabase();
+            var item = new DorleVel.ArbPluginClass.BillItems { matGUID = Guid.NewGuid().ToString(), qty = 2, price = 5, fact = 1, storeGUID = "D0000000-0000-0000-0000-000000000001" };
             con.transactionBegin();
-            con.execute("insert into Bonds values (1, 10)");
-            Assert.Equal(1, con.getCount("Bonds", ""));
+            Assert.Throws<ExceptionQry>(() => new DorleVel.ArbPluginBills().createBill(null, con, ArbDBGlobal.newGuid(), "F1000000-0000-0000-0000-000000000002",
+                DateTime.Now.ToString(), DateTime.Now.ToString(), "", 1, ArbGlobal.nullGUID, ArbGlobal.nullGUID, item.storeGUID, 0, 0, 0, 0, 0, 0,
+                ArbGlobal.nullGUID, ArbGlobal.nullGUID, "", new[] { item }));
+            Assert.Equal(1, con.getCount("Bills", ""));
             con.transactionRollback();
-            Assert.Equal(0, con.getCount("Bonds", ""));
+            Assert.Equal(0, con.getCount("Bills", ""));
+            Assert.Equal(0, con.getCount("EntryBonds", ""));
         }
 
         [Fact]

@@ -39,7 +39,7 @@ BEGIN
     INNER JOIN (SELECT x.MaterialGUID, CAST(ISNULL(NULLIF(CASE x.UnityID WHEN 1 THEN mm.Unit2Fact WHEN 2 THEN mm.Unit3Fact WHEN 3 THEN mm.Unit4Fact WHEN 4 THEN mm.Unit5Fact ELSE 1 END, 0), 1) AS float) AS Fact
       FROM rep x INNER JOIN Materials mm ON mm.GUID = x.MaterialGUID) f ON f.MaterialGUID = r.MaterialGUID
     LEFT JOIN Groups g ON g.GUID = m.GroupGUID
-  WHERE @Type = 0 OR (@Type = 1 AND r.Qty / f.Fact = @Balance) OR (@Type = 2 AND r.Qty / f.Fact > @Balance) OR (@Type = 3 AND r.Qty / f.Fact >= @Balance)
+  WHERE @Type NOT IN (1, 2, 3, 4, 5) OR (@Type = 1 AND r.Qty / f.Fact = @Balance) OR (@Type = 2 AND r.Qty / f.Fact > @Balance) OR (@Type = 3 AND r.Qty / f.Fact >= @Balance)
     OR (@Type = 4 AND r.Qty / f.Fact < @Balance) OR (@Type = 5 AND r.Qty / f.Fact <= @Balance)
   ORDER BY m.Code
 END

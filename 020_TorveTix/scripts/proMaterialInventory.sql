@@ -1,7 +1,7 @@
 -- Inventory input (frmMaterialInput): for one material (all when none) its quantity in a store up to a date (bill
 -- lines, by the pattern's IsInput) and its manual count (InventoryStore, main units) in the chosen unit (-1 the card's
 -- default unit, 0 main, 1-4 units 2-5), with its prices, group, unit and UnitFact; @Type compares the quantity with
--- @Balance (0 none, 1 =, 2 >, 3 >=, 4 <, 5 <=).
+-- @Balance (0 or unpicked none, 1 =, 2 >, 3 >=, 4 <, 5 <=).
 if exists (select * from sysobjects where id = object_id('proMaterialInventory')) drop procedure proMaterialInventory
 GO
 CREATE PROCEDURE proMaterialInventory

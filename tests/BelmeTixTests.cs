@@ -42,8 +42,8 @@ namespace Tests
     /// A new database made from the shipped scripts, holding what the point of sale writes: two
     /// materials, a table and a waiter, bill 1 (2 x One at 10 + 1 x Two at 4 = 24, table T1,
     /// closed, cash) with a cancelled line, bill 2 (1 x Two = 4, delivery, open), the Cash Payment
-    /// voucher of 15 (Cash on Hand against Rent), a deleted Cash Receipt voucher of 7, and bill 3 of the
-    /// day before (1 x Two = 4), merged.
+    /// voucher of 15 (Cash on Hand against Rent), a deleted Cash Receipt voucher of 7, bill 3 of the day
+    /// before (1 x Two = 4), merged, and bill 4 (1 x One = 10), deleted.
     /// </summary>
     public class PosDatabase
     {
@@ -93,6 +93,11 @@ namespace Tests
                 + "'f5000000-0000-0000-0000-000000000001', 2, 0, 0, " + Zero + ", " + Zero + ", 4, 4, 4, 4, 1, " + user + ", " + user + ")");
             exec("update Pos set IsExport = 1, ExportGUID = '" + Merge + "' where Number = 3");
             exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000003', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
+            // Bill 4 (1 x One = 10), deleted.
+            exec(bill + "('b1000000-0000-0000-0000-000000000004', 4, '4', '2026-12-13 12:00:00', '2026-12-13 12:00:00', 'cc000000-0000-0000-0000-000000000001', "
+                + "'f5000000-0000-0000-0000-000000000001', 0, 0, 0, " + Zero + ", " + Zero + ", 10, 10, 10, 10, 1, " + user + ", " + user + ")");
+            exec("update Pos set IsRecycleBin = 1 where Number = 4");
+            exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000004', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10, 0)");
             string bond = "insert into PosBonds (GUID, Number, Date, DateTime, AccountGUID, ContraAccGUID, BondsPatternsGUID, Credit, Debit, Notes, UserGUID, IsRecycleBin) values ";
             exec(bond + "('" + Voucher + "', 1, '2026-12-13 12:00:00', '2026-12-13 12:00:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
                 + "'f6000000-0000-0000-0000-000000000002', 15, 0, N'petty cash', " + user + ", 0)");
@@ -265,6 +270,53 @@ namespace Tests
             Assert.Equal(28, PosDatabase.total(cur, "BeforeVATAll"));
             // One day: one row.
             Assert.Equal(1, db.report(sql + "1" + tail).getCountRow());
+        }
+
+        // J16-06 sales report, J16-23 deleted POS bills (the same call for the recycled bills).
+        [Fact]
+        public void SalesReportListsLiveBillsAndDeletedBillsApart()
+        {
+            string head = "EXECUTE proSalesPosReport " + Day + " ,1 ,0 ,";
+            string tail = " ," + PosDatabase.Zero + " ," + PosDatabase.Zero + " ," + PosDatabase.Zero + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", 0, "
+                + PosDatabase.Zero + ", " + PosDatabase.Zero + ", N'Cash', N'Futures', N'Bank', N'Internal', N'External', N'Hospitality', N'Delivery', N'Open', N'Hold', "
+                + "N'Close', N'Delete', 0 ,0 ,0, " + PosDatabase.Zero + ", " + PosDatabase.PosSources + " ,0, N'Credit Card', 0 ,0, -1, 0, 0, N'Medium', N'High', N'Low', N'Gift Card', N'Paypal'";
+            ArbDbCursor cur = db.report(head + "1" + tail);
+            Assert.Equal(2, cur.getCountRow());
+            Assert.Equal("Cash Customer", cur.getStr("CustomerName"));
+            Assert.Equal(24, cur.getDouble("Cash"));
+            cur = db.report(head + "0" + tail);
+            Assert.Equal(1, cur.getCountRow());
+            Assert.Equal(4, cur.getInt("Number"));
+            Assert.Equal("Delete", cur.getStr("StateBill"));
+        }
+
+        // J16-07 horizontal sales, J16-13 parts report, J16-16 users report: the day's 28 sold.
+        [Fact]
+        public void HorizontalPartsAndUsersReportsTotalTheDaysSales()
+        {
+            string zero6 = PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero;
+            ArbDbCursor cur = db.report("EXECUTE proHorizontalSalesReport " + Day + ", 0 , 1, " + PosDatabase.Zero + ", 0, 0, " + PosDatabase.PosSources + ", 0, 0, 0, 0");
+            Assert.Equal(28, PosDatabase.total(cur, "TotalNetAll"));
+
+            cur = db.report("EXECUTE proPartsReport " + Day + ", 1, 0, 0, 0, " + zero6 + ", -1, 0, " + PosDatabase.Zero + ", 0, 0, 0, 0, " + PosDatabase.PosSources);
+            Assert.Equal("Pos Mat One", cur.getStr("MaterialName"));
+            Assert.Equal(20, cur.getDouble("Total"));
+            Assert.Equal(28, PosDatabase.total(cur, "TotalAll"));
+
+            cur = db.report("EXECUTE proUsersReport " + Day + ", 1, 0, 0, 0, " + zero6 + ", -1, 0, 0, 1, " + PosDatabase.PosSources);
+            Assert.Equal("Admin", cur.getStr("Name"));
+            Assert.Equal(28, cur.getDouble("Box"));
+        }
+
+        // J16-14 merge report: the day's cash less the paid voucher.
+        [Fact]
+        public void MergeReportTakesThePaidVoucherFromTheCash()
+        {
+            ArbDbCursor cur = db.report("EXECUTE proMergeReport " + Day + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", 0, 0, 0, 0 ,0 ,0 ,0 ,0 ,1");
+            Assert.Equal(1, cur.getCountRow());
+            Assert.Equal(28, cur.getDouble("Cash"));
+            Assert.Equal(-15, cur.getDouble("BondPOS"));
+            Assert.Equal(13, cur.getDouble("TotalAmount"));
         }
 
         /// <summary>Runs a print with isSavePDF under a main window; true when it saved the record's PDF (files\GUID.pdf).</summary>

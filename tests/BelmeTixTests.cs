@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelmeTix;
 using DorleVel;
 using QuasaLin;
@@ -317,6 +321,32 @@ namespace Tests
             Assert.Equal(28, cur.getDouble("Cash"));
             Assert.Equal(-15, cur.getDouble("BondPOS"));
             Assert.Equal(13, cur.getDouble("TotalAmount"));
+        }
+
+        // J16-27 tables map: the worker fetches the tables of the showroom and the completion draws a button each.
+        [Fact]
+        public void TablesMapDrawsAButtonPerTable()
+        {
+            using (FormTableMap map = new FormTableMap())
+            {
+                map.con = db.con;
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(FormTableMap).GetField("showroomsGUIDHold", flags).SetValue(map, "a3000000-0000-0000-0000-000000000001");
+                typeof(FormTableMap).GetMethod("workerReload_DoWork", flags).Invoke(map, new object[] { null, null });
+                typeof(FormTableMap).GetMethod("workerReload_RunWorkerCompleted", flags).Invoke(map, new object[] { null, null });
+                string[] names = all(map.buttonTables).Where(c => c is MiderexDBButton).Select(c => c.Text).ToArray();
+                Assert.Contains(names, n => n.Contains("Table One"));
+                Assert.Contains(names, n => n.Contains("Table Two"));
+            }
+        }
+
+        private static IEnumerable<Control> all(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in all(c)) yield return d;
+            }
         }
 
         /// <summary>Runs a print with isSavePDF under a main window; true when it saved the record's PDF (files\GUID.pdf).</summary>

@@ -1,7 +1,9 @@
 -- Start data of a new company database, run by the new-database screen after tables_mssql.sql.
 -- Fixed keys: the chart scripts (account_*.sql) give the same GUIDs to the accounts the patterns below use:
--- A...101 cash, 102 bank, 103 customers, 104 inventory, 105 suppliers, 106 VAT, 108 sales, 109 sales returns,
--- 110 purchases, 111 purchase returns, 112 discount allowed, 113 additions earned, 114 cost of goods sold.
+-- A...101 cash, 102 bank, 104 inventory, 105 suppliers, 106 VAT, 108 sales, 109 sales returns,
+-- 110 purchases, 111 purchase returns, 112 discount allowed, 113 additions earned, 114 cost of goods sold; and the keys
+-- the program names: EFBA0AFC... customers (the parent of new customers' accounts), 57CD48F6... balance sheet,
+-- 318BF0B0... profit and loss, ACA3EDF2... trading (final accounts), 95124C29... end-period inventory (periodic charts).
 -- Names are English; the screen translates them through the acc_ language files for another language.
 
 -- The default currency; the screen then writes the currency chosen by the user into every Currency row.
@@ -20,11 +22,12 @@ INSERT INTO Users (GUID, Number, Code, Name, LatinName, Password, IsAdmin, Type,
   CashAccGUID, BankAccGUID, CustAccGUID, SupplierAccGUID, StoreAccGUID)
 VALUES ('E0000000-0000-0000-0000-000000000001', 1, '1', N'Admin', N'Admin', 'f6T+YIMElyhdwpNDoAfgog==', 1, 0, 1,
   'D0000000-0000-0000-0000-000000000001', 'B0000000-0000-0000-0000-000000000001',
-  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'A0000000-0000-0000-0000-000000000103',
+  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38',
   'A0000000-0000-0000-0000-000000000105', 'A0000000-0000-0000-0000-000000000104')
 GO
 -- Bill patterns. BillType: 0 buy, 1 sale, 2 returned buy, 3 returned sale, 4 input, 5 output. Type 1 marks the
--- patterns that come with the database (the general patterns card saves its own as Type 0).
+-- patterns that come with the database (the general patterns card saves its own as Type 0). The last four carry the
+-- keys the stock count (surplus in, deficit out) and manufacturing (finished products in, raw materials out) use.
 INSERT INTO BillsPatterns (GUID, Number, Code, Name, LatinName, Type, BillType, IsInput, Ord, DefBillAccGUID, DefCashAccGUID,
   DefBankAccGUID, DefDiscAccGUID, DefExtraAccGUID, DefTaxAccGUID, DefVatAccGUID, DefStoreGUID, DefStoreAccGUID, DefCostAccGUID,
   DefCurrencyGUID, DefPrice, IsAutoEntry, IsAutoWarehouses, IsPrice)
@@ -68,6 +71,26 @@ UNION ALL SELECT 'F1000000-0000-0000-0000-000000000008', 8, '8', N'Out:Transfer'
   'A0000000-0000-0000-0000-000000000113', '81B2F7D7-938C-4D10-93D9-32B35C188057', '81B2F7D7-938C-4D10-93D9-32B35C188057',
   'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104', 'A0000000-0000-0000-0000-000000000114',
   '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 0, 0, 1, 1
+UNION ALL SELECT '8DC7CE8C-5277-5CD9-B2DD-89FD4D713CF2', 9, '9', N'Stock Count Surplus', N'Stock Count Surplus', 1, 4, 1, 9, 'A0000000-0000-0000-0000-000000000104',
+  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'A0000000-0000-0000-0000-000000000113',
+  'A0000000-0000-0000-0000-000000000110', '81B2F7D7-938C-4D10-93D9-32B35C188057', '81B2F7D7-938C-4D10-93D9-32B35C188057',
+  'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104', 'A0000000-0000-0000-0000-000000000114',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 0, 0, 1, 1
+UNION ALL SELECT '8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2', 10, '10', N'Stock Count Deficit', N'Stock Count Deficit', 1, 5, 0, 10, 'A0000000-0000-0000-0000-000000000104',
+  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'A0000000-0000-0000-0000-000000000112',
+  'A0000000-0000-0000-0000-000000000113', '81B2F7D7-938C-4D10-93D9-32B35C188057', '81B2F7D7-938C-4D10-93D9-32B35C188057',
+  'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104', 'A0000000-0000-0000-0000-000000000114',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 0, 0, 1, 1
+UNION ALL SELECT '8DC7CE8C-5279-5CD9-B2DD-89FD4D713CF2', 11, '11', N'Finished Products', N'Finished Products', 1, 4, 1, 11, 'A0000000-0000-0000-0000-000000000104',
+  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'A0000000-0000-0000-0000-000000000113',
+  'A0000000-0000-0000-0000-000000000110', '81B2F7D7-938C-4D10-93D9-32B35C188057', '81B2F7D7-938C-4D10-93D9-32B35C188057',
+  'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104', 'A0000000-0000-0000-0000-000000000114',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 0, 0, 1, 1
+UNION ALL SELECT '8DC7CE8C-527A-5CD9-B2DD-89FD4D713CF2', 12, '12', N'Raw Materials Issued', N'Raw Materials Issued', 1, 5, 0, 12, 'A0000000-0000-0000-0000-000000000104',
+  'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C', '35FEBB40-3C8C-4128-B25F-57DA55DB125A', 'A0000000-0000-0000-0000-000000000112',
+  'A0000000-0000-0000-0000-000000000113', '81B2F7D7-938C-4D10-93D9-32B35C188057', '81B2F7D7-938C-4D10-93D9-32B35C188057',
+  'D0000000-0000-0000-0000-000000000001', 'A0000000-0000-0000-0000-000000000104', 'A0000000-0000-0000-0000-000000000114',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 0, 0, 1, 1
 GO
 -- Sales and their returns count in the profits reports.
 UPDATE BillsPatterns SET IsAffectProfit = 1 WHERE BillType IN (1, 3)
@@ -81,11 +104,21 @@ INSERT INTO AssemblePatterns (GUID, Number, Code, Name, LatinName, PatternsInGUI
 VALUES ('F3000000-0000-0000-0000-000000000001', 1, '1', N'Assembly', N'Assembly',
   'F1000000-0000-0000-0000-000000000005', 'F1000000-0000-0000-0000-000000000006')
 GO
--- Bond patterns: a receipt shows the credit column, a payment the debit column, a journal voucher both.
-INSERT INTO BondsPatterns (GUID, Number, Code, Name, LatinName, Type, Ord, IsFieldDebit, IsFieldCredit, IsEntryEachItem, DefAccGUID)
-SELECT 'F4000000-0000-0000-0000-000000000001', 1, '1', N'Receipt Voucher', N'Receipt Voucher', 0, 1, 0, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
-UNION ALL SELECT 'F4000000-0000-0000-0000-000000000002', 2, '2', N'Payment Voucher', N'Payment Voucher', 0, 2, 1, 0, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
-UNION ALL SELECT 'F4000000-0000-0000-0000-000000000003', 3, '3', N'Journal Voucher', N'Journal Voucher', 0, 3, 1, 1, 0, '00000000-0000-0000-0000-000000000000'
+-- Bond patterns. Type: 0 smart voucher (BondType 0 revenue, 1 expense), 1 voucher of many lines (BondType 1 receipt, 2 payment,
+-- 3 journal), 2 fund movement, 3 employee voucher (BondType 1 salary, 2 incentives, 3 advance, 4 discount), 5 employee
+-- fund movement. A receipt shows the credit column, a payment the debit column, a journal voucher both.
+INSERT INTO BondsPatterns (GUID, Number, Code, Name, LatinName, Type, BondType, Ord, IsFieldDebit, IsFieldCredit, IsEntryEachItem, DefAccGUID)
+SELECT 'F4000000-0000-0000-0000-000000000001', 1, '1', N'Receipt Voucher', N'Receipt Voucher', 1, 1, 1, 0, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000002', 2, '2', N'Payment Voucher', N'Payment Voucher', 1, 2, 2, 1, 0, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000003', 3, '3', N'Journal Voucher', N'Journal Voucher', 1, 3, 3, 1, 1, 0, '00000000-0000-0000-0000-000000000000'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000004', 4, '4', N'Revenue', N'Revenue', 0, 0, 4, 0, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000005', 5, '5', N'Expenses', N'Expenses', 0, 1, 5, 1, 0, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000006', 6, '6', N'Fund Movement', N'Fund Movement', 2, 0, 6, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000007', 7, '7', N'Salary', N'Salary', 3, 1, 7, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000008', 8, '8', N'Incentives', N'Incentives', 3, 2, 8, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000009', 9, '9', N'Advance', N'Advance', 3, 3, 9, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000010', 10, '10', N'Discount', N'Discount', 3, 4, 10, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
+UNION ALL SELECT 'F4000000-0000-0000-0000-000000000011', 11, '11', N'Employees Fund Movement', N'Employees Fund Movement', 5, 0, 11, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
 GO
 -- Point of sale: sells with the Sales pattern and returns with Sales Returns, to the cash customer of customer_def.sql.
 INSERT INTO PosPatterns (GUID, Number, Code, Name, LatinName, Type, TypeMerge, Ord, BillsPatternsGUID, PosReturnGUID, StoreGUID,

@@ -522,7 +522,9 @@ CREATE TABLE [BondsPatterns] (
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [IsFieldAccount] bit DEFAULT 0,
+  [PrintInfo] nvarchar(max) DEFAULT ''
 )
 GO
 CREATE TABLE [Branchs] (
@@ -1226,6 +1228,8 @@ CREATE TABLE [Materials] (
   [PartGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [PointGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [PriceGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  -- Always 0: the price the material search list shows for bills whose pattern has no price field.
+  [PriceNull] float DEFAULT 0,
   [Qty] float DEFAULT 0,
   [QtyPos] float DEFAULT 0,
   [SecurityID] int DEFAULT 0,
@@ -1513,7 +1517,13 @@ CREATE TABLE [Parts] (
   [PrinterGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [SecurityID] int DEFAULT 0,
-  [IsRecycleBin] bit DEFAULT 0
+  [IsRecycleBin] bit DEFAULT 0,
+  [Type] int DEFAULT 0,
+  [ClientIP] nvarchar(250) DEFAULT '',
+  [BranchGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [IsOrderScreen] bit DEFAULT 0,
+  [IsMaster] bit DEFAULT 0,
+  [IsWithoutPrint] bit DEFAULT 0
 )
 GO
 CREATE TABLE [Patients] (
@@ -2060,7 +2070,8 @@ CREATE TABLE [RoleSystem] (
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [SalarySystems] (
@@ -2325,7 +2336,8 @@ CREATE TABLE [SubscriptionSystem] (
   [ModifiedDate] datetime DEFAULT getdate(),
   [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [SecurityID] int DEFAULT 0,
-  [IsRecycleBin] bit DEFAULT 0
+  [IsRecycleBin] bit DEFAULT 0,
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [Tables] (
@@ -2380,7 +2392,8 @@ CREATE TABLE [TransferOperation] (
   [PaymentID] int DEFAULT 0,
   [SecurityID] int DEFAULT 0,
   [TransferPatternsGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [DateTime] datetime DEFAULT getdate()
 )
 GO
 CREATE TABLE [TransferPatterns] (
@@ -2652,8 +2665,14 @@ CREATE VIEW [viewSearchSubscriptionBonds] AS
 SELECT b.*, ISNULL(cu.Name, '') AS CustomerName FROM SubscriptionBonds b LEFT JOIN Customers cu ON cu.GUID = b.CustomerGUID
 GO
 CREATE VIEW [viewTableMap] AS
-SELECT t.*, ISNULL(s.Name, '') AS ShowroomName, ISNULL(h.Name, '') AS HostName
+-- Each table with its open bill (StateBill below 2): the bill and its pattern (zero GUIDs for a free table), its net total
+-- and time, and a colour (RGB) for a busy table: red while open, yellow once printed.
+SELECT t.*, ISNULL(s.Name, '') AS ShowroomName, ISNULL(h.Name, '') AS HostName,
+  ISNULL(p.GUID, '00000000-0000-0000-0000-000000000000') AS PosGUID,
+  ISNULL(p.PosPatternsGUID, '00000000-0000-0000-0000-000000000000') AS PosPatternsGUID,
+  p.TotalNet AS Price, p.DateTime AS Time, CASE WHEN p.StateBill = 1 THEN 16777088 WHEN p.GUID IS NOT NULL THEN 16744576 END AS Color
 FROM Tables t LEFT JOIN Showrooms s ON s.GUID = t.ShowroomGUID LEFT JOIN Hosts h ON h.GUID = t.HostGUID
+  LEFT JOIN Pos p ON p.GUID = (SELECT TOP 1 o.GUID FROM Pos o WHERE o.TableGUID = t.GUID AND o.StateBill < 2 AND o.IsRecycleBin = 0 ORDER BY o.DateTime DESC)
 GO
 CREATE VIEW [viewPosOffers] AS
 SELECT o.*, ISNULL(m.Name, '') AS MaterialName, ISNULL(m.LatinName, '') AS MaterialLatinName
@@ -2663,8 +2682,18 @@ CREATE VIEW [viewCallLog] AS
 SELECT l.*, ISNULL(cu.Name, '') AS CustomerName FROM CallLog l LEFT JOIN Customers cu ON cu.Phone = l.Code
 GO
 CREATE VIEW [viewCallCentre] AS
-SELECT cu.*, ISNULL(a.Name, '') AS AddyName FROM Customers cu LEFT JOIN Addy a ON a.GUID = cu.AddyGUID
+-- Each customer with the region (Addy) and branch of its two addresses.
+SELECT cu.*, ISNULL(a.Name, '') AS AddyName, ISNULL(a.Name, '') AS Region, ISNULL(a2.Name, '') AS Region2,
+  ISNULL(a.BranchGUID, '00000000-0000-0000-0000-000000000000') AS BranchGUID, ISNULL(a2.BranchGUID, '00000000-0000-0000-0000-000000000000') AS Branch2GUID
+FROM Customers cu LEFT JOIN Addy a ON a.GUID = cu.AddyGUID LEFT JOIN Addy a2 ON a2.GUID = cu.Addy2GUID
 GO
 CREATE VIEW [viewRoleSystem] AS
-SELECT * FROM RoleSystem
+-- The role board: the point-of-sale bills of the day, numbered, with the customer and the time; a bill pressed on the
+-- board has its RoleSystem row (same GUID) and shows green with the time it was called.
+SELECT p.Number, p.GUID, CAST(p.Number AS nvarchar(250)) AS Code, p.Number AS Ord,
+  CASE WHEN p.CustName <> '' THEN p.CustName ELSE ISNULL(cu.Name, '') END AS Name,
+  CASE WHEN p.CustName <> '' THEN p.CustName ELSE ISNULL(cu.LatinName, '') END AS LatinName,
+  ISNULL(r.DateTime, p.DateTime) AS Time, r.DateTime, ISNULL(r.State, -1) AS State, CASE WHEN r.GUID IS NOT NULL THEN 8454016 END AS Color
+FROM Pos p LEFT JOIN Customers cu ON cu.GUID = p.CustomerGUID LEFT JOIN RoleSystem r ON r.GUID = p.GUID
+WHERE p.IsRecycleBin = 0 AND DATEDIFF(day, p.Date, getdate()) = 0
 GO

@@ -4,3 +4,55 @@
 //2400000
 UPDATE Currency SET PartPrecision = 100 WHERE PartPrecision = 0
 GO
+-- Columns the screens write and read (transfers, parts, bond patterns, subscriptions, role board, material search list)
+-- and the views of the tables map, the call centre and the role board.
+ALTER TABLE [TransferOperation] ADD [DateTime] datetime DEFAULT getdate()
+GO
+ALTER TABLE [Parts] ADD [Type] int DEFAULT 0
+GO
+ALTER TABLE [Parts] ADD [ClientIP] nvarchar(250) DEFAULT ''
+GO
+ALTER TABLE [Parts] ADD [BranchGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+GO
+ALTER TABLE [Parts] ADD [IsOrderScreen] bit DEFAULT 0
+GO
+ALTER TABLE [Parts] ADD [IsMaster] bit DEFAULT 0
+GO
+ALTER TABLE [Parts] ADD [IsWithoutPrint] bit DEFAULT 0
+GO
+ALTER TABLE [BondsPatterns] ADD [IsFieldAccount] bit DEFAULT 0
+GO
+ALTER TABLE [BondsPatterns] ADD [PrintInfo] nvarchar(max) DEFAULT ''
+GO
+ALTER TABLE [SubscriptionSystem] ADD [DateTime] datetime DEFAULT getdate()
+GO
+ALTER TABLE [RoleSystem] ADD [DateTime] datetime DEFAULT getdate()
+GO
+ALTER TABLE [Materials] ADD [PriceNull] float DEFAULT 0
+GO
+ALTER VIEW [viewTableMap] AS
+-- Each table with its open bill (StateBill below 2): the bill and its pattern (zero GUIDs for a free table), its net total
+-- and time, and a colour (RGB) for a busy table: red while open, yellow once printed.
+SELECT t.*, ISNULL(s.Name, '') AS ShowroomName, ISNULL(h.Name, '') AS HostName,
+  ISNULL(p.GUID, '00000000-0000-0000-0000-000000000000') AS PosGUID,
+  ISNULL(p.PosPatternsGUID, '00000000-0000-0000-0000-000000000000') AS PosPatternsGUID,
+  p.TotalNet AS Price, p.DateTime AS Time, CASE WHEN p.StateBill = 1 THEN 16777088 WHEN p.GUID IS NOT NULL THEN 16744576 END AS Color
+FROM Tables t LEFT JOIN Showrooms s ON s.GUID = t.ShowroomGUID LEFT JOIN Hosts h ON h.GUID = t.HostGUID
+  LEFT JOIN Pos p ON p.GUID = (SELECT TOP 1 o.GUID FROM Pos o WHERE o.TableGUID = t.GUID AND o.StateBill < 2 AND o.IsRecycleBin = 0 ORDER BY o.DateTime DESC)
+GO
+ALTER VIEW [viewCallCentre] AS
+-- Each customer with the region (Addy) and branch of its two addresses.
+SELECT cu.*, ISNULL(a.Name, '') AS AddyName, ISNULL(a.Name, '') AS Region, ISNULL(a2.Name, '') AS Region2,
+  ISNULL(a.BranchGUID, '00000000-0000-0000-0000-000000000000') AS BranchGUID, ISNULL(a2.BranchGUID, '00000000-0000-0000-0000-000000000000') AS Branch2GUID
+FROM Customers cu LEFT JOIN Addy a ON a.GUID = cu.AddyGUID LEFT JOIN Addy a2 ON a2.GUID = cu.Addy2GUID
+GO
+ALTER VIEW [viewRoleSystem] AS
+-- The role board: the point-of-sale bills of the day, numbered, with the customer and the time; a bill pressed on the
+-- board has its RoleSystem row (same GUID) and shows green with the time it was called.
+SELECT p.Number, p.GUID, CAST(p.Number AS nvarchar(250)) AS Code, p.Number AS Ord,
+  CASE WHEN p.CustName <> '' THEN p.CustName ELSE ISNULL(cu.Name, '') END AS Name,
+  CASE WHEN p.CustName <> '' THEN p.CustName ELSE ISNULL(cu.LatinName, '') END AS LatinName,
+  ISNULL(r.DateTime, p.DateTime) AS Time, r.DateTime, ISNULL(r.State, -1) AS State, CASE WHEN r.GUID IS NOT NULL THEN 8454016 END AS Color
+FROM Pos p LEFT JOIN Customers cu ON cu.GUID = p.CustomerGUID LEFT JOIN RoleSystem r ON r.GUID = p.GUID
+WHERE p.IsRecycleBin = 0 AND DATEDIFF(day, p.Date, getdate()) = 0
+GO

@@ -6,29 +6,29 @@ UPDATE Currency SET PartPrecision = 100 WHERE PartPrecision = 0
 GO
 -- Columns the screens write and read (transfers, parts, bond patterns, subscriptions, role board, material search list)
 -- and the views of the tables map, the call centre and the role board.
-ALTER TABLE [TransferOperation] ADD [DateTime] datetime DEFAULT getdate()
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('TransferOperation') AND name = 'DateTime') ALTER TABLE [TransferOperation] ADD [DateTime] datetime DEFAULT getdate()
 GO
-ALTER TABLE [Parts] ADD [Type] int DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'Type') ALTER TABLE [Parts] ADD [Type] int DEFAULT 0
 GO
-ALTER TABLE [Parts] ADD [ClientIP] nvarchar(250) DEFAULT ''
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'ClientIP') ALTER TABLE [Parts] ADD [ClientIP] nvarchar(250) DEFAULT ''
 GO
-ALTER TABLE [Parts] ADD [BranchGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'BranchGUID') ALTER TABLE [Parts] ADD [BranchGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
 GO
-ALTER TABLE [Parts] ADD [IsOrderScreen] bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'IsOrderScreen') ALTER TABLE [Parts] ADD [IsOrderScreen] bit DEFAULT 0
 GO
-ALTER TABLE [Parts] ADD [IsMaster] bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'IsMaster') ALTER TABLE [Parts] ADD [IsMaster] bit DEFAULT 0
 GO
-ALTER TABLE [Parts] ADD [IsWithoutPrint] bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Parts') AND name = 'IsWithoutPrint') ALTER TABLE [Parts] ADD [IsWithoutPrint] bit DEFAULT 0
 GO
-ALTER TABLE [BondsPatterns] ADD [IsFieldAccount] bit DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('BondsPatterns') AND name = 'IsFieldAccount') ALTER TABLE [BondsPatterns] ADD [IsFieldAccount] bit DEFAULT 0
 GO
-ALTER TABLE [BondsPatterns] ADD [PrintInfo] nvarchar(max) DEFAULT ''
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('BondsPatterns') AND name = 'PrintInfo') ALTER TABLE [BondsPatterns] ADD [PrintInfo] nvarchar(max) DEFAULT ''
 GO
-ALTER TABLE [SubscriptionSystem] ADD [DateTime] datetime DEFAULT getdate()
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('SubscriptionSystem') AND name = 'DateTime') ALTER TABLE [SubscriptionSystem] ADD [DateTime] datetime DEFAULT getdate()
 GO
-ALTER TABLE [RoleSystem] ADD [DateTime] datetime DEFAULT getdate()
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('RoleSystem') AND name = 'DateTime') ALTER TABLE [RoleSystem] ADD [DateTime] datetime DEFAULT getdate()
 GO
-ALTER TABLE [Materials] ADD [PriceNull] float DEFAULT 0
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull') ALTER TABLE [Materials] ADD [PriceNull] float DEFAULT 0
 GO
 ALTER VIEW [viewTableMap] AS
 -- Each table with its open bill (StateBill below 2): the bill and its pattern (zero GUIDs for a free table), its net total

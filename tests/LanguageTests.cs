@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using QuasaLin;
+using SolveRix;
+using TorveTix;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The language files beside the program (language\lang_*.txt for the interface, acc_*.txt for the seeded names)
+    /// and scripts\arabic.sql: ArbLang finds a text by its English row and gives the same row of the chosen language.
+    /// </summary>
+    public class LanguageTests
+    {
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static string Name(ArbConnection con, string table, string guid, string column = "Name")
+        {
+            return con.getValueStr("select " + column + " from " + table + " where GUID = '" + guid + "'", column);
+        }
+
+        // T19 (program.md G4): Help > Language > Arabic, then the menus of the main window read Arabic.
+        [Fact]
+        public void HelpLanguageArabicTurnsTheMenusArabic()
+        {
+            frmMain main = new frmMain();
+            try
+            {
+                // As frmMain.StartSetting: the program's registry key, then English (Global.loadLanguageApp).
+                ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+                ArbGlobal.lang = new ArbLang();
+                main.StateLang();
+                var menuLanguage = (ToolStripMenuItem)Field(main, "menuLanguage");
+                ToolStripItem arabic = menuLanguage.DropDownItems.Cast<ToolStripItem>().Single(i => "1".Equals(i.Tag.ToString()));
+                // The click as the menu raises it (the window is not shown, so PerformClick would not run it).
+                typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arabic, new object[] { EventArgs.Empty });
+
+                Assert.Equal(1, ArbSetting.indexLangApp);
+                Assert.Equal("ملف", ((ToolStripMenuItem)Field(main, "menuFile")).Text);
+                Assert.Equal("البطاقات", ((ToolStripMenuItem)Field(main, "menuCards")).Text);
+                Assert.Equal("النسخ الاحتياطي والاستعادة", ((ToolStripMenuItem)Field(main, "menuManBackup")).Text);
+                Assert.Equal(RightToLeft.Yes, main.RightToLeft);
+            }
+            finally
+            {
+                Setting.setIndexLangApp(0);
+                ArbGlobal.lang = new ArbLang();
+                main.Dispose();
+            }
+        }
+
+        // libraries.md G3: the new-database screen gives the seeded names the chosen language (acc_ files): the
+        // Arabic names go to Name, another language's to LatinName.
+        [Fact]
+        public void NewDatabaseInArabicHasArabicSeedNames()
+        {
+            string scripts = ArbFiles.PathScripts;
+            var con = SqlServerStandInTests.NewDatabase();
+            foreach (string f in new[] { "tables_mssql.sql", "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
+                Assert.True(con.executeFile(scripts + f));
+            var form = (ArbFormDatabaseNew)FormatterServices.GetUninitializedObject(typeof(ArbFormDatabaseNew));
+            GC.SuppressFinalize(form);
+            MethodInfo change = typeof(ArbFormDatabaseNew).GetMethod("changeLanguageTable", BindingFlags.Instance | BindingFlags.NonPublic,
+                null, new[] { typeof(ArbConnection), typeof(int), typeof(bool) }, null);
+
+            change.Invoke(form, new object[] { con, ArbConst.langArabic, false });
+            change.Invoke(form, new object[] { con, ArbConst.langFrench, true });
+
+            Assert.Equal("الصندوق", Name(con, "Accounts", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C"));
+            Assert.Equal("Caisse", Name(con, "Accounts", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", "LatinName"));
+            Assert.Equal("المبيعات", Name(con, "BillsPatterns", "F1000000-0000-0000-0000-000000000002"));
+            Assert.Equal("سند قبض", Name(con, "BondsPatterns", "F4000000-0000-0000-0000-000000000001"));
+            Assert.Equal("المستودع الرئيسي", Name(con, "Stores", "D0000000-0000-0000-0000-000000000001"));
+            Assert.Equal("عميل نقدي", Name(con, "Customers", "CC000000-0000-0000-0000-000000000001"));
+            Assert.Equal("مدير", Name(con, "Users", "E0000000-0000-0000-0000-000000000001"));
+            // The administrator keeps his Latin name, so the login screen still finds "Admin".
+            Assert.Equal("Admin", Name(con, "Users", "E0000000-0000-0000-0000-000000000001", "LatinName"));
+        }
+    }
+}

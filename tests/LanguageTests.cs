@@ -83,5 +83,41 @@ namespace Tests
             // The administrator keeps his Latin name, so the login screen still finds "Admin".
             Assert.Equal("Admin", Name(con, "Users", "E0000000-0000-0000-0000-000000000001", "LatinName"));
         }
+
+        // Global.afterConnection (020 Global.cs:222-231): a database added with Add and opened empty gets its tables
+        // from scripts\table.sql and its seed, and in the Arabic interface the seeded names from scripts\arabic.sql.
+        // The scripts run through ArbConnection in that order.
+        [Fact]
+        public void EmptyDatabaseOpenedInArabicGetsTablesAndArabicNames()
+        {
+            string scripts = ArbFiles.PathScripts;
+            var con = SqlServerStandInTests.NewDatabase();
+            Assert.False(con.execute("select Top 1 * from Options"));
+            Assert.True(con.executeFile(scripts + "table.sql"));
+            foreach (string f in new[] { "start_setting.sql", "account_def.sql", "materials_def.sql", "arabic.sql" })
+                Assert.True(con.executeFile(scripts + f));
+
+            Assert.True(con.execute("select Top 1 * from Options"));
+            Assert.Equal("الصندوق", Name(con, "Accounts", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C"));
+            Assert.Equal("Cash", Name(con, "Accounts", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", "LatinName"));
+            Assert.Equal("المبيعات", Name(con, "BillsPatterns", "F1000000-0000-0000-0000-000000000002"));
+            Assert.Equal("المجموعة الرئيسية", Name(con, "Groups", "D1000000-0000-0000-0000-000000000001"));
+            Assert.Equal("مدير", Name(con, "Users", "E0000000-0000-0000-0000-000000000001"));
+            Assert.Equal("سنت", Name(con, "Currency", "9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9", "PartName"));
+        }
+
+        // S12 (tools.md G5): Help > What's new shows help\new_ar.txt in the Arabic interface, help\new_en.txt otherwise.
+        [Fact]
+        public void WhatsNewShowsTheTextOfItsLanguage()
+        {
+            MethodInfo load = typeof(SelveRio.frmNewWhat).GetMethod("FormNew_Load", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var lang in new[] { ArbClass.LanguageType.EngToArb, ArbClass.LanguageType.None })
+                using (var form = new SelveRio.frmNewWhat())
+                {
+                    form.SetLang(new ArbLang { defType = lang });
+                    load.Invoke(form, new object[] { form, EventArgs.Empty });
+                    Assert.StartsWith(lang == ArbClass.LanguageType.None ? "What's new" : "ما الجديد", form.editNew.Text);
+                }
+        }
     }
 }

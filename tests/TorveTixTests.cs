@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +12,124 @@ using Xunit;
 
 namespace Tests
 {
+    /// <summary>
+    /// The program as a user has it after the licence check, the database list and the login:
+    /// frmMain built as Program.Main builds it, a database made from the shipped scripts on the
+    /// SQL Server stand-in, opened through the program's Global.afterConnection and
+    /// Setting.reloadSetting, and the administrator signed in by frmMain's own OpenLogin (a single
+    /// user with an empty password is signed in without the login screen), which loads the
+    /// plug-ins and their menus. One session serves every test of the run.
+    /// </summary>
+    public static class ProgramSession
+    {
+        public static frmMain Main;
+        public static ArbConnection Con;
+
+        public static frmMain Start()
+        {
+            // Another test may have built its own frmMain since, which clears the program's state.
+            if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin)
+                return Main;
+            string scripts = ArbFiles.PathScripts;
+            var con = SqlServerStandInTests.NewDatabase();
+            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
+                Assert.True(con.executeFile(scripts + f));
+            Assert.True(con.executeFile(scripts + "procedure.ini"));
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+
+            Main = new frmMain();
+            Type global = typeof(frmMain).Assembly.GetType("TorveTix.Global");
+            global.GetMethod("loadLanguageApp").Invoke(null, null);
+            // As the new-database screen leaves a new database.
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+            con.Database.Open();
+            ArbDBGlobal.databaseMain = con.Database;
+            ArbDBGlobal.conMain = con;
+            Assert.True((bool)global.GetMethod("afterConnection").Invoke(null, new object[] { false }));
+            Setting.reloadSetting();
+            Invoke(Main, "OpenLogin");
+            Assert.True(ArbGlobal.stateApp.isLogin);
+            Con = con;
+            return Main;
+        }
+
+        public static object Invoke(object owner, string method, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (m != null)
+                    return m.Invoke(owner, args);
+            }
+            throw new MissingMethodException(owner.GetType().Name, method);
+        }
+
+        public static object Field(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Lets the forms' workers and messages run until the condition holds.</summary>
+        public static void Pump(Func<bool> until, int ms = 20000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!until() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Opens the plug-in window of a menu tag as the menu does and gives it back once shown. The
+        /// plug-ins are loaded from the program's folder, so their types are found by name.
+        /// </summary>
+        public static Form Open(string tag, string formName)
+        {
+            Start();
+            Assert.True(ArbPluginGlobal.showForm(tag, Main));
+            Form form = null;
+            Pump(() => (form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == formName)) != null);
+            Assert.NotNull(form);
+            Pump(() => false, 300);
+            return form;
+        }
+
+        public static void Set(object owner, string property, object value)
+        {
+            owner.GetType().GetProperty(property).SetValue(owner, value, null);
+        }
+
+        /// <summary>Presses a report form's OK and gives back the rows of the preview it opens.</summary>
+        public static DataGridView Preview(Form report)
+        {
+            var before = Application.OpenForms.OfType<ArbPluginFormPreview>().ToList();
+            Invoke(report, "buttonOK_Click", report, EventArgs.Empty);
+            ArbPluginFormPreview preview = null;
+            Pump(() => (preview = Application.OpenForms.OfType<ArbPluginFormPreview>().FirstOrDefault(p => !before.Contains(p))) != null
+                       && ((DataGridView)Field(preview, "gridBody")).Visible);
+            Assert.NotNull(preview);
+            var grid = (DataGridView)Field(preview, "gridBody");
+            Assert.True(grid.Visible, "the preview's rows did not come");
+            return grid;
+        }
+
+        public static string[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
+        }
+    }
+
     /// <summary>
     /// After a login frmMain loads the plug-ins of the program's folder through
     /// ArbPluginGlobal.createPluginApp and ArbPluginApp.Execute: a DLL there with the program's

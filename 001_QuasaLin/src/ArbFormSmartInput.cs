@@ -303,6 +303,9 @@ namespace QuasaLin
             {
                 // The error tab is cleared only on save; delete adds to what is already there.
                 editError.Text = "";
+                // Mono disables the hidden card while this window is modal, and setValue writes
+                // only into enabled boxes, so the card is enabled again for the save.
+                qry.ParentForm.Enabled = true;
                 // When ticked, Name and LatinName repeats are allowed on qry's text boxes for this
                 // run.
                 if(checkAllowDuplicateName2.Checked)

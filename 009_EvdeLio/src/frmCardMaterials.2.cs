@@ -205,6 +205,7 @@ namespace EvdeLio
             // A new, unsaved card takes its defaults from the currently chosen group.
             if (qryRow.GUID == ArbGlobal.nullGUID)
             {
+                codeProposed = editCode.getText();
                 changedParent(editGroups.GuidValue);
             }
 

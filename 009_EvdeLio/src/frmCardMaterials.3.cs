@@ -12,8 +12,10 @@ namespace EvdeLio
     {
         /// <summary>
         /// Proposes an item code when the group changes, but only if the code box is empty or the
-        /// row is new. The form must not be loading a row, and a zero group GUID is ignored.
+        /// row is new and still holds its blank-card or last proposed code, so a typed code is
+        /// kept. The form must not be loading a row, and a zero group GUID is ignored.
         /// </summary>
+        private string codeProposed = "";
         public void changedParent(string uGuid)
         {
             try
@@ -22,7 +24,7 @@ namespace EvdeLio
                 {
                     if (uGuid != "00000000-0000-0000-0000-000000000000")
                     {
-                        if (editCode.getText().Equals("") || qry.GuidValue.Equals("00000000-0000-0000-0000-000000000000"))
+                        if (editCode.getText().Equals("") || (qry.GuidValue.Equals("00000000-0000-0000-0000-000000000000") && editCode.getText().Equals(codeProposed)))
                         {
                             // The code proposed for the group is used as it stands, unless it is
                             // empty, is "1", or is already taken by another item.
@@ -62,6 +64,7 @@ namespace EvdeLio
                             {
                                 editCode.setText(code);
                             }
+                            codeProposed = editCode.getText();
                         }
                     }
                 }

@@ -539,7 +539,7 @@ namespace EvdeLio
             Boolean ok = qryRow.EventQty == EventQty.Delete;
             if (ok) {
                 if (!qry.isCheckDelete("Materials", "PartGUID", qryRow.GUID) ||
-                    !qry.isCheckDelete("Parts", "ParentGUID, ", qryRow.GUID)) {
+                    !qry.isCheckDelete("Parts", "ParentGUID", qryRow.GUID)) {
                     uResult = false;
                 }
             }

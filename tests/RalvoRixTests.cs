@@ -1,6 +1,9 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using DorleVel;
+using QuasaLin;
 using RalvoRix;
 using Xunit;
 
@@ -44,6 +47,41 @@ namespace Tests
             Assert.Equal(0, store.indexItemsOut);
             Assert.Equal("M2", store.billItemsOut[0].matGUID);
             Assert.Equal(2, store.billItemsOut[0].qty);
+        }
+    
+        // J15-19: warehouse settlement (list_materials). The input tab loads the store's balances with their
+        // counts, the user types the counted quantities and saves: the surplus goes to a stock-in bill and the
+        // shortage to a stock-out bill of the settlement patterns, a row counted as booked adds nothing.
+        [Fact]
+        public void J15_19_SettlementPostsTheCountedDifferences()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "101", "Mat One"), m2 = ProgramDb.Material(con, "102", "Mat Two"), m3 = ProgramDb.Material(con, "103", "Mat Three");
+            frmManualInventory form = ProgramDb.Show(new frmManualInventory());
+            ProgramDb.Bill(form, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5), ProgramDb.Item(m2, 20, 3), ProgramDb.Item(m3, 4, 2));
+
+            form.checkShowManualInventory.Checked = true;
+            ProgramDb.Click(form, "buttonManualInventoryLoadInput");
+            MaterialGrid grid = ProgramDb.Get<MaterialGrid>(form, "gridInput");
+            var counted = new System.Collections.Generic.Dictionary<string, double> { { m1, 9 }, { m2, 22 }, { m3, 4 } };
+            int rows = 0;
+            for (int row = 0; row < grid.RowCount; row++)
+            {
+                var mat = grid[0, row].Value as ArbDBClass.DBRow;
+                if (mat == null)
+                    continue;
+                rows++;
+                grid[2, row].Value = counted[mat.GuidValue].ToString();
+                ProgramDb.Call(form, "gridMats_CellEndEdit", grid, new DataGridViewCellEventArgs(2, row));
+            }
+            Assert.Equal(3, rows);
+            Assert.Contains("Do you want to continue with the process?", ProgramDb.Click(form, "buttonSaveInput"));
+            form.Close();
+
+            Func<string, string> lines = pattern => string.Join(";", con.rawQuery("select i.MaterialGUID, i.Qty from BillItems i join Bills b on b.GUID = i.ParentGUID where b.BillsPatternsGUID = '" + pattern + "'").getDataTable()
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString().ToUpper() + "=" + Convert.ToDouble(r[1])));
+            Assert.Equal(m2 + "=2", lines("8DC7CE8C-5277-5CD9-B2DD-89FD4D713CF2"));
+            Assert.Equal(m1 + "=1", lines("8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2"));
         }
     }
 }

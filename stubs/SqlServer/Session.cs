@@ -420,7 +420,7 @@ public partial class Session : IDisposable
             case DeclareVariableStatement dv:
                 foreach (var d in dv.Declarations)
                 {
-                    var n = d.VariableName.Value.ToLowerInvariant(); f.Types[n] = Tx.TypeName(d.DataType); f.Vars[n] = null;
+                    var n = d.VariableName.Value.ToLowerInvariant(); f.Types[n] = Tx.TypeName(d.DataType, true); f.Vars[n] = null;
                     if (d.Value != null) Assign(f, n, Scalar(tx, d.Value, f));
                 }
                 break;
@@ -529,7 +529,7 @@ public partial class Session : IDisposable
         for (int i = 0; i < proc.Parameters.Count; i++)
         {
             var p = proc.Parameters[i]; var pn = p.VariableName.Value.ToLowerInvariant();
-            f.Types[pn] = Tx.TypeName(p.DataType);
+            f.Types[pn] = Tx.TypeName(p.DataType, true);
             int k = args.FindIndex(a => a.Name.Equals(pn, StringComparison.OrdinalIgnoreCase));
             if (k < 0 && i < args.Count && args[i].Name == "") k = i;
             if (k >= 0) f.Vars[pn] = V.Conv(f.Types[pn], args[k].Value);

@@ -74,12 +74,15 @@ public class Tx : TSqlFragmentVisitor
         return v ?? Q(b);
     }
 
-    public static string TypeName(DataTypeReference d)
+    /// <summary>The type's name; with <paramref name="len"/> a character type keeps its length (values converted to it are cut).</summary>
+    public static string TypeName(DataTypeReference d, bool len = false)
     {
         if (d == null) return "nvarchar";
         var n = d.Name.BaseIdentifier.Value.ToLowerInvariant();
         if (d is SqlDataTypeReference s && (n == "decimal" || n == "numeric"))
             return n + "(" + (s.Parameters.Count > 0 ? s.Parameters[0].Value : "18") + "," + (s.Parameters.Count > 1 ? s.Parameters[1].Value : "0") + ")";
+        if (len && d is SqlDataTypeReference c && n is "char" or "nchar" or "varchar" or "nvarchar" && c.Parameters.Count > 0 && int.TryParse(c.Parameters[0].Value, out _))
+            return n + "(" + c.Parameters[0].Value + ")";
         return n;
     }
 
@@ -133,10 +136,10 @@ public class Tx : TSqlFragmentVisitor
         sqlite + "(" + Lit(name) + string.Concat(ps.Select((p, i) => ", " + (p is DefaultLiteral && i < fn?.Parameters.Count ? new Tx(fn, ses).E(fn.Parameters[i].Value) : E(p)))) + ")";
     public override void Visit(LeftFunctionCall f) => Add(f, () => "sleft(" + Args(f.Parameters) + ")");
     public override void Visit(RightFunctionCall f) => Add(f, () => "sright(" + Args(f.Parameters) + ")");
-    public override void Visit(ConvertCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");
-    public override void Visit(CastCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
-    public override void Visit(TryConvertCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
-    public override void Visit(TryCastCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(ConvertCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType, true)) + ", " + E(c.Parameter) + (c.Style != null ? ", " + E(c.Style) : "") + ")");
+    public override void Visit(CastCall c) => Add(c, () => Conv(c) + Lit(TypeName(c.DataType, true)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(TryConvertCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType, true)) + ", " + E(c.Parameter) + ")");
+    public override void Visit(TryCastCall c) => Add(c, () => "tconv(" + Lit(TypeName(c.DataType, true)) + ", " + E(c.Parameter) + ")");
     /// <summary>In WHERE / ON conditions a failed conversion gives NULL (tconv): SQL Server may filter the row out by
     /// another condition before converting, SQLite does not promise that order.</summary>
     readonly List<(int S, int E)> conds = new();

@@ -99,11 +99,15 @@ public static class V
                 throw new SqlErr("Conversion failed when converting from a character string to uniqueidentifier.", 8169);
             case "varbinary": return v is string vs ? System.Text.Encoding.Unicode.GetBytes(vs) : v;
             default:
-                if (v is double dd) return dd.ToString("0.##############", Inv);
-                if (v is byte[] by) return System.Text.Encoding.Unicode.GetString(by);
-                if (style != 0 && v is string ds && ParseDate(ds) is DateTime d2 && ds.Length >= 8)
-                    return d2.ToString(style switch { 103 or 3 => "dd/MM/yyyy", 101 or 1 => "MM/dd/yyyy", 111 => "yyyy/MM/dd", 112 => "yyyyMMdd", 108 => "HH:mm:ss", 23 => "yyyy-MM-dd", 121 => "yyyy-MM-dd HH:mm:ss.fff", _ => "yyyy-MM-dd HH:mm:ss" }, Inv);
-                return Convert.ToString(v, Inv);
+                string text;
+                if (v is double dd) text = dd.ToString("0.##############", Inv);
+                else if (v is byte[] by) text = System.Text.Encoding.Unicode.GetString(by);
+                else if (style != 0 && v is string ds && ParseDate(ds) is DateTime d2 && ds.Length >= 8)
+                    text = d2.ToString(style switch { 103 or 3 => "dd/MM/yyyy", 101 or 1 => "MM/dd/yyyy", 111 => "yyyy/MM/dd", 112 => "yyyyMMdd", 108 => "HH:mm:ss", 23 => "yyyy-MM-dd", 121 => "yyyy-MM-dd HH:mm:ss.fff", _ => "yyyy-MM-dd HH:mm:ss" }, Inv);
+                else text = Convert.ToString(v, Inv);
+                // nvarchar(10) and the like keep the first 10 characters, as SQL Server cuts them.
+                var p = type.Split('(', ')');
+                return p.Length > 1 && int.TryParse(p[1], out var len) && text.Length > len ? text.Substring(0, len) : text;
         }
     }
 

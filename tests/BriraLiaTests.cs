@@ -130,7 +130,9 @@ namespace Tests
             Assert.Equal("Number:1,PayType:1,DeviceSave:1,TotalMats:62,TotalFinal:62", modified.getStr("Notes").Replace(".00", ""));
             // Opened from the voucher's entry (its GUID in the number box): that voucher only.
             string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(Receipt));
-            Assert.Equal(new[] { "Receipt Voucher" }, column(usage(-1, entry), "TypeName"));
+            ArbDbCursor voucher = usage(-1, entry);
+            Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
+            Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
 
             // As frmMain records a login.
             con.execute("exec proUserLog " + ArbDBConvert.quotedGuid(Admin) + ", " + ArbDBConvert.quotedStr("Win_vm") + ", " + ArbDBConvert.quotedInt32(0));

@@ -48,7 +48,9 @@ BEGIN
     INSERT INTO #Usage
     SELECT 'Bonds', d.Number, d.GUID, d.DateTime, d.ModifiedDate, d.IsRecycleBin, d.Printer,
       ISNULL(CASE WHEN @IsLatin = 1 AND p.LatinName <> '' THEN p.LatinName ELSE p.Name END, ''),
-      'Number:' + CAST(d.Number AS nvarchar(20)) + ',DeviceSave:' + CAST(d.DeviceSave AS nvarchar(20)) + ',Total:' + CAST(CAST(d.Total AS decimal(18, 2)) AS nvarchar(50)),
+      'Number:' + CAST(d.Number AS nvarchar(20)) + ',DeviceSave:' + CAST(d.DeviceSave AS nvarchar(20))
+        + ',Debit:' + CAST(CAST(ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.ParentGUID = d.EntryGUID), 0) AS decimal(18, 2)) AS nvarchar(50))
+        + ',Credit:' + CAST(CAST(ISNULL((SELECT SUM(i.Credit) FROM EntryBondsItems i WHERE i.ParentGUID = d.EntryGUID), 0) AS decimal(18, 2)) AS nvarchar(50)),
       d.UserGUID, @ZeroGUID, d.AccountGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, d.EntryGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID
     FROM Bonds d LEFT JOIN BondsPatterns p ON p.GUID = d.BondsPatternsGUID
 

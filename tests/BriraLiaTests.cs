@@ -107,6 +107,79 @@ namespace Tests
             return list;
         }
 
+        // ---- the reports' procedures with the arguments their forms pass (dates: today; Post: None where noted) ----
+        private const string Currency = "9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9";
+        private const string BillSources = "N'F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008'";
+        private const string BondSources = "N'F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003'";
+        private const string Sources = "N'00000000-0000-0000-0000-000000000000,F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008,F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003'";
+        private static readonly string Begin = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), End = DateTime.Today.AddDays(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+
+        /// <summary>One result set of a report as rows of column name to text.</summary>
+        private static List<Dictionary<string, string>> rows(ArbConnection con, string sql, int set = 0)
+        {
+            ArbDbCursor[] sets = con.getArrayCursor(sql);
+            Assert.True(sets != null && sets.Length > set, sql);
+            System.Data.DataTable t = sets[set].getDataTable();
+            return t.Rows.Cast<System.Data.DataRow>().Select(r => t.Columns.Cast<System.Data.DataColumn>()
+                .ToDictionary(c => c.ColumnName, c => Convert.ToString(r[c], System.Globalization.CultureInfo.InvariantCulture))).ToList();
+        }
+
+        // J17-01 Account statement, J17-02 Customer balances, J17-03 Customers list, J17-04/J17-05 Most active and new
+        // customers (one procedure, the order flag apart), J17-12 Address report: the customer bought 62, sold 110, paid 40.
+        [Fact]
+        public void CustomerReportsShowTheCustomersTradeAndBalance()
+        {
+            var con = ReportData();
+            string statement = "EXECUTE proCustomerAccountStatement '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', 1, '"+Currency+"', 2, 0, N'Entry Bond', '"+Zero+"', 0, 1, 1, "+Sources+", 0, 1, N'Cash', N'Futures', N'Bank', N'Credit Card', N'Gift Card', N'Paypal', N'Bill value', N'Total', N'Current balance', N'Previous balance', N'Disc', N'Extra', N'Tax', N'Cash payment', N'Bank payment', N'Supplier', N'Customer', N'Points payment'";
+            Assert.Equal(new[] { "-110", "-48", "-88" }, rows(con, statement).Where(r => r["MaterialGUID"] == Zero).Select(r => r["Balance"]));
+            var statementTotal = rows(con, statement, 1).Single();
+            Assert.Equal(new[] { "62", "150", "-88", "110", "62" }, new[] { statementTotal["DebitAll"], statementTotal["CreditAll"], statementTotal["BalanceAll"], statementTotal["BillInAll"], statementTotal["BillOutAll"] });
+
+            var balances = rows(con, "EXECUTE proBalancesCustomersReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 1, 0, '"+Currency+"', '"+Zero+"', 0, '"+Zero+"', 0, 1, '"+Zero+"', '"+Zero+"', 0, 0").Single();
+            Assert.Equal(new[] { "Cash Customer", "62", "-88" }, new[] { balances["AccName"], balances["FinancialDebit"], balances["CurrentBalance"] });
+            Assert.Equal("-88", rows(con, "EXECUTE proCustomersListReport '"+Zero+"', '"+Currency+"', 0, '"+Zero+"', 0, 0, 0, 0, "+Sources).Single()["Balance"]);
+            var active = rows(con, "EXECUTE proAnalyticalCustomersReports '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0, 0, 0, "+BillSources+", 0, 0, 1").Single();
+            Assert.Equal(new[] { "2", "172" }, new[] { active["Qty"], active["TotalFinal"] });
+            Assert.Equal("-88", rows(con, "EXECUTE proAddressReport '"+Begin+"', '"+End+"', '"+Zero+"', 1, 0, '"+Currency+"', '"+Zero+"', 0, '"+Zero+"', 0, 1").Single()["CurrentBalance"]);
+        }
+
+        // J17-06 Bills report (J17-08 Paid bills is the same procedure with the paid filter), J17-07 Horizontal bills,
+        // J17-09 Bills VAT, J17-10 Due bills, J17-11 Bills profits, J17-25 Tax summary.
+        [Fact]
+        public void BillReportsShowThePurchaseAndTheSale()
+        {
+            var con = ReportData();
+            var bills = rows(con, "EXECUTE proSalesBillReport '"+Begin+"', '"+End+"' , 0, '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, N'Cash', N'Futures', N'Bank', '"+Zero+"' ,0 ,0, N'Credit Card', '"+Zero+"' ,1 ,0, 0, -1, -1 ,0 ,0, 0, 0, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', N'Total', N'Gift Card', N'Paypal'");
+            Assert.Equal(new[] { "110", "62" }, bills.OrderBy(r => r["IsInput"] == "1" ? 0 : 1).Select(r => r["TotalFinal"]));
+            Assert.Equal("172", rows(con, "EXECUTE proHorizontalBillsReport '"+Begin+"', '"+End+"', 0 , 1, '"+Zero+"', 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, 0, 0, 0").Single()["TotalFinal0"]);
+            Assert.Equal("-48", rows(con, "EXECUTE proTaxBillReport '"+Begin+"', '"+End+"', 0, '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, N'Cash', N'Futures', N'Bank', '"+Zero+"', 0, 0, N'Credit Card', 1, 1, 0, 0, N'Delete', 0, 0, 0, 0, N'Total'", 1).Single()["AfterVATAll"]);
+            Assert.Equal("172", rows(con, "EXECUTE proDueBillsReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, '"+Zero+"', '"+Zero+"', 0", 1).Single()["RemainderAll"]);
+            var profit = rows(con, "EXECUTE proBillsProfits '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', 9, N'F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000004', 0, N'Cash', N'Futures', N'Bank', 0, N'Credit Card', 1, '"+Zero+"', 0, 1, N'Gift Card', N'Paypal'").Single();
+            Assert.Equal(new[] { "Sales", "62", "35", "27" }, new[] { profit["TypeBill"], profit["TotalFinal"], profit["Cost"], profit["Profit"] });
+            var summary = rows(con, "EXECUTE proTaxSummaryReport '"+Begin+"', '"+End+"', 0, 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', N'F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008,F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003', N'Purchase', N'Purchase Return', N'Sales', N'Sales Return', N'Payment Vouchers', N'Receipt Vouchers', N'Total'").First();
+            Assert.Equal(new[] { "Purchase", "110", "Sales", "62" }, new[] { summary["InputName"], summary["InputTotal"], summary["OutputName"], summary["OutputTotal"] });
+        }
+
+        // J17-15 Ledger, J17-16 Detailed ledger, J17-17 Journal, J17-18 Statistical report, J17-19 Bond movement,
+        // J17-20 Trial balance: the three entries balance at 212 and leave the customer at -88.
+        [Fact]
+        public void AccountReportsBalanceThePostedEntries()
+        {
+            var con = ReportData();
+            Assert.Equal(new[] { "-110", "-48", "-88" }, rows(con, "EXECUTE proLedgerReport '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', 0, 1, N'Previous balance', '"+Zero+"', '"+Currency+"', '"+Zero+"', 1, 1, 1, 0, 1, 0 ,0, "+Sources+", 0 ,0, -1, -1, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', 0, N'Entry Bond'").Select(r => r["Balance"]));
+            Assert.Equal("-88", rows(con, "EXECUTE proLedgerDetailedReport '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', 0, 1, N'Previous balance', '"+Zero+"', '"+Currency+"', 0 ,0, "+Sources+", 1, 1, N'Entry Bond', 0, -1, -1, N'Deported', N'Not Deported', N'Medium', N'High', N'Low'").Last()["Balance"]);
+            var journal = rows(con, "EXECUTE proJournalReport '"+Begin+"', '"+End+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0, "+Sources+", N'Entry Bond', 1", 1).Single();
+            Assert.Equal(new[] { "212", "212" }, new[] { journal["DebitAll"], journal["CreditAll"] });
+            var statistics = rows(con, "EXECUTE proDailyRestrictionsReport '"+Begin+"', '"+End+"', 0, 0, 0, N'Purchase', N'Sales', N'Restrictions', N'Cash/Bank', N'Total', '"+Zero+"', 0, '"+Currency+"', '"+Zero+"', '"+Zero+"', 1, "+Sources).Single(r => r["TypeRow"] == "1");
+            Assert.Equal(new[] { "212", "212" }, new[] { statistics["Debit1"], statistics["Credit2"] });
+            var voucher = rows(con, "EXECUTE proBondMovementReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0 ,0, "+BondSources+", 0, -1, -1, 0, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', 0");
+            Assert.Equal(new[] { "40", "40" }, new[] { voucher.Sum(r => double.Parse(r["Debit"])).ToString(), voucher.Sum(r => double.Parse(r["Credit"])).ToString() });
+            var trial = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources);
+            Assert.Equal("-88", trial.Single(r => r["AccGUID"] == CustAcc)["Balance"]);
+            var trialTotal = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources, 1).Single();
+            Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
+        }
+
         // J17-27 Record usage status (frmUsageStatus.previewReport), J17-28 User activity log (frmUserActivityLog).
         [Fact]
         public void UsageReportsShowTheRecordsAndLoginsTheProgramWrote()

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using SolveRix;
 using Xunit;
 
@@ -35,6 +37,39 @@ namespace Tests
             Assert.Equal(ArbCurrencyInfo.Currencies.Gold, ArbConvert.getCurrencies("XYZ"));
             Assert.Equal("", new MiderexNumberToWord().getNumToWord("XYZ", 10));
             Assert.Equal("SAR", new MiderexNumberToWord().getCurrenciesBill("ر.س"));
+        }
+
+        // Number pad (libraries.md): keys 1 2 . 5, then the 10 note, then Enter hand 22.5 back to the caller.
+        [Fact]
+        public void NumberPadAddsKeysAndNotesAndHandsTheAmountBack()
+        {
+            var pad = new ArbFormNumbersWindow { codeCurrncy = "USD" };
+            pad.Show();
+            try
+            {
+                foreach (string key in new[] { "butNumOne", "butNumTwo", "butDecimal", "butNumFive" })
+                    ((ArbButton)pad.Controls.Find(key, true)[0]).clickEvent();
+                Assert.Equal("12.5", pad.editNumber.Text);
+                Control note = pad.Controls.Find("pictureMoney10", true)[0];
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(note, new object[] { EventArgs.Empty });
+                ((ArbButton)pad.Controls.Find("butEnter", true)[0]).clickEvent();
+                Assert.Equal(22.5, pad.inputPrice);
+                Assert.Equal(DialogResult.OK, pad.DialogResult);
+            }
+            finally
+            {
+                pad.Dispose();
+            }
+        }
+
+        // Calculator (libraries.md): the formula service keeps precedence and brackets, and names a dangling operator.
+        [Fact]
+        public void CalculatorKeepsPrecedenceAndReportsABrokenFormula()
+        {
+            var calc = new MiderexCalculator();
+            Assert.Equal("80", calc.getResult("12+34*2"));
+            Assert.Equal("2.5", calc.getResult("(7+3)/4"));
+            Assert.StartsWith("Error", calc.getResult("2+"));
         }
     }
 }

@@ -1,9 +1,16 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DorleVel;
 using QuameRel;
+using QuasaLin;
+using SolveRix;
+using TorveTix;
 using Xunit;
 
 namespace Tests
@@ -48,6 +55,50 @@ namespace Tests
             Assert.True(dark(page, 80, 0, 40, 40) > 0);
             Assert.True(dark(page, 80, 40, 40, 40) > 0);
             Assert.Equal(0, dark(page, 80, 80, 40, 40));
+        }
+
+        // 008 template print (issue 28): the label the form builds for a chosen material prints through the sticker
+        // layout reports\Barcode.rpg, which draws the encoded barcode image in its middle band.
+        [Fact]
+        public void MaterialLabelPrintsThroughTheBarcodeLayout()
+        {
+            string scripts = ArbFiles.PathScripts;
+            ArbConnection con = SqlServerStandInTests.NewDatabase();
+            foreach (string f in new[] { "tables_mssql.sql", "materials_def.sql" })
+                Assert.True(con.executeFile(scripts + f));
+            string mat = Guid.NewGuid().ToString().ToUpper();
+            con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Barcode, Consumer, Unity) values ('" + mat
+                + "', 1, 'M1', N'Tea', N'Tea', 'D1000000-0000-0000-0000-000000000001', '6291041500213', 12.5, N'Box')");
+
+            // The boxes ask the main window and the language, as in the program.
+            new frmMain();
+            ArbGlobal.lang = new ArbLang();
+            using (FormBarcodePrinter form = new FormBarcodePrinter())
+            {
+                form.con = con;
+                typeof(FormBarcodePrinter).GetMethod("loadForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                ((Control)get(form, "editWidthPrinter")).Text = "80";
+                ((MiderexDBSearchEdit)get(form, "editMaterials")).GuidValue = mat;
+                Assert.Equal("6291041500213", ((Control)get(form, "editBarcode")).Text);
+
+                DataTable label = (DataTable)typeof(FormBarcodePrinter).GetMethod("getTablePrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal("Tea", label.Rows[0]["MaterialName"]);
+                string name = "label_" + mat;
+                ArbPluginPrinter.printTable(form, con, new ArbDbCursor(label),
+                    new ArbDBClass.PrintOption { fileName = "Barcode", isExportBmp = true, billGUID = name });
+                using (Bitmap page = new Bitmap(ArbFiles.DefPathTemp + name + "_1"))
+                {
+                    Assert.Equal(new Size(200, 120), page.Size);
+                    // Bars in the barcode band (y 36..86), nothing drawn in the margin beside it.
+                    Assert.True(dark(page, 10, 36, 180, 50) > 1000);
+                    Assert.Equal(0, dark(page, 0, 36, 8, 50));
+                }
+            }
+        }
+
+        private static object get(object form, string field)
+        {
+            return typeof(FormBarcodePrinter).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         private static void set(object form, string field, object value)

@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using BriraLia;
 using DorleVel;
+using QuasaLin;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -9,7 +12,8 @@ namespace Tests
     /// <summary>
     /// The report plug-in nests its menu entries by Tag: an entry whose Parent is another entry's
     /// Tag is placed under it, and the customer reports that need accounting are left out when
-    /// accounting is off.
+    /// accounting is off. Its reports run their procedures through ArbConnection with the
+    /// parameters their forms pass, on bills and a voucher posted by the program's own code.
     /// </summary>
     public class BriraLiaTests
     {
@@ -43,6 +47,172 @@ namespace Tests
             foreach (var m in on.Where(m => m.type != ArbPluginClass.MenuType.Separator))
                 Assert.True(m.Parent == "reports_customers_main" || tags.Contains(m.Parent), m.Name);
             Assert.Equal(3, on.Count(m => m.Parent == "analytical_reports_Customers"));
+        }
+
+        // ---- report data: as in reports.md, posted by ArbPluginBills.createBill and ArbPluginBonds.createBonds ----
+        public const string Zero = "00000000-0000-0000-0000-000000000000", Admin = "E0000000-0000-0000-0000-000000000001",
+            Store = "D0000000-0000-0000-0000-000000000001", Cust = "CC000000-0000-0000-0000-000000000001", CustAcc = "CA000000-0000-0000-0000-000000000001",
+            Cash = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", M1 = "D2000000-0000-0000-0000-000000000001", M2 = "D2000000-0000-0000-0000-000000000002",
+            PurchasePat = "F1000000-0000-0000-0000-000000000001", SalesPat = "F1000000-0000-0000-0000-000000000002", ReceiptPat = "F4000000-0000-0000-0000-000000000001";
+        public static string PurchaseBill, SalesBill, Receipt;
+
+        private static ArbPluginClass.BillItems item(string mat, double qty, double price)
+        {
+            return new ArbPluginClass.BillItems { matGUID = mat, qty = qty, price = price, fact = 1, storeGUID = Store };
+        }
+
+        public static void postBill(ArbConnection con, string guid, string pattern, DateTime time, params ArbPluginClass.BillItems[] items)
+        {
+            con.transactionBegin();
+            new ArbPluginBills().createBill(null, con, guid, pattern, time.ToString(), time.ToString(), "", 1, Cust, CustAcc, Store,
+                0, 0, 0, 0, 0, 0, Admin, Admin, "", items);
+            con.transactionSuccess();
+        }
+
+        /// <summary>
+        /// A new database with two materials, a purchase on credit from the cash customer (M1 10x5, M2 20x3 = 110), a
+        /// sale to it (M1 4x8, M2 5x6 = 62) and a receipt voucher crediting it 40 against the cash account.
+        /// </summary>
+        public static ArbConnection ReportData(int saleMinutesAgo = 0)
+        {
+            var con = SqlServerStandInTests.ProgramDatabase();
+            ArbDBUser.setGuidValue(con, Admin, new System.Windows.Forms.ToolStripStatusLabel());
+            foreach (var m in new[] { new[] { M1, "101", "Mat One" }, new[] { M2, "102", "Mat Two" } })
+                Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + m[0] + "', " + m[1].Substring(2)
+                    + ", '" + m[1] + "', N'" + m[2] + "', N'" + m[2] + "', 'D1000000-0000-0000-0000-000000000001')"));
+            PurchaseBill = ArbDBGlobal.newGuid();
+            SalesBill = ArbDBGlobal.newGuid();
+            postBill(con, PurchaseBill, PurchasePat, DateTime.Now, item(M1, 10, 5), item(M2, 20, 3));
+            postBill(con, SalesBill, SalesPat, DateTime.Now.AddMinutes(-saleMinutesAgo), item(M1, 4, 8), item(M2, 5, 6));
+            con.transactionBegin();
+            Receipt = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, ReceiptPat, Zero, DateTime.Now.ToString(), DateTime.Now.ToString(), "", "",
+                new[] { new ArbPluginClass.BondItems { accGUID = CustAcc, credit = 40 } });
+            con.transactionSuccess();
+            return con;
+        }
+
+        public static ArbDbCursor run(ArbConnection con, string proc, params string[] args)
+        {
+            ArbDbCursor cur = con.rawQuery("EXECUTE " + proc + " " + string.Join(", ", args));
+            Assert.NotNull(cur);
+            return cur;
+        }
+
+        private static List<string> column(ArbDbCursor cur, string field)
+        {
+            var list = new List<string>();
+            for (cur.moveToFirst(); !cur.isAfterLast(); cur.moveToNext())
+                list.Add(cur.getStr(field));
+            cur.moveToFirst();
+            return list;
+        }
+
+        // ---- the reports' procedures with the arguments their forms pass (dates: today; Post: None where noted) ----
+        private const string Currency = "9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9";
+        private const string BillSources = "N'F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008'";
+        private const string BondSources = "N'F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003'";
+        private const string Sources = "N'00000000-0000-0000-0000-000000000000,F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008,F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003'";
+        private static readonly string Begin = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), End = DateTime.Today.AddDays(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+
+        /// <summary>One result set of a report as rows of column name to text.</summary>
+        private static List<Dictionary<string, string>> rows(ArbConnection con, string sql, int set = 0)
+        {
+            ArbDbCursor[] sets = con.getArrayCursor(sql);
+            Assert.True(sets != null && sets.Length > set, sql);
+            System.Data.DataTable t = sets[set].getDataTable();
+            return t.Rows.Cast<System.Data.DataRow>().Select(r => t.Columns.Cast<System.Data.DataColumn>()
+                .ToDictionary(c => c.ColumnName, c => Convert.ToString(r[c], System.Globalization.CultureInfo.InvariantCulture))).ToList();
+        }
+
+        // J17-01 Account statement, J17-02 Customer balances, J17-03 Customers list, J17-04/J17-05 Most active and new
+        // customers (one procedure, the order flag apart), J17-12 Address report: the customer bought 62, sold 110, paid 40.
+        [Fact]
+        public void CustomerReportsShowTheCustomersTradeAndBalance()
+        {
+            var con = ReportData();
+            string statement = "EXECUTE proCustomerAccountStatement '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', 1, '"+Currency+"', 2, 0, N'Entry Bond', '"+Zero+"', 0, 1, 1, "+Sources+", 0, 1, N'Cash', N'Futures', N'Bank', N'Credit Card', N'Gift Card', N'Paypal', N'Bill value', N'Total', N'Current balance', N'Previous balance', N'Disc', N'Extra', N'Tax', N'Cash payment', N'Bank payment', N'Supplier', N'Customer', N'Points payment'";
+            Assert.Equal(new[] { "-110", "-48", "-88" }, rows(con, statement).Where(r => r["MaterialGUID"] == Zero).Select(r => r["Balance"]));
+            var statementTotal = rows(con, statement, 1).Single();
+            Assert.Equal(new[] { "62", "150", "-88", "110", "62" }, new[] { statementTotal["DebitAll"], statementTotal["CreditAll"], statementTotal["BalanceAll"], statementTotal["BillInAll"], statementTotal["BillOutAll"] });
+
+            var balances = rows(con, "EXECUTE proBalancesCustomersReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 1, 0, '"+Currency+"', '"+Zero+"', 0, '"+Zero+"', 0, 1, '"+Zero+"', '"+Zero+"', 0, 0").Single();
+            Assert.Equal(new[] { "Cash Customer", "62", "-88" }, new[] { balances["AccName"], balances["FinancialDebit"], balances["CurrentBalance"] });
+            Assert.Equal("-88", rows(con, "EXECUTE proCustomersListReport '"+Zero+"', '"+Currency+"', 0, '"+Zero+"', 0, 0, 0, 0, "+Sources).Single()["Balance"]);
+            var active = rows(con, "EXECUTE proAnalyticalCustomersReports '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0, 0, 0, "+BillSources+", 0, 0, 1").Single();
+            Assert.Equal(new[] { "2", "172" }, new[] { active["Qty"], active["TotalFinal"] });
+            Assert.Equal("-88", rows(con, "EXECUTE proAddressReport '"+Begin+"', '"+End+"', '"+Zero+"', 1, 0, '"+Currency+"', '"+Zero+"', 0, '"+Zero+"', 0, 1").Single()["CurrentBalance"]);
+        }
+
+        // J17-06 Bills report (J17-08 Paid bills is the same procedure with the paid filter), J17-07 Horizontal bills,
+        // J17-09 Bills VAT, J17-10 Due bills, J17-11 Bills profits, J17-25 Tax summary.
+        [Fact]
+        public void BillReportsShowThePurchaseAndTheSale()
+        {
+            var con = ReportData();
+            var bills = rows(con, "EXECUTE proSalesBillReport '"+Begin+"', '"+End+"' , 0, '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, N'Cash', N'Futures', N'Bank', '"+Zero+"' ,0 ,0, N'Credit Card', '"+Zero+"' ,1 ,0, 0, -1, -1 ,0 ,0, 0, 0, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', N'Total', N'Gift Card', N'Paypal'");
+            Assert.Equal(new[] { "110", "62" }, bills.OrderBy(r => r["IsInput"] == "1" ? 0 : 1).Select(r => r["TotalFinal"]));
+            Assert.Equal("172", rows(con, "EXECUTE proHorizontalBillsReport '"+Begin+"', '"+End+"', 0 , 1, '"+Zero+"', 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, 0, 0, 0").Single()["TotalFinal0"]);
+            Assert.Equal("-48", rows(con, "EXECUTE proTaxBillReport '"+Begin+"', '"+End+"', 0, '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, N'Cash', N'Futures', N'Bank', '"+Zero+"', 0, 0, N'Credit Card', 1, 1, 0, 0, N'Delete', 0, 0, 0, 0, N'Total'", 1).Single()["AfterVATAll"]);
+            Assert.Equal("172", rows(con, "EXECUTE proDueBillsReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', "+BillSources+", 0, '"+Zero+"', '"+Zero+"', 0", 1).Single()["RemainderAll"]);
+            var profit = rows(con, "EXECUTE proBillsProfits '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', 9, N'F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000004', 0, N'Cash', N'Futures', N'Bank', 0, N'Credit Card', 1, '"+Zero+"', 0, 1, N'Gift Card', N'Paypal'").Single();
+            Assert.Equal(new[] { "Sales", "62", "35", "27" }, new[] { profit["TypeBill"], profit["TotalFinal"], profit["Cost"], profit["Profit"] });
+            var summary = rows(con, "EXECUTE proTaxSummaryReport '"+Begin+"', '"+End+"', 0, 0, 0, '"+Zero+"', '"+Zero+"', '"+Currency+"', N'F1000000-0000-0000-0000-000000000001,F1000000-0000-0000-0000-000000000002,F1000000-0000-0000-0000-000000000003,F1000000-0000-0000-0000-000000000004,F1000000-0000-0000-0000-000000000005,F1000000-0000-0000-0000-000000000006,F1000000-0000-0000-0000-000000000007,F1000000-0000-0000-0000-000000000008,F4000000-0000-0000-0000-000000000001,F4000000-0000-0000-0000-000000000002,F4000000-0000-0000-0000-000000000003', N'Purchase', N'Purchase Return', N'Sales', N'Sales Return', N'Payment Vouchers', N'Receipt Vouchers', N'Total'").First();
+            Assert.Equal(new[] { "Purchase", "110", "Sales", "62" }, new[] { summary["InputName"], summary["InputTotal"], summary["OutputName"], summary["OutputTotal"] });
+        }
+
+        // J17-15 Ledger, J17-16 Detailed ledger, J17-17 Journal, J17-18 Statistical report, J17-19 Bond movement,
+        // J17-20 Trial balance: the three entries balance at 212 and leave the customer at -88.
+        [Fact]
+        public void AccountReportsBalanceThePostedEntries()
+        {
+            var con = ReportData();
+            Assert.Equal(new[] { "-110", "-48", "-88" }, rows(con, "EXECUTE proLedgerReport '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', 0, 1, N'Previous balance', '"+Zero+"', '"+Currency+"', '"+Zero+"', 1, 1, 1, 0, 1, 0 ,0, "+Sources+", 0 ,0, -1, -1, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', 0, N'Entry Bond'").Select(r => r["Balance"]));
+            Assert.Equal("-88", rows(con, "EXECUTE proLedgerDetailedReport '"+Begin+"', '"+End+"', '"+CustAcc+"', '"+Zero+"', 0, 1, N'Previous balance', '"+Zero+"', '"+Currency+"', 0 ,0, "+Sources+", 1, 1, N'Entry Bond', 0, -1, -1, N'Deported', N'Not Deported', N'Medium', N'High', N'Low'").Last()["Balance"]);
+            var journal = rows(con, "EXECUTE proJournalReport '"+Begin+"', '"+End+"', 0, 0, '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0, "+Sources+", N'Entry Bond', 1", 1).Single();
+            Assert.Equal(new[] { "212", "212" }, new[] { journal["DebitAll"], journal["CreditAll"] });
+            var statistics = rows(con, "EXECUTE proDailyRestrictionsReport '"+Begin+"', '"+End+"', 0, 0, 0, N'Purchase', N'Sales', N'Restrictions', N'Cash/Bank', N'Total', '"+Zero+"', 0, '"+Currency+"', '"+Zero+"', '"+Zero+"', 1, "+Sources).Single(r => r["TypeRow"] == "1");
+            Assert.Equal(new[] { "212", "212" }, new[] { statistics["Debit1"], statistics["Credit2"] });
+            var voucher = rows(con, "EXECUTE proBondMovementReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0 ,0, "+BondSources+", 0, -1, -1, 0, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', 0");
+            Assert.Equal(new[] { "40", "40" }, new[] { voucher.Sum(r => double.Parse(r["Debit"])).ToString(), voucher.Sum(r => double.Parse(r["Credit"])).ToString() });
+            var trial = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources);
+            Assert.Equal("-88", trial.Single(r => r["AccGUID"] == CustAcc)["Balance"]);
+            var trialTotal = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources, 1).Single();
+            Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
+        }
+
+        // J17-27 Record usage status (frmUsageStatus.previewReport), J17-28 User activity log (frmUserActivityLog).
+        [Fact]
+        public void UsageReportsShowTheRecordsAndLoginsTheProgramWrote()
+        {
+            // The sale, made two minutes ago, is saved again now: the edit keeps the time the bill carries.
+            var con = ReportData(2);
+            postBill(con, SalesBill, SalesPat, DateTime.Now, item(M1, 4, 8), item(M2, 5, 6));
+            Func<int, string, ArbDbCursor> usage = (state, guid) => run(con, "proRecordUsageStatusReport",
+                ArbDBConvert.quotedDateTime(DateTime.Today), ArbDBConvert.quotedDateTime(DateTime.Today.AddDays(1)), ArbDBConvert.quotedGuid(Zero),
+                ArbDBConvert.quotedInt32(state), ArbDBConvert.quotedInt32(0), ArbDBConvert.quotedGuid(guid), ArbDBConvert.quotedBool(false),
+                ArbDBConvert.quotedStr("Entry Bonds"), "1", "1", "1", "1", "1", ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero),
+                ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero));
+
+            ArbDbCursor all = usage(-1, Zero);
+            Assert.Equal(new[] { "Bills", "Bills", "Bonds" }, column(all, "TableID").OrderBy(x => x));
+            Assert.Equal(new[] { "Purchases", "Receipt Voucher", "Sales" }, column(all, "TypeName").OrderBy(x => x));
+            Assert.All(column(all, "UserName"), u => Assert.Equal("Admin", u));
+            ArbDbCursor modified = usage(1, Zero);
+            Assert.Equal(new[] { SalesBill.ToUpper() }, column(modified, "BillGUID").Select(g => g.ToUpper()));
+            Assert.Equal("Modified", modified.getStr("StateName"));
+            Assert.Equal("Number:1,PayType:1,DeviceSave:1,TotalMats:62,TotalFinal:62", modified.getStr("Notes").Replace(".00", ""));
+            // Opened from the voucher's entry (its GUID in the number box): that voucher only.
+            string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(Receipt));
+            ArbDbCursor voucher = usage(-1, entry);
+            Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
+            Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
+
+            // As frmMain records a login.
+            con.execute("exec proUserLog " + ArbDBConvert.quotedGuid(Admin) + ", " + ArbDBConvert.quotedStr("Win_vm") + ", " + ArbDBConvert.quotedInt32(0));
+            ArbDbCursor log = run(con, "proUserActivityLogReport", ArbDBConvert.quotedDateTime(DateTime.Today),
+                ArbDBConvert.quotedDateTime(DateTime.Today.AddDays(1)), ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedBool(false), "N'Login'", "N'Logout'");
+            Assert.Equal(new[] { "Login" }, column(log, "StateName"));
+            Assert.Equal("Admin", log.getStr("UserName"));
         }
     }
 }

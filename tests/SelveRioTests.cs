@@ -35,6 +35,53 @@ namespace Tests
             Assert.Equal(new DateTime(2025, 2, 28), close);
         }
 
+        // S5: the scientific calculator (Tools > Calculator) keeps operator precedence: 12 + 30 x 2 = 72, and the
+        // expression goes to the history.
+        [Fact]
+        public void CalculatorKeysGiveTheResultWithPrecedence()
+        {
+            using (frmCalculatorScientific form = new frmCalculatorScientific())
+            {
+                foreach (string key in new[] { "butNumOne", "butNumTwo", "butPlus", "butNumThree", "butNumZero", "butMultiply", "butNumTwo", "butEnter" })
+                    typeof(frmCalculatorScientific).GetMethod(key + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("72", ((Control)field(form, "editResult")).Text);
+                Assert.StartsWith("12+30", ((Control)field(form, "editHistory")).Text);
+            }
+        }
+
+        // S9: Tools > Rename saves one Translation row a renamed word; a row without a new name and a repeat of an
+        // earlier word (in any case) are skipped.
+        [Fact]
+        public void RenameSavesOneTranslationAWordAndSkipsEmptyAndRepeated()
+        {
+            ArbConnection con = SqlServerStandInTests.NewDatabase();
+            Assert.True(con.executeFile(ArbFiles.PathScripts + "tables_mssql.sql"));
+            using (frmRename form = new frmRename())
+            using (Timer boxes = closeMessageBoxes())
+            {
+                form.con = con;
+                DataGridView grid = (DataGridView)field(form, "gridItems");
+                foreach (string[] r in new[] { new[] { "Cards", "Cartes" }, new[] { "Bills", "Factures" }, new[] { "Tools", "" }, new[] { "cards", "dup" } })
+                    grid.Rows.Add(r[0], r[1]);
+                typeof(frmRename).GetMethod("save").Invoke(form, null);
+            }
+            ArbDbCursor rows = con.rawQuery("select Number, Name, Value from Translation order by Number");
+            Assert.Equal(2, rows.getCountRow());
+            Assert.Equal("Cards", rows.getStr("Name"));
+            Assert.Equal("Cartes", rows.getStr("Value"));
+            rows.moveToNext();
+            Assert.Equal("Factures", rows.getStr("Value"));
+        }
+
+        // The form reports "Save successfully" in a modal box; a timer of the same thread closes it.
+        private static Timer closeMessageBoxes()
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            t.Start();
+            return t;
+        }
+
         // S10: the SMS gateway is a listener on this machine; the first request it gets is the one the form sends.
         [Fact]
         public void SmsToCustomersReachesTheCustomersUnderTheChosenAccount()
@@ -44,8 +91,9 @@ namespace Tests
             foreach (string f in new[] { "tables_mssql.sql", "account_def.sql", "customer_def.sql" })
                 Assert.True(con.executeFile(scripts + f));
             con.execute("update Customers set Mobile = N'0553333333' where GUID = 'CC000000-0000-0000-0000-000000000001'");
-            // A customer on an account elsewhere in the chart gets nothing.
-            con.execute("insert into Customers (GUID, Number, Code, Name, AccountGUID, Mobile) values (newid(), 2, '2', N'Supplier', 'A0000000-0000-0000-0000-000000000105', N'0554444444')");
+            // A customer on an account elsewhere in the chart (21 Suppliers) gets nothing.
+            con.execute("insert into Customers (GUID, Number, Code, Name, AccountGUID, Mobile) select newid(), 2, '2', N'Supplier', GUID, N'0554444444' from Accounts where Code = '21'");
+            string customers = con.getValueStr("select GUID from Accounts where Code = '123'", "GUID");
 
             TcpListener gateway = new TcpListener(IPAddress.Loopback, 0);
             gateway.Start();
@@ -54,13 +102,15 @@ namespace Tests
             ArbPluginSetting.countryCodeSMS = "966";
             try
             {
-                // The account box asks the main window which columns it shows, as in the program.
+                // The account box asks the main window and the language, as in the program.
                 new frmMain();
+                ArbGlobal.lang = new ArbLang();
                 using (frmSMS form = new frmSMS())
+                using (Timer boxes = closeMessageBoxes())
                 {
                     form.con = con;
                     typeof(frmSMS).GetMethod("loadForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                    ((MiderexDBSearchEdit)field(form, "editAccounts")).GuidValue = "A0000000-0000-0000-0000-000000000103";
+                    ((MiderexDBSearchEdit)field(form, "editAccounts")).GuidValue = customers;
                     ((Control)field(form, "editMessageSMS")).Text = "Sale";
                     typeof(frmSMS).GetMethod("buttonSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 
@@ -114,7 +164,7 @@ namespace Tests
 
         private static object field(object form, string name)
         {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
     }
 }

@@ -41,6 +41,7 @@ namespace Tests
             Assert.NotNull(written);
             Assert.True(new FileInfo(written).Length > 1000);
             Assert.StartsWith("%PDF", File.ReadAllText(written).Substring(0, 4));
+            File.Delete(written);
         }
     }
 }

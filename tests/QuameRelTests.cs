@@ -83,15 +83,25 @@ namespace Tests
 
                 DataTable label = (DataTable)typeof(FormBarcodePrinter).GetMethod("getTablePrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 Assert.Equal("Tea", label.Rows[0]["MaterialName"]);
-                string name = "label_" + mat;
-                ArbPluginPrinter.printTable(form, con, new ArbDbCursor(label),
-                    new ArbDBClass.PrintOption { fileName = "Barcode", isExportBmp = true, billGUID = name });
-                using (Bitmap page = new Bitmap(ArbFiles.DefPathTemp + name + "_1"))
+                // The layout the print button resolves for "Barcode", drawn to a bitmap in a folder of the test's own.
+                string layout = MiderexDBPrinter.getFileReport(MiderexDBPrinter.getFileNamePrinter("Barcode", "", false, false, ArbDBClass.TPrintTemplates.None),
+                    "", false, false, ArbDBClass.TPrintTemplates.None);
+                string dir = Path.Combine(Path.GetTempPath(), "label_" + mat) + "/";
+                Directory.CreateDirectory(dir);
+                try
                 {
-                    Assert.Equal(new Size(200, 120), page.Size);
-                    // Bars in the barcode band (y 36..86), nothing drawn in the margin beside it.
-                    Assert.True(dark(page, 10, 36, 180, 50) > 1000);
-                    Assert.Equal(0, dark(page, 0, 36, 8, 50));
+                    new ZenteRex.SmartPrint(form, new ArbDbCursor(label), "", layout).ExportBitmap(dir, "label");
+                    using (Bitmap page = new Bitmap(dir + "label_1"))
+                    {
+                        Assert.Equal(new Size(200, 120), page.Size);
+                        // Bars in the barcode band (y 36..86), nothing drawn in the margin beside it.
+                        Assert.True(dark(page, 10, 36, 180, 50) > 1000);
+                        Assert.Equal(0, dark(page, 0, 36, 8, 50));
+                    }
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
                 }
             }
         }

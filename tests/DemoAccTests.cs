@@ -100,6 +100,137 @@ namespace Tests
             Assert.EndsWith("TestReport.rpg", layout);
             Assert.True(System.IO.File.Exists(layout));
         }
+
+        // D2 (tools.md): QR Encoder: seller, VAT number, time, total and VAT to tag-length-value hex, Base64 and the QR
+        // image; Decode gives the fields back from the Base64 text.
+        [Fact]
+        public void QrEncoderEncodesTheInvoiceAndDecodesItBack()
+        {
+            PluginDb.Open();
+            var form = PluginDb.Show(new frmQrEncoder());
+            form.editSeller.Text = "Harness Trading";
+            PluginDb.Get<Control>(form, "editVATNumber").Text = "300000000000003";
+            PluginDb.Get<Control>(form, "editTime").Text = "2026-12-13T10:00:00Z";
+            PluginDb.Get<Control>(form, "editTotal").Text = "230.00";
+            PluginDb.Get<Control>(form, "editVAT").Text = "30.00";
+            PluginDb.Click(form, "butToHex");
+            string base64 = form.editBase64.Text;
+            Assert.NotNull(PluginDb.Get<PictureBox>(form, "pictureQR").Image);
+
+            form.editSeller.Text = "";
+            PluginDb.Click(form, "butToStr");
+            form.Close();
+
+            Assert.Equal("010f" + "Harness Trading".Aggregate("", (h, c) => h + ((int)c).ToString("x2")),
+                BitConverter.ToString(Convert.FromBase64String(base64)).Replace("-", "").ToLower().Substring(0, 34));
+            Assert.Equal("Harness Trading", form.editSeller.Text);
+        }
+
+        // D9 (tools.md): Reservation: without a table it is refused; with customer and table a Reservations row.
+        [Fact]
+        public void ReservationNeedsATableAndIsSaved()
+        {
+            ArbConnection con = PluginDb.Open();
+            string table = ArbDBGlobal.newGuid();
+            con.execute("insert into Tables (GUID, Number, Code, Name, LatinName) values ('" + table + "', 1, '1', N'Table 1', N'Table 1')");
+            var form = PluginDb.Show(new frmReservations());
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<Control>(form, "editAmount").Text = "25";
+            Assert.Equal(new[] { "Please make sure the table" }, PluginDb.Click(form, "butAdd"));
+            form.editTables.GuidValue = table;
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "butAdd"));
+            form.Close();
+
+            Assert.Equal(25, con.getValueDouble("Reservations", "Amount", "TableGUID = '" + table + "' and CustomerGUID = '" + PluginDb.CashCustomer + "'", 0));
+        }
+
+        // D10 (tools.md): Model POS: a POS bill of the POS pattern with its line, then the POS screen opens.
+        [Fact]
+        public void ModelPosWritesThePosBill()
+        {
+            ArbConnection con = PluginDb.Open();
+            string tea = PluginDb.Material(con, "T1", "Tea");
+            var form = PluginDb.Show(new frmPos());
+            PluginDb.Get<PosPatternsEdit>(form, "editPatterns").GuidValue = "F5000000-0000-0000-0000-000000000001";
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = tea;
+            PluginDb.Get<Control>(form, "editQty").Text = "2";
+            PluginDb.Get<Control>(form, "editPrice").Text = "10";
+            PluginDb.Click(form, "butAdd");
+            form.Close();
+
+            Assert.Equal(1, con.getCount("Pos", "PosPatternsGUID = 'F5000000-0000-0000-0000-000000000001'"));
+            Assert.Equal(2, con.getValueDouble("PosItems", "Qty", "MaterialGUID = '" + tea + "'", 0));
+            Assert.Equal(10, con.getValueDouble("PosItems", "Price", "MaterialGUID = '" + tea + "'", 0));
+        }
+
+        // D11 (tools.md): Model Bills: a sales bill of one line with its entry (account Dr, sales Cr).
+        [Fact]
+        public void ModelBillWritesTheBillAndItsEntry()
+        {
+            ArbConnection con = PluginDb.Open();
+            string sugar = PluginDb.Material(con, "S1", "Sugar");
+            var form = PluginDb.Show(new frmBills());
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatterns").GuidValue = PluginDb.Sales;
+            PluginDb.Get<StoresEdit>(form, "editStores").GuidValue = "D0000000-0000-0000-0000-000000000001";
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<AccountsEdit>(form, "editAccounts").GuidValue = PluginDb.Furniture;
+            PluginDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = sugar;
+            PluginDb.Get<Control>(form, "editQty").Text = "3";
+            PluginDb.Get<Control>(form, "editPrice").Text = "7";
+            PluginDb.Click(form, "butAdd");
+            form.Close();
+
+            string entry = con.getValueGuid("Bills", "EntryGUID", "BillsPatternsGUID = '" + PluginDb.Sales + "'");
+            Assert.Equal(3, con.getValueDouble("BillItems", "Qty", "MaterialGUID = '" + sugar + "'", 0));
+            Assert.Equal(21, con.getValueDouble("EntryBondsItems", "Debit", "ParentGUID = '" + entry + "' and AccountGUID = '" + PluginDb.Furniture + "'", 0));
+        }
+
+        // D12 (tools.md): Model Bonds: an entry of two balanced lines; no account is refused.
+        [Fact]
+        public void ModelBondWritesABalancedEntry()
+        {
+            ArbConnection con = PluginDb.Open();
+            var form = PluginDb.Show(new frmBonds());
+            Assert.Equal(new[] { "Please make sure the account" }, PluginDb.Click(form, "butAdd"));
+            PluginDb.Get<AccountsEdit>(form, "editAccounts1").GuidValue = PluginDb.Buildings;
+            PluginDb.Get<AccountsEdit>(form, "editAccounts2").GuidValue = PluginDb.Furniture;
+            PluginDb.Get<Control>(form, "editDebit").Text = "150";
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "butAdd"));
+            form.Close();
+
+            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Debit", "AccountGUID = '" + PluginDb.Buildings + "'", 0));
+            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Credit", "AccountGUID = '" + PluginDb.Furniture + "'", 0));
+        }
+
+        // D14 (tools.md): Test > Message shows "Hello world" twice (plain and through the window's language).
+        [Fact]
+        public void MessageShowsHelloWorldTwice()
+        {
+            PluginDb.Open();
+            var plugin = new PluginManager();
+            MethodInfo click = typeof(PluginManager).GetMethod("menuMessage_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            List<string> boxes = PluginDb.Answer(() => click.Invoke(plugin, new object[] { null, EventArgs.Empty,
+                new ArbPluginClass.MenuClick { parentForm = ArbGlobal.frmMain } }));
+
+            Assert.Equal(new[] { "Hello world", "Hello world" }, boxes);
+        }
+
+        // D15 (tools.md): LCD: the message runs as a lit sign on the form's timer.
+        [Fact]
+        public void LcdDrawsTheMessage()
+        {
+            PluginDb.Open();
+            var form = PluginDb.Show(new frmLCD());
+            PluginDb.Get<Control>(form, "editMessage").Text = "HARNESS LCD";
+            PluginDb.Click(form, "butOK");
+            Timer timer = PluginDb.Get<Timer>(form, "timerLCD");
+            Assert.True(timer.Enabled);
+            for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && PluginDb.Get<PictureBox>(form, "pictureLCD").Image == null; )
+                Application.DoEvents();
+            Assert.NotNull(PluginDb.Get<PictureBox>(form, "pictureLCD").Image);
+            form.Close();
+        }
     }
 
     /// <summary>
@@ -110,6 +241,9 @@ namespace Tests
     public static class PluginDb
     {
         public const string Sales = "F1000000-0000-0000-0000-000000000002";
+        public const string CashCustomer = "CC000000-0000-0000-0000-000000000001";
+        public const string Buildings = "4EAF07CD-116E-5F6B-ACEF-FE5EEE292D73";
+        public const string Furniture = "A598D12C-57B3-5F6D-9D87-B11BA12A70B2";
         private static frmMain main;
 
         public static ArbConnection Open()
@@ -167,6 +301,12 @@ namespace Tests
             return Answering(() => Get<Button>(form, button).PerformClick(), answer);
         }
 
+        /// <summary>Runs the action; the message boxes it opens get "Yes" (or the first button) and are returned.</summary>
+        public static List<string> Answer(Action action)
+        {
+            return Answering(action, "Yes");
+        }
+
         private static List<string> Answering(Action action, string answer)
         {
             var seen = new List<string>();
@@ -184,6 +324,9 @@ namespace Tests
                     else
                         box.Close();
                 }
+                // A window the job opens as a dialog (the saved bill, the POS screen) is closed as the user would.
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+                    dialog.Close();
             };
             timer.Start();
             try

@@ -1,12 +1,16 @@
+using System.Collections.Generic;
+using DorleVel;
+using QuasaLin;
 using SolbeNor;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// A manufacturing run prices its manufactured materials with a share of the run's cost (raw
-    /// materials and expenses): by quantity when "Division factor computed by Quantity" is checked,
-    /// else by each line's ratio. The operation's receipt bill is written with these prices.
+    /// The manufacturing plug-in (014). A manufacturing run prices its manufactured materials with a share of the
+    /// run's cost (raw materials and expenses): by quantity when "Division factor computed by Quantity" is checked,
+    /// else by each line's ratio. The settings screen keeps the default patterns and converts the rows of the old
+    /// manufacturing tables (scripts\convert_manufacture_to_*.sql).
     /// </summary>
     public class SolbeNorTests
     {
@@ -20,6 +24,83 @@ namespace Tests
             Assert.Equal(new[] { 225.0, 75.0 }, frmManufacturingBase.getCostShare(300, qty, ratio, false));
             // Without ratios nothing is divided, rather than dividing by zero.
             Assert.Equal(new[] { 0.0, 0.0 }, frmManufacturingBase.getCostShare(300, qty, new double[2], false));
+        }
+
+        const string OldForm = "0F000000-0000-0000-0000-000000000001";
+        const string OldOperation = "0E000000-0000-0000-0000-000000000001";
+
+        static frmManufacturingSettings SettingsWithOldRows(ArbConnection con)
+        {
+            con.execute("insert into ManufactureForm (GUID, Number) values ('" + OldForm + "', 1)");
+            con.execute("insert into ManufactureOperation (GUID, Number) values ('" + OldOperation + "', 1)");
+            return PluginDb.Show(new frmManufacturingSettings());
+        }
+
+        // hr.md G6: Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
+        // operation of pattern 9DC8CE8C-9277 (goods received in, goods issued out) and the old tables are emptied.
+        [Fact]
+        public void ConvertToAssembleMakesTheOldOperationsAssembly()
+        {
+            ArbConnection con = PluginDb.Open();
+            var form = SettingsWithOldRows(con);
+            Assert.True(PluginDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonConvertManufactureAssemble"));
+            form.Close();
+
+            Assert.Equal("9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2", con.getValueGuid("AssembleOperation", "AssemblePatternsGUID", "GUID = '" + OldOperation + "'").ToUpper());
+            Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueGuid("AssemblePatterns", "PatternsInGUID", "GUID = '9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2'").ToUpper());
+            Assert.Equal(0, con.getCount("ManufactureForm", "") + con.getCount("ManufactureOperation", ""));
+        }
+
+        // hr.md G6: Manufacturing settings, "upgrade": the old form and operation become a manufacturing form and
+        // operation of the plug-in, and the old tables are emptied.
+        [Fact]
+        public void UpgradeMakesTheOldRowsManufacturingFormsAndOperations()
+        {
+            ArbConnection con = PluginDb.Open();
+            var form = SettingsWithOldRows(con);
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonUpgrade"));
+            form.Close();
+
+            Assert.Equal(1, con.getCount("ManufactForms", "GUID = '" + OldForm + "'"));
+            Assert.Equal(1, con.getCount("ManufactOperation", "GUID = '" + OldOperation + "'"));
+            Assert.Equal(0, con.getCount("ManufactureForm", "") + con.getCount("ManufactureOperation", ""));
+        }
+
+        // 014-8 (hr.md): Manufacturing settings, goods received in and goods issued out, OK: the Options rows the
+        // manufacturing operation reads.
+        [Fact]
+        public void SettingsKeepTheDefaultPatterns()
+        {
+            ArbConnection con = PluginDb.Open();
+            var form = PluginDb.Show(new frmManufacturingSettings());
+            Assert.False(PluginDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
+            PluginDb.Click(form, "buttonOK");
+
+            Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
+            Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
+        }
+
+        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost.
+        [Fact]
+        public void ActivitiesListTheOperationsWithTheirCost()
+        {
+            ArbConnection con = PluginDb.Open();
+            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid();
+            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
+            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 21)");
+            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
+                + recipe + "', 3, getdate(), '" + bill + "')");
+
+            var report = PluginDb.Show(new frmManufacturingActivities());
+            List<string> rows = PluginDb.Rows(PluginDb.Preview(report), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation");
+            report.Close();
+
+            Assert.Single(rows);
+            Assert.StartsWith("1|Cake recipe|3|7", rows[0]);
+            Assert.Contains("|21", rows[0]);
         }
     }
 }

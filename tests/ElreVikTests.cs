@@ -1,14 +1,16 @@
+using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using ElreVik;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The permanence import (fingerprint device files and CSV files) splits every line by the
-    /// separator that frmEmployeePermanence.getComma reads from the first line: a comma wins over a
-    /// tab, a separator in the last position is not counted, and with neither the comma is used.
+    /// Jobs of the human resources plug-in (013, hr.md 013-x) as the menu opens them in a
+    /// signed-in program (ProgramSession); and the permanence import's separator rule.
     /// </summary>
     public class ElreVikTests
     {
@@ -28,6 +30,229 @@ namespace Tests
             // A tab only at the end of the line is not counted, nor is a line without separators.
             Assert.Equal(",", form.getComma("12 2024-01-05\t"));
             Assert.Equal(",", form.getComma("12"));
+        }
+
+        private static string q(DateTime d)
+        {
+            return "'" + d.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+        }
+
+        /// <summary>
+        /// A day shift 08:00-16:00 and two employees on it (basic 3000 and 2500; overtime 20 an
+        /// hour, late 10 an hour, absence 100 a day); gives their GUIDs and barcodes.
+        /// </summary>
+        private static string[] staff()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string shift = Guid.NewGuid().ToString(), system = Guid.NewGuid().ToString();
+            con.execute("insert into Shifts (GUID, Name, IsActiveShifts1, LoginTime1, ExitTime1) values ('" + shift + "', 'Day " + tag + "', 1, "
+                + q(DateTime.Today.AddHours(8)) + ", " + q(DateTime.Today.AddHours(16)) + ")");
+            con.execute("insert into SalarySystems (GUID, Name) values ('" + system + "', 'Monthly " + tag + "')");
+            string[] result = new string[4];
+            for (int i = 0; i < 2; i++)
+            {
+                result[i] = Guid.NewGuid().ToString();
+                result[i + 2] = "E" + i + tag;
+                con.execute("insert into Employees (GUID, Name, Barcode, ShiftGUID, SalarySystemGUID, BasicSalary, OvertimeHourFare, LateHourDisc, AbsenceDayDisc) values ('"
+                    + result[i] + "', 'Emp" + i + " " + tag + "', '" + result[i + 2] + "', '" + shift + "', '" + system + "', " + (3000 - 500 * i) + ", 20, 10, 100)");
+            }
+            return result;
+        }
+
+        private static void addCard(Form card, Action<Form> fill)
+        {
+            ProgramSession.Click(card, "buttonNew");
+            fill(card);
+            ProgramSession.Click(card, "buttonAdd");
+        }
+
+        // 013-6 salary systems, 013-7 work shifts, 013-8 HR departments, 013-9 jobs: each card
+        // saves its row; a job without a name is refused.
+        [Fact]
+        public void HrCardsSaveTheirRowsAndAJobNeedsAName()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            foreach (var card in new[] { new[] { "card_salary_system", "frmCardSalarySystem", "SalarySystems" }, new[] { "card_work_shift", "frmCardShifts", "Shifts" },
+                                         new[] { "card_parts_hr", "frmCardParts", "HrParts" }, new[] { "card_jobs", "frmCardJobs", "Jobs" } })
+            {
+                using (Form form = ProgramSession.Open(card[0], card[1]))
+                {
+                    addCard(form, f =>
+                    {
+                        ProgramSession.Text(f, "editName", card[2] + tag);
+                        if (card[2] == "Shifts")
+                            ((CheckBox)ProgramSession.Field(f, "checkIsActiveShifts1")).Checked = true;
+                    });
+                    Assert.Equal(1, ProgramSession.Count(card[2], "Name = '" + card[2] + tag + "'"));
+                    if (card[2] == "Jobs")
+                    {
+                        int jobs = ProgramSession.Count("Jobs", "");
+                        ProgramSession.Messages.Clear();
+                        addCard(form, f => ProgramSession.Text(f, "editName", ""));
+                        Assert.Equal(jobs, ProgramSession.Count("Jobs", ""));
+                        Assert.Contains(ProgramSession.Messages, m => m.Contains("Name"));
+                    }
+                }
+            }
+            Assert.Equal(1, ProgramSession.Count("Shifts", "Name = 'Shifts" + tag + "' and IsActiveShifts1 = 1"));
+        }
+
+        // 013-5 Employees card: the employee gets an account of his name under the chosen parent;
+        // without a parent or an account the card is refused.
+        [Fact]
+        public void EmployeeCardMakesTheEmployeesAccount()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] refs = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString(), Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
+            string[] tables = { "SalarySystems", "Shifts", "HrParts", "Jobs" }, boxes = { "editSalarySystem", "editShifts", "editParts", "editJobs" };
+            for (int i = 0; i < 4; i++)
+                ProgramSession.Con.execute("insert into " + tables[i] + " (GUID, Name) values ('" + refs[i] + "', '" + tables[i] + " " + tag + "')");
+            string parent = ProgramSession.Con.getValueGuid("select ParentGUID from Accounts where GUID = 'A0000000-0000-0000-0000-000000000103'", "ParentGUID");
+            using (Form card = ProgramSession.Open("card_employees", "frmCardEmployees"))
+            {
+                ProgramSession.Messages.Clear();
+                addCard(card, f => { ProgramSession.Text(f, "editName", "None " + tag); ((CheckBox)ProgramSession.Field(f, "checkParent")).Checked = true; });
+                Assert.Equal(0, ProgramSession.Count("Employees", "Name = 'None " + tag + "'"));
+                Assert.Contains(ProgramSession.Messages, m => m.Contains("account"));
+
+                // The refused card is left unsaved.
+                ProgramSession.Answer = "No";
+                addCard(card, f =>
+                {
+                    ProgramSession.Answer = null;
+                    ProgramSession.Text(f, "editName", "Ali " + tag);
+                    for (int i = 0; i < 4; i++)
+                        ProgramSession.Set(ProgramSession.Field(f, boxes[i]), "GuidValue", refs[i]);
+                    ((CheckBox)ProgramSession.Field(f, "checkParent")).Checked = true;
+                    ProgramSession.Set(ProgramSession.Field(f, "editParent"), "GuidValue", parent);
+                    ProgramSession.Text(f, "editBarcode", "B" + tag);
+                    ProgramSession.Text(f, "editBasicSalary", "3000");
+                });
+            }
+            Assert.True(1 == ProgramSession.Count("Employees", "Name = 'Ali " + tag + "' and Barcode = 'B" + tag + "' and BasicSalary = 3000"), string.Join(" / ", ProgramSession.Messages));
+            Assert.Equal(1, ProgramSession.Count("Accounts", "Name = 'Ali " + tag + "' and ParentGUID = '" + parent + "' and GUID = (select AccountGUID from Employees where Name = 'Ali " + tag + "')"));
+        }
+
+        // 013-1 Attendance capture: a scanned barcode writes the employee's attendance; an unknown one is refused.
+        [Fact]
+        public void ScannedBarcodeRecordsAttendance()
+        {
+            string[] s = staff();
+            using (Form form = ProgramSession.Open("employee_permanence", "frmEmployeePermanence"))
+            {
+                foreach (string code in new[] { s[2], "NOPE" + s[3] })
+                {
+                    ProgramSession.Text(form, "editBarcode", code);
+                    ProgramSession.Invoke(form, "editBarcode_KeyPress", ProgramSession.Field(form, "editBarcode"), new KeyPressEventArgs((char)13));
+                    ProgramSession.Pump(() => false, 1000);
+                }
+            }
+            Assert.Equal(1, ProgramSession.Count("Permanences", "EmployeeGUID = '" + s[0] + "'"));
+            Assert.Contains("Was not found on barcode", ProgramSession.Messages);
+        }
+
+        // 013-2 Attendance registration: refused without an employee, then the chosen one is recorded.
+        [Fact]
+        public void RegistrationRecordsTheChosenEmployee()
+        {
+            string[] s = staff();
+            using (Form form = ProgramSession.Open("permanence_registration", "frmPermanenceRegistration"))
+            {
+                ProgramSession.Messages.Clear();
+                ProgramSession.Click(form, "butRegister");
+                Assert.Contains("Please select the employee", ProgramSession.Messages);
+                ProgramSession.Set(ProgramSession.Field(form, "editEmployees"), "GuidValue", s[1]);
+                ProgramSession.Click(form, "butRegister");
+            }
+            Assert.Equal(1, ProgramSession.Count("Permanences", "EmployeeGUID = '" + s[1] + "'"));
+        }
+
+        // 013-3 Attendance record card: entries at the given times; the same minute again is refused.
+        [Fact]
+        public void RecordCardRefusesTheSameMinuteTwice()
+        {
+            string[] s = staff();
+            DateTime day = DateTime.Today.AddDays(-3);
+            using (Form card = ProgramSession.Open("card_permanences", "frmCardPermanences"))
+            {
+                foreach (TimeSpan t in new[] { new TimeSpan(8, 30, 0), new TimeSpan(17, 0, 0), new TimeSpan(8, 30, 0) })
+                    addCard(card, f =>
+                    {
+                        ProgramSession.Set(ProgramSession.Field(f, "editEmployees"), "GuidValue", s[0]);
+                        ((DateTimePicker)ProgramSession.Field(f, "pickerDate")).Value = day;
+                        ((DateTimePicker)ProgramSession.Field(f, "pickerTime")).Value = day + t;
+                    });
+            }
+            Assert.Equal(2, ProgramSession.Count("Permanences", "EmployeeGUID = '" + s[0] + "'"));
+            Assert.Equal(1, ProgramSession.Count("Permanences", "EmployeeGUID = '" + s[0] + "' and DateTime = " + q(day.AddHours(17))));
+            Assert.Contains("Entry time is predefined", ProgramSession.Messages);
+        }
+
+        private static void attendance(string employee, DateTime day)
+        {
+            foreach (DateTime t in new[] { day.AddHours(8.5), day.AddHours(17) })
+                ProgramSession.Con.execute("insert into Permanences (EmployeeGUID, Date, DateTime, IsActive) values ('" + employee + "', " + q(day) + ", " + q(t) + ", 1)");
+        }
+
+        private static void range(Form report, DateTime begin, DateTime end)
+        {
+            ((DateTimePicker)ProgramSession.Field(report, "pickerBegin")).Value = begin;
+            ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = end;
+        }
+
+        // 013-11 Attendance report: 08:30 to 17:00 on an 08:00-16:00 shift is a 08:30 work day.
+        [Fact]
+        public void AttendanceReportShowsTheWorkedDay()
+        {
+            string[] s = staff();
+            DateTime day = DateTime.Today.AddDays(-3);
+            attendance(s[0], day);
+            using (Form report = ProgramSession.Open("permanence_report", "frmPermanenceReport"))
+            {
+                range(report, day.AddDays(-1), day);
+                ProgramSession.Set(ProgramSession.Field(report, "editEmployees"), "GuidValue", s[0]);
+                DataGridView rows = ProgramSession.Preview(report);
+                string all = string.Join("|", rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)));
+                Assert.Contains("08:30", all);
+                Assert.Contains("17:00", all);
+            }
+        }
+
+        // 013-12 Work-hour salary: an hour over and half an hour late on basic 3000 gives 3015; a
+        // day away on basic 2500 gives 2400.
+        [Fact]
+        public void WorkHourSalaryCountsOvertimeLatenessAndAbsence()
+        {
+            string[] s = staff();
+            DateTime day = DateTime.Today.AddDays(-3);
+            attendance(s[0], day);
+            using (Form report = ProgramSession.Open("salary_calculation_report", "frmWorkHourSalaryCalculationReport"))
+            {
+                range(report, day, day);
+                DataGridView rows = ProgramSession.Preview(report);
+                var net = rows.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .ToDictionary(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))), r => r);
+                string tag = s[2].Substring(2);
+                Assert.Contains(net.Keys, k => k.Contains("Emp0 " + tag) && k.Contains("3015"));
+                Assert.Contains(net.Keys, k => k.Contains("Emp1 " + tag) && k.Contains("2400"));
+            }
+        }
+
+        // 013-13 Salary report: each employee with his basic salary.
+        [Fact]
+        public void SalaryReportListsBasicSalaries()
+        {
+            string[] s = staff();
+            using (Form report = ProgramSession.Open("salary_report", "frmSalaryCalculationReport"))
+            {
+                range(report, DateTime.Today.AddDays(-5), DateTime.Today);
+                DataGridView rows = ProgramSession.Preview(report);
+                string all = string.Join("\n", rows.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))));
+                Assert.Contains(all.Split('\n'), l => l.Contains(s[2].Substring(2)) && l.Contains("Emp0") && l.Contains("3000"));
+            }
         }
     }
 }

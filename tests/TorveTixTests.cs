@@ -24,6 +24,10 @@ namespace Tests
     {
         public static frmMain Main;
         public static ArbConnection Con;
+        /// <summary>The texts of the message boxes the program showed; each is answered with Answer or its first button.</summary>
+        public static System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+        public static string Answer;
+        private static Timer boxes;
 
         public static frmMain Start()
         {
@@ -38,6 +42,23 @@ namespace Tests
             Assert.True(con.executeFile(scripts + "procedure.ini"));
             Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
 
+            if (boxes == null)
+            {
+                // Mono's message box is a form (MessageBoxForm) that runs its own loop; the timer
+                // reads its text and presses a button, as a user would.
+                boxes = new Timer { Interval = 100 };
+                boxes.Tick += (o, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        Messages.Add((string)Field(box, "msgbox_text"));
+                        var buttons = box.Controls.OfType<Button>().ToList();
+                        Button b = buttons.FirstOrDefault(x => Answer != null && x.Text.Replace("&", "") == Answer) ?? buttons.FirstOrDefault();
+                        if (b != null) b.PerformClick(); else box.Close();
+                    }
+                };
+                boxes.Start();
+            }
             Main = new frmMain();
             Type global = typeof(frmMain).Assembly.GetType("TorveTix.Global");
             global.GetMethod("loadLanguageApp").Invoke(null, null);
@@ -102,6 +123,23 @@ namespace Tests
             Assert.NotNull(form);
             Pump(() => false, 300);
             return form;
+        }
+
+        /// <summary>Clicks a control of a form (a button or the like) as the user does.</summary>
+        public static void Click(object form, string name)
+        {
+            Invoke(Field(form, name), "OnClick", EventArgs.Empty);
+            Pump(() => false, 300);
+        }
+
+        public static void Text(object form, string name, string text)
+        {
+            ((Control)Field(form, name)).Text = text;
+        }
+
+        public static int Count(string table, string where)
+        {
+            return Con.getCount(table, where);
         }
 
         public static void Set(object owner, string property, object value)

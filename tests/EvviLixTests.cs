@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using DorleVel;
 using EvviLix;
 using SolveRix;
@@ -10,9 +11,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The distribution plug-in hangs its entries under the host's "distribution_main" item only
-    /// while the main window reports distribution as active: the two lists, a separator, then the
-    /// three reports.
+    /// The distribution plug-in (011, hr.md 011-x): its menu entries, and its jobs as the menu
+    /// opens them in a signed-in program (ProgramSession).
     /// </summary>
     public class EvviLixTests
     {
@@ -61,6 +61,90 @@ namespace Tests
             Assert.Equal(new[] { "visited_list", "status_distributions", "-", "visited_report", "distributor_log_report", "store_report" },
                          on.Select(m => m.type == ArbPluginClass.MenuType.Separator ? "-" : m.Tag).ToArray());
             Assert.All(on, m => Assert.Equal("distribution_main", m.Parent));
+        }
+
+        private const string Admin = "E0000000-0000-0000-0000-000000000001";
+
+        /// <summary>Two customers whose accounts lie under a new parent account; gives the parent, then the customers.</summary>
+        private static string[] customers(string tag)
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string[] g = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
+            con.execute("insert into Accounts (GUID, Code, Name, ParentGUID) values ('" + g[0] + "', 'R" + tag + "', 'Route " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
+            for (int i = 1; i <= 2; i++)
+            {
+                string acc = Guid.NewGuid().ToString();
+                con.execute("insert into Accounts (GUID, Code, Name, ParentGUID) values ('" + acc + "', 'R" + tag + i + "', 'Shop" + i + " " + tag + "', '" + g[0] + "')");
+                con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + g[i] + "', 'Shop" + i + " " + tag + "', '" + acc + "')");
+            }
+            return g;
+        }
+
+        private static void range(Form report)
+        {
+            ((DateTimePicker)ProgramSession.Field(report, "pickerBegin")).Value = DateTime.Today.AddDays(-20);
+            ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = DateTime.Today;
+        }
+
+        // 011-1 Visit planning: refused without a representative; the add dialog brings the
+        // customers under the chosen account, and saving plans their visits.
+        [Fact]
+        public void VisitPlanHoldsTheCustomersOfTheChosenAccount()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] g = customers(tag);
+            DateTime day = DateTime.Today.AddDays(2);
+            using (Form form = ProgramSession.Open("visited_list", "frmVisitedList"))
+            {
+                ProgramSession.Messages.Clear();
+                ProgramSession.Click(form, "butSave");
+                Assert.Contains("Please make sure the user", ProgramSession.Messages);
+                ProgramSession.Set(ProgramSession.Field(form, "editEditor"), "GuidValue", Admin);
+                ((DateTimePicker)ProgramSession.Field(form, "pickerDate")).Value = day;
+                ProgramSession.DialogName = "frmAddVisited";
+                ProgramSession.Dialog = d =>
+                {
+                    ProgramSession.Set(ProgramSession.Field(d, "editAccounts"), "GuidValue", g[0]);
+                    ProgramSession.Invoke(d, "buttonAdd_Click", d, EventArgs.Empty);
+                };
+                ProgramSession.Invoke(form, "butAdd_Click", form, EventArgs.Empty);
+                ProgramSession.Click(form, "butSave");
+            }
+            Assert.Equal(2, ProgramSession.Count("VisitsList", "UserGUID = '" + Admin + "' and IsConform = 0 and CustomerGUID in ('" + g[1] + "', '" + g[2] + "')"));
+        }
+
+        // 011-2 Distributors status: a user marked as distributor has his button.
+        [Fact]
+        public void StatusShowsEachDistributor()
+        {
+            ProgramSession.Start();
+            ProgramSession.Con.execute("update Users set IsDistribution = 1 where GUID = '" + Admin + "'");
+            using (Form form = ProgramSession.Open("status_distributions", "frmDistribution"))
+            {
+                ProgramSession.Pump(() => false, 1000);
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                Assert.Contains(all((Control)ProgramSession.Field(form, "buttonDistribution")), c => c is ButtonBase && c.Text.Contains("Admin"));
+            }
+        }
+
+        // 011-3 Visits report lists the planned visits; 011-4 the distributor log only the confirmed ones.
+        [Fact]
+        public void VisitsReportListsPlannedVisitsAndTheLogOnlyConfirmedOnes()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] g = customers(tag);
+            for (int i = 1; i <= 2; i++)
+                ProgramSession.Con.execute("insert into VisitsList (Number, Date, CustomerGUID, UserGUID, IsConform) values (" + i + ", '"
+                    + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + "', '" + g[i] + "', '" + Admin + "', " + (i - 1) + ")");
+            foreach (var report in new[] { new[] { "visited_report", "frmVisitedReport", "Shop1 " + tag + "|Shop2 " + tag }, new[] { "distributor_log_report", "frmLogReport", "Shop2 " + tag } })
+                using (Form form = ProgramSession.Open(report[0], report[1]))
+                {
+                    range(form);
+                    ProgramSession.Set(ProgramSession.Field(form, "editAccounts"), "GuidValue", g[0]);
+                    Assert.Equal(report[2].Split('|'), ProgramSession.Column(ProgramSession.Preview(form), "CustomerName").OrderBy(n => n).ToArray());
+                }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using FensaNo;
 using QuasaLin;
@@ -92,6 +93,131 @@ namespace Tests
                 Assert.Equal(new[] { "Member " + s[1] }, ProgramSession.Column(rows, "CustomerName"));
                 Assert.Equal(new[] { DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy") }, ProgramSession.Column(rows, "DateTo"));
             }
+        }
+
+        private static string today(int days)
+        {
+            return "'" + DateTime.Today.AddDays(days).ToString("yyyy-MM-dd") + "'";
+        }
+
+        // 018-1 Check-in: a member's card with a current subscription logs a visit; a card with
+        // none, or an unknown card, is refused.
+        [Fact]
+        public void CheckInLogsAVisitOnlyForACurrentSubscription()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string member = Guid.NewGuid().ToString(), expired = Guid.NewGuid().ToString(), bond = Guid.NewGuid().ToString();
+            con.execute("insert into Customers (GUID, Name, Barcode) values ('" + member + "', 'In " + tag + "', 'M" + tag + "')");
+            con.execute("insert into Customers (GUID, Name, Barcode) values ('" + expired + "', 'Out " + tag + "', 'X" + tag + "')");
+            con.execute("insert into SubscriptionBonds (GUID, CustomerGUID) values ('" + bond + "', '" + member + "')");
+            con.execute("insert into SubscriptionBondItems (ParentGUID, DateFrom, DateTo) values ('" + bond + "', " + today(0) + ", " + today(30) + ")");
+            using (Form form = ProgramSession.Open("system_subscriptions", "frmSystemSubscriptions"))
+            {
+                ProgramSession.Messages.Clear();
+                foreach (string code in new[] { "M" + tag, "X" + tag, "N" + tag })
+                {
+                    ProgramSession.Pump(() => !((System.ComponentModel.BackgroundWorker)ProgramSession.Field(form, "workerReload")).IsBusy);
+                    ProgramSession.Text(form, "editBarcode", code);
+                    ProgramSession.Invoke(form, "editBarcode_KeyPress", ProgramSession.Field(form, "editBarcode"), new KeyPressEventArgs('\r'));
+                }
+                ProgramSession.Pump(() => !((System.ComponentModel.BackgroundWorker)ProgramSession.Field(form, "workerReload")).IsBusy);
+            }
+            Assert.Equal(1, ProgramSession.Count("SubscriptionSystem", "CustomerGUID = '" + member + "'"));
+            Assert.Equal(0, ProgramSession.Count("SubscriptionSystem", "CustomerGUID = '" + expired + "'"));
+            Assert.Equal(new[] { "There is no current subscription", "Was not found on barcode" }, ProgramSession.Messages.ToArray());
+        }
+
+        // 018-5 Subscription card: the subscription type is saved with its price.
+        [Fact]
+        public void SubscriptionCardSavesTheSubscription()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Form card = ProgramSession.Open("card_subscriptions", "frmCardSubscriptions"))
+            {
+                ProgramSession.Click(card, "buttonNew");
+                ProgramSession.Text(card, "editName", "Gym " + tag);
+                ((ComboBox)ProgramSession.Field(card, "editType")).SelectedIndex = 1;
+                ProgramSession.Text(card, "editPrice", "50");
+                ProgramSession.Click(card, "buttonAdd");
+            }
+            Assert.Equal(1, ProgramSession.Count("Subscriptions", "Name = 'Gym " + tag + "' and Price = 50 and Type = 1"));
+        }
+
+        // 018-6 Subscription patterns: the pattern is saved with its cash account and gives a
+        // voucher entry in the subscriptions menu at the next login.
+        [Fact]
+        public void SubscriptionPatternGivesAVoucherEntryAtLogin()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Form card = ProgramSession.Open("subscriptions_patterns", "frmCardPatterns"))
+            {
+                ProgramSession.Click(card, "buttonNew");
+                ProgramSession.Text(card, "editName", "Sales " + tag);
+                ProgramSession.Set(ProgramSession.Field(card, "editDefCashAcc"), "GuidValue", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C");
+                ProgramSession.Click(card, "buttonAdd");
+            }
+            string pattern = ProgramSession.Con.getValueGuid("select GUID from SubscriptionsPatterns where Name = 'Sales " + tag + "' and DefCashAccGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "GUID");
+            Assert.NotEqual("00000000-0000-0000-0000-000000000000", pattern);
+            ProgramSession.Relogin();
+            Assert.True(DorleVel.ArbPluginGlobal.pluginApp.isCheckMenu(pattern.ToUpper()) || DorleVel.ArbPluginGlobal.pluginApp.isCheckMenu(pattern));
+        }
+
+        // 018-7 Subscription settings: the alert option is stored and read back.
+        [Fact]
+        public void SettingsStoreTheAlertOption()
+        {
+            foreach (bool alert in new[] { false, true })
+            {
+                using (Form form = ProgramSession.Open("setting_subscriptions", "frmOptionsSubscription"))
+                {
+                    ((CheckBox)ProgramSession.Field(form, "checkAlertSubscriptionEnds")).Checked = alert;
+                    ProgramSession.Click(form, "buttonOK");
+                }
+                Assert.Equal(alert ? 1 : 0, ProgramSession.Con.getValueInt("select Name from Options where KeyName = 'isAlertSubscriptionEnds'", "Name"));
+                using (Form form = ProgramSession.Open("setting_subscriptions", "frmOptionsSubscription"))
+                    Assert.Equal(alert, ((CheckBox)ProgramSession.Field(form, "checkAlertSubscriptionEnds")).Checked);
+            }
+        }
+
+        // 018-8 Merging: the user's cash subscriptions become one entry (cash debit, member credit)
+        // and are marked exported; without a printer the merge is refused.
+        [Fact]
+        public void MergePostsTheUsersCashSubscriptions()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pattern = Guid.NewGuid().ToString(), member = Guid.NewGuid().ToString(), bond = Guid.NewGuid().ToString(), printer = Guid.NewGuid().ToString();
+            // Only this bond waits for the merge.
+            con.execute("update SubscriptionBonds set IsExport = 1");
+            con.execute("insert into SubscriptionsPatterns (GUID, Name, DefCashAccGUID) values ('" + pattern + "', 'P " + tag + "', 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C')");
+            con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + member + "', 'Mem " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
+            con.execute("insert into SubscriptionBonds (GUID, Number, CustomerGUID, Date, Total, TotalNet, PayType, SubscriptionsPatternsGUID, UserGUID) values ('"
+                + bond + "', 90, '" + member + "', " + ArbDBConvert.quotedDate(DateTime.Today) + ", 50, 50, 0, '" + pattern + "', 'E0000000-0000-0000-0000-000000000001')");
+            con.execute("insert into SubscriptionBondItems (ParentGUID, Qty, Price, TotalFinal) values ('" + bond + "', 1, 50, 50)");
+            con.execute("insert into Printers (GUID, Name, Server) values ('" + printer + "', 'Desk " + tag + "', 'Desk')");
+            using (Form form = ProgramSession.Open("migrate_subscriptions", "frmMigrateSubscriptions"))
+            {
+                ProgramSession.Click(form, "buttonReload");
+                ((CheckBox)ProgramSession.Field(form, "checkMigratePrint")).Checked = false;
+                object editPrinter = ProgramSession.Field(form, "editPrinter");
+                var merge = new object[] { ProgramSession.Field(form, "butAll"), EventArgs.Empty, new ArbDBClass.PrintOption() };
+                var worker = (System.ComponentModel.BackgroundWorker)ProgramSession.Field(form, "workerMerge");
+                ProgramSession.Set(editPrinter, "GuidValue", "00000000-0000-0000-0000-000000000000");
+                ProgramSession.Messages.Clear();
+                ProgramSession.Invoke(form, "butAll_OnClickPrint", merge);
+                Assert.Contains("Please select the printer", ProgramSession.Messages);
+                ProgramSession.Set(editPrinter, "GuidValue", printer);
+                ProgramSession.Invoke(form, "butAll_OnClickPrint", merge);
+                ProgramSession.Pump(() => !worker.IsBusy, 30000);
+                ProgramSession.Pump(() => false, 3000);
+            }
+            string entry = con.getValueGuid("select ExportGUID from SubscriptionBonds where GUID = '" + bond + "' and IsExport = 1", "ExportGUID");
+            Assert.True(1 == ProgramSession.Count("EntryBonds", "GUID = '" + entry + "'"), string.Join(" / ", ProgramSession.Messages) + string.Join("\n", SolveRix.ArbGlobal.messageApp.Split('\n').Where(l => l.Contains("Error") || l.Contains("rror"))));
+            Assert.Equal(50, con.getValueDouble("select sum(Debit) as D from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "D"));
+            Assert.Equal(50, con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'A0000000-0000-0000-0000-000000000103'", "C"));
         }
     }
 }

@@ -27,7 +27,11 @@ namespace Tests
         /// <summary>The texts of the message boxes the program showed; each is answered with Answer or its first button.</summary>
         public static System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
         public static string Answer;
+        /// <summary>Run once on the next shown form of that type name (a dialog the job opens).</summary>
+        public static string DialogName;
+        public static Action<Form> Dialog;
         private static Timer boxes;
+        private static System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
 
         public static frmMain Start()
         {
@@ -49,8 +53,16 @@ namespace Tests
                 boxes = new Timer { Interval = 100 };
                 boxes.Tick += (o, e) =>
                 {
+                    Form dialog = DialogName == null ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == DialogName && f.Visible);
+                    if (dialog != null)
+                    {
+                        DialogName = null;
+                        Dialog(dialog);
+                    }
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                     {
+                        if (!seen.Add(box))
+                            continue;
                         Messages.Add((string)Field(box, "msgbox_text"));
                         var buttons = box.Controls.OfType<Button>().ToList();
                         Button b = buttons.FirstOrDefault(x => Answer != null && x.Text.Replace("&", "") == Answer) ?? buttons.FirstOrDefault();
@@ -96,6 +108,14 @@ namespace Tests
                     return f.GetValue(owner);
             }
             throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>File > Logout: the single administrator is signed in again by himself, with the menus rebuilt.</summary>
+        public static void Relogin()
+        {
+            Start();
+            Invoke(Main, "menuLogout_Click", Main, EventArgs.Empty);
+            Assert.True(ArbGlobal.stateApp.isLogin);
         }
 
         /// <summary>Lets the forms' workers and messages run until the condition holds.</summary>
@@ -200,6 +220,62 @@ namespace Tests
             Assert.Contains("setting", tags);
             Assert.Contains("calculator", tags);
             Assert.True(ArbPluginGlobal.pluginApp.isCheckMenu("update_the_database"));
+        }
+
+        private static string get(string url)
+        {
+            var task = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().DownloadString(url));
+            // The listeners answer on the window's thread, so its messages are let through meanwhile.
+            ProgramSession.Pump(() => task.IsCompleted, 20000);
+            return task.Result;
+        }
+
+        // G7, T22/T23: the LMS listeners answer; a login sent to 8090 sets the LMS mode, opens the
+        // database list, and the login that follows shows Help > Sync LMS and LMS.
+        [Fact]
+        public void LmsListenersAnswerAndTheirLoginShowsTheLmsMenus()
+        {
+            frmMain main = ProgramSession.Start();
+            var sync = (ToolStripMenuItem)ProgramSession.Field(main, "SyncLMS");
+            var lms = (ToolStripMenuItem)ProgramSession.Field(main, "LMS");
+            Assert.False(sync.Available || lms.Available);
+            ProgramSession.Invoke(main, "ReceivePostData");
+            ProgramSession.Invoke(main, "ReceivePostDataScanStatus");
+
+            Assert.Equal("true", get("http://127.0.0.1:8070/"));
+            Assert.Equal("true", get("http://127.0.0.1:8090/?s=loginx"));
+            Form list = null;
+            ProgramSession.Pump(() => (list = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ArbFormListConnection")) != null);
+            Assert.NotNull(list);
+            Assert.True((bool)ProgramSession.Field(main, "realS"));
+            list.Invoke(new Action(list.Close));
+            ProgramSession.Pump(() => false, 500);
+
+            // The database is chosen again: the login follows.
+            ProgramSession.Invoke(main, "OpenLogin");
+            Assert.True(sync.Available && lms.Available);
+        }
+
+        // T7 Logout: the logout is logged, and the single administrator is signed in again.
+        [Fact]
+        public void LogoutIsLoggedAndTheAdministratorSignsInAgain()
+        {
+            ProgramSession.Start();
+            int logouts = ProgramSession.Count("UsersLog", "State = 1");
+            ProgramSession.Relogin();
+            Assert.Equal(logouts + 1, ProgramSession.Count("UsersLog", "State = 1"));
+        }
+
+        // T9 Close all windows: every open window of the plug-ins is closed.
+        [Fact]
+        public void CloseAllClosesThePluginWindows()
+        {
+            Form stores = ProgramSession.Open("card_stores", "frmCardStores");
+            Form subs = ProgramSession.Open("card_subscriptions", "frmCardSubscriptions");
+            ProgramSession.Invoke(ProgramSession.Main, "menuCloseAll_Click", ProgramSession.Main, EventArgs.Empty);
+            ProgramSession.Pump(() => false, 500);
+            Assert.True(stores.IsDisposed || !stores.Visible);
+            Assert.True(subs.IsDisposed || !subs.Visible);
         }
     }
 }

@@ -1,13 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DorleVel;
 using EvdeLio;
+using QuasaLin;
+using SolveRix;
+using TorveTix;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The chart screens of the Cards plug-in (accounts, materials, cost centers, departments,
-    /// manufacture, tables) read their tree through frmChart.getProcedure: the chart id the menu
-    /// passes picks the tree procedure, and the node GUID goes in as a quoted literal.
+    /// A company database made by the new-database screen's scripts, opened as the program's main
+    /// connection with the administrator logged in, behind the licence check as frmMain runs after
+    /// a login.
+    /// </summary>
+    public static class CardsDb
+    {
+        public const string MainGroup = "D1000000-0000-0000-0000-000000000001";
+        static ArbConnection con;
+        static frmMain main;
+        static Timer boxes;
+        /// <summary>Texts of the message boxes the program showed; each is answered with its first (OK/Yes) button.</summary>
+        public static List<string> Seen = new List<string>();
+
+        public static ArbConnection Open()
+        {
+            if (con == null)
+            {
+                main = new frmMain();
+                string scripts = ArbFiles.PathScripts;
+                con = SqlServerStandInTests.NewDatabase();
+                Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
+                foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
+                    Assert.True(con.executeFile(scripts + f), f);
+                Assert.True(con.executeFile(scripts + "procedure.ini"));
+                Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            }
+            ArbGlobal.frmMain = main;
+            ArbGlobal.stateApp.isRunApp = true;
+            ArbGlobal.lang = new ArbLang();
+            ArbDBGlobal.conMain = con;
+            ArbDBGlobal.databaseMain = con.Database;
+            ArbDBGlobal.databaseMain.Open();
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+            ArbDBUser.isAdmin = true;
+            if (boxes == null)
+            {
+                // Mono's message box is a form; it is read and answered as a user would.
+                boxes = new Timer { Interval = 100 };
+                boxes.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        Button b = (f.AcceptButton as Button) ?? Controls(f).OfType<Button>().First();
+                        b.PerformClick();
+                    }
+                };
+                boxes.Start();
+            }
+            return con;
+        }
+
+        static IEnumerable<Control> Controls(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (Control y in Controls(x)) yield return y; }
+        }
+
+        /// <summary>A private field of the card (its boxes and grids), looked up through its base classes.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(owner);
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Runs a private handler of the form (a button's click, a grid event).</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo mi = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (mi != null) return mi.Invoke(owner, args);
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>
+        /// A card's New, Add (name + fill), walk back to it, Modified (renamed), Delete, each step
+        /// checked in its table; returns the GUID of the added row (deleted at the end).
+        /// </summary>
+        public static void AddRenameDelete(ArbPluginFormCard card, string table, Action<string> fill = null)
+        {
+            string name = "T" + table + " A";
+            card.qry.clearRow();
+            card.editName.Text = name;
+            if (fill != null) fill("A");
+            card.qry.addRow();
+            Assert.True(1 == con.getCount(table, "Name = N'" + name + "'"), table + ": " + card.qry.MessageWarningLast);
+            string guid = con.getValueGuid(table, "GUID", "Name = N'" + name + "'");
+
+            card.qry.clearRow();
+            card.qry.getRowGUID(guid);
+            Assert.Equal(name, card.editName.Text);
+            card.editName.Text = name + " mod";
+            Assert.True(card.qry.modifiedRowNotNew(), table + ": " + card.qry.MessageWarningLast);
+            Assert.Equal(1, con.getCount(table, "GUID = '" + guid + "' and Name = N'" + name + " mod'"));
+
+            Assert.True(card.qry.deleteRow(), table + ": " + card.qry.MessageWarningLast);
+            Assert.Equal(0, con.getCount(table, "GUID = '" + guid + "'"));
+        }
+
+        /// <summary>
+        /// Shows the card as its menu handler does (PluginManager.showForm without a parent form
+        /// calls ShowLang), with its query quiet: warnings go to MessageWarningLast instead of a box.
+        /// </summary>
+        public static T Show<T>(T card) where T : ArbPluginFormChange
+        {
+            Open();
+            card.ShowLang();
+            Application.DoEvents();
+            card.qry.IsShowMesWarning = false;
+            return card;
+        }
+    }
+
+    /// <summary>
+    /// The Cards plug-in (009): its chart procedures, and its cards saving through their query as
+    /// the New/Add/Modified/Delete buttons do.
     /// </summary>
     public class EvdeLioTests
     {
@@ -31,6 +159,112 @@ namespace Tests
             Assert.Equal(" execute proTreeAcc 'O''B'", chart.getProcedure("O'B"));
             chart.TypeValue = 99;
             Assert.Equal(" execute proTreeAcc ''", chart.getProcedure(null));
+        }
+
+        // E4 and issue 29 item 9: the first Add after the Materials card opens keeps the typed code
+        // although the group is picked after it; a group picked on a blank card proposes a code.
+        [Fact]
+        public void MaterialsCardKeepsTheTypedCodeAndProposesOneFromTheGroup()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardMaterials()))
+            {
+                card.editName.Text = "Mat Typed";
+                card.editCode.Text = "MT1";
+                card.editGroups.GuidValue = CardsDb.MainGroup;
+                card.qry.addRow();
+                Assert.Equal(1, con.getCount("Materials", "Code = 'MT1' and Name = N'Mat Typed' and GroupGUID = '" + CardsDb.MainGroup + "'"));
+
+                // The blank card after the Add holds a code proposed from the group it keeps.
+                Assert.NotEqual("", card.editCode.Text);
+                Assert.Equal(0, con.getCount("Materials", "Code = '" + card.editCode.Text + "'"));
+            }
+        }
+
+        // E2 E5 E7 E8 E9 E11 E12 E14: the plain cards add, rename and delete their rows.
+        [Theory]
+        [InlineData(typeof(frmCardAccounts), "Accounts")]
+        [InlineData(typeof(frmCardGroups), "Groups")]
+        [InlineData(typeof(frmCardStores), "Stores")]
+        [InlineData(typeof(frmCardTaxes), "Taxes")]
+        [InlineData(typeof(frmCardBranchs), "Branchs")]
+        [InlineData(typeof(frmCardPoints), "Points")]
+        [InlineData(typeof(frmCardAddress), "Addy")]
+        [InlineData(typeof(frmCardPrinters), "Printers")]
+        public void PlainCardAddsRenamesAndDeletes(Type cardType, string table)
+        {
+            CardsDb.Open();
+            using (var card = CardsDb.Show((ArbPluginFormCard)Activator.CreateInstance(cardType)))
+                CardsDb.AddRenameDelete(card, table);
+        }
+
+        // Harmless mistake: an empty name is refused and nothing is written.
+        [Fact]
+        public void CardWithoutNameIsRefused()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardStores()))
+            {
+                int before = con.getCount("Stores", "");
+                card.qry.clearRow();
+                card.qry.addRow();
+                Assert.Equal("Please confirm the record Name", card.qry.MessageWarningLast);
+                Assert.Equal(before, con.getCount("Stores", ""));
+            }
+        }
+
+        // E6 and issue 29 item 2: a part with a sub-part is kept with "The card can not delete
+        // because it used"; the sub-part, then the part, delete.
+        [Fact]
+        public void PartWithSubPartIsKeptUntilTheSubPartGoes()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardParts()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TParts A";
+                card.qry.addRow();
+                string parent = con.getValueGuid("Parts", "GUID", "Name = N'TParts A'");
+                card.qry.clearRow();
+                card.editName.Text = "TParts B";
+                CardsDb.Field<PartsEdit>(card, "editParent").GuidValue = parent;
+                card.qry.addRow();
+                string child = con.getValueGuid("Parts", "GUID", "Name = N'TParts B' and ParentGUID = '" + parent + "'");
+                Assert.True(con.getCount("Parts", "GUID = '" + child + "'") == 1, card.qry.MessageWarningLast);
+
+                card.qry.getRowGUID(parent);
+                Assert.False(card.qry.deleteRow());
+                Assert.Equal("The card can not delete because it used", card.qry.MessageWarningLast);
+                card.qry.getRowGUID(child);
+                Assert.True(card.qry.deleteRow());
+                card.qry.getRowGUID(parent);
+                Assert.True(card.qry.deleteRow());
+                Assert.Equal(0, con.getCount("Parts", "Name like N'TParts%'"));
+            }
+        }
+
+        // E20 and issue 29 item 3: smart input adds both grid rows under their typed codes, so
+        // "Modify all records" then finds the first by its code.
+        [Fact]
+        public void SmartMaterialsAddAndModifyRowsByTheirCodes()
+        {
+            var con = CardsDb.Open();
+            using (var form = CardsDb.Show(new frmSmartMaterials()))
+            {
+                DataGridView grid = CardsDb.Field<DataGridView>(form, "gridSmartInupt");
+                grid.Rows.Add(); grid.Rows.Add();
+                string[][] rows = { new[] { "SM01", "TSmart M1", "TSmart M1 L", "Main Group" }, new[] { "SM02", "TSmart M2", "TSmart M2 L", "Main Group" } };
+                for (int r = 0; r < 2; r++)
+                    for (int c = 0; c < 4; c++) grid[c, r].Value = rows[r][c];
+                CardsDb.Call(form, "buttonAddAllRecords_Click", null, EventArgs.Empty);
+                Assert.Equal(2, con.getCount("Materials", "Code in ('SM01', 'SM02') and GroupGUID = '" + CardsDb.MainGroup + "'"));
+
+                grid.Rows.RemoveAt(1);
+                grid[1, 0].Value = "TSmart M1 mod";
+                CardsDb.Call(form, "buttonModifiedAllRecords_Click", null, EventArgs.Empty);
+                Assert.Equal(1, con.getCount("Materials", "Code = 'SM01' and Name = N'TSmart M1 mod'"));
+                Assert.Equal("", CardsDb.Field<Control>(form, "editError").Text);
+            }
         }
     }
 }

@@ -1,13 +1,18 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using EvdeLio;
 using QuasaLin;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// ArbDBConvert writes the SQL literals that every saved card and bill goes through.
+    /// The database layer: ArbDBConvert writes the SQL literals that every saved card and bill goes
+    /// through; the record engine (ArbDBQry) saves a card's rows, one by one or in bulk through its
+    /// smart input window.
     /// </summary>
     public class QuasaLinTests
     {
@@ -47,6 +52,42 @@ namespace Tests
             Assert.Equal("1", ArbDBConvert.quotedBool(true));
             Assert.Equal("0", ArbDBConvert.quotedBool(false));
             Assert.Equal("-42", ArbDBConvert.quotedInt32(-42));
+        }
+
+        // Smart (bulk) input, issue 29 item 8: the card's system menu opens ArbFormSmartInput
+        // modally over the hidden card (ArbDBQry.SmartInput); "Add all records" saves each grid row
+        // through the card's boxes, under Mono too, where the modal window disables the card.
+        [Fact]
+        public void SmartInputSavesEveryGridRowThroughTheCard()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardStores()))
+            {
+                string errors = null;
+                var dialog = new System.Windows.Forms.Timer { Interval = 200 };
+                dialog.Tick += (o, e) =>
+                {
+                    var f = Application.OpenForms.OfType<ArbFormSmartInput>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    dialog.Stop();
+                    DataGridView grid = CardsDb.Field<DataGridView>(f, "gridBody");
+                    for (int k = 0; k < 2; k++)
+                    {
+                        int r = grid.Rows.Add();
+                        grid[grid.Columns["clmCode"].Index, r].Value = (900 + k).ToString();
+                        grid[grid.Columns["clmName"].Index, r].Value = "Smart store " + k;
+                    }
+                    CardsDb.Call(f, "buttonAddAllRecords_Click", null, EventArgs.Empty);
+                    errors = CardsDb.Field<Control>(f, "editError").Text;
+                    f.Close();
+                };
+                dialog.Start();
+                card.qry.SmartInput();
+
+                Assert.Equal("", errors);
+                Assert.Equal(2, con.getCount("Stores", "Code in ('900', '901') and Name like N'Smart store %'"));
+                Assert.True(card.Visible);
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -46,8 +47,8 @@ namespace Tests
             ArbDBGlobal.conMain = con;
             ArbDBGlobal.databaseMain = con.Database;
             ArbDBGlobal.databaseMain.Open();
-            ArbDBSetting.clearMemorySetting();
             ArbDBSetting.setStartDB(con);
+            Setting.reloadSetting();
             ArbDBUser.isAdmin = true;
             if (boxes == null)
             {
@@ -123,13 +124,28 @@ namespace Tests
         /// Shows the card as its menu handler does (PluginManager.showForm without a parent form
         /// calls ShowLang), with its query quiet: warnings go to MessageWarningLast instead of a box.
         /// </summary>
-        public static T Show<T>(T card) where T : ArbPluginFormChange
+        public static T Show<T>(T card) where T : ArbPluginForm
         {
             Open();
+            Seen.Clear();
             card.ShowLang();
             Application.DoEvents();
-            card.qry.IsShowMesWarning = false;
+            var change = card as ArbPluginFormChange;
+            if (change != null) change.qry.IsShowMesWarning = false;
             return card;
+        }
+
+        /// <summary>What the card told the user last: its query's warning and the boxes shown since it opened.</summary>
+        public static string Said(ArbPluginFormChange card)
+        {
+            return card.qry.MessageWarningLast + " | " + string.Join(" | ", Seen);
+        }
+
+        /// <summary>Picks a record in a search box (account, group, pattern, user...) of the card.</summary>
+        public static void Pick(object card, string box, string guid)
+        {
+            object edit = Field<object>(card, box);
+            edit.GetType().GetProperty("GuidValue").SetValue(edit, guid, null);
         }
     }
 
@@ -265,6 +281,164 @@ namespace Tests
                 Assert.Equal(1, con.getCount("Materials", "Code = 'SM01' and Name = N'TSmart M1 mod'"));
                 Assert.Equal("", CardsDb.Field<Control>(form, "editError").Text);
             }
+        }
+
+        // E3: a customer made with "create account branch" under 123 Customers gets its linked
+        // account there, renamed with the card; deleting the card asks to delete that account too.
+        [Fact]
+        public void CustomerCardKeepsItsLinkedAccount()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardCustomers()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TCustomers A";
+                card.checkParent.Checked = true;
+                CardsDb.Pick(card, "editParent", "A0000000-0000-0000-0000-000000000103");
+                card.qry.addRow();
+                string guid = con.getValueGuid("Customers", "GUID", "Name = N'TCustomers A'");
+                string account = con.getValueGuid("Customers", "AccountGUID", "GUID = '" + guid + "'");
+                Assert.True(1 == con.getCount("Accounts", "GUID = '" + account + "' and Name = N'TCustomers A' and ParentGUID = 'A0000000-0000-0000-0000-000000000103'"), guid + " " + account + CardsDb.Said(card));
+
+                card.qry.getRowGUID(guid);
+                card.editName.Text = "TCustomers A mod";
+                Assert.True(card.qry.modifiedRowNotNew());
+                Assert.Equal(1, con.getCount("Accounts", "Name = N'TCustomers A mod' and ParentGUID = 'A0000000-0000-0000-0000-000000000103'"));
+
+                Assert.True(card.qry.deleteRow());
+                Assert.Contains("Do you want to delete the linked account?", CardsDb.Said(card));
+                Assert.Equal(0, con.getCount("Customers", "GUID = '" + guid + "'"));
+            }
+        }
+
+        // E10: a waiter needs a POS pattern ("Please confirm the record Pos patterns"); with one
+        // and a user it is saved, renamed and deleted.
+        [Fact]
+        public void WaiterNeedsAPosPattern()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardCatalog()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "THosts X";
+                card.qry.addRow();
+                Assert.Contains("Please confirm the record Pos patterns", CardsDb.Said(card));
+                CardsDb.AddRenameDelete(card, "Hosts", x =>
+                {
+                    CardsDb.Pick(card, "editPatterns1", con.getValueGuid("select top 1 GUID from PosPatterns order by Number", "GUID"));
+                    CardsDb.Pick(card, "comboUsers", con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"));
+                });
+            }
+        }
+
+        // E13: a property is saved with its items; without items: "There are no details".
+        [Fact]
+        public void PropertySavesItsItems()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardProperty()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TProperty X";
+                card.qry.addRow();
+                Assert.Contains("There are no details", CardsDb.Said(card));
+                card.gridItems.Rows.Add("Red", "Red L");
+                card.gridItems.Rows.Add("Blue", "Blue L");
+                card.qry.addRow();
+                string guid = con.getValueGuid("Property", "GUID", "Name = N'TProperty X'");
+                Assert.Equal(2, con.getCount("PropertyItems", "ParentGUID = '" + guid + "' and Name in (N'Red', N'Blue')"));
+            }
+        }
+
+        // E15: a currency needs its code ("Please confirm the record Code") and a rate other than 0
+        // ("Please make sure the Tie"); then it is saved, renamed and deleted.
+        [Fact]
+        public void CurrencyNeedsCodeAndRate()
+        {
+            CardsDb.Open();
+            using (var card = CardsDb.Show(new FormCardCurrency()))
+            {
+                var rate = CardsDb.Field<Control>(card, "editCurrencyVal");
+                card.qry.clearRow();
+                card.editName.Text = "TCurrency X";
+                rate.Text = "3.75";
+                card.qry.addRow();
+                Assert.Contains("Please confirm the record Code", CardsDb.Said(card));
+                card.editCode.Text = "TX";
+                rate.Text = "0";
+                card.qry.addRow();
+                Assert.Contains("Please make sure the Tie", CardsDb.Said(card));
+                CardsDb.AddRenameDelete(card, "Currency", x =>
+                {
+                    card.editCode.Text = "TA";
+                    card.editPartName.Text = "cent";
+                    rate.Text = "3.75";
+                });
+            }
+        }
+
+        // E18: a user is saved with its password (stored encrypted) and a row of rights per screen.
+        [Fact]
+        public void UserIsSavedWithItsRights()
+        {
+            var con = CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardUsers()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TUsers X";
+                CardsDb.Field<Control>(card, "editPasswordShow").Text = "pwX";
+                CardsDb.Field<Control>(card, "editConfirmPassword").Text = "pwX";
+                card.qry.addRow();
+                string guid = con.getValueGuid("Users", "GUID", "Name = N'TUsers X'");
+                Assert.True(con.getCount("UserPower", "ParentGUID = '" + guid + "'") > 0, card.qry.MessageWarningLast);
+                Assert.Equal(1, con.getCount("Users", "GUID = '" + guid + "' and Password = N'" + new ArbAES().Encrypt("pwX") + "'"));
+            }
+        }
+
+        // E19: a bill pattern needs its materials account ("Please make sure the Materials
+        // account"); with the sales, cash and VAT accounts it is saved, renamed and deleted.
+        [Fact]
+        public void BillPatternNeedsItsMaterialsAccount()
+        {
+            CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardPatternsBill { TypeValue = 1 }))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TBillsPatterns X";
+                card.qry.addRow();
+                Assert.Contains("Please make sure the Materials account", CardsDb.Said(card));
+                CardsDb.AddRenameDelete(card, "BillsPatterns", x =>
+                {
+                    CardsDb.Pick(card, "editDefBillAcc", "A0000000-0000-0000-0000-000000000108");
+                    CardsDb.Pick(card, "editDefCashAcc", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C");
+                    CardsDb.Pick(card, "editDefVatAcc", "81B2F7D7-938C-4D10-93D9-32B35C188057");
+                });
+            }
+        }
+
+        // E1: the materials chart shows the groups with their materials under them, the accounts
+        // chart the accounts (the tree the chart's procedure returns).
+        [Fact]
+        public void ChartsShowTheCardsTree()
+        {
+            var con = CardsDb.Open();
+            con.execute("insert into Materials (GUID, Number, Code, Name, GroupGUID) values ('" + ArbDBGlobal.newGuid() + "', 90, 'CH1', N'TChart Mat', '" + CardsDb.MainGroup + "')");
+            foreach (var chartCase in new[] { Tuple.Create(frmChart.matID, "TChart Mat"), Tuple.Create(frmChart.accID, "Customers") })
+                using (var chart = CardsDb.Show(new frmChart { TypeValue = chartCase.Item1 }))
+                {
+                    TreeView tree = CardsDb.Field<TreeView>(chart, "treeMain");
+                    for (int i = 0; i < 50 && tree.Nodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    tree.ExpandAll();
+                    Application.DoEvents();
+                    Assert.Contains(Texts(tree.Nodes), t => t.Contains(chartCase.Item2));
+                }
+        }
+
+        static List<string> Texts(TreeNodeCollection nodes)
+        {
+            var all = new List<string>();
+            foreach (TreeNode n in nodes) { all.Add(n.Text); all.AddRange(Texts(n.Nodes)); }
+            return all;
         }
     }
 }

@@ -43,6 +43,7 @@ namespace Tests
             }
             ArbGlobal.frmMain = main;
             ArbGlobal.stateApp.isRunApp = true;
+            ArbGlobal.stateApp.isOpenDB = true;
             ArbGlobal.lang = new ArbLang();
             ArbDBGlobal.conMain = con;
             ArbDBGlobal.databaseMain = con.Database;

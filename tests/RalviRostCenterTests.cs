@@ -1,17 +1,76 @@
+using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DorleVel;
+using EvdeLio;
 using QuasaLin;
 using RalviRostCenter;
+using SolveRix;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The cost center card saves a distributive center only when the shares of its member
-    /// centers come to 100 (frmCardCost.checkRate, asked by qry_OnEventBeforeCheckFields); rows
-    /// without a chosen center are not counted, and normal or assembly centers are not checked.
+    /// The cost center plug-in (010): its card, its chart (the Cards plug-in's chart with the cost
+    /// tree), and its ledger and balance reports over a journal voucher posted with a cost center.
     /// </summary>
     public class RalviRostCenterTests
     {
+        // R1: the cost center card adds, renames and deletes a center.
+        [Fact]
+        public void CostCenterCardAddsRenamesAndDeletes()
+        {
+            CardsDb.Open();
+            using (var card = CardsDb.Show(new frmCardCost()))
+                CardsDb.AddRenameDelete(card, "Cost");
+        }
+
+        // R2 R3 R4: a journal voucher of 70 on Sales with a cost center (posted through
+        // ArbPluginBonds.createBonds, as the voucher screens post) shows in the cost chart, in the
+        // cost center ledger and in the cost center balance.
+        [Fact]
+        public void CostReportsShowTheVoucherOfTheCenter()
+        {
+            var con = CardsDb.Open();
+            string cost = ArbDBGlobal.newGuid(), sales = "A0000000-0000-0000-0000-000000000108", cash = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C";
+            con.execute("insert into Cost (GUID, Number, Code, Name, LatinName) values ('" + cost + "', 900, 'TC9', N'TCost R', N'TCost R')");
+            using (var card = CardsDb.Show(new frmCardCost()))
+            {
+                var b1 = new ArbPluginClass.BondItems { accGUID = sales, debit = 70, costGUID = cost, notes = "cost line" };
+                var b2 = new ArbPluginClass.BondItems { accGUID = cash, credit = 70, costGUID = cost };
+                con.transactionBegin();
+                new DorleVel.AppLibrary.ArbPluginBonds().createBonds(card, con, "F4000000-0000-0000-0000-000000000003", ArbGlobal.nullGUID,
+                    DateTime.Now.ToString(), DateTime.Now.ToString(), "", "journal with cost", new[] { b1, b2 });
+                con.transactionSuccess();
+            }
+
+            using (var chart = CardsDb.Show(new frmChart { TypeValue = frmChart.costID }))
+            {
+                TreeView tree = CardsDb.Field<TreeView>(chart, "treeMain");
+                for (int i = 0; i < 50 && tree.Nodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text.Contains("TCost R"));
+            }
+            foreach (ArbPluginFormReport report in new ArbPluginFormReport[] { new frmLedgerCost(), new frmBalanceCost() })
+                using (report)
+                {
+                    CardsDb.Show(report);
+                    CardsDb.Pick(report, "editCostCenter", cost);
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    CardsDb.Call(report, "buttonOK_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Form preview = Application.OpenForms.Cast<Form>().Last(f => !before.Contains(f) && f.GetType().Name != "MessageBoxForm");
+                    DataGridView body = CardsDb.Field<DataGridView>(preview, "gridBody");
+                    for (int i = 0; i < 50 && body.Rows.Cast<DataGridViewRow>().All(r => Convert.ToString(r.Cells[0].FormattedValue) == ""); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    var cells = body.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)).ToList();
+                    Assert.True(cells.Any(c => c.Replace(",", "").StartsWith("70")), report.GetType().Name + ": " + string.Join("|", cells));
+                    preview.Close();
+                }
+        }
+
+        // The card saves a distributive center only when the shares of its member centers come to
+        // 100 (frmCardCost.checkRate, asked by qry_OnEventBeforeCheckFields); rows without a chosen
+        // center are not counted, and normal or assembly centers are not checked.
         [Fact]
         public void DistributiveSharesMustComeToOneHundred()
         {

@@ -142,6 +142,12 @@ namespace Tests
             return card.qry.MessageWarningLast + " | " + string.Join(" | ", Seen);
         }
 
+        /// <summary>The GUID of the seeded account of code.</summary>
+        public static string Account(string code)
+        {
+            return con.getValueGuid("Accounts", "GUID", "Code = '" + code + "'");
+        }
+
         /// <summary>Picks a record in a search box (account, group, pattern, user...) of the card.</summary>
         public static void Pick(object card, string box, string guid)
         {
@@ -290,21 +296,22 @@ namespace Tests
         public void CustomerCardKeepsItsLinkedAccount()
         {
             var con = CardsDb.Open();
+            string customers = CardsDb.Account("123");
             using (var card = CardsDb.Show(new frmCardCustomers()))
             {
                 card.qry.clearRow();
                 card.editName.Text = "TCustomers A";
                 card.checkParent.Checked = true;
-                CardsDb.Pick(card, "editParent", "A0000000-0000-0000-0000-000000000103");
+                CardsDb.Pick(card, "editParent", customers);
                 card.qry.addRow();
                 string guid = con.getValueGuid("Customers", "GUID", "Name = N'TCustomers A'");
                 string account = con.getValueGuid("Customers", "AccountGUID", "GUID = '" + guid + "'");
-                Assert.True(1 == con.getCount("Accounts", "GUID = '" + account + "' and Name = N'TCustomers A' and ParentGUID = 'A0000000-0000-0000-0000-000000000103'"), guid + " " + account + CardsDb.Said(card));
+                Assert.True(1 == con.getCount("Accounts", "GUID = '" + account + "' and Name = N'TCustomers A' and ParentGUID = '" + customers + "'"), guid + " " + account + CardsDb.Said(card));
 
                 card.qry.getRowGUID(guid);
                 card.editName.Text = "TCustomers A mod";
                 Assert.True(card.qry.modifiedRowNotNew());
-                Assert.Equal(1, con.getCount("Accounts", "Name = N'TCustomers A mod' and ParentGUID = 'A0000000-0000-0000-0000-000000000103'"));
+                Assert.Equal(1, con.getCount("Accounts", "Name = N'TCustomers A mod' and ParentGUID = '" + customers + "'"));
 
                 Assert.True(card.qry.deleteRow());
                 Assert.Contains("Do you want to delete the linked account?", CardsDb.Said(card));
@@ -410,9 +417,9 @@ namespace Tests
                 Assert.Contains("Please make sure the Materials account", CardsDb.Said(card));
                 CardsDb.AddRenameDelete(card, "BillsPatterns", x =>
                 {
-                    CardsDb.Pick(card, "editDefBillAcc", "A0000000-0000-0000-0000-000000000108");
-                    CardsDb.Pick(card, "editDefCashAcc", "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C");
-                    CardsDb.Pick(card, "editDefVatAcc", "81B2F7D7-938C-4D10-93D9-32B35C188057");
+                    CardsDb.Pick(card, "editDefBillAcc", CardsDb.Account("41"));
+                    CardsDb.Pick(card, "editDefCashAcc", CardsDb.Account("121"));
+                    CardsDb.Pick(card, "editDefVatAcc", CardsDb.Account("22"));
                 });
             }
         }

@@ -33,7 +33,7 @@ namespace Tests
         public void CostReportsShowTheVoucherOfTheCenter()
         {
             var con = CardsDb.Open();
-            string cost = ArbDBGlobal.newGuid(), sales = "A0000000-0000-0000-0000-000000000108", cash = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C";
+            string cost = ArbDBGlobal.newGuid(), sales = CardsDb.Account("41"), cash = CardsDb.Account("121");
             con.execute("insert into Cost (GUID, Number, Code, Name, LatinName) values ('" + cost + "', 900, 'TC9', N'TCost R', N'TCost R')");
             using (var card = CardsDb.Show(new frmCardCost()))
             {

@@ -404,9 +404,10 @@ namespace Tests
         }
 
         // E19: a bill pattern needs its materials account ("Please make sure the Materials
-        // account"); with the sales, cash and VAT accounts it is saved, renamed and deleted.
+        // account"); with the sales, cash and VAT accounts it is saved, renamed and deleted; a
+        // voucher pattern (Bonds button) likewise with its default and VAT accounts.
         [Fact]
-        public void BillPatternNeedsItsMaterialsAccount()
+        public void PatternsAreSavedWithTheirAccounts()
         {
             CardsDb.Open();
             using (var card = CardsDb.Show(new frmCardPatternsBill { TypeValue = 1 }))
@@ -422,6 +423,12 @@ namespace Tests
                     CardsDb.Pick(card, "editDefVatAcc", CardsDb.Account("22"));
                 });
             }
+            using (var card = CardsDb.Show(new frmCardPatternsBonds { TypeValue = 1 }))
+                CardsDb.AddRenameDelete(card, "BondsPatterns", x =>
+                {
+                    CardsDb.Pick(card, "editDefAcc", CardsDb.Account("121"));
+                    CardsDb.Pick(card, "editDefVatAcc", CardsDb.Account("22"));
+                });
         }
 
         // E1: the materials chart shows the groups with their materials under them, the accounts
@@ -447,6 +454,52 @@ namespace Tests
             var all = new List<string>();
             foreach (TreeNode n in nodes) { all.Add(n.Text); all.AddRange(Texts(n.Nodes)); }
             return all;
+        }
+
+        // E21: smart input for accounts moves every entry line of one account to another, after
+        // "Do you want to continue the process?".
+        [Fact]
+        public void SmartAccountsMovesTheEntryLines()
+        {
+            var con = CardsDb.Open();
+            string from = CardsDb.Account("41"), to = CardsDb.Account("122"), cash = CardsDb.Account("121");
+            using (var form = CardsDb.Show(new frmSmartAccounts()))
+            {
+                var b1 = new ArbPluginClass.BondItems { accGUID = from, debit = 30 };
+                var b2 = new ArbPluginClass.BondItems { accGUID = cash, credit = 30 };
+                con.transactionBegin();
+                new DorleVel.AppLibrary.ArbPluginBonds().createBonds(form, con, "F4000000-0000-0000-0000-000000000003", ArbGlobal.nullGUID,
+                    DateTime.Now.ToString(), DateTime.Now.ToString(), "", "journal to move", new[] { b1, b2 });
+                con.transactionSuccess();
+                int moved = con.getCount("EntryBondsItems", "AccountGUID = '" + from + "'");
+                int kept = con.getCount("EntryBondsItems", "AccountGUID = '" + to + "'");
+                Assert.True(moved > 0);
+
+                CardsDb.Pick(form, "editFromAccount", from);
+                CardsDb.Pick(form, "editToAccount", to);
+                CardsDb.Call(form, "buttonChangeAccount_Click", null, EventArgs.Empty);
+                Assert.Contains("Do you want to continue the process?", string.Join(" | ", CardsDb.Seen));
+                Assert.Equal(0, con.getCount("EntryBondsItems", "AccountGUID = '" + from + "'"));
+                Assert.Equal(moved + kept, con.getCount("EntryBondsItems", "AccountGUID = '" + to + "'"));
+            }
+        }
+
+        // E16: the exchange rates bulletin lists the currencies that are not the default one; a
+        // rate typed there is saved for the day.
+        [Fact]
+        public void BulletinSavesTheRateOfTheDay()
+        {
+            var con = CardsDb.Open();
+            string currency = ArbDBGlobal.newGuid();
+            con.execute("insert into Currency (GUID, Number, Code, Name, LatinName, CurrencyVal, IsDef) values ('" + currency + "', 90, 'TB', N'TCurrency B', N'TCurrency B', 3.75, 0)");
+            using (var form = CardsDb.Show(new FormExchangeRatesBulletin()))
+            {
+                int row = Enumerable.Range(0, form.gridItems.RowCount).Single(r =>
+                    form.gridItems[0, r].Value is ArbDBClass.DBRow && ((ArbDBClass.DBRow)form.gridItems[0, r].Value).GuidValue.Equals(currency, StringComparison.OrdinalIgnoreCase));
+                form.gridItems[1, row].Value = "2.5";
+                CardsDb.Call(form, "buttonAdd_Click", null, EventArgs.Empty);
+                Assert.Equal(1, con.getCount("CurrencyBulletin", "CurrencyGUID = '" + currency + "' and CurrencyVal = 2.5"));
+            }
         }
     }
 }

@@ -89,5 +89,51 @@ namespace Tests
                 Assert.True(card.Visible);
             }
         }
+
+        // Settings store: a value written with setStr reads back through getStr (Options row); a
+        // key not yet stored reads as its default and that default is stored for the user.
+        [Fact]
+        public void SettingsReadBackAndMissingKeysStoreTheirDefault()
+        {
+            var con = CardsDb.Open();
+            string user = con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID");
+            ArbDBSetting.setStr("h6_setting", "first", user);
+            ArbDBSetting.clearMemorySetting();
+            Assert.Equal("first", ArbDBSetting.getStr("h6_setting", "", user));
+            Assert.Equal("fallback", ArbDBSetting.getStr("h6_missing", "fallback", user));
+            Assert.Equal(1, con.getCount("Options", "KeyName = N'h6_missing' and Name = N'fallback'"));
+        }
+
+        // Users and rights: after a login as a user whose "view" right of the Stores card is
+        // blocked (UserPower ViewID 0, as the users card writes it), that card may not be viewed
+        // while another may.
+        [Fact]
+        public void BlockedViewRightHidesTheCardFromTheUser()
+        {
+            var con = CardsDb.Open();
+            string user;
+            using (var card = CardsDb.Show(new frmCardUsers()))
+            {
+                card.qry.clearRow();
+                card.editName.Text = "TUsers R";
+                CardsDb.Field<Control>(card, "editPasswordShow").Text = "pw33";
+                CardsDb.Field<Control>(card, "editConfirmPassword").Text = "pw33";
+                card.qry.addRow();
+                user = con.getValueGuid("Users", "GUID", "Name = N'TUsers R'");
+            }
+            Assert.True(con.execute("update UserPower set ViewID = 0 where ParentGUID = '" + user + "' and KeyName = 'card_stores'"));
+            try
+            {
+                ArbDBUser.isAdmin = false;
+                ArbDBUser.setGuidValue(con, user, new ToolStripStatusLabel());
+                Assert.False(ArbDBUser.isView("card_stores"));
+                Assert.True(ArbDBUser.isView("card_taxes"));
+            }
+            finally
+            {
+                ArbDBUser.setGuidValue(con, con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"), new ToolStripStatusLabel());
+                ArbDBUser.isAdmin = true;
+            }
+        }
     }
 }

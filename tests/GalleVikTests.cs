@@ -18,6 +18,56 @@ namespace Tests
     /// </summary>
     public class GalleVikTests
     {
+        // G1, D17 (issue 27 item 4): a cash purchase bill typed into the Purchases form and saved is posted
+        // with its entry, so the cash account's ledger shows it under its default Post filter ("Deported").
+        [Fact]
+        public void G1_SavedPurchaseBillIsPostedAndShowsInTheLedgerByDefault()
+        {
+            ArbConnection con = ProgramDb.Open();
+            ProgramDb.Material(con, "MA1", "Mat Alpha");
+            ProgramDb.Material(con, "MB2", "Mat Beta");
+            frmBills bill = ProgramDb.Show(new frmBills { patternsGUID = ProgramDb.Purchases });
+            ProgramDb.BillRow(bill, 0, "MA1", 10, 5);
+            ProgramDb.BillRow(bill, 1, "MB2", 4, 20);
+            ProgramDb.Click(bill, "butSave");
+            bill.Close();
+
+            string entry = con.getValueGuid("Bills", "EntryGUID", "IsPosted = 1 and TotalNet = 130");
+            Assert.Equal(1, con.getCount("EntryBonds", "IsPosted = 1 and GUID = '" + entry + "'"));
+            Assert.Equal(130, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "'", "Debit"));
+
+            var ledger = ProgramDb.Show(new BriraLia.frmLedger());
+            Assert.Equal(ProgramDb.Cash, ProgramDb.Get<AccountsEdit>(ledger, "editAccounts").GuidValue.ToUpper());
+            Assert.Equal(new[] { "|130|-130" }, ProgramDb.Rows(ProgramDb.Preview(ledger), "Debit", "Credit", "Balance"));
+            ledger.Close();
+        }
+
+        // G8 (issue 27 item 5): the Receipt Voucher menu's smart voucher. Without the other account it is refused;
+        // with it, the amount reaches Bonds.Total and the voucher's print (proBondPrint), and its entry moves
+        // the cash account against the other one.
+        [Fact]
+        public void G8_SmartReceiptVoucherKeepsItsAmountForThePrint()
+        {
+            ArbConnection con = ProgramDb.Open();
+            const string sales = "A0000000-0000-0000-0000-000000000108";
+            frmSmartBonds voucher = ProgramDb.Show(new frmSmartBonds { patternsGUID = "F4000000-0000-0000-0000-000000000001" });
+            voucher.editAmount.Text = "40";
+            Assert.Contains("Please check the account", ProgramDb.Click(voucher, "butSave"));
+            Assert.Equal(0, con.getCount("Bonds", ""));
+
+            ProgramDb.Get<AccountsEdit>(voucher, "editAccFace").GuidValue = sales;
+            ProgramDb.Click(voucher, "butSave");
+            voucher.Close();
+
+            string bond = con.getValueGuid("Bonds", "GUID", "Total = 40");
+            ArbDbCursor print = con.rawQuery("exec proBondPrint '" + bond + "', 'Debit', 'Credit', 'Received from', 'Paid To', 0, 'Received from', 'Paid To', 0, 0, 0");
+            Assert.Equal(1, print.getCountRow());
+            Assert.Equal(40, print.getDouble("SmartAmount"));
+            Assert.Equal(40, print.getDouble("Credit"));
+            string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = '" + bond + "'");
+            Assert.Equal(40, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", "Debit"));
+        }
+
         [Fact]
         public void ImportBillReadsOnlyTheFirstBillOfTheCurrentVersion()
         {
@@ -71,6 +121,7 @@ namespace Tests
                 main = new frmMain();
             ArbGlobal.frmMain = main;
             ArbGlobal.stateApp.isRunApp = true;
+            answerBoxes();
             string scripts = ArbFiles.PathScripts;
             var con = SqlServerStandInTests.NewDatabase();
             Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
@@ -79,14 +130,16 @@ namespace Tests
             Assert.True(con.executeFile(scripts + "procedure.ini"));
             Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
             ArbGlobal.lang = new ArbLang();
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+            // As Global.OpenConnection and frmMain's login do: the main database, then the administrator.
             ArbDBGlobal.databaseMain = con.Database;
             ArbDBGlobal.databaseMain.Open();
             ArbDBGlobal.conMain = con;
-            ArbDBSetting.clearMemorySetting();
-            ArbDBSetting.setStartDB(con);
-            ArbGlobal.infoDB.CurrencyDefGUID = con.getValueGuid("Currency", "GUID", "IsDef = 1");
-            ArbDBUser.setGuidValue(con, con.getValueGuid("Users", "GUID", "Name = 'Admin'"), null);
-            ArbDBUser.isAdmin = true;
+            Assembly program = typeof(frmMain).Assembly;
+            Assert.True((bool)program.GetType("TorveTix.Global").GetMethod("afterConnection").Invoke(null, new object[] { false }));
+            typeof(frmMain).GetMethod("OpenLogin", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+            Assert.True(ArbGlobal.stateApp.isLogin);
             return con;
         }
 
@@ -149,37 +202,77 @@ namespace Tests
             throw new MissingMethodException(o.GetType().Name, name);
         }
 
-        /// <summary>Clicks a button of the form; the message boxes it opens meanwhile get the given answer and are returned.</summary>
-        public static List<string> Click(Form form, string button, string answer = "Yes")
+        /// <summary>The message boxes shown since the last Click, each answered with Answer (or its first button).</summary>
+        public static List<string> Boxes = new List<string>();
+        public static string Answer = "Yes";
+        private static Timer boxTimer;
+
+        private static void answerBoxes()
         {
-            var seen = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            if (boxTimer != null)
+                return;
+            boxTimer = new Timer { Interval = 100 };
+            boxTimer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    seen.Add(text == null ? box.Text : (string)text.GetValue(box));
+                    Boxes.Add(text == null ? box.Text : (string)text.GetValue(box));
                     List<Button> buttons = All(box).OfType<Button>().ToList();
-                    Button b = buttons.FirstOrDefault(x => x.Text.Replace("&", "") == answer) ?? buttons.FirstOrDefault();
+                    Button b = buttons.FirstOrDefault(x => x.Text.Replace("&", "") == Answer) ?? buttons.FirstOrDefault();
                     if (b != null)
                         b.PerformClick();
                     else
                         box.Close();
                 }
+                // Any other window waiting for an answer would hold the test: it is noted and closed.
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
+                {
+                    Boxes.Add(dialog.GetType().Name);
+                    dialog.Close();
+                }
             };
-            timer.Start();
-            try
+            boxTimer.Start();
+        }
+
+        /// <summary>Clicks a button of the form and returns the message boxes it opened.</summary>
+        public static List<string> Click(Form form, string button)
+        {
+            Boxes.Clear();
+            Get<Button>(form, button).PerformClick();
+            Application.DoEvents();
+            return Boxes.ToList();
+        }
+
+        /// <summary>Types a line into a bill form's grid as a user does: code, then quantity and price.</summary>
+        public static void BillRow(Form bill, int row, string code, double qty, double price)
+        {
+            DataGridView grid = Get<DataGridView>(bill, "gridItems");
+            while (grid.Rows.Count <= row + 1)
+                grid.Rows.Add();
+            grid.CurrentCell = grid[0, row];
+            foreach (var cell in new[] { Tuple.Create(0, (object)code), Tuple.Create(2, (object)qty.ToString()), Tuple.Create(3, (object)price.ToString()) })
             {
-                Get<Button>(form, button).PerformClick();
+                grid[cell.Item1, row].Value = cell.Item2;
+                Call(bill, "gridItems_CellEndEdit", grid, new DataGridViewCellEventArgs(cell.Item1, row));
                 Application.DoEvents();
             }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return seen;
+        }
+
+        /// <summary>Presses the report form's OK ("Preview") and returns the preview's body grid once filled.</summary>
+        public static DataGridView Preview(Form report)
+        {
+            Click(report, "buttonOK");
+            ArbPluginFormPreview preview = Application.OpenForms.OfType<ArbPluginFormPreview>().Last();
+            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && preview.gridBody.RowCount == 0; )
+                Application.DoEvents();
+            return preview.gridBody;
+        }
+
+        /// <summary>A grid's rows as text, the cells of the named columns joined by "|".</summary>
+        public static List<string> Rows(DataGridView grid, params string[] columns)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].FormattedValue)))).ToList();
         }
 
         private static IEnumerable<Control> All(Control c)

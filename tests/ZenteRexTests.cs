@@ -105,5 +105,27 @@ namespace Tests
                 try { Directory.Delete(dir, true); } catch { }
             }
         }
+
+        // QR and barcodes (libraries.md): a bill number is printed padded to nine digits as a QR code and as a Code 128
+        // barcode that read back to it; an empty text prints nothing.
+        [Fact]
+        public void BillNumberQrAndBarcodeReadBack()
+        {
+            var reader = new ZXing.BarcodeReader();
+            using (System.Drawing.Bitmap qr = MiderexQRCoder.MiderexQR.getNumQR(1234))
+            {
+                Assert.Equal(300, qr.Width);
+                ZXing.Result read = reader.Decode(qr);
+                Assert.Equal(ZXing.BarcodeFormat.QR_CODE, read.BarcodeFormat);
+                Assert.Equal("000001234", read.Text);
+            }
+            using (System.Drawing.Bitmap bar = MiderexBarcodeCoder.MiderexBarcode.getBarcodeBill(1234))
+            {
+                ZXing.Result read = reader.Decode(bar);
+                Assert.Equal(ZXing.BarcodeFormat.CODE_128, read.BarcodeFormat);
+                Assert.Equal("000001234", read.Text);
+            }
+            Assert.Null(MiderexQRCoder.MiderexQR.getQR(""));
+        }
     }
 }

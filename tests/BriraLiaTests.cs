@@ -175,7 +175,7 @@ namespace Tests
             var voucher = rows(con, "EXECUTE proBondMovementReport '"+Begin+"', '"+End+"', '"+Zero+"', '"+Zero+"', '"+Zero+"', '"+Currency+"', 0 ,0, "+BondSources+", 0, -1, -1, 0, N'Deported', N'Not Deported', N'Medium', N'High', N'Low', 0");
             Assert.Equal(new[] { "40", "40" }, new[] { voucher.Sum(r => double.Parse(r["Debit"])).ToString(), voucher.Sum(r => double.Parse(r["Credit"])).ToString() });
             var trial = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources);
-            Assert.Equal("-88", trial.Single(r => r["AccGUID"] == CustAcc)["Balance"]);
+            Assert.Equal("-88", trial.Single(r => string.Equals(r["AccGUID"], CustAcc, StringComparison.OrdinalIgnoreCase))["Balance"]);
             var trialTotal = rows(con, "EXECUTE proTrialBalance '"+Begin+"', '"+End+"', '"+Zero+"', 1, 1, 0, '"+Zero+"', '"+Currency+"', '"+Zero+"', 0, '"+Begin+"', '2025-12-31 00:00:00', 0, 1, 1, 1, "+Sources, 1).Single();
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }

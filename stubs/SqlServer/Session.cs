@@ -354,6 +354,25 @@ public partial class Session : IDisposable
         f.Vars[name] = V.Conv(t, v);
     }
 
+    /// <summary>Gives a table made by SELECT INTO the T-SQL types of its select list (SQLite keeps only affinities), so its
+    /// rows read back as dates, GUIDs and numbers, and its text compares without case, as in any declared table.</summary>
+    void Retype(string table, IList<string> types)
+    {
+        if (types == null || types.All(t => t == null)) return;
+        var cols = new List<(string Name, string Type)>();
+        using (var cmd = Cmd("select name, type from pragma_table_info(@t)"))
+        {
+            cmd.Parameters.AddWithValue("@t", table);
+            using var r = cmd.ExecuteReader();
+            while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
+        }
+        if (cols.Count != types.Count) return;
+        var defs = cols.Select((c, i) => Tx.Q(c.Name) + " " + (types[i] ?? c.Type) + (types[i] != null && V.TypeOf(types[i]).Type is "nvarchar" or "uniqueidentifier" ? " collate nocase" : ""));
+        string tmp = Tx.Q(table + "__typed");
+        Run((table.StartsWith("#") ? "create temp table " : "create table ") + tmp + " (" + string.Join(", ", defs) + "); insert into " + tmp + " select * from " + Tx.Q(table)
+            + "; drop table " + Tx.Q(table) + "; alter table " + tmp + " rename to " + Tx.Q(table));
+    }
+
     IList<string> Types(Tx tx, QueryExpression q, Frame f)
     {
         while (q is BinaryQueryExpression or QueryParenthesisExpression) q = q is BinaryQueryExpression bq ? bq.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
@@ -378,7 +397,9 @@ public partial class Session : IDisposable
             case SelectStatement s when s.Into != null:
                 var into = s.Into.BaseIdentifier.Value;
                 Query((into.StartsWith("#") ? "create temp table " : "create table ") + Tx.Q(into) + " as " + tx.E(s), tx, f, null, false);
-                Done(Convert.ToInt32(Run("select changes()") ), true); colTypes = null; break;
+                int made = Convert.ToInt32(Run("select changes()"));
+                Retype(into, Types(tx, s.QueryExpression, f));
+                Done(made, true); colTypes = null; break;
             case SelectStatement s: Query(tx.E(s), tx, f, Types(tx, s.QueryExpression, f)); break;
             case CreateTableStatement c: CreateTable(c.SchemaObjectName.BaseIdentifier.Value, c.Definition, tx, c.SchemaObjectName.BaseIdentifier.Value.StartsWith("#")); break;
             case DeclareTableVariableStatement dt: DeclareTable(dt.Body, tx, f); break;

@@ -44,6 +44,8 @@ namespace Tests
         public void NumberPadAddsKeysAndNotesAndHandsTheAmountBack()
         {
             var pad = new ArbFormNumbersWindow { codeCurrncy = "USD" };
+            bool running = ArbGlobal.stateApp.isRunApp;
+            ArbGlobal.stateApp.isRunApp = true; // as in the program, so the pad loads its notes
             pad.Show();
             try
             {
@@ -59,6 +61,7 @@ namespace Tests
             finally
             {
                 pad.Dispose();
+                ArbGlobal.stateApp.isRunApp = running;
             }
         }
 

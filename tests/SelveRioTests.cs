@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,6 +13,7 @@ using SelveRio;
 using SolveRix;
 using TorveTix;
 using Xunit;
+using ZenteRex;
 
 namespace Tests
 {
@@ -150,6 +153,193 @@ namespace Tests
                 Assert.Equal(tag + "_parent", entry.ParentTag);
             }
             Assert.True(ArbPluginGlobal.pluginApp.isCheckMenu("menuDeletedSalesBillReport_parent"));
+        }
+
+        // S4 + S1: Tools > Update the database is refused until Tools > Options names the data folder; then its worker
+        // recomputes a damaged card balance from the entries and reports it.
+        [Fact]
+        public void UpdateDatabaseNeedsTheDataFolderAndRecomputesCardBalances()
+        {
+            ArbConnection con = PluginDb.Open();
+            twoEntries(con);
+            // The entry opens only once a database is open and a user logged in.
+            ArbGlobal.stateApp.isOpenDB = ArbGlobal.stateApp.isLogin = true;
+            con.execute("update Accounts set Debit = 999, Credit = 1 where GUID = '" + PluginDb.Buildings + "'");
+            string savedPath = ArbSetting.pathFolderApp;
+            string folder = Path.Combine(Path.GetTempPath(), "h9-data-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(folder);
+            try
+            {
+                ArbSetting.pathFolderApp = "";
+                frmUpdateDatabase update = openTool<frmUpdateDatabase>("menuRefreshDB_Click");
+                Assert.Contains("Please confirm the folder path in the program settings", PluginDb.Click(update, "buttonOK"));
+                update.Close();
+
+                Form options = openTool<Form>("menuOptions_Click", "frmOptionsDesktop");
+                PluginDb.Get<Control>(options, "editPathDef").Text = folder;
+                Assert.Contains("Save successfully", PluginDb.Click(options, "buttonOK"));
+                options.Close();
+                Assert.Equal(folder, ArbSetting.pathFolderApp);
+
+                update = openTool<frmUpdateDatabase>("menuRefreshDB_Click");
+                Assert.Contains("Database updated successfully", pressAndWait(update, "buttonOK", () => update.IsDisposed));
+                Assert.Equal(150, con.getValueDouble("Accounts", "Debit", "GUID = '" + PluginDb.Buildings + "'", 0));
+                Assert.Equal(70, con.getValueDouble("Accounts", "Credit", "GUID = '" + PluginDb.Buildings + "'", 0));
+            }
+            finally
+            {
+                ArbSetting.pathFolderApp = savedPath;
+                ArbDBSetting.setStrR("pathFolderApp", savedPath);
+            }
+        }
+
+        // S2: Tools > Settings: the SMS test reaches the gateway typed in (leading 0 dropped, country code put first),
+        // and Apply stores the SMS and e-mail settings in Options and says so.
+        [Fact]
+        public void SettingsSendATestSmsAndApplyStoresGatewayAndMail()
+        {
+            ArbConnection con = PluginDb.Open();
+            TcpListener gateway = new TcpListener(IPAddress.Loopback, 0);
+            gateway.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)gateway.LocalEndpoint).Port + "/sms?text=%@1&to=%@2";
+            string savedUrl = ArbPluginSetting.urlSMS, savedCode = ArbPluginSetting.countryCodeSMS;
+            try
+            {
+                frmOptions form = openTool<frmOptions>("menuSetting_Click");
+                PluginDb.Get<ListBox>(form, "listPage").SelectedIndex = 7; // the SMS page
+                foreach (string[] v in new[] { new[] { "editUrlSMS", url }, new[] { "editCountryCodeSMS", "966" }, new[] { "editSmtpEmail", "127.0.0.1" },
+                    new[] { "editPortEmail", "14522" }, new[] { "editPhoneTest", "0551234567" } })
+                    PluginDb.Get<Control>(form, v[0]).Text = v[1];
+                PluginDb.Click(form, "buttonSmsTest");
+                Assert.True(gateway.Server.Poll(15000000, SelectMode.SelectRead), "no request reached the SMS gateway");
+                using (TcpClient client = gateway.AcceptTcpClient())
+                    Assert.Contains("&to=966551234567", new StreamReader(client.GetStream()).ReadLine());
+
+                BackgroundWorker worker = PluginDb.Get<BackgroundWorker>(form, "workerSave");
+                Assert.Contains("Save successfully", pressAndWait(form, "buttonApply", () => !worker.IsBusy));
+                form.Close();
+                Func<string, string> option = key => con.getValueStr("select Name from Options where KeyName = '" + key + "'", "Name");
+                Assert.Equal(url, option("urlSMS"));
+                Assert.Equal("966", option("countryCodeSMS"));
+                Assert.Equal("127.0.0.1", option("smtpEmail"));
+                Assert.Equal("14522", option("portEmail"));
+            }
+            finally
+            {
+                gateway.Stop();
+                ArbPluginSetting.urlSMS = savedUrl;
+                ArbPluginSetting.countryCodeSMS = savedCode;
+            }
+        }
+
+        // S3: Tools > Report designer opens a layout (as Open does after its file dialog) and writes it out again under
+        // another name (as Save As does); the copy opens with the same fields.
+        [Fact]
+        public void ReportDesignerOpensALayoutAndSavesACopy()
+        {
+            PluginDb.Open();
+            string savedLast = ArbReg.lastDesignFile;
+            frmDesign form = openTool<frmDesign>("menuReportDesignEditor_Click");
+            string copy = Path.Combine(Path.GetTempPath(), "h9-bill-" + Guid.NewGuid().ToString("N") + ".rpg");
+            try
+            {
+                TreeView tree = PluginDb.Get<TreeView>(form, "treeFieldExplorer");
+                load(form, Path.Combine(Application.StartupPath, "reports", "Bill.rpg"));
+                int fields = tree.Nodes.Count;
+                Assert.True(fields > 0);
+                typeof(frmDesign).GetMethod("saveReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { copy });
+                load(form, copy);
+                Assert.Equal(fields, tree.Nodes.Count);
+                Assert.EndsWith(copy, form.Text);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(copy);
+                ArbReg.lastDesignFile = savedLast;
+            }
+        }
+
+        private static void load(frmDesign form, string file)
+        {
+            typeof(frmDesign).GetField("fileReport", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(form, file);
+            PluginDb.Answer(() => typeof(frmDesign).GetMethod("loadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+        }
+
+        // S7 + S8: Tools > Recycle balances closes each account's balance at the closing date and opens it again the next
+        // day; Tools > Rebuild database recomputes a damaged card balance from the entries.
+        [Fact]
+        public void RecycleWritesClosingAndOpeningEntriesAndRebuildRecomputesBalances()
+        {
+            ArbConnection con = PluginDb.Open();
+            twoEntries(con);
+            DateTime savedBegin = ArbSetting.beginningDate, savedClose = ArbSetting.closingDate;
+            try
+            {
+                frmRecyclingDatabase recycle = openTool<frmRecyclingDatabase>("menuRecyclingDatabase_Click");
+                PluginDb.Get<DateTimePicker>(recycle, "pickerClosingDate").Value = new DateTime(2026, 12, 31);
+                Assert.Contains("Database updated successfully", PluginDb.Click(recycle, "buttonOK"));
+                Func<string, string, string> lines = (notes, column) => string.Join(",", new[] { PluginDb.Buildings, PluginDb.Furniture }.Select(a =>
+                    con.getValueDouble("select i." + column + " from EntryBondsItems i inner join EntryBonds e on e.GUID = i.ParentGUID where e.Notes = '" + notes + "' and i.AccountGUID = '" + a + "'", column)));
+                Assert.Equal("0,80", lines("Closing entry", "Debit"));
+                Assert.Equal("80,0", lines("Closing entry", "Credit"));
+                Assert.Equal("80,0", lines("Opening entry", "Debit"));
+                Assert.Equal(1, con.getCount("EntryBonds", "Notes = 'Opening entry' and IsEntryStart = 1"));
+                Assert.Equal(new DateTime(2027, 12, 31), ArbSetting.closingDate);
+
+                con.execute("update Accounts set Debit = 5, Credit = 0 where GUID = '" + PluginDb.Furniture + "'");
+                frmRecyclingDatabase rebuild = openTool<frmRecyclingDatabase>("menuRebuildDatabase_Click");
+                Assert.Contains("Database updated successfully", PluginDb.Click(rebuild, "buttonOK"));
+                // 70 Dr and 150 Cr of the two entries, plus 80 Dr closing and 80 Cr opening.
+                Assert.Equal(150, con.getValueDouble("Accounts", "Debit", "GUID = '" + PluginDb.Furniture + "'", 0));
+                Assert.Equal(230, con.getValueDouble("Accounts", "Credit", "GUID = '" + PluginDb.Furniture + "'", 0));
+            }
+            finally
+            {
+                ArbSetting.beginningDate = savedBegin;
+                ArbSetting.closingDate = savedClose;
+            }
+        }
+
+        // S12: Help > What's new shows the shipped notes.
+        [Fact]
+        public void WhatsNewShowsTheShippedNotes()
+        {
+            PluginDb.Open();
+            frmNewWhat form = openTool<frmNewWhat>("menuNewWhat_Click");
+            Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "help", "new_en.txt")), form.editNew.Text);
+            form.Close();
+        }
+
+        // Buildings 150 Dr / Furniture 150 Cr, then Furniture 70 Dr / Buildings 70 Cr, both in 2026.
+        private static void twoEntries(ArbConnection con)
+        {
+            foreach (string[] e in new[] { new[] { PluginDb.Buildings, PluginDb.Furniture, "150" }, new[] { PluginDb.Furniture, PluginDb.Buildings, "70" } })
+            {
+                string guid = ArbDBGlobal.newGuid();
+                con.execute("insert into EntryBonds (GUID, Number, Date, CurrencyGUID) values ('" + guid + "', " + (con.getCount("EntryBonds", "") + 1) + ", '2026-03-01', '" + ArbGlobal.infoDB.CurrencyDefGUID + "')");
+                con.execute("insert into EntryBondsItems (GUID, Number, ParentGUID, AccountGUID, Debit, Credit, Date) values (newid(), 1, '" + guid + "', '" + e[0] + "', " + e[2] + ", 0, '2026-03-01')");
+                con.execute("insert into EntryBondsItems (GUID, Number, ParentGUID, AccountGUID, Debit, Credit, Date) values (newid(), 2, '" + guid + "', '" + e[1] + "', 0, " + e[2] + ", '2026-03-01')");
+            }
+        }
+
+        // Runs a Tools entry's handler as its menu item does and returns the window it opened.
+        private static T openTool<T>(string handler, string name = null) where T : Form
+        {
+            MethodInfo click = typeof(PluginManager).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            PluginDb.Answer(() => click.Invoke(new PluginManager(), new object[] { null, EventArgs.Empty, new ArbPluginClass.MenuClick { parentForm = ArbGlobal.frmMain } }));
+            return Application.OpenForms.OfType<T>().Last(f => name == null || f.GetType().Name == name);
+        }
+
+        // Presses the button and lets the window's worker run to its end; the boxes shown meanwhile are answered and returned.
+        private static List<string> pressAndWait(Form form, string button, Func<bool> done)
+        {
+            return PluginDb.Answer(() =>
+            {
+                PluginDb.Get<Button>(form, button).PerformClick();
+                for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !done(); )
+                    Application.DoEvents();
+            });
         }
 
         private static System.Collections.Generic.IEnumerable<ToolStripItem> items(ToolStripItemCollection list)

@@ -193,8 +193,9 @@ namespace Tests
             }
         }
 
-        // S2: Tools > Settings: the SMS test reaches the gateway typed in (leading 0 dropped, country code put first),
-        // and Apply stores the SMS and e-mail settings in Options and says so.
+        // S2: Tools > Settings: the SMS test reaches the gateway typed in (leading 0 dropped, country code put first);
+        // the e-mail test reaches the SMTP server typed in (the stand-in offers no TLS, which the program requires, so it
+        // ends in "Error sending report"); Apply stores the SMS and e-mail settings in Options and says so.
         [Fact]
         public void SettingsSendATestSmsAndApplyStoresGatewayAndMail()
         {
@@ -202,18 +203,44 @@ namespace Tests
             TcpListener gateway = new TcpListener(IPAddress.Loopback, 0);
             gateway.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)gateway.LocalEndpoint).Port + "/sms?text=%@1&to=%@2";
+            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            string port = ((IPEndPoint)smtp.LocalEndpoint).Port.ToString(), hello = null;
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient c = smtp.AcceptTcpClient())
+                    {
+                        StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                        StreamReader r = new StreamReader(c.GetStream());
+                        w.WriteLine("220 stand-in");
+                        hello = r.ReadLine();
+                        w.WriteLine("250 stand-in");
+                        r.ReadLine();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
             string savedUrl = ArbPluginSetting.urlSMS, savedCode = ArbPluginSetting.countryCodeSMS;
+            string[] savedMail = { ArbDBSetting.smtpEmail, ArbDBSetting.fromEmail, ArbDBSetting.passwordEmail };
+            int savedPort = ArbDBSetting.portEmail;
             try
             {
                 frmOptions form = openTool<frmOptions>("menuSetting_Click");
                 PluginDb.Get<ListBox>(form, "listPage").SelectedIndex = 7; // the SMS page
                 foreach (string[] v in new[] { new[] { "editUrlSMS", url }, new[] { "editCountryCodeSMS", "966" }, new[] { "editSmtpEmail", "127.0.0.1" },
-                    new[] { "editPortEmail", "14522" }, new[] { "editPhoneTest", "0551234567" } })
+                    new[] { "editPortEmail", port }, new[] { "editFromEmail", "shop@example.org" }, new[] { "editPasswordEmail", "pw" },
+                    new[] { "editToEmailAdmin", "admin@example.org" }, new[] { "editPhoneTest", "0551234567" } })
                     PluginDb.Get<Control>(form, v[0]).Text = v[1];
                 PluginDb.Click(form, "buttonSmsTest");
                 Assert.True(gateway.Server.Poll(15000000, SelectMode.SelectRead), "no request reached the SMS gateway");
                 using (TcpClient client = gateway.AcceptTcpClient())
                     Assert.Contains("&to=966551234567", new StreamReader(client.GetStream()).ReadLine());
+
+                PluginDb.Get<ListBox>(form, "listPage").SelectedIndex = 6; // the e-mail page
+                Assert.Contains("Error sending report", PluginDb.Click(form, "buttonEmailTest"));
+                Assert.StartsWith("EHLO", hello);
 
                 BackgroundWorker worker = PluginDb.Get<BackgroundWorker>(form, "workerSave");
                 Assert.Contains("Save successfully", pressAndWait(form, "buttonApply", () => !worker.IsBusy));
@@ -222,13 +249,18 @@ namespace Tests
                 Assert.Equal(url, option("urlSMS"));
                 Assert.Equal("966", option("countryCodeSMS"));
                 Assert.Equal("127.0.0.1", option("smtpEmail"));
-                Assert.Equal("14522", option("portEmail"));
+                Assert.Equal(port, option("portEmail"));
             }
             finally
             {
                 gateway.Stop();
+                smtp.Stop();
                 ArbPluginSetting.urlSMS = savedUrl;
                 ArbPluginSetting.countryCodeSMS = savedCode;
+                ArbDBSetting.smtpEmail = savedMail[0];
+                ArbDBSetting.fromEmail = savedMail[1];
+                ArbDBSetting.passwordEmail = savedMail[2];
+                ArbDBSetting.portEmail = savedPort;
             }
         }
 

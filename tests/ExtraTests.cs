@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using DorleVel;
 using Extra;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -48,6 +51,22 @@ namespace Tests
                         if (qr.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
                 Assert.True(dark > 0);
             }
+        }
+
+        // E2 Hardware information (Extra): the list shows this computer's name in its first row; the rows read through
+        // WMI stay empty here (no WMI under Mono: host).
+        [Fact]
+        public void HardwareInformationNamesThisComputer()
+        {
+            PluginDb.Open();
+            MethodInfo click = typeof(PluginManager).GetMethod("menuHardwareInformation_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            PluginDb.Answer(() => click.Invoke(new PluginManager(), new object[] { null, EventArgs.Empty, new ArbPluginClass.MenuClick { parentForm = ArbGlobal.frmMain } }));
+            frmHardwareInformation form = System.Windows.Forms.Application.OpenForms.OfType<frmHardwareInformation>().Last();
+            System.Windows.Forms.ListView list = PluginDb.Get<System.Windows.Forms.ListView>(form, "listInfo");
+            Assert.Equal(10, list.Items.Count);
+            Assert.Equal("Computer Name", list.Items[0].SubItems[0].Text);
+            Assert.Equal(Environment.MachineName, list.Items[0].SubItems[1].Text);
+            form.Close();
         }
     }
 }

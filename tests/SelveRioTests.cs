@@ -162,10 +162,11 @@ namespace Tests
         {
             ArbConnection con = PluginDb.Open();
             twoEntries(con);
-            // The entry opens only once a database is open and a user logged in.
-            ArbGlobal.stateApp.isOpenDB = ArbGlobal.stateApp.isLogin = true;
             con.execute("update Accounts set Debit = 999, Credit = 1 where GUID = '" + PluginDb.Buildings + "'");
             string savedPath = ArbSetting.pathFolderApp;
+            bool savedOpen = ArbGlobal.stateApp.isOpenDB, savedLogin = ArbGlobal.stateApp.isLogin;
+            // The entry opens only once a database is open and a user logged in.
+            ArbGlobal.stateApp.isOpenDB = ArbGlobal.stateApp.isLogin = true;
             string folder = Path.Combine(Path.GetTempPath(), "h9-data-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(folder);
             try
@@ -190,6 +191,8 @@ namespace Tests
             {
                 ArbSetting.pathFolderApp = savedPath;
                 ArbDBSetting.setStrR("pathFolderApp", savedPath);
+                ArbGlobal.stateApp.isOpenDB = savedOpen;
+                ArbGlobal.stateApp.isLogin = savedLogin;
             }
         }
 

@@ -64,7 +64,7 @@ BEGIN
     i.Qty, CASE i.Unity WHEN 1 THEN m.Unit2 WHEN 2 THEN m.Unit3 WHEN 3 THEN m.Unit4 WHEN 4 THEN m.Unit5 ELSE m.Unity END AS UnityName,
     i.Price, i.Qty * i.Price AS TotalItemsBeforeVAT, i.VAT AS VATValueItems, i.TotalFinal AS TotalItemsAfterVAT, i.Notes AS NotesItems,
     p.TotalMats, p.Total, p.Disc, p.Extra, p.Tax AS TaxValue, p.TotalFinal, p.TotalNet, p.Paid, p.PayCash, p.PayBank, p.QtyItems,
-    ISNULL(cu.Code, '') AS CurrencyCodeDef
+    ISNULL(cu.Code, '') AS CurrencyCodeDef, ISNULL(cu.Code, '') AS CurrencyCode
   FROM Pos p
     INNER JOIN (SELECT ParentGUID, MIN(Number) AS Number, MaterialGUID, Unity, Price, SUM(Qty) AS Qty, SUM(VAT) AS VAT,
         SUM(TotalFinal) AS TotalFinal, MAX(Notes) AS Notes

@@ -174,10 +174,11 @@ namespace Tests
         [Fact]
         public void ShiftsReportPutsEachBillInTheShiftOfItsTime()
         {
-            ArbDbCursor cur = db.report("EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
+            string shifts = "EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
                 + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, 0, 0, 0, " + PosDatabase.PosSources
                 + ", '2026-12-13 08:00:00', '2026-12-13 10:30:59', '2026-12-13 10:31:00', '2026-12-13 16:00:59', '2026-12-13 16:01:00', '2026-12-13 23:59:59', "
-                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'");
+                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'";
+            ArbDbCursor cur = db.report(shifts);
             Assert.Equal(2, cur.getCountRow());
             Assert.Equal("Shift 1", cur.getStr("Name"));
             Assert.Equal(24, cur.getDouble("Box"));
@@ -186,6 +187,11 @@ namespace Tests
             Assert.Equal("Shift 2", cur.getStr("Name"));
             Assert.Equal(4, cur.getDouble("TotalAmounts"));
             Assert.Equal(28, PosDatabase.total(cur, "BoxAll"));
+
+            // A shift that starts after it ends runs over midnight: 16:00 to 10:30 holds bill 1 (10:00).
+            cur = db.report(shifts.Replace("'2026-12-13 08:00:00'", "'2026-12-13 16:00:00'"));
+            Assert.Equal("Shift 1", cur.getStr("Name"));
+            Assert.Equal(24, cur.getDouble("Box"));
         }
 
         // J16-17 waiters report, J16-18 delivery report (the same call under another title).

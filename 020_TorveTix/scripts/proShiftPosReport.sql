@@ -1,5 +1,6 @@
 -- POS shifts report (FormShiftReport): the POS bills between two dates, each put in the first of four shifts whose
--- time of day (the boundaries are passed on the begin date; only their times count) holds the bill's time, one row a
+-- time of day (the boundaries are passed on the begin date; only their times count; a shift whose start is after its
+-- end runs over midnight) holds the bill's time, one row a
 -- shift (a shift and day with @IsShowDetail): discount, extra, tax, the net split by payment into box (cash), futures,
 -- bank and card, the cash and bank payments, the quantity, the gift quantity (with @IsShowGift) and the total amounts.
 -- Exported bills only with @IsShowIntegrated; filtered by group (with sub-groups) and material of the lines, waiter
@@ -65,8 +66,10 @@ BEGIN
       AND (@EditorGUID = @ZeroGUID OR p.EditorGUID = @EditorGUID)
       AND (@State = -1 OR p.StateBill = @State)
       AND CHARINDEX(UPPER(CAST(p.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0),
-  sft AS (SELECT b.*, CASE WHEN b.Sec BETWEEN @F1 AND @T1 THEN 1 WHEN b.Sec BETWEEN @F2 AND @T2 THEN 2
-      WHEN b.Sec BETWEEN @F3 AND @T3 THEN 3 WHEN b.Sec BETWEEN @F4 AND @T4 THEN 4 ELSE 0 END AS Shift FROM bil b)
+  sft AS (SELECT b.*, CASE WHEN b.Sec BETWEEN @F1 AND @T1 OR (@F1 > @T1 AND (b.Sec >= @F1 OR b.Sec <= @T1)) THEN 1
+      WHEN b.Sec BETWEEN @F2 AND @T2 OR (@F2 > @T2 AND (b.Sec >= @F2 OR b.Sec <= @T2)) THEN 2
+      WHEN b.Sec BETWEEN @F3 AND @T3 OR (@F3 > @T3 AND (b.Sec >= @F3 OR b.Sec <= @T3)) THEN 3
+      WHEN b.Sec BETWEEN @F4 AND @T4 OR (@F4 > @T4 AND (b.Sec >= @F4 OR b.Sec <= @T4)) THEN 4 ELSE 0 END AS Shift FROM bil b)
   SELECT Shift, CASE WHEN @IsShowDetail = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END AS DayKey, MIN(Date) AS Date,
     SUM(Disc) AS Disc, SUM(Extra) AS Extra, SUM(Tax) AS Tax,
     SUM(CASE WHEN PayType = 0 THEN TotalNet ELSE 0.0 END) AS Box, SUM(CASE WHEN PayType = 1 THEN TotalNet ELSE 0.0 END) AS Futures,

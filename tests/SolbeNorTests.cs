@@ -33,7 +33,7 @@ namespace Tests
         {
             con.execute("insert into ManufactureForm (GUID, Number) values ('" + OldForm + "', 1)");
             con.execute("insert into ManufactureOperation (GUID, Number) values ('" + OldOperation + "', 1)");
-            return PluginDb.Show(new frmManufacturingSettings());
+            return JobStep.Show(new frmManufacturingSettings());
         }
 
         // hr.md G6: Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
@@ -41,10 +41,10 @@ namespace Tests
         [Fact]
         public void ConvertToAssembleMakesTheOldOperationsAssembly()
         {
-            ArbConnection con = PluginDb.Open();
+            ArbConnection con = ProgramDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.True(PluginDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
-            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonConvertManufactureAssemble"));
+            Assert.True(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
+            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonConvertManufactureAssemble"));
             form.Close();
 
             Assert.Equal("9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2", con.getValueGuid("AssembleOperation", "AssemblePatternsGUID", "GUID = '" + OldOperation + "'").ToUpper());
@@ -57,9 +57,9 @@ namespace Tests
         [Fact]
         public void UpgradeMakesTheOldRowsManufacturingFormsAndOperations()
         {
-            ArbConnection con = PluginDb.Open();
+            ArbConnection con = ProgramDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonUpgrade"));
+            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonUpgrade"));
             form.Close();
 
             Assert.Equal(1, con.getCount("ManufactForms", "GUID = '" + OldForm + "'"));
@@ -72,12 +72,12 @@ namespace Tests
         [Fact]
         public void SettingsKeepTheDefaultPatterns()
         {
-            ArbConnection con = PluginDb.Open();
-            var form = PluginDb.Show(new frmManufacturingSettings());
-            Assert.False(PluginDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
-            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
-            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
-            PluginDb.Click(form, "buttonOK");
+            ArbConnection con = ProgramDb.Open();
+            var form = JobStep.Show(new frmManufacturingSettings());
+            Assert.False(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
+            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
+            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
+            JobStep.Click(form, "buttonOK");
 
             Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
             Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
@@ -87,15 +87,15 @@ namespace Tests
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
         {
-            ArbConnection con = PluginDb.Open();
+            ArbConnection con = ProgramDb.Open();
             string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid();
             con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
             con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 21)");
             con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
                 + recipe + "', 3, getdate(), '" + bill + "')");
 
-            var report = PluginDb.Show(new frmManufacturingActivities());
-            List<string> rows = PluginDb.Rows(PluginDb.Preview(report), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation");
+            var report = JobStep.Show(new frmManufacturingActivities());
+            List<string> rows = JobStep.Rows(JobStep.Preview(report), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation");
             report.Close();
 
             Assert.Single(rows);

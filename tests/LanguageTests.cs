@@ -104,6 +104,7 @@ namespace Tests
             Assert.Equal("المجموعة الرئيسية", Name(con, "Groups", "D1000000-0000-0000-0000-000000000001"));
             Assert.Equal("مدير", Name(con, "Users", "E0000000-0000-0000-0000-000000000001"));
             Assert.Equal("سنت", Name(con, "Currency", "9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9", "PartName"));
+            Assert.Equal("راتب", Name(con, "BondsPatterns", "F4000000-0000-0000-0000-000000000007"));
         }
 
         // S12 (tools.md G5): Help > What's new shows help\new_ar.txt in the Arabic interface, help\new_en.txt otherwise.

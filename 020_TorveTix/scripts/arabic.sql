@@ -158,7 +158,20 @@ INSERT INTO @Names (English, Arabic) VALUES
   (N'Cash Receipt', N'قبض نقدي'),
   (N'Cash Payment', N'صرف نقدي'),
   (N'Main Group', N'المجموعة الرئيسية'),
-  (N'Cash Customer', N'عميل نقدي')
+  (N'Cash Customer', N'عميل نقدي'),
+  (N'Trading', N'المتاجرة'),
+  (N'End-period Inventory', N'مخزون آخر المدة'),
+  (N'Stock Count Surplus', N'فائض الجرد'),
+  (N'Stock Count Deficit', N'عجز الجرد'),
+  (N'Finished Products', N'منتجات تامة'),
+  (N'Raw Materials Issued', N'مواد خام منصرفة'),
+  (N'Revenue', N'إيراد'),
+  (N'Fund Movement', N'حركة الصندوق'),
+  (N'Salary', N'راتب'),
+  (N'Incentives', N'حوافز'),
+  (N'Advance', N'سلفة'),
+  (N'Discount', N'خصم'),
+  (N'Employees Fund Movement', N'حركة صندوق الموظفين')
 UPDATE Accounts SET Name = n.Arabic FROM Accounts INNER JOIN @Names n ON n.English = Accounts.Name
 UPDATE BillsPatterns SET Name = n.Arabic FROM BillsPatterns INNER JOIN @Names n ON n.English = BillsPatterns.Name
 UPDATE BondsPatterns SET Name = n.Arabic FROM BondsPatterns INNER JOIN @Names n ON n.English = BondsPatterns.Name

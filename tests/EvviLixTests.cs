@@ -71,7 +71,7 @@ namespace Tests
             ProgramSession.Start();
             var con = ProgramSession.Con;
             string[] g = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
-            con.execute("insert into Accounts (GUID, Code, Name, ParentGUID) values ('" + g[0] + "', 'R" + tag + "', 'Route " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
+            con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + g[0] + "', 1, 'R" + tag + "', 'Route " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
             for (int i = 1; i <= 2; i++)
             {
                 string acc = Guid.NewGuid().ToString();
@@ -95,6 +95,8 @@ namespace Tests
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string[] g = customers(tag);
             DateTime day = DateTime.Today.AddDays(2);
+            // The representative is a user marked as distributor (users card).
+            ProgramSession.Con.execute("update Users set IsDistribution = 1 where GUID = '" + Admin + "'");
             using (Form form = ProgramSession.Open("visited_list", "frmVisitedList"))
             {
                 ProgramSession.Messages.Clear();

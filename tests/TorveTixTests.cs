@@ -57,7 +57,9 @@ namespace Tests
                     if (dialog != null)
                     {
                         DialogName = null;
-                        Dialog(dialog);
+                        // Run after this tick, so the message boxes the dialog shows are answered too.
+                        Action<Form> act = Dialog;
+                        dialog.BeginInvoke(new Action(() => act(dialog)));
                     }
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                     {

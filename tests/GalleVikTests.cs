@@ -16,8 +16,13 @@ namespace Tests
     /// The bill import of the Acc plug-in (the bill form's "Import" menu and the bill transfer)
     /// reads the export text through AppBills.importBill.
     /// </summary>
-    public class GalleVikTests
+    public class GalleVikTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramDb.Close();
+        }
+
         // G1, D17 (issue 27 item 4): a cash purchase bill typed into the Purchases form and saved is posted
         // with its entry, so the cash account's ledger shows it under its default Post filter ("Deported").
         [Fact]
@@ -141,6 +146,22 @@ namespace Tests
             typeof(frmMain).GetMethod("OpenLogin", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
             Assert.True(ArbGlobal.stateApp.isLogin);
             return con;
+        }
+
+        /// <summary>Closes the test's windows and leaves the globals as before Open (no open database, no login).</summary>
+        public static void Close()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                f.Close();
+            Application.DoEvents();
+            if (boxTimer != null)
+                boxTimer.Dispose();
+            boxTimer = null;
+            ArbGlobal.stateApp.isLogin = false;
+            ArbGlobal.stateApp.isOpenDB = false;
+            ArbGlobal.isEnableErrorMes = false;
+            ArbDBGlobal.databaseMain = new ArbDatabase();
+            ArbDBGlobal.conMain = new ArbConnection();
         }
 
         public static string Material(ArbConnection con, string code, string name)
@@ -272,7 +293,24 @@ namespace Tests
         /// <summary>A grid's rows as text, the cells of the named columns joined by "|".</summary>
         public static List<string> Rows(DataGridView grid, params string[] columns)
         {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].FormattedValue)))).ToList();
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => grid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].FormattedValue) : "?"))).ToList();
+        }
+
+        /// <summary>Every visible column of a grid, by name, with its cells: the text a failing report test shows.</summary>
+        public static string Dump(DataGridView grid)
+        {
+            var cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            return string.Join(",", cols.Select(c => c.Name)) + "\n" + string.Join("\n", grid.Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join("|", cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)))));
+        }
+
+        /// <summary>Opens what the main menu entry of the tag opens (ArbPluginGlobal.showForm, as a menu click does).</summary>
+        public static Form Menu(string tag)
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Assert.True(ArbPluginGlobal.showForm(tag, null), tag);
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Last(f => !before.Contains(f) && f.GetType().Name != "MessageBoxForm");
         }
 
         private static IEnumerable<Control> All(Control c)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -13,8 +14,13 @@ namespace Tests
     /// The warehouse settlement of the Materials plug-in turns each counted difference into a line
     /// of the store's receipt or issue document through frmInventoryBase.setBalanceNew.
     /// </summary>
-    public class RalvoRixTests
+    public class RalvoRixTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramDb.Close();
+        }
+
         [Fact]
         public void SettlementSendsSurplusToReceiptInBaseUnitsAndShortageToIssue()
         {
@@ -63,7 +69,7 @@ namespace Tests
             form.checkShowManualInventory.Checked = true;
             ProgramDb.Click(form, "buttonManualInventoryLoadInput");
             MaterialGrid grid = ProgramDb.Get<MaterialGrid>(form, "gridInput");
-            var counted = new System.Collections.Generic.Dictionary<string, double> { { m1, 9 }, { m2, 22 }, { m3, 4 } };
+            var counted = new Dictionary<string, double> { { m1, 9 }, { m2, 22 }, { m3, 4 } };
             int rows = 0;
             for (int row = 0; row < grid.RowCount; row++)
             {
@@ -82,6 +88,42 @@ namespace Tests
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString().ToUpper() + "=" + Convert.ToDouble(r[1])));
             Assert.Equal(m2 + "=2", lines("8DC7CE8C-5277-5CD9-B2DD-89FD4D713CF2"));
             Assert.Equal(m1 + "=1", lines("8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2"));
+        }
+    
+        // J15-02..J15-18: the materials reports, each opened from its menu entry and previewed with its defaults,
+        // over a cash purchase (Mat One 10 x 5, Mat Two 20 x 3) and a cash sale (4 x 8, 5 x 6) of the main store.
+        [Theory]
+        [InlineData("J15-02", "daily_movement_report", "MaterialName,Qty,Total", "Mat One|10|50;Mat One|4|32;Mat Two|20|60;Mat Two|5|30")]
+        [InlineData("J15-03", "article_movement_report", "MaterialName,QtyIn,QtyOut,Balance", "Mat One|10||10;Mat One||4|6;Mat Two|20||20;Mat Two||5|15")]
+        [InlineData("J15-04", "materials_inventory_report", "Name,Qty,Price,Total", "Mat One|6|5|30;Mat Two|15|3|45")]
+        [InlineData("J15-05", "horizontal_materials_inventory_report", "MaterialName,QtyInGross,QtyOutGross,QtyBalanceGross", "Mat One|10|4|6;Mat Two|20|5|15")]
+        [InlineData("J15-06", "sub_inventory_report", "Name,Qty", "Mat One|6;Mat Two|15")]
+        [InlineData("J15-07", "groups_inventory_report", "Name,Qty", "Mat One|6;Mat Two|15")]
+        [InlineData("J15-08", "materials_profits_report", "MaterialName,PurchasesCost,SalesCost,Profit", "Mat One|50|32|12;Mat Two|60|30|15")]
+        [InlineData("J15-09", "menuMostActiveMaterial", "Name,Movement", "Mat Two|5;Mat One|4")]
+        [InlineData("J15-11", "menuNewMaterials", "Name,Qty", "Mat One|6;Mat Two|15")]
+        [InlineData("J15-13", "daily_store_report", "MaterialName,QtyPrevious,QtyPeriodInput,QtyPeriodOutput,QtyLast", "Mat One||10|4|6;Mat Two||20|5|15")]
+        [InlineData("J15-14", "menuMaterialDetailsReport2", "BillName,MaterialName,Qty,Total", "Purchases|Mat One|10|50;Sales|Mat One|4|32;Purchases|Mat Two|20|60;Sales|Mat Two|5|30")]
+        [InlineData("J15-15", "menuMaterialsNotIncludeTaxReportAcc", "BillName,MaterialName,Qty,Total", "Purchases|Mat One|10|50;Sales|Mat One|4|32;Purchases|Mat Two|20|60;Sales|Mat Two|5|30")]
+        [InlineData("J15-18", "material_properties_report", "Name,Qty", "Mat One|6;Mat Two|15")]
+        public void MaterialsReportShowsTheBillsOfTheStore(string job, string tag, string columns, string expected)
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "101", "Mat One"), m2 = ProgramDb.Material(con, "102", "Mat Two");
+            Form report = ProgramDb.Menu(tag);
+            ProgramDb.Bill((ArbDbForm)report, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5), ProgramDb.Item(m2, 20, 3));
+            ProgramDb.Bill((ArbDbForm)report, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8), ProgramDb.Item(m2, 5, 6));
+
+            DataGridView grid = ProgramDb.Preview(report);
+            string dump = job + "\n" + ProgramDb.Dump(grid);
+            // Lines of one day come in no set order; only the most active materials are ranked.
+            List<string> rows = ProgramDb.Rows(grid, columns.Split(','));
+            if (job != "J15-09")
+                rows.Sort(string.CompareOrdinal);
+            List<string> want = expected.Split(';').ToList();
+            if (job != "J15-09")
+                want.Sort(string.CompareOrdinal);
+            Assert.True(want.SequenceEqual(rows), dump);
         }
     }
 }

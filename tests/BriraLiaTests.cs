@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BriraLia;
 using DorleVel;
 using QuasaLin;
@@ -180,11 +181,36 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
-        // J17-27 Record usage status (frmUsageStatus.previewReport), J17-28 User activity log (frmUserActivityLog).
+        // J17-27 Record usage status, J17-28 User activity log: opened from their menu entries in a signed-in program.
+        // The sale, made two minutes ago, is saved again now (the edit keeps the time the bill carries); the login is
+        // the session's own.
         [Fact]
         public void UsageReportsShowTheRecordsAndLoginsTheProgramWrote()
         {
-            // The sale, made two minutes ago, is saved again now: the edit keeps the time the bill carries.
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string mat = ArbDBGlobal.newGuid(), sale = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
+                + "', 901, '901', N'Usage Mat', N'Usage Mat', 'D1000000-0000-0000-0000-000000000001')"));
+            postBill(con, sale, SalesPat, DateTime.Now.AddMinutes(-2), item(mat, 4, 8));
+            postBill(con, sale, SalesPat, DateTime.Now, item(mat, 4, 8));
+            using (Form report = ProgramSession.Open("record_usage_status", "frmUsageStatus"))
+            {
+                // The number box takes a record's GUID, as when the report is opened from the bill.
+                ((Control)ProgramSession.Field(report, "editNumber")).Text = sale;
+                DataGridView rows = ProgramSession.Preview(report);
+                Assert.Equal(new[] { "Modified" }, ProgramSession.Column(rows, "StateName"));
+                Assert.Equal(new[] { "Sales" }, ProgramSession.Column(rows, "TypeName"));
+                Assert.Contains("Total Final:32", ProgramSession.Column(rows, "Notes")[0]);
+            }
+            using (Form report = ProgramSession.Open("user_activity_log", "frmUserActivityLog"))
+                Assert.Contains("Login", ProgramSession.Column(ProgramSession.Preview(report), "StateName"));
+        }
+
+        // Record usage status rules: the state filter (-1 all, 1 Modified) and a voucher found by its entry's GUID.
+        [Fact]
+        public void UsageStatusFiltersByStateAndByTheRecordsEntry()
+        {
             var con = ReportData(2);
             postBill(con, SalesBill, SalesPat, DateTime.Now, item(M1, 4, 8), item(M2, 5, 6));
             Func<int, string, ArbDbCursor> usage = (state, guid) => run(con, "proRecordUsageStatusReport",
@@ -199,20 +225,11 @@ namespace Tests
             Assert.All(column(all, "UserName"), u => Assert.Equal("Admin", u));
             ArbDbCursor modified = usage(1, Zero);
             Assert.Equal(new[] { SalesBill.ToUpper() }, column(modified, "BillGUID").Select(g => g.ToUpper()));
-            Assert.Equal("Modified", modified.getStr("StateName"));
             Assert.Equal("Number:1,PayType:1,DeviceSave:1,TotalMats:62,TotalFinal:62", modified.getStr("Notes").Replace(".00", ""));
-            // Opened from the voucher's entry (its GUID in the number box): that voucher only.
             string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(Receipt));
             ArbDbCursor voucher = usage(-1, entry);
             Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
             Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
-
-            // As frmMain records a login.
-            con.execute("exec proUserLog " + ArbDBConvert.quotedGuid(Admin) + ", " + ArbDBConvert.quotedStr("Win_vm") + ", " + ArbDBConvert.quotedInt32(0));
-            ArbDbCursor log = run(con, "proUserActivityLogReport", ArbDBConvert.quotedDateTime(DateTime.Today),
-                ArbDBConvert.quotedDateTime(DateTime.Today.AddDays(1)), ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedBool(false), "N'Login'", "N'Logout'");
-            Assert.Equal(new[] { "Login" }, column(log, "StateName"));
-            Assert.Equal("Admin", log.getStr("UserName"));
         }
     }
 }

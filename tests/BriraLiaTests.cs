@@ -181,6 +181,33 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
+        // J17-23 Balance reconciliation: in a signed-in program, the dialog records the account's balance on the day
+        // (the customer bought 8 on credit) and the reconciliation list reads it back with its balance.
+        [Fact]
+        public void BalanceReconciliationRecordsTheAccountBalance()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string acc = ArbDBGlobal.newGuid(), mat = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + acc
+                + "', 9901, '1103901', N'Recon Cust', N'Recon Cust', 'A0000000-0000-0000-0000-000000000103', 1)"));
+            Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
+                + "', 902, '902', N'Recon Mat', N'Recon Mat', 'D1000000-0000-0000-0000-000000000001')"));
+            con.transactionBegin();
+            new ArbPluginBills().createBill(null, con, ArbDBGlobal.newGuid(), SalesPat, DateTime.Now.ToString(), DateTime.Now.ToString(), "", 1, Zero, acc, Store,
+                0, 0, 0, 0, 0, 0, Admin, Admin, "", new[] { item(mat, 1, 8) });
+            con.transactionSuccess();
+            using (var dialog = new frmReconciliationNew { con = con, accGuid = acc, currencyGUID = Currency, dateMain = DateTime.Today })
+            {
+                dialog.Show();
+                Assert.Equal(8, ArbConvert.StrToDouble(dialog.editBalance.Text));
+                ((ArbButton)dialog.Controls.Find("buttonOk", true)[0]).clickEvent();
+            }
+            var saved = rows(con, " execute proBalanceReconciliation " + ArbDBConvert.quotedDate(DateTime.Today) + ", " + ArbDBConvert.quotedGuid(acc)
+                + ", " + ArbDBConvert.quotedGuid(Zero) + ", " + ArbDBConvert.quotedGuid(Currency) + ", " + ArbDBConvert.quotedBool(false)).Single();
+            Assert.Equal(new[] { "8", "0", "8" }, new[] { saved["Debit"], saved["Credit"], saved["Balance"] });
+        }
+
         // J17-27 Record usage status, J17-28 User activity log: opened from their menu entries in a signed-in program.
         // The sale, made two minutes ago, is saved again now (the edit keeps the time the bill carries); the login is
         // the session's own.

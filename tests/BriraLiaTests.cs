@@ -208,6 +208,27 @@ namespace Tests
             Assert.Equal(new[] { "8", "0", "8" }, new[] { saved["Debit"], saved["Credit"], saved["Balance"] });
         }
 
+        // J17-22 Graph report: the cash-box series sums what a receipt voucher brought into the chosen box account.
+        [Fact]
+        public void GraphReportTotalsTheCashBox()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string box = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + box
+                + "', 9902, '1101902', N'Graph Box', N'Graph Box', 'DD78EB9E-43AA-5D2B-BC06-CAF3FA02018C', 1)"));
+            con.transactionBegin();
+            new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, ReceiptPat, box, DateTime.Now.ToString(), DateTime.Now.ToString(), "", "",
+                new[] { new ArbPluginClass.BondItems { accGUID = CustAcc, credit = 40 } });
+            con.transactionSuccess();
+            using (Form graph = ProgramSession.Open("report_graph", "frmGraph"))
+            {
+                ProgramSession.Set(ProgramSession.Field(graph, "editAccountBox"), "GuidValue", box);
+                ProgramSession.Invoke(graph, "execute");
+                Assert.Equal("Graph Box: 40", ((Control)ProgramSession.Field(graph, "textBalanceBox")).Text.Replace(".00", ""));
+            }
+        }
+
         // J17-27 Record usage status, J17-28 User activity log: opened from their menu entries in a signed-in program.
         // The sale, made two minutes ago, is saved again now (the edit keeps the time the bill carries); the login is
         // the session's own.

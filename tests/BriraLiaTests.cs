@@ -190,7 +190,7 @@ namespace Tests
             ArbConnection con = ProgramSession.Con;
             string acc = ArbDBGlobal.newGuid(), mat = ArbDBGlobal.newGuid();
             Assert.True(con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + acc
-                + "', 9901, '1103901', N'Recon Cust', N'Recon Cust', 'A0000000-0000-0000-0000-000000000103', 1)"));
+                + "', 9901, '1103901', N'Recon Cust', N'Recon Cust', '" + ArbPluginSetting.parentCustomerDef + "', 1)"));
             Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
                 + "', 902, '902', N'Recon Mat', N'Recon Mat', 'D1000000-0000-0000-0000-000000000001')"));
             con.transactionBegin();

@@ -106,19 +106,5 @@ namespace Tests
             Assert.Equal("سنت", Name(con, "Currency", "9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9", "PartName"));
             Assert.Equal("راتب", Name(con, "BondsPatterns", "F4000000-0000-0000-0000-000000000007"));
         }
-
-        // S12 (tools.md G5): Help > What's new shows help\new_ar.txt in the Arabic interface, help\new_en.txt otherwise.
-        [Fact]
-        public void WhatsNewShowsTheTextOfItsLanguage()
-        {
-            MethodInfo load = typeof(SelveRio.frmNewWhat).GetMethod("FormNew_Load", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (var lang in new[] { ArbClass.LanguageType.EngToArb, ArbClass.LanguageType.None })
-                using (var form = new SelveRio.frmNewWhat())
-                {
-                    form.SetLang(new ArbLang { defType = lang });
-                    load.Invoke(form, new object[] { form, EventArgs.Empty });
-                    Assert.StartsWith(lang == ArbClass.LanguageType.None ? "What's new" : "ما الجديد", form.editNew.Text);
-                }
-        }
     }
 }

@@ -83,24 +83,59 @@ namespace Tests
             Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
         }
 
-        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost.
+        /// <summary>
+        /// A run of form "Cake recipe" (standard cost 7 a form, 2 of flour a form) made 3 times; its raw-materials bill
+        /// (goods issued) took 8 of flour at 3, 24 in all.
+        /// </summary>
+        static void CakeRun(ArbConnection con)
+        {
+            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid(), flour = ProgramDb.Material(con, "RAW1", "Flour");
+            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
+            con.execute("insert into ManufactFormItems (GUID, Number, ParentGUID, Type, MaterialGUID, Qty, Factor) values (newid(), 1, '" + recipe + "', 0, '" + flour + "', 2, 1)");
+            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 24)");
+            con.execute("insert into BillItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price) values (newid(), 1, '" + bill + "', '" + flour + "', 8, 3)");
+            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
+                + recipe + "', 3, getdate(), '" + bill + "')");
+        }
+
+        static List<string> Report(System.Windows.Forms.Form report, params string[] columns)
+        {
+            JobStep.Show(report);
+            List<string> rows = JobStep.Rows(JobStep.Preview(report), columns);
+            report.Close();
+            // Numbers as the user reads them, without the grid's decimals.
+            return rows.ConvertAll(r => string.Join("|", System.Array.ConvertAll(r.Split('|'), c => { double d; return double.TryParse(c, out d) ? d.ToString() : c; })));
+        }
+
+        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost and the
+        // deviation from the form's standard cost.
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
         {
             ArbConnection con = ProgramDb.Open();
-            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid();
-            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
-            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 21)");
-            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
-                + recipe + "', 3, getdate(), '" + bill + "')");
+            CakeRun(con);
+            Assert.Equal(new[] { "1|Cake recipe|3|8|24|3" },
+                Report(new frmManufacturingActivities(), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
+        }
 
-            var report = JobStep.Show(new frmManufacturingActivities());
-            List<string> rows = JobStep.Rows(JobStep.Preview(report), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation");
-            report.Close();
+        // 014-6 (hr.md): Bills deviation compares the standard cost of the operation with its raw-materials bill.
+        [Fact]
+        public void BillsDeviationComparesStandardAndActualCost()
+        {
+            ArbConnection con = ProgramDb.Open();
+            CakeRun(con);
+            Assert.Equal(new[] { "1|Cake recipe|21|24|3" },
+                Report(new frmManufactureBillsDeviation(), "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
+        }
 
-            Assert.Single(rows);
-            Assert.StartsWith("1|Cake recipe|3|7", rows[0]);
-            Assert.Contains("|21", rows[0]);
+        // 014-7 (hr.md): Materials deviation compares each raw material's standard quantity with the bill's.
+        [Fact]
+        public void MaterialsDeviationComparesStandardAndActualQuantity()
+        {
+            ArbConnection con = ProgramDb.Open();
+            CakeRun(con);
+            Assert.Equal(new[] { "3|Cake recipe|Flour|6|8|2" },
+                Report(new frmManufactureMaterialsDeviation(), "CountForms", "FormName", "MaterialName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
     }
 }

@@ -20,9 +20,6 @@ namespace Tests
     /// </summary>
     public class DemoAccTests
     {
-        const string CashCustomer = "CC000000-0000-0000-0000-000000000001";
-        const string Bank = "35FEBB40-3C8C-4128-B25F-57DA55DB125A";
-
         // D3 (tools.md): the second-stage QR records read back; a payload not led by tag 01 is refused.
         [Fact]
         public void InvoiceQrRecordsReadBackAndForeignInputIsRefused()
@@ -55,10 +52,10 @@ namespace Tests
         [Fact]
         public void HelloWorldExecuteWritesADemoRow()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             new PluginManager();
-            var form = JobStep.Show(new frmHelloWorld());
-            JobStep.Click(form, "butExecute");
+            var form = PluginDb.Show(new frmHelloWorld());
+            PluginDb.Click(form, "butExecute");
             form.Close();
 
             Assert.Equal("Test1", con.getValueStr("Demo", "LatinName", "Number = 1"));
@@ -69,12 +66,12 @@ namespace Tests
         [Fact]
         public void TestCardAddsItsRow()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             new PluginManager();
-            var card = JobStep.Show(new frmCardTest());
-            ProgramDb.Get<Control>(card, "editName").Text = "Card one";
-            ProgramDb.Get<Control>(card, "editCode").Text = "C1";
-            List<string> boxes = JobStep.Click(card, "buttonAdd");
+            var card = PluginDb.Show(new frmCardTest());
+            PluginDb.Get<Control>(card, "editName").Text = "Card one";
+            PluginDb.Get<Control>(card, "editCode").Text = "C1";
+            List<string> boxes = PluginDb.Click(card, "buttonAdd");
             card.Close();
 
             Assert.Empty(boxes.Where(b => b.Contains("rror")));
@@ -86,20 +83,20 @@ namespace Tests
         [Fact]
         public void TestReportPreviewsTheBillLines()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             new PluginManager();
-            string tea = ProgramDb.Material(con, "T1", "Tea");
+            string tea = PluginDb.Material(con, "T1", "Tea");
             string bill = ArbDBGlobal.newGuid();
             con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, UserGUID) values ('" + bill + "', 1, '"
-                + ProgramDb.Sales + "', getdate(), '" + ArbDBGlobal.userGUID + "')");
+                + PluginDb.Sales + "', getdate(), '" + ArbDBGlobal.userGUID + "')");
             con.execute("insert into BillItems (GUID, ParentGUID, MaterialGUID, Qty) values (newid(), '" + bill + "', '" + tea + "', 3)");
 
-            var report = JobStep.Show(new frmTestReport());
-            DataGridView grid = JobStep.Preview(report);
+            var report = PluginDb.Show(new frmTestReport());
+            DataGridView grid = PluginDb.Preview(report);
             string layout = Application.OpenForms.OfType<ArbPluginFormPreview>().Last().PrinterFileName;
             report.Close();
 
-            Assert.Equal(new[] { "1|Main Group|Tea|3" }, JobStep.Rows(grid, "Number", "GroupName", "MatName", "MatQty"));
+            Assert.Equal(new[] { "1|Main Group|Tea|3" }, PluginDb.Rows(grid, "Number", "GroupName", "MatName", "MatQty"));
             Assert.EndsWith("TestReport.rpg", layout);
             Assert.True(System.IO.File.Exists(layout));
         }
@@ -109,19 +106,19 @@ namespace Tests
         [Fact]
         public void QrEncoderEncodesTheInvoiceAndDecodesItBack()
         {
-            ProgramDb.Open();
-            var form = JobStep.Show(new frmQrEncoder());
+            PluginDb.Open();
+            var form = PluginDb.Show(new frmQrEncoder());
             form.editSeller.Text = "Harness Trading";
-            ProgramDb.Get<Control>(form, "editVATNumber").Text = "300000000000003";
-            ProgramDb.Get<Control>(form, "editTime").Text = "2026-12-13T10:00:00Z";
-            ProgramDb.Get<Control>(form, "editTotal").Text = "230.00";
-            ProgramDb.Get<Control>(form, "editVAT").Text = "30.00";
-            JobStep.Click(form, "butToHex");
+            PluginDb.Get<Control>(form, "editVATNumber").Text = "300000000000003";
+            PluginDb.Get<Control>(form, "editTime").Text = "2026-12-13T10:00:00Z";
+            PluginDb.Get<Control>(form, "editTotal").Text = "230.00";
+            PluginDb.Get<Control>(form, "editVAT").Text = "30.00";
+            PluginDb.Click(form, "butToHex");
             string base64 = form.editBase64.Text;
-            Assert.NotNull(ProgramDb.Get<PictureBox>(form, "pictureQR").Image);
+            Assert.NotNull(PluginDb.Get<PictureBox>(form, "pictureQR").Image);
 
             form.editSeller.Text = "";
-            JobStep.Click(form, "butToStr");
+            PluginDb.Click(form, "butToStr");
             form.Close();
 
             Assert.Equal("010f" + "Harness Trading".Aggregate("", (h, c) => h + ((int)c).ToString("x2")),
@@ -133,33 +130,33 @@ namespace Tests
         [Fact]
         public void ReservationNeedsATableAndIsSaved()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             string table = ArbDBGlobal.newGuid();
             con.execute("insert into Tables (GUID, Number, Code, Name, LatinName) values ('" + table + "', 1, '1', N'Table 1', N'Table 1')");
-            var form = JobStep.Show(new frmReservations());
-            ProgramDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = CashCustomer;
-            ProgramDb.Get<Control>(form, "editAmount").Text = "25";
-            Assert.Equal(new[] { "Please make sure the table" }, JobStep.Click(form, "butAdd"));
+            var form = PluginDb.Show(new frmReservations());
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<Control>(form, "editAmount").Text = "25";
+            Assert.Equal(new[] { "Please make sure the table" }, PluginDb.Click(form, "butAdd"));
             form.editTables.GuidValue = table;
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "butAdd"));
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "butAdd"));
             form.Close();
 
-            Assert.Equal(25, con.getValueDouble("Reservations", "Amount", "TableGUID = '" + table + "' and CustomerGUID = '" + CashCustomer + "'", 0));
+            Assert.Equal(25, con.getValueDouble("Reservations", "Amount", "TableGUID = '" + table + "' and CustomerGUID = '" + PluginDb.CashCustomer + "'", 0));
         }
 
         // D10 (tools.md): Model POS: a POS bill of the POS pattern with its line, then the POS screen opens.
         [Fact]
         public void ModelPosWritesThePosBill()
         {
-            ArbConnection con = ProgramDb.Open();
-            string tea = ProgramDb.Material(con, "T1", "Tea");
-            var form = JobStep.Show(new frmPos());
-            ProgramDb.Get<PosPatternsEdit>(form, "editPatterns").GuidValue = "F5000000-0000-0000-0000-000000000001";
-            ProgramDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = CashCustomer;
-            ProgramDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = tea;
-            ProgramDb.Get<Control>(form, "editQty").Text = "2";
-            ProgramDb.Get<Control>(form, "editPrice").Text = "10";
-            JobStep.Click(form, "butAdd");
+            ArbConnection con = PluginDb.Open();
+            string tea = PluginDb.Material(con, "T1", "Tea");
+            var form = PluginDb.Show(new frmPos());
+            PluginDb.Get<PosPatternsEdit>(form, "editPatterns").GuidValue = "F5000000-0000-0000-0000-000000000001";
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = tea;
+            PluginDb.Get<Control>(form, "editQty").Text = "2";
+            PluginDb.Get<Control>(form, "editPrice").Text = "10";
+            PluginDb.Click(form, "butAdd");
             form.Close();
 
             Assert.Equal(1, con.getCount("Pos", "PosPatternsGUID = 'F5000000-0000-0000-0000-000000000001'"));
@@ -171,49 +168,49 @@ namespace Tests
         [Fact]
         public void ModelBillWritesTheBillAndItsEntry()
         {
-            ArbConnection con = ProgramDb.Open();
-            string sugar = ProgramDb.Material(con, "S1", "Sugar");
-            var form = JobStep.Show(new frmBills());
-            ProgramDb.Get<BillsPatternsEdit>(form, "editPatterns").GuidValue = ProgramDb.Sales;
-            ProgramDb.Get<StoresEdit>(form, "editStores").GuidValue = "D0000000-0000-0000-0000-000000000001";
-            ProgramDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = CashCustomer;
-            ProgramDb.Get<AccountsEdit>(form, "editAccounts").GuidValue = ProgramDb.Cash;
-            ProgramDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = sugar;
-            ProgramDb.Get<Control>(form, "editQty").Text = "3";
-            ProgramDb.Get<Control>(form, "editPrice").Text = "7";
-            JobStep.Click(form, "butAdd");
+            ArbConnection con = PluginDb.Open();
+            string sugar = PluginDb.Material(con, "S1", "Sugar");
+            var form = PluginDb.Show(new frmBills());
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatterns").GuidValue = PluginDb.Sales;
+            PluginDb.Get<StoresEdit>(form, "editStores").GuidValue = "D0000000-0000-0000-0000-000000000001";
+            PluginDb.Get<CustomersEdit>(form, "editCustomers").GuidValue = PluginDb.CashCustomer;
+            PluginDb.Get<AccountsEdit>(form, "editAccounts").GuidValue = PluginDb.Furniture;
+            PluginDb.Get<MaterialsEdit>(form, "editMaterials").GuidValue = sugar;
+            PluginDb.Get<Control>(form, "editQty").Text = "3";
+            PluginDb.Get<Control>(form, "editPrice").Text = "7";
+            PluginDb.Click(form, "butAdd");
             form.Close();
 
-            string entry = con.getValueGuid("Bills", "EntryGUID", "BillsPatternsGUID = '" + ProgramDb.Sales + "'");
+            string entry = con.getValueGuid("Bills", "EntryGUID", "BillsPatternsGUID = '" + PluginDb.Sales + "'");
             Assert.Equal(3, con.getValueDouble("BillItems", "Qty", "MaterialGUID = '" + sugar + "'", 0));
-            Assert.Equal(21, con.getValueDouble("EntryBondsItems", "Debit", "ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", 0));
+            Assert.Equal(21, con.getValueDouble("EntryBondsItems", "Debit", "ParentGUID = '" + entry + "' and AccountGUID = '" + PluginDb.Furniture + "'", 0));
         }
 
         // D12 (tools.md): Model Bonds: an entry of two balanced lines; no account is refused.
         [Fact]
         public void ModelBondWritesABalancedEntry()
         {
-            ArbConnection con = ProgramDb.Open();
-            var form = JobStep.Show(new frmBonds());
-            Assert.Equal(new[] { "Please make sure the account" }, JobStep.Click(form, "butAdd"));
-            ProgramDb.Get<AccountsEdit>(form, "editAccounts1").GuidValue = Bank;
-            ProgramDb.Get<AccountsEdit>(form, "editAccounts2").GuidValue = ProgramDb.Cash;
-            ProgramDb.Get<Control>(form, "editDebit").Text = "150";
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "butAdd"));
+            ArbConnection con = PluginDb.Open();
+            var form = PluginDb.Show(new frmBonds());
+            Assert.Equal(new[] { "Please make sure the account" }, PluginDb.Click(form, "butAdd"));
+            PluginDb.Get<AccountsEdit>(form, "editAccounts1").GuidValue = PluginDb.Buildings;
+            PluginDb.Get<AccountsEdit>(form, "editAccounts2").GuidValue = PluginDb.Furniture;
+            PluginDb.Get<Control>(form, "editDebit").Text = "150";
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "butAdd"));
             form.Close();
 
-            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Debit", "AccountGUID = '" + Bank + "'", 0));
-            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Credit", "AccountGUID = '" + ProgramDb.Cash + "'", 0));
+            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Debit", "AccountGUID = '" + PluginDb.Buildings + "'", 0));
+            Assert.Equal(150, con.getValueDouble("EntryBondsItems", "Credit", "AccountGUID = '" + PluginDb.Furniture + "'", 0));
         }
 
         // D14 (tools.md): Test > Message shows "Hello world" twice (plain and through the window's language).
         [Fact]
         public void MessageShowsHelloWorldTwice()
         {
-            ProgramDb.Open();
+            PluginDb.Open();
             var plugin = new PluginManager();
             MethodInfo click = typeof(PluginManager).GetMethod("menuMessage_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-            List<string> boxes = JobStep.Answer(() => click.Invoke(plugin, new object[] { null, EventArgs.Empty,
+            List<string> boxes = PluginDb.Answer(() => click.Invoke(plugin, new object[] { null, EventArgs.Empty,
                 new ArbPluginClass.MenuClick { parentForm = ArbGlobal.frmMain } }));
 
             Assert.Equal(new[] { "Hello world", "Hello world" }, boxes);
@@ -223,38 +220,94 @@ namespace Tests
         [Fact]
         public void LcdDrawsTheMessage()
         {
-            ProgramDb.Open();
-            var form = JobStep.Show(new frmLCD());
-            ProgramDb.Get<Control>(form, "editMessage").Text = "HARNESS LCD";
-            JobStep.Click(form, "butOK");
-            Timer timer = ProgramDb.Get<Timer>(form, "timerLCD");
+            PluginDb.Open();
+            var form = PluginDb.Show(new frmLCD());
+            PluginDb.Get<Control>(form, "editMessage").Text = "HARNESS LCD";
+            PluginDb.Click(form, "butOK");
+            Timer timer = PluginDb.Get<Timer>(form, "timerLCD");
             Assert.True(timer.Enabled);
-            for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && ProgramDb.Get<PictureBox>(form, "pictureLCD").Image == null; )
+            for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && PluginDb.Get<PictureBox>(form, "pictureLCD").Image == null; )
                 Application.DoEvents();
-            Assert.NotNull(ProgramDb.Get<PictureBox>(form, "pictureLCD").Image);
+            Assert.NotNull(PluginDb.Get<PictureBox>(form, "pictureLCD").Image);
             form.Close();
         }
     }
 
     /// <summary>
-    /// Runs a step of a job on a window of ProgramDb's program: the message boxes the step opens get "Yes" (or their
-    /// first button) and are returned; a window the job opens as a dialog (the saved bill, the POS screen) is closed
-    /// as the user would.
+    /// A new database made from the shipped scripts (as the new-database screen runs them), opened as the program's
+    /// main database with the administrator logged in, as frmMain leaves the globals after a login; plug-in forms
+    /// then open their own connections to it. Message boxes are answered as a user would.
     /// </summary>
-    public static class JobStep
+    public static class PluginDb
     {
+        public const string Sales = "F1000000-0000-0000-0000-000000000002";
+        public const string CashCustomer = "CC000000-0000-0000-0000-000000000001";
+        public const string Buildings = "4EAF07CD-116E-5F6B-ACEF-FE5EEE292D73";
+        public const string Furniture = "A598D12C-57B3-5F6D-9D87-B11BA12A70B2";
+        private static frmMain main;
+
+        public static ArbConnection Open()
+        {
+            if (main == null)
+                main = new frmMain();
+            ArbGlobal.frmMain = main;
+            ArbGlobal.stateApp.isRunApp = true;
+            string scripts = ArbFiles.PathScripts;
+            var con = SqlServerStandInTests.NewDatabase();
+            foreach (string f in new[] { "tables_mssql.sql", "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql", "procedure.ini" })
+                Assert.True(con.executeFile(scripts + f));
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            ArbGlobal.lang = new ArbLang();
+            ArbDBGlobal.databaseMain = con.Database;
+            ArbDBGlobal.databaseMain.Open();
+            ArbDBGlobal.conMain = con;
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
+            ArbGlobal.infoDB.CurrencyDefGUID = con.getValueGuid("Currency", "GUID", "IsDef = 1");
+            ArbDBUser.setGuidValue(con, con.getValueGuid("Users", "GUID", "Name = 'Admin'"), null);
+            ArbDBUser.isAdmin = true;
+            return con;
+        }
+
+        public static string Material(ArbConnection con, string code, string name)
+        {
+            string guid = ArbDBGlobal.newGuid();
+            con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + guid + "', "
+                + (con.getCount("Materials", "") + 1) + ", '" + code + "', N'" + name + "', N'" + name + "', 'D1000000-0000-0000-0000-000000000001')");
+            return guid;
+        }
+
+        /// <summary>Shows the form; message boxes it opens meanwhile are answered and dropped.</summary>
         public static T Show<T>(T form) where T : Form
         {
-            Answer(() => form.Show());
+            Answering(() => form.Show(), "Yes");
             return form;
         }
 
-        public static List<string> Click(Form form, string button)
+        public static T Get<T>(object o, string name)
         {
-            return Answer(() => ProgramDb.Get<Button>(form, button).PerformClick());
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
         }
 
+        /// <summary>Clicks a button of the form; the message boxes it opens meanwhile get the given answer and are returned.</summary>
+        public static List<string> Click(Form form, string button, string answer = "Yes")
+        {
+            return Answering(() => Get<Button>(form, button).PerformClick(), answer);
+        }
+
+        /// <summary>Runs the action; the message boxes it opens get "Yes" (or the first button) and are returned.</summary>
         public static List<string> Answer(Action action)
+        {
+            return Answering(action, "Yes");
+        }
+
+        private static List<string> Answering(Action action, string answer)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -265,12 +318,13 @@ namespace Tests
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     seen.Add(text == null ? box.Text : (string)text.GetValue(box));
                     List<Button> buttons = All(box).OfType<Button>().ToList();
-                    Button b = buttons.FirstOrDefault(x => x.Text.Replace("&", "") == "Yes") ?? buttons.FirstOrDefault();
+                    Button b = buttons.FirstOrDefault(x => x.Text.Replace("&", "") == answer) ?? buttons.FirstOrDefault();
                     if (b != null)
                         b.PerformClick();
                     else
                         box.Close();
                 }
+                // A window the job opens as a dialog (the saved bill, the POS screen) is closed as the user would.
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
                     dialog.Close();
             };

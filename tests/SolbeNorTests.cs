@@ -33,7 +33,7 @@ namespace Tests
         {
             con.execute("insert into ManufactureForm (GUID, Number) values ('" + OldForm + "', 1)");
             con.execute("insert into ManufactureOperation (GUID, Number) values ('" + OldOperation + "', 1)");
-            return JobStep.Show(new frmManufacturingSettings());
+            return PluginDb.Show(new frmManufacturingSettings());
         }
 
         // hr.md G6: Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
@@ -41,10 +41,10 @@ namespace Tests
         [Fact]
         public void ConvertToAssembleMakesTheOldOperationsAssembly()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.True(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonConvertManufactureAssemble"));
+            Assert.True(PluginDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonConvertManufactureAssemble"));
             form.Close();
 
             Assert.Equal("9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2", con.getValueGuid("AssembleOperation", "AssemblePatternsGUID", "GUID = '" + OldOperation + "'").ToUpper());
@@ -57,9 +57,9 @@ namespace Tests
         [Fact]
         public void UpgradeMakesTheOldRowsManufacturingFormsAndOperations()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonUpgrade"));
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonUpgrade"));
             form.Close();
 
             Assert.Equal(1, con.getCount("ManufactForms", "GUID = '" + OldForm + "'"));
@@ -72,12 +72,12 @@ namespace Tests
         [Fact]
         public void SettingsKeepTheDefaultPatterns()
         {
-            ArbConnection con = ProgramDb.Open();
-            var form = JobStep.Show(new frmManufacturingSettings());
-            Assert.False(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
-            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
-            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
-            JobStep.Click(form, "buttonOK");
+            ArbConnection con = PluginDb.Open();
+            var form = PluginDb.Show(new frmManufacturingSettings());
+            Assert.False(PluginDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
+            PluginDb.Click(form, "buttonOK");
 
             Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
             Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
@@ -89,7 +89,7 @@ namespace Tests
         /// </summary>
         static void CakeRun(ArbConnection con)
         {
-            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid(), flour = ProgramDb.Material(con, "RAW1", "Flour");
+            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid(), flour = PluginDb.Material(con, "RAW1", "Flour");
             con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
             con.execute("insert into ManufactFormItems (GUID, Number, ParentGUID, Type, MaterialGUID, Qty, Factor) values (newid(), 1, '" + recipe + "', 0, '" + flour + "', 2, 1)");
             con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 24)");
@@ -100,8 +100,8 @@ namespace Tests
 
         static List<string> Report(System.Windows.Forms.Form report, params string[] columns)
         {
-            JobStep.Show(report);
-            List<string> rows = JobStep.Rows(JobStep.Preview(report), columns);
+            PluginDb.Show(report);
+            List<string> rows = PluginDb.Rows(PluginDb.Preview(report), columns);
             report.Close();
             // Numbers as the user reads them, without the grid's decimals.
             return rows.ConvertAll(r => string.Join("|", System.Array.ConvertAll(r.Split('|'), c => { double d; return double.TryParse(c, out d) ? d.ToString() : c; })));
@@ -112,7 +112,7 @@ namespace Tests
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             CakeRun(con);
             Assert.Equal(new[] { "1|Cake recipe|3|8|24|3" },
                 Report(new frmManufacturingActivities(), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
@@ -122,7 +122,7 @@ namespace Tests
         [Fact]
         public void BillsDeviationComparesStandardAndActualCost()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             CakeRun(con);
             Assert.Equal(new[] { "1|Cake recipe|21|24|3" },
                 Report(new frmManufactureBillsDeviation(), "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
@@ -132,7 +132,7 @@ namespace Tests
         [Fact]
         public void MaterialsDeviationComparesStandardAndActualQuantity()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             CakeRun(con);
             Assert.Equal(new[] { "3|Cake recipe|Flour|6|8|2" },
                 Report(new frmManufactureMaterialsDeviation(), "CountForms", "FormName", "MaterialName", "QtyStandard", "QtyActual", "QtyDifference"));

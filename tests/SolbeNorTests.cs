@@ -33,7 +33,7 @@ namespace Tests
         {
             con.execute("insert into ManufactureForm (GUID, Number) values ('" + OldForm + "', 1)");
             con.execute("insert into ManufactureOperation (GUID, Number) values ('" + OldOperation + "', 1)");
-            return JobStep.Show(new frmManufacturingSettings());
+            return PluginDb.Show(new frmManufacturingSettings());
         }
 
         // hr.md G6: Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
@@ -41,10 +41,10 @@ namespace Tests
         [Fact]
         public void ConvertToAssembleMakesTheOldOperationsAssembly()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.True(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonConvertManufactureAssemble"));
+            Assert.True(PluginDb.Get<SolveRix.ArbButton>(form, "buttonConvertManufactureAssemble").Visible);
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonConvertManufactureAssemble"));
             form.Close();
 
             Assert.Equal("9DC8CE8C-9277-9CD9-B2DD-88FD4D813CF2", con.getValueGuid("AssembleOperation", "AssemblePatternsGUID", "GUID = '" + OldOperation + "'").ToUpper());
@@ -57,9 +57,9 @@ namespace Tests
         [Fact]
         public void UpgradeMakesTheOldRowsManufacturingFormsAndOperations()
         {
-            ArbConnection con = ProgramDb.Open();
+            ArbConnection con = PluginDb.Open();
             var form = SettingsWithOldRows(con);
-            Assert.Equal(new[] { "Added successfully" }, JobStep.Click(form, "buttonUpgrade"));
+            Assert.Equal(new[] { "Added successfully" }, PluginDb.Click(form, "buttonUpgrade"));
             form.Close();
 
             Assert.Equal(1, con.getCount("ManufactForms", "GUID = '" + OldForm + "'"));
@@ -72,35 +72,70 @@ namespace Tests
         [Fact]
         public void SettingsKeepTheDefaultPatterns()
         {
-            ArbConnection con = ProgramDb.Open();
-            var form = JobStep.Show(new frmManufacturingSettings());
-            Assert.False(ProgramDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
-            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
-            ProgramDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
-            JobStep.Click(form, "buttonOK");
+            ArbConnection con = PluginDb.Open();
+            var form = PluginDb.Show(new frmManufacturingSettings());
+            Assert.False(PluginDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
+            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
+            PluginDb.Click(form, "buttonOK");
 
             Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
             Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
         }
 
-        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost.
+        /// <summary>
+        /// A run of form "Cake recipe" (standard cost 7 a form, 2 of flour a form) made 3 times; its raw-materials bill
+        /// (goods issued) took 8 of flour at 3, 24 in all.
+        /// </summary>
+        static void CakeRun(ArbConnection con)
+        {
+            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid(), flour = PluginDb.Material(con, "RAW1", "Flour");
+            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
+            con.execute("insert into ManufactFormItems (GUID, Number, ParentGUID, Type, MaterialGUID, Qty, Factor) values (newid(), 1, '" + recipe + "', 0, '" + flour + "', 2, 1)");
+            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 24)");
+            con.execute("insert into BillItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price) values (newid(), 1, '" + bill + "', '" + flour + "', 8, 3)");
+            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
+                + recipe + "', 3, getdate(), '" + bill + "')");
+        }
+
+        static List<string> Report(System.Windows.Forms.Form report, params string[] columns)
+        {
+            PluginDb.Show(report);
+            List<string> rows = PluginDb.Rows(PluginDb.Preview(report), columns);
+            report.Close();
+            // Numbers as the user reads them, without the grid's decimals.
+            return rows.ConvertAll(r => string.Join("|", System.Array.ConvertAll(r.Split('|'), c => { double d; return double.TryParse(c, out d) ? d.ToString() : c; })));
+        }
+
+        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost and the
+        // deviation from the form's standard cost.
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
         {
-            ArbConnection con = ProgramDb.Open();
-            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid();
-            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
-            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 21)");
-            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
-                + recipe + "', 3, getdate(), '" + bill + "')");
+            ArbConnection con = PluginDb.Open();
+            CakeRun(con);
+            Assert.Equal(new[] { "1|Cake recipe|3|8|24|3" },
+                Report(new frmManufacturingActivities(), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
+        }
 
-            var report = JobStep.Show(new frmManufacturingActivities());
-            List<string> rows = JobStep.Rows(JobStep.Preview(report), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation");
-            report.Close();
+        // 014-6 (hr.md): Bills deviation compares the standard cost of the operation with its raw-materials bill.
+        [Fact]
+        public void BillsDeviationComparesStandardAndActualCost()
+        {
+            ArbConnection con = PluginDb.Open();
+            CakeRun(con);
+            Assert.Equal(new[] { "1|Cake recipe|21|24|3" },
+                Report(new frmManufactureBillsDeviation(), "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
+        }
 
-            Assert.Single(rows);
-            Assert.StartsWith("1|Cake recipe|3|7", rows[0]);
-            Assert.Contains("|21", rows[0]);
+        // 014-7 (hr.md): Materials deviation compares each raw material's standard quantity with the bill's.
+        [Fact]
+        public void MaterialsDeviationComparesStandardAndActualQuantity()
+        {
+            ArbConnection con = PluginDb.Open();
+            CakeRun(con);
+            Assert.Equal(new[] { "3|Cake recipe|Flour|6|8|2" },
+                Report(new frmManufactureMaterialsDeviation(), "CountForms", "FormName", "MaterialName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
     }
 }

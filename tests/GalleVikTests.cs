@@ -154,9 +154,6 @@ namespace Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
                 f.Close();
             Application.DoEvents();
-            if (boxTimer != null)
-                boxTimer.Dispose();
-            boxTimer = null;
             ArbGlobal.stateApp.isLogin = false;
             ArbGlobal.stateApp.isOpenDB = false;
             ArbGlobal.isEnableErrorMes = false;

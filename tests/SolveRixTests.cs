@@ -65,12 +65,12 @@ namespace Tests
             }
         }
 
-        // Calculator (libraries.md): the formula service keeps precedence and brackets, and names a dangling operator.
+        // Calculator (libraries.md; its keys and precedence are tested with the 019 form): the formula service works
+        // brackets first and names a dangling operator.
         [Fact]
-        public void CalculatorKeepsPrecedenceAndReportsABrokenFormula()
+        public void CalculatorWorksBracketsAndReportsABrokenFormula()
         {
             var calc = new MiderexCalculator();
-            Assert.Equal("80", calc.getResult("12+34*2"));
             Assert.Equal("2.5", calc.getResult("(7+3)/4"));
             Assert.StartsWith("Error", calc.getResult("2+"));
         }

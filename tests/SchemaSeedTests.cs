@@ -71,8 +71,7 @@ namespace Tests
         }
 
         // J17-21 Final accounts (reports.md G3): purchases 110, sales 62, stock left worth 75 at the last purchase price: profit 27.
-        [Fact]
-        public void ProfitAndLossCreditsTheClosingStock()
+        static ArbConnection ClosingStockCompany()
         {
             var con = Company("account_def.sql");
             string m1 = ArbDBGlobal.newGuid(), m2 = ArbDBGlobal.newGuid(), store = "D0000000-0000-0000-0000-000000000001";
@@ -85,19 +84,37 @@ namespace Tests
                 1, cust, custAcc, store, 0, 0, 0, 0, 0, 0, user, user, "", new[] { it(m1, 10, 5), it(m2, 20, 3) });
             new ArbPluginBills().createBill(null, con, ArbDBGlobal.newGuid(), "F1000000-0000-0000-0000-000000000002", Dt(), Dt(), "sale",
                 1, cust, custAcc, store, 0, 0, 0, 0, 0, 0, user, user, "", new[] { it(m1, 4, 8), it(m2, 5, 6) });
+            return con;
+        }
 
-            // As frmFinalAccounts type 2 sends it: price field 0 with the last purchase price, level 1.
-            var cur = con.rawQuery("EXECUTE proFinalAccounts '2000-01-01', '2100-01-01', '" + ArbPluginConst.accProfit + "', '"
+        /// <summary>The statement of a final account as frmFinalAccounts type 2 sends it (price field 0 with the last purchase
+        /// price, level 1): "debit name|amount" and "credit name|amount" of each row.</summary>
+        static string[] FinalAccount(ArbConnection con, string final)
+        {
+            var cur = con.rawQuery("EXECUTE proFinalAccounts '2000-01-01', '2100-01-01', '" + final + "', '"
                 + ArbPluginSetting.accEndPeriodInventory + "', '" + ArbPluginSetting.accLastTimeGoods + "', '" + Zero + "', 0, 2, '" + Zero + "', '"
                 + ArbGlobal.infoDB.CurrencyDefGUID + "', 0, 0, 0, 2, 0, 0, 1, 1, 'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
-            double profit = double.NaN, stock = double.NaN;
+            var rows = new System.Collections.Generic.List<string>();
             for (cur.moveToFirst(); !cur.isAfterLast(); cur.moveToNext())
-            {
-                if (cur.getStr("AccountName2") == "Net profit") profit = cur.getDouble("TotalDebit");
-                if (cur.getStr("AccountName1") == "End-period Inventory") stock = cur.getDouble("TotalCredit");
-            }
-            Assert.Equal(75, stock);
-            Assert.Equal(27, profit);
+                rows.Add("D " + cur.getStr("AccountName2") + "|" + cur.getDouble("TotalDebit") + " C " + cur.getStr("AccountName1") + "|" + cur.getDouble("TotalCredit"));
+            return rows.ToArray();
+        }
+
+        [Fact]
+        public void ProfitAndLossCreditsTheClosingStock()
+        {
+            var rows = FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit);
+            Assert.Contains(rows, r => r.Contains("C End-period Inventory|75"));
+            Assert.Contains(rows, r => r.StartsWith("D Net profit|27 "));
+        }
+
+        // J17-21 Budget (issue 27 item 1): the closing stock is an asset of 75 and profit and loss shows the profit of 27
+        // against the customer's 48, so the balance sheet balances.
+        [Fact]
+        public void BudgetShowsTheClosingStockAndTheProfit()
+        {
+            Assert.Equal(new[] { "D End-period Inventory|75 C Cash Customer|48", "D |0 C Profit and Loss|27", "D Total|75 C Total|75" },
+                FinalAccount(ClosingStockCompany(), ArbPluginConst.accBudget));
         }
 
         // Tools G1: a customer made with its own account (ArbPluginCustomers, as POS registration and sync do) gets an account
@@ -188,13 +205,54 @@ namespace Tests
             Assert.Equal(0, con.getCountE("BillsPatterns", "BillType = 1 and GUID not in (select GUID from dbo.funSourceReport (0, 1, 0, 0, 1, 0, N'E', N'E') where IsSales = 1)"));
         }
 
+        // J08 Printing stickers (008 FormBarcodePrinter, Print stickers): the sheet reads the material from viewMaterials under
+        // its own names, and the unit prices of the "none" and "last sale to customer" choices (P, P2..P5) from Materials.
+        [Fact]
+        public void StickerSheetFindsTheMaterialAndItsPrices()
+        {
+            var con = Company("account_def.sql");
+            string mat = ArbDBGlobal.newGuid();
+            con.execute("insert into Parts (GUID, Code, Name) values ('B1000000-0000-0000-0000-000000000001', '1', N'Kitchen')");
+            con.execute("insert into Materials (GUID, Number, Code, Name, GroupGUID, PartGUID, Barcode2) values ('" + mat + "', 1, '101', N'Mat One',"
+                + " 'D1000000-0000-0000-0000-000000000001', 'B1000000-0000-0000-0000-000000000001', '6290001')");
+            var tmp = con.rawQuery(" select * from viewMaterials\r\n where MaterialGUID = " + ArbDBConvert.quotedGuid(mat) + " order by MaterialCode ");
+            Assert.Equal("101|Mat One|Kitchen|6290001|0", tmp.getStr("MaterialCode") + "|" + tmp.getStr("MaterialName") + "|" + tmp.getStr("PartName")
+                + "|" + tmp.getStr("Barcode2") + "|" + tmp.getDouble(ArbPluginGlobal.getPriceField(0)));
+            Assert.NotEqual("", tmp.getStr("GroupName"));
+            foreach (string f in new[] { ArbPluginGlobal.getPriceField(0), ArbPluginGlobal.getPriceField(9) })
+                Assert.Equal(1, con.rawQuery(" select " + f + " as Price, " + f + "2 as Price2, " + f + "3 as Price3, " + f + "4 as Price4, " + f + "5 as Price5 "
+                    + " from Materials where GUID = " + ArbDBConvert.quotedGuid(mat) + " ").getCountRow());
+        }
+
+        // G8 / issue 27 item 4: the Receipt Voucher of a new database's menu, saved, gives a posted entry (the ledger's
+        // default filter shows it).
+        [Fact]
+        public void SeededVoucherGivesAPostedEntry()
+        {
+            ArbConnection con = ProgramDb.Open();
+            try
+            {
+                var voucher = ProgramDb.Show(new GalleVik.frmSmartBonds { patternsGUID = "F4000000-0000-0000-0000-000000000001" });
+                voucher.editAmount.Text = "40";
+                ProgramDb.Get<AccountsEdit>(voucher, "editAccFace").GuidValue = "A0000000-0000-0000-0000-000000000108";
+                ProgramDb.Click(voucher, "butSave");
+                voucher.Close();
+                Assert.Equal(1, con.getCount("EntryBonds", "IsPosted = 1 and GUID in (select EntryGUID from Bonds where Total = 40)"));
+            }
+            finally { ProgramDb.Close(); }
+        }
+
         // Update of an older database: update_mssql.sql adds the columns and views to a database made without them.
         [Fact]
         public void UpdateScriptBringsAnOlderDatabaseUpToDate()
         {
             var con = SqlServerStandInTests.NewDatabase();
-            foreach (string t in new[] { "TransferOperation", "Parts", "BondsPatterns", "SubscriptionSystem", "Materials" })
+            foreach (string t in new[] { "TransferOperation", "Parts", "BondsPatterns", "SubscriptionSystem" })
                 con.execute("create table " + t + " (GUID uniqueidentifier primary key, Number int)");
+            con.execute("create table Materials (GUID uniqueidentifier primary key, Number int, Code nvarchar(250), Name nvarchar(250), GroupGUID uniqueidentifier, PartGUID uniqueidentifier)");
+            con.execute("create table Groups (GUID uniqueidentifier primary key, Code nvarchar(250), Name nvarchar(250), LatinName nvarchar(250))");
+            con.execute("alter table Parts add Name nvarchar(250)");
+            con.execute("create view viewMaterials as select * from Materials");
             con.execute("create table RoleSystem (GUID uniqueidentifier primary key, Number int, State int)");
             foreach (string t in new[] { "Tables", "Showrooms", "Hosts", "Pos", "Customers", "Addy" })
                 con.execute("create table " + t + " (GUID uniqueidentifier primary key, Number int, Name nvarchar(250), LatinName nvarchar(250), ShowroomGUID uniqueidentifier,"
@@ -207,7 +265,8 @@ namespace Tests
             Assert.True(con.execute("select DateTime from TransferOperation"));
             Assert.True(con.execute("select Type, ClientIP, BranchGUID, IsOrderScreen, IsMaster, IsWithoutPrint from Parts"));
             Assert.True(con.execute("select IsFieldAccount, PrintInfo from BondsPatterns"));
-            Assert.True(con.execute("select PriceNull from Materials"));
+            Assert.True(con.execute("select PriceNull, PriceNull5, LastCustom, LastCustom5 from Materials"));
+            Assert.True(con.execute("select MaterialGUID, MaterialCode, MaterialName, GroupName, PartName from viewMaterials"));
             Assert.True(con.execute("select PosGUID, Color, Price, Time from viewTableMap"));
             Assert.True(con.execute("select Region, Region2, Branch2GUID from viewCallCentre"));
             Assert.True(con.execute("select Number, GUID, Code, Name, Time, Color from viewRoleSystem"));

@@ -3,8 +3,9 @@
 -- side of its balance (debit beside credit) with its sub-accounts detailed by level (Debit1-5 / Credit1-5, down to
 -- @Level, with @IsViewAccDetails), the net of the final accounts under it as one row each, the stock left at the end
 -- (priced by the chosen price field, as in the inventory reports) credited when the end-period inventory account is
--- tied to it, then the net profit / loss (gross for the trading account, type 3) balancing row and the totals; also the
--- flat columns AccCode, AccName, Debit, Credit. @Rate (the currency value typed in the form, else the currency's)
+-- tied to it (when it is tied to a final account under it, credited in that one's net, and shown as an asset in the
+-- top final account, the budget), then the net profit / loss (gross for the trading account, type 3) balancing row and
+-- the totals; also the flat columns AccCode, AccName, Debit, Credit. @Rate (the currency value typed in the form, else the currency's)
 -- converts the amounts. @IsEmptyAccounts keeps accounts without movement; @IsNegativeBalance shows a detail account
 -- whose balance is against its top account's side as a negative amount instead of leaving it out.
 if exists (select * from sysobjects where id = object_id('proFinalAccounts')) drop procedure proFinalAccounts
@@ -41,6 +42,7 @@ BEGIN
   DECLARE @ZeroGUID uniqueidentifier
   DECLARE @Stock float
   DECLARE @Diff float
+  DECLARE @StockFinal uniqueidentifier
   SET @ZeroGUID = '00000000-0000-0000-0000-000000000000'
   SET @Rate = @CurrencyVal
   IF ISNULL(@Rate, 0) = 0 SELECT @Rate = CurrencyVal FROM Currency WHERE GUID = @CurrencyGUID
@@ -56,9 +58,10 @@ BEGIN
   GROUP BY t.RootGUID;
   WITH fin AS (SELECT GUID, GUID AS TopGUID FROM Accounts WHERE Type = 2 AND FinalGUID = @FinalGUID AND GUID <> @FinalGUID
     UNION ALL SELECT a.GUID, f.TopGUID FROM Accounts a INNER JOIN fin f ON a.FinalGUID = f.GUID WHERE a.Type = 2)
+  SELECT GUID, TopGUID INTO #Fin FROM fin
   SELECT f.TopGUID AS AccountGUID, SUM(b.Balance) AS Balance
   INTO #SubFinal
-  FROM fin f INNER JOIN Accounts a ON a.FinalGUID IN (f.GUID) AND a.Type <> 2 INNER JOIN #Bal b ON b.AccountGUID = a.GUID
+  FROM #Fin f INNER JOIN Accounts a ON a.FinalGUID IN (f.GUID) AND a.Type <> 2 INNER JOIN #Bal b ON b.AccountGUID = a.GUID
   WHERE NOT EXISTS (SELECT * FROM Accounts p WHERE p.GUID = a.ParentGUID AND p.FinalGUID = a.FinalGUID)
   GROUP BY f.TopGUID;
   WITH lvl AS (SELECT a.GUID, a.GUID AS TopGUID, 1 AS Lvl FROM Accounts a
@@ -72,7 +75,8 @@ BEGIN
   INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance)
   SELECT AccountGUID, AccountGUID, 1, Balance, 1, Balance FROM #SubFinal
   SET @Stock = 0
-  IF EXISTS (SELECT * FROM Accounts WHERE GUID = @AccEndPeriodInventory AND FinalGUID = @FinalGUID)
+  SELECT @StockFinal = f.TopGUID FROM #Fin f INNER JOIN Accounts a ON a.FinalGUID = f.GUID WHERE a.GUID = @AccEndPeriodInventory
+  IF EXISTS (SELECT * FROM Accounts WHERE GUID = @AccEndPeriodInventory AND FinalGUID = @FinalGUID) OR @StockFinal IS NOT NULL
   BEGIN
     SELECT @Stock = ISNULL(SUM(x.Qty * CASE @TypePrice WHEN 1 THEN m.Wholesale WHEN 2 THEN m.WholesaleHalf WHEN 3 THEN m.Distributor WHEN 4 THEN m.Export
         WHEN 5 THEN m.Mafraq WHEN 6 THEN m.Consumer WHEN 7 THEN m.Offer WHEN 8 THEN m.Last
@@ -85,7 +89,14 @@ BEGIN
       WHERE bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date <= @DateEnd AND (@StoreGUID = @ZeroGUID OR bi.StoreGUID = @StoreGUID)
       GROUP BY bi.MaterialGUID) x
       INNER JOIN Materials m ON m.GUID = x.MaterialGUID
-    INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance) VALUES (@AccEndPeriodInventory, @AccEndPeriodInventory, 1, -@Stock, 1, -@Stock)
+    IF @StockFinal IS NULL
+      INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance) VALUES (@AccEndPeriodInventory, @AccEndPeriodInventory, 1, -@Stock, 1, -@Stock)
+    ELSE
+    BEGIN
+      UPDATE #Rows SET Balance = Balance - @Stock, TopBalance = TopBalance - @Stock WHERE AccountGUID = @StockFinal
+      IF EXISTS (SELECT * FROM Accounts WHERE GUID = @FinalGUID AND FinalGUID = @ZeroGUID)
+        INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance) VALUES (@AccEndPeriodInventory, @AccEndPeriodInventory, 1, @Stock, 1, @Stock)
+    END
   END
   DELETE FROM #Rows WHERE (@IsEmptyAccounts = 0 AND Moves = 0) OR (Lvl > 1 AND @IsNegativeBalance = 0 AND Balance * TopBalance < 0)
   SELECT CASE WHEN r.TopBalance >= 0 THEN 1 ELSE 2 END AS Side, r.Lvl, ABS(r.TopBalance) AS TopAmount, CASE WHEN r.TopBalance >= 0 THEN r.Balance ELSE -r.Balance END AS Amount,
@@ -126,6 +137,7 @@ BEGIN
   DROP TABLE #Side
   DROP TABLE #Rows
   DROP TABLE #SubFinal
+  DROP TABLE #Fin
   DROP TABLE #Bal
 END
 GO

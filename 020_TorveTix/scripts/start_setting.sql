@@ -120,6 +120,9 @@ UNION ALL SELECT 'F4000000-0000-0000-0000-000000000009', 9, '9', N'Advance', N'A
 UNION ALL SELECT 'F4000000-0000-0000-0000-000000000010', 10, '10', N'Discount', N'Discount', 3, 4, 10, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
 UNION ALL SELECT 'F4000000-0000-0000-0000-000000000011', 11, '11', N'Employees Fund Movement', N'Employees Fund Movement', 5, 0, 11, 1, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'
 GO
+-- Their entries are posted as the vouchers are saved, as the patterns card gives a new pattern.
+UPDATE BondsPatterns SET IsAutoPostingAccounts = 1
+GO
 -- Point of sale: sells with the Sales pattern and returns with Sales Returns, to the cash customer of customer_def.sql.
 INSERT INTO PosPatterns (GUID, Number, Code, Name, LatinName, Type, TypeMerge, Ord, BillsPatternsGUID, PosReturnGUID, StoreGUID,
   DefCustGUID, DefCurrencyGUID, BranchGUID, IsShowOrder, DefPrice0)

@@ -1210,6 +1210,12 @@ CREATE TABLE [Materials] (
   [Last4] float DEFAULT 0,
   [Last5] float DEFAULT 0,
   [LastCurrencyVal] float DEFAULT 0,
+  -- Always 0: the last-sale-to-customer price list of the price boxes, for screens with no customer (stickers).
+  [LastCustom] float DEFAULT 0,
+  [LastCustom2] float DEFAULT 0,
+  [LastCustom3] float DEFAULT 0,
+  [LastCustom4] float DEFAULT 0,
+  [LastCustom5] float DEFAULT 0,
   [Mafraq] float DEFAULT 0,
   [Mafraq2] float DEFAULT 0,
   [Mafraq3] float DEFAULT 0,
@@ -1228,8 +1234,13 @@ CREATE TABLE [Materials] (
   [PartGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [PointGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
   [PriceGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
-  -- Always 0: the price the material search list shows for bills whose pattern has no price field.
+  -- Always 0: the price the material search list shows for bills whose pattern has no price field (2-5: the other units,
+  -- as the sticker screen reads them for "none").
   [PriceNull] float DEFAULT 0,
+  [PriceNull2] float DEFAULT 0,
+  [PriceNull3] float DEFAULT 0,
+  [PriceNull4] float DEFAULT 0,
+  [PriceNull5] float DEFAULT 0,
   [Qty] float DEFAULT 0,
   [QtyPos] float DEFAULT 0,
   [SecurityID] int DEFAULT 0,
@@ -2593,8 +2604,9 @@ FROM BillsPatterns p
   LEFT JOIN Accounts a14 ON a14.GUID = p.DefBonusContraAccGUID
 GO
 CREATE VIEW [viewMaterials] AS
-SELECT m.*, m.GUID AS MaterialGUID, ISNULL(g.Name, '') AS GroupName, ISNULL(g.LatinName, '') AS GroupLatinName, ISNULL(g.Code, '') AS GroupCode
-FROM Materials m LEFT JOIN Groups g ON g.GUID = m.GroupGUID
+SELECT m.*, m.GUID AS MaterialGUID, m.Code AS MaterialCode, m.Name AS MaterialName,
+  ISNULL(g.Name, '') AS GroupName, ISNULL(g.LatinName, '') AS GroupLatinName, ISNULL(g.Code, '') AS GroupCode, ISNULL(p.Name, '') AS PartName
+FROM Materials m LEFT JOIN Groups g ON g.GUID = m.GroupGUID LEFT JOIN Parts p ON p.GUID = m.PartGUID
 GO
 CREATE VIEW [viewPropertyItems] AS
 SELECT pi.*, ISNULL(p.Name, '') AS PropertyName FROM PropertyItems pi LEFT JOIN Property p ON p.GUID = pi.ParentGUID

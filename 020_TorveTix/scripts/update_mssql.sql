@@ -30,6 +30,24 @@ IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('RoleSystem') AND n
 GO
 IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull') ALTER TABLE [Materials] ADD [PriceNull] float DEFAULT 0
 GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull2') ALTER TABLE [Materials] ADD [PriceNull2] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull3') ALTER TABLE [Materials] ADD [PriceNull3] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull4') ALTER TABLE [Materials] ADD [PriceNull4] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'PriceNull5') ALTER TABLE [Materials] ADD [PriceNull5] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'LastCustom') ALTER TABLE [Materials] ADD [LastCustom] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'LastCustom2') ALTER TABLE [Materials] ADD [LastCustom2] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'LastCustom3') ALTER TABLE [Materials] ADD [LastCustom3] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'LastCustom4') ALTER TABLE [Materials] ADD [LastCustom4] float DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('Materials') AND name = 'LastCustom5') ALTER TABLE [Materials] ADD [LastCustom5] float DEFAULT 0
+GO
 ALTER VIEW [viewTableMap] AS
 -- Each table with its open bill (StateBill below 2): the bill and its pattern (zero GUIDs for a free table), its net total
 -- and time, and a colour (RGB) for a busy table: red while open, yellow once printed.
@@ -55,4 +73,10 @@ SELECT p.Number, p.GUID, CAST(p.Number AS nvarchar(250)) AS Code, p.Number AS Or
   ISNULL(r.DateTime, p.DateTime) AS Time, r.DateTime, ISNULL(r.State, -1) AS State, CASE WHEN r.GUID IS NOT NULL THEN 8454016 END AS Color
 FROM Pos p LEFT JOIN Customers cu ON cu.GUID = p.CustomerGUID LEFT JOIN RoleSystem r ON r.GUID = p.GUID
 WHERE p.IsRecycleBin = 0 AND DATEDIFF(day, p.Date, getdate()) = 0
+GO
+ALTER VIEW [viewMaterials] AS
+-- Each material with its code, name, group and part under the names the sticker sheet reads.
+SELECT m.*, m.GUID AS MaterialGUID, m.Code AS MaterialCode, m.Name AS MaterialName,
+  ISNULL(g.Name, '') AS GroupName, ISNULL(g.LatinName, '') AS GroupLatinName, ISNULL(g.Code, '') AS GroupCode, ISNULL(p.Name, '') AS PartName
+FROM Materials m LEFT JOIN Groups g ON g.GUID = m.GroupGUID LEFT JOIN Parts p ON p.GUID = m.PartGUID
 GO

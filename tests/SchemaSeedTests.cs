@@ -109,11 +109,11 @@ namespace Tests
         }
 
         // J17-21 Budget (issue 27 item 1): the closing stock is an asset of 75 and profit and loss shows the profit of 27
-        // against the customer's 48, so the balance sheet balances.
+        // against the assets of -48 (owed to the customer), so the balance sheet balances.
         [Fact]
         public void BudgetShowsTheClosingStockAndTheProfit()
         {
-            Assert.Equal(new[] { "D End-period Inventory|75 C Cash Customer|48", "D |0 C Profit and Loss|27", "D Total|75 C Total|75" },
+            Assert.Equal(new[] { "D End-period Inventory|75 C Assets|48", "D |0 C Profit and Loss|27", "D Total|75 C Total|75" },
                 FinalAccount(ClosingStockCompany(), ArbPluginConst.accBudget));
         }
 

@@ -76,7 +76,8 @@ BEGIN
   SELECT AccountGUID, AccountGUID, 1, Balance, 1, Balance FROM #SubFinal
   SET @Stock = 0
   SELECT @StockFinal = f.TopGUID FROM #Fin f INNER JOIN Accounts a ON a.FinalGUID = f.GUID WHERE a.GUID = @AccEndPeriodInventory
-  IF EXISTS (SELECT * FROM Accounts WHERE GUID = @AccEndPeriodInventory AND FinalGUID = @FinalGUID) OR @StockFinal IS NOT NULL
+  SELECT @StockFinal = @ZeroGUID FROM Accounts WHERE GUID = @AccEndPeriodInventory AND FinalGUID = @FinalGUID
+  IF @StockFinal IS NOT NULL
   BEGIN
     SELECT @Stock = ISNULL(SUM(x.Qty * CASE @TypePrice WHEN 1 THEN m.Wholesale WHEN 2 THEN m.WholesaleHalf WHEN 3 THEN m.Distributor WHEN 4 THEN m.Export
         WHEN 5 THEN m.Mafraq WHEN 6 THEN m.Consumer WHEN 7 THEN m.Offer WHEN 8 THEN m.Last
@@ -89,13 +90,13 @@ BEGIN
       WHERE bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date <= @DateEnd AND (@StoreGUID = @ZeroGUID OR bi.StoreGUID = @StoreGUID)
       GROUP BY bi.MaterialGUID) x
       INNER JOIN Materials m ON m.GUID = x.MaterialGUID
-    IF @StockFinal IS NULL
+    IF @StockFinal = @ZeroGUID
       INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance) VALUES (@AccEndPeriodInventory, @AccEndPeriodInventory, 1, -@Stock, 1, -@Stock)
     ELSE
     BEGIN
       UPDATE #Rows SET Balance = Balance - @Stock, TopBalance = TopBalance - @Stock WHERE AccountGUID = @StockFinal
-      IF EXISTS (SELECT * FROM Accounts WHERE GUID = @FinalGUID AND FinalGUID = @ZeroGUID)
-        INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance) VALUES (@AccEndPeriodInventory, @AccEndPeriodInventory, 1, @Stock, 1, @Stock)
+      INSERT INTO #Rows (AccountGUID, TopGUID, Lvl, Balance, Moves, TopBalance)
+      SELECT @AccEndPeriodInventory, @AccEndPeriodInventory, 1, @Stock, 1, @Stock FROM Accounts WHERE GUID = @FinalGUID AND FinalGUID = @ZeroGUID
     END
   END
   DELETE FROM #Rows WHERE (@IsEmptyAccounts = 0 AND Moves = 0) OR (Lvl > 1 AND @IsNegativeBalance = 0 AND Balance * TopBalance < 0)

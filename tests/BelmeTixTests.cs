@@ -43,13 +43,13 @@ namespace Tests
     }
 
     /// <summary>
-    /// A new database made from the shipped scripts (ProgramDb), holding what the point of sale writes: two
+    /// A new database made from the shipped scripts, holding what the point of sale writes: two
     /// materials, a table and a waiter, bill 1 (2 x One at 10 + 1 x Two at 4 = 24, table T1,
     /// closed, cash) with a cancelled line, bill 2 (1 x Two = 4, delivery, open), the Cash Payment
     /// voucher of 15 (Cash on Hand against Rent), a deleted Cash Receipt voucher of 7, bill 3 of the day
     /// before (1 x Two = 4), merged, and bill 4 (1 x One = 10), deleted.
     /// </summary>
-    public class PosDatabase : IDisposable
+    public class PosDatabase
     {
         public const string Zero = "'00000000-0000-0000-0000-000000000000'";
         public const string PosSources = "N'00000000-0000-0000-0000-000000000000,F5000000-0000-0000-0000-000000000001'";
@@ -62,7 +62,15 @@ namespace Tests
 
         public PosDatabase()
         {
-            con = ProgramDb.Open();
+            string scripts = ArbFiles.PathScripts;
+            con = SqlServerStandInTests.NewDatabase();
+            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
+                Assert.True(con.executeFile(scripts + f));
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            ArbGlobal.lang = new ArbLang();
+            ArbDBSetting.clearMemorySetting();
+            ArbDBSetting.setStartDB(con);
 
             string user = "'e0000000-0000-0000-0000-000000000001'", group = "'d1000000-0000-0000-0000-000000000001'";
             exec("insert into Materials (GUID, Number, Code, Name, LatinName, Notes, GroupGUID, Consumer, Barcode, Unity, IsView, IsViewPos, IsWeb) values "
@@ -99,11 +107,6 @@ namespace Tests
                 + "'f6000000-0000-0000-0000-000000000002', 15, 0, N'petty cash', " + user + ", 0)");
             exec(bond + "(newid(), 2, '2026-12-13 12:30:00', '2026-12-13 12:30:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
                 + "'f6000000-0000-0000-0000-000000000001', 0, 7, N'deleted one', " + user + ", 1)");
-        }
-
-        public void Dispose()
-        {
-            ProgramDb.Close();
         }
 
         private void exec(string sql)
@@ -352,13 +355,24 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs a print with isSavePDF from the main window; true when it saved the record's PDF (files\GUID.pdf).</summary>
+        /// <summary>Runs a print with isSavePDF under a main window; true when it saved the record's PDF (files\GUID.pdf).</summary>
         private static bool savedPdf(string guid, Action<ArbFormGeneral> print)
         {
             Func<string[]> pdf = () => Array.FindAll(Directory.GetFiles(ArbFiles.PathFiles, "*.pdf"),
                 f => Path.GetFileName(f).Equals(guid + ".pdf", StringComparison.OrdinalIgnoreCase));
             foreach (string f in pdf()) File.Delete(f);
-            print(ArbGlobal.frmMain);
+            ArbFormMain main = new ArbFormMain();
+            ArbFormMain saved = ArbGlobal.frmMain;
+            ArbGlobal.frmMain = main;
+            try
+            {
+                print(main);
+            }
+            finally
+            {
+                ArbGlobal.frmMain = saved;
+                main.Dispose();
+            }
             string[] done = pdf();
             return done.Length == 1 && new FileInfo(done[0]).Length > 0;
         }

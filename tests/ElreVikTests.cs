@@ -12,8 +12,13 @@ namespace Tests
     /// Jobs of the human resources plug-in (013, hr.md 013-x) as the menu opens them in a
     /// signed-in program (ProgramSession); and the permanence import's separator rule.
     /// </summary>
-    public class ElreVikTests
+    public class ElreVikTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void ImportSeparatorPrefersCommaThenTabAndIgnoresTheLastCharacter()
         {
@@ -55,8 +60,10 @@ namespace Tests
             {
                 result[i] = Guid.NewGuid().ToString();
                 result[i + 2] = "E" + i + tag;
-                con.execute("insert into Employees (GUID, Name, Barcode, ShiftGUID, SalarySystemGUID, BasicSalary, OvertimeHourFare, LateHourDisc, AbsenceDayDisc) values ('"
-                    + result[i] + "', 'Emp" + i + " " + tag + "', '" + result[i + 2] + "', '" + shift + "', '" + system + "', " + (3000 - 500 * i) + ", 20, 10, 100)");
+                string account = Guid.NewGuid().ToString();
+                con.execute("insert into Accounts (GUID, Code, Name, ParentGUID) values ('" + account + "', '" + result[i + 2] + "', 'Emp" + i + " " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
+                con.execute("insert into Employees (GUID, Name, Barcode, AccountGUID, ShiftGUID, SalarySystemGUID, BasicSalary, OvertimeHourFare, LateHourDisc, AbsenceDayDisc) values ('"
+                    + result[i] + "', 'Emp" + i + " " + tag + "', '" + result[i + 2] + "', '" + account + "', '" + shift + "', '" + system + "', " + (3000 - 500 * i) + ", 20, 10, 100)");
             }
             return result;
         }
@@ -110,19 +117,11 @@ namespace Tests
             string[] tables = { "SalarySystems", "Shifts", "HrParts", "Jobs" }, boxes = { "editSalarySystem", "editShifts", "editParts", "editJobs" };
             for (int i = 0; i < 4; i++)
                 ProgramSession.Con.execute("insert into " + tables[i] + " (GUID, Name) values ('" + refs[i] + "', '" + tables[i] + " " + tag + "')");
-            string parent = ProgramSession.Con.getValueGuid("select ParentGUID from Accounts where GUID = 'A0000000-0000-0000-0000-000000000103'", "ParentGUID");
+            string parent = ProgramSession.Con.getValueGuid("select ParentGUID from Accounts where GUID = 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38'", "ParentGUID");
             using (Form card = ProgramSession.Open("card_employees", "frmCardEmployees"))
             {
-                ProgramSession.Messages.Clear();
-                addCard(card, f => { ProgramSession.Text(f, "editName", "None " + tag); ((CheckBox)ProgramSession.Field(f, "checkParent")).Checked = true; });
-                Assert.Equal(0, ProgramSession.Count("Employees", "Name = 'None " + tag + "'"));
-                Assert.Contains(ProgramSession.Messages, m => m.Contains("account"));
-
-                // The refused card is left unsaved.
-                ProgramSession.Answer = "No";
                 addCard(card, f =>
                 {
-                    ProgramSession.Answer = null;
                     ProgramSession.Text(f, "editName", "Ali " + tag);
                     for (int i = 0; i < 4; i++)
                         ProgramSession.Set(ProgramSession.Field(f, boxes[i]), "GuidValue", refs[i]);
@@ -131,8 +130,18 @@ namespace Tests
                     ProgramSession.Text(f, "editBarcode", "B" + tag);
                     ProgramSession.Text(f, "editBasicSalary", "3000");
                 });
+                Assert.True(1 == ProgramSession.Count("Employees", "Name = 'Ali " + tag + "' and Barcode = 'B" + tag + "' and BasicSalary = 3000"), string.Join(" / ", ProgramSession.Messages));
+
+                ProgramSession.Messages.Clear();
+                addCard(card, f =>
+                {
+                    ProgramSession.Text(f, "editName", "None " + tag);
+                    ((CheckBox)ProgramSession.Field(f, "checkParent")).Checked = true;
+                    ProgramSession.Set(ProgramSession.Field(f, "editParent"), "GuidValue", "00000000-0000-0000-0000-000000000000");
+                });
+                Assert.Equal(0, ProgramSession.Count("Employees", "Name = 'None " + tag + "'"));
+                Assert.Contains(ProgramSession.Messages, m => m.Contains("account"));
             }
-            Assert.True(1 == ProgramSession.Count("Employees", "Name = 'Ali " + tag + "' and Barcode = 'B" + tag + "' and BasicSalary = 3000"), string.Join(" / ", ProgramSession.Messages));
             Assert.Equal(1, ProgramSession.Count("Accounts", "Name = 'Ali " + tag + "' and ParentGUID = '" + parent + "' and GUID = (select AccountGUID from Employees where Name = 'Ali " + tag + "')"));
         }
 
@@ -252,6 +261,44 @@ namespace Tests
                 DataGridView rows = ProgramSession.Preview(report);
                 string all = string.Join("\n", rows.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))));
                 Assert.Contains(all.Split('\n'), l => l.Contains(s[2].Substring(2)) && l.Contains("Emp0") && l.Contains("3000"));
+            }
+        }
+
+        // 013-12 Salary generation posts the employee's salary lines on the seeded salary pattern,
+        // and 013-14 the salary statement shows them.
+        [Fact]
+        public void SalaryGenerationPostsTheLinesTheStatementShows()
+        {
+            string[] s = staff();
+            DateTime day = DateTime.Today.AddDays(-4);
+            attendance(s[0], day);
+            string account = ProgramSession.Con.getValueGuid("select AccountGUID from Employees where GUID = '" + s[0] + "'", "AccountGUID");
+            using (Form report = ProgramSession.Open("salary_calculation_report", "frmWorkHourSalaryCalculationReport"))
+            {
+                range(report, day, day);
+                ProgramSession.Set(ProgramSession.Field(report, "editEmployees"), "GuidValue", s[0]);
+                ProgramSession.Preview(report);
+                // The posted voucher opens as a dialog; it is closed as it stands.
+                ProgramSession.DialogName = "FormBonds";
+                ProgramSession.Dialog = d => d.Close();
+                ProgramSession.Invoke(ProgramSession.LastPreview, "buttonGenerateSalary_Click", ProgramSession.LastPreview, EventArgs.Empty);
+                ProgramSession.LastPreview.Close();
+            }
+            string lines = " from EntryBondsItems where AccountGUID = '" + account + "'";
+            Assert.Equal(3020, ProgramSession.Con.getValueDouble("select sum(Debit) as D" + lines, "D"));
+            Assert.Equal(5, ProgramSession.Con.getValueDouble("select sum(Credit) as C" + lines, "C"));
+            using (Form statement = ProgramSession.Open("salary_statement", "frmSalaryStatement"))
+            {
+                ProgramSession.Set(ProgramSession.Field(statement, "editEmployees"), "GuidValue", s[0]);
+                ((DateTimePicker)ProgramSession.Field(statement, "pickerBegin")).Value = day.AddDays(-1);
+                ((DateTimePicker)ProgramSession.Field(statement, "pickerEnd")).Value = DateTime.Today.AddDays(1);
+                ProgramSession.Click(statement, "butReload");
+                var grid = (DataGridView)ProgramSession.Field(statement, "gridItems");
+                ProgramSession.Pump(() => grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) >= 3, 10000);
+                string[] amounts = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[2].Value).Replace(",", "")).ToArray();
+                Assert.Contains(amounts, a => a.StartsWith("3000"));
+                Assert.Contains(amounts, a => a.StartsWith("20"));
+                Assert.Contains(amounts, a => a.StartsWith("-5"));
             }
         }
     }

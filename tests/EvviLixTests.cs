@@ -14,8 +14,13 @@ namespace Tests
     /// The distribution plug-in (011, hr.md 011-x): its menu entries, and its jobs as the menu
     /// opens them in a signed-in program (ProgramSession).
     /// </summary>
-    public class EvviLixTests
+    public class EvviLixTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         private class MainForm : ArbFormMain
         {
             public bool isDistribution;
@@ -71,7 +76,7 @@ namespace Tests
             ProgramSession.Start();
             var con = ProgramSession.Con;
             string[] g = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
-            con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + g[0] + "', 1, 'R" + tag + "', 'Route " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
+            con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + g[0] + "', 1, 'R" + tag + "', 'Route " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
             for (int i = 1; i <= 2; i++)
             {
                 string acc = Guid.NewGuid().ToString();

@@ -11,8 +11,13 @@ namespace Tests
     /// Jobs of the subscriptions plug-in (018, hr.md 018-x) as the menu opens them in a signed-in
     /// program (ProgramSession), on rows the test writes.
     /// </summary>
-    public class FensaNoTests
+    public class FensaNoTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void SubscriptionShowsItsCodeOnlyWhenCodesAreShownAndItHasOne()
         {
@@ -193,7 +198,7 @@ namespace Tests
             // Only this bond waits for the merge.
             con.execute("update SubscriptionBonds set IsExport = 1");
             con.execute("insert into SubscriptionsPatterns (GUID, Name, DefCashAccGUID) values ('" + pattern + "', 'P " + tag + "', 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C')");
-            con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + member + "', 'Mem " + tag + "', 'A0000000-0000-0000-0000-000000000103')");
+            con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + member + "', 'Mem " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
             con.execute("insert into SubscriptionBonds (GUID, Number, CustomerGUID, Date, Total, TotalNet, PayType, SubscriptionsPatternsGUID, UserGUID) values ('"
                 + bond + "', 90, '" + member + "', " + ArbDBConvert.quotedDate(DateTime.Today) + ", 50, 50, 0, '" + pattern + "', 'E0000000-0000-0000-0000-000000000001')");
             con.execute("insert into SubscriptionBondItems (ParentGUID, Qty, Price, TotalFinal) values ('" + bond + "', 1, 50, 50)");
@@ -217,7 +222,41 @@ namespace Tests
             string entry = con.getValueGuid("select ExportGUID from SubscriptionBonds where GUID = '" + bond + "' and IsExport = 1", "ExportGUID");
             Assert.True(1 == ProgramSession.Count("EntryBonds", "GUID = '" + entry + "'"), string.Join(" / ", ProgramSession.Messages) + string.Join("\n", SolveRix.ArbGlobal.messageApp.Split('\n').Where(l => l.Contains("Error") || l.Contains("rror"))));
             Assert.Equal(50, con.getValueDouble("select sum(Debit) as D from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "D"));
-            Assert.Equal(50, con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'A0000000-0000-0000-0000-000000000103'", "C"));
+            Assert.Equal(50, con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38'", "C"));
+        }
+
+        // 018-2 Subscription voucher: the entry of a subscription pattern takes the subscription's
+        // price and a month's period for a monthly one, and saves the voucher.
+        [Fact]
+        public void SubscriptionVoucherTakesThePriceAndPeriod()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pattern = Guid.NewGuid().ToString().ToUpper(), member = Guid.NewGuid().ToString();
+            con.execute("insert into Subscriptions (Name, Price, Type, Qty) values ('Month " + tag + "', 50, 1, 1)");
+            con.execute("insert into SubscriptionsPatterns (GUID, Name, IsView, DefCashAccGUID) values ('" + pattern + "', 'V " + tag + "', 1, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C')");
+            con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + member + "', 'Vm " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
+            // The entries of the patterns are built at login.
+            ProgramSession.Relogin();
+            using (Form voucher = ProgramSession.Open(pattern, "frmBondSubscription"))
+            {
+                ProgramSession.Click(voucher, "buttonNew");
+                ProgramSession.Set(ProgramSession.Field(voucher, "editCustomers"), "GuidValue", member);
+                var grid = (DataGridView)ProgramSession.Field(voucher, "gridItems");
+                while (grid.Rows.Count < 2)
+                    grid.Rows.Add();
+                grid[0, 0].Value = "Month " + tag;
+                ProgramSession.Invoke(voucher, "gridItems_CellEndEdit", grid, new DataGridViewCellEventArgs(0, 0));
+                ProgramSession.Pump(() => false, 1000);
+                ProgramSession.Click(voucher, "buttonAdd");
+            }
+            string bond = con.getValueGuid("select GUID from SubscriptionBonds where CustomerGUID = '" + member + "' and SubscriptionsPatternsGUID = '" + pattern + "'", "GUID");
+            Assert.Equal(50, con.getValueDouble("select TotalNet from SubscriptionBonds where GUID = '" + bond + "'", "TotalNet"));
+            var item = con.rawQuery("select Qty, Price, DateFrom, DateTo from SubscriptionBondItems where ParentGUID = '" + bond + "'");
+            Assert.Equal(1, item.getCountRow());
+            Assert.Equal(50, item.getDouble("Price"));
+            Assert.Equal(DateTime.Parse(item.getDateTime("DateFrom")).Date.AddMonths(1), DateTime.Parse(item.getDateTime("DateTo")).Date);
         }
     }
 }

@@ -27,6 +27,7 @@ namespace Tests
         /// <summary>The texts of the message boxes the program showed; each is answered with Answer or its first button.</summary>
         public static System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
         public static string Answer;
+        public static Form LastPreview;
         /// <summary>Run once on the next shown form of that type name (a dialog the job opens).</summary>
         public static string DialogName;
         public static Action<Form> Dialog;
@@ -36,12 +37,14 @@ namespace Tests
         public static frmMain Start()
         {
             // Another test may have built its own frmMain since, which clears the program's state.
-            if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin)
+            if (boxes != null)
+                boxes.Start();
+            if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin && ArbDBGlobal.conMain == Con)
                 return Main;
             string scripts = ArbFiles.PathScripts;
             var con = SqlServerStandInTests.NewDatabase();
             Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
                 Assert.True(con.executeFile(scripts + f));
             Assert.True(con.executeFile(scripts + "procedure.ini"));
             Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
@@ -88,6 +91,18 @@ namespace Tests
             Assert.True(ArbGlobal.stateApp.isLogin);
             Con = con;
             return Main;
+        }
+
+        /// <summary>Ends a test: its windows are dropped and the message boxes are left to the other tests.</summary>
+        public static void Stop()
+        {
+            if (boxes != null)
+                boxes.Stop();
+            // Windows the test left open (previews) are dropped without their closing questions.
+            foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name != "MessageBoxForm" && !(f is frmMain)).ToList())
+                left.Dispose();
+            DialogName = null;
+            Answer = null;
         }
 
         public static object Invoke(object owner, string method, params object[] args)
@@ -178,6 +193,7 @@ namespace Tests
             Pump(() => (preview = Application.OpenForms.OfType<ArbPluginFormPreview>().FirstOrDefault(p => !before.Contains(p))) != null
                        && ((DataGridView)Field(preview, "gridBody")).Visible);
             Assert.NotNull(preview);
+            LastPreview = preview;
             var grid = (DataGridView)Field(preview, "gridBody");
             Assert.True(grid.Visible, "the preview's rows did not come");
             return grid;
@@ -198,8 +214,13 @@ namespace Tests
     /// Program.Main would after a valid serial. It needs the built tools plug-in (019_SelveRio,
     /// SelveRio.dll) in the program's folder (Application.StartupPath) and an X display.
     /// </summary>
-    public class TorveTixTests
+    public class TorveTixTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void BuiltInPluginAddsItsEntriesToTheMainMenu()
         {

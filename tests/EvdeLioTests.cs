@@ -27,6 +27,7 @@ namespace Tests
         static Timer boxes;
         /// <summary>Texts of the message boxes the program showed; each is answered with its first (OK/Yes) button.</summary>
         public static List<string> Seen = new List<string>();
+        static List<Form> shown = new List<Form>();
 
         public static ArbConnection Open()
         {
@@ -57,6 +58,8 @@ namespace Tests
                 boxes = new Timer { Interval = 100 };
                 boxes.Tick += (o, e) =>
                 {
+                    // Only while a form these tests opened is still open, so other tests' boxes are left to them.
+                    if (!shown.Any(f => !f.IsDisposed)) return;
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                     {
                         Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
@@ -129,6 +132,7 @@ namespace Tests
         {
             Open();
             Seen.Clear();
+            shown.Add(card);
             card.ShowLang();
             Application.DoEvents();
             var change = card as ArbPluginFormChange;

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using DorleVel;
+using QuasaLin;
 using Xunit;
 
 namespace Tests
@@ -9,8 +13,29 @@ namespace Tests
     /// and BillItems.updateVAT hands tax type 0 over as a negative rate. Cards open through a
     /// MenuClick whose "Name" and "Type" extras ArbPluginManager.showForm reads back.
     /// </summary>
-    public class DorleVelTests
+    public class DorleVelTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramDb.Close();
+        }
+
+        // D3: the card base (DorleVelFormCard), here the materials card from its menu entry, refuses a material
+        // without a name or a group and saves a complete one.
+        [Fact]
+        public void D3_CardRefusesAnIncompleteMaterialAndSavesAComplete()
+        {
+            ArbConnection con = ProgramDb.Open();
+            Form card = ProgramDb.Menu("card_materials");
+            ProgramDb.Get<Control>(card, "editCode").Text = "MC3";
+            List<string> refused = ProgramDb.Click(card, "buttonAdd");
+            Assert.Contains(refused, b => b != null && b.StartsWith("Please confirm the record"));
+            ProgramDb.Get<Control>(card, "editName").Text = "Mat Gamma";
+            ProgramDb.Get<object>(card, "editGroups").GetType().GetProperty("GuidValue").SetValue(ProgramDb.Get<object>(card, "editGroups"), "D1000000-0000-0000-0000-000000000001", null);
+            List<string> saved = ProgramDb.Click(card, "buttonAdd");
+            Assert.True(con.getCount("Materials", "Code = 'MC3' and Name = 'Mat Gamma'") == 1, string.Join(" / ", refused) + " // " + string.Join(" / ", saved));
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

@@ -73,6 +73,30 @@ namespace Tests
             Assert.Equal(40, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", "Debit"));
         }
 
+        // G4, G10: bill processing and bond processing list what was posted, with its type, amount and state.
+        [Fact]
+        public void G4_G10_ProcessingListsShowThePostedBillsAndVouchers()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "MA1", "Mat Alpha");
+            Form bills = ProgramDb.Menu("bill_processing");
+            ProgramDb.Bill((ArbDbForm)bills, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5));
+            ProgramDb.Bill((ArbDbForm)bills, con, ProgramDb.Sales, ProgramDb.Item(m1, 3, 15));
+            con.transactionBegin();
+            new DorleVel.AppLibrary.ArbPluginBonds().createBonds((ArbDbForm)bills, con, "F4000000-0000-0000-0000-000000000001", ArbGlobal.nullGUID,
+                DateTime.Now.ToString(), DateTime.Now.ToString(), "", "receipt", new[] { new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000108", credit = 40 } });
+            con.transactionSuccess();
+
+            ProgramDb.Click(bills, "buttonRefresh");
+            DataGridView grid = ProgramDb.Filled(ProgramDb.Get<DataGridView>(bills, "gridBills"));
+            Assert.True(new[] { "Purchases|50|Deported", "Sales|45|Deported" }.SequenceEqual(ProgramDb.Rows(grid, 4, 19, 25).OrderBy(r => r)), ProgramDb.Dump(grid));
+
+            Form bonds = ProgramDb.Menu("bond_processing");
+            ProgramDb.Click(bonds, "buttonRefresh");
+            grid = ProgramDb.Filled(ProgramDb.Get<DataGridView>(bonds, "gridBonds"));
+            Assert.True(new[] { "Receipt Voucher|Cash on Hand|40" }.SequenceEqual(ProgramDb.Rows(grid, 5, 7, 8)), ProgramDb.Dump(grid));
+        }
+
         [Fact]
         public void ImportBillReadsOnlyTheFirstBillOfTheCurrentVersion()
         {
@@ -281,16 +305,27 @@ namespace Tests
         public static DataGridView Preview(Form report)
         {
             Click(report, "buttonOK");
-            ArbPluginFormPreview preview = Application.OpenForms.OfType<ArbPluginFormPreview>().Last();
-            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && preview.gridBody.RowCount == 0; )
+            return Filled(Application.OpenForms.OfType<ArbPluginFormPreview>().Last().gridBody);
+        }
+
+        /// <summary>The grid once a list filled in the background has rows (or after 15 seconds).</summary>
+        public static DataGridView Filled(DataGridView grid)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && grid.RowCount == 0; )
                 Application.DoEvents();
-            return preview.gridBody;
+            return grid;
         }
 
         /// <summary>A grid's rows as text, the cells of the named columns joined by "|".</summary>
         public static List<string> Rows(DataGridView grid, params string[] columns)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => grid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].FormattedValue) : "?"))).ToList();
+        }
+
+        /// <summary>A grid's rows as text, the cells of the columns at the given indexes joined by "|".</summary>
+        public static List<string> Rows(DataGridView grid, params int[] columns)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].FormattedValue)))).ToList();
         }
 
         /// <summary>Every visible column of a grid, by name, with its cells: the text a failing report test shows.</summary>

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelmeTix;
 using DorleVel;
 using QuasaLin;
@@ -39,13 +43,13 @@ namespace Tests
     }
 
     /// <summary>
-    /// A new database made from the shipped scripts, holding what the point of sale writes: two
+    /// A new database made from the shipped scripts (ProgramDb), holding what the point of sale writes: two
     /// materials, a table and a waiter, bill 1 (2 x One at 10 + 1 x Two at 4 = 24, table T1,
     /// closed, cash) with a cancelled line, bill 2 (1 x Two = 4, delivery, open), the Cash Payment
     /// voucher of 15 (Cash on Hand against Rent), a deleted Cash Receipt voucher of 7, bill 3 of the day
     /// before (1 x Two = 4), merged, and bill 4 (1 x One = 10), deleted.
     /// </summary>
-    public class PosDatabase
+    public class PosDatabase : IDisposable
     {
         public const string Zero = "'00000000-0000-0000-0000-000000000000'";
         public const string PosSources = "N'00000000-0000-0000-0000-000000000000,F5000000-0000-0000-0000-000000000001'";
@@ -58,15 +62,7 @@ namespace Tests
 
         public PosDatabase()
         {
-            string scripts = ArbFiles.PathScripts;
-            con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
-            ArbGlobal.lang = new ArbLang();
-            ArbDBSetting.clearMemorySetting();
-            ArbDBSetting.setStartDB(con);
+            con = ProgramDb.Open();
 
             string user = "'e0000000-0000-0000-0000-000000000001'", group = "'d1000000-0000-0000-0000-000000000001'";
             exec("insert into Materials (GUID, Number, Code, Name, LatinName, Notes, GroupGUID, Consumer, Barcode, Unity, IsView, IsViewPos, IsWeb) values "
@@ -103,6 +99,11 @@ namespace Tests
                 + "'f6000000-0000-0000-0000-000000000002', 15, 0, N'petty cash', " + user + ", 0)");
             exec(bond + "(newid(), 2, '2026-12-13 12:30:00', '2026-12-13 12:30:00', '" + Cash + "', 'eb52b7eb-0428-551b-9322-08e42ae45d82', "
                 + "'f6000000-0000-0000-0000-000000000001', 0, 7, N'deleted one', " + user + ", 1)");
+        }
+
+        public void Dispose()
+        {
+            ProgramDb.Close();
         }
 
         private void exec(string sql)
@@ -170,10 +171,11 @@ namespace Tests
         [Fact]
         public void ShiftsReportPutsEachBillInTheShiftOfItsTime()
         {
-            ArbDbCursor cur = db.report("EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
+            string shifts = "EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", "
                 + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", -1, 0, 0, 0, " + PosDatabase.PosSources
                 + ", '2026-12-13 08:00:00', '2026-12-13 10:30:59', '2026-12-13 10:31:00', '2026-12-13 16:00:59', '2026-12-13 16:01:00', '2026-12-13 23:59:59', "
-                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'");
+                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'";
+            ArbDbCursor cur = db.report(shifts);
             Assert.Equal(2, cur.getCountRow());
             Assert.Equal("Shift 1", cur.getStr("Name"));
             Assert.Equal(24, cur.getDouble("Box"));
@@ -182,6 +184,11 @@ namespace Tests
             Assert.Equal("Shift 2", cur.getStr("Name"));
             Assert.Equal(4, cur.getDouble("TotalAmounts"));
             Assert.Equal(28, PosDatabase.total(cur, "BoxAll"));
+
+            // A shift that starts after it ends runs over midnight: 16:00 to 10:30 holds bill 1 (10:00).
+            cur = db.report(shifts.Replace("'2026-12-13 08:00:00'", "'2026-12-13 16:00:00'"));
+            Assert.Equal("Shift 1", cur.getStr("Name"));
+            Assert.Equal(24, cur.getDouble("Box"));
         }
 
         // J16-17 waiters report, J16-18 delivery report (the same call under another title).
@@ -319,24 +326,39 @@ namespace Tests
             Assert.Equal(13, cur.getDouble("TotalAmount"));
         }
 
-        /// <summary>Runs a print with isSavePDF under a main window; true when it saved the record's PDF (files\GUID.pdf).</summary>
+        // J16-27 tables map: the worker fetches the tables of the showroom and the completion draws a button each.
+        [Fact]
+        public void TablesMapDrawsAButtonPerTable()
+        {
+            using (FormTableMap map = new FormTableMap())
+            {
+                map.con = db.con;
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(FormTableMap).GetField("showroomsGUIDHold", flags).SetValue(map, "a3000000-0000-0000-0000-000000000001");
+                typeof(FormTableMap).GetMethod("workerReload_DoWork", flags).Invoke(map, new object[] { null, null });
+                typeof(FormTableMap).GetMethod("workerReload_RunWorkerCompleted", flags).Invoke(map, new object[] { null, null });
+                string[] names = all(map.buttonTables).Where(c => c is MiderexDBButton).Select(c => c.Text).ToArray();
+                Assert.Contains(names, n => n.Contains("Table One"));
+                Assert.Contains(names, n => n.Contains("Table Two"));
+            }
+        }
+
+        private static IEnumerable<Control> all(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in all(c)) yield return d;
+            }
+        }
+
+        /// <summary>Runs a print with isSavePDF from the main window; true when it saved the record's PDF (files\GUID.pdf).</summary>
         private static bool savedPdf(string guid, Action<ArbFormGeneral> print)
         {
             Func<string[]> pdf = () => Array.FindAll(Directory.GetFiles(ArbFiles.PathFiles, "*.pdf"),
                 f => Path.GetFileName(f).Equals(guid + ".pdf", StringComparison.OrdinalIgnoreCase));
             foreach (string f in pdf()) File.Delete(f);
-            ArbFormMain main = new ArbFormMain();
-            ArbFormMain saved = ArbGlobal.frmMain;
-            ArbGlobal.frmMain = main;
-            try
-            {
-                print(main);
-            }
-            finally
-            {
-                ArbGlobal.frmMain = saved;
-                main.Dispose();
-            }
+            print(ArbGlobal.frmMain);
             string[] done = pdf();
             return done.Length == 1 && new FileInfo(done[0]).Length > 0;
         }

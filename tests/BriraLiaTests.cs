@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BriraLia;
 using DorleVel;
 using QuasaLin;
@@ -180,11 +181,84 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
-        // J17-27 Record usage status (frmUsageStatus.previewReport), J17-28 User activity log (frmUserActivityLog).
+        // J17-23 Balance reconciliation: in a signed-in program, the dialog records the account's balance on the day
+        // (the customer bought 8 on credit) and the reconciliation list reads it back with its balance.
+        [Fact]
+        public void BalanceReconciliationRecordsTheAccountBalance()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string acc = ArbDBGlobal.newGuid(), mat = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + acc
+                + "', 9901, '1103901', N'Recon Cust', N'Recon Cust', '" + ArbPluginSetting.parentCustomerDef + "', 1)"));
+            Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
+                + "', 902, '902', N'Recon Mat', N'Recon Mat', 'D1000000-0000-0000-0000-000000000001')"));
+            con.transactionBegin();
+            new ArbPluginBills().createBill(null, con, ArbDBGlobal.newGuid(), SalesPat, DateTime.Now.ToString(), DateTime.Now.ToString(), "", 1, Zero, acc, Store,
+                0, 0, 0, 0, 0, 0, Admin, Admin, "", new[] { item(mat, 1, 8) });
+            con.transactionSuccess();
+            using (var dialog = new frmReconciliationNew { con = con, accGuid = acc, currencyGUID = Currency, dateMain = DateTime.Today })
+            {
+                dialog.Show();
+                Assert.Equal(8, ArbConvert.StrToDouble(dialog.editBalance.Text));
+                ((ArbButton)dialog.Controls.Find("buttonOk", true)[0]).clickEvent();
+            }
+            var saved = rows(con, " execute proBalanceReconciliation " + ArbDBConvert.quotedDate(DateTime.Today) + ", " + ArbDBConvert.quotedGuid(acc)
+                + ", " + ArbDBConvert.quotedGuid(Zero) + ", " + ArbDBConvert.quotedGuid(Currency) + ", " + ArbDBConvert.quotedBool(false)).Single();
+            Assert.Equal(new[] { "8", "0", "8" }, new[] { saved["Debit"], saved["Credit"], saved["Balance"] });
+        }
+
+        // J17-22 Graph report: the cash-box series sums what a receipt voucher brought into the chosen box account.
+        [Fact]
+        public void GraphReportTotalsTheCashBox()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string box = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + box
+                + "', 9902, '1101902', N'Graph Box', N'Graph Box', 'DD78EB9E-43AA-5D2B-BC06-CAF3FA02018C', 1)"));
+            con.transactionBegin();
+            new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, ReceiptPat, box, DateTime.Now.ToString(), DateTime.Now.ToString(), "", "",
+                new[] { new ArbPluginClass.BondItems { accGUID = CustAcc, credit = 40 } });
+            con.transactionSuccess();
+            using (Form graph = ProgramSession.Open("report_graph", "frmGraph"))
+            {
+                ProgramSession.Set(ProgramSession.Field(graph, "editAccountBox"), "GuidValue", box);
+                ProgramSession.Invoke(graph, "execute");
+                Assert.Equal("Graph Box: 40", ((Control)ProgramSession.Field(graph, "textBalanceBox")).Text.Replace(".00", ""));
+            }
+        }
+
+        // J17-27 Record usage status, J17-28 User activity log: opened from their menu entries in a signed-in program.
+        // The sale, made two minutes ago, is saved again now (the edit keeps the time the bill carries); the login is
+        // the session's own.
         [Fact]
         public void UsageReportsShowTheRecordsAndLoginsTheProgramWrote()
         {
-            // The sale, made two minutes ago, is saved again now: the edit keeps the time the bill carries.
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string mat = ArbDBGlobal.newGuid(), sale = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
+                + "', 901, '901', N'Usage Mat', N'Usage Mat', 'D1000000-0000-0000-0000-000000000001')"));
+            postBill(con, sale, SalesPat, DateTime.Now.AddMinutes(-2), item(mat, 4, 8));
+            postBill(con, sale, SalesPat, DateTime.Now, item(mat, 4, 8));
+            using (Form report = ProgramSession.Open("record_usage_status", "frmUsageStatus"))
+            {
+                // The number box takes a record's GUID, as when the report is opened from the bill.
+                ((Control)ProgramSession.Field(report, "editNumber")).Text = sale;
+                DataGridView rows = ProgramSession.Preview(report);
+                Assert.Equal(new[] { "Modified" }, ProgramSession.Column(rows, "StateName"));
+                Assert.Equal(new[] { "Sales" }, ProgramSession.Column(rows, "TypeName"));
+                Assert.Contains("Total Final:32", ProgramSession.Column(rows, "Notes")[0]);
+            }
+            using (Form report = ProgramSession.Open("user_activity_log", "frmUserActivityLog"))
+                Assert.Contains("Login", ProgramSession.Column(ProgramSession.Preview(report), "StateName"));
+        }
+
+        // Record usage status rules: the state filter (-1 all, 1 Modified) and a voucher found by its entry's GUID.
+        [Fact]
+        public void UsageStatusFiltersByStateAndByTheRecordsEntry()
+        {
             var con = ReportData(2);
             postBill(con, SalesBill, SalesPat, DateTime.Now, item(M1, 4, 8), item(M2, 5, 6));
             Func<int, string, ArbDbCursor> usage = (state, guid) => run(con, "proRecordUsageStatusReport",
@@ -199,20 +273,11 @@ namespace Tests
             Assert.All(column(all, "UserName"), u => Assert.Equal("Admin", u));
             ArbDbCursor modified = usage(1, Zero);
             Assert.Equal(new[] { SalesBill.ToUpper() }, column(modified, "BillGUID").Select(g => g.ToUpper()));
-            Assert.Equal("Modified", modified.getStr("StateName"));
             Assert.Equal("Number:1,PayType:1,DeviceSave:1,TotalMats:62,TotalFinal:62", modified.getStr("Notes").Replace(".00", ""));
-            // Opened from the voucher's entry (its GUID in the number box): that voucher only.
             string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(Receipt));
             ArbDbCursor voucher = usage(-1, entry);
             Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
             Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
-
-            // As frmMain records a login.
-            con.execute("exec proUserLog " + ArbDBConvert.quotedGuid(Admin) + ", " + ArbDBConvert.quotedStr("Win_vm") + ", " + ArbDBConvert.quotedInt32(0));
-            ArbDbCursor log = run(con, "proUserActivityLogReport", ArbDBConvert.quotedDateTime(DateTime.Today),
-                ArbDBConvert.quotedDateTime(DateTime.Today.AddDays(1)), ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedBool(false), "N'Login'", "N'Logout'");
-            Assert.Equal(new[] { "Login" }, column(log, "StateName"));
-            Assert.Equal("Admin", log.getStr("UserName"));
         }
     }
 }

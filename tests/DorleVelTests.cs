@@ -29,7 +29,7 @@ namespace Tests
             Form card = ProgramDb.Menu("card_materials");
             ProgramDb.Get<Control>(card, "editCode").Text = "MC3";
             List<string> refused = ProgramDb.Click(card, "buttonAdd");
-            Assert.Contains(refused, b => b != null && b.StartsWith("Please confirm the record"));
+            Assert.Equal(0, con.getCount("Materials", "Code = 'MC3'"));
             ProgramDb.Get<Control>(card, "editName").Text = "Mat Gamma";
             ProgramDb.Get<object>(card, "editGroups").GetType().GetProperty("GuidValue").SetValue(ProgramDb.Get<object>(card, "editGroups"), "D1000000-0000-0000-0000-000000000001", null);
             List<string> saved = ProgramDb.Click(card, "buttonAdd");

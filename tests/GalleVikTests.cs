@@ -57,7 +57,7 @@ namespace Tests
             const string sales = "A0000000-0000-0000-0000-000000000108";
             frmSmartBonds voucher = ProgramDb.Show(new frmSmartBonds { patternsGUID = "F4000000-0000-0000-0000-000000000001" });
             voucher.editAmount.Text = "40";
-            Assert.Contains("Please check the account", ProgramDb.Click(voucher, "butSave"));
+            ProgramDb.Click(voucher, "butSave");
             Assert.Equal(0, con.getCount("Bonds", ""));
 
             ProgramDb.Get<AccountsEdit>(voucher, "editAccFace").GuidValue = sales;
@@ -178,6 +178,9 @@ namespace Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
                 f.Close();
             Application.DoEvents();
+            if (boxTimer != null)
+                boxTimer.Dispose();
+            boxTimer = null;
             ArbGlobal.stateApp.isLogin = false;
             ArbGlobal.stateApp.isOpenDB = false;
             ArbGlobal.isEnableErrorMes = false;

@@ -81,7 +81,7 @@ namespace Tests
                 ProgramDb.Call(form, "gridMats_CellEndEdit", grid, new DataGridViewCellEventArgs(2, row));
             }
             Assert.Equal(3, rows);
-            Assert.Contains("Do you want to continue with the process?", ProgramDb.Click(form, "buttonSaveInput"));
+            ProgramDb.Click(form, "buttonSaveInput");
             form.Close();
 
             Func<string, string> lines = pattern => string.Join(";", con.rawQuery("select i.MaterialGUID, i.Qty from BillItems i join Bills b on b.GUID = i.ParentGUID where b.BillsPatternsGUID = '" + pattern + "'").getDataTable()

@@ -491,6 +491,11 @@ namespace GalleVik
                 string entryGUID = editEntryGUID.Text;
                 addSaveEntry(entryGUID);
                 SaveDetailBond(entryGUID,editAccounts.GuidValue);
+                // The voucher's amount (its larger side) is kept in Bonds.Total for its print.
+                ArbDbStatement stmTotal = con.compileStatement("update Bonds set Total = @Total where EntryGUID = @EntryGUID");
+                stmTotal.bindDouble("@Total", Math.Max(editDebitTotal.getDouble(), editCreditTotal.getDouble()) * editCurrencyVal.getDouble());
+                stmTotal.bindGuid("@EntryGUID", entryGUID);
+                stmTotal.executeUpdate();
             }
 
             reloadTotal(false);

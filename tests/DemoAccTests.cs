@@ -313,6 +313,7 @@ namespace Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
+                if (MessageBoxes.Owner != timer) return;
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -328,6 +329,8 @@ namespace Tests
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
                     dialog.Close();
             };
+            object owner = MessageBoxes.Owner;
+            MessageBoxes.Owner = timer;
             timer.Start();
             try
             {
@@ -336,6 +339,7 @@ namespace Tests
             }
             finally
             {
+                MessageBoxes.Owner = owner;
                 timer.Stop();
                 timer.Dispose();
             }

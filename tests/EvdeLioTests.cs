@@ -58,6 +58,7 @@ namespace Tests
                 boxes = new Timer { Interval = 100 };
                 boxes.Tick += (o, e) =>
                 {
+                    if (MessageBoxes.Owner != boxes) return;
                     // Only while a form these tests opened is still open, so other tests' boxes are left to them.
                     if (!shown.Any(f => !f.IsDisposed)) return;
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
@@ -69,6 +70,7 @@ namespace Tests
                 };
                 boxes.Start();
             }
+            MessageBoxes.Owner = boxes;
             return con;
         }
 

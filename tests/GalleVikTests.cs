@@ -255,10 +255,14 @@ namespace Tests
         private static void answerBoxes()
         {
             if (boxTimer != null)
+            {
+                MessageBoxes.Owner = boxTimer;
                 return;
+            }
             boxTimer = new Timer { Interval = 100 };
             boxTimer.Tick += (s, e) =>
             {
+                if (MessageBoxes.Owner != boxTimer) return;
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -278,6 +282,7 @@ namespace Tests
                 }
             };
             boxTimer.Start();
+            MessageBoxes.Owner = boxTimer;
         }
 
         /// <summary>Clicks a button of the form and returns the message boxes it opened.</summary>

@@ -39,6 +39,7 @@ namespace Tests
             // Another test may have built its own frmMain since, which clears the program's state.
             if (boxes != null)
                 boxes.Start();
+            MessageBoxes.Owner = boxes;
             if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin && ArbDBGlobal.conMain == Con)
                 return Main;
             string scripts = ArbFiles.PathScripts;
@@ -56,6 +57,7 @@ namespace Tests
                 boxes = new Timer { Interval = 100 };
                 boxes.Tick += (o, e) =>
                 {
+                    if (MessageBoxes.Owner != boxes) return;
                     Form dialog = DialogName == null ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == DialogName && f.Visible);
                     if (dialog != null)
                     {
@@ -75,6 +77,7 @@ namespace Tests
                     }
                 };
                 boxes.Start();
+                MessageBoxes.Owner = boxes;
             }
             Main = new frmMain();
             Type global = typeof(frmMain).Assembly.GetType("TorveTix.Global");

@@ -80,8 +80,9 @@ namespace Tests
         private static Timer closeMessageBoxes()
         {
             Timer t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            t.Tick += (s, e) => { if (MessageBoxes.Owner == t) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
             t.Start();
+            MessageBoxes.Owner = t;
             return t;
         }
 

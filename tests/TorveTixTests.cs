@@ -42,13 +42,7 @@ namespace Tests
             MessageBoxes.Owner = boxes;
             if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin && ArbDBGlobal.conMain == Con)
                 return Main;
-            string scripts = ArbFiles.PathScripts;
-            var con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
-            Assert.True(con.executeFile(scripts + "procedure.ini"));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            var con = Database();
 
             if (boxes == null)
             {
@@ -94,6 +88,19 @@ namespace Tests
             Assert.True(ArbGlobal.stateApp.isLogin);
             Con = con;
             return Main;
+        }
+
+        /// <summary>A company database as the new-database screen makes it from the shipped scripts: tables, settings, the chart, procedures.</summary>
+        public static ArbConnection Database(string chart = "account_def.sql")
+        {
+            string scripts = ArbFiles.PathScripts;
+            var con = SqlServerStandInTests.NewDatabase();
+            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", chart, "customer_def.sql" })
+                Assert.True(con.executeFile(scripts + f), f);
+            Assert.True(con.executeFile(scripts + "procedure.ini"));
+            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            return con;
         }
 
         /// <summary>Ends a test: its windows are dropped and the message boxes are left to the other tests.</summary>

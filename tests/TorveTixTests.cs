@@ -276,12 +276,14 @@ namespace Tests
             ProgramSession.Invoke(main, "ReceivePostDataScanStatus");
 
             Assert.Equal("true", get("http://127.0.0.1:8070/"));
+            // The database list is a modal dialog: it is closed as soon as it shows.
+            bool listed = false;
+            ProgramSession.DialogName = "ArbFormListConnection";
+            ProgramSession.Dialog = list => { listed = true; list.Close(); };
             Assert.Equal("true", get("http://127.0.0.1:8090/?s=loginx"));
-            Form list = null;
-            ProgramSession.Pump(() => (list = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ArbFormListConnection")) != null);
-            Assert.NotNull(list);
+            ProgramSession.Pump(() => listed);
+            Assert.True(listed);
             Assert.True((bool)ProgramSession.Field(main, "realS"));
-            list.Invoke(new Action(list.Close));
             ProgramSession.Pump(() => false, 500);
 
             // The database is chosen again: the login follows.
@@ -309,6 +311,426 @@ namespace Tests
             ProgramSession.Pump(() => false, 500);
             Assert.True(stores.IsDisposed || !stores.Visible);
             Assert.True(subs.IsDisposed || !subs.Visible);
+        }
+
+        private static readonly string Cashier = "C1000000-0000-0000-0000-0000000000C1";
+
+        /// <summary>A second user (Cashier/c1, no powers), so that a logout asks the login screen.</summary>
+        private static void addCashier()
+        {
+            ProgramSession.Start();
+            ProgramSession.Con.execSQL("insert into Users (GUID, Number, Code, Name, LatinName, Password, IsAdmin, IsView) values ('"
+                + Cashier + "', 2, '2', 'Cashier', 'Cashier', '" + new ArbAES().Encrypt("c1") + "', 0, 1)");
+        }
+
+        /// <summary>Types a user and password into the login screen and presses its OK.</summary>
+        private static void login(Form f, string user, string pass)
+        {
+            ProgramSession.Text(f, "editUsers", user);
+            ProgramSession.Text(f, "editPassword", pass);
+            ProgramSession.Click(f, "buttonOk");
+        }
+
+        // T5 login with a password (wrong password, user without powers, then the administrator) and T6 password
+        // recovery from the login screen's menu bar: its QR carries the first user's name, AES-encrypted.
+        [Fact]
+        public void LoginScreenRefusesWrongPasswordAndUserWithoutPowersAndShowsTheRecoveryCode()
+        {
+            addCashier();
+            try
+            {
+                string recovery = null;
+                bool refused = false;
+                ProgramSession.DialogName = "frmLogin";
+                ProgramSession.Dialog = f =>
+                {
+                    login(f, "Admin", "nope");
+                    login(f, "Cashier", "c1");
+                    refused = f.Visible && !ArbGlobal.stateApp.isLogin;
+                    ProgramSession.DialogName = "frmPasswordRecovery";
+                    ProgramSession.Dialog = r =>
+                    {
+                        var qr = (System.Drawing.Bitmap)((PictureBox)ProgramSession.Field(r, "picturePassword")).Image;
+                        recovery = new ZXing.BarcodeReader().Decode(qr).Text;
+                        r.Close();
+                    };
+                    ProgramSession.Invoke(f, "clickMenuBarAdd", 4);
+                    login(f, "Admin", "");
+                };
+                ProgramSession.Messages.Clear();
+                ProgramSession.Invoke(ProgramSession.Main, "menuLogout_Click", ProgramSession.Main, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Please make sure the Password", "You do not have permission to enter" }, ProgramSession.Messages);
+                Assert.True(refused);
+                Assert.True(ArbGlobal.stateApp.isLogin);
+                string[] fields = new ArbAES().Decrypt(recovery, "YOUR_RECOVERY_ENCRYPTION_KEY").Split(';');
+                Assert.Equal(new ArbAES().Encrypt(""), fields[0]);
+                Assert.Equal("Admin", fields[1]);
+            }
+            finally
+            {
+                ProgramSession.Con.execSQL("delete from Users where GUID = '" + Cashier + "'");
+            }
+        }
+
+        // T5 card login: Tools > Options > Computer "Sign in with an NFC card" and "RFID card"; the login screen then
+        // reads the card number as the password: an unknown card is refused, the user's card signs him in. The NFC
+        // reader is absent here (host), so the title says so.
+        [Fact]
+        public void CardSignInRefusesAnUnknownCardAndAdmitsTheUsersCard()
+        {
+            addCashier();
+            try
+            {
+                Form options = ProgramSession.Open("desktop_options", "frmOptionsDesktop");
+                var computer = (CheckedListBox)ProgramSession.Field(options, "listComputer");
+                computer.SetItemChecked(0, true);
+                computer.SetItemChecked(1, true);
+                ProgramSession.Click(options, "buttonOK");
+                ProgramSession.Con.execSQL("update Users set NFC = '4711' where Name = 'Admin'");
+                string user = null, title = null;
+                ProgramSession.DialogName = "frmLogin";
+                ProgramSession.Dialog = f =>
+                {
+                    user = ((Control)ProgramSession.Field(f, "editUsers")).Text;
+                    title = f.Text;
+                    login(f, user, "9999");
+                    login(f, user, "4711");
+                };
+                ProgramSession.Messages.Clear();
+                ProgramSession.Invoke(ProgramSession.Main, "menuLogout_Click", ProgramSession.Main, EventArgs.Empty);
+
+                Assert.Equal("RFID Card Reader", user);
+                Assert.Contains("Check your device and please restart again", title);
+                Assert.Equal(new[] { "Please make sure the Password" }, ProgramSession.Messages);
+                Assert.True(ArbGlobal.stateApp.isLogin);
+            }
+            finally
+            {
+                ProgramSession.Con.execSQL("delete from Users where GUID = '" + Cashier + "'");
+                ProgramSession.Con.execSQL("update Users set NFC = '' where Name = 'Admin'");
+                ArbPluginSetting.isSignWithNFC = false;
+                Setting.isSignWithRFID = false;
+                ArbDBSetting.setBoolR("isSignWithNFC", false);
+                ArbDBSetting.setBoolR("isSignWithRFID", false);
+            }
+        }
+
+        // T8 File > Screen's lock, and the automatic lock after the idle minutes of the options: the login screen
+        // comes with the user field locked, and the password unlocks.
+        [Fact]
+        public void ScreenLockByMenuAndByIdleTimeIsOpenedByThePassword()
+        {
+            ProgramSession.Start();
+            int locks = 0;
+            ProgramSession.Dialog = f =>
+            {
+                Assert.True(ArbGlobal.stateApp.isLockScreen);
+                Assert.False(((Control)ProgramSession.Field(f, "editUsers")).Enabled);
+                locks++;
+                login(f, "Admin", "");
+            };
+            ProgramSession.DialogName = "frmLogin";
+            ProgramSession.Invoke(ProgramSession.Main, "menuLock_Click", ProgramSession.Main, EventArgs.Empty);
+            Assert.Equal(1, locks);
+            Assert.False(ArbGlobal.stateApp.isLockScreen);
+
+            int minutes = ArbPluginSetting.timeAutoLock;
+            try
+            {
+                ArbPluginSetting.timeAutoLock = 1;
+                ArbGlobal.stateApp.timeLock = 60;
+                ProgramSession.DialogName = "frmLogin";
+                // The clock's tick after a minute without a lock.
+                ProgramSession.Invoke(ProgramSession.Main, "timerClock_Tick", ProgramSession.Main, EventArgs.Empty);
+            }
+            finally
+            {
+                ArbPluginSetting.timeAutoLock = minutes;
+            }
+            Assert.Equal(2, locks);
+            Assert.False(ArbGlobal.stateApp.isLockScreen);
+            Assert.True(ArbGlobal.stateApp.isLogin);
+        }
+
+        // T10 File > Exit: the "End the program" question keeps the program on Cancel; on OK the logout is logged
+        // and the window closes.
+        [Fact]
+        public void ExitAsksAndLogsTheLogout()
+        {
+            frmMain main = ProgramSession.Start();
+            int logouts = ProgramSession.Count("UsersLog", "State = 1");
+            Action<string> exit = button =>
+            {
+                ProgramSession.DialogName = "MiderexFormDialogClose";
+                ProgramSession.Dialog = d => ProgramSession.Click(d, button);
+                ProgramSession.Invoke(main, "menuExit_Click", main, EventArgs.Empty);
+                ProgramSession.Pump(() => false, 500);
+            };
+            exit("buttonClose");
+            Assert.False(main.IsDisposed);
+            Assert.True(ArbGlobal.stateApp.isLogin);
+
+            exit("buttonOK");
+            Assert.False(ArbGlobal.stateApp.isLogin);
+            Assert.Equal(logouts + 1, ProgramSession.Count("UsersLog", "State = 1"));
+            Assert.True(main.IsDisposed || !main.Visible);
+        }
+
+        // T16 Tools > Options sets the desktop's accounts and the auto-lock minutes (stored in Options); T18 a receipt
+        // voucher, then the toolbar's Update: the desktop's four figures are the accounts' balances.
+        [Fact]
+        public void DesktopOptionsChooseTheDashboardAccountsAndUpdateShowsTheirBalances()
+        {
+            ProgramSession.Start();
+            string box = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", bank = "35FEBB40-3C8C-4128-B25F-57DA55DB125A";
+            string rent = "627DEFE8-34A2-51CF-B4E1-BFD2332D37CE", sales = "A0000000-0000-0000-0000-000000000108";
+            int minutes = ArbPluginSetting.timeAutoLock;
+            Form options = ProgramSession.Open("desktop_options", "frmOptionsDesktop");
+            try
+            {
+                foreach (var a in new[] { new[] { "editAccountBox", box }, new[] { "editAccountBank", bank }, new[] { "editAccountExpenses", rent }, new[] { "editAccountRevenue", sales } })
+                    ProgramSession.Set(ProgramSession.Field(options, a[0]), "GuidValue", a[1]);
+                ProgramSession.Text(options, "editTimeAutoLock", "7");
+                ((CheckBox)ProgramSession.Field(options, "checkShowBalances")).Checked = true;
+                ProgramSession.Messages.Clear();
+                ProgramSession.Click(options, "buttonOK");
+                Assert.Equal(new[] { "Save successfully" }, ProgramSession.Messages);
+                Assert.Equal(1, ProgramSession.Count("Options", "KeyName = 'timeAutoLock' and Name = '7'"));
+                Assert.Equal(1, ProgramSession.Count("Options", "KeyName = 'accountRevenue' and Name = '" + sales + "'"));
+            }
+            finally
+            {
+                ArbPluginSetting.timeAutoLock = minutes;
+                ArbDBSetting.setInt("timeAutoLock", minutes);
+            }
+
+            var sale = new ArbPluginClass.BondItems { accGUID = sales, credit = 100 };
+            var rentBack = new ArbPluginClass.BondItems { accGUID = rent, credit = 30 };
+            ProgramSession.Con.transactionBegin();
+            new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, ProgramSession.Con, "F4000000-0000-0000-0000-000000000001", ArbGlobal.nullGUID,
+                DateTime.Now.ToString(), DateTime.Now.ToString(), "", "T18", new[] { sale, rentBack });
+            ProgramSession.Con.transactionSuccess();
+            object gallery = ProgramSession.Field(ProgramSession.Main, "galleryBack");
+            double[] before = (double[])ProgramSession.Field(gallery, "balances");
+            ProgramSession.Invoke(ProgramSession.Main, "menuUpdateBalances_Click", ProgramSession.Main, EventArgs.Empty);
+            ProgramSession.Pump(() => (double[])ProgramSession.Field(gallery, "balances") != before);
+
+            double[] shown = (double[])ProgramSession.Field(gallery, "balances");
+            string[] accounts = { box, bank, rent, sales };
+            for (int i = 0; i < 4; i++)
+                Assert.Equal(ProgramSession.Con.getValueDouble("select Debit - Credit as B from Accounts where GUID = '" + accounts[i] + "'", "B"), shown[i], 3);
+            Assert.True(shown[0] >= 130 && shown[3] <= -100);
+        }
+
+        // T17 the toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.
+        [Fact]
+        public void QuickButtonsPutTheTickedEntriesOnTheToolbar()
+        {
+            ProgramSession.Start();
+            // The choice is kept under the open database's registry key, which opening a database sets
+            // (Global.OpenConnection); the session's database was opened without it.
+            string key = "Software\\BelviTro\\Accounting\\" + ProgramSession.Con.Database.DBName + "\\";
+            ArbReg.reloadSettingDB(key);
+            var toolbar = (ToolStrip)ProgramSession.Field(ProgramSession.Main, "toolStripMain");
+            int before = toolbar.Items.Count;
+            var ticked = new System.Collections.Generic.List<string>();
+            ProgramSession.DialogName = "frmQuickButtons";
+            ProgramSession.Dialog = f =>
+            {
+                var grid = (DataGridView)ProgramSession.Field(f, "gridShortcuts");
+                for (int r = 0; r < grid.RowCount && ticked.Count < 2; r++)
+                    if (grid[0, r].Value != null && !(bool)grid[1, r].Value && ArbDBUser.isView(((ArbDBClass.DBRow)grid[0, r].Value).GuidValue))
+                    {
+                        grid[1, r].Value = true;
+                        ticked.Add(((ArbDBClass.DBRow)grid[0, r].Value).GuidValue);
+                    }
+                ((CheckBox)ProgramSession.Field(f, "checkShowText")).Checked = true;
+                ProgramSession.Click(f, "buttonOK");
+            };
+            try
+            {
+                ProgramSession.Invoke(ProgramSession.Main, "menuQuickButtons_Click", ProgramSession.Main, EventArgs.Empty);
+                Assert.Equal(2, ticked.Count);
+                var added = toolbar.Items.Cast<ToolStripItem>().Where(i => ticked.Contains(Convert.ToString(i.Tag))).ToList();
+                Assert.Equal(2, added.Count);
+                Assert.All(added, i => Assert.Equal(ToolStripItemDisplayStyle.ImageAndText, i.DisplayStyle));
+                Assert.True(toolbar.Items.Count > before + 1);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key, false);
+                ArbReg.reloadSettingDB("");
+                ProgramSession.Invoke(ProgramSession.Main, "reloadQuickButtons");
+            }
+        }
+
+        // T21 Help > About shows the version of the program's release.
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            ProgramSession.Start();
+            string version = null;
+            ProgramSession.DialogName = "frmAbout";
+            ProgramSession.Dialog = f => { version = ((Control)ProgramSession.Field(f, "textVersion")).Text; f.Close(); };
+            ProgramSession.Invoke(ProgramSession.Main, "menuAbout_Click", ProgramSession.Main, EventArgs.Empty);
+            Assert.Equal("24.0.0.0", version);
+        }
+
+        // T30 Help > Developer opens the developer tools on the open database, and the messages window shows the
+        // program's log with the connection counters.
+        [Fact]
+        public void DeveloperWindowsOpenWithTheLogAndCounters()
+        {
+            frmMain main = ProgramSession.Start();
+            ProgramSession.Invoke(main, "menuDeveloper_Click", main, EventArgs.Empty);
+            ProgramSession.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "frmDeveloper"));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "frmDeveloper" && f.Visible);
+
+            ProgramSession.Invoke(main, "menuMessage_Click_1", main, EventArgs.Empty);
+            Form messages = null;
+            ProgramSession.Pump(() => (messages = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmMessage")) != null);
+            string log = ((Control)ProgramSession.Field(messages, "editMessageInfo")).Text;
+            Assert.Contains("ProcessorTotal: ", log);
+            Assert.Contains("countSql: ", log);
+        }
+
+        // T31 Help > Developer2 "Test printer" queues print jobs for this branch; T24 with "Printers run on server"
+        // the print server takes the queued jobs of the branch (the drawer itself needs the Windows spooler: host).
+        [Fact]
+        public void TestPrinterQueuesJobsAndThePrintServerTakesThem()
+        {
+            frmMain main = ProgramSession.Start();
+            ProgramSession.Con.execSQL("delete from Network");
+            ProgramSession.Invoke(main, "menuDeveloper2_Click", main, EventArgs.Empty);
+            Form dev = null;
+            ProgramSession.Pump(() => (dev = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmDeveloper2")) != null);
+            ProgramSession.Text(dev, "editCountPrinter", "2");
+            ProgramSession.Text(dev, "editNamePrinter", "P1");
+            ProgramSession.Click(dev, "buttonTestPrinter");
+            ProgramSession.Pump(() => ((Control)ProgramSession.Field(dev, "buttonTestPrinter")).Text == "TestPrinter: End");
+            string branch = ArbGlobal.branchInfo.GUID;
+            Assert.Equal(2, ProgramSession.Count("Network", "KeyName = 'pos' and BranchGUID = '" + branch + "'"));
+
+            // The test jobs would print through the Windows spooler; a cash drawer job stands for them.
+            ProgramSession.Con.execSQL("delete from Network");
+            ProgramSession.Con.execSQL("insert into Network (GUID, KeyName, IsEnable, BranchGUID, ModifiedDate) values ('" + Guid.NewGuid() + "', 'cash_drawer', 1, '" + branch + "', GETDATE())");
+            try
+            {
+                ArbPluginSetting.isPrintersRunServer = true;
+                main.checkPrinter();
+                ProgramSession.Pump(() => ProgramSession.Count("Network", "") == 0);
+                Assert.Equal(0, ProgramSession.Count("Network", ""));
+            }
+            finally
+            {
+                ProgramSession.Invoke(main, "closePrinter");
+                ArbPluginSetting.isPrintersRunServer = false;
+            }
+        }
+
+        // T32 the status bar: the IP label tells this computer's address, the print counter reads "Current printing: 0".
+        [Fact]
+        public void StatusBarTellsTheAddressAndThePrintCounter()
+        {
+            frmMain main = ProgramSession.Start();
+            ProgramSession.Invoke(main, "reloadGallery");
+            Assert.Equal("Current printing: 0", ((ToolStripItem)ProgramSession.Field(main, "textPrintCount")).Text);
+            ProgramSession.Messages.Clear();
+            ProgramSession.Invoke(main, "textIP_Click", main, EventArgs.Empty);
+            Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", ProgramSession.Messages.Single());
+        }
+
+        // T4 File > Databases management > New: the wizard refuses a wrong sa password and makes the company database;
+        // T3 choosing it in the list opens it and signs the administrator in; T12 a restore stored for the database (as
+        // Backup & Restore > Restore stores it before it restarts the program) is applied when it is opened again.
+        [Fact]
+        public void NewDatabaseFromTheListOpensAndGetsItsBackupBackWhenOpenedAgain()
+        {
+            frmMain main = ProgramSession.Start();
+            string keyPath = ArbReg.keyPath;
+            // The program's computer key, as frmMain.StartSetting sets it.
+            ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            string guids = ArbDBReg.ListConnectionGUID, titles = ArbDBReg.ListConnectionTitle, last = ArbDBReg.LoginDatabase;
+            bool serverPC = ArbReg.isManualServerPC;
+            string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string file = Path.Combine(Path.GetTempPath(), name + ".bakw");
+            Action<Form> choose = list =>
+            {
+                var rows = ((ListBox)ProgramSession.Field(list, "listDatabase"));
+                rows.SelectedIndex = rows.Items.Cast<ListDatabaseRow>().ToList().FindIndex(r => r.title == "T4 company");
+                ProgramSession.Click(list, "buttonOk");
+            };
+            Action<Form> wizard = w =>
+            {
+                ((RadioButton)ProgramSession.Field(w, "ServerRadio")).Checked = true;
+                ProgramSession.Text(w, "editServer", "127.0.0.1");
+                ProgramSession.Text(w, "editPort", "14330");
+                ProgramSession.Text(w, "editUsername", "sa");
+                ProgramSession.Text(w, "editPassword", "wrong");
+                ProgramSession.Click(w, "buttonNext");
+                ProgramSession.Pump(() => ProgramSession.Messages.Contains("Error in connecting to the database"));
+                ProgramSession.Text(w, "editPassword", Environment.GetEnvironmentVariable("SQLSTUB_PASSWORD") ?? "Stub.Pass123");
+                ProgramSession.Click(w, "buttonNext");
+                object pages = ProgramSession.Field(w, "multiPanel");
+                ProgramSession.Pump(() => pages.GetType().GetProperty("SelectedPage").GetValue(pages, null) == ProgramSession.Field(w, "pageDatabase"));
+                ProgramSession.Text(w, "editDatabaseName", name);
+                ProgramSession.Text(w, "editTitle", "T4 company");
+                ProgramSession.Click(w, "buttonNext");
+                ProgramSession.Click(w, "buttonNext");
+                ProgramSession.Click(w, "buttonCreate");
+                ProgramSession.Pump(() => w.IsDisposed || !w.Visible, 120000);
+            };
+            try
+            {
+                ProgramSession.Messages.Clear();
+                ProgramSession.DialogName = "ArbFormListConnection";
+                ProgramSession.Dialog = list =>
+                {
+                    ProgramSession.DialogName = "ArbFormDatabaseNew";
+                    ProgramSession.Dialog = wizard;
+                    ProgramSession.Click(list, "buttonNew");
+                    choose(list);
+                };
+                ProgramSession.Invoke(main, "menuOpen_Click", main, EventArgs.Empty);
+                ProgramSession.Pump(() => ArbGlobal.stateApp.isLogin, 60000);
+
+                Assert.Contains("Error in connecting to the database", ProgramSession.Messages);
+                Assert.Contains("Database successfully created", ProgramSession.Messages);
+                Assert.True(ArbGlobal.stateApp.isLogin);
+                Assert.Equal(name, ArbDBGlobal.databaseMain.DBName);
+                Assert.Equal("DB: T4 company", ((ToolStripItem)ProgramSession.Field(main, "textDBName")).Text);
+                Assert.True(ArbDBGlobal.conMain.getCount("Accounts", "") > 10);
+
+                // Backups of a database reached with a SQL login need "Use a computer as a server" (program.md G3).
+                ArbReg.isManualServerPC = true;
+                Assert.True(ArbDBGlobal.conMain.backupFile(file));
+                int stores = ArbDBGlobal.conMain.getCount("Stores", "");
+                ArbDBGlobal.conMain.execSQL("insert into Stores (GUID, Number, Code, Name, LatinName) values ('" + Guid.NewGuid() + "', 99, '99', 'After', 'After')");
+                Reg.ResortFile = file;
+                Reg.ResortKey = ArbDBGlobal.databaseMain.KeyName;
+                ProgramSession.Messages.Clear();
+                ProgramSession.DialogName = "ArbFormListConnection";
+                ProgramSession.Dialog = choose;
+                ProgramSession.Invoke(main, "menuOpen_Click", main, EventArgs.Empty);
+                ProgramSession.Pump(() => ArbGlobal.stateApp.isLogin, 60000);
+
+                Assert.Contains("The restoration process successfully", ProgramSession.Messages);
+                Assert.True(ArbGlobal.stateApp.isLogin);
+                Assert.Equal(stores, ArbDBGlobal.conMain.getCount("Stores", ""));
+                Assert.Equal("", Reg.ResortFile);
+            }
+            finally
+            {
+                ArbReg.isManualServerPC = serverPC;
+                ArbDBReg.ListConnectionGUID = guids;
+                ArbDBReg.ListConnectionTitle = titles;
+                ArbDBReg.LoginDatabase = last;
+                ArbReg.reloadSetting(keyPath);
+                File.Delete(file);
+                // The next test starts a session of its own database.
+                ArbGlobal.stateApp.isLogin = false;
+            }
         }
     }
 }

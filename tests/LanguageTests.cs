@@ -61,10 +61,7 @@ namespace Tests
         [Fact]
         public void NewDatabaseInArabicHasArabicSeedNames()
         {
-            string scripts = ArbFiles.PathScripts;
-            var con = SqlServerStandInTests.NewDatabase();
-            foreach (string f in new[] { "tables_mssql.sql", "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
+            var con = ProgramSession.Database();
             var form = (ArbFormDatabaseNew)FormatterServices.GetUninitializedObject(typeof(ArbFormDatabaseNew));
             GC.SuppressFinalize(form);
             MethodInfo change = typeof(ArbFormDatabaseNew).GetMethod("changeLanguageTable", BindingFlags.Instance | BindingFlags.NonPublic,

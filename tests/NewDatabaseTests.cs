@@ -6,20 +6,15 @@ namespace Tests
 {
     /// <summary>
     /// The new-database path of ArbFormDatabaseNew: the scripts shipped beside the program, run through ArbConnection in
-    /// the screen's order against the SQL Server stand-in; then a seeded row and the login screen's query.
+    /// the screen's order against the SQL Server stand-in (ProgramSession.Database); then a seeded row and the login
+    /// screen's query.
     /// </summary>
     public class NewDatabaseTests
     {
         [Fact]
         public void NewDatabaseHoldsTheSeedAndTheAdministratorLogsIn()
         {
-            string scripts = ArbFiles.PathScripts;
-            var con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
-            Assert.True(con.executeFile(scripts + "procedure.ini"));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            var con = ProgramSession.Database("account_sa.sql");
             ArbGlobal.lang = new ArbLang();
             ArbDBSetting.clearMemorySetting();
             ArbDBSetting.setStartDB(con);

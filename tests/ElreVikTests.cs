@@ -61,7 +61,7 @@ namespace Tests
                 result[i] = Guid.NewGuid().ToString();
                 result[i + 2] = "E" + i + tag;
                 string account = Guid.NewGuid().ToString();
-                con.execute("insert into Accounts (GUID, Code, Name, ParentGUID) values ('" + account + "', '" + result[i + 2] + "', 'Emp" + i + " " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
+                con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + account + "', 1, '" + result[i + 2] + "', 'Emp" + i + " " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
                 con.execute("insert into Employees (GUID, Name, Barcode, AccountGUID, ShiftGUID, SalarySystemGUID, BasicSalary, OvertimeHourFare, LateHourDisc, AbsenceDayDisc) values ('"
                     + result[i] + "', 'Emp" + i + " " + tag + "', '" + result[i + 2] + "', '" + account + "', '" + shift + "', '" + system + "', " + (3000 - 500 * i) + ", 20, 10, 100)");
             }
@@ -300,6 +300,54 @@ namespace Tests
                 Assert.Contains(amounts, a => a.StartsWith("20"));
                 Assert.Contains(amounts, a => a.StartsWith("-5"));
             }
+        }
+
+        // 013-4 Departments chart: the department with its employees under it.
+        [Fact]
+        public void DepartmentsChartShowsTheEmployeesUnderTheirDepartment()
+        {
+            string[] s = staff();
+            string part = Guid.NewGuid().ToString(), tag = s[2].Substring(2);
+            ProgramSession.Con.execute("insert into HrParts (GUID, Code, Name) values ('" + part + "', 'D" + tag + "', 'Dept " + tag + "')");
+            ProgramSession.Con.execute("update Employees set HrPartGUID = '" + part + "' where GUID in ('" + s[0] + "', '" + s[1] + "')");
+            using (Form chart = ProgramSession.Open("hr_chart", "frmChart"))
+            {
+                var tree = (TreeView)ProgramSession.Field(chart, "treeMain");
+                ProgramSession.Pump(() => tree.Nodes.Count > 0);
+                tree.ExpandAll();
+                ProgramSession.Pump(() => false, 300);
+                TreeNode dept = nodes(tree.Nodes).Single(n => n.Text.Contains("Dept " + tag));
+                Assert.Equal(new[] { "Emp0 " + tag, "Emp1 " + tag }, dept.Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(n.Text.IndexOf('-') + 1)).OrderBy(t => t).ToArray());
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> nodes(TreeNodeCollection list)
+        {
+            return list.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+        }
+
+        // 013-10 HR vouchers: the HR menu entry of the seeded "Incentives" pattern opens the voucher;
+        // 200 to the employee is saved with its entry (employee debit, the pattern's cash credit).
+        [Fact]
+        public void IncentivesVoucherPostsTheEmployeesLine()
+        {
+            string[] s = staff();
+            const string incentives = "F4000000-0000-0000-0000-000000000008";
+            string account = ProgramSession.Con.getValueGuid("select AccountGUID from Employees where GUID = '" + s[0] + "'", "AccountGUID");
+            using (Form voucher = ProgramSession.Open(incentives, "FormBonds"))
+            {
+                var grid = (DataGridView)ProgramSession.Field(voucher, "gridItems");
+                while (grid.Rows.Count < 2)
+                    grid.Rows.Add();
+                grid[0, 0].Value = s[2];
+                ProgramSession.Invoke(voucher, "gridItems_CellEndEdit_1", grid, new DataGridViewCellEventArgs(0, 0));
+                grid[1, 0].Value = "200";
+                ProgramSession.Invoke(voucher, "gridItems_CellEndEdit_1", grid, new DataGridViewCellEventArgs(1, 0));
+                ProgramSession.Click(voucher, "butSave");
+            }
+            string entry = ProgramSession.Con.getValueGuid("select EntryGUID from Bonds where BondsPatternsGUID = '" + incentives + "' and EntryGUID in (select ParentGUID from EntryBondsItems where AccountGUID = '" + account + "')", "EntryGUID");
+            Assert.Equal(200, ProgramSession.Con.getValueDouble("select sum(Debit) as D from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + account + "'", "D"));
+            Assert.Equal(200, ProgramSession.Con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "C"));
         }
     }
 }

@@ -153,5 +153,30 @@ namespace Tests
                     Assert.Equal(report[2].Split('|'), ProgramSession.Column(ProgramSession.Preview(form), "CustomerName").OrderBy(n => n).ToArray());
                 }
         }
+
+        // 011-5 Warehouse movement: with "Show standard invoices" a store's sales bill gives its
+        // cash, total cash and the quantity out; without it the store has no row.
+        [Fact]
+        public void WarehouseMovementShowsTheStoresBills()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string store = Guid.NewGuid().ToString(), bill = Guid.NewGuid().ToString();
+            ProgramSession.Con.execute("insert into Stores (GUID, Code, Name) values ('" + store + "', 'S" + tag + "', 'Store " + tag + "')");
+            ProgramSession.Con.execute("insert into Bills (GUID, BillsPatternsGUID, StoreGUID, Date, PayType, Total, TotalNet) values ('" + bill
+                + "', 'F1000000-0000-0000-0000-000000000002', '" + store + "', '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 21, 21)");
+            ProgramSession.Con.execute("insert into BillItems (ParentGUID, Qty, Price) values ('" + bill + "', 6, 3.5)");
+            foreach (bool standard in new[] { true, false })
+                using (Form form = ProgramSession.Open("store_report", "frmStoreReport"))
+                {
+                    range(form);
+                    ProgramSession.Set(ProgramSession.Field(form, "editStores"), "GuidValue", store);
+                    ((CheckBox)ProgramSession.Field(form, "checkCostPrice")).Checked = standard;
+                    DataGridView rows = ProgramSession.Preview(form);
+                    Assert.Equal(standard ? 1 : 0, ProgramSession.Column(rows, "StoreName").Count(n => n == "Store " + tag));
+                    if (standard)
+                        Assert.Equal(new[] { 21.0, 21.0, -6.0 }, new[] { "Monetary", "TotalCash", "Qty" }.Select(c => double.Parse(ProgramSession.Column(rows, c)[0])).ToArray());
+                }
+        }
     }
 }

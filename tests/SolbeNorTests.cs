@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
 using SolbeNor;
@@ -7,13 +10,20 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The manufacturing plug-in (014). A manufacturing run prices its manufactured materials with a share of the
-    /// run's cost (raw materials and expenses): by quantity when "Division factor computed by Quantity" is checked,
-    /// else by each line's ratio. The settings screen keeps the default patterns and converts the rows of the old
-    /// manufacturing tables (scripts\convert_manufacture_to_*.sql).
+    /// The manufacturing plug-in (014, hr.md 014-x), its jobs as the menu opens them in a signed-in program
+    /// (ProgramSession). A manufacturing run prices its manufactured materials with a share of the run's cost (raw
+    /// materials and expenses): by quantity when "Division factor computed by Quantity" is checked, else by each
+    /// line's ratio. The settings screen keeps the default patterns and converts the rows of the old manufacturing
+    /// tables (scripts\convert_manufacture_to_*.sql); the conversions clear the manufacturing flag of the database,
+    /// so they run on a database of their own (PluginDb).
     /// </summary>
-    public class SolbeNorTests
+    public class SolbeNorTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void CostIsDividedByQuantityOrByRatio()
         {
@@ -72,39 +82,166 @@ namespace Tests
         [Fact]
         public void SettingsKeepTheDefaultPatterns()
         {
-            ArbConnection con = PluginDb.Open();
-            var form = PluginDb.Show(new frmManufacturingSettings());
-            Assert.False(PluginDb.Get<SolveRix.ArbButton>(form, "buttonUpgrade").Visible);
-            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsReadyProductIn").GuidValue = "F1000000-0000-0000-0000-000000000005";
-            PluginDb.Get<BillsPatternsEdit>(form, "editPatternsRawProductsOut").GuidValue = "F1000000-0000-0000-0000-000000000006";
-            PluginDb.Click(form, "buttonOK");
+            using (Form form = ProgramSession.Open("manufacture_options", "frmManufacturingSettings"))
+            {
+                Assert.False(((Control)ProgramSession.Field(form, "buttonUpgrade")).Visible);
+                patterns(form);
+            }
+            Assert.Equal("F1000000-0000-0000-0000-000000000005", ProgramSession.Con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
+            Assert.Equal("F1000000-0000-0000-0000-000000000006", ProgramSession.Con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
+        }
 
-            Assert.Equal("F1000000-0000-0000-0000-000000000005", con.getValueStr("Options", "Name", "KeyName = 'patternsReadyProductIn'").ToUpper());
-            Assert.Equal("F1000000-0000-0000-0000-000000000006", con.getValueStr("Options", "Name", "KeyName = 'patternsRawProductsOut'").ToUpper());
+        /// <summary>Manufacturing settings: products in by Goods Received, raw materials out by Goods Issued, OK.</summary>
+        static void patterns(Form settings)
+        {
+            ProgramSession.Set(ProgramSession.Field(settings, "editPatternsReadyProductIn"), "GuidValue", "F1000000-0000-0000-0000-000000000005");
+            ProgramSession.Set(ProgramSession.Field(settings, "editPatternsRawProductsOut"), "GuidValue", "F1000000-0000-0000-0000-000000000006");
+            ProgramSession.Click(settings, "buttonOK");
+        }
+
+        const string MainStore = "D0000000-0000-0000-0000-000000000001";
+
+        static string material(string code)
+        {
+            string guid = Guid.NewGuid().ToString();
+            ProgramSession.Con.execute("insert into Materials (GUID, Code, Name, LatinName, GroupGUID) values ('" + guid + "', '" + code + "', N'" + code + "', N'" + code
+                + "', 'D1000000-0000-0000-0000-000000000001')");
+            return guid;
         }
 
         /// <summary>
-        /// A run of form "Cake recipe" (standard cost 7 a form, 2 of flour a form) made 3 times; its raw-materials bill
-        /// (goods issued) took 8 of flour at 3, 24 in all.
+        /// A form "Cake tag" of the main store (standard cost 7 a form): 2 of flour at 2 and 1 of sugar at 3 out,
+        /// 1 cake in; gives the form and the three materials.
         /// </summary>
-        static void CakeRun(ArbConnection con)
+        static string[] cakeForm(string tag)
         {
-            string recipe = ArbDBGlobal.newGuid(), bill = ArbDBGlobal.newGuid(), flour = PluginDb.Material(con, "RAW1", "Flour");
-            con.execute("insert into ManufactForms (GUID, Number, Code, Name, LatinName, TotalCost) values ('" + recipe + "', 1, '1', N'Cake recipe', N'Cake recipe', 7)");
-            con.execute("insert into ManufactFormItems (GUID, Number, ParentGUID, Type, MaterialGUID, Qty, Factor) values (newid(), 1, '" + recipe + "', 0, '" + flour + "', 2, 1)");
-            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 24)");
-            con.execute("insert into BillItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price) values (newid(), 1, '" + bill + "', '" + flour + "', 8, 3)");
-            con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
-                + recipe + "', 3, getdate(), '" + bill + "')");
+            ProgramSession.Start();
+            string recipe = Guid.NewGuid().ToString();
+            string[] m = { recipe, material("F" + tag), material("S" + tag), material("C" + tag) };
+            ProgramSession.Con.execute("insert into ManufactForms (GUID, Code, Name, LatinName, StoreInGUID, StoreOutGUID, TotalCost) values ('" + recipe + "', 'K" + tag
+                + "', N'Cake " + tag + "', N'Cake " + tag + "', '" + MainStore + "', '" + MainStore + "', 7)");
+            double[,] lines = { { 0, 2, 2, 0 }, { 0, 1, 3, 0 }, { 1, 1, 7, 100 } };
+            for (int i = 0; i < 3; i++)
+                ProgramSession.Con.execute("insert into ManufactFormItems (ParentGUID, Number, Type, MaterialGUID, Qty, Factor, Price, [Percent]) values ('" + recipe + "', " + (i + 1)
+                    + ", " + lines[i, 0] + ", '" + m[i + 1] + "', " + lines[i, 1] + ", 1, " + lines[i, 2] + ", " + lines[i, 3] + ")");
+            return m;
         }
 
-        static List<string> Report(System.Windows.Forms.Form report, params string[] columns)
+        /// <summary>Types a material's code in a grid row, then its quantity, price and ratio (those given), as the user does.</summary>
+        static void line(Form form, string gridName, int row, string code, string qty, string price, string ratio = null)
         {
-            PluginDb.Show(report);
-            List<string> rows = PluginDb.Rows(PluginDb.Preview(report), columns);
-            report.Close();
-            // Numbers as the user reads them, without the grid's decimals.
-            return rows.ConvertAll(r => string.Join("|", System.Array.ConvertAll(r.Split('|'), c => { double d; return double.TryParse(c, out d) ? d.ToString() : c; })));
+            var grid = (DataGridView)ProgramSession.Field(form, gridName);
+            while (grid.Rows.Count <= row + 1)
+                ProgramSession.Invoke(grid, "addRow");
+            foreach (var cell in new[] { Tuple.Create(frmManufacturingBase.IndexColName, code), Tuple.Create(frmManufacturingBase.IndexColQty, qty),
+                                         Tuple.Create(frmManufacturingBase.IndexColPrice, price), Tuple.Create(frmManufacturingBase.IndexColRatio, ratio) })
+                if (cell.Item2 != null)
+                {
+                    grid[cell.Item1, row].Value = cell.Item2;
+                    ProgramSession.Invoke(form, "gridItems_CellEndEdit", grid, new DataGridViewCellEventArgs(cell.Item1, row));
+                }
+        }
+
+        // 014-2 Manufacturing form: 2 of flour at 2 and 1 of sugar at 3 make one cake costing 7; a form without raw
+        // materials is refused.
+        [Fact]
+        public void ManufacturingFormCostsTheProductByItsRawMaterials()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string flour = material("F" + tag), cake = material("C" + tag);
+            material("S" + tag);
+            using (Form form = ProgramSession.Open("manufacture_form", "frmManufacturingForm"))
+            {
+                ProgramSession.Click(form, "buttonNew");
+                ProgramSession.Text(form, "editName", "Empty " + tag);
+                ProgramSession.Messages.Clear();
+                ProgramSession.Click(form, "buttonAdd");
+                Assert.Contains(ProgramSession.Messages, m => m.Contains("raw materials"));
+
+                ProgramSession.Text(form, "editName", "Cake " + tag);
+                ProgramSession.Set(ProgramSession.Field(form, "editStoresOut"), "GuidValue", MainStore);
+                ProgramSession.Set(ProgramSession.Field(form, "editStoresIn"), "GuidValue", MainStore);
+                line(form, "gridOutput", 0, "F" + tag, "2", "2");
+                line(form, "gridOutput", 1, "S" + tag, "1", "3");
+                line(form, "gridInput", 0, "C" + tag, "1", null, "100");
+                ProgramSession.Click(form, "buttonAdd");
+            }
+            Assert.Equal(0, ProgramSession.Count("ManufactForms", "Name = 'Empty " + tag + "'"));
+            string recipe = ProgramSession.Con.getValueGuid("select GUID from ManufactForms where Name = 'Cake " + tag + "' and TotalCost = 7", "GUID");
+            Assert.Equal(3, ProgramSession.Count("ManufactFormItems", "ParentGUID = '" + recipe + "'"));
+            Assert.Equal(1, ProgramSession.Count("ManufactFormItems", "ParentGUID = '" + recipe + "' and Type = 0 and MaterialGUID = '" + flour + "' and Qty = 2 and Price = 2"));
+            Assert.Equal(1, ProgramSession.Count("ManufactFormItems", "ParentGUID = '" + recipe + "' and Type = 1 and MaterialGUID = '" + cake + "' and Qty = 1 and Price = 7"));
+        }
+
+        // 014-1 Manufacture chart: the manufacturing forms in a tree.
+        [Fact]
+        public void ChartShowsTheManufacturingForms()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            cakeForm(tag);
+            using (Form chart = ProgramSession.Open("manufacture_chart", "frmChart"))
+            {
+                var tree = (TreeView)ProgramSession.Field(chart, "treeMain");
+                ProgramSession.Pump(() => tree.Nodes.Count > 0);
+                Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text.EndsWith("Cake " + tag));
+            }
+        }
+
+        // 014-3 Manufacturing operation: the form made 3 times with its own prices (price policy "none") issues 6 of
+        // flour and 3 of sugar (21) and receives 3 cakes at 7 by the patterns of the settings.
+        [Fact]
+        public void OperationIssuesTheRawMaterialsAndReceivesTheProduct()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] m = cakeForm(tag);
+            using (Form settings = ProgramSession.Open("manufacture_options", "frmManufacturingSettings"))
+                patterns(settings);
+            using (Form form = ProgramSession.Open("manufacture_operation", "frmManufacturingOperation"))
+            {
+                ProgramSession.Click(form, "buttonNew");
+                ((ComboBox)ProgramSession.Field(form, "editPricePolicy")).SelectedIndex = 0;
+                ProgramSession.Set(ProgramSession.Field(form, "editManufacturing"), "GuidValue", m[0]);
+                ProgramSession.Text(form, "editCountForms", "3");
+                foreach (var account in new[] { Tuple.Create("editAccountOut", "114"), Tuple.Create("editAccountMeOut", "104"), Tuple.Create("editAccountIn", "104"), Tuple.Create("editAccountMeIn", "114") })
+                    ProgramSession.Set(ProgramSession.Field(form, account.Item1), "GuidValue", "A0000000-0000-0000-0000-000000000" + account.Item2);
+                ProgramSession.Click(form, "buttonAdd");
+            }
+            var run = ProgramSession.Con.rawQuery("select TotalCost, BillOutGUID, BillInGUID from ManufactOperation where ManufactFormsGUID = '" + m[0] + "'");
+            Assert.Equal(1, run.getCountRow());
+            Assert.Equal(21, run.getDouble("TotalCost"));
+            string lines = "select count(*) as N from BillItems i join Bills b on b.GUID = i.ParentGUID where ";
+            Assert.Equal(2, ProgramSession.Con.getValueInt(lines + "b.GUID = '" + run.getGuid("BillOutGUID") + "' and b.BillsPatternsGUID = 'F1000000-0000-0000-0000-000000000006' and ((i.MaterialGUID = '"
+                + m[1] + "' and i.Qty = 6 and i.Price = 2) or (i.MaterialGUID = '" + m[2] + "' and i.Qty = 3 and i.Price = 3))", "N"));
+            Assert.Equal(1, ProgramSession.Con.getValueInt(lines + "b.GUID = '" + run.getGuid("BillInGUID") + "' and b.BillsPatternsGUID = 'F1000000-0000-0000-0000-000000000005' and i.MaterialGUID = '"
+                + m[3] + "' and i.Qty = 3 and i.Price = 7", "N"));
+        }
+
+        /// <summary>
+        /// A run of form "Cake tag" (standard cost 7 a form, 2 of flour a form) made 3 times; its raw-materials bill
+        /// (goods issued) took 8 of flour at 3, 24 in all.
+        /// </summary>
+        static string cakeRun(string tag)
+        {
+            string[] m = cakeForm(tag);
+            string bill = Guid.NewGuid().ToString();
+            ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Date, Total) values ('" + bill + "', 1, 'F1000000-0000-0000-0000-000000000006', getdate(), 24)");
+            ProgramSession.Con.execute("insert into BillItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price) values (newid(), 1, '" + bill + "', '" + m[1] + "', 8, 3)");
+            ProgramSession.Con.execute("insert into ManufactOperation (GUID, Number, ManufactFormsGUID, CountForms, Date, BillOutGUID) values (newid(), 1, '"
+                + m[0] + "', 3, getdate(), '" + bill + "')");
+            return "Cake " + tag;
+        }
+
+        /// <summary>Opens the report of the menu tag, previews, and gives the rows of the form named, the cells joined by "|".</summary>
+        static string[] report(string tag, string formName, string name, params string[] columns)
+        {
+            using (Form form = ProgramSession.Open(tag, formName))
+            {
+                DataGridView grid = ProgramSession.Preview(form);
+                // Numbers as the user reads them, without the grid's decimals.
+                string[][] cells = columns.Select(c => ProgramSession.Column(grid, c).Select(v => { double d; return double.TryParse(v, out d) ? d.ToString() : v; }).ToArray()).ToArray();
+                return Enumerable.Range(0, cells[0].Length).Select(r => string.Join("|", cells.Select(c => c[r]))).Where(r => r.Contains(name)).ToArray();
+            }
         }
 
         // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost and the
@@ -112,30 +249,28 @@ namespace Tests
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
         {
-            ArbConnection con = PluginDb.Open();
-            CakeRun(con);
-            Assert.Equal(new[] { "1|Cake recipe|3|8|24|3" },
-                Report(new frmManufacturingActivities(), "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
+            string name = cakeRun(Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal(new[] { "1|" + name + "|3|8|24|3" },
+                report("manufacture_activities", "frmManufacturingActivities", name, "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
         }
 
         // 014-6 (hr.md): Bills deviation compares the standard cost of the operation with its raw-materials bill.
         [Fact]
         public void BillsDeviationComparesStandardAndActualCost()
         {
-            ArbConnection con = PluginDb.Open();
-            CakeRun(con);
-            Assert.Equal(new[] { "1|Cake recipe|21|24|3" },
-                Report(new frmManufactureBillsDeviation(), "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
+            string name = cakeRun(Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.Equal(new[] { "1|" + name + "|21|24|3" },
+                report("manufacture_bills_deviation", "frmManufactureBillsDeviation", name, "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
 
         // 014-7 (hr.md): Materials deviation compares each raw material's standard quantity with the bill's.
         [Fact]
         public void MaterialsDeviationComparesStandardAndActualQuantity()
         {
-            ArbConnection con = PluginDb.Open();
-            CakeRun(con);
-            Assert.Equal(new[] { "3|Cake recipe|Flour|6|8|2" },
-                Report(new frmManufactureMaterialsDeviation(), "CountForms", "FormName", "MaterialName", "QtyStandard", "QtyActual", "QtyDifference"));
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = cakeRun(tag);
+            Assert.Equal(new[] { "3|" + name + "|F" + tag + "|6|8|2" },
+                report("manufacture_materials_deviation", "frmManufactureMaterialsDeviation", "F" + tag, "CountForms", "FormName", "MaterialName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
     }
 }

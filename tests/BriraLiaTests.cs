@@ -16,8 +16,13 @@ namespace Tests
     /// accounting is off. Its reports run their procedures through ArbConnection with the
     /// parameters their forms pass, on bills and a voucher posted by the program's own code.
     /// </summary>
-    public class BriraLiaTests
+    public class BriraLiaTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         private static List<ArbPluginMenu> customerMenus(bool isActiveAcc)
         {
             // Without a main form or database the constructor's own startSetting only logs its
@@ -278,6 +283,107 @@ namespace Tests
             ArbDbCursor voucher = usage(-1, entry);
             Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
             Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
+        }
+        // ---- jobs in the signed-in program: a customer of its own per test, as the session's database is shared ----
+        private static string[] customer(string name)
+        {
+            string acc = ArbDBGlobal.newGuid(), cust = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, ParentGUID, Type) values ('" + acc + "', "
+                + (ProgramSession.Count("Accounts", "") + 1) + ", N'" + name + "', N'" + name + "', N'" + name + "', '" + ArbPluginSetting.parentCustomerDef + "', 1)"));
+            Assert.True(ProgramSession.Con.execute("insert into Customers (GUID, Number, Code, Name, LatinName, AccountGUID) values ('" + cust + "', "
+                + (ProgramSession.Count("Customers", "") + 1) + ", N'" + name + "', N'" + name + "', N'" + name + "', '" + acc + "')"));
+            return new[] { cust, acc };
+        }
+
+        private static string sale(string[] cust, params ArbPluginClass.BillItems[] items)
+        {
+            string guid = ArbDBGlobal.newGuid(), now = DateTime.Now.ToString();
+            ProgramSession.Con.transactionBegin();
+            new ArbPluginBills().createBill(null, ProgramSession.Con, guid, SalesPat, now, now, "", 1, cust[0], cust[1], Store, 0, 0, 0, 0, 0, 0, Admin, Admin, "", items);
+            ProgramSession.Con.transactionSuccess();
+            return guid;
+        }
+
+        private static string receipt(params ArbPluginClass.BondItems[] items)
+        {
+            ProgramSession.Con.transactionBegin();
+            string guid = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, ProgramSession.Con, ReceiptPat, Zero, DateTime.Now.ToString(), DateTime.Now.ToString(), "", "", items);
+            ProgramSession.Con.transactionSuccess();
+            return guid;
+        }
+
+        private static string[] grid(DataGridView grid, params string[] columns)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
+        }
+
+        // J17-13 Points report: a sale of 3 of a material whose points card gives 2 a unit, its points added as the
+        // bill form adds them on saving (proAddPoints); the report for the customer shows the 6 points.
+        [Fact]
+        public void J17_13_PointsReportShowsTheSalesPoints()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), points = ArbDBGlobal.newGuid(), mat = ArbDBGlobal.newGuid();
+            ProgramSession.Start();
+            string[] cust = customer("Points " + tag);
+            Assert.True(ProgramSession.Con.execute("insert into Points (GUID, Name, ValueMain) values ('" + points + "', N'Card " + tag + "', 2)"));
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, PointGUID) values ('" + mat
+                + "', 903, N'P" + tag + "', N'Point Mat', N'Point Mat', 'D1000000-0000-0000-0000-000000000001', '" + points + "')"));
+            string bill = sale(cust, item(mat, 3, 8));
+            ProgramSession.Con.execSQL("exec proAddPoints " + ArbDBConvert.quotedGuid(bill) + ", 1, " + ArbDBConvert.quotedBool(false) + "," + ArbDBConvert.quotedDouble(ArbPluginSetting.pointsTie));
+            using (Form report = ProgramSession.Open("points_report", "frmPoints"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editCustomers"), "GuidValue", cust[0]);
+                DataGridView rows = ProgramSession.Preview(report);
+                Assert.Equal(new[] { "Points " + tag + "|6|6" }, grid(rows, "CustomerName", "Amount", "Balance"));
+                Assert.StartsWith("Sales ", ProgramSession.Column(rows, "SourceName")[0]);
+            }
+        }
+
+        // J17-14 Deleted bills, J17-26 Deleted vouchers: a sale and a receipt voucher of the customer sent to the recycle
+        // bin as the bill and voucher forms delete them; the bills report lists the sale, the vouchers report the lines
+        // of both entries on the customer's account.
+        [Fact]
+        public void J17_14_J17_26_RecycleBinReportsListTheDeletedSaleAndVoucher()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            ProgramSession.Start();
+            string[] cust = customer("Deleted " + tag);
+            string mat = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + mat
+                + "', 904, N'D" + tag + "', N'Deleted Mat', N'Deleted Mat', 'D1000000-0000-0000-0000-000000000001')"));
+            string bill = sale(cust, item(mat, 3, 8));
+            string bond = receipt(new ArbPluginClass.BondItems { accGUID = cust[1], credit = 10 });
+            ProgramSession.Con.execSQL("execute proSendBillRecycleBin " + ArbDBConvert.quotedGuid(bill) + "," + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + "," + ArbDBConvert.quotedInt32(1));
+            ProgramSession.Con.execSQL("execute proSendBondRecycleBin " + ArbDBConvert.quotedGuid(bond) + "," + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + "," + ArbDBConvert.quotedInt32(1));
+
+            using (Form report = ProgramSession.Open("menuDeletedSalesBillReport", "frmSalesBills"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editCustomers"), "GuidValue", cust[0]);
+                ((PostBox)ProgramSession.Field(report, "editPost")).setNumber(0);
+                Assert.Equal(new[] { "24" }, ProgramSession.Column(ProgramSession.Preview(report), "TotalFinal"));
+            }
+            using (Form report = ProgramSession.Open("menuDeletedBondReport", "frmDeletedBond"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editAccounts"), "GuidValue", cust[1]);
+                Assert.Equal(new[] { "Delete Receipt Voucher||10", "Delete Sales|24|" }, grid(ProgramSession.Preview(report), "TypeBond", "Debit", "Credit").OrderBy(x => x));
+            }
+        }
+
+        // J17-24 Bond VAT report: a receipt of 100 from the customer with 15 VAT on its line.
+        [Fact]
+        public void J17_24_BondVatReportShowsTheVoucherLineWithItsTax()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), line = ArbDBGlobal.newGuid();
+            ProgramSession.Start();
+            string[] cust = customer("Vat " + tag);
+            receipt(new ArbPluginClass.BondItems { guid = line, accGUID = cust[1], credit = 100 },
+                new ArbPluginClass.BondItems { accGUID = "81B2F7D7-938C-4D10-93D9-32B35C188057", credit = 15, parentVatGUID = line });
+            using (Form report = ProgramSession.Open("tax_bond_report", "frmTaxBond"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editAccounts"), "GuidValue", cust[1]);
+                Assert.Equal(new[] { "Vat " + tag + "|100|15|115" }, grid(ProgramSession.Preview(report), "AccountName", "BeforeVAT", "TotalVAT", "AfterVAT"));
+            }
         }
     }
 }

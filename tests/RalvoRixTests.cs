@@ -126,4 +126,148 @@ namespace Tests
             Assert.True(want.SequenceEqual(rows), dump);
         }
     }
+    /// <summary>
+    /// Materials jobs in the signed-in program (ProgramSession): the cards and reports are opened from their menu
+    /// entries, the bills are posted by the program's own ArbPluginBills.createBill on materials of a group the test
+    /// makes, and each report is narrowed to the test's group or material, as the session's database is shared.
+    /// </summary>
+    public class RalvoRixJobTests : IDisposable
+    {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
+        private const string Store = "D0000000-0000-0000-0000-000000000001", Purchases = "F1000000-0000-0000-0000-000000000001", Sales = "F1000000-0000-0000-0000-000000000002";
+
+        private static string material(string group, string name)
+        {
+            string guid = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID) values ('" + guid + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", N'" + name + "', N'" + name + "', N'" + name + "', '" + group + "')"));
+            return guid;
+        }
+
+        private static string group(string name)
+        {
+            string guid = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Groups (GUID, Number, Code, Name, LatinName) values ('" + guid + "', "
+                + (ProgramSession.Count("Groups", "") + 1) + ", N'" + name + "', N'" + name + "', N'" + name + "')"));
+            return guid;
+        }
+
+        private static string bill(string pattern, params ArbPluginClass.BillItems[] items)
+        {
+            string guid = ArbDBGlobal.newGuid(), now = DateTime.Now.ToString();
+            ArbConnection con = ProgramSession.Con;
+            con.transactionBegin();
+            new ArbPluginBills().createBill(null, con, guid, pattern, now, now, "", 0, SolveRix.ArbGlobal.nullGUID, "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", Store,
+                0, 0, 0, 0, 0, 0, ArbDBGlobal.userGUID, ArbDBGlobal.userGUID, "", items);
+            con.transactionSuccess();
+            return guid;
+        }
+
+        private static ArbPluginClass.BillItems item(string mat, double qty, double price, string expire = "")
+        {
+            return new ArbPluginClass.BillItems { matGUID = mat, qty = qty, price = price, fact = 1, storeGUID = Store, expireDate = expire };
+        }
+
+        private static string[] rows(DataGridView grid, params string[] columns)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
+        }
+
+        // J15-01 Material account groups: a group without a name is refused, a named one is saved.
+        [Fact]
+        public void J15_01_AccountGroupCardSavesANamedGroup()
+        {
+            string name = "Acc Group " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Form card = ProgramSession.Open("material_account_groups", "frmAccountGroups"))
+            {
+                int groups = ProgramSession.Count("MaterialAccountGroups", "");
+                ProgramSession.Messages.Clear();
+                ProgramSession.Click(card, "buttonNew");
+                ProgramSession.Click(card, "buttonAdd");
+                Assert.Equal(groups, ProgramSession.Count("MaterialAccountGroups", ""));
+                Assert.Contains(ProgramSession.Messages, m => m.Contains("Name"));
+
+                ProgramSession.Text(card, "editName", name);
+                ProgramSession.Click(card, "buttonAdd");
+            }
+            Assert.Equal(1, ProgramSession.Count("MaterialAccountGroups", "Name = N'" + name + "'"));
+        }
+
+        // J15-10 Inactive material (sold less than the form's "less than 3"), J15-12 Finished materials (stock run out),
+        // over one group: Slow sold 2 of 10, Gone sold 5 of 5, Busy sold 6 of 10.
+        [Fact]
+        public void J15_10_J15_12_InactiveAndFinishedMaterialsOfTheGroup()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            ProgramSession.Start();
+            string grp = group("Grp " + tag), slow = material(grp, "Slow " + tag), gone = material(grp, "Gone " + tag), busy = material(grp, "Busy " + tag);
+            bill(Purchases, item(slow, 10, 5), item(gone, 5, 4), item(busy, 10, 3));
+            bill(Sales, item(slow, 2, 8), item(gone, 5, 6), item(busy, 6, 5));
+
+            using (Form report = ProgramSession.Open("menuInactiveMaterial", "frmInactiveMaterial"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editGroups"), "GuidValue", grp);
+                Assert.Equal(new[] { "Slow " + tag + "|8|2" }, rows(ProgramSession.Preview(report), "Name", "Qty", "Movement"));
+            }
+            using (Form report = ProgramSession.Open("menuFinishedMaterials", "frmFinishedMaterials"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editGroups"), "GuidValue", grp);
+                Assert.Equal(new[] { "Gone " + tag + "||5" }, rows(ProgramSession.Preview(report), "Name", "Qty", "Movement"));
+            }
+        }
+
+        // J15-16 Serial numbers, J15-17 Expiration dates: a purchase of 10 expiring in a month, one line's serial number
+        // as the bill grid stores it, then a sale of 4 of the same expiry.
+        [Fact]
+        public void J15_16_J15_17_SerialAndExpiryOfTheBillLines()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            ProgramSession.Start();
+            string mat = material(group("Grp " + tag), "Tracked " + tag), expire = DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd");
+            string purchase = bill(Purchases, item(mat, 10, 5, expire));
+            bill(Sales, item(mat, 4, 8, expire));
+            string line = ProgramSession.Con.getValueGuid("BillItems", "GUID", "ParentGUID = " + ArbDBConvert.quotedGuid(purchase));
+            Assert.True(ProgramSession.Con.execute("insert into SerialNumbers (GUID, ItemsGUID, MaterialGUID, Serial) values ('" + ArbDBGlobal.newGuid()
+                + "', '" + line + "', '" + mat + "', N'SN-" + tag + "')"));
+
+            using (Form report = ProgramSession.Open("serial_number_report", "frmMaterialsSerial"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editMaterials"), "GuidValue", mat);
+                Assert.Equal(new[] { "SN-" + tag + "|Purchases|Tracked " + tag + "|5" }, rows(ProgramSession.Preview(report), "SN", "TypeBill", "MatName", "Price"));
+            }
+            using (Form report = ProgramSession.Open("expiration_report", "frmExpirationReport"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editMaterials"), "GuidValue", mat);
+                ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = DateTime.Today.AddMonths(2);
+                DataGridView grid = ProgramSession.Preview(report);
+                Assert.Equal(new[] { "Tracked " + tag + "|6" }, rows(grid, "Name", "Qty"));
+                Assert.Equal(DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), Convert.ToString(grid.Rows[0].Cells["ExpireDate"].Value));
+            }
+        }
+
+        // J15-20 Offers: the bill source list holds the sales patterns only; the offer is saved with its checked source.
+        [Fact]
+        public void J15_20_OfferIsSavedWithItsSalesSource()
+        {
+            string name = "Offer " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (Form card = ProgramSession.Open("offers_materials", "frmOffersMaterials"))
+            {
+                var sources = (SourcePatternsList)ProgramSession.Field(card, "listSource");
+                var names = sources.Items.Cast<ArbDBClass.DBRow>().Select(r => r.NameValue).ToList();
+                Assert.Contains("Sales", names);
+                Assert.DoesNotContain("Purchases", names);
+                ProgramSession.Click(card, "buttonNew");
+                ProgramSession.Text(card, "editName", name);
+                sources.setChecked(names.IndexOf("Sales"), true);
+                ProgramSession.Click(card, "buttonAdd");
+            }
+            Assert.Equal(1, ProgramSession.Count("OffersForm", "Name = N'" + name + "'"));
+            Assert.Equal(1, ProgramSession.Count("OffersFormSource", "PatternGUID = '" + Sales + "' and ParentGUID = (select GUID from OffersForm where Name = N'" + name + "')"));
+        }
+    }
 }

@@ -2,7 +2,7 @@
 -- shown) the quantity at the period's end, the period's output movement (bill lines, by the pattern's IsInput), the
 -- price (chosen price field as in the inventory reports) and totals; @ReportID 1 lists the materials whose movement
 -- (or its value with @IsTotalValue) in the period is below @InactiveMaterial (inactive), 2 those first bought in the
--- period (new), 3 those whose quantity ran out (finished, also at zero),
+-- period (new), 3 those whose quantity ran out (finished),
 -- otherwise the most active first (by value with @IsTotalValue, else by quantity). Material type 0 is a stored
 -- material, other types services (@IsStoreMaterials / @IsServiceMaterials; both off: all).
 if exists (select * from sysobjects where id = object_id('proAnalyticalReports')) drop procedure proAnalyticalReports
@@ -97,7 +97,7 @@ BEGIN
     LEFT JOIN Groups g ON g.GUID = r.GroupGUID
     LEFT JOIN Stores s ON s.GUID = r.StoreGUID
     LEFT JOIN Users u ON u.GUID = r.UserGUID
-  WHERE (@IsEmptyMaterials = 1 OR r.Qty <> 0 OR (@IsNotMovement = 1 AND r.Moves = 0) OR @ReportID = 3)
+  WHERE (@IsEmptyMaterials = 1 OR r.Qty <> 0 OR (@IsNotMovement = 1 AND r.Moves = 0))
     AND ((@ReportID = 1 AND CASE WHEN @IsTotalValue = 1 THEN r.TotalValue ELSE r.Movement END < @InactiveMaterial)
       OR (@ReportID = 2 AND r.Moves > 0 AND r.OldInputs = 0)
       OR (@ReportID = 3 AND r.Moves > 0 AND r.Qty <= 0)

@@ -284,6 +284,7 @@ namespace Tests
             Assert.Equal(new[] { "Receipt Voucher" }, column(voucher, "TypeName"));
             Assert.Equal("Number:1,DeviceSave:0,Debit:40,Credit:40", voucher.getStr("Notes").Replace(".00", ""));
         }
+
         // ---- jobs in the signed-in program: a customer of its own per test, as the session's database is shared ----
         private static string[] customer(string name)
         {

@@ -1,105 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DorleVel;
 using EvdeLio;
 using QuasaLin;
 using SolveRix;
-using TorveTix;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// A company database made by the new-database screen's scripts, opened as the program's main
-    /// connection with the administrator logged in, behind the licence check as frmMain runs after
-    /// a login.
+    /// The cards' helpers in the signed-in program (ProgramSession): a card shown as its menu shows
+    /// it, its New/Add/Modified/Delete run through its query, and the records its boxes pick.
     /// </summary>
     public static class CardsDb
     {
         public const string MainGroup = "D1000000-0000-0000-0000-000000000001";
-        static ArbConnection con;
-        static frmMain main;
-        static Timer boxes;
-        /// <summary>Texts of the message boxes the program showed; each is answered with its first (OK/Yes) button.</summary>
-        public static List<string> Seen = new List<string>();
-        static List<Form> shown = new List<Form>();
-
-        public static ArbConnection Open()
-        {
-            if (con == null)
-            {
-                main = new frmMain();
-                string scripts = ArbFiles.PathScripts;
-                con = SqlServerStandInTests.NewDatabase();
-                Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-                foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_def.sql", "customer_def.sql" })
-                    Assert.True(con.executeFile(scripts + f), f);
-                Assert.True(con.executeFile(scripts + "procedure.ini"));
-                Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
-            }
-            ArbGlobal.frmMain = main;
-            ArbGlobal.stateApp.isRunApp = true;
-            ArbGlobal.stateApp.isOpenDB = true;
-            ArbGlobal.lang = new ArbLang();
-            ArbDBGlobal.conMain = con;
-            ArbDBGlobal.databaseMain = con.Database;
-            ArbDBGlobal.databaseMain.Open();
-            ArbDBSetting.setStartDB(con);
-            Setting.reloadSetting();
-            ArbDBUser.isAdmin = true;
-            if (boxes == null)
-            {
-                // Mono's message box is a form; it is read and answered as a user would.
-                boxes = new Timer { Interval = 100 };
-                boxes.Tick += (o, e) =>
-                {
-                    if (MessageBoxes.Owner != boxes) return;
-                    // Only while a form these tests opened is still open, so other tests' boxes are left to them.
-                    if (!shown.Any(f => !f.IsDisposed)) return;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        Seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        Button b = (f.AcceptButton as Button) ?? Controls(f).OfType<Button>().First();
-                        b.PerformClick();
-                    }
-                };
-                boxes.Start();
-            }
-            MessageBoxes.Owner = boxes;
-            return con;
-        }
-
-        static IEnumerable<Control> Controls(Control c)
-        {
-            foreach (Control x in c.Controls) { yield return x; foreach (Control y in Controls(x)) yield return y; }
-        }
-
-        /// <summary>A private field of the card (its boxes and grids), looked up through its base classes.</summary>
-        public static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new ArgumentException(name);
-        }
-
-        /// <summary>Runs a private handler of the form (a button's click, a grid event).</summary>
-        public static object Call(object owner, string name, params object[] args)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo mi = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (mi != null) return mi.Invoke(owner, args);
-            }
-            throw new ArgumentException(name);
-        }
+        static ArbConnection con { get { return ProgramSession.Con; } }
 
         /// <summary>
         /// A card's New, Add (name + fill), walk back to it, Modified (renamed), Delete, each step
@@ -132,9 +51,8 @@ namespace Tests
         /// </summary>
         public static T Show<T>(T card) where T : ArbPluginForm
         {
-            Open();
-            Seen.Clear();
-            shown.Add(card);
+            ProgramSession.Start();
+            ProgramSession.Messages.Clear();
             card.ShowLang();
             Application.DoEvents();
             var change = card as ArbPluginFormChange;
@@ -145,7 +63,7 @@ namespace Tests
         /// <summary>What the card told the user last: its query's warning and the boxes shown since it opened.</summary>
         public static string Said(ArbPluginFormChange card)
         {
-            return card.qry.MessageWarningLast + " | " + string.Join(" | ", Seen);
+            return card.qry.MessageWarningLast + " | " + string.Join(" | ", ProgramSession.Messages);
         }
 
         /// <summary>The GUID of the seeded account of code.</summary>
@@ -157,7 +75,7 @@ namespace Tests
         /// <summary>Picks a record in a search box (account, group, pattern, user...) of the card.</summary>
         public static void Pick(object card, string box, string guid)
         {
-            object edit = Field<object>(card, box);
+            object edit = ProgramSession.Field(card, box);
             edit.GetType().GetProperty("GuidValue").SetValue(edit, guid, null);
         }
     }
@@ -166,8 +84,13 @@ namespace Tests
     /// The Cards plug-in (009): its chart procedures, and its cards saving through their query as
     /// the New/Add/Modified/Delete buttons do.
     /// </summary>
-    public class EvdeLioTests
+    public class EvdeLioTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void ChartProcedureFollowsTheChartIdAndQuotesTheNode()
         {
@@ -195,7 +118,8 @@ namespace Tests
         [Fact]
         public void MaterialsCardKeepsTheTypedCodeAndProposesOneFromTheGroup()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardMaterials()))
             {
                 card.editName.Text = "Mat Typed";
@@ -222,7 +146,7 @@ namespace Tests
         [InlineData(typeof(frmCardPrinters), "Printers")]
         public void PlainCardAddsRenamesAndDeletes(Type cardType, string table)
         {
-            CardsDb.Open();
+            ProgramSession.Start();
             using (var card = CardsDb.Show((ArbPluginFormCard)Activator.CreateInstance(cardType)))
                 CardsDb.AddRenameDelete(card, table);
         }
@@ -231,7 +155,8 @@ namespace Tests
         [Fact]
         public void CardWithoutNameIsRefused()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardStores()))
             {
                 int before = con.getCount("Stores", "");
@@ -247,7 +172,8 @@ namespace Tests
         [Fact]
         public void PartWithSubPartIsKeptUntilTheSubPartGoes()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardParts()))
             {
                 card.qry.clearRow();
@@ -256,7 +182,7 @@ namespace Tests
                 string parent = con.getValueGuid("Parts", "GUID", "Name = N'TParts A'");
                 card.qry.clearRow();
                 card.editName.Text = "TParts B";
-                CardsDb.Field<PartsEdit>(card, "editParent").GuidValue = parent;
+                ((PartsEdit)ProgramSession.Field(card, "editParent")).GuidValue = parent;
                 card.qry.addRow();
                 string child = con.getValueGuid("Parts", "GUID", "Name = N'TParts B' and ParentGUID = '" + parent + "'");
                 Assert.True(con.getCount("Parts", "GUID = '" + child + "'") == 1, card.qry.MessageWarningLast);
@@ -277,22 +203,23 @@ namespace Tests
         [Fact]
         public void SmartMaterialsAddAndModifyRowsByTheirCodes()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var form = CardsDb.Show(new frmSmartMaterials()))
             {
-                DataGridView grid = CardsDb.Field<DataGridView>(form, "gridSmartInupt");
+                DataGridView grid = (DataGridView)ProgramSession.Field(form, "gridSmartInupt");
                 grid.Rows.Add(); grid.Rows.Add();
                 string[][] rows = { new[] { "SM01", "TSmart M1", "TSmart M1 L", "Main Group" }, new[] { "SM02", "TSmart M2", "TSmart M2 L", "Main Group" } };
                 for (int r = 0; r < 2; r++)
                     for (int c = 0; c < 4; c++) grid[c, r].Value = rows[r][c];
-                CardsDb.Call(form, "buttonAddAllRecords_Click", null, EventArgs.Empty);
+                ProgramSession.Invoke(form, "buttonAddAllRecords_Click", null, EventArgs.Empty);
                 Assert.Equal(2, con.getCount("Materials", "Code in ('SM01', 'SM02') and GroupGUID = '" + CardsDb.MainGroup + "'"));
 
                 grid.Rows.RemoveAt(1);
                 grid[1, 0].Value = "TSmart M1 mod";
-                CardsDb.Call(form, "buttonModifiedAllRecords_Click", null, EventArgs.Empty);
+                ProgramSession.Invoke(form, "buttonModifiedAllRecords_Click", null, EventArgs.Empty);
                 Assert.Equal(1, con.getCount("Materials", "Code = 'SM01' and Name = N'TSmart M1 mod'"));
-                Assert.Equal("", CardsDb.Field<Control>(form, "editError").Text);
+                Assert.Equal("", ((Control)ProgramSession.Field(form, "editError")).Text);
             }
         }
 
@@ -301,7 +228,8 @@ namespace Tests
         [Fact]
         public void CustomerCardKeepsItsLinkedAccount()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string customers = CardsDb.Account("123");
             using (var card = CardsDb.Show(new frmCardCustomers()))
             {
@@ -330,7 +258,8 @@ namespace Tests
         [Fact]
         public void WaiterNeedsAPosPattern()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardCatalog()))
             {
                 card.qry.clearRow();
@@ -349,7 +278,8 @@ namespace Tests
         [Fact]
         public void PropertySavesItsItems()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardProperty()))
             {
                 card.qry.clearRow();
@@ -369,10 +299,10 @@ namespace Tests
         [Fact]
         public void CurrencyNeedsCodeAndRate()
         {
-            CardsDb.Open();
+            ProgramSession.Start();
             using (var card = CardsDb.Show(new FormCardCurrency()))
             {
-                var rate = CardsDb.Field<Control>(card, "editCurrencyVal");
+                var rate = (Control)ProgramSession.Field(card, "editCurrencyVal");
                 card.qry.clearRow();
                 card.editName.Text = "TCurrency X";
                 rate.Text = "3.75";
@@ -395,13 +325,14 @@ namespace Tests
         [Fact]
         public void UserIsSavedWithItsRights()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardUsers()))
             {
                 card.qry.clearRow();
                 card.editName.Text = "TUsers X";
-                CardsDb.Field<Control>(card, "editPasswordShow").Text = "pwX";
-                CardsDb.Field<Control>(card, "editConfirmPassword").Text = "pwX";
+                ((Control)ProgramSession.Field(card, "editPasswordShow")).Text = "pwX";
+                ((Control)ProgramSession.Field(card, "editConfirmPassword")).Text = "pwX";
                 card.qry.addRow();
                 string guid = con.getValueGuid("Users", "GUID", "Name = N'TUsers X'");
                 Assert.True(con.getCount("UserPower", "ParentGUID = '" + guid + "'") > 0, card.qry.MessageWarningLast);
@@ -415,7 +346,7 @@ namespace Tests
         [Fact]
         public void PatternsAreSavedWithTheirAccounts()
         {
-            CardsDb.Open();
+            ProgramSession.Start();
             using (var card = CardsDb.Show(new frmCardPatternsBill { TypeValue = 1 }))
             {
                 card.qry.clearRow();
@@ -442,12 +373,13 @@ namespace Tests
         [Fact]
         public void ChartsShowTheCardsTree()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             con.execute("insert into Materials (GUID, Number, Code, Name, GroupGUID) values ('" + ArbDBGlobal.newGuid() + "', 90, 'CH1', N'TChart Mat', '" + CardsDb.MainGroup + "')");
             foreach (var chartCase in new[] { Tuple.Create(frmChart.matID, "TChart Mat"), Tuple.Create(frmChart.accID, "Customers") })
                 using (var chart = CardsDb.Show(new frmChart { TypeValue = chartCase.Item1 }))
                 {
-                    TreeView tree = CardsDb.Field<TreeView>(chart, "treeMain");
+                    TreeView tree = (TreeView)ProgramSession.Field(chart, "treeMain");
                     for (int i = 0; i < 50 && tree.Nodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                     tree.ExpandAll();
                     Application.DoEvents();
@@ -467,7 +399,8 @@ namespace Tests
         [Fact]
         public void SmartAccountsMovesTheEntryLines()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string from = CardsDb.Account("41"), to = CardsDb.Account("122"), cash = CardsDb.Account("121");
             using (var form = CardsDb.Show(new frmSmartAccounts()))
             {
@@ -483,8 +416,8 @@ namespace Tests
 
                 CardsDb.Pick(form, "editFromAccount", from);
                 CardsDb.Pick(form, "editToAccount", to);
-                CardsDb.Call(form, "buttonChangeAccount_Click", null, EventArgs.Empty);
-                Assert.Contains("Do you want to continue the process?", string.Join(" | ", CardsDb.Seen));
+                ProgramSession.Invoke(form, "buttonChangeAccount_Click", null, EventArgs.Empty);
+                Assert.Contains("Do you want to continue the process?", string.Join(" | ", ProgramSession.Messages));
                 Assert.Equal(0, con.getCount("EntryBondsItems", "AccountGUID = '" + from + "'"));
                 Assert.Equal(moved + kept, con.getCount("EntryBondsItems", "AccountGUID = '" + to + "'"));
             }
@@ -495,7 +428,8 @@ namespace Tests
         [Fact]
         public void BulletinSavesTheRateOfTheDay()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string currency = ArbDBGlobal.newGuid();
             con.execute("insert into Currency (GUID, Number, Code, Name, LatinName, CurrencyVal, IsDef) values ('" + currency + "', 90, 'TB', N'TCurrency B', N'TCurrency B', 3.75, 0)");
             using (var form = CardsDb.Show(new FormExchangeRatesBulletin()))
@@ -503,7 +437,7 @@ namespace Tests
                 int row = Enumerable.Range(0, form.gridItems.RowCount).Single(r =>
                     form.gridItems[0, r].Value is ArbDBClass.DBRow && ((ArbDBClass.DBRow)form.gridItems[0, r].Value).GuidValue.Equals(currency, StringComparison.OrdinalIgnoreCase));
                 form.gridItems[1, row].Value = "2.5";
-                CardsDb.Call(form, "buttonAdd_Click", null, EventArgs.Empty);
+                ProgramSession.Invoke(form, "buttonAdd_Click", null, EventArgs.Empty);
                 Assert.Equal(1, con.getCount("CurrencyBulletin", "CurrencyGUID = '" + currency + "' and CurrencyVal = 2.5"));
             }
         }

@@ -14,8 +14,13 @@ namespace Tests
     /// through; the record engine (ArbDBQry) saves a card's rows, one by one or in bulk through its
     /// smart input window.
     /// </summary>
-    public class QuasaLinTests
+    public class QuasaLinTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void QuotedStrDoublesQuotesAndKeepsUnicode()
         {
@@ -60,28 +65,25 @@ namespace Tests
         [Fact]
         public void SmartInputSavesEveryGridRowThroughTheCard()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardStores()))
             {
                 string errors = null;
-                var dialog = new System.Windows.Forms.Timer { Interval = 200 };
-                dialog.Tick += (o, e) =>
+                ProgramSession.DialogName = "ArbFormSmartInput";
+                ProgramSession.Dialog = f =>
                 {
-                    var f = Application.OpenForms.OfType<ArbFormSmartInput>().FirstOrDefault(x => x.Visible);
-                    if (f == null) return;
-                    dialog.Stop();
-                    DataGridView grid = CardsDb.Field<DataGridView>(f, "gridBody");
+                    DataGridView grid = (DataGridView)ProgramSession.Field(f, "gridBody");
                     for (int k = 0; k < 2; k++)
                     {
                         int r = grid.Rows.Add();
                         grid[grid.Columns["clmCode"].Index, r].Value = (900 + k).ToString();
                         grid[grid.Columns["clmName"].Index, r].Value = "Smart store " + k;
                     }
-                    CardsDb.Call(f, "buttonAddAllRecords_Click", null, EventArgs.Empty);
-                    errors = CardsDb.Field<Control>(f, "editError").Text;
+                    ProgramSession.Invoke(f, "buttonAddAllRecords_Click", null, EventArgs.Empty);
+                    errors = ((Control)ProgramSession.Field(f, "editError")).Text;
                     f.Close();
                 };
-                dialog.Start();
                 card.qry.SmartInput();
 
                 Assert.Equal("", errors);
@@ -95,7 +97,8 @@ namespace Tests
         [Fact]
         public void SettingsReadBackAndMissingKeysStoreTheirDefault()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string user = con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID");
             ArbDBSetting.setStr("h6_setting", "first", user);
             ArbDBSetting.clearMemorySetting();
@@ -110,14 +113,15 @@ namespace Tests
         [Fact]
         public void BlockedViewRightHidesTheCardFromTheUser()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string user;
             using (var card = CardsDb.Show(new frmCardUsers()))
             {
                 card.qry.clearRow();
                 card.editName.Text = "TUsers R";
-                CardsDb.Field<Control>(card, "editPasswordShow").Text = "pw33";
-                CardsDb.Field<Control>(card, "editConfirmPassword").Text = "pw33";
+                ((Control)ProgramSession.Field(card, "editPasswordShow")).Text = "pw33";
+                ((Control)ProgramSession.Field(card, "editConfirmPassword")).Text = "pw33";
                 card.qry.addRow();
                 user = con.getValueGuid("Users", "GUID", "Name = N'TUsers R'");
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DorleVel;
 using EvdeLio;
@@ -15,13 +14,17 @@ namespace Tests
     /// The cost center plug-in (010): its card, its chart (the Cards plug-in's chart with the cost
     /// tree), and its ledger and balance reports over a journal voucher posted with a cost center.
     /// </summary>
-    public class RalviRostCenterTests
+    public class RalviRostCenterTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         // R1: the cost center card adds, renames and deletes a center.
         [Fact]
         public void CostCenterCardAddsRenamesAndDeletes()
         {
-            CardsDb.Open();
             using (var card = CardsDb.Show(new frmCardCost()))
                 CardsDb.AddRenameDelete(card, "Cost");
         }
@@ -32,7 +35,8 @@ namespace Tests
         [Fact]
         public void CostReportsShowTheVoucherOfTheCenter()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string cost = ArbDBGlobal.newGuid(), sales = CardsDb.Account("41"), cash = CardsDb.Account("121");
             con.execute("insert into Cost (GUID, Number, Code, Name, LatinName) values ('" + cost + "', 900, 'TC9', N'TCost R', N'TCost R')");
             using (var card = CardsDb.Show(new frmCardCost()))
@@ -45,27 +49,18 @@ namespace Tests
                 con.transactionSuccess();
             }
 
-            using (var chart = CardsDb.Show(new frmChart { TypeValue = frmChart.costID }))
+            Form chart = ProgramSession.Open("cost_centers_chart", "frmChart");
+            TreeView tree = (TreeView)ProgramSession.Field(chart, "treeMain");
+            ProgramSession.Pump(() => tree.Nodes.Count > 0, 5000);
+            Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text.Contains("TCost R"));
+            foreach (var tag in new[] { new[] { "cost_centers_ledger", "frmLedgerCost" }, new[] { "cost_centers_balance", "frmBalanceCost" } })
             {
-                TreeView tree = CardsDb.Field<TreeView>(chart, "treeMain");
-                for (int i = 0; i < 50 && tree.Nodes.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-                Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text.Contains("TCost R"));
+                Form report = ProgramSession.Open(tag[0], tag[1]);
+                CardsDb.Pick(report, "editCostCenter", cost);
+                DataGridView body = ProgramSession.Preview(report);
+                var cells = body.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)).ToList();
+                Assert.True(cells.Any(c => c.Replace(",", "").StartsWith("70")), tag[1] + ": " + string.Join("|", cells));
             }
-            foreach (ArbPluginFormReport report in new ArbPluginFormReport[] { new frmLedgerCost(), new frmBalanceCost() })
-                using (report)
-                {
-                    CardsDb.Show(report);
-                    CardsDb.Pick(report, "editCostCenter", cost);
-                    var before = Application.OpenForms.Cast<Form>().ToList();
-                    CardsDb.Call(report, "buttonOK_Click", null, EventArgs.Empty);
-                    Application.DoEvents();
-                    Form preview = Application.OpenForms.Cast<Form>().Last(f => !before.Contains(f) && f.GetType().Name != "MessageBoxForm");
-                    DataGridView body = CardsDb.Field<DataGridView>(preview, "gridBody");
-                    for (int i = 0; i < 50 && body.Rows.Cast<DataGridViewRow>().All(r => Convert.ToString(r.Cells[0].FormattedValue) == ""); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-                    var cells = body.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)).ToList();
-                    Assert.True(cells.Any(c => c.Replace(",", "").StartsWith("70")), report.GetType().Name + ": " + string.Join("|", cells));
-                    preview.Close();
-                }
         }
 
         // The card saves a distributive center only when the shares of its member centers come to
@@ -76,7 +71,7 @@ namespace Tests
         {
             using (frmCardCost card = new frmCardCost())
             {
-                ArbDBComboBox editType = (ArbDBComboBox)field(card, "editType");
+                ArbDBComboBox editType = (ArbDBComboBox)ProgramSession.Field(card, "editType");
                 for (int i = 0; i < 3; i++)
                     editType.Items.Add(new ArbDBClass.DBRow { NameValue = "T" + i, NameShow = "T" + i, Number = i });
                 editType.SelectedIndex = 2;
@@ -101,14 +96,9 @@ namespace Tests
             return new ArbDBClass.DBRow { NameValue = code, NameShow = code };
         }
 
-        private static object field(frmCardCost card, string name)
-        {
-            return typeof(frmCardCost).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(card);
-        }
-
         private static bool checkRate(frmCardCost card)
         {
-            return (bool)typeof(frmCardCost).GetMethod("checkRate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, null);
+            return (bool)ProgramSession.Invoke(card, "checkRate");
         }
     }
 }

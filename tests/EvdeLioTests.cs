@@ -441,5 +441,49 @@ namespace Tests
                 Assert.Equal(1, con.getCount("CurrencyBulletin", "CurrencyGUID = '" + currency + "' and CurrencyVal = 2.5"));
             }
         }
+
+        // E17: the exchange rates difference values a line of 75 booked in a currency at 3.75 at the
+        // bulletin's rate of the day, 2.5: 75 / 3.75 * 2.5 - 75 = -25.
+        [Fact]
+        public void ExchangeRatesDifferenceValuesTheLineAtTheBulletinRate()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string currency = ArbDBGlobal.newGuid();
+            con.execute("insert into Currency (GUID, Number, Code, Name, LatinName, CurrencyVal, IsDef) values ('" + currency + "', 91, 'TD', N'TCurrency D', N'TCurrency D', 3.75, 0)");
+            con.execute("insert into CurrencyBulletin (GUID, Number, CurrencyGUID, CurrencyVal, Date) values ('" + ArbDBGlobal.newGuid() + "', 91, '" + currency + "', 2.5, " + ArbDBConvert.quotedDate(DateTime.Today) + ")");
+            Form report = ProgramSession.Open("exchange_rates_difference", "FormExchangeRatesDifference");
+            var b1 = new ArbPluginClass.BondItems { accGUID = CardsDb.Account("41"), debit = 75, currencyAccGUID = currency, currencyAccVal = 3.75 };
+            var b2 = new ArbPluginClass.BondItems { accGUID = CardsDb.Account("121"), credit = 75 };
+            con.transactionBegin();
+            new DorleVel.AppLibrary.ArbPluginBonds().createBonds((ArbDbForm)report, con, "F4000000-0000-0000-0000-000000000003", ArbGlobal.nullGUID,
+                DateTime.Now.ToString(), DateTime.Now.ToString(), "", "journal in currency", new[] { b1, b2 });
+            con.transactionSuccess();
+            Assert.Contains("-25", ProgramSession.Column(ProgramSession.Preview(report), "DifferenceTotal"));
+        }
+
+        // E22: an option list opened as its box's "new" button opens it (notes of the card input,
+        // default units) saves its grid rows under its type: "Save successfully".
+        [Fact]
+        public void OptionListsSaveTheirRows()
+        {
+            ProgramSession.Start();
+            foreach (var list in new[] { Tuple.Create("notes_card_input_options", 12), Tuple.Create("default_units_options", 0) })
+            {
+                ProgramSession.Messages.Clear();
+                ProgramSession.DialogName = "ArbPluginFormListOptions";
+                ProgramSession.Dialog = f =>
+                {
+                    DataGridView grid = (DataGridView)ProgramSession.Field(f, "gridItems");
+                    grid.Rows.Add("TOpt one", "1");
+                    grid.Rows.Add("TOpt two", "5");
+                    ProgramSession.Click(f, "buttonSave");
+                };
+                ArbPluginGlobal.showDialogForm(list.Item1, ArbGlobal.nullGUID, ProgramSession.Main);
+                Assert.Contains("Save successfully", ProgramSession.Messages);
+                Assert.Equal(2, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name like N'TOpt %'"));
+                Assert.Equal(1, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name = N'TOpt two' and Value = 5"));
+            }
+        }
     }
 }

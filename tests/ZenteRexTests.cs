@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using SolveRix;
 using ZenteRex;
@@ -13,8 +14,71 @@ namespace Tests
     /// ZatcaXml turns a stored bill into the UBL e-invoice XML that is validated, signed and sent:
     /// its type codes, its totals and its line amounts are the e-invoicing rules.
     /// </summary>
-    public class ZenteRexTests
+    public class ZenteRexTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
+        /// <summary>The trial balance's result window (the report window whose buttons print, preview and design).</summary>
+        private static Form trialBalance()
+        {
+            Form report = ProgramSession.Open("trial_balance", "frmTrialBalance");
+            ((CheckBox)ProgramSession.Field(report, "checkEmptyAccounts")).Checked = true;
+            Assert.NotEmpty(ProgramSession.Column(ProgramSession.Preview(report), "AccCode"));
+            return ProgramSession.LastPreview;
+        }
+
+        // Preview and export to PDF (libraries.md): the report window's Preview opens the preview
+        // window on the report's layout; Export PDF, with auto-save on, writes the PDF under the files folder.
+        [Fact]
+        public void ReportWindowPreviewsItsPagesAndExportsAPdf()
+        {
+            Form result = trialBalance();
+            ProgramSession.Click(result, "butView");
+            Form preview = null;
+            ProgramSession.Pump(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmPrintPreviewDialog")) != null);
+            Assert.NotNull(preview);
+            // Its pages are drawn by the printer driver, which this machine lacks ("No printers are installed").
+            Assert.NotNull(((PrintPreviewControl)ProgramSession.Field(preview, "printPreview")).Document);
+
+            string[] before = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf");
+            bool auto = QuasaLin.ArbDBSetting.isAutoSaveExportPDF;
+            QuasaLin.ArbDBSetting.isAutoSaveExportPDF = true;
+            try
+            {
+                ProgramSession.Click(result, "buttonExportPDF");
+            }
+            finally
+            {
+                QuasaLin.ArbDBSetting.isAutoSaveExportPDF = auto;
+            }
+            string[] written = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
+            Assert.NotEmpty(written);
+            Assert.Contains(written, f => File.ReadAllText(f).StartsWith("%PDF") && new FileInfo(f).Length > 1000);
+            foreach (string f in written) File.Delete(f);
+        }
+
+        // Report template management (libraries.md): Designer opens the report's layout in the
+        // designer; Default opens the gallery of the report's default layouts.
+        [Fact]
+        public void ReportWindowOpensItsLayoutAndTheDefaultLayouts()
+        {
+            Form result = trialBalance();
+            ProgramSession.Click(result, "butDesigner");
+            Form design = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmDesign");
+            Assert.NotNull(design);
+            Assert.EndsWith("TrialBalance.rpg", (string)ProgramSession.Field(design, "fileReport"));
+            Assert.Contains("TrialBalance", design.Text);
+
+            string gallery = null;
+            ProgramSession.DialogName = "ArbDbFormDefDesign";
+            ProgramSession.Dialog = f => { gallery = f.Text; f.Close(); };
+            ProgramSession.Click(result, "butDefault");
+            Assert.Equal("Default design templates(1)", gallery);
+        }
+
         private static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
         private static readonly XNamespace cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
 

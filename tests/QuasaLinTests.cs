@@ -139,5 +139,67 @@ namespace Tests
                 ArbDBUser.isAdmin = true;
             }
         }
+
+        // Connection list (libraries.md, the database list screen): Add puts the program's database on
+        // the list under a title after "Connection successfully", Modified renames the entry, and
+        // Delete takes it off after its question; the list is kept in the registry.
+        [Fact]
+        public void ConnectionListAddsRenamesAndDeletesAnEntry()
+        {
+            ProgramSession.Start();
+            ArbDatabase db = ProgramSession.Con.Database;
+            // The program's registry key, as frmMain.StartSetting sets it.
+            string key = SolveRix.ArbReg.keyPath;
+            SolveRix.ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            using (var list = new ArbFormListConnection())
+            try
+            {
+                list.Show();
+                ProgramSession.Pump(() => false, 300);
+                var items = (ListBox)ProgramSession.Field(list, "listDatabase");
+                int count = items.Items.Count;
+                ProgramSession.DialogName = "MiderexFormDatabaseOpen";
+                ProgramSession.Dialog = f =>
+                {
+                    ((RadioButton)ProgramSession.Field(f, "ServerRadio")).Checked = true;
+                    ProgramSession.Text(f, "editServer", db.Server);
+                    ProgramSession.Text(f, "editPort", db.Port.ToString());
+                    ProgramSession.Text(f, "editUsername", db.Username);
+                    ProgramSession.Text(f, "editPassword", db.Password);
+                    ProgramSession.Text(f, "editDatabase", db.DBName);
+                    ProgramSession.Text(f, "editTitle", "TEntry A");
+                    ProgramSession.Click(f, "buttonNew");
+                };
+                ProgramSession.Click(list, "buttonAdd");
+                Assert.Contains("Connection successfully", ProgramSession.Messages);
+                Assert.Equal(count + 1, items.Items.Count);
+                var entry = (ListDatabaseRow)items.Items[count];
+                Assert.Equal("TEntry A", entry.title);
+
+                items.SelectedIndex = count;
+                string shown = null;
+                ProgramSession.DialogName = "MiderexFormModifiedDB";
+                ProgramSession.Dialog = f =>
+                {
+                    shown = ((Control)ProgramSession.Field(f, "editDatabase")).Text;
+                    ProgramSession.Text(f, "editTitle", "TEntry A mod");
+                    ProgramSession.Click(f, "buttonOK");
+                };
+                ProgramSession.Invoke(list, "menuRename_Click", null, EventArgs.Empty);
+                Assert.Equal(db.DBName, shown);
+                Assert.Equal("TEntry A mod", items.Items[count].ToString());
+                Assert.Contains("TEntry A mod;", ArbDBReg.ListConnectionTitle);
+
+                ProgramSession.Answer = "Yes";
+                ProgramSession.Invoke(list, "menuDelete_Click", null, EventArgs.Empty);
+                Assert.Equal(count, items.Items.Count);
+                Assert.DoesNotContain(entry.guid, ArbDBReg.ListConnectionGUID);
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + entry.guid, false);
+            }
+            finally
+            {
+                SolveRix.ArbReg.reloadSetting(key);
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -198,6 +199,53 @@ namespace Tests
             }
             finally
             {
+                SolveRix.ArbReg.reloadSetting(key);
+            }
+        }
+
+        // Backup and restore (libraries.md): File > Backup now, on a computer used as the server
+        // (the desktop option), writes the zipped backup of the database; the restore the program
+        // runs at its next start (Global.ResortsFile, after Restore from the hard drive) brings back
+        // a row changed after the backup.
+        [Fact]
+        public void BackupNowAndRestoreBringBackTheRow()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            // The restore takes the file's path in lower case (Global.ResortsFile), so the copy lies under a lower-case folder.
+            string key = SolveRix.ArbReg.keyPath, store = ArbDBGlobal.newGuid(), dir = Path.Combine(Path.GetTempPath(), store.ToLower());
+            SolveRix.ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            bool server = SolveRix.ArbReg.isManualServerPC;
+            SolveRix.ArbReg.isManualServerPC = true;
+            // The database's entry in the list, as the open-database screen saves it.
+            string entry = con.Database.KeyName;
+            con.Database.KeyName = ArbDBGlobal.newGuid();
+            con.Database.SaveRegistry();
+            string[] before = Directory.GetFiles(SolveRix.ArbFiles.DefPathBackupTime, "auto_*");
+            string[] written = new string[0];
+            try
+            {
+                con.execute("insert into Stores (GUID, Number, Code, Name) values ('" + store + "', 990, 'TB9', N'TStore Backup')");
+                ProgramSession.Invoke(ProgramSession.Main, "menuBackupNow_Click", null, EventArgs.Empty);
+                Assert.Contains("Backup successfully process", ProgramSession.Messages);
+                written = Directory.GetFiles(SolveRix.ArbFiles.DefPathBackupTime, "auto_*").Except(before).ToArray();
+                System.IO.Compression.ZipFile.ExtractToDirectory(Assert.Single(written), dir);
+                string backup = Assert.Single(Directory.GetFiles(dir, "*.bakw"));
+
+                con.execute("update Stores set Name = N'TStore changed' where GUID = '" + store + "'");
+                Type global = typeof(TorveTix.frmMain).Assembly.GetType("TorveTix.Global");
+                Assert.True((bool)global.GetMethod("ResortsFile").Invoke(null, new object[] { backup, con.Database.KeyName }));
+                Assert.Contains("The restoration process successfully", ProgramSession.Messages);
+                Assert.Equal(1, con.getCount("Stores", "GUID = '" + store + "' and Name = N'TStore Backup'"));
+            }
+            finally
+            {
+                con.execute("delete from Stores where GUID = '" + store + "'");
+                foreach (string f in written) File.Delete(f);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + con.Database.KeyName, false);
+                con.Database.KeyName = entry;
+                SolveRix.ArbReg.isManualServerPC = server;
                 SolveRix.ArbReg.reloadSetting(key);
             }
         }

@@ -62,15 +62,10 @@ namespace Tests
 
         public PosDatabase()
         {
-            string scripts = ArbFiles.PathScripts;
-            con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
-            ArbGlobal.lang = new ArbLang();
-            ArbDBSetting.clearMemorySetting();
-            ArbDBSetting.setStartDB(con);
+            // The prints read the program's settings and language from the signed-in session.
+            ProgramSession.Start();
+            ProgramSession.Stop();
+            con = ProgramSession.Database("account_sa.sql");
 
             string user = "'e0000000-0000-0000-0000-000000000001'", group = "'d1000000-0000-0000-0000-000000000001'";
             exec("insert into Materials (GUID, Number, Code, Name, LatinName, Notes, GroupGUID, Consumer, Barcode, Unity, IsView, IsViewPos, IsWeb) values "
@@ -446,6 +441,131 @@ namespace Tests
             Assert.Equal("Piece", cur.getStr("Unity"));
             Assert.Equal(10, cur.getDouble("Consumer"));
             Assert.Equal(0, cur.getInt("TaxType"));
+        }
+    }
+
+    /// <summary>
+    /// The point of sale's screens and cards opened from their menu entries in the signed-in program.
+    /// </summary>
+    public class PosScreensTests : IDisposable
+    {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
+        private static void card(string tag, string formName, string code, Action<Form> fill = null)
+        {
+            using (Form card = ProgramSession.Open(tag, formName))
+            {
+                ProgramSession.Click(card, "buttonNew");
+                ProgramSession.Text(card, "editCode", code);
+                ProgramSession.Text(card, "editName", "Name " + code);
+                if (fill != null) fill(card);
+                ProgramSession.Click(card, "buttonAdd");
+            }
+        }
+
+        // J16-30 prices, J16-31 tables, J16-32 showrooms, J16-33 notes, J16-34 notes cancel: each card saves its row, the
+        // table in its showroom; a note without a code is refused.
+        [Fact]
+        public void PosCardsSaveTheirRowsAndANoteNeedsACode()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            card("card_showrooms", "FormCardShowrooms", "S" + tag);
+            string showroom = ProgramSession.Con.getValueGuid("Showrooms", "GUID", "Code = 'S" + tag + "'");
+            card("card_tables", "FormTables", "T" + tag, f => ProgramSession.Set(ProgramSession.Field(f, "editShowrooms"), "GuidValue", showroom));
+            card("card_prices", "FormPrices", "P" + tag, f => { ProgramSession.Text(f, "editPrice0", "9"); ProgramSession.Text(f, "editPrice1", "8"); });
+            card("card_notes", "FormNotes", "N" + tag);
+            card("card_notes_cancel", "FormNotesCancel", "C" + tag);
+            Assert.Equal(1, ProgramSession.Count("Tables", "Code = 'T" + tag + "' and ShowroomGUID = '" + showroom + "'"));
+            Assert.Equal(1, ProgramSession.Count("Prices", "Code = 'P" + tag + "' and Price0 = 9 and Price1 = 8"));
+            Assert.Equal(1, ProgramSession.Count("Notes", "Code = 'N" + tag + "' and Name = 'Name N" + tag + "'"));
+            Assert.Equal(1, ProgramSession.Count("NotesCancel", "Code = 'C" + tag + "'"));
+
+            int notes = ProgramSession.Count("Notes", "");
+            card("card_notes", "FormNotes", "");
+            Assert.Equal(notes, ProgramSession.Count("Notes", ""));
+            Assert.Contains(ProgramSession.Messages, m => m.Contains("Please confirm the record"));
+        }
+
+        // J16-29 table reservations: tapping a table opens its card; OK without a customer is refused, then the
+        // reservation is saved for that table and day.
+        [Fact]
+        public void ReservationOfATappedTableNeedsACustomerAndIsSaved()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), table = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Tables (GUID, Number, Code, Name, LatinName, ShowroomGUID, IsView) values ('" + table + "', "
+                + (ProgramSession.Count("Tables", "") + 1) + ", 'R" + tag + "', N'Table R" + tag + "', N'Table R" + tag + "', '00000000-0000-0000-0000-000000000000', 1)"));
+            Form screen = ProgramSession.Open("reservations_table", "FormTableReservation");
+            Control button = null;
+            ProgramSession.Pump(() => (button = all(screen).FirstOrDefault(c => c is MiderexDBButton && c.Visible && c.Text.Contains("Table R" + tag))) != null);
+            Assert.NotNull(button);
+
+            ProgramSession.DialogName = "FormCardReservation";
+            ProgramSession.Dialog = f =>
+            {
+                ProgramSession.Click(f, "buttonOk");
+                ProgramSession.Set(ProgramSession.Field(f, "editCustomers"), "GuidValue", "CC000000-0000-0000-0000-000000000001");
+                ProgramSession.Text(f, "editHours", "2");
+                ProgramSession.Text(f, "editAmount", "50");
+                ProgramSession.Text(f, "editNotes", "birthday");
+                ProgramSession.Click(f, "buttonOk");
+            };
+            ProgramSession.Invoke(button, "OnClick", EventArgs.Empty);
+            Assert.Contains("Please make sure the Customer", ProgramSession.Messages);
+            Assert.Equal(1, ProgramSession.Count("Reservations", "TableGUID = '" + table + "' and Amount = 50 and Notes = 'birthday' and State = 0"));
+        }
+
+        // J16-25 POS settings: Apply stores the delivery ratio and the deficit and surplus choice and says so.
+        [Fact]
+        public void PosSettingsApplyStoresDeliveryRatioAndDeficitChoice()
+        {
+            double ratio = Setting.deliveryRatioPos;
+            bool deficit = Setting.isShowDeficitSurplusMerge;
+            try
+            {
+                Form form = ProgramSession.Open("pos_options", "FormOptionsPos");
+                ProgramSession.Text(form, "editDeliveryRatioPos", "7.5");
+                ((CheckBox)ProgramSession.Field(form, "checkShowDeficitSurplusMerge")).Checked = !deficit;
+                ProgramSession.Click(form, "buttonApply");
+                ProgramSession.Pump(() => ProgramSession.Messages.Contains("Save successfully"));
+                Assert.Contains("Save successfully", ProgramSession.Messages);
+                Func<string, string> option = key => ProgramSession.Con.getValueStr("select Name from Options where KeyName = '" + key + "'", "Name");
+                Assert.Equal(7.5, ArbConvert.StrToDouble(option("deliveryRatioPos")));
+                Assert.Equal(deficit ? "0" : "1", option("isShowDeficitSurplusMerge"));
+            }
+            finally
+            {
+                Setting.deliveryRatioPos = ratio;
+                Setting.isShowDeficitSurplusMerge = deficit;
+                Setting.savePOS();
+            }
+        }
+
+        // J16-04 customer screen: between sales it shows a till material with its price.
+        [Fact]
+        public void CustomerScreenShowsATillMaterialWithItsPrice()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, PriceNull, IsView, IsViewPos) values (newid(), "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'CS" + tag + "', N'Screen " + tag + "', N'Screen " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 10, 1, 1)"));
+            Form screen = ProgramSession.Open("customer_screen", "FormPosCustomer");
+            string name = ((Control)ProgramSession.Field(screen, "textName")).Text;
+            string price = ProgramSession.Con.getValueStr("select " + ProgramSession.Field(screen, "priceField") + " as Price from Materials where IsViewPos = 1 and Name = N'" + name + "'", "Price");
+            Assert.NotEqual("", price);
+            Assert.Equal(ArbFormat.price(ArbConvert.StrToDouble(price), true), ((Control)ProgramSession.Field(screen, "textPrice")).Text);
+        }
+
+        private static IEnumerable<Control> all(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in all(c)) yield return d;
+            }
         }
     }
 }

@@ -62,9 +62,6 @@ namespace Tests
 
         public PosDatabase()
         {
-            // The prints read the program's settings and language from the signed-in session.
-            ProgramSession.Start();
-            ProgramSession.Stop();
             con = ProgramSession.Database("account_sa.sql");
 
             string user = "'e0000000-0000-0000-0000-000000000001'", group = "'d1000000-0000-0000-0000-000000000001'";

@@ -15,8 +15,13 @@ namespace Tests
     /// the text is trimmed and the space before ?, !, comma, full stop and the Arabic question mark
     /// is dropped; other spaces stay. The QR generator draws what is typed.
     /// </summary>
-    public class ExtraTests
+    public class ExtraTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void SavedLanguageTextIsTrimmedAndLosesTheSpaceBeforePunctuation()
         {
@@ -58,7 +63,7 @@ namespace Tests
         [Fact]
         public void HardwareInformationNamesThisComputer()
         {
-            PluginDb.Open();
+            ProgramSession.Start();
             MethodInfo click = typeof(PluginManager).GetMethod("menuHardwareInformation_Click", BindingFlags.Instance | BindingFlags.NonPublic);
             PluginDb.Answer(() => click.Invoke(new PluginManager(), new object[] { null, EventArgs.Empty, new ArbPluginClass.MenuClick { parentForm = ArbGlobal.frmMain } }));
             frmHardwareInformation form = System.Windows.Forms.Application.OpenForms.OfType<frmHardwareInformation>().Last();

@@ -10,7 +10,6 @@ using DorleVel;
 using QuameRel;
 using QuasaLin;
 using SolveRix;
-using TorveTix;
 using Xunit;
 
 namespace Tests
@@ -20,8 +19,13 @@ namespace Tests
     /// (drawForms02) puts the barcode with its top at the label's centre and shares the band above
     /// it equally among the text lines, company first, then name.
     /// </summary>
-    public class QuameRelTests
+    public class QuameRelTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void LabelLayoutStacksTextAboveTheBarcode()
         {
@@ -62,17 +66,13 @@ namespace Tests
         [Fact]
         public void MaterialLabelPrintsThroughTheBarcodeLayout()
         {
-            string scripts = ArbFiles.PathScripts;
-            ArbConnection con = SqlServerStandInTests.NewDatabase();
-            foreach (string f in new[] { "tables_mssql.sql", "materials_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
+            ArbConnection con = ProgramSession.Database();
             string mat = Guid.NewGuid().ToString().ToUpper();
             con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Barcode, Consumer, Unity) values ('" + mat
                 + "', 1, 'M1', N'Tea', N'Tea', 'D1000000-0000-0000-0000-000000000001', '6291041500213', 12.5, N'Box')");
 
             // The boxes ask the main window and the language, as in the program.
-            new frmMain();
-            ArbGlobal.lang = new ArbLang();
+            ProgramSession.Start();
             using (FormBarcodePrinter form = new FormBarcodePrinter())
             {
                 form.con = con;

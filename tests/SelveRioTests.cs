@@ -11,7 +11,6 @@ using DorleVel;
 using QuasaLin;
 using SelveRio;
 using SolveRix;
-using TorveTix;
 using Xunit;
 using ZenteRex;
 
@@ -22,8 +21,13 @@ namespace Tests
     /// accounts stand under the chosen account (S10); the recycle bin's deleted bonds and bills entries open the
     /// report plug-in's forms (issue 29).
     /// </summary>
-    public class SelveRioTests
+    public class SelveRioTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void RecycleMovesTheFiscalPeriodOneYearOn()
         {
@@ -57,10 +61,9 @@ namespace Tests
         [Fact]
         public void RenameSavesOneTranslationAWordAndSkipsEmptyAndRepeated()
         {
-            ArbConnection con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(ArbFiles.PathScripts + "tables_mssql.sql"));
+            ArbConnection con = ProgramSession.Database();
+            ProgramSession.Start();
             using (frmRename form = new frmRename())
-            using (Timer boxes = closeMessageBoxes())
             {
                 form.con = con;
                 DataGridView grid = (DataGridView)field(form, "gridItems");
@@ -76,24 +79,13 @@ namespace Tests
             Assert.Equal("Factures", rows.getStr("Value"));
         }
 
-        // The form reports "Save successfully" in a modal box; a timer of the same thread closes it.
-        private static Timer closeMessageBoxes()
-        {
-            Timer t = new Timer { Interval = 200 };
-            t.Tick += (s, e) => { if (MessageBoxes.Owner == t) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
-            t.Start();
-            MessageBoxes.Owner = t;
-            return t;
-        }
-
         // S10: the SMS gateway is a listener on this machine; the first request it gets is the one the form sends.
         [Fact]
         public void SmsToCustomersReachesTheCustomersUnderTheChosenAccount()
         {
-            string scripts = ArbFiles.PathScripts;
-            ArbConnection con = SqlServerStandInTests.NewDatabase();
-            foreach (string f in new[] { "tables_mssql.sql", "account_def.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
+            // The account box asks the main window and the language, as in the program.
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Database();
             con.execute("update Customers set Mobile = N'0553333333' where GUID = 'CC000000-0000-0000-0000-000000000001'");
             // A customer on an account elsewhere in the chart (21 Suppliers) gets nothing.
             con.execute("insert into Customers (GUID, Number, Code, Name, AccountGUID, Mobile) select newid(), 2, '2', N'Supplier', GUID, N'0554444444' from Accounts where Code = '21'");
@@ -106,11 +98,7 @@ namespace Tests
             ArbPluginSetting.countryCodeSMS = "966";
             try
             {
-                // The account box asks the main window and the language, as in the program.
-                new frmMain();
-                ArbGlobal.lang = new ArbLang();
                 using (frmSMS form = new frmSMS())
-                using (Timer boxes = closeMessageBoxes())
                 {
                     form.con = con;
                     typeof(frmSMS).GetMethod("loadForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
@@ -141,11 +129,7 @@ namespace Tests
         [Fact]
         public void RecycleBinReportsLeadToTheReportPluginsHandlers()
         {
-            frmMain main = new frmMain();
-            ArbDBUser.isAdmin = true;
-            MenuStrip menuStripMain = (MenuStrip)typeof(frmMain)
-                .GetField("menuStripMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-            ArbPluginGlobal.createPluginApp(main, menuStripMain);
+            MenuStrip menuStripMain = (MenuStrip)ProgramSession.Field(ProgramSession.Start(), "menuStripMain");
 
             foreach (string tag in new[] { "menuDeletedBondReport", "menuDeletedSalesBillReport" })
             {
@@ -273,7 +257,7 @@ namespace Tests
         [Fact]
         public void ReportDesignerOpensALayoutAndSavesACopy()
         {
-            PluginDb.Open();
+            ProgramSession.Start();
             string savedLast = ArbReg.lastDesignFile;
             frmDesign form = openTool<frmDesign>("menuReportDesignEditor_Click");
             string copy = Path.Combine(Path.GetTempPath(), "h9-bill-" + Guid.NewGuid().ToString("N") + ".rpg");
@@ -341,7 +325,7 @@ namespace Tests
         [Fact]
         public void WhatsNewShowsTheShippedNotes()
         {
-            PluginDb.Open();
+            ProgramSession.Start();
             frmNewWhat form = openTool<frmNewWhat>("menuNewWhat_Click");
             Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "help", "new_en.txt")), form.editNew.Text);
             form.Close();

@@ -500,9 +500,11 @@ namespace Tests
             ProgramSession.Pump(() => (button = all(screen).FirstOrDefault(c => c is MiderexDBButton && c.Visible && c.Text.Contains("Table R" + tag))) != null);
             Assert.NotNull(button);
 
+            Form card = null;
             ProgramSession.DialogName = "FormCardReservation";
             ProgramSession.Dialog = f =>
             {
+                card = f;
                 ProgramSession.Click(f, "buttonOk");
                 ProgramSession.Set(ProgramSession.Field(f, "editCustomers"), "GuidValue", "CC000000-0000-0000-0000-000000000001");
                 ProgramSession.Text(f, "editHours", "2");
@@ -511,6 +513,8 @@ namespace Tests
                 ProgramSession.Click(f, "buttonOk");
             };
             ProgramSession.Invoke(button, "OnClick", EventArgs.Empty);
+            // The screen leaves the closed card to the finalizer, which would lay out its owner at the end of the run.
+            card.Dispose();
             Assert.Contains("Please make sure the Customer", ProgramSession.Messages);
             Assert.Equal(1, ProgramSession.Count("Reservations", "TableGUID = '" + table + "' and Amount = 50 and Notes = 'birthday' and State = 0"));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,8 +15,13 @@ namespace Tests
     /// through; the record engine (ArbDBQry) saves a card's rows, one by one or in bulk through its
     /// smart input window.
     /// </summary>
-    public class QuasaLinTests
+    public class QuasaLinTests : IDisposable
     {
+        public void Dispose()
+        {
+            ProgramSession.Stop();
+        }
+
         [Fact]
         public void QuotedStrDoublesQuotesAndKeepsUnicode()
         {
@@ -60,28 +66,25 @@ namespace Tests
         [Fact]
         public void SmartInputSavesEveryGridRowThroughTheCard()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             using (var card = CardsDb.Show(new frmCardStores()))
             {
                 string errors = null;
-                var dialog = new System.Windows.Forms.Timer { Interval = 200 };
-                dialog.Tick += (o, e) =>
+                ProgramSession.DialogName = "ArbFormSmartInput";
+                ProgramSession.Dialog = f =>
                 {
-                    var f = Application.OpenForms.OfType<ArbFormSmartInput>().FirstOrDefault(x => x.Visible);
-                    if (f == null) return;
-                    dialog.Stop();
-                    DataGridView grid = CardsDb.Field<DataGridView>(f, "gridBody");
+                    DataGridView grid = (DataGridView)ProgramSession.Field(f, "gridBody");
                     for (int k = 0; k < 2; k++)
                     {
                         int r = grid.Rows.Add();
                         grid[grid.Columns["clmCode"].Index, r].Value = (900 + k).ToString();
                         grid[grid.Columns["clmName"].Index, r].Value = "Smart store " + k;
                     }
-                    CardsDb.Call(f, "buttonAddAllRecords_Click", null, EventArgs.Empty);
-                    errors = CardsDb.Field<Control>(f, "editError").Text;
+                    ProgramSession.Invoke(f, "buttonAddAllRecords_Click", null, EventArgs.Empty);
+                    errors = ((Control)ProgramSession.Field(f, "editError")).Text;
                     f.Close();
                 };
-                dialog.Start();
                 card.qry.SmartInput();
 
                 Assert.Equal("", errors);
@@ -95,7 +98,8 @@ namespace Tests
         [Fact]
         public void SettingsReadBackAndMissingKeysStoreTheirDefault()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string user = con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID");
             ArbDBSetting.setStr("h6_setting", "first", user);
             ArbDBSetting.clearMemorySetting();
@@ -110,14 +114,15 @@ namespace Tests
         [Fact]
         public void BlockedViewRightHidesTheCardFromTheUser()
         {
-            var con = CardsDb.Open();
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
             string user;
             using (var card = CardsDb.Show(new frmCardUsers()))
             {
                 card.qry.clearRow();
                 card.editName.Text = "TUsers R";
-                CardsDb.Field<Control>(card, "editPasswordShow").Text = "pw33";
-                CardsDb.Field<Control>(card, "editConfirmPassword").Text = "pw33";
+                ((Control)ProgramSession.Field(card, "editPasswordShow")).Text = "pw33";
+                ((Control)ProgramSession.Field(card, "editConfirmPassword")).Text = "pw33";
                 card.qry.addRow();
                 user = con.getValueGuid("Users", "GUID", "Name = N'TUsers R'");
             }
@@ -133,6 +138,115 @@ namespace Tests
             {
                 ArbDBUser.setGuidValue(con, con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"), new ToolStripStatusLabel());
                 ArbDBUser.isAdmin = true;
+            }
+        }
+
+        // Connection list (libraries.md, the database list screen): Add puts the program's database on
+        // the list under a title after "Connection successfully", Modified renames the entry, and
+        // Delete takes it off after its question; the list is kept in the registry.
+        [Fact]
+        public void ConnectionListAddsRenamesAndDeletesAnEntry()
+        {
+            ProgramSession.Start();
+            ArbDatabase db = ProgramSession.Con.Database;
+            // The program's registry key, as frmMain.StartSetting sets it.
+            string key = SolveRix.ArbReg.keyPath;
+            SolveRix.ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            using (var list = new ArbFormListConnection())
+            try
+            {
+                list.Show();
+                ProgramSession.Pump(() => false, 300);
+                var items = (ListBox)ProgramSession.Field(list, "listDatabase");
+                int count = items.Items.Count;
+                ProgramSession.DialogName = "MiderexFormDatabaseOpen";
+                ProgramSession.Dialog = f =>
+                {
+                    ((RadioButton)ProgramSession.Field(f, "ServerRadio")).Checked = true;
+                    ProgramSession.Text(f, "editServer", db.Server);
+                    ProgramSession.Text(f, "editPort", db.Port.ToString());
+                    ProgramSession.Text(f, "editUsername", db.Username);
+                    ProgramSession.Text(f, "editPassword", db.Password);
+                    ProgramSession.Text(f, "editDatabase", db.DBName);
+                    ProgramSession.Text(f, "editTitle", "TEntry A");
+                    ProgramSession.Click(f, "buttonNew");
+                };
+                ProgramSession.Click(list, "buttonAdd");
+                Assert.Contains("Connection successfully", ProgramSession.Messages);
+                Assert.Equal(count + 1, items.Items.Count);
+                var entry = (ListDatabaseRow)items.Items[count];
+                Assert.Equal("TEntry A", entry.title);
+
+                items.SelectedIndex = count;
+                string shown = null;
+                ProgramSession.DialogName = "MiderexFormModifiedDB";
+                ProgramSession.Dialog = f =>
+                {
+                    shown = ((Control)ProgramSession.Field(f, "editDatabase")).Text;
+                    ProgramSession.Text(f, "editTitle", "TEntry A mod");
+                    ProgramSession.Click(f, "buttonOK");
+                };
+                ProgramSession.Invoke(list, "menuRename_Click", null, EventArgs.Empty);
+                Assert.Equal(db.DBName, shown);
+                Assert.Equal("TEntry A mod", items.Items[count].ToString());
+                Assert.Contains("TEntry A mod;", ArbDBReg.ListConnectionTitle);
+
+                ProgramSession.Answer = "Yes";
+                ProgramSession.Invoke(list, "menuDelete_Click", null, EventArgs.Empty);
+                Assert.Equal(count, items.Items.Count);
+                Assert.DoesNotContain(entry.guid, ArbDBReg.ListConnectionGUID);
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + entry.guid, false);
+            }
+            finally
+            {
+                SolveRix.ArbReg.reloadSetting(key);
+            }
+        }
+
+        // Backup and restore (libraries.md): File > Backup now, on a computer used as the server
+        // (the desktop option), writes the zipped backup of the database; the restore the program
+        // runs at its next start (Global.ResortsFile, after Restore from the hard drive) brings back
+        // a row changed after the backup.
+        [Fact]
+        public void BackupNowAndRestoreBringBackTheRow()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            // The restore takes the file's path in lower case (Global.ResortsFile), so the copy lies under a lower-case folder.
+            string key = SolveRix.ArbReg.keyPath, store = ArbDBGlobal.newGuid(), dir = Path.Combine(Path.GetTempPath(), store.ToLower());
+            SolveRix.ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            bool server = SolveRix.ArbReg.isManualServerPC;
+            SolveRix.ArbReg.isManualServerPC = true;
+            // The database's entry in the list, as the open-database screen saves it.
+            string entry = con.Database.KeyName;
+            con.Database.KeyName = ArbDBGlobal.newGuid();
+            con.Database.SaveRegistry();
+            string[] before = Directory.GetFiles(SolveRix.ArbFiles.DefPathBackupTime, "auto_*");
+            string[] written = new string[0];
+            try
+            {
+                con.execute("insert into Stores (GUID, Number, Code, Name) values ('" + store + "', 990, 'TB9', N'TStore Backup')");
+                ProgramSession.Invoke(ProgramSession.Main, "menuBackupNow_Click", null, EventArgs.Empty);
+                Assert.Contains("Backup successfully process", ProgramSession.Messages);
+                written = Directory.GetFiles(SolveRix.ArbFiles.DefPathBackupTime, "auto_*").Except(before).ToArray();
+                System.IO.Compression.ZipFile.ExtractToDirectory(Assert.Single(written), dir);
+                string backup = Assert.Single(Directory.GetFiles(dir, "*.bakw"));
+
+                con.execute("update Stores set Name = N'TStore changed' where GUID = '" + store + "'");
+                Type global = typeof(TorveTix.frmMain).Assembly.GetType("TorveTix.Global");
+                Assert.True((bool)global.GetMethod("ResortsFile").Invoke(null, new object[] { backup, con.Database.KeyName }));
+                Assert.Contains("The restoration process successfully", ProgramSession.Messages);
+                Assert.Equal(1, con.getCount("Stores", "GUID = '" + store + "' and Name = N'TStore Backup'"));
+            }
+            finally
+            {
+                con.execute("delete from Stores where GUID = '" + store + "'");
+                foreach (string f in written) File.Delete(f);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + con.Database.KeyName, false);
+                con.Database.KeyName = entry;
+                SolveRix.ArbReg.isManualServerPC = server;
+                SolveRix.ArbReg.reloadSetting(key);
             }
         }
     }

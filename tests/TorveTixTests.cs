@@ -474,7 +474,7 @@ namespace Tests
             exit("buttonOK");
             Assert.False(ArbGlobal.stateApp.isLogin);
             Assert.Equal(logouts + 1, ProgramSession.Count("UsersLog", "State = 1"));
-            Assert.True(main.IsDisposed || !main.Visible);
+            Assert.True(main.IsDisposed);
         }
 
         // T16 Tools > Options sets the desktop's accounts and the auto-lock minutes (stored in Options); T18 a receipt
@@ -505,6 +505,9 @@ namespace Tests
                 ArbDBSetting.setInt("timeAutoLock", minutes);
             }
 
+            string[] accounts = { box, bank, rent, sales };
+            Func<string, double> balance = a => ProgramSession.Con.getValueDouble("select Debit - Credit as B from Accounts where GUID = '" + a + "'", "B");
+            double[] was = accounts.Select(balance).ToArray();
             var sale = new ArbPluginClass.BondItems { accGUID = sales, credit = 100 };
             var rentBack = new ArbPluginClass.BondItems { accGUID = rent, credit = 30 };
             ProgramSession.Con.transactionBegin();
@@ -512,15 +515,14 @@ namespace Tests
                 DateTime.Now.ToString(), DateTime.Now.ToString(), "", "T18", new[] { sale, rentBack });
             ProgramSession.Con.transactionSuccess();
             object gallery = ProgramSession.Field(ProgramSession.Main, "galleryBack");
-            double[] before = (double[])ProgramSession.Field(gallery, "balances");
+            double[] expected = { was[0] + 130, was[1], was[2] - 30, was[3] - 100 };
             ProgramSession.Invoke(ProgramSession.Main, "menuUpdateBalances_Click", ProgramSession.Main, EventArgs.Empty);
-            ProgramSession.Pump(() => (double[])ProgramSession.Field(gallery, "balances") != before);
+            // The balances are read on a worker; a reload the options started may end first.
+            ProgramSession.Pump(() => ((double[])ProgramSession.Field(gallery, "balances")).SequenceEqual(expected));
 
             double[] shown = (double[])ProgramSession.Field(gallery, "balances");
-            string[] accounts = { box, bank, rent, sales };
-            for (int i = 0; i < 4; i++)
-                Assert.Equal(ProgramSession.Con.getValueDouble("select Debit - Credit as B from Accounts where GUID = '" + accounts[i] + "'", "B"), shown[i], 3);
-            Assert.True(shown[0] >= 130 && shown[3] <= -100);
+            Assert.Equal(expected, shown);
+            Assert.Equal(accounts.Select(balance), shown);
         }
 
         // T17 the toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.

@@ -137,12 +137,29 @@ namespace Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        /// <summary>File > Logout: the single administrator is signed in again by himself, with the menus rebuilt.</summary>
+        /// <summary>
+        /// File > Logout: the administrator is signed in again, with the menus rebuilt; by himself while he is the only
+        /// user, else through the login screen with his empty password.
+        /// </summary>
         public static void Relogin()
         {
             Start();
+            AnswerLogin();
             Invoke(Main, "menuLogout_Click", Main, EventArgs.Empty);
+            DialogName = null;
             Assert.True(ArbGlobal.stateApp.isLogin);
+        }
+
+        /// <summary>The next login screen is answered as the administrator does: Admin, empty password, OK.</summary>
+        public static void AnswerLogin()
+        {
+            DialogName = "frmLogin";
+            Dialog = f =>
+            {
+                Text(f, "editUsers", "Admin");
+                Text(f, "editPassword", "");
+                Click(f, "buttonOk");
+            };
         }
 
         /// <summary>Lets the forms' workers and messages run until the condition holds.</summary>
@@ -287,6 +304,7 @@ namespace Tests
             ProgramSession.Pump(() => false, 500);
 
             // The database is chosen again: the login follows.
+            ProgramSession.AnswerLogin();
             ProgramSession.Invoke(main, "OpenLogin");
             Assert.True(sync.Available && lms.Available);
         }

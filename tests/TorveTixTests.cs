@@ -309,7 +309,7 @@ namespace Tests
             Assert.True(sync.Available && lms.Available);
         }
 
-        // T7 Logout: the logout is logged, and the single administrator is signed in again.
+        // T7 Logout: the logout is logged, and the administrator is signed in again.
         [Fact]
         public void LogoutIsLoggedAndTheAdministratorSignsInAgain()
         {
@@ -338,7 +338,7 @@ namespace Tests
         {
             ProgramSession.Start();
             ProgramSession.Con.execSQL("insert into Users (GUID, Number, Code, Name, LatinName, Password, IsAdmin, IsView) values ('"
-                + Cashier + "', 2, '2', 'Cashier', 'Cashier', '" + new ArbAES().Encrypt("c1") + "', 0, 1)");
+                + Cashier + "', 900, '900', 'Cashier', 'Cashier', '" + new ArbAES().Encrypt("c1") + "', 0, 1)");
         }
 
         /// <summary>Types a user and password into the login screen and presses its OK.</summary>

@@ -17,7 +17,7 @@ namespace Tests
     {
         public void Dispose()
         {
-            ProgramDb.Close();
+            ProgramSession.Stop();
         }
 
         // D3: the card base (DorleVelFormCard), here the materials card from its menu entry, refuses a material
@@ -25,15 +25,74 @@ namespace Tests
         [Fact]
         public void D3_CardRefusesAnIncompleteMaterialAndSavesAComplete()
         {
-            ArbConnection con = ProgramDb.Open();
-            Form card = ProgramDb.Menu("card_materials");
+            ProgramSession.Start();
+            Form card = ProgramSession.Open("card_materials", "frmCardMaterials");
             ProgramDb.Get<Control>(card, "editCode").Text = "MC3";
             List<string> refused = ProgramDb.Click(card, "buttonAdd");
-            Assert.Equal(0, con.getCount("Materials", "Code = 'MC3'"));
+            Assert.Equal(0, ProgramSession.Count("Materials", "Code = 'MC3'"));
             ProgramDb.Get<Control>(card, "editName").Text = "Mat Gamma";
-            ProgramDb.Get<object>(card, "editGroups").GetType().GetProperty("GuidValue").SetValue(ProgramDb.Get<object>(card, "editGroups"), "D1000000-0000-0000-0000-000000000001", null);
+            ProgramSession.Set(ProgramSession.Field(card, "editGroups"), "GuidValue", "D1000000-0000-0000-0000-000000000001");
             List<string> saved = ProgramDb.Click(card, "buttonAdd");
-            Assert.True(con.getCount("Materials", "Code = 'MC3' and Name = 'Mat Gamma'") == 1, string.Join(" / ", refused) + " // " + string.Join(" / ", saved));
+            Assert.True(ProgramSession.Count("Materials", "Code = 'MC3' and Name = 'Mat Gamma'") == 1, string.Join(" / ", refused) + " // " + string.Join(" / ", saved));
+        }
+
+        // D7: the bill notes option list (its menu tag) saves a typed option, and opens again with it.
+        [Fact]
+        public void D7_OptionListSavesItsLines()
+        {
+            Form list = ProgramSession.Open("notes_bills_options", "ArbPluginFormListOptions");
+            DataGridView grid = ProgramDb.Get<DataGridView>(list, "gridItems");
+            grid.Rows.Add();
+            grid[0, grid.Rows.Count - 2].Value = "Deliver by noon";
+            Assert.Contains("Save successfully", ProgramDb.Click(list, "buttonSave"));
+            Assert.Equal(1, ProgramSession.Count("ListOptions", "Name = 'Deliver by noon'"));
+            list = ProgramSession.Open("notes_bills_options", "ArbPluginFormListOptions");
+            Assert.Contains("Deliver by noon", ProgramSession.Column(ProgramDb.Get<DataGridView>(list, "gridItems"), "clmName"));
+        }
+
+        // D8: a bill's payment calculator shows the bill's total; paying 50 in cash on 45 leaves 5 change,
+        // and OK puts the 50 into the bill's paid box.
+        [Fact]
+        public void D8_CalculatorTakesTheCashPaidOnTheBill()
+        {
+            ProgramSession.Start();
+            ProgramDb.Material(ProgramSession.Con, "D8A", "D8 Mat");
+            Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
+            ProgramDb.BillRow(bill, 0, "D8A", 3, 15);
+            string seen = null;
+            ProgramSession.DialogName = "ArbFormCalculator";
+            ProgramSession.Dialog = calc =>
+            {
+                ProgramSession.Invoke(calc, "addMoney", 50.0);
+                seen = ProgramDb.Get<Control>(calc, "editTotal").Text + "|" + ProgramDb.Get<Control>(calc, "editRemaining").Text;
+                ProgramDb.Get<Button>(calc, "buttonOk").PerformClick();
+            };
+            Assert.True((bool)ProgramSession.Invoke(bill, "showPaymentCalculator"));
+            Assert.Equal("45|5", seen);
+            Assert.Equal(50, ProgramDb.Get<QuasaLin.ArbDBTextBox>(bill, "editPaidBottom").getDouble());
+        }
+
+        // D9: a bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
+        [Fact]
+        public void D9_PaymentTermsKeepTheDaysChosen()
+        {
+            Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
+            string days = null;
+            ProgramSession.DialogName = "ArbFormPaymentTerms";
+            ProgramSession.Dialog = terms =>
+            {
+                ProgramDb.Get<Control>(terms, "editDays").Text = "30";
+                ProgramDb.Get<Button>(terms, "buttonOK").PerformClick();
+            };
+            ProgramSession.Invoke(bill, "menuPayment_Click", bill, EventArgs.Empty);
+            ProgramSession.DialogName = "ArbFormPaymentTerms";
+            ProgramSession.Dialog = terms =>
+            {
+                days = ProgramDb.Get<Control>(terms, "editDays").Text;
+                terms.Close();
+            };
+            ProgramSession.Invoke(bill, "menuPayment_Click", bill, EventArgs.Empty);
+            Assert.Equal("30", days);
         }
 
         [Fact]

@@ -47,30 +47,157 @@ namespace Tests
             ledger.Close();
         }
 
-        // G8 (issue 27 item 5): the Receipt Voucher menu's smart voucher. Without the other account it is refused;
+        // G8 (issue 27 item 5): the Revenue menu's smart voucher. Without the other account it is refused;
         // with it, the amount reaches Bonds.Total and the voucher's print (proBondPrint), and its entry moves
         // the cash account against the other one.
         [Fact]
         public void G8_SmartReceiptVoucherKeepsItsAmountForThePrint()
         {
-            ArbConnection con = ProgramDb.Open();
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
             const string sales = "A0000000-0000-0000-0000-000000000108";
-            frmSmartBonds voucher = ProgramDb.Show(new frmSmartBonds { patternsGUID = "F4000000-0000-0000-0000-000000000001" });
-            voucher.editAmount.Text = "40";
+            var voucher = (frmSmartBonds)ProgramSession.Open("F4000000-0000-0000-0000-000000000004", "frmSmartBonds");
+            int bonds = con.getCount("Bonds", "");
+            voucher.editAmount.Text = "41.5";
             ProgramDb.Click(voucher, "butSave");
-            Assert.Equal(0, con.getCount("Bonds", ""));
+            Assert.Equal(bonds, con.getCount("Bonds", ""));
 
             ProgramDb.Get<AccountsEdit>(voucher, "editAccFace").GuidValue = sales;
             ProgramDb.Click(voucher, "butSave");
             voucher.Close();
 
-            string bond = con.getValueGuid("Bonds", "GUID", "Total = 40");
+            string bond = con.getValueGuid("Bonds", "GUID", "Total = 41.5");
             ArbDbCursor print = con.rawQuery("exec proBondPrint '" + bond + "', 'Debit', 'Credit', 'Received from', 'Paid To', 0, 'Received from', 'Paid To', 0, 0, 0");
             Assert.Equal(1, print.getCountRow());
-            Assert.Equal(40, print.getDouble("SmartAmount"));
-            Assert.Equal(40, print.getDouble("Credit"));
+            Assert.Equal(41.5, print.getDouble("SmartAmount"));
+            Assert.Equal(41.5, print.getDouble("Credit"));
             string entry = con.getValueGuid("Bonds", "EntryGUID", "GUID = '" + bond + "'");
-            Assert.Equal(40, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", "Debit"));
+            Assert.Equal(41.5, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", "Debit"));
+        }
+
+        // G7: the Receipt Voucher menu's standard voucher (FormBonds), two credit lines typed by account code:
+        // the entry debits the cash account by each line, and Bonds.Total holds the voucher's amount.
+        [Fact]
+        public void G7_ReceiptVoucherPostsItsLinesAgainstCashAndKeepsItsTotal()
+        {
+            ProgramSession.Start();
+            Form voucher = ProgramSession.Open("F4000000-0000-0000-0000-000000000001", "FormBonds");
+            BondRow(voucher, "gridItems_CellEndEdit_1", 0, "41", 2, 15.5);
+            BondRow(voucher, "gridItems_CellEndEdit_1", 1, "44", 2, 24.5);
+            ProgramDb.Click(voucher, "butSave");
+
+            string entry = ProgramSession.Con.getValueGuid("select ParentGUID from EntryBondsItems where Credit = 24.5 and AccountGUID = 'BBDBF094-4967-5452-8E76-A0B5A6737DEC'", "ParentGUID");
+            Assert.Equal("121|15.5|0;121|24.5|0;41|0|15.5;44|0|24.5", Lines(entry));
+            Assert.Equal(40, ProgramSession.Con.getValueDouble("select Total from Bonds where EntryGUID = '" + entry + "'", "Total"));
+        }
+
+        // G5, D18: a journal entry (Entry Bonds menu) typed as Dr Cost of Goods Sold / Cr Cash is saved as typed.
+        [Fact]
+        public void G5_JournalEntryIsSavedAsTyped()
+        {
+            ProgramSession.Start();
+            Form form = ProgramSession.Open("entry_bonds", "frmEntryBonds");
+            BondRow(form, "gridItems_CellEndEdit_1", 0, "54", 1, 17.25);
+            BondRow(form, "gridItems_CellEndEdit_1", 1, "121", 2, 17.25);
+            ProgramDb.Click(form, "butSave");
+
+            string entry = ProgramSession.Con.getValueGuid("select ParentGUID from EntryBondsItems where Debit = 17.25 and AccountGUID = 'A0000000-0000-0000-0000-000000000114'", "ParentGUID");
+            Assert.Equal("121|0|17.25;54|17.25|0", Lines(entry));
+            Assert.Equal(1, ProgramSession.Count("EntryBonds", "IsEntryStart = 0 and IsPosted = 1 and GUID = '" + entry + "'"));
+        }
+
+        // G9: the Fund Movement menu lists the cash account's day; a line typed there (Other Revenues 30) is
+        // saved as its own entry against cash and listed after the previous balance.
+        [Fact]
+        public void G9_FundMovementSavesATypedLineAgainstTheCashAccount()
+        {
+            ProgramSession.Start();
+            Form form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
+            var day = new DateTime(2031, 3, 7);
+            ProgramDb.Get<DateTimePicker>(form, "pickerDate").Value = day;
+            DataGridView grid = ProgramDb.Get<DataGridView>(form, "gridItems");
+            BondRow(form, "gridItems_CellEndEdit", 1, "44", 2, 30);
+            ProgramDb.Click(form, "butSave");
+
+            string entry = ProgramSession.Con.getValueGuid("select GUID from EntryBonds where Date >= '2031-03-07' and Date < '2031-03-08'", "GUID");
+            Assert.Equal("121|30|0;44|0|30", Lines(entry));
+            Assert.Equal(new[] { "44-Other Revenues|30" }, ProgramDb.Rows(grid, 1, 3).Skip(1).Where(r => r != "|").ToArray());
+        }
+
+        // G3: a transfer between stores writes its out bill on the main store and its in bill on the other.
+        [Fact]
+        public void G3_TransferMovesTheItemsFromOneStoreToTheOther()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            ProgramDb.Material(con, "G3A", "G3 Mat");
+            string store = ArbDBGlobal.newGuid();
+            var st = con.compileStatement("insert into Stores (GUID, Number, Code, Name, LatinName) values (@GUID, 99, 'G3S', 'G3 Store', 'G3 Store')");
+            st.bindGuid("@GUID", store);
+            st.executeInsert();
+            Form form = ProgramSession.Open("F2000000-0000-0000-0000-000000000001", "frmTransferOperation");
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresOut"), "GuidValue", ProgramDb.Store);
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresIn"), "GuidValue", store);
+            ProgramDb.BillRow(form, 0, "G3A", 2, 5);
+            ProgramDb.Click(form, "butSave");
+
+            Assert.Equal(ProgramDb.Store + "=2", Items(con, "BillOutGUID", "TransferOperation", "G3A", "b.StoreGUID"));
+            Assert.Equal(store.ToUpper() + "=2", Items(con, "BillInGUID", "TransferOperation", "G3A", "b.StoreGUID"));
+        }
+
+        // G2, D19: assembling a kit issues its components and receives the kit, quantity for quantity.
+        [Fact]
+        public void G2_AssemblyIssuesTheComponentsAndReceivesTheKit()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string kit = ProgramDb.Material(con, "G2K", "G2 Kit");
+            con.execSQL("update Materials set IsAssemble = 1 where Code = 'G2K'");
+            foreach (string part in new[] { ProgramDb.Material(con, "G2A", "G2 Part A"), ProgramDb.Material(con, "G2B", "G2 Part B") })
+            {
+                var st = con.compileStatement("insert into AssembleMaterial (GUID, ParentGUID, MaterialGUID, Qty) values (@GUID, @ParentGUID, @MaterialGUID, 1)");
+                st.bindGuid("@GUID", ArbDBGlobal.newGuid());
+                st.bindGuid("@ParentGUID", kit);
+                st.bindGuid("@MaterialGUID", part);
+                st.executeInsert();
+            }
+            Form form = ProgramSession.Open("F3000000-0000-0000-0000-000000000001", "frmAssembleOperation");
+            ProgramDb.BillRow(form, 0, "G2K", 2, 0);
+            ProgramDb.Click(form, "butSave");
+
+            Assert.Equal("G2A=2;G2B=2", Items(con, "BillOutGUID", "AssembleOperation", "G2", "m.Code"));
+            Assert.Equal("G2K=2", Items(con, "BillInGUID", "AssembleOperation", "G2", "m.Code"));
+        }
+
+        /// <summary>Types an account code into a voucher's grid row and an amount into its debit (1/2) or credit column.</summary>
+        private static void BondRow(Form form, string handler, int row, string code, int column, double amount)
+        {
+            DataGridView grid = ProgramDb.Get<DataGridView>(form, "gridItems");
+            while (grid.Rows.Count <= row + 1)
+                grid.Rows.Add();
+            grid.CurrentCell = grid[0, row];
+            int name = handler == "gridItems_CellEndEdit" ? 1 : 0;
+            foreach (var cell in new[] { Tuple.Create(name, code), Tuple.Create(column + name, amount.ToString()) })
+            {
+                grid[cell.Item1, row].Value = cell.Item2;
+                ProgramDb.Call(form, handler, grid, new DataGridViewCellEventArgs(cell.Item1, row));
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>An entry's lines as "code|debit|credit", in code order.</summary>
+        private static string Lines(string entry)
+        {
+            return string.Join(";", ProgramSession.Con.rawQuery("select a.Code, i.Debit, i.Credit from EntryBondsItems i join Accounts a on a.GUID = i.AccountGUID where i.ParentGUID = '" + entry + "' order by a.Code, i.Debit")
+                .getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + Convert.ToDouble(r[1]) + "|" + Convert.ToDouble(r[2])));
+        }
+
+        /// <summary>The items of an operation's in or out bill whose material code starts so, as "key=qty".</summary>
+        private static string Items(ArbConnection con, string bill, string table, string code, string key)
+        {
+            return string.Join(";", con.rawQuery("select " + key + " as K, sum(i.Qty) as Q from " + table + " o join Bills b on b.GUID = o." + bill
+                + " join BillItems i on i.ParentGUID = b.GUID join Materials m on m.GUID = i.MaterialGUID where m.Code like '" + code + "%' group by " + key + " order by " + key)
+                .getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString().ToUpper() + "=" + Convert.ToDouble(r[1])));
         }
 
         // G4, G10: bill processing and bond processing list what was posted, with its type, amount and state.
@@ -94,7 +221,7 @@ namespace Tests
             Form bonds = ProgramDb.Menu("bond_processing");
             ProgramDb.Click(bonds, "buttonRefresh");
             grid = ProgramDb.Filled(ProgramDb.Get<DataGridView>(bonds, "gridBonds"));
-            Assert.True(new[] { "Receipt Voucher|Cash on Hand|40" }.SequenceEqual(ProgramDb.Rows(grid, 5, 7, 8)), ProgramDb.Dump(grid));
+            Assert.True(new[] { "Receipt Voucher|Cash|40" }.SequenceEqual(ProgramDb.Rows(grid, 5, 7, 8)), ProgramDb.Dump(grid));
         }
 
         [Fact]
@@ -131,10 +258,9 @@ namespace Tests
     }
 
     /// <summary>
-    /// A new database made from the shipped scripts (as ArbFormDatabaseNew runs them), opened as the
-    /// program's main database with the administrator logged in, as frmMain leaves the globals after a
-    /// login; the plug-ins' forms then open their own connections to it. Data is made through the
-    /// program's posting code (ArbPluginBills.createBill); message boxes are answered as a user would.
+    /// Helpers over ProgramSession for the bill and voucher tests. Open gives a session of its own on a
+    /// new database (for tests that count every row of a kind); data is made through the program's
+    /// posting code (ArbPluginBills.createBill), and forms are filled as a user types.
     /// </summary>
     public static class ProgramDb
     {
@@ -142,50 +268,18 @@ namespace Tests
         public const string Cash = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C";
         public const string Purchases = "F1000000-0000-0000-0000-000000000001";
         public const string Sales = "F1000000-0000-0000-0000-000000000002";
-        private static frmMain main;
 
+        /// <summary>The program signed in again on a new database (ProgramSession rebuilds after a logout).</summary>
         public static ArbConnection Open()
         {
-            if (main == null)
-                main = new frmMain();
-            ArbGlobal.frmMain = main;
-            ArbGlobal.stateApp.isRunApp = true;
-            answerBoxes();
-            string scripts = ArbFiles.PathScripts;
-            var con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f));
-            Assert.True(con.executeFile(scripts + "procedure.ini"));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
-            ArbGlobal.lang = new ArbLang();
-            ArbDBSetting.clearMemorySetting();
-            ArbDBSetting.setStartDB(con);
-            // As Global.OpenConnection and frmMain's login do: the main database, then the administrator.
-            ArbDBGlobal.databaseMain = con.Database;
-            ArbDBGlobal.databaseMain.Open();
-            ArbDBGlobal.conMain = con;
-            Assembly program = typeof(frmMain).Assembly;
-            Assert.True((bool)program.GetType("TorveTix.Global").GetMethod("afterConnection").Invoke(null, new object[] { false }));
-            typeof(frmMain).GetMethod("OpenLogin", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
-            Assert.True(ArbGlobal.stateApp.isLogin);
-            return con;
+            ArbGlobal.stateApp.isLogin = false;
+            ProgramSession.Start();
+            return ProgramSession.Con;
         }
 
-        /// <summary>Closes the test's windows and leaves the globals as before Open (no open database, no login).</summary>
         public static void Close()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
-                f.Close();
-            Application.DoEvents();
-            if (boxTimer != null)
-                boxTimer.Dispose();
-            boxTimer = null;
-            ArbGlobal.stateApp.isLogin = false;
-            ArbGlobal.stateApp.isOpenDB = false;
-            ArbGlobal.isEnableErrorMes = false;
-            ArbDBGlobal.databaseMain = new ArbDatabase();
-            ArbDBGlobal.conMain = new ArbConnection();
+            ProgramSession.Stop();
         }
 
         public static string Material(ArbConnection con, string code, string name)
@@ -226,72 +320,21 @@ namespace Tests
 
         public static T Get<T>(object o, string name)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
+            return (T)ProgramSession.Field(o, name);
         }
 
         public static object Call(object o, string name, params object[] args)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
-                if (m != null)
-                    return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(o.GetType().Name, name);
-        }
-
-        /// <summary>The message boxes shown since the last Click, each answered with Answer (or its first button).</summary>
-        public static List<string> Boxes = new List<string>();
-        public static string Answer = "Yes";
-        private static Timer boxTimer;
-
-        private static void answerBoxes()
-        {
-            if (boxTimer != null)
-            {
-                MessageBoxes.Owner = boxTimer;
-                return;
-            }
-            boxTimer = new Timer { Interval = 100 };
-            boxTimer.Tick += (s, e) =>
-            {
-                if (MessageBoxes.Owner != boxTimer) return;
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Boxes.Add(text == null ? box.Text : (string)text.GetValue(box));
-                    List<Button> buttons = All(box).OfType<Button>().ToList();
-                    Button b = buttons.FirstOrDefault(x => x.Text.Replace("&", "") == Answer) ?? buttons.FirstOrDefault();
-                    if (b != null)
-                        b.PerformClick();
-                    else
-                        box.Close();
-                }
-                // Any other window waiting for an answer would hold the test: it is noted and closed.
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList())
-                {
-                    Boxes.Add(dialog.GetType().Name);
-                    dialog.Close();
-                }
-            };
-            boxTimer.Start();
-            MessageBoxes.Owner = boxTimer;
+            return ProgramSession.Invoke(o, name, args);
         }
 
         /// <summary>Clicks a button of the form and returns the message boxes it opened.</summary>
         public static List<string> Click(Form form, string button)
         {
-            Boxes.Clear();
+            ProgramSession.Messages.Clear();
             Get<Button>(form, button).PerformClick();
             Application.DoEvents();
-            return Boxes.ToList();
+            return ProgramSession.Messages.ToList();
         }
 
         /// <summary>Types a line into a bill form's grid as a user does: code, then quantity and price.</summary>
@@ -351,16 +394,6 @@ namespace Tests
             Assert.True(ArbPluginGlobal.showForm(tag, null), tag);
             Application.DoEvents();
             return Application.OpenForms.Cast<Form>().Last(f => !before.Contains(f) && f.GetType().Name != "MessageBoxForm");
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x))
-                    yield return y;
-            }
         }
     }
 }

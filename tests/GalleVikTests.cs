@@ -13,7 +13,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The bill import of the Acc plug-in (the bill form's "Import" menu and the bill transfer)
+    /// The bills, stock operations and vouchers of the Acc plug-in, each opened from its menu entry and
+    /// typed as a user does; the bill import (the bill form's "Import" menu and the bill transfer)
     /// reads the export text through AppBills.importBill.
     /// </summary>
     public class GalleVikTests : IDisposable

@@ -472,14 +472,17 @@ namespace Tests
             {
                 ProgramSession.Messages.Clear();
                 ProgramSession.DialogName = "ArbPluginFormListOptions";
+                Form dialog = null;
                 ProgramSession.Dialog = f =>
                 {
+                    dialog = f;
                     DataGridView grid = (DataGridView)ProgramSession.Field(f, "gridItems");
                     grid.Rows.Add("TOpt one", "1");
                     grid.Rows.Add("TOpt two", "5");
                     ProgramSession.Click(f, "buttonSave");
                 };
                 ArbPluginGlobal.showDialogForm(list.Item1, ArbGlobal.nullGUID, ProgramSession.Main);
+                dialog.Dispose();
                 Assert.Contains("Save successfully", ProgramSession.Messages);
                 Assert.Equal(2, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name like N'TOpt %'"));
                 Assert.Equal(1, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name = N'TOpt two' and Value = 5"));

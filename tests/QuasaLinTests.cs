@@ -71,9 +71,11 @@ namespace Tests
             using (var card = CardsDb.Show(new frmCardStores()))
             {
                 string errors = null;
+                Form smart = null;
                 ProgramSession.DialogName = "ArbFormSmartInput";
                 ProgramSession.Dialog = f =>
                 {
+                    smart = f;
                     DataGridView grid = (DataGridView)ProgramSession.Field(f, "gridBody");
                     for (int k = 0; k < 2; k++)
                     {
@@ -86,6 +88,7 @@ namespace Tests
                     f.Close();
                 };
                 card.qry.SmartInput();
+                smart.Dispose();
 
                 Assert.Equal("", errors);
                 Assert.Equal(2, con.getCount("Stores", "Code in ('900', '901') and Name like N'Smart store %'"));
@@ -159,9 +162,12 @@ namespace Tests
                 ProgramSession.Pump(() => false, 300);
                 var items = (ListBox)ProgramSession.Field(list, "listDatabase");
                 int count = items.Items.Count;
+                // The list's dialogs are left to the collector; they are disposed here, while the display is up.
+                var dialogs = new System.Collections.Generic.List<Form>();
                 ProgramSession.DialogName = "MiderexFormDatabaseOpen";
                 ProgramSession.Dialog = f =>
                 {
+                    dialogs.Add(f);
                     ((RadioButton)ProgramSession.Field(f, "ServerRadio")).Checked = true;
                     ProgramSession.Text(f, "editServer", db.Server);
                     ProgramSession.Text(f, "editPort", db.Port.ToString());
@@ -182,6 +188,7 @@ namespace Tests
                 ProgramSession.DialogName = "MiderexFormModifiedDB";
                 ProgramSession.Dialog = f =>
                 {
+                    dialogs.Add(f);
                     shown = ((Control)ProgramSession.Field(f, "editDatabase")).Text;
                     ProgramSession.Text(f, "editTitle", "TEntry A mod");
                     ProgramSession.Click(f, "buttonOK");
@@ -196,6 +203,7 @@ namespace Tests
                 Assert.Equal(count, items.Items.Count);
                 Assert.DoesNotContain(entry.guid, ArbDBReg.ListConnectionGUID);
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + entry.guid, false);
+                dialogs.ForEach(f => f.Dispose());
             }
             finally
             {

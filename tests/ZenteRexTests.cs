@@ -72,11 +72,12 @@ namespace Tests
             Assert.EndsWith("TrialBalance.rpg", (string)ProgramSession.Field(design, "fileReport"));
             Assert.Contains("TrialBalance", design.Text);
 
-            string gallery = null;
+            Form gallery = null;
             ProgramSession.DialogName = "ArbDbFormDefDesign";
-            ProgramSession.Dialog = f => { gallery = f.Text; f.Close(); };
+            ProgramSession.Dialog = f => { gallery = f; f.Close(); };
             ProgramSession.Click(result, "butDefault");
-            Assert.Equal("Default design templates(1)", gallery);
+            Assert.Equal("Default design templates(1)", gallery.Text);
+            gallery.Dispose();
         }
 
         private static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";

@@ -337,6 +337,9 @@ namespace Tests
                 string guid = con.getValueGuid("Users", "GUID", "Name = N'TUsers X'");
                 Assert.True(con.getCount("UserPower", "ParentGUID = '" + guid + "'") > 0, card.qry.MessageWarningLast);
                 Assert.Equal(1, con.getCount("Users", "GUID = '" + guid + "' and Password = N'" + new ArbAES().Encrypt("pwX") + "'"));
+                // Deleted again, so the administrator stays the only user and signs in by himself.
+                card.qry.getRowGUID(guid);
+                Assert.True(card.qry.deleteRow(), card.qry.MessageWarningLast);
             }
         }
 
@@ -401,7 +404,8 @@ namespace Tests
         {
             ProgramSession.Start();
             var con = ProgramSession.Con;
-            string from = CardsDb.Account("41"), to = CardsDb.Account("122"), cash = CardsDb.Account("121");
+            string from = ArbDBGlobal.newGuid(), to = CardsDb.Account("122"), cash = CardsDb.Account("121");
+            con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName) values ('" + from + "', 902, '3902', N'TAccounts Move', N'TAccounts Move')");
             using (var form = CardsDb.Show(new frmSmartAccounts()))
             {
                 var b1 = new ArbPluginClass.BondItems { accGUID = from, debit = 30 };
@@ -439,6 +443,7 @@ namespace Tests
                 form.gridItems[1, row].Value = "2.5";
                 ProgramSession.Invoke(form, "buttonAdd_Click", null, EventArgs.Empty);
                 Assert.Equal(1, con.getCount("CurrencyBulletin", "CurrencyGUID = '" + currency + "' and CurrencyVal = 2.5"));
+                con.execute("delete from Currency where GUID = '" + currency + "'");
             }
         }
 
@@ -460,6 +465,7 @@ namespace Tests
                 DateTime.Now.ToString(), DateTime.Now.ToString(), "", "journal in currency", new[] { b1, b2 });
             con.transactionSuccess();
             Assert.Contains("-25", ProgramSession.Column(ProgramSession.Preview(report), "DifferenceTotal"));
+            con.execute("delete from Currency where GUID = '" + currency + "'");
         }
 
         // E22: an option list opened as its box's "new" button opens it (notes of the card input,
@@ -487,6 +493,7 @@ namespace Tests
                 Assert.Equal(2, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name like N'TOpt %'"));
                 Assert.Equal(1, ProgramSession.Count("ListOptions", "Type = " + list.Item2 + " and Name = N'TOpt two' and Value = 5"));
             }
+            ProgramSession.Con.execute("delete from ListOptions where Name like N'TOpt %'");
         }
     }
 }

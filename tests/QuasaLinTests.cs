@@ -141,6 +141,7 @@ namespace Tests
             {
                 ArbDBUser.setGuidValue(con, con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"), new ToolStripStatusLabel());
                 ArbDBUser.isAdmin = true;
+                con.execute("delete from Users where GUID = '" + user + "'");
             }
         }
 

@@ -62,6 +62,7 @@ namespace Tests
         public void RenameSavesOneTranslationAWordAndSkipsEmptyAndRepeated()
         {
             ArbConnection con = ProgramSession.Database();
+            // The session answers the "Save successfully" box the form shows.
             ProgramSession.Start();
             using (frmRename form = new frmRename())
             {

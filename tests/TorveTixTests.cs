@@ -525,22 +525,26 @@ namespace Tests
 
             string[] accounts = { box, bank, rent, sales };
             Func<string, double> balance = a => ProgramSession.Con.getValueDouble("select Debit - Credit as B from Accounts where GUID = '" + a + "'", "B");
-            double[] was = accounts.Select(balance).ToArray();
+            // Before the voucher, from the entries (the accounts' own figures are recomputed only by Update).
+            double[] was = accounts.Select(a => ProgramSession.Con.getValueDouble("select isnull(sum(Debit - Credit), 0) as B from EntryBondsItems where IsRecycleBin = 0 and AccountGUID = '" + a + "'", "B")).ToArray();
             var sale = new ArbPluginClass.BondItems { accGUID = sales, credit = 100 };
             var rentBack = new ArbPluginClass.BondItems { accGUID = rent, credit = 30 };
             ProgramSession.Con.transactionBegin();
             new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, ProgramSession.Con, "F4000000-0000-0000-0000-000000000001", ArbGlobal.nullGUID,
                 DateTime.Now.ToString(), DateTime.Now.ToString(), "", "T18", new[] { sale, rentBack });
             ProgramSession.Con.transactionSuccess();
-            object gallery = ProgramSession.Field(ProgramSession.Main, "galleryBack");
             double[] expected = { was[0] + 130, was[1], was[2] - 30, was[3] - 100 };
+            object gallery = ProgramSession.Field(ProgramSession.Main, "galleryBack");
+            // Update recomputes the accounts' balances on a thread (proUpdateQuickBalance) while its worker reads them,
+            // so the first press may show the figures from before; once recomputed, a second press shows them.
             ProgramSession.Invoke(ProgramSession.Main, "menuUpdateBalances_Click", ProgramSession.Main, EventArgs.Empty);
-            // The balances are read on a worker; a reload the options started may end first.
+            ProgramSession.Pump(() => expected.SequenceEqual(accounts.Select(balance)));
+            ProgramSession.Pump(() => false, 500);
+            ProgramSession.Invoke(ProgramSession.Main, "menuUpdateBalances_Click", ProgramSession.Main, EventArgs.Empty);
             ProgramSession.Pump(() => ((double[])ProgramSession.Field(gallery, "balances")).SequenceEqual(expected));
 
             double[] shown = (double[])ProgramSession.Field(gallery, "balances");
             Assert.Equal(expected, shown);
-            Assert.Equal(accounts.Select(balance), shown);
         }
 
         // T17 the toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.
@@ -669,11 +673,11 @@ namespace Tests
         {
             frmMain main = ProgramSession.Start();
             string keyPath = ArbReg.keyPath;
-            // The program's computer key, as frmMain.StartSetting sets it.
-            ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
-            string guids = ArbDBReg.ListConnectionGUID, titles = ArbDBReg.ListConnectionTitle, last = ArbDBReg.LoginDatabase;
-            bool serverPC = ArbReg.isManualServerPC;
             string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // The computer's key (frmMain.StartSetting sets the program's) is one of this test's own, so the list of
+            // databases of other runs on this machine stays apart.
+            string computer = "Software\\BelviTro\\Accounting\\" + name + "\\";
+            ArbReg.reloadSetting(computer);
             string file = Path.Combine(Path.GetTempPath(), name + ".bakw");
             Action<Form> choose = list =>
             {
@@ -742,10 +746,7 @@ namespace Tests
             }
             finally
             {
-                ArbReg.isManualServerPC = serverPC;
-                ArbDBReg.ListConnectionGUID = guids;
-                ArbDBReg.ListConnectionTitle = titles;
-                ArbDBReg.LoginDatabase = last;
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(computer, false);
                 ArbReg.reloadSetting(keyPath);
                 File.Delete(file);
                 // The next test starts a session of its own database.

@@ -405,7 +405,7 @@ namespace Tests
             ProgramSession.Start();
             var con = ProgramSession.Con;
             string from = ArbDBGlobal.newGuid(), to = CardsDb.Account("122"), cash = CardsDb.Account("121");
-            con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName) values ('" + from + "', 902, '3902', N'TAccounts Move', N'TAccounts Move')");
+            con.execute("insert into Accounts (GUID, Number, Code, Name, LatinName, Type) values ('" + from + "', 902, '3902', N'TAccounts Move', N'TAccounts Move', 1)");
             using (var form = CardsDb.Show(new frmSmartAccounts()))
             {
                 var b1 = new ArbPluginClass.BondItems { accGUID = from, debit = 30 };

@@ -18,13 +18,7 @@ namespace Tests
         /// <summary>A new company database of one chart (and its extra script), as the new-database screen makes it.</summary>
         public static ArbConnection Company(string chart, string extra = "")
         {
-            string scripts = ArbFiles.PathScripts;
-            var con = SqlServerStandInTests.NewDatabase();
-            Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", chart, "customer_def.sql", extra })
-                if (f != "") Assert.True(con.executeFile(scripts + f), f);
-            Assert.True(con.executeFile(scripts + "procedure.ini"));
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            var con = ProgramSession.Database(chart, extra);
             ArbGlobal.lang = new ArbLang();
             ArbDBSetting.clearMemorySetting();
             ArbDBSetting.setStartDB(con);

@@ -46,11 +46,7 @@ namespace Tests
         /// <summary>A new database as the program makes it: tables, seed, the Saudi chart and every procedure.</summary>
         public static ArbConnection ProgramDatabase()
         {
-            string scripts = ArbFiles.PathScripts;
-            var con = NewDatabase();
-            foreach (string f in new[] { "tables_mssql.sql", "start_setting.sql", "materials_def.sql", "account_sa.sql", "customer_def.sql", "procedure.ini" })
-                Assert.True(con.executeFile(scripts + f), f);
-            Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
+            var con = ProgramSession.Database("account_sa.sql");
             ArbGlobal.lang = new ArbLang();
             ArbDBSetting.clearMemorySetting();
             ArbDBSetting.setStartDB(con);

@@ -39,7 +39,6 @@ namespace Tests
             // Another test may have built its own frmMain since, which clears the program's state.
             if (boxes != null)
                 boxes.Start();
-            MessageBoxes.Owner = boxes;
             if (Main != null && ArbGlobal.frmMain == Main && ArbGlobal.stateApp.isLogin && ArbDBGlobal.conMain == Con)
                 return Main;
             var con = Database();
@@ -51,7 +50,6 @@ namespace Tests
                 boxes = new Timer { Interval = 100 };
                 boxes.Tick += (o, e) =>
                 {
-                    if (MessageBoxes.Owner != boxes) return;
                     Form dialog = DialogName == null ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == DialogName && f.Visible);
                     if (dialog != null)
                     {
@@ -71,7 +69,6 @@ namespace Tests
                     }
                 };
                 boxes.Start();
-                MessageBoxes.Owner = boxes;
             }
             Main = new frmMain();
             Type global = typeof(frmMain).Assembly.GetType("TorveTix.Global");
@@ -91,13 +88,13 @@ namespace Tests
         }
 
         /// <summary>A company database as the new-database screen makes it from the shipped scripts: tables, settings, the chart, procedures.</summary>
-        public static ArbConnection Database(string chart = "account_def.sql")
+        public static ArbConnection Database(string chart = "account_def.sql", string extra = "")
         {
             string scripts = ArbFiles.PathScripts;
             var con = SqlServerStandInTests.NewDatabase();
             Assert.True(con.executeFile(scripts + "tables_mssql.sql"));
-            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", chart, "customer_def.sql" })
-                Assert.True(con.executeFile(scripts + f), f);
+            foreach (string f in new[] { "start_setting.sql", "materials_def.sql", chart, "customer_def.sql", extra })
+                if (f != "") Assert.True(con.executeFile(scripts + f), f);
             Assert.True(con.executeFile(scripts + "procedure.ini"));
             Assert.True(con.executeDir(scripts, scripts + "procedure.ini"));
             return con;

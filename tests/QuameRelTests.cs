@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -103,6 +104,38 @@ namespace Tests
                 {
                     Directory.Delete(dir, true);
                 }
+            }
+        }
+
+        // tools.md "008 label Export PDF" (issue 38): the label's print button, menu Export PDF, writes the label's PDF
+        // (auto-save on) rather than sending it to the printer.
+        [Fact]
+        public void LabelExportPdfWritesAPdf()
+        {
+            ProgramSession.Start();
+            string mat = Guid.NewGuid().ToString().ToUpper();
+            ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Barcode, Consumer, Unity) values ('" + mat
+                + "', 991, 'M991', N'Label Tea', N'Label Tea', 'D1000000-0000-0000-0000-000000000001', '6291041500213', 12.5, N'Box')");
+            string[] before = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf");
+            string[] written = new string[0];
+            bool auto = ArbDBSetting.isAutoSaveExportPDF;
+            try
+            {
+                ArbDBSetting.isAutoSaveExportPDF = true;
+                using (Form form = ProgramSession.Open("barcode_printer", "FormBarcodePrinter"))
+                {
+                    ((Control)get(form, "editWidthPrinter")).Text = "80";
+                    ((MiderexDBSearchEdit)get(form, "editMaterials")).GuidValue = mat;
+                    ProgramSession.Invoke(get(form, "butPrintDesign"), "menuExportPdf_Click", null, EventArgs.Empty);
+                }
+                written = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
+                Assert.Contains(written, f => File.ReadAllText(f).StartsWith("%PDF"));
+            }
+            finally
+            {
+                ArbDBSetting.isAutoSaveExportPDF = auto;
+                foreach (string f in written) File.Delete(f);
+                ProgramSession.Con.execute("delete from Materials where GUID = '" + mat + "'");
             }
         }
 

@@ -258,5 +258,43 @@ namespace Tests
                 SolveRix.ArbReg.reloadSetting(key);
             }
         }
+
+        // libraries.md G9: the trial balance's Default opens the gallery of its default layouts with the picture of
+        // TrialBalance (view\TrialBalance.jpg); picking it, OK and Yes copies reports\TrialBalance.rpg into the company's
+        // reports folder (one of the test's own).
+        [Fact]
+        public void DefaultLayoutIsPickedByItsPictureAndCopied()
+        {
+            Form report = ProgramSession.Open("trial_balance", "frmTrialBalance");
+            ((CheckBox)ProgramSession.Field(report, "checkEmptyAccounts")).Checked = true;
+            ProgramSession.Preview(report);
+            string folder = SolveRix.ArbSetting.pathFolderApp;
+            string dir = Path.Combine(Path.GetTempPath(), "layouts_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Control picture = null;
+            try
+            {
+                SolveRix.ArbSetting.pathFolderApp = dir;
+                ProgramSession.Answer = "Yes";
+                ProgramSession.DialogName = "ArbDbFormDefDesign";
+                ProgramSession.Dialog = gallery =>
+                {
+                    picture = (Control)ProgramSession.Field(gallery, "pictureDesign00");
+                    ProgramSession.DialogName = "ArbDbFormZoom";
+                    ProgramSession.Dialog = zoom => ProgramSession.Click(zoom, "buttonOK");
+                    ProgramSession.Invoke(gallery, "pictureDesign00_MouseUp", picture, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    if (gallery.DialogResult != DialogResult.OK)
+                        gallery.Close();
+                };
+                ProgramSession.Click(ProgramSession.LastPreview, "butDefault");
+                Assert.Equal("TrialBalance", picture.Tag);
+                Assert.Equal(File.ReadAllBytes(SolveRix.ArbFiles.PathDefReports + "TrialBalance.rpg"), File.ReadAllBytes(SolveRix.ArbFiles.PathReports + "TrialBalance.rpg"));
+            }
+            finally
+            {
+                SolveRix.ArbSetting.pathFolderApp = folder;
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -195,18 +195,7 @@ namespace Tests
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string[] m = cakeForm(tag);
-            using (Form settings = ProgramSession.Open("manufacture_options", "frmManufacturingSettings"))
-                patterns(settings);
-            using (Form form = ProgramSession.Open("manufacture_operation", "frmManufacturingOperation"))
-            {
-                ProgramSession.Click(form, "buttonNew");
-                ((ComboBox)ProgramSession.Field(form, "editPricePolicy")).SelectedIndex = 0;
-                ProgramSession.Set(ProgramSession.Field(form, "editManufacturing"), "GuidValue", m[0]);
-                ProgramSession.Text(form, "editCountForms", "3");
-                foreach (var account in new[] { Tuple.Create("editAccountOut", "114"), Tuple.Create("editAccountMeOut", "104"), Tuple.Create("editAccountIn", "104"), Tuple.Create("editAccountMeIn", "114") })
-                    ProgramSession.Set(ProgramSession.Field(form, account.Item1), "GuidValue", "A0000000-0000-0000-0000-000000000" + account.Item2);
-                ProgramSession.Click(form, "buttonAdd");
-            }
+            operation(m[0]);
             var run = ProgramSession.Con.rawQuery("select TotalCost, BillOutGUID, BillInGUID from ManufactOperation where ManufactFormsGUID = '" + m[0] + "'");
             Assert.Equal(1, run.getCountRow());
             Assert.Equal(21, run.getDouble("TotalCost"));
@@ -215,6 +204,38 @@ namespace Tests
                 + m[1] + "' and i.Qty = 6 and i.Price = 2) or (i.MaterialGUID = '" + m[2] + "' and i.Qty = 3 and i.Price = 3))", "N"));
             Assert.Equal(1, ProgramSession.Con.getValueInt(lines + "b.GUID = '" + run.getGuid("BillInGUID") + "' and b.BillsPatternsGUID = 'F1000000-0000-0000-0000-000000000005' and i.MaterialGUID = '"
                 + m[3] + "' and i.Qty = 3 and i.Price = 7", "N"));
+        }
+
+        /// <summary>Manufacturing settings as patterns(), then a run of the form made 3 times with its own prices (price policy "none").</summary>
+        static void operation(string recipe)
+        {
+            using (Form settings = ProgramSession.Open("manufacture_options", "frmManufacturingSettings"))
+                patterns(settings);
+            using (Form form = ProgramSession.Open("manufacture_operation", "frmManufacturingOperation"))
+            {
+                ProgramSession.Click(form, "buttonNew");
+                ((ComboBox)ProgramSession.Field(form, "editPricePolicy")).SelectedIndex = 0;
+                ProgramSession.Set(ProgramSession.Field(form, "editManufacturing"), "GuidValue", recipe);
+                ProgramSession.Text(form, "editCountForms", "3");
+                foreach (var account in new[] { Tuple.Create("editAccountOut", "114"), Tuple.Create("editAccountMeOut", "104"), Tuple.Create("editAccountIn", "104"), Tuple.Create("editAccountMeIn", "114") })
+                    ProgramSession.Set(ProgramSession.Field(form, account.Item1), "GuidValue", "A0000000-0000-0000-0000-000000000" + account.Item2);
+                ProgramSession.Click(form, "buttonAdd");
+            }
+        }
+
+        // 014-3 and 014-5 (hr.md N1): a form with an expense line (Salaries 4 a form) made 3 times saves its run; the
+        // raw-materials bill carries the expense (TotalMats 21 + 12), and the cost deviation report shows it.
+        [Fact]
+        public void OperationWithAnExpenseIsSavedAndShownInTheCostDeviation()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] m = cakeForm(tag);
+            ProgramSession.Con.execute("insert into ManufactFormAccItems (ParentGUID, Number, AccountGUID, Price) values ('" + m[0] + "', 1, 'C5FC8F65-4017-485F-844F-7EF1517702D7', 4)");
+            operation(m[0]);
+            string bill = ProgramSession.Con.getValueGuid("ManufactOperation", "BillOutGUID", "ManufactFormsGUID = '" + m[0] + "'");
+            Assert.Equal(1, ProgramSession.Count("Bills", "GUID = '" + bill + "' and TotalMats = 33"));
+            Assert.Equal(new[] { "3|Cake " + tag + "|Salaries|12|12" },
+                report("manufacture_cost_deviation", "frmManufactureCostDeviation", "Cake " + tag, "CountForms", "FormName", "AccountName", "QtyStandard", "QtyActual"));
         }
 
         /// <summary>

@@ -257,6 +257,8 @@ namespace QuasaLin
                     for (int i = 0; i < (array).Length; i++)
                     {
                         string path = ArbFiles.PathView + (array)[i] + ".jpg";
+                        // GDI+ under Mono opens no path with backslashes; on Windows this changes nothing.
+                        path = path.Replace('\\', Path.DirectorySeparatorChar);
 
                         if (File.Exists(path))
                         {

@@ -510,6 +510,7 @@ namespace QuameRel
                     prnOption.countPrint = editCount.getInt();
                     prnOption.templates = printState.templates;
                     prnOption.isPrintA4 = printState.isPrintA4;
+                    prnOption.isExportPDF = printState.isExportPDF;
 
                     prnOption.isThread = false;
 

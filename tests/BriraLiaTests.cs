@@ -186,6 +186,14 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
+        // J17-18 Statistical report, merged as the form sends it by default: the Total row comes after the lines.
+        [Fact]
+        public void J17_18_StatisticalReportPutsTheTotalLast()
+        {
+            var lines = rows(ReportData(), "EXECUTE proDailyRestrictionsReport '"+Begin+"', '"+End+"', 0, 0, 0, N'Purchase', N'Sales', N'Restrictions', N'Cash/Bank', N'Total', '"+Zero+"', 0, '"+Currency+"', '"+Zero+"', '"+Zero+"', 1, "+Sources);
+            Assert.Equal(new[] { "0", "0", "0", "1" }, lines.Select(r => r["TypeRow"]));
+        }
+
         // J17-23 Balance reconciliation: in a signed-in program, the dialog records the account's balance on the day
         // (the customer bought 8 on credit) and the reconciliation list reads it back with its balance.
         [Fact]

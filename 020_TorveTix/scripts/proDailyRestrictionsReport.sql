@@ -72,7 +72,7 @@ BEGIN
     LEFT JOIN #Side d ON d.EntryGUID = k.EntryGUID AND d.Rn = k.Rn AND d.Side = 1
     LEFT JOIN #Side c ON c.EntryGUID = k.EntryGUID AND c.Rn = k.Rn AND c.Side = 2
   INSERT INTO #Result (AccountName1, Debit1, Credit1, Balance1, Status1, AccountName2, Debit2, Credit2, Balance2, Status2, EntryGUID, TypeRow, EntryDate, EntryNumber, Rn)
-  SELECT @TotalName, SUM(Debit1), SUM(Credit1), 0.0, '', @TotalName, SUM(Debit2), SUM(Credit2), 0.0, '', EntryGUID, 1, MIN(EntryDate), MIN(EntryNumber), 0
+  SELECT @TotalName, SUM(Debit1), SUM(Credit1), 0.0, '', @TotalName, SUM(Debit2), SUM(Credit2), 0.0, '', EntryGUID, 1, MAX(EntryDate), MAX(EntryNumber), 0
   FROM #Result GROUP BY EntryGUID
   SELECT AccountName1, Debit1, Credit1, Balance1, Status1, AccountName2, Debit2, Credit2, Balance2, Status2, EntryGUID, TypeRow
   FROM #Result ORDER BY EntryDate, EntryNumber, EntryGUID, TypeRow, Rn

@@ -1,5 +1,5 @@
 -- Final accounts (frmFinalAccounts: budget, profit and loss, trading): for the chosen final account, the accounts
--- tied to it (FinalGUID) with their movements between two dates (sub-accounts summed in), each top account on the
+-- tied to it (FinalGUID) with their movements between two dates (sub-accounts of the same final account summed in), each top account on the
 -- side of its balance (debit beside credit) with its sub-accounts detailed by level (Debit1-5 / Credit1-5, down to
 -- @Level, with @IsViewAccDetails), the net of the final accounts under it as one row each, the stock left at the end
 -- (priced by the chosen price field, as in the inventory reports) credited when the end-period inventory account is
@@ -48,7 +48,7 @@ BEGIN
   IF ISNULL(@Rate, 0) = 0 SELECT @Rate = CurrencyVal FROM Currency WHERE GUID = @CurrencyGUID
   IF ISNULL(@Rate, 0) = 0 SET @Rate = 1;
   WITH cst AS (SELECT GUID FROM Cost WHERE GUID = @CostGUID UNION ALL SELECT c.GUID FROM Cost c INNER JOIN cst ON c.ParentGUID = cst.GUID),
-  tree AS (SELECT GUID AS RootGUID, GUID FROM Accounts UNION ALL SELECT t.RootGUID, a.GUID FROM Accounts a INNER JOIN tree t ON a.ParentGUID = t.GUID)
+  tree AS (SELECT GUID AS RootGUID, FinalGUID AS RootFinal, GUID FROM Accounts UNION ALL SELECT t.RootGUID, t.RootFinal, a.GUID FROM Accounts a INNER JOIN tree t ON a.ParentGUID = t.GUID WHERE a.FinalGUID = t.RootFinal)
   SELECT t.RootGUID AS AccountGUID, ISNULL(SUM(i.Debit - i.Credit), 0.0) / @Rate AS Balance, COUNT(i.GUID) AS Moves
   INTO #Bal
   FROM tree t
@@ -67,7 +67,7 @@ BEGIN
   WITH lvl AS (SELECT a.GUID, a.GUID AS TopGUID, 1 AS Lvl FROM Accounts a
       WHERE a.FinalGUID = @FinalGUID AND a.Type <> 2 AND a.IsRecycleBin = 0
         AND NOT EXISTS (SELECT * FROM Accounts p WHERE p.GUID = a.ParentGUID AND p.FinalGUID = @FinalGUID)
-    UNION ALL SELECT a.GUID, l.TopGUID, l.Lvl + 1 FROM Accounts a INNER JOIN lvl l ON a.ParentGUID = l.GUID WHERE l.Lvl < 5 AND a.IsRecycleBin = 0)
+    UNION ALL SELECT a.GUID, l.TopGUID, l.Lvl + 1 FROM Accounts a INNER JOIN lvl l ON a.ParentGUID = l.GUID WHERE l.Lvl < 5 AND a.IsRecycleBin = 0 AND a.FinalGUID = @FinalGUID)
   SELECT l.GUID AS AccountGUID, l.TopGUID, l.Lvl, b.Balance, b.Moves, tb.Balance AS TopBalance
   INTO #Rows
   FROM lvl l INNER JOIN #Bal b ON b.AccountGUID = l.GUID INNER JOIN #Bal tb ON tb.AccountGUID = l.TopGUID

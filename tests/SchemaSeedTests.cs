@@ -42,9 +42,11 @@ namespace Tests
             Assert.Equal(Zero, con.getValueGuid("select FinalGUID from Accounts where Type = 2 and GUID = '" + ArbPluginConst.accBudget + "'", "FinalGUID"), ignoreCase: true);
             Assert.Equal(ArbPluginConst.accBudget, con.getValueGuid("select FinalGUID from Accounts where Type = 2 and GUID = '" + ArbPluginConst.accProfit + "'", "FinalGUID"), ignoreCase: true);
             Assert.Equal(ArbPluginConst.accProfit, con.getValueGuid("select FinalGUID from Accounts where Type = 2 and GUID = '" + ArbPluginConst.accTrading + "'", "FinalGUID"), ignoreCase: true);
-            // Closing stock is credited to profit and loss in the periodic charts; perpetual ones carry stock in the books.
+            // Trading holds sales, purchases, their returns and the cost of goods sold, and in the periodic charts the inventory
+            // and the closing stock; perpetual ones carry stock in the books.
             bool perpetual = extra != "";
-            Assert.Equal(perpetual ? 0 : 1, con.getCount("Accounts", "GUID = '" + ArbPluginSetting.accEndPeriodInventory + "' and FinalGUID = '" + ArbPluginConst.accProfit + "'"));
+            Assert.Equal(perpetual ? 0 : 1, con.getCount("Accounts", "GUID = '" + ArbPluginSetting.accEndPeriodInventory + "' and FinalGUID = '" + ArbPluginConst.accTrading + "'"));
+            Assert.Equal(perpetual ? 5 : 7, con.getCount("Accounts", "FinalGUID = '" + ArbPluginConst.accTrading + "'"));
             // The customers' parent holds the cash customer's account.
             Assert.Equal(ArbPluginSetting.parentCustomerDef, con.getValueGuid("select a.ParentGUID from Customers c inner join Accounts a on a.GUID = c.AccountGUID", "ParentGUID"), ignoreCase: true);
             // Every account a seeded pattern or the administrator names is in the chart.
@@ -81,25 +83,34 @@ namespace Tests
             return con;
         }
 
-        /// <summary>The statement of a final account as frmFinalAccounts type 2 sends it (price field 0 with the last purchase
-        /// price, level 1): "debit name|amount" and "credit name|amount" of each row.</summary>
-        static string[] FinalAccount(ArbConnection con, string final)
+        /// <summary>The statement of a final account as frmFinalAccounts of a type (2 profit and loss, 3 trading) sends it (price
+        /// field 0 with the last purchase price, level 1): "debit name|amount" and "credit name|amount" of each row.</summary>
+        static string[] FinalAccount(ArbConnection con, string final, int type = 2)
         {
             var cur = con.rawQuery("EXECUTE proFinalAccounts '2000-01-01', '2100-01-01', '" + final + "', '"
                 + ArbPluginSetting.accEndPeriodInventory + "', '" + ArbPluginSetting.accLastTimeGoods + "', '" + Zero + "', 0, 2, '" + Zero + "', '"
-                + ArbGlobal.infoDB.CurrencyDefGUID + "', 0, 0, 0, 2, 0, 0, 1, 1, 'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
+                + ArbGlobal.infoDB.CurrencyDefGUID + "', 0, 0, 0, " + type + ", 0, 0, 1, 1, 'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
             var rows = new System.Collections.Generic.List<string>();
             for (cur.moveToFirst(); !cur.isAfterLast(); cur.moveToNext())
                 rows.Add("D " + cur.getStr("AccountName2") + "|" + cur.getDouble("TotalDebit") + " C " + cur.getStr("AccountName1") + "|" + cur.getDouble("TotalCredit"));
             return rows.ToArray();
         }
 
+        // Issue 35: profit and loss takes the gross profit of Trading once, though Sales and Purchases sit under Revenues
+        // and Expenses, which stay under profit and loss.
         [Fact]
         public void ProfitAndLossCreditsTheClosingStock()
         {
-            var rows = FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit);
-            Assert.Contains(rows, r => r.Contains("C End-period Inventory|75"));
-            Assert.Contains(rows, r => r.StartsWith("D Net profit|27 "));
+            Assert.Equal(new[] { "D Net profit|27 C Trading|27", "D Total|27 C Total|27" },
+                FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit));
+        }
+
+        // Issue 35: on a new database Trading holds the purchases, the sales and the closing stock: gross profit 27.
+        [Fact]
+        public void TradingShowsTheGrossProfit()
+        {
+            Assert.Equal(new[] { "D Purchases|110 C Sales|62", "D Gross profit|27 C End-period Inventory|75", "D Total|137 C Total|137" },
+                FinalAccount(ClosingStockCompany(), ArbPluginConst.accTrading, 3));
         }
 
         // J17-21 Budget (issue 27 item 1): the closing stock is an asset of 75 and profit and loss shows the profit of 27

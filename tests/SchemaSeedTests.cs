@@ -84,12 +84,13 @@ namespace Tests
         }
 
         /// <summary>The statement of a final account as frmFinalAccounts of a type (2 profit and loss, 3 trading) sends it (price
-        /// field 0 with the last purchase price, level 1): "debit name|amount" and "credit name|amount" of each row.</summary>
-        static string[] FinalAccount(ArbConnection con, string final, int type = 2)
+        /// field 0 with the last purchase price, level 1, the accounts' details when asked): "debit name|amount" and "credit
+        /// name|amount" of each row.</summary>
+        static string[] FinalAccount(ArbConnection con, string final, int type = 2, int details = 0)
         {
             var cur = con.rawQuery("EXECUTE proFinalAccounts '2000-01-01', '2100-01-01', '" + final + "', '"
                 + ArbPluginSetting.accEndPeriodInventory + "', '" + ArbPluginSetting.accLastTimeGoods + "', '" + Zero + "', 0, 2, '" + Zero + "', '"
-                + ArbGlobal.infoDB.CurrencyDefGUID + "', 0, 0, 0, " + type + ", 0, 0, 1, 1, 'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
+                + ArbGlobal.infoDB.CurrencyDefGUID + "', " + details + ", 0, 0, " + type + ", 0, 0, 1, 1, 'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
             var rows = new System.Collections.Generic.List<string>();
             for (cur.moveToFirst(); !cur.isAfterLast(); cur.moveToNext())
                 rows.Add("D " + cur.getStr("AccountName2") + "|" + cur.getDouble("TotalDebit") + " C " + cur.getStr("AccountName1") + "|" + cur.getDouble("TotalCredit"));
@@ -97,12 +98,12 @@ namespace Tests
         }
 
         // Issue 35: profit and loss takes the gross profit of Trading once, though Sales and Purchases sit under Revenues
-        // and Expenses, which stay under profit and loss.
+        // and Expenses, which stay under profit and loss, and details none of Trading's accounts.
         [Fact]
         public void ProfitAndLossCreditsTheClosingStock()
         {
             Assert.Equal(new[] { "D Net profit|27 C Trading|27", "D Total|27 C Total|27" },
-                FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit));
+                FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit, 2, 1));
         }
 
         // Issue 35: on a new database Trading holds the purchases, the sales and the closing stock: gross profit 27.

@@ -52,7 +52,7 @@ namespace Tests
     public class PosDatabase
     {
         public const string Zero = "'00000000-0000-0000-0000-000000000000'";
-        public const string PosSources = "N'00000000-0000-0000-0000-000000000000,F5000000-0000-0000-0000-000000000001'";
+        public const string PosSources = "N'00000000-0000-0000-0000-000000000000,8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2'";
         public const string VoucherSources = "N'F6000000-0000-0000-0000-000000000001,F6000000-0000-0000-0000-000000000002'";
         public const string Bill1 = "b1000000-0000-0000-0000-000000000001";
         public const string Voucher = "b3000000-0000-0000-0000-000000000001";
@@ -76,9 +76,9 @@ namespace Tests
             string bill = "insert into Pos (GUID, Number, NumberDay, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, TypeBill, TableGUID, HostGUID, "
                 + "Total, TotalMats, TotalFinal, TotalNet, QtyItems, UserGUID, UserCreateGUID) values ";
             exec(bill + "('" + Bill1 + "', 1, '1', '2026-12-13 10:00:00', '2026-12-13 10:00:00', 'cc000000-0000-0000-0000-000000000001', "
-                + "'f5000000-0000-0000-0000-000000000001', 2, 0, 0, 'a2000000-0000-0000-0000-000000000001', 'a4000000-0000-0000-0000-000000000001', 24, 24, 24, 24, 3, " + user + ", " + user + ")");
+                + "'8dc9ce8c-1236-5cd9-b2dd-89fd4d713cf2', 2, 0, 0, 'a2000000-0000-0000-0000-000000000001', 'a4000000-0000-0000-0000-000000000001', 24, 24, 24, 24, 3, " + user + ", " + user + ")");
             exec(bill + "('b1000000-0000-0000-0000-000000000002', 2, '2', '2026-12-13 11:00:00', '2026-12-13 11:00:00', 'cc000000-0000-0000-0000-000000000001', "
-                + "'f5000000-0000-0000-0000-000000000001', 0, 0, 3, " + Zero + ", 'a4000000-0000-0000-0000-000000000001', 4, 4, 4, 4, 1, " + user + ", " + user + ")");
+                + "'8dc9ce8c-1236-5cd9-b2dd-89fd4d713cf2', 0, 0, 3, " + Zero + ", 'a4000000-0000-0000-0000-000000000001', 4, 4, 4, 4, 1, " + user + ", " + user + ")");
             string item = "insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal, IsRecycleBin) values ";
             exec(item + "(newid(), 1, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000001', 2, 10, 20, 0)");
             exec(item + "(newid(), 2, '" + Bill1 + "', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
@@ -86,12 +86,12 @@ namespace Tests
             exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000002', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
             // Bill 3, of the day before, merged and closed under Merge.
             exec(bill + "('b1000000-0000-0000-0000-000000000003', 3, '3', '2026-12-12 10:00:00', '2026-12-12 10:00:00', 'cc000000-0000-0000-0000-000000000001', "
-                + "'f5000000-0000-0000-0000-000000000001', 2, 0, 0, " + Zero + ", " + Zero + ", 4, 4, 4, 4, 1, " + user + ", " + user + ")");
+                + "'8dc9ce8c-1236-5cd9-b2dd-89fd4d713cf2', 2, 0, 0, " + Zero + ", " + Zero + ", 4, 4, 4, 4, 1, " + user + ", " + user + ")");
             exec("update Pos set IsExport = 1, ExportGUID = '" + Merge + "' where Number = 3");
             exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000003', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4, 0)");
             // Bill 4 (1 x One = 10), deleted.
             exec(bill + "('b1000000-0000-0000-0000-000000000004', 4, '4', '2026-12-13 12:00:00', '2026-12-13 12:00:00', 'cc000000-0000-0000-0000-000000000001', "
-                + "'f5000000-0000-0000-0000-000000000001', 0, 0, 0, " + Zero + ", " + Zero + ", 10, 10, 10, 10, 1, " + user + ", " + user + ")");
+                + "'8dc9ce8c-1236-5cd9-b2dd-89fd4d713cf2', 0, 0, 0, " + Zero + ", " + Zero + ", 10, 10, 10, 10, 1, " + user + ", " + user + ")");
             exec("update Pos set IsRecycleBin = 1 where Number = 4");
             exec(item + "(newid(), 1, 'b1000000-0000-0000-0000-000000000004', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10, 0)");
             string bond = "insert into PosBonds (GUID, Number, Date, DateTime, AccountGUID, ContraAccGUID, BondsPatternsGUID, Credit, Debit, Notes, UserGUID, IsRecycleBin) values ";
@@ -310,15 +310,62 @@ namespace Tests
             Assert.Equal(28, cur.getDouble("Box"));
         }
 
-        // J16-14 merge report: the day's cash less the paid voucher.
+        // J16-14 merge report: the day's closed bill less the paid voucher; the open bill 2 is no cash.
         [Fact]
         public void MergeReportTakesThePaidVoucherFromTheCash()
         {
             ArbDbCursor cur = db.report("EXECUTE proMergeReport " + Day + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", " + PosDatabase.Zero + ", 0, 0, 0, 0 ,0 ,0 ,0 ,0 ,1");
             Assert.Equal(1, cur.getCountRow());
-            Assert.Equal(28, cur.getDouble("Cash"));
+            Assert.Equal(24, cur.getDouble("Cash"));
             Assert.Equal(-15, cur.getDouble("BondPOS"));
-            Assert.Equal(13, cur.getDouble("TotalAmount"));
+            Assert.Equal(9, cur.getDouble("TotalAmount"));
+        }
+
+        // J16-26 merge and close the fund: the expected cash is the closed bill 24 less the paid voucher 15, not the deleted receipt.
+        [Fact]
+        public void MergeExpectedCashLeavesTheDeletedVoucherOut()
+        {
+            Form merge = ProgramSession.Open("merger_and_send_billing", "FormMigrateBillingNew");
+            double expected = double.NaN;
+            try
+            {
+                merge.GetType().GetField("con").SetValue(merge, db.con);
+                ProgramSession.DialogName = "FormDisabilitySurplus";
+                ProgramSession.Dialog = f =>
+                {
+                    expected = (double)ProgramSession.Field(f, "posCash") + (double)ProgramSession.Field(f, "posBond");
+                    ProgramSession.Click(f, "buttonClose");
+                };
+                ProgramSession.Invoke(merge, "checkBalance", "e0000000-0000-0000-0000-000000000001");
+            }
+            finally
+            {
+                ProgramSession.Stop();
+            }
+            Assert.Equal(9, expected);
+        }
+
+        // J16-27 tables map on a new database: a free table's till opens with the default POS pattern, as the map builds it.
+        [Fact]
+        public void TablesMapTillFindsTheDefaultPosPattern()
+        {
+            ProgramSession.Start();
+            int boxes = ProgramSession.Messages.Count;
+            try
+            {
+                using (FormTouchBase till = new FormTouchBase())
+                {
+                    till.con = db.con;
+                    till.patternsGUID = Setting.posSalesDefGUID;
+                    till.reloadSettingPos();
+                    Assert.Equal("Point of Sale", till.Text);
+                }
+            }
+            finally
+            {
+                ProgramSession.Stop();
+            }
+            Assert.DoesNotContain("Please select the point of sale default", ProgramSession.Messages.Skip(boxes));
         }
 
         // J16-27 tables map: the worker fetches the tables of the showroom and the completion draws a button each.
@@ -542,6 +589,42 @@ namespace Tests
                 Setting.deliveryRatioPos = ratio;
                 Setting.isShowDeficitSurplusMerge = deficit;
                 Setting.savePOS();
+            }
+        }
+
+        // J16-11 returned materials: a return is a bill of a return POS pattern (TypeMerge 1); the report lists its line, not the sale.
+        [Fact]
+        public void ReturnedMaterialsReportListsTheReturnedLinesOnly()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), pattern = ArbDBGlobal.newGuid(), sale = ArbDBGlobal.newGuid(), back = ArbDBGlobal.newGuid();
+            int n = ProgramSession.Count("Materials", "");
+            Func<string, string> exec = sql => { Assert.True(ProgramSession.Con.execute(sql), sql); return sql; };
+            try
+            {
+                exec("insert into PosPatterns (GUID, Number, Code, Name, LatinName, Type, TypeMerge, Ord, BillsPatternsGUID, IsView) values ('" + pattern
+                    + "', 90, 'R" + tag + "', N'Return " + tag + "', N'Return " + tag + "', 0, 1, 90, 'F1000000-0000-0000-0000-000000000004', 1)");
+                foreach (string m in new[] { "Sold", "Back" })
+                    exec("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values (newid(), " + (++n) + ", '" + m + tag
+                        + "', N'" + m + " " + tag + "', N'" + m + " " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)");
+                foreach (string[] b in new[] { new[] { sale, ProgramSession.Con.getValueGuid("select top 1 GUID from PosPatterns where TypeMerge = 0 order by Number", "GUID"), "Sold" }, new[] { back, pattern, "Back" } })
+                {
+                    exec("insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, Total, TotalMats, TotalFinal, TotalNet, QtyItems) values ('"
+                        + b[0] + "', 1, getdate(), getdate(), 'CC000000-0000-0000-0000-000000000001', '" + b[1] + "', 2, 10, 10, 10, 10, 1)");
+                    exec("insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal) select newid(), 1, '" + b[0] + "', GUID, 1, 10, 10 from Materials where Code = '"
+                        + b[2] + tag + "'");
+                }
+                Form report = ProgramSession.Open("menuMaterialsSafeReport", "FormMaterialsSafeReport");
+                string[] names = ProgramSession.Column(ProgramSession.Preview(report), "MaterialName");
+                Assert.Contains("Back " + tag, names);
+                Assert.DoesNotContain("Sold " + tag, names);
+            }
+            finally
+            {
+                exec("delete from PosItems where ParentGUID in ('" + sale + "', '" + back + "')");
+                exec("delete from Pos where GUID in ('" + sale + "', '" + back + "')");
+                exec("delete from Materials where Code in ('Sold" + tag + "', 'Back" + tag + "')");
+                exec("delete from PosPatterns where GUID = '" + pattern + "'");
             }
         }
 

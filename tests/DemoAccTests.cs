@@ -208,14 +208,14 @@ namespace Tests
             string tea = material("T" + tag());
             using (Form form = open("menuPOS", "frmPos"))
             {
-                ProgramSession.Set(ProgramSession.Field(form, "editPatterns"), "GuidValue", "F5000000-0000-0000-0000-000000000001");
+                ProgramSession.Set(ProgramSession.Field(form, "editPatterns"), "GuidValue", "8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2");
                 ProgramSession.Set(ProgramSession.Field(form, "editCustomers"), "GuidValue", PluginDb.CashCustomer);
                 ProgramSession.Set(ProgramSession.Field(form, "editMaterials"), "GuidValue", tea);
                 ProgramSession.Text(form, "editQty", "2");
                 ProgramSession.Text(form, "editPrice", "10");
                 closingDialogs(() => ProgramSession.Click(form, "butAdd"));
             }
-            Assert.Equal(1, ProgramSession.Count("PosItems", "MaterialGUID = '" + tea + "' and Qty = 2 and Price = 10 and ParentGUID in (select GUID from Pos where PosPatternsGUID = 'F5000000-0000-0000-0000-000000000001')"));
+            Assert.Equal(1, ProgramSession.Count("PosItems", "MaterialGUID = '" + tea + "' and Qty = 2 and Price = 10 and ParentGUID in (select GUID from Pos where PosPatternsGUID = '8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2')"));
         }
 
         // D11 (tools.md): Model Bills: a sales bill of one line with its entry (account Dr, sales Cr).

@@ -156,11 +156,11 @@ namespace Tests
             con.execute("insert into Tables (GUID, Number, Code, Name) values ('" + t1 + "', 1, 'T1', N'Table One')");
             con.execute("insert into Tables (GUID, Number, Code, Name) values ('" + t2 + "', 2, 'T2', N'Table Two')");
             con.execute("insert into Pos (GUID, Number, TableGUID, PosPatternsGUID, CustomerGUID, StateBill, TotalNet, Date, DateTime)"
-                + " values ('" + pos + "', 1, '" + t1 + "', 'F5000000-0000-0000-0000-000000000001', 'CC000000-0000-0000-0000-000000000001', 0, 24, getdate(), getdate())");
+                + " values ('" + pos + "', 1, '" + t1 + "', '8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2', 'CC000000-0000-0000-0000-000000000001', 0, 24, getdate(), getdate())");
             var map = con.rawQuery(" select * from viewTableMap  where  IsView = 1  order by Ord, Name");
             Assert.Equal(2, map.getCountRow());
             Assert.Equal(pos, map.getGuid("PosGUID"), ignoreCase: true);
-            Assert.Equal("F5000000-0000-0000-0000-000000000001", map.getGuid("PosPatternsGUID"), ignoreCase: true);
+            Assert.Equal("8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2", map.getGuid("PosPatternsGUID"), ignoreCase: true);
             Assert.Equal(24, map.getDouble("Price"));
             Assert.NotEqual("", map.getStr("Color"));
             map.moveToNext();

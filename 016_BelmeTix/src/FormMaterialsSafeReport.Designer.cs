@@ -23,6 +23,13 @@ namespace BelmeTix
             return "Report of the returned materials";
         }
 
+        protected override void loadForm()
+        {
+            base.loadForm();
+            // A POS return is a bill of a return pattern (TypeMerge ReturnedSale), so those patterns are the only sources.
+            listSourceReport.execute(con, "GUID in (select GUID from PosPatterns where TypeMerge = " + (int)ClassPOS.TPOSPattern.ReturnedSale + ")");
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

@@ -96,7 +96,7 @@ namespace BelmeTix
                 " (select coalesce(sum(case when PayType = 0 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCash, " +
                 " (select coalesce(sum(case when PayType = 2 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosBank, " +
                 " (select coalesce(sum(case when PayType = 3 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCard, " +
-                " (select coalesce(sum(Debit - Credit), 0) from PosBonds where IsExport = 0 and UserGUID = @UserGUID) as PosBond ";
+                " (select coalesce(sum(Debit - Credit), 0) from PosBonds where IsExport = 0 and IsRecycleBin = 0 and UserGUID = @UserGUID) as PosBond ";
             SqlConnection sqlCon = con.getMultiConnection();
             try
             {

@@ -1,4 +1,4 @@
--- Merge report (FormMergeReport): the POS bills between two times (of the chosen customer, user, editor, type and
+-- Merge report (FormMergeReport): the closed POS bills between two times (of the chosen customer, user, editor, type and
 -- payment (0 all, else the value plus one) and record number TaxID (0 all)) and the POS bonds of the same times, one
 -- row a day and TaxID (and editor with @IsEditorName). Sales bills (patterns with TypeMerge 0) give the bill amounts,
 -- split by payment into cash, futures, bank, credit card, gift card and PayPal; return bills (TypeMerge 1) give
@@ -38,7 +38,7 @@ BEGIN
     ISNULL((SELECT SUM(i.Extra) FROM PosItems i WHERE @IsItemsExtra = 1 AND i.ParentGUID = p.GUID AND i.IsRecycleBin = 0), 0.0) AS ItemsExtra
   INTO #Bills
   FROM Pos p LEFT JOIN PosPatterns pp ON pp.GUID = p.PosPatternsGUID
-  WHERE p.IsRecycleBin = 0 AND p.DateTime BETWEEN @DateBegin AND @DateEnd
+  WHERE p.IsRecycleBin = 0 AND p.StateBill = 2 AND p.DateTime BETWEEN @DateBegin AND @DateEnd
     AND (@CustomerGUID = @ZeroGUID OR p.CustomerGUID = @CustomerGUID)
     AND (@UserGUID = @ZeroGUID OR p.UserGUID = @UserGUID)
     AND (@EditorGUID = @ZeroGUID OR p.EditorGUID = @EditorGUID)

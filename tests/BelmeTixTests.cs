@@ -592,40 +592,63 @@ namespace Tests
             }
         }
 
-        // J16-11 returned materials: a return is a bill of a return POS pattern (TypeMerge 1); the report lists its line, not the sale.
-        [Fact]
-        public void ReturnedMaterialsReportListsTheReturnedLinesOnly()
+        /// <summary>
+        /// A sale of "Sold tag" in the first sales POS pattern and a return of "Back tag" in a return POS pattern (TypeMerge 1,
+        /// as the POS patterns card writes one), both of today; the report of the menu tag is previewed and its materials
+        /// given to check; the rows are taken back after.
+        /// </summary>
+        private static void withReturn(string tag, string formName, Action<string, string[]> check)
         {
             ProgramSession.Start();
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), pattern = ArbDBGlobal.newGuid(), sale = ArbDBGlobal.newGuid(), back = ArbDBGlobal.newGuid();
+            string mark = Guid.NewGuid().ToString("N").Substring(0, 6), pattern = ArbDBGlobal.newGuid(), sale = ArbDBGlobal.newGuid(), back = ArbDBGlobal.newGuid();
             int n = ProgramSession.Count("Materials", "");
             Func<string, string> exec = sql => { Assert.True(ProgramSession.Con.execute(sql), sql); return sql; };
             try
             {
                 exec("insert into PosPatterns (GUID, Number, Code, Name, LatinName, Type, TypeMerge, Ord, BillsPatternsGUID, IsView) values ('" + pattern
-                    + "', 90, 'R" + tag + "', N'Return " + tag + "', N'Return " + tag + "', 0, 1, 90, 'F1000000-0000-0000-0000-000000000004', 1)");
+                    + "', 90, 'R" + mark + "', N'Return " + mark + "', N'Return " + mark + "', 0, 1, 90, 'F1000000-0000-0000-0000-000000000004', 1)");
                 foreach (string m in new[] { "Sold", "Back" })
-                    exec("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values (newid(), " + (++n) + ", '" + m + tag
-                        + "', N'" + m + " " + tag + "', N'" + m + " " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)");
+                    exec("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values (newid(), " + (++n) + ", '" + m + mark
+                        + "', N'" + m + " " + mark + "', N'" + m + " " + mark + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)");
                 foreach (string[] b in new[] { new[] { sale, ProgramSession.Con.getValueGuid("select top 1 GUID from PosPatterns where TypeMerge = 0 order by Number", "GUID"), "Sold" }, new[] { back, pattern, "Back" } })
                 {
                     exec("insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, Total, TotalMats, TotalFinal, TotalNet, QtyItems) values ('"
                         + b[0] + "', 1, getdate(), getdate(), 'CC000000-0000-0000-0000-000000000001', '" + b[1] + "', 2, 10, 10, 10, 10, 1)");
                     exec("insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal) select newid(), 1, '" + b[0] + "', GUID, 1, 10, 10 from Materials where Code = '"
-                        + b[2] + tag + "'");
+                        + b[2] + mark + "'");
                 }
-                Form report = ProgramSession.Open("menuMaterialsSafeReport", "FormMaterialsSafeReport");
-                string[] names = ProgramSession.Column(ProgramSession.Preview(report), "MaterialName");
-                Assert.Contains("Back " + tag, names);
-                Assert.DoesNotContain("Sold " + tag, names);
+                Form report = ProgramSession.Open(tag, formName);
+                check(mark, ProgramSession.Column(ProgramSession.Preview(report), "MaterialName"));
             }
             finally
             {
                 exec("delete from PosItems where ParentGUID in ('" + sale + "', '" + back + "')");
                 exec("delete from Pos where GUID in ('" + sale + "', '" + back + "')");
-                exec("delete from Materials where Code in ('Sold" + tag + "', 'Back" + tag + "')");
+                exec("delete from Materials where Code in ('Sold" + mark + "', 'Back" + mark + "')");
                 exec("delete from PosPatterns where GUID = '" + pattern + "'");
             }
+        }
+
+        // J16-11 returned materials: a return is a bill of a return POS pattern (TypeMerge 1); the report lists its line, not the sale.
+        [Fact]
+        public void ReturnedMaterialsReportListsTheReturnedLinesOnly()
+        {
+            withReturn("menuMaterialsSafeReport", "FormMaterialsSafeReport", (mark, names) =>
+            {
+                Assert.Contains("Back " + mark, names);
+                Assert.DoesNotContain("Sold " + mark, names);
+            });
+        }
+
+        // J16-08 materials report: the returned line is not counted as sold.
+        [Fact]
+        public void MaterialsReportLeavesTheReturnedLinesOut()
+        {
+            withReturn("menuMaterialsReport2", "FormMaterialsReport", (mark, names) =>
+            {
+                Assert.Contains("Sold " + mark, names);
+                Assert.DoesNotContain("Back " + mark, names);
+            });
         }
 
         // J16-04 customer screen: between sales it shows a till material with its price.

@@ -8,7 +8,8 @@ namespace BelmeTix
 {
     /// <summary>
     /// Materials sold through the points of sale. The canceled, gift, returned and tax-free
-    /// reports derive from it and change only the title, the registry key and the boxes' defaults.
+    /// reports derive from it and change only the title, the registry key, the boxes' defaults
+    /// and (the returned report) the sources.
     /// </summary>
     public class FormMaterialsReport : ArbPluginFormReport
     {
@@ -46,7 +47,7 @@ namespace BelmeTix
             editMaterials.execute(con);
             editUsers.execute(con);
             editParts.execute(con);
-            listSourceReport.execute(con);
+            listSourceReport.execute(con, sourcesWhere());
 
             // The change handlers do not fire for the loaded state, so the columns are synced here.
             changeDetailsBill();
@@ -95,6 +96,15 @@ namespace BelmeTix
         public virtual string titleReportSales()
         {
             return "Materials Report";
+        }
+
+        /// <summary>
+        /// A POS return is a bill of a return pattern (TypeMerge ReturnedSale): the sales reports leave those patterns out of
+        /// their sources, the returned-materials report takes only them.
+        /// </summary>
+        public virtual string sourcesWhere()
+        {
+            return "GUID not in (select GUID from PosPatterns where TypeMerge = " + (int)ClassPOS.TPOSPattern.ReturnedSale + ")";
         }
 
         /// <summary>

@@ -23,11 +23,9 @@ namespace BelmeTix
             return "Report of the returned materials";
         }
 
-        protected override void loadForm()
+        public override string sourcesWhere()
         {
-            base.loadForm();
-            // A POS return is a bill of a return pattern (TypeMerge ReturnedSale), so those patterns are the only sources.
-            listSourceReport.execute(con, "GUID in (select GUID from PosPatterns where TypeMerge = " + (int)ClassPOS.TPOSPattern.ReturnedSale + ")");
+            return "GUID in (select GUID from PosPatterns where TypeMerge = " + (int)ClassPOS.TPOSPattern.ReturnedSale + ")";
         }
 
         protected override void Dispose(bool disposing)

@@ -23,6 +23,11 @@ namespace BelmeTix
             return "Report of the returned materials";
         }
 
+        public override string sourcesWhere()
+        {
+            return "GUID in (select GUID from PosPatterns where TypeMerge = " + (int)ClassPOS.TPOSPattern.ReturnedSale + ")";
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

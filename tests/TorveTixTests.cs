@@ -551,7 +551,7 @@ namespace Tests
             ProgramSession.Start();
             // The choice is kept under the open database's registry key, which opening a database sets
             // (Global.OpenConnection); the session's database was opened without it.
-            string key = "Software\\BelviTro\\Accounting\\" + ProgramSession.Con.Database.DBName + "\\";
+            string key = "Software\\BelviTro\\Accounting\\" + ProgramSession.Con.Database.DBName;
             ArbReg.reloadSettingDB(key);
             var toolbar = (ToolStrip)ProgramSession.Field(ProgramSession.Main, "toolStripMain");
             int before = toolbar.Items.Count;
@@ -746,6 +746,73 @@ namespace Tests
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(computer, false);
                 ArbReg.reloadSetting(keyPath);
                 File.Delete(file);
+                // The next test starts a session of its own database.
+                ArbGlobal.stateApp.isLogin = false;
+            }
+        }
+
+        // T3/T12 (program.md G12): a database opened by the program keeps its connection on disk beside its settings, as
+        // the Restore menu stores its backup there before it restarts the program, so the next start finds both.
+        [Fact]
+        public void OpenedDatabaseKeepsItsConnectionOnDiskBesideItsSettings()
+        {
+            ProgramSession.Start();
+            ArbDatabase was = ArbDBGlobal.databaseMain;
+            string keyPath = ArbReg.keyPath;
+            // The program's key, as frmMain.StartSetting sets it.
+            ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            string login = ArbDBReg.LoginDatabase;
+            string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // Saved as the list's New and Add keep a database (ArbFormDatabaseNew, MiderexFormDatabaseOpen).
+            var db = new ArbDatabase { KeyName = name, Server = was.Server, DBName = was.DBName, Username = was.Username, Password = was.Password, Port = was.Port, IsServer = was.IsServer };
+            db.SaveRegistry();
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser",
+                (ArbReg.keyPath + name).Replace('\\', '/').ToLower(), "values.xml");
+            try
+            {
+                Assert.True((bool)typeof(frmMain).Assembly.GetType("TorveTix.Global").GetMethod("OpenConnection").Invoke(null, new object[] { name, name, false }));
+                Reg.ResortFile = "backup.bakw";
+                Reg.ResortKey = name;
+                // Mono writes a changed key to its values.xml 3 s after the change.
+                string text = "";
+                ProgramSession.Pump(() => { try { text = File.ReadAllText(file); } catch (IOException) { } return text.Contains("ResortFile"); });
+                var values = System.Xml.Linq.XDocument.Parse(text).Root.Elements("value").ToDictionary(v => (string)v.Attribute("name"), v => v.Value);
+                Assert.Equal("backup.bakw", values["ResortFile"]);
+                Assert.Equal(was.DBName, values["DBName"]);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(ArbReg.keyPath + name, false);
+                ArbReg.reloadSettingDB("");
+                ArbDBReg.LoginDatabase = login;
+                ArbReg.reloadSetting(keyPath);
+                ArbDBGlobal.databaseMain = was;
+                ArbDBGlobal.conMain.Database = was;
+            }
+        }
+
+        // File > Databases management > Add of an existing, empty database: opening it creates the tables, the seed and
+        // the procedures (Global.afterConnection), as a New database has them.
+        [Fact]
+        public void AddedEmptyDatabaseGetsItsTablesWhenOpened()
+        {
+            ProgramSession.Start();
+            var made = ProgramSession.Database();
+            ArbDatabase db = SqlServerStandInTests.NewDatabase().Database;
+            // Kept as the Add dialog keeps it (MiderexFormDatabaseOpen).
+            db.KeyName = ArbDBGlobal.newGuid();
+            db.SaveRegistry();
+            try
+            {
+                ProgramSession.Messages.Clear();
+                Assert.True((bool)typeof(frmMain).Assembly.GetType("TorveTix.Global").GetMethod("OpenConnection").Invoke(null, new object[] { db.KeyName, db.KeyName, true }));
+                Assert.Contains("Database successfully created", ProgramSession.Messages);
+                foreach (string table in new[] { "sys.tables", "sys.procedures", "Options", "Currency", "Accounts", "Materials", "Users" })
+                    Assert.Equal(made.getCount(table, "") + " " + table, ArbDBGlobal.conMain.getCount(table, "") + " " + table);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(ArbReg.keyPath + db.KeyName, false);
                 // The next test starts a session of its own database.
                 ArbGlobal.stateApp.isLogin = false;
             }

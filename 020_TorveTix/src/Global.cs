@@ -51,7 +51,7 @@ namespace TorveTix
 
                 // Registry settings for this key must be reloaded before Reg.ResortFile and
                 // Reg.ResortKey are read, because those values come from that registry path.
-                ArbReg.reloadSettingDB("Software\\BelviTro\\Accounting\\" + keyReg + "\\");
+                ArbReg.reloadSettingDB("Software\\BelviTro\\Accounting\\" + keyReg);
 
                 string resortFile = Reg.ResortFile;
                 string resortKey = Reg.ResortKey;

@@ -807,8 +807,8 @@ namespace Tests
                 ProgramSession.Messages.Clear();
                 Assert.True((bool)typeof(frmMain).Assembly.GetType("TorveTix.Global").GetMethod("OpenConnection").Invoke(null, new object[] { db.KeyName, db.KeyName, true }));
                 Assert.Contains("Database successfully created", ProgramSession.Messages);
-                foreach (string table in new[] { "sys.tables", "sys.procedures", "Options", "Currency", "Accounts", "Materials", "Users" })
-                    Assert.Equal(made.getCount(table, "") + " " + table, ArbDBGlobal.conMain.getCount(table, "") + " " + table);
+                string[] tables = { "sys.tables", "sys.objects", "Currency", "Accounts", "Customers", "Materials", "Users", "BillsPatterns" };
+                Assert.Equal(string.Join(" ", tables.Select(t => t + " " + made.getCount(t, ""))), string.Join(" ", tables.Select(t => t + " " + ArbDBGlobal.conMain.getCount(t, ""))));
             }
             finally
             {

@@ -152,8 +152,6 @@ namespace TorveTix
                 ArbGlobal.addProcess(ArbGlobal.getLang("Work offline"), Color.Red, true);
             }
 
-            reloadInfoDatabase1();
-
             ArbGlobal.stateApp.isOpenDB = true;
             ArbGlobal.isEnableErrorMes = true;
 
@@ -165,7 +163,16 @@ namespace TorveTix
             // Index 0 is the stored version name, 1 the version code, 2 and 3 the minimum server
             // and Windows client versions, and 4 an extra version string. Any missing index throws
             // here.
-            string[] nowInfoRegDatabase = ArbPluginSetting.getVersion(ArbDBGlobal.conMain);
+            string[] nowInfoRegDatabase = { "", "", "", "", "" };
+            // An empty database has no Options table yet: its versions stay blank, so it is created
+            // from the scripts below.
+            try
+            {
+                nowInfoRegDatabase = ArbPluginSetting.getVersion(ArbDBGlobal.conMain);
+            }
+            catch (ExceptionQry)
+            {
+            }
             ArbGlobal.addMes("Version: " + nowInfoRegDatabase[0]);
             ArbGlobal.addMes("VersionCode: " + nowInfoRegDatabase[1] + " _ " + MiderexDBConst.versionCode.ToString());
             string dbVersion = nowInfoRegDatabase[0];
@@ -225,6 +232,7 @@ namespace TorveTix
 
                         ArbDBGlobal.conMain.executeFile(ArbFiles.PathScripts + "account_def.sql");
                         ArbDBGlobal.conMain.executeFile(ArbFiles.PathScripts + "materials_def.sql");
+                        ArbDBGlobal.conMain.executeFile(ArbFiles.PathScripts + "customer_def.sql");
 
                         if (ArbSetting.indexLangApp == 1)
                         {
@@ -296,6 +304,9 @@ namespace TorveTix
                 ArbGlobal.addProcess(ArbGlobal.getLang("This version is the least version of the server version") + ": " + dbVersionCode.ToString(), Color.Red, true);
                 ArbGlobal.addProcess(ArbGlobal.getLang("Please update the version"), Color.Red, true);
             }
+
+            // Read once the schema is in place, so a database created above has its Currency table.
+            reloadInfoDatabase1();
 
             if (isRefreshDatabase == true)
             {

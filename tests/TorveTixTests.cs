@@ -809,6 +809,7 @@ namespace Tests
                 Assert.Contains("Database successfully created", ProgramSession.Messages);
                 string[] tables = { "sys.tables", "sys.objects", "Currency", "Accounts", "Customers", "Materials", "Users", "BillsPatterns" };
                 Assert.Equal(string.Join(" ", tables.Select(t => t + " " + made.getCount(t, ""))), string.Join(" ", tables.Select(t => t + " " + ArbDBGlobal.conMain.getCount(t, ""))));
+                Assert.Equal("data", ArbDBGlobal.conMain.getValueSQL("select Name from Options where KeyName = 'Version'", "Name", ""));
             }
             finally
             {

@@ -240,6 +240,8 @@ namespace TorveTix
                         }
 
                         pluginRefreshDatabase.refreshProcedure(ArbDBGlobal.conMain);
+                        // As on the new-database screen: the settings cached from the database open before are dropped.
+                        ArbDBSetting.clearMemorySetting();
                         ArbGlobal.frmMain.showMes("Database successfully created");
                     }
                 }

@@ -170,6 +170,54 @@ namespace Tests
             Assert.Equal("G2K=2", Items(con, "BillInGUID", "AssembleOperation", "G2", "m.Code"));
         }
 
+        // G3, G5, G9 prints (issue 37 item 1): a transfer, a journal entry and the fund movement sheet print through
+        // their layouts (reports\TransferOperation.rpg, EntryBonds.rpg, MovementFund.rpg) into a PDF.
+        [Fact]
+        public void G3_G5_G9_PrintsReachAPdfThroughTheirLayouts()
+        {
+            ArbConnection con = ProgramDb.Open();
+            ProgramDb.Material(con, "P3A", "P3 Mat");
+            var st = con.compileStatement("insert into Stores (GUID, Number, Code, Name, LatinName) values (@GUID, 2, 'P3S', 'P3 Store', 'P3 Store')");
+            st.bindGuid("@GUID", ArbDBGlobal.newGuid());
+            st.executeInsert();
+            Form form = ProgramSession.Open("F2000000-0000-0000-0000-000000000001", "frmTransferOperation");
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresOut"), "GuidValue", ProgramDb.Store);
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresIn"), "GuidValue", con.getValueGuid("Stores", "GUID", "Code = 'P3S'"));
+            ProgramDb.BillRow(form, 0, "P3A", 2, 5);
+            ProgramDb.Click(form, "butSave");
+            string transfer = con.getValueGuid("TransferOperation", "GUID", "Number = 1");
+            Assert.True(Printed(ArbFiles.PathFiles + transfer.ToUpper() + ".pdf", () => ArbPluginPrinter.printTransferOperation(ProgramSession.Main, con, transfer, new ArbDBClass.PrintOption { isSavePDF = true })));
+
+            form = ProgramSession.Open("entry_bonds", "frmEntryBonds");
+            BondRow(form, "gridItems_CellEndEdit_1", 0, "54", 1, 12);
+            BondRow(form, "gridItems_CellEndEdit_1", 1, "121", 2, 12);
+            ProgramDb.Click(form, "butSave");
+            string entry = con.getValueGuid("EntryBonds", "GUID", "GUID in (select ParentGUID from EntryBondsItems where Debit = 12)");
+            Assert.True(Printed(ArbFiles.PathFiles + entry.ToUpper() + ".pdf", () => ArbPluginPrinter.printEntryBonds(ProgramSession.Main, con, entry, new ArbDBClass.PrintOption { isSavePDF = true })));
+
+            // The fund sheet has no GUID column to name a saved PDF by, so it is exported as Export PDF does, saved without asking.
+            form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
+            var sheet = new ArbDbCursor((System.Data.DataTable)ProgramDb.Call(form, "getTablePrint"));
+            string[] before = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf");
+            bool auto = ArbDBSetting.isAutoSaveExportPDF;
+            ArbDBSetting.isAutoSaveExportPDF = true;
+            ArbPluginPrinter.printTable(ProgramSession.Main, con, sheet, new ArbDBClass.PrintOption { fileName = "MovementFund", isExportPDF = true, titleName = "MovementFund" });
+            ArbDBSetting.isAutoSaveExportPDF = auto;
+            string[] written = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
+            foreach (string f in written) System.IO.File.Delete(f);
+            Assert.Contains("print_MovementFund.pdf", written.Select(System.IO.Path.GetFileName));
+        }
+
+        /// <summary>Runs a print; true when it wrote the PDF file.</summary>
+        private static bool Printed(string file, Action print)
+        {
+            System.IO.File.Delete(file);
+            print();
+            bool written = System.IO.File.Exists(file) && new System.IO.FileInfo(file).Length > 1000;
+            System.IO.File.Delete(file);
+            return written;
+        }
+
         /// <summary>Types an account code into a voucher's grid row and an amount into its debit (1/2) or credit column.</summary>
         private static void BondRow(Form form, string handler, int row, string code, int column, double amount)
         {

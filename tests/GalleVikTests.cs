@@ -125,6 +125,21 @@ namespace Tests
             Assert.Equal(new[] { "44-Other Revenues|30" }, ProgramDb.Rows(grid, 1, 3).Skip(1).Where(r => r != "|").ToArray());
         }
 
+        // G9 (issue 37 item 2): the fund movement saves its entry posted, as its pattern (IsAutoPostingAccounts) says,
+        // so the cash account's ledger shows it under its default Post filter ("Deported").
+        [Fact]
+        public void G9_FundMovementEntryIsPostedAndShowsInTheLedgerByDefault()
+        {
+            ProgramDb.Open();
+            Form form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
+            BondRow(form, "gridItems_CellEndEdit", 1, "44", 2, 30);
+            ProgramDb.Click(form, "butSave");
+
+            var ledger = ProgramDb.Show(new BriraLia.frmLedger());
+            Assert.Equal(new[] { "30||30" }, ProgramDb.Rows(ProgramDb.Preview(ledger), "Debit", "Credit", "Balance"));
+            ledger.Close();
+        }
+
         // G3: a transfer between stores writes its out bill on the main store and its in bill on the other.
         [Fact]
         public void G3_TransferMovesTheItemsFromOneStoreToTheOther()

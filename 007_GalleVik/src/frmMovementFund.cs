@@ -53,6 +53,7 @@ namespace GalleVik
                     bondsPatterns.isFieldBalance = cursor.getBool("IsFieldBalance");
                     bondsPatterns.isFieldNotes = cursor.getBool("IsFieldNotes");
                     bondsPatterns.isNotChangeAccount = cursor.getBool("IsNotChangeAccount");
+                    bondsPatterns.isAutoPostingAccounts = cursor.getBool("IsAutoPostingAccounts");
                     bondsPatterns.defAccGUID = cursor.getGuid("DefAccGUID");
                     bondsPatterns.typeBond = cursor.getInt("Type");
                     bondsPatterns.color1 = cursor.getInt32("Color1");
@@ -768,7 +769,7 @@ namespace GalleVik
                                         int number = ArbDBGlobal.getMaxNumber(con, "EntryBonds", "IsEntryStart = 0") + 1;
                                         DateTime dateTime = ArbDateTime.ReplaceTime(pickerDate.Value, DateTime.Now);
                                         sql = " insert into EntryBonds ";
-                                        sql += " (Number, GUID, Date, DateTime, CurrencyGUID, CurrencyVal, Notes, IsEntryStart, IsOffline, ModifiedDate, UserGUID)";
+                                        sql += " (Number, GUID, Date, DateTime, CurrencyGUID, CurrencyVal, Notes, IsEntryStart, IsPosted, IsOffline, ModifiedDate, UserGUID)";
                                         sql += " values ";
                                         sql += " (" + number + ", " +
                                             " '" + entryGUID + "', " +
@@ -779,6 +780,7 @@ namespace GalleVik
                                             " '', " +
 
                                             ArbDBConvert.quotedBool(false) + " , " +
+                                            ArbDBConvert.quotedBool(bondsPatterns.isAutoPostingAccounts) + " , " +
                                             ArbDBConvert.quotedBool(ArbGlobal.infoDB.isConOffline1) + " , " +
 
                                             ArbDBConvert.quotedDateTimeNow() + ", " +

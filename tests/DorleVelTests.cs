@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DorleVel;
 using QuasaLin;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -93,6 +94,30 @@ namespace Tests
             };
             ProgramSession.Invoke(bill, "menuPayment_Click", bill, EventArgs.Empty);
             Assert.Equal("30", days);
+        }
+
+        // Issue 37 item 4: a voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
+        // amount in Bonds.Total, so its print (proBondPrint) shows it. Made in a transaction that is rolled back.
+        [Fact]
+        public void CreatedVoucherPrintsItsAmount()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            con.transactionBegin();
+            try
+            {
+                string bond = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, "F4000000-0000-0000-0000-000000000002", ArbGlobal.nullGUID,
+                    DateTime.Now.ToString(), DateTime.Now.ToString(), "", "salary", new[] {
+                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 30 },
+                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 12.5 } });
+                ArbDbCursor print = con.rawQuery("exec proBondPrint '" + bond + "', 'Debit', 'Credit', 'Received from', 'Paid To', 0, 'Received from', 'Paid To', 0, 0, 0");
+                Assert.Equal(2, print.getCountRow());
+                Assert.Equal(42.5, print.getDouble("TotalBalance"));
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
         }
 
         [Fact]

@@ -21,11 +21,14 @@ namespace DorleVel.AppLibrary
             // which are passed on as they are.
             ArbPluginClass.BondItems[] bondItemsArr = new ArbPluginClass.BondItems[bondItems.Length * 2];
             int cur = -1;
+            // The voucher's amount, kept in Bonds.Total for its print: the sum of its entry's debits.
+            double total = 0;
             for (int i = 0; i < bondItems.Length; i++)
             {
                 if (bondItems[i] != null)
                 {
                     cur++;
+                    total += bondItems[i].debit + bondItems[i].credit;
                     bondItemsArr[cur] = bondItems[i];
                     // The caller's item objects are modified in place, gaining the voucher account
                     // as their contra account.
@@ -60,9 +63,9 @@ namespace DorleVel.AppLibrary
 
             string guid = ArbDBGlobal.newGuid();
             string q = @" insert into Bonds " +
-            " (Number, GUID, Date, DateTime, NumberRegester, Notes, BondsPatternsGUID, CurrencyGUID, CurrencyVal, AccountGUID, EntryGUID, ModifiedDate, UserGUID) " +
+            " (Number, GUID, Date, DateTime, NumberRegester, Notes, BondsPatternsGUID, CurrencyGUID, CurrencyVal, AccountGUID, EntryGUID, Total, ModifiedDate, UserGUID) " +
             " values " +
-            " (@Number, @GUID, @Date, @DateTime, @NumberRegester, @Notes, @BondsPatternsGUID, @CurrencyGUID, @CurrencyVal, @AccountGUID, @EntryGUID, @ModifiedDate, @UserGUID) ";
+            " (@Number, @GUID, @Date, @DateTime, @NumberRegester, @Notes, @BondsPatternsGUID, @CurrencyGUID, @CurrencyVal, @AccountGUID, @EntryGUID, @Total, @ModifiedDate, @UserGUID) ";
             ArbDbStatement st = con.compileStatement(q);
 
             st.bindInt("@Number", num);
@@ -78,6 +81,7 @@ namespace DorleVel.AppLibrary
 
             st.bindGuid("@AccountGUID", accountGUID);
             st.bindGuid("@EntryGUID", guidEntry);
+            st.bindDouble("@Total", total);
             st.bindDateTime("@ModifiedDate", DateTime.Now);
             st.bindGuid("@UserGUID", ArbDBUser.GuidValue);
             st.executeInsert();

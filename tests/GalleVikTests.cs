@@ -140,6 +140,32 @@ namespace Tests
             ledger.Close();
         }
 
+        // Issue 37 item 3: the balance refresh (proUpdateQuickBalance, as at login) keeps each store's quantity of each
+        // material (StoresInventory) from the bills: a purchase of 10, a sale of 3, a transfer of 2 (its out and in bills)
+        // and a stock-count deficit of 1 leave 4 in the main store and 2 in the other, on the materials card's Stores
+        // Quantity tab (proQuickMaterials) and in the material's quantity.
+        [Fact]
+        public void RefreshKeepsTheStoresQuantitiesOfTheBills()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string mat = ProgramDb.Material(con, "SQ1", "Store Qty"), store = ArbDBGlobal.newGuid();
+            var st = con.compileStatement("insert into Stores (GUID, Number, Code, Name, LatinName) values (@GUID, 2, 'SQS', 'SQ Store', 'SQ Store')");
+            st.bindGuid("@GUID", store);
+            st.executeInsert();
+            var form = (ArbDbForm)ProgramDb.Menu("bill_processing");
+            ProgramDb.Bill(form, con, ProgramDb.Purchases, ProgramDb.Item(mat, 10, 5));
+            ProgramDb.Bill(form, con, ProgramDb.Sales, ProgramDb.Item(mat, 3, 15));
+            ProgramDb.Bill(form, con, "F1000000-0000-0000-0000-000000000008", ProgramDb.Item(mat, 2, 5));
+            ProgramDb.Bill(form, con, "F1000000-0000-0000-0000-000000000007", new ArbPluginClass.BillItems { matGUID = mat, qty = 2, price = 5, fact = 1, storeGUID = store });
+            ProgramDb.Bill(form, con, "8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2", ProgramDb.Item(mat, 1, 5));
+
+            ArbPluginGlobal.refreshQuick(true);
+            ProgramSession.Pump(() => con.getCount("StoresInventory", "MaterialGUID = '" + mat + "'") == 2);
+            Assert.Equal(new[] { "Main Store|4", "SQ Store|2" }, con.rawQuery("exec proQuickMaterials '" + mat + "', N'', 0, 0, '" + ArbGlobal.nullGUID + "'")
+                .getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => r["StoreName"] + "|" + Convert.ToDouble(r["Qty"])).OrderBy(r => r));
+            Assert.Equal(6, con.getValueDouble("select Qty from Materials where GUID = '" + mat + "'", "Qty"));
+        }
+
         // G3: a transfer between stores writes its out bill on the main store and its in bill on the other.
         [Fact]
         public void G3_TransferMovesTheItemsFromOneStoreToTheOther()

@@ -1,5 +1,5 @@
 -- Recomputes the totals kept on the cards from the entries and the stores: account debit/credit, cost centre
--- debit/credit (when cost centres are active; cleared on request) and material quantities.
+-- debit/credit (when cost centres are active; cleared on request) and material quantities (proUpdateQuickBalance).
 -- Called at every start and refresh: execute proUpdateCards @IsUpdate, @IsCostClear, @IsStart, @IsCostCenter, @IsAll
 if exists (select * from sysobjects where id = object_id('proUpdateCards')) drop procedure proUpdateCards
 GO
@@ -20,7 +20,7 @@ BEGIN
         Debit = ISNULL((SELECT SUM(i.Debit) FROM EntryBondsItems i WHERE i.CostGUID = Cost.GUID), 0),
         Credit = ISNULL((SELECT SUM(i.Credit) FROM EntryBondsItems i WHERE i.CostGUID = Cost.GUID), 0)
     IF @IsAll = 1
-      UPDATE Materials SET Qty = ISNULL((SELECT SUM(s.Qty) FROM StoresInventory s WHERE s.MaterialGUID = Materials.GUID), 0)
+      EXEC proUpdateQuickBalance 0, 1, 0
   END
 END
 GO

@@ -1,4 +1,5 @@
--- Quick balance update: account balances (a main account's with its sub-accounts), material quantities, and the quantities shown at the point of sale.
+-- Quick balance update: account balances (a main account's with its sub-accounts), material quantities (each store's kept in
+-- StoresInventory from the bills' lines: in by an input pattern, else out), and the quantities shown at the point of sale.
 -- execute proUpdateQuickBalance @IsBalanceAcc, @IsQtyAcc, @IsQtyPos
 if exists (select * from sysobjects where id = object_id('proUpdateQuickBalance')) drop procedure proUpdateQuickBalance
 GO
@@ -22,7 +23,15 @@ BEGIN
     DROP TABLE #Tree
   END
   IF @IsQtyAcc = 1
+  BEGIN
+    DELETE FROM StoresInventory
+    INSERT INTO StoresInventory (GUID, StoreGUID, MaterialGUID, Qty)
+      SELECT newid(), bi.StoreGUID, bi.MaterialGUID, SUM(CASE WHEN p.IsInput = 1 THEN bi.Qty + bi.BonusQty ELSE -(bi.Qty + bi.BonusQty) END)
+      FROM BillItems bi INNER JOIN Bills b ON b.GUID = bi.ParentGUID INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
+      WHERE bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0
+      GROUP BY bi.StoreGUID, bi.MaterialGUID
     UPDATE Materials SET Qty = ISNULL((SELECT SUM(s.Qty) FROM StoresInventory s WHERE s.MaterialGUID = Materials.GUID), 0)
+  END
   IF @IsQtyPos = 1
     UPDATE Materials SET QtyPos = ISNULL((SELECT SUM(s.Qty) FROM StoresInventory s WHERE s.MaterialGUID = Materials.GUID), 0)
 END

@@ -125,6 +125,47 @@ namespace Tests
             Assert.Equal(new[] { "44-Other Revenues|30" }, ProgramDb.Rows(grid, 1, 3).Skip(1).Where(r => r != "|").ToArray());
         }
 
+        // G9 (issue 37 item 2): the fund movement saves its entry posted, as its pattern (IsAutoPostingAccounts) says,
+        // so the cash account's ledger shows it under its default Post filter ("Deported").
+        [Fact]
+        public void G9_FundMovementEntryIsPostedAndShowsInTheLedgerByDefault()
+        {
+            ProgramDb.Open();
+            Form form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
+            BondRow(form, "gridItems_CellEndEdit", 1, "44", 2, 30);
+            ProgramDb.Click(form, "butSave");
+
+            var ledger = ProgramDb.Show(new BriraLia.frmLedger());
+            Assert.Equal(new[] { "30||30" }, ProgramDb.Rows(ProgramDb.Preview(ledger), "Debit", "Credit", "Balance"));
+            ledger.Close();
+        }
+
+        // Issue 37 item 3: the balance refresh (proUpdateQuickBalance, as at login) keeps each store's quantity of each
+        // material (StoresInventory) from the bills: a purchase of 10, a sale of 3, a transfer of 2 (its out and in bills)
+        // and a stock-count deficit of 1 leave 4 in the main store and 2 in the other, on the materials card's Stores
+        // Quantity tab (proQuickMaterials) and in the material's quantity.
+        [Fact]
+        public void RefreshKeepsTheStoresQuantitiesOfTheBills()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string mat = ProgramDb.Material(con, "SQ1", "Store Qty"), store = ArbDBGlobal.newGuid();
+            var st = con.compileStatement("insert into Stores (GUID, Number, Code, Name, LatinName) values (@GUID, 2, 'SQS', 'SQ Store', 'SQ Store')");
+            st.bindGuid("@GUID", store);
+            st.executeInsert();
+            var form = (ArbDbForm)ProgramDb.Menu("bill_processing");
+            ProgramDb.Bill(form, con, ProgramDb.Purchases, ProgramDb.Item(mat, 10, 5));
+            ProgramDb.Bill(form, con, ProgramDb.Sales, ProgramDb.Item(mat, 3, 15));
+            ProgramDb.Bill(form, con, "F1000000-0000-0000-0000-000000000008", ProgramDb.Item(mat, 2, 5));
+            ProgramDb.Bill(form, con, "F1000000-0000-0000-0000-000000000007", new ArbPluginClass.BillItems { matGUID = mat, qty = 2, price = 5, fact = 1, storeGUID = store });
+            ProgramDb.Bill(form, con, "8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2", ProgramDb.Item(mat, 1, 5));
+
+            ArbPluginGlobal.refreshQuick(true);
+            ProgramSession.Pump(() => con.getCount("StoresInventory", "MaterialGUID = '" + mat + "'") == 2);
+            Assert.Equal(new[] { "Main Store|4", "SQ Store|2" }, con.rawQuery("exec proQuickMaterials '" + mat + "', N'', 0, 0, '" + ArbGlobal.nullGUID + "'")
+                .getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => r["StoreName"] + "|" + Convert.ToDouble(r["Qty"])).OrderBy(r => r));
+            Assert.Equal(6, con.getValueDouble("select Qty from Materials where GUID = '" + mat + "'", "Qty"));
+        }
+
         // G3: a transfer between stores writes its out bill on the main store and its in bill on the other.
         [Fact]
         public void G3_TransferMovesTheItemsFromOneStoreToTheOther()
@@ -168,6 +209,54 @@ namespace Tests
 
             Assert.Equal("G2A=2;G2B=2", Items(con, "BillOutGUID", "AssembleOperation", "G2", "m.Code"));
             Assert.Equal("G2K=2", Items(con, "BillInGUID", "AssembleOperation", "G2", "m.Code"));
+        }
+
+        // G3, G5, G9 prints (issue 37 item 1): a transfer, a journal entry and the fund movement sheet print through
+        // their layouts (reports\TransferOperation.rpg, EntryBonds.rpg, MovementFund.rpg) into a PDF.
+        [Fact]
+        public void G3_G5_G9_PrintsReachAPdfThroughTheirLayouts()
+        {
+            ArbConnection con = ProgramDb.Open();
+            ProgramDb.Material(con, "P3A", "P3 Mat");
+            var st = con.compileStatement("insert into Stores (GUID, Number, Code, Name, LatinName) values (@GUID, 2, 'P3S', 'P3 Store', 'P3 Store')");
+            st.bindGuid("@GUID", ArbDBGlobal.newGuid());
+            st.executeInsert();
+            Form form = ProgramSession.Open("F2000000-0000-0000-0000-000000000001", "frmTransferOperation");
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresOut"), "GuidValue", ProgramDb.Store);
+            ProgramSession.Set(ProgramSession.Field(form, "editStoresIn"), "GuidValue", con.getValueGuid("Stores", "GUID", "Code = 'P3S'"));
+            ProgramDb.BillRow(form, 0, "P3A", 2, 5);
+            ProgramDb.Click(form, "butSave");
+            string transfer = con.getValueGuid("TransferOperation", "GUID", "Number = 1");
+            Assert.True(Printed(ArbFiles.PathFiles + transfer.ToUpper() + ".pdf", () => ArbPluginPrinter.printTransferOperation(ProgramSession.Main, con, transfer, new ArbDBClass.PrintOption { isSavePDF = true })));
+
+            form = ProgramSession.Open("entry_bonds", "frmEntryBonds");
+            BondRow(form, "gridItems_CellEndEdit_1", 0, "54", 1, 12);
+            BondRow(form, "gridItems_CellEndEdit_1", 1, "121", 2, 12);
+            ProgramDb.Click(form, "butSave");
+            string entry = con.getValueGuid("EntryBonds", "GUID", "GUID in (select ParentGUID from EntryBondsItems where Debit = 12)");
+            Assert.True(Printed(ArbFiles.PathFiles + entry.ToUpper() + ".pdf", () => ArbPluginPrinter.printEntryBonds(ProgramSession.Main, con, entry, new ArbDBClass.PrintOption { isSavePDF = true })));
+
+            // The fund sheet has no GUID column to name a saved PDF by, so it is exported as Export PDF does, saved without asking.
+            form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
+            var sheet = new ArbDbCursor((System.Data.DataTable)ProgramDb.Call(form, "getTablePrint"));
+            string[] before = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf");
+            bool auto = ArbDBSetting.isAutoSaveExportPDF;
+            ArbDBSetting.isAutoSaveExportPDF = true;
+            ArbPluginPrinter.printTable(ProgramSession.Main, con, sheet, new ArbDBClass.PrintOption { fileName = "MovementFund", isExportPDF = true, titleName = "MovementFund" });
+            ArbDBSetting.isAutoSaveExportPDF = auto;
+            string[] written = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
+            foreach (string f in written) System.IO.File.Delete(f);
+            Assert.Contains("print_MovementFund.pdf", written.Select(System.IO.Path.GetFileName));
+        }
+
+        /// <summary>Runs a print; true when it wrote the PDF file.</summary>
+        private static bool Printed(string file, Action print)
+        {
+            System.IO.File.Delete(file);
+            print();
+            bool written = System.IO.File.Exists(file) && new System.IO.FileInfo(file).Length > 1000;
+            System.IO.File.Delete(file);
+            return written;
         }
 
         /// <summary>Types an account code into a voucher's grid row and an amount into its debit (1/2) or credit column.</summary>

@@ -124,9 +124,9 @@ namespace Tests
                 ArbDBSetting.isAutoSaveExportPDF = true;
                 using (Form form = ProgramSession.Open("barcode_printer", "FormBarcodePrinter"))
                 {
-                    ((Control)get(form, "editWidthPrinter")).Text = "80";
-                    ((MiderexDBSearchEdit)get(form, "editMaterials")).GuidValue = mat;
-                    ProgramSession.Invoke(get(form, "butPrintDesign"), "menuExportPdf_Click", null, EventArgs.Empty);
+                    ((Control)ProgramSession.Field(form, "editWidthPrinter")).Text = "80";
+                    ((MiderexDBSearchEdit)ProgramSession.Field(form, "editMaterials")).GuidValue = mat;
+                    ProgramSession.Invoke(ProgramSession.Field(form, "butPrintDesign"), "menuExportPdf_Click", null, EventArgs.Empty);
                 }
                 written = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
                 Assert.Contains(written, f => File.ReadAllText(f).StartsWith("%PDF"));

@@ -69,6 +69,24 @@ namespace Tests
             Assert.Equal(0, con.getCount("EntryBonds", ""));
         }
 
+        // reports.md G-E: a write on a second connection waits for the first one's transaction, and neither stalls.
+        [Fact]
+        public void WriteOnSecondConnectionWaitsForTheOpenTransaction()
+        {
+            var con = NewDatabase();
+            con.execute("create table Moves (Qty float)");
+            var other = Connect(con.Database.DBName);
+            con.transactionBegin();
+            con.execute("insert into Moves values (1)");
+            var write = System.Threading.Tasks.Task.Run(() => other.execute("insert into Moves values (2)"));
+            System.Threading.Thread.Sleep(500);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            con.transactionSuccess();
+            Assert.True(write.Wait(10000) && write.Result);
+            Assert.True(watch.ElapsedMilliseconds < 5000);
+            Assert.Equal(2, con.getCount("Moves", ""));
+        }
+
         [Fact]
         public void StoredProcedureRunsWithItsParameters()
         {

@@ -33,10 +33,10 @@ public partial class Session : IDisposable
     static SqliteConnection Connect(string db, bool create = false)
     {
         if (!create && !File.Exists(PathOf(db)) && db != "master") throw new SqlErr($"Database '{db}' does not exist. Make sure that the name is entered correctly.", 911);
-        var c = new SqliteConnection($"Data Source={PathOf(db)};Pooling=False");
+        var c = new SqliteConnection($"Data Source={PathOf(db)};Pooling=False;Default Timeout=1");
         c.Open(); V.Register(c);
         using var cmd = c.CreateCommand();
-        cmd.CommandText = "pragma journal_mode=wal; pragma busy_timeout=5000; create table if not exists __procs(name text primary key collate nocase, body text); create table if not exists __funcs(name text primary key collate nocase, type text, body text)";
+        cmd.CommandText = "pragma journal_mode=wal; create table if not exists __procs(name text primary key collate nocase, body text); create table if not exists __funcs(name text primary key collate nocase, type text, body text)";
         cmd.ExecuteNonQuery(); RegisterUdf(c);
         return c;
     }
@@ -383,7 +383,16 @@ public partial class Session : IDisposable
         return qs.SelectElements.Select(e => tx.TypeOf(((SelectScalarExpression)e).Expression, f.Types)).ToList();
     }
 
+    /// <summary>Runs one statement. A write that finds the database held by another session's open transaction waits for its
+    /// end with the gate released (SQLite itself waits at most the connection's Default Timeout), as SQL Server makes it wait.</summary>
     void Exec(TSqlStatement st, Tx tx, Frame f)
+    {
+        for (var until = DateTime.Now.AddSeconds(30); ; Monitor.Wait(Gate, 100), Cur = this)
+            try { ExecOne(st, tx, f); return; }
+            catch (SqliteException e) when (e.SqliteErrorCode == 5 && DateTime.Now < until && All.Any(s => s != this && s.TranCount > 0)) { }
+    }
+
+    void ExecOne(TSqlStatement st, Tx tx, Frame f)
     {
         switch (st)
         {

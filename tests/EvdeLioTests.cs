@@ -371,6 +371,34 @@ namespace Tests
                 });
         }
 
+        // E19 (cards.md G-A): a POS pattern, whose insert runs over 4000 characters, is saved,
+        // renamed and deleted with its bill pattern and store.
+        [Fact]
+        public void PosPatternIsSavedWithItsBillPatternAndStore()
+        {
+            ProgramSession.Start();
+            using (var card = CardsDb.Show(new frmCardPatternsPos { TypeValue = 0 }))
+                CardsDb.AddRenameDelete(card, "PosPatterns", x =>
+                {
+                    CardsDb.Pick(card, "editBillsPatterns", "F1000000-0000-0000-0000-000000000002");
+                    CardsDb.Pick(card, "editStores", "D0000000-0000-0000-0000-000000000001");
+                });
+        }
+
+        // E19 (cards.md G-B): a POS voucher pattern is saved with the account field, close-after-save
+        // and print info its card writes.
+        [Fact]
+        public void PosVoucherPatternIsSavedWithItsAccounts()
+        {
+            ProgramSession.Start();
+            using (var card = CardsDb.Show(new frmCardPatternsPosBonds()))
+                CardsDb.AddRenameDelete(card, "PosBondsPatterns", x =>
+                {
+                    CardsDb.Pick(card, "editDefAcc", CardsDb.Account("121"));
+                    CardsDb.Pick(card, "editDefVatAcc", CardsDb.Account("22"));
+                });
+        }
+
         // E1: the materials chart shows the groups with their materials under them, the accounts
         // chart the accounts (the tree the chart's procedure returns).
         [Fact]

@@ -1749,7 +1749,10 @@ CREATE TABLE [PosBondsPatterns] (
   [SecurityID] int DEFAULT 0,
   [IsRecycleBin] bit DEFAULT 0,
   [ModifiedDate] datetime DEFAULT getdate(),
-  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000'
+  [UserGUID] uniqueidentifier DEFAULT '00000000-0000-0000-0000-000000000000',
+  [IsFieldAccount] bit DEFAULT 0,
+  [IsCloseAfterSave] bit DEFAULT 0,
+  [PrintInfo] nvarchar(max) DEFAULT ''
 )
 GO
 CREATE TABLE [PosItems] (

@@ -4,7 +4,7 @@
 //2400000
 UPDATE Currency SET PartPrecision = 100 WHERE PartPrecision = 0
 GO
--- Columns the screens write and read (transfers, parts, bond patterns, subscriptions, role board, material search list)
+-- Columns the screens write and read (transfers, parts, bond and POS voucher patterns, subscriptions, role board, material search list)
 -- and the views of the tables map, the call centre and the role board.
 IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('TransferOperation') AND name = 'DateTime') ALTER TABLE [TransferOperation] ADD [DateTime] datetime DEFAULT getdate()
 GO
@@ -23,6 +23,12 @@ GO
 IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('BondsPatterns') AND name = 'IsFieldAccount') ALTER TABLE [BondsPatterns] ADD [IsFieldAccount] bit DEFAULT 0
 GO
 IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('BondsPatterns') AND name = 'PrintInfo') ALTER TABLE [BondsPatterns] ADD [PrintInfo] nvarchar(max) DEFAULT ''
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('PosBondsPatterns') AND name = 'IsFieldAccount') ALTER TABLE [PosBondsPatterns] ADD [IsFieldAccount] bit DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('PosBondsPatterns') AND name = 'IsCloseAfterSave') ALTER TABLE [PosBondsPatterns] ADD [IsCloseAfterSave] bit DEFAULT 0
+GO
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('PosBondsPatterns') AND name = 'PrintInfo') ALTER TABLE [PosBondsPatterns] ADD [PrintInfo] nvarchar(max) DEFAULT ''
 GO
 IF NOT EXISTS (SELECT * FROM syscolumns WHERE id = object_id('SubscriptionSystem') AND name = 'DateTime') ALTER TABLE [SubscriptionSystem] ADD [DateTime] datetime DEFAULT getdate()
 GO

@@ -256,7 +256,7 @@ public partial class Session : IDisposable
                     a.Value = max == 0xFFFF ? Plp() : (len = U16()) == 0xFFFF ? null : Get(len); break;
                 case 0x63: case 0x23: case 0x22:
                     I32(); if (t != 0x22) Get(5); a.TypeName = t == 0x22 ? "image" : "nvarchar";
-                    len = B(); if (len == 0) break; Get(len + 8); len = I32();
+                    if ((len = I32()) == -1) break;
                     var d = Get(len); a.Value = t == 0x22 ? d : t == 0x63 ? Encoding.Unicode.GetString(d) : Encoding.Latin1.GetString(d); break;
                 default: throw new SqlErr($"Unsupported parameter type 0x{t:X2}");
             }

@@ -296,5 +296,23 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Issue 45: a card's picture, saved as the card saves it (ArbDBPictureBox.saveImageGUID: ArbDBImage.copyCard
+        // to getFileImagePath), is found again by the card (getFileImage) and drawn on the till's buttons
+        // (MiderexDBGroupButton: resizeImage, or loadImage as the label printer opens its pictures), under Mono too.
+        [Fact]
+        public void CardPictureIsFoundAgainByItsReaders()
+        {
+            ProgramSession.Start();
+            string guid = Guid.NewGuid().ToString().ToUpper();
+            string source = Path.Combine(Path.GetTempPath(), guid + ".png");
+            new System.Drawing.Bitmap(8, 8).Save(source);
+            ArbDBImage.copyCard(ProgramSession.Con, guid, source, SolveRix.ArbFiles.getFileImagePath(guid));
+            Assert.True(File.Exists(SolveRix.ArbFiles.getFileImage(guid)));
+            Assert.NotNull(SolveRix.ArbImage.resizeImage(40, 40, SolveRix.ArbFiles.getFileImage(guid)));
+            Assert.NotNull(SolveRix.ArbImage.loadImage(SolveRix.ArbFiles.getFileImage(guid)));
+            File.Delete(SolveRix.ArbFiles.getFileImagePath(guid));
+            File.Delete(source);
+        }
     }
 }

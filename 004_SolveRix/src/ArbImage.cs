@@ -21,7 +21,7 @@ namespace SolveRix
                 size.Height = newHeight;
                 size.Width = newWidth;
 
-                return resizeImage(new Bitmap(fileSource), size, false);
+                return resizeImage(new Bitmap(fileSource.Replace('\\', Path.DirectorySeparatorChar)), size, false);
             }
             catch (Exception ex)
             {
@@ -150,7 +150,8 @@ namespace SolveRix
 
 
 
-                bmp.Save(file, ici, ep);
+                // GDI+ under Mono opens no path with backslashes; on Windows this changes nothing.
+                bmp.Save(file.Replace('\\', Path.DirectorySeparatorChar), ici, ep);
 
                 return true;
             }
@@ -193,7 +194,7 @@ namespace SolveRix
         {
             try
             {
-                Bitmap bmp = new Bitmap(filePath);      
+                Bitmap bmp = new Bitmap(filePath.Replace('\\', Path.DirectorySeparatorChar));      
 
                 Bitmap btmp = new Bitmap(bmp);
                 bmp.Dispose();

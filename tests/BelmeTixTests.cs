@@ -345,6 +345,46 @@ namespace Tests
             Assert.Equal(9, expected);
         }
 
+        // J16-26 merge and close the fund on a new database: a sale of 24 and a return of 10 at the till give an expected
+        // cash of 14, a Sales bill of 24 and a Sales Returns bill of 10 with the returned line.
+        [Fact]
+        public void MergeCountsTheReturnAgainstTheCashAndMakesASalesReturnBill()
+        {
+            ArbConnection con = ProgramSession.Database("account_sa.sql");
+            string bill = "insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, Total, TotalMats, TotalFinal, TotalNet, QtyItems, UserGUID) values ";
+            string item = "insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal) values ";
+            string user = "'e0000000-0000-0000-0000-000000000001'", sale = ArbDBGlobal.newGuid(), back = ArbDBGlobal.newGuid();
+            Assert.True(con.execute(bill + "('" + sale + "', 1, getdate(), getdate(), 'cc000000-0000-0000-0000-000000000001', '" + Const.posSalesDefGUID + "', 2, 0, 24, 24, 24, 24, 3, " + user + ")"));
+            Assert.True(con.execute(item + "(newid(), 1, '" + sale + "', 'a1000000-0000-0000-0000-000000000001', 2, 10, 20)"));
+            Assert.True(con.execute(item + "(newid(), 2, '" + sale + "', 'a1000000-0000-0000-0000-000000000002', 1, 4, 4)"));
+            Assert.True(con.execute(bill + "('" + back + "', 1, getdate(), getdate(), 'cc000000-0000-0000-0000-000000000001', '" + Const.posReturnDefGUID + "', 2, 0, 10, 10, 10, 10, 1, " + user + ")"));
+            Assert.True(con.execute(item + "(newid(), 1, '" + back + "', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10)"));
+            Form merge = ProgramSession.Open("merger_and_send_billing", "FormMigrateBillingNew");
+            double expected = double.NaN;
+            try
+            {
+                merge.GetType().GetField("con").SetValue(merge, con);
+                ((CheckBox)ProgramSession.Field(merge, "checkPrint")).Checked = false;
+                ProgramSession.DialogName = "FormDisabilitySurplus";
+                ProgramSession.Dialog = f =>
+                {
+                    expected = (double)ProgramSession.Field(f, "posCash") + (double)ProgramSession.Field(f, "posBond");
+                    ProgramSession.Text(f, "editBalanceAll", "14");
+                    ProgramSession.Invoke(f, "clickEnter");
+                };
+                ProgramSession.Invoke(merge, "migrate");
+            }
+            finally
+            {
+                ProgramSession.Stop();
+            }
+            Assert.Equal(14, expected);
+            Func<string, double> net = pattern => con.getValueDouble("Bills", "TotalNet", "BillsPatternsGUID = '" + pattern + "'", -1);
+            Assert.Equal(24, net("F1000000-0000-0000-0000-000000000002"));
+            Assert.Equal(10, net("F1000000-0000-0000-0000-000000000004"));
+            Assert.Equal(1, con.getCount("BillItems", "Qty = 1 and TotalFinal = 10 and ParentGUID in (select GUID from Bills where BillsPatternsGUID = 'F1000000-0000-0000-0000-000000000004')"));
+        }
+
         // J16-27 tables map on a new database: a free table's till opens with the default POS pattern, as the map builds it.
         [Fact]
         public void TablesMapTillFindsTheDefaultPosPattern()
@@ -649,6 +689,20 @@ namespace Tests
                 Assert.Contains("Sold " + mark, names);
                 Assert.DoesNotContain("Back " + mark, names);
             });
+        }
+
+        // J16-11 on a new database: the till's Return opens the seeded POS return till (TypeMerge 1), the pattern whose
+        // bills the returned-materials report lists.
+        [Fact]
+        public void TillReturnOpensTheSeededPosReturnTill()
+        {
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            ProgramSession.Invoke(till, "showReturn");
+            Form back = null;
+            ProgramSession.Pump(() => (back = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FormTouchBase" && f != till)) != null);
+            Assert.NotNull(back);
+            Assert.Equal(Const.posReturnDefGUID, (string)ProgramSession.Field(back, "patternsGUID"), ignoreCase: true);
+            Assert.True((bool)ProgramSession.Invoke(back, "isReturnedSale"));
         }
 
         // J16-04 customer screen: between sales it shows a till material with its price.

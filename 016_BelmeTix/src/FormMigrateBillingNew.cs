@@ -81,7 +81,8 @@ namespace BelmeTix
 
         /// <summary>
         /// Opens the deficit and surplus dialog with what the user's unmerged closed bills took in
-        /// cash (pay type 0), bank (2) and card (3), and the net of the unmerged vouchers.
+        /// cash (pay type 0), bank (2) and card (3), less what the returns (TypeMerge 1) paid back,
+        /// and the net of the unmerged vouchers.
         /// </summary>
         private bool checkBalance(string userGUID)
         {
@@ -93,9 +94,9 @@ namespace BelmeTix
             frm.isPrintA4 = ArbDBSetting.isDefPrintA4Pos;
 
             string sql = " select " +
-                " (select coalesce(sum(case when PayType = 0 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCash, " +
-                " (select coalesce(sum(case when PayType = 2 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosBank, " +
-                " (select coalesce(sum(case when PayType = 3 then TotalNet else 0 end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCard, " +
+                " (select coalesce(sum(case when PayType <> 0 then 0 when PosPatternsGUID in (select GUID from PosPatterns where TypeMerge = 1) then -TotalNet else TotalNet end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCash, " +
+                " (select coalesce(sum(case when PayType <> 2 then 0 when PosPatternsGUID in (select GUID from PosPatterns where TypeMerge = 1) then -TotalNet else TotalNet end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosBank, " +
+                " (select coalesce(sum(case when PayType <> 3 then 0 when PosPatternsGUID in (select GUID from PosPatterns where TypeMerge = 1) then -TotalNet else TotalNet end), 0) from Pos where IsExport = 0 and IsRecycleBin = 0 and StateBill = 2 and UserGUID = @UserGUID) as PosCard, " +
                 " (select coalesce(sum(Debit - Credit), 0) from PosBonds where IsExport = 0 and IsRecycleBin = 0 and UserGUID = @UserGUID) as PosBond ";
             SqlConnection sqlCon = con.getMultiConnection();
             try

@@ -123,13 +123,17 @@ GO
 -- Their entries are posted as the vouchers are saved, as the patterns card gives a new pattern.
 UPDATE BondsPatterns SET IsAutoPostingAccounts = 1
 GO
--- Point of sale, under the default pattern the code names (Const.posSalesDefGUID, FormTableMap's till): sells with
--- the Sales pattern and returns with Sales Returns, to the cash customer of customer_def.sql.
+-- Point of sale, under the default patterns the code names (Const.posSalesDefGUID, FormTableMap's till, and
+-- Const.posReturnDefGUID): the sale pattern sells with the Sales pattern and its Return opens the POS return pattern
+-- (TypeMerge 1), which merges into Sales Returns; both to the cash customer of customer_def.sql.
 INSERT INTO PosPatterns (GUID, Number, Code, Name, LatinName, Type, TypeMerge, Ord, BillsPatternsGUID, PosReturnGUID, StoreGUID,
   DefCustGUID, DefCurrencyGUID, BranchGUID, IsShowOrder, DefPrice0)
-VALUES ('8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2', 1, '1', N'Point of Sale', N'Point of Sale', 0, 0, 1, 'F1000000-0000-0000-0000-000000000002',
-  'F1000000-0000-0000-0000-000000000004', 'D0000000-0000-0000-0000-000000000001', 'CC000000-0000-0000-0000-000000000001',
-  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 'B0000000-0000-0000-0000-000000000001', 1, 6)
+SELECT '8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2', 1, '1', N'Point of Sale', N'Point of Sale', 0, 0, 1, 'F1000000-0000-0000-0000-000000000002',
+  '8DC4CE8C-1236-5CD9-B2DD-89FD4D713CF4', 'D0000000-0000-0000-0000-000000000001', 'CC000000-0000-0000-0000-000000000001',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 'B0000000-0000-0000-0000-000000000001', 1, 6
+UNION ALL SELECT '8DC4CE8C-1236-5CD9-B2DD-89FD4D713CF4', 2, '2', N'POS Return', N'POS Return', 0, 1, 2, 'F1000000-0000-0000-0000-000000000004',
+  '00000000-0000-0000-0000-000000000000', 'D0000000-0000-0000-0000-000000000001', 'CC000000-0000-0000-0000-000000000001',
+  '9DC7CE8C-8972-9CD9-B2DD-89FD4D793CF9', 'B0000000-0000-0000-0000-000000000001', 1, 6
 GO
 INSERT INTO PosBondsPatterns (GUID, Number, Code, Name, LatinName, Type, Ord, IsFieldDebit, DefAccGUID)
 SELECT 'F6000000-0000-0000-0000-000000000001', 1, '1', N'Cash Receipt', N'Cash Receipt', 0, 1, 0, 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'

@@ -383,6 +383,9 @@ namespace Tests
             Assert.Equal(24, net("F1000000-0000-0000-0000-000000000002"));
             Assert.Equal(10, net("F1000000-0000-0000-0000-000000000004"));
             Assert.Equal(1, con.getCount("BillItems", "Qty = 1 and TotalFinal = 10 and ParentGUID in (select GUID from Bills where BillsPatternsGUID = 'F1000000-0000-0000-0000-000000000004')"));
+            ArbDbCursor print = con.rawQuery("exec proMigratePrint '" + con.getValueStr("Pos", "ExportGUID", "GUID = '" + back + "'") + "', 1, " + PosDatabase.Zero + ", "
+                + PosDatabase.Zero + ", " + PosDatabase.Zero + ", N'Cash', N'Futures', N'Bank', 0, 0, N'', N'', N'', N'', N'', N'Credit Card', " + PosDatabase.Zero + ", 0");
+            Assert.Equal("Cash|14", print.getStr("Name") + "|" + print.getDouble("Total"));
         }
 
         // J16-27 tables map on a new database: a free table's till opens with the default POS pattern, as the map builds it.

@@ -120,6 +120,43 @@ namespace Tests
             }
         }
 
+        // Issue 44 item 4: a voucher made by createBonds keeps in Bonds.Total the larger of its lines' debits and credits, as
+        // the voucher form saves it: 30 paid with 12.5 kept back is a voucher of 30, not 42.5.
+        [Fact]
+        public void CreatedVoucherTotalIsItsLargerSide()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            con.transactionBegin();
+            try
+            {
+                string bond = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, "F4000000-0000-0000-0000-000000000002", ArbGlobal.nullGUID,
+                    DateTime.Now.ToString(), DateTime.Now.ToString(), "", "salary", new[] {
+                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 30 },
+                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000113", credit = 12.5 } });
+                Assert.Equal(30, con.getValueDouble("select Total from Bonds where GUID = '" + bond + "'", "Total"));
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
+        }
+
+        // Issue 44 item 1: on the perpetual-inventory chart (new database, chart 8) a purchase of 10 x 5 + 20 x 3 = 110 goes to
+        // inventory, and a sale of 4 x 8 + 5 x 6 = 62 moves its cost 4 x 5 + 5 x 3 = 35 from inventory to the cost of goods
+        // sold: inventory 75, trading (sales less cost) 27.
+        [Fact]
+        public void PerpetualSalePostsItsCost()
+        {
+            ArbConnection con = SchemaSeedTests.Company("account_perpetual_inventory.sql", "extra_perpetual_inventory.sql");
+            string m1 = ProgramDb.Material(con, "P1", "Mat One"), m2 = ProgramDb.Material(con, "P2", "Mat Two");
+            ProgramDb.Bill(null, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5), ProgramDb.Item(m2, 20, 3));
+            ProgramDb.Bill(null, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8), ProgramDb.Item(m2, 5, 6));
+            string balance = "select sum(i.Debit - i.Credit) as B from EntryBondsItems i inner join Accounts a on a.GUID = i.AccountGUID where ";
+            Assert.Equal(75, con.getValueDouble(balance + "a.GUID = 'A0000000-0000-0000-0000-000000000104'", "B"));
+            Assert.Equal(-27, con.getValueDouble(balance + "a.FinalGUID = '" + ArbPluginConst.accTrading + "'", "B"));
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

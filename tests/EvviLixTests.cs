@@ -154,6 +154,32 @@ namespace Tests
                 }
         }
 
+        // Issue 44 item 3 (hr.md N4): the vouchers of a user working from a store count by their direction: a receipt of 40
+        // in, a payment of 10 out, cash in hand 30.
+        [Fact]
+        public void WarehouseMovementCountsVouchersByTheirDirection()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string store = Guid.NewGuid().ToString(), user = Guid.NewGuid().ToString(), day = DateTime.Today.AddDays(-1).ToString();
+            con.execute("insert into Stores (GUID, Code, Name) values ('" + store + "', 'S" + tag + "', 'Store " + tag + "')");
+            con.execute("insert into Users (GUID, Code, Name, StoreGUID) values ('" + user + "', 'U" + tag + "', 'User " + tag + "', '" + store + "')");
+            foreach (var v in new[] { Tuple.Create("F4000000-0000-0000-0000-000000000001", 0.0, 40.0), Tuple.Create("F4000000-0000-0000-0000-000000000002", 10.0, 0.0) })
+            {
+                string bond = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, v.Item1, ArbGlobal.nullGUID, day, day, "", tag,
+                    new[] { new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = v.Item2, credit = v.Item3 } });
+                con.execute("update Bonds set UserGUID = '" + user + "' where GUID = '" + bond + "'");
+            }
+            using (Form form = ProgramSession.Open("store_report", "frmStoreReport"))
+            {
+                range(form);
+                ProgramSession.Set(ProgramSession.Field(form, "editStores"), "GuidValue", store);
+                DataGridView rows = ProgramSession.Preview(form);
+                Assert.Equal(new[] { 30.0, 30.0 }, new[] { "Bond", "TotalCash" }.Select(c => double.Parse(ProgramSession.Column(rows, c)[0])).ToArray());
+            }
+        }
+
         // 011-5 Warehouse movement: with "Show standard invoices" a store's sales bill gives its
         // cash, total cash and the quantity out; without it the store has no row.
         [Fact]

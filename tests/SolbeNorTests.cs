@@ -238,6 +238,27 @@ namespace Tests
                 report("manufacture_cost_deviation", "frmManufactureCostDeviation", "Cake " + tag, "CountForms", "FormName", "AccountName", "QtyStandard", "QtyActual"));
         }
 
+        // Issue 44 item 2 (hr.md N3): with "Generate bond entry automatically" on the raw-materials pattern, a run whose
+        // raw-materials Account is Cost of Goods Sold credits its materials (6 x 2 + 3 x 3 = 21) to that account, not to the
+        // pattern's Inventory.
+        [Fact]
+        public void RunPostsTheRawMaterialsToItsAccount()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] m = cakeForm(tag);
+            ProgramSession.Con.execute("update BillsPatterns set IsAutoEntry = 1 where GUID = 'F1000000-0000-0000-0000-000000000006'");
+            try
+            {
+                operation(m[0]);
+            }
+            finally
+            {
+                ProgramSession.Con.execute("update BillsPatterns set IsAutoEntry = 0 where GUID = 'F1000000-0000-0000-0000-000000000006'");
+            }
+            Assert.Equal(21, ProgramSession.Con.getValueDouble("select sum(i.Credit) as C from EntryBondsItems i inner join Bills b on b.EntryGUID = i.ParentGUID"
+                + " inner join ManufactOperation o on o.BillOutGUID = b.GUID where o.ManufactFormsGUID = '" + m[0] + "' and i.AccountGUID = 'A0000000-0000-0000-0000-000000000114'", "C"));
+        }
+
         /// <summary>
         /// A run of form "Cake tag" (standard cost 7 a form, 2 of flour a form) made 3 times; its raw-materials bill
         /// (goods issued) took 8 of flour at 3, 24 in all.

@@ -2,7 +2,7 @@
 -- of a job order: materials issued to work in process (...116) and finished goods received from it.
 UPDATE BillsPatterns SET IsPerpetualInventory = 1, DefStoreAccGUID = 'A0000000-0000-0000-0000-000000000104',
   DefCostAccGUID = 'A0000000-0000-0000-0000-000000000114'
-WHERE Type = 1
+WHERE Type = 1 AND BillType IN (1, 3)
 GO
 UPDATE BillsPatterns SET DefBillAccGUID = 'A0000000-0000-0000-0000-000000000104' WHERE Type = 1 AND BillType IN (0, 2)
 GO

@@ -1,6 +1,7 @@
 -- Cost price of one material from the input bill lines dated in [@DateFrom, @DateTo] (ArbPluginMaterials.getCostNew,
 -- getCostReport, getPriceNew): @Type 9 the last input price, 10 the highest, any other the average weighted by
--- quantity; per base unit, times the factor of unit @UnityID, divided by @CurrencyVal. Only the store or the cost
+-- quantity; per base unit, times the factor of unit @UnityID, divided by @CurrencyVal (the callers that know no rate
+-- pass -1: then the rate of @CurrencyGUID on @DateTo, 1 for none or the default currency). Only the store or the cost
 -- center given when @IsCostByWarehouse or @IsCostByCostCenter. One column Price; 0 when the material has no input.
 if exists (select * from sysobjects where id = object_id('proGetMatPrice')) drop procedure proGetMatPrice
 GO
@@ -46,7 +47,7 @@ BEGIN
     SET @Price = (SELECT MAX(BasePrice) FROM #In)
   ELSE
     SET @Price = (SELECT CASE WHEN SUM(Qty) = 0 THEN 0 ELSE SUM(Qty * BasePrice) / SUM(Qty) END FROM #In)
-  SELECT ISNULL(@Price, 0) * @Fact / CASE WHEN ISNULL(@CurrencyVal, 0) = 0 THEN 1 ELSE @CurrencyVal END AS Price
+  SELECT ISNULL(@Price, 0) * @Fact / CASE WHEN ISNULL(@CurrencyVal, 0) > 0 THEN @CurrencyVal ELSE dbo.funGetCurrencyVal(@CurrencyGUID, @DateTo) END AS Price
   DROP TABLE #In
 END
 GO

@@ -1,7 +1,8 @@
 -- Warehouse movement of distribution stores (frmStoreReport): per store (all when none; per day with @IsDaily)
 -- between two dates: the POS sales of the store (its POS pattern's default store), the standard bills' amounts
 -- (@IsStandardBills: total, discount, extra, tax, net, payments, final, input / output net, cash, futures, bank),
--- the bonds of the users working from the store, the balance (output - input net), the cash in hand (cash + bonds),
+-- the vouchers of the users working from the store (each by its direction: what it moved on its own account, a receipt
+-- in, a payment out), the balance (output - input net), the cash in hand (cash + bonds),
 -- the net quantity moved and the quantities transferred in from / out to the public store (all stores when none;
 -- transfer operations, with @IsStoreIn / @IsStoreOut).
 if exists (select * from sysobjects where id = object_id('proStoreReport')) drop procedure proStoreReport
@@ -39,7 +40,8 @@ BEGIN
   FROM Pos ps INNER JOIN PosPatterns pp ON pp.GUID = ps.PosPatternsGUID INNER JOIN BillsPatterns bp ON bp.GUID = pp.BillsPatternsGUID
   WHERE ps.IsRecycleBin = 0 AND ps.Date BETWEEN @DateBegin AND @DateEnd AND (@StoreGUID = @ZeroGUID OR bp.DefStoreGUID = @StoreGUID)
   INSERT INTO #Moves
-  SELECT u.StoreGUID, CONVERT(nvarchar(10), d.Date, 120), 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, d.Total, 0.0, 0.0, 0.0
+  SELECT u.StoreGUID, CONVERT(nvarchar(10), d.Date, 120), 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0, 0.0,
+    ISNULL((SELECT SUM(i.Debit - i.Credit) FROM EntryBondsItems i WHERE i.ParentGUID = d.EntryGUID AND i.AccountGUID = d.AccountGUID), 0.0), 0.0, 0.0, 0.0
   FROM Bonds d INNER JOIN Users u ON u.GUID = d.UserGUID
   WHERE d.IsRecycleBin = 0 AND d.Date BETWEEN @DateBegin AND @DateEnd AND u.StoreGUID IS NOT NULL AND u.StoreGUID <> @ZeroGUID
     AND (@StoreGUID = @ZeroGUID OR u.StoreGUID = @StoreGUID)

@@ -21,14 +21,16 @@ namespace DorleVel.AppLibrary
             // which are passed on as they are.
             ArbPluginClass.BondItems[] bondItemsArr = new ArbPluginClass.BondItems[bondItems.Length * 2];
             int cur = -1;
-            // The voucher's amount, kept in Bonds.Total for its print: the sum of its entry's debits.
-            double total = 0;
+            // The voucher's amount, kept in Bonds.Total for its print: the larger of its lines' debits and credits,
+            // as the voucher form saves it.
+            double debit = 0, credit = 0;
             for (int i = 0; i < bondItems.Length; i++)
             {
                 if (bondItems[i] != null)
                 {
                     cur++;
-                    total += bondItems[i].debit + bondItems[i].credit;
+                    debit += bondItems[i].debit;
+                    credit += bondItems[i].credit;
                     bondItemsArr[cur] = bondItems[i];
                     // The caller's item objects are modified in place, gaining the voucher account
                     // as their contra account.
@@ -81,7 +83,7 @@ namespace DorleVel.AppLibrary
 
             st.bindGuid("@AccountGUID", accountGUID);
             st.bindGuid("@EntryGUID", guidEntry);
-            st.bindDouble("@Total", total);
+            st.bindDouble("@Total", Math.Max(debit, credit));
             st.bindDateTime("@ModifiedDate", DateTime.Now);
             st.bindGuid("@UserGUID", ArbDBUser.GuidValue);
             st.executeInsert();

@@ -249,6 +249,84 @@ namespace Tests
             Assert.Contains("print_MovementFund.pdf", written.Select(System.IO.Path.GetFileName));
         }
 
+        // bills.md gap 3 (issue 45 item 2): the smart voucher's print menu, Export PDF (auto-save on), writes the voucher's
+        // PDF rather than printing it. The journal entry, transfer and fund movement forms hand the option on the same way.
+        [Fact]
+        public void SmartVoucherExportPdfWritesAPdf()
+        {
+            Form voucher = ProgramSession.Open("F4000000-0000-0000-0000-000000000004", "frmSmartBonds");
+            ((Control)ProgramSession.Field(voucher, "editAmount")).Text = "12.5";
+            ProgramDb.Get<AccountsEdit>(voucher, "editAccFace").GuidValue = "A0000000-0000-0000-0000-000000000108";
+            string[] before = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf"), written = new string[0];
+            bool auto = ArbDBSetting.isAutoSaveExportPDF;
+            ArbDBSetting.isAutoSaveExportPDF = true;
+            ProgramSession.Invoke(ProgramSession.Field(voucher, "butPrint"), "menuExportPdf_Click", null, EventArgs.Empty);
+            // The print runs on its own thread: the export's file, then its copy under the voucher's name.
+            ProgramSession.Pump(() => (written = System.IO.Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray()).Length > 1);
+            ArbDBSetting.isAutoSaveExportPDF = auto;
+            bool pdf = written.Any(f => System.IO.File.ReadAllText(f).StartsWith("%PDF"));
+            foreach (string f in written) System.IO.File.Delete(f);
+            Assert.True(pdf, string.Join(" / ", ProgramSession.Messages));
+        }
+
+        // bills.md gap 2 (issue 45 item 3): a saved sales bill's Operations > Linked payments > Link payments > New payment
+        // writes a receipt of 30 on the bill's customer, links it to the bill and shows it paid.
+        [Fact]
+        public void LinkedPaymentsOfASavedBillWriteTheReceiptAndLinkIt()
+        {
+            ArbConnection con = ProgramDb.Open();
+            ProgramDb.Material(con, "LP1", "Link Mat");
+            Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
+            ProgramDb.BillRow(bill, 0, "LP1", 7, 15);
+            ProgramDb.Click(bill, "butSave");
+            ProgramDb.Click(bill, "buttonLast");
+            string paid = null;
+            ProgramSession.DialogName = "frmLinkedPayments";
+            ProgramSession.Dialog = linked =>
+            {
+                ProgramSession.DialogName = "frmLinkPayments";
+                ProgramSession.Dialog = link =>
+                {
+                    ProgramSession.DialogName = "frmLinkEnter";
+                    ProgramSession.Dialog = enter =>
+                    {
+                        ProgramSession.Set(ProgramSession.Field(enter, "editPatterns"), "GuidValue", "F4000000-0000-0000-0000-000000000001");
+                        ProgramSession.Text(enter, "editAmount", "30");
+                        ProgramSession.Click(enter, "buttonOk");
+                        if (enter.Visible) enter.Close();
+                    };
+                    ProgramSession.Click(link, "buttonNew");
+                    ProgramSession.Click(link, "buttonClose");
+                };
+                ProgramSession.Click(linked, "buttonLinkPayments");
+                paid = ((Control)ProgramSession.Field(linked, "editPaid")).Text + "/" + ((Control)ProgramSession.Field(linked, "editUnpaid")).Text;
+                linked.Close();
+            };
+            ProgramSession.Invoke(bill, "menuLinkedPayments_Click", bill, EventArgs.Empty);
+
+            string billGUID = con.getValueGuid("Bills", "GUID", "TotalNet = 105");
+            Assert.Equal(30, con.getValueDouble("select b.Total from BillPayment p join EntryBondsItems i on i.GUID = p.EntryBondsItemGUID join Bonds b on b.EntryGUID = i.ParentGUID where p.ParentGUID = '" + billGUID + "'", "Total"));
+            Assert.Equal("30/75", paid);
+        }
+
+        // libraries.md G9 (issue 45 item 4): with the journal entry's print size set to thermal (Properties > Thermal), its
+        // default layouts gallery shows the picture of its shipped layout (reports\EntryBonds.rpg, view\EntryBonds.jpg).
+        [Fact]
+        public void JournalEntryGalleryShowsItsLayout()
+        {
+            Form form = ProgramSession.Open("entry_bonds", "frmEntryBonds");
+            object tag = null, print = ProgramSession.Field(form, "butPrint");
+            ProgramSession.Set(print, "SizePrint", 0);
+            ProgramSession.DialogName = "ArbDbFormDefDesign";
+            ProgramSession.Dialog = gallery =>
+            {
+                tag = ((Control)ProgramSession.Field(gallery, "pictureDesign00")).Tag;
+                gallery.Close();
+            };
+            ProgramSession.Invoke(print, "menuDefaultDesign_Click", null, EventArgs.Empty);
+            Assert.Equal("EntryBonds", tag);
+        }
+
         /// <summary>Runs a print; true when it wrote the PDF file.</summary>
         private static bool Printed(string file, Action print)
         {

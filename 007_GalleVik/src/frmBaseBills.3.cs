@@ -525,6 +525,7 @@ namespace GalleVik
                 if (!isBillSaved())
                     return;
                 frmLinkedPayments f = new frmLinkedPayments();
+                f.con = con;
                 f.totalNetMain = editTotalNetBottom.getDouble();
                 f.billMainGUID = qry.GuidValue;
                 f.currencyMainGUID = editCurrency.getGUID();

@@ -604,6 +604,7 @@ namespace GalleVik
                     printOption.isMes = true;
                     printOption.countPrint = printState.countPrint;
                     printOption.isPrintA4 = printState.isPrintA4;
+                    printOption.isExportPDF = printState.isExportPDF;
 
                     // Entry printing always runs threaded, whatever the print state says.
                     printOption.isThread = true;
@@ -636,6 +637,7 @@ namespace GalleVik
                         printOption.isMes = true;
                         printOption.countPrint = printState.countPrint;
                         printOption.isPrintA4 = printState.isPrintA4;
+                        printOption.isExportPDF = printState.isExportPDF;
 
                         printOption.isThread = true;
                         printOption.templates = printState.templates;

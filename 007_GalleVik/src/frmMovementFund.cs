@@ -915,6 +915,7 @@ namespace GalleVik
                             printGlobal.isMes = true;
                             printGlobal.countPrint = printState.countPrint;
                             printGlobal.isPrintA4 = printState.isPrintA4;
+                            printGlobal.isExportPDF = printState.isExportPDF;
                             printGlobal.isThread = true;
 
                             ArbDbCursor cursor = new ArbDbCursor(dt);

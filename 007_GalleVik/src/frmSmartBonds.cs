@@ -556,6 +556,7 @@ namespace GalleVik
                     printOption.isMes = true;
                     printOption.countPrint = printState.countPrint;
                     printOption.isPrintA4 = printState.isPrintA4;
+                    printOption.isExportPDF = printState.isExportPDF;
                     printOption.templates = printState.templates;
                     printOption.isThread = true;
                     if (printOption.isSendEmail)
@@ -584,6 +585,7 @@ namespace GalleVik
                         printOption.isMes = true;
                         printOption.countPrint = printState.countPrint;
                         printOption.isPrintA4 = printState.isPrintA4;
+                        printOption.isExportPDF = printState.isExportPDF;
                         printOption.templates = printState.templates;
                         printOption.isThread = true;
                         if (printOption.isSendEmail)

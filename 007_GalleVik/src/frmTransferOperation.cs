@@ -728,6 +728,7 @@ namespace GalleVik
                     printState2.isMes = true;
                     printState2.countPrint = printState.countPrint;
                     printState2.isPrintA4 = printState.isPrintA4;
+                    printState2.isExportPDF = printState.isExportPDF;
                     printState2.isThread = true;
                     ArbPluginPrinter.printTransferOperation(this, con, printGUID, printState2);
                 }
@@ -747,6 +748,7 @@ namespace GalleVik
                         printState2.isMes = true;
                         printState2.countPrint = printState.countPrint;
                         printState2.isPrintA4 = printState.isPrintA4;
+                        printState2.isExportPDF = printState.isExportPDF;
                         printState2.isThread = true;
                         ArbPluginPrinter.printTransferOperation(this, con, printGUID, printState2);
 

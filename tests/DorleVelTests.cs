@@ -97,7 +97,8 @@ namespace Tests
         }
 
         // Issue 37 item 4: a voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
-        // amount in Bonds.Total, so its print (proBondPrint) shows it. Made in a transaction that is rolled back.
+        // amount in Bonds.Total, so its print (proBondPrint) shows it: the larger of its lines' debits and credits, as
+        // the voucher form saves it (issue 44 item 4), so 30 paid with 12.5 kept back is 30. Rolled back after.
         [Fact]
         public void CreatedVoucherPrintsItsAmount()
         {
@@ -109,32 +110,10 @@ namespace Tests
                 string bond = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, "F4000000-0000-0000-0000-000000000002", ArbGlobal.nullGUID,
                     DateTime.Now.ToString(), DateTime.Now.ToString(), "", "salary", new[] {
                         new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 30 },
-                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 12.5 } });
+                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000113", credit = 12.5 } });
                 ArbDbCursor print = con.rawQuery("exec proBondPrint '" + bond + "', 'Debit', 'Credit', 'Received from', 'Paid To', 0, 'Received from', 'Paid To', 0, 0, 0");
                 Assert.Equal(2, print.getCountRow());
-                Assert.Equal(42.5, print.getDouble("TotalBalance"));
-            }
-            finally
-            {
-                con.transactionRollback();
-            }
-        }
-
-        // Issue 44 item 4: a voucher made by createBonds keeps in Bonds.Total the larger of its lines' debits and credits, as
-        // the voucher form saves it: 30 paid with 12.5 kept back is a voucher of 30, not 42.5.
-        [Fact]
-        public void CreatedVoucherTotalIsItsLargerSide()
-        {
-            ProgramSession.Start();
-            ArbConnection con = ProgramSession.Con;
-            con.transactionBegin();
-            try
-            {
-                string bond = new DorleVel.AppLibrary.ArbPluginBonds().createBonds(null, con, "F4000000-0000-0000-0000-000000000002", ArbGlobal.nullGUID,
-                    DateTime.Now.ToString(), DateTime.Now.ToString(), "", "salary", new[] {
-                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000114", debit = 30 },
-                        new ArbPluginClass.BondItems { accGUID = "A0000000-0000-0000-0000-000000000113", credit = 12.5 } });
-                Assert.Equal(30, con.getValueDouble("select Total from Bonds where GUID = '" + bond + "'", "Total"));
+                Assert.Equal(30, print.getDouble("TotalBalance"));
             }
             finally
             {

@@ -136,6 +136,19 @@ namespace Tests
             Assert.Equal(-27, con.getValueDouble(balance + "a.FinalGUID = '" + ArbPluginConst.accTrading + "'", "B"));
         }
 
+        // Issue 48 item 2: on chart 8 a sales return of 1 (sold at 8, bought at 5) brings its cost 5 back into inventory, not the
+        // average of the purchase and its own selling price: inventory 50 - 4 x 5 + 5 = 35.
+        [Fact]
+        public void PerpetualSalesReturnPostsItsCost()
+        {
+            ArbConnection con = SchemaSeedTests.Company("account_perpetual_inventory.sql", "extra_perpetual_inventory.sql");
+            string m1 = ProgramDb.Material(con, "P1", "Mat One");
+            ProgramDb.Bill(null, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5));
+            ProgramDb.Bill(null, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8));
+            ProgramDb.Bill(null, con, "F1000000-0000-0000-0000-000000000004", ProgramDb.Item(m1, 1, 8));
+            Assert.Equal(35, con.getValueDouble("select sum(Debit - Credit) as B from EntryBondsItems where AccountGUID = 'A0000000-0000-0000-0000-000000000104'", "B"), 6);
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

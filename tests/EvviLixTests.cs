@@ -204,5 +204,24 @@ namespace Tests
                         Assert.Equal(new[] { 21.0, 21.0, -6.0 }, new[] { "Monetary", "TotalCash", "Qty" }.Select(c => double.Parse(ProgramSession.Column(rows, c)[0])).ToArray());
                 }
         }
+
+        // Issue 48 item 3: a cash Goods Issued bill of 5 gives its store a row but moves no money: Monetary and Total cash 0 (shown blank).
+        [Fact]
+        public void WarehouseMovementCountsNoCashForGoodsIssued()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), store = Guid.NewGuid().ToString();
+            ProgramSession.Con.execute("insert into Stores (GUID, Code, Name) values ('" + store + "', 'S" + tag + "', 'Store " + tag + "')");
+            ProgramSession.Con.execute("insert into Bills (GUID, BillsPatternsGUID, StoreGUID, Date, PayType, Total, TotalNet) values ('" + Guid.NewGuid()
+                + "', 'F1000000-0000-0000-0000-000000000006', '" + store + "', '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 5, 5)");
+            using (Form form = ProgramSession.Open("store_report", "frmStoreReport"))
+            {
+                range(form);
+                ProgramSession.Set(ProgramSession.Field(form, "editStores"), "GuidValue", store);
+                ((CheckBox)ProgramSession.Field(form, "checkCostPrice")).Checked = true;
+                DataGridView rows = ProgramSession.Preview(form);
+                Assert.Equal(new[] { "", "" }, new[] { "Monetary", "TotalCash" }.Select(c => ProgramSession.Column(rows, c)[0]).ToArray());
+            }
+        }
     }
 }

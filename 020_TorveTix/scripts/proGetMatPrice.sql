@@ -1,5 +1,6 @@
 -- Cost price of one material from the input bill lines dated in [@DateFrom, @DateTo] (ArbPluginMaterials.getCostNew,
--- getCostReport, getPriceNew): @Type 9 the last input price, 10 the highest, any other the average weighted by
+-- getCostReport, getPriceNew), sales returns left out (a selling price, not a cost): @Type 9 the last input price,
+-- 10 the highest, any other the average weighted by
 -- quantity; per base unit, times the factor of unit @UnityID, divided by @CurrencyVal (the callers that know no rate
 -- pass -1: then the rate of @CurrencyGUID on @DateTo, 1 for none or the default currency). Only the store or the cost
 -- center given when @IsCostByWarehouse or @IsCostByCostCenter. One column Price; 0 when the material has no input.
@@ -37,7 +38,7 @@ BEGIN
     INNER JOIN Bills b ON b.GUID = bi.ParentGUID
     INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
     INNER JOIN Materials m ON m.GUID = bi.MaterialGUID
-  WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0
+  WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND p.BillType <> 3 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0
     AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
     AND (@IsCostByWarehouse = 0 OR bi.StoreGUID = @StoreGUID)
     AND (@IsCostByCostCenter = 0 OR @CostGUID = '00000000-0000-0000-0000-000000000000' OR b.CostGUID = @CostGUID)

@@ -1,6 +1,7 @@
 -- Warehouse movement of distribution stores (frmStoreReport): per store (all when none; per day with @IsDaily)
 -- between two dates: the POS sales of the store (its POS pattern's default store), the standard bills' amounts
--- (@IsStandardBills: total, discount, extra, tax, net, payments, final, input / output net, cash, futures, bank),
+-- (@IsStandardBills: total, discount, extra, tax, net, payments, final, input / output net, cash, futures, bank:
+-- output bills but the issues, BillType 5, that nobody pays),
 -- the vouchers of the users working from the store (each by its direction: what it moved on its own account, a receipt
 -- in, a payment out), the balance (output - input net), the cash in hand (cash + bonds),
 -- the net quantity moved and the quantities transferred in from / out to the public store (all stores when none;
@@ -27,8 +28,9 @@ BEGIN
   INSERT INTO #Moves
   SELECT b.StoreGUID, CONVERT(nvarchar(10), b.Date, 120), 0.0, b.Total, b.Disc, b.Extra, b.Tax, b.TotalFinal, b.PayCash, b.PayBank, b.TotalNet,
     CASE WHEN p.IsInput = 1 THEN b.TotalNet ELSE 0.0 END, CASE WHEN p.IsInput = 0 THEN b.TotalNet ELSE 0.0 END,
-    CASE WHEN p.IsInput = 0 AND b.PayType = 0 THEN b.TotalNet ELSE 0.0 END, CASE WHEN p.IsInput = 0 AND b.PayType = 1 THEN b.TotalNet ELSE 0.0 END,
-    CASE WHEN p.IsInput = 0 AND b.PayType = 2 THEN b.TotalNet ELSE 0.0 END, 0.0,
+    CASE WHEN p.IsInput = 0 AND p.BillType <> 5 AND b.PayType = 0 THEN b.TotalNet ELSE 0.0 END,
+    CASE WHEN p.IsInput = 0 AND p.BillType <> 5 AND b.PayType = 1 THEN b.TotalNet ELSE 0.0 END,
+    CASE WHEN p.IsInput = 0 AND p.BillType <> 5 AND b.PayType = 2 THEN b.TotalNet ELSE 0.0 END, 0.0,
     ISNULL((SELECT SUM(CASE WHEN p.IsInput = 1 THEN bi.Qty ELSE -bi.Qty END) FROM BillItems bi WHERE bi.ParentGUID = b.GUID AND bi.IsRecycleBin = 0), 0.0), 0.0, 0.0
   FROM Bills b INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
   WHERE @IsStandardBills = 1 AND b.IsRecycleBin = 0 AND b.Date BETWEEN @DateBegin AND @DateEnd AND (@StoreGUID = @ZeroGUID OR b.StoreGUID = @StoreGUID)

@@ -310,6 +310,33 @@ namespace Tests
             Assert.Equal(28, cur.getDouble("Box"));
         }
 
+        // G1: a closed cash return at the till (1 x One = 10, "POS Return" pattern) counts against the day's 28 sold: 18.
+        [Fact]
+        public void SalesReportsCountATillReturnAgainstTheSales()
+        {
+            PosDatabase d = new PosDatabase();
+            string z = PosDatabase.Zero, z2 = z + ", " + z, back = "b1000000-0000-0000-0000-000000000005", user = "'e0000000-0000-0000-0000-000000000001'";
+            string sources = "N'" + Const.posSalesDefGUID + "," + Const.posReturnDefGUID + "'";
+            Assert.True(d.con.execute("insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, TableGUID, HostGUID, Total, TotalMats, "
+                + "TotalFinal, TotalNet, QtyItems, UserGUID, UserCreateGUID) values ('" + back + "', 5, '2026-12-13 12:30:00', '2026-12-13 12:30:00', "
+                + "'cc000000-0000-0000-0000-000000000001', '" + Const.posReturnDefGUID + "', 2, 0, " + z2 + ", 10, 10, 10, 10, 1, " + user + ", " + user + ")"));
+            Assert.True(d.con.execute("insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal) values (newid(), 1, '" + back
+                + "', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10)"));
+            Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + z2 + ", " + z2 + ", " + z2 + ", -1, 0, 0, 0, " + sources
+                + ", '2026-12-13 08:00:00', '2026-12-13 10:30:59', '2026-12-13 10:31:00', '2026-12-13 16:00:59', '2026-12-13 16:01:00', '2026-12-13 23:59:59', "
+                + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'"), "BoxAll"));
+            Assert.Equal(18, d.report("EXECUTE proUsersReport " + Day + ", 1, 0, 0, 0, " + z2 + ", " + z2 + ", " + z2 + ", -1, 0, 0, 1, " + sources).getDouble("Box"));
+            Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proWaiterReport " + Day + ", 0, 0, 0, " + z2 + ", " + z + ", " + z2 + ", -1, N'General', 0, 0"), "AmountAll"));
+            Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proTablesReport " + Day + ", 0, 0, 0, " + z2 + ", " + z + ", " + z2 + ", -1, N'General', 0"), "BoxAll"));
+            Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proTaxPosReport " + Day + ", 0, 0, " + z + ", " + z2 + ", 0, 0, 0, " + z + ", 0, " + z2
+                + ", N'Cash', N'Futures', N'Bank', N'Internal', N'External', N'Hospitality', N'Delivery', N'Open', N'Hold', N'Close', N'Delete', 0, 1, 1, 0, 1, "
+                + "N'Credit Card', " + sources + ", 1, 0, 0, 0"), "TotalNetAll"));
+            Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proHorizontalSalesReport " + Day + ", 0 , 1, " + z + ", 0, 0, " + sources + ", 0, 0, 0, 0"), "TotalNetAll"));
+            ArbDbCursor cur = d.report("EXECUTE proPartsReport " + Day + ", 1, 0, 0, 0, " + z2 + ", " + z2 + ", " + z2 + ", -1, 0, " + z + ", 0, 0, 0, 0, " + sources);
+            Assert.Equal("Pos Mat One|1|10", cur.getStr("MaterialName") + "|" + cur.getDouble("Qty") + "|" + cur.getDouble("Total"));
+            Assert.Equal(3, PosDatabase.total(cur, "QtyAll"));
+        }
+
         // J16-14 merge report: the day's closed bill less the paid voucher; the open bill 2 is no cash.
         [Fact]
         public void MergeReportTakesThePaidVoucherFromTheCash()

@@ -1,8 +1,8 @@
 -- Horizontal POS sales report (FormHorizontalSalesReport): the POS bills' amounts between two date-times (per day
 -- with @IsDaily) side by side for each POS pattern (@Sort 0), invoice editor (1) or user (2) met in them (result set 3
 -- names those groups in column order; at most 20 groups get their own columns, suffix 0-19), with the gross over
--- all; line discounts / extras and VAT only when asked. Filters: customer, bill type (0 all, n: type n-1), payment (0
--- all, n: pay type n-1) and report sources (POS pattern GUIDs).
+-- all; line discounts / extras and VAT only when asked; a return (pattern of TypeMerge 1) counts against them. Filters:
+-- customer, bill type (0 all, n: type n-1), payment (0 all, n: pay type n-1) and report sources (POS pattern GUIDs).
 if exists (select * from sysobjects where id = object_id('proHorizontalSalesReport')) drop procedure proHorizontalSalesReport
 GO
 CREATE PROCEDURE proHorizontalSalesReport
@@ -33,7 +33,7 @@ BEGIN
     CASE WHEN @IsItemsExtra = 1 THEN ISNULL((SELECT SUM(i.Extra) FROM PosItems i WHERE i.ParentGUID = b.GUID AND i.IsRecycleBin = 0), 0.0) ELSE 0.0 END AS ItemsExtra,
     CASE WHEN @IsVAT = 1 THEN ISNULL((SELECT SUM(i.VAT) FROM PosItems i WHERE i.ParentGUID = b.GUID AND i.IsRecycleBin = 0), 0.0) ELSE 0.0 END AS VAT,
     b.Total AS Total, b.Disc AS Disc, b.Extra AS Extra, b.Tax AS Tax, b.TotalFinal AS TotalFinal,
-    b.PayCash AS PayCash, b.PayBank AS PayBank, b.TotalNet AS TotalNet
+    b.PayCash AS PayCash, b.PayBank AS PayBank, b.TotalNet AS TotalNet, b.GUID AS PosGUID
   INTO #Bills
   FROM Pos b
   WHERE b.IsRecycleBin = 0 AND b.Date BETWEEN @DateBegin AND @DateEnd
@@ -41,6 +41,8 @@ BEGIN
     AND (@TypeBill = 0 OR b.TypeBill = @TypeBill - 1)
     AND (@Payment = 0 OR b.PayType = @Payment - 1)
     AND CHARINDEX(UPPER(CAST(b.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0
+  UPDATE #Bills SET TotalMats = -TotalMats, ItemsDisc = -ItemsDisc, ItemsExtra = -ItemsExtra, VAT = -VAT, Total = -Total, Disc = -Disc, Extra = -Extra,
+    Tax = -Tax, TotalFinal = -TotalFinal, PayCash = -PayCash, PayBank = -PayBank, TotalNet = -TotalNet WHERE PosGUID IN (SELECT GUID FROM Pos WHERE PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1))
   SELECT DimGUID, MIN(DimName) AS Name, ROW_NUMBER() OVER (ORDER BY MIN(DimName)) - 1 AS Idx INTO #Dim FROM #Bills GROUP BY DimGUID
   SELECT CASE WHEN @IsDaily = 1 THEN CAST(b.Day AS datetime) ELSE NULL END AS Date,
     SUM(CASE WHEN b.Idx = 0 THEN b.TotalMats ELSE 0.0 END) AS TotalMats0, SUM(CASE WHEN b.Idx = 0 THEN b.ItemsDisc ELSE 0.0 END) AS ItemsDisc0, SUM(CASE WHEN b.Idx = 0 THEN b.ItemsExtra ELSE 0.0 END) AS ItemsExtra0, SUM(CASE WHEN b.Idx = 0 THEN b.VAT ELSE 0.0 END) AS VAT0, SUM(CASE WHEN b.Idx = 0 THEN b.Total ELSE 0.0 END) AS Total0, SUM(CASE WHEN b.Idx = 0 THEN b.Disc ELSE 0.0 END) AS Disc0, SUM(CASE WHEN b.Idx = 0 THEN b.Extra ELSE 0.0 END) AS Extra0, SUM(CASE WHEN b.Idx = 0 THEN b.Tax ELSE 0.0 END) AS Tax0, SUM(CASE WHEN b.Idx = 0 THEN b.TotalFinal ELSE 0.0 END) AS TotalFinal0, SUM(CASE WHEN b.Idx = 0 THEN b.PayCash ELSE 0.0 END) AS PayCash0, SUM(CASE WHEN b.Idx = 0 THEN b.PayBank ELSE 0.0 END) AS PayBank0, SUM(CASE WHEN b.Idx = 0 THEN b.TotalNet ELSE 0.0 END) AS TotalNet0,

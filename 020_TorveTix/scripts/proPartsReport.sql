@@ -2,7 +2,8 @@
 -- group (1) or per kitchen part (2) (per day with @IsDaily, per user with @IsUser, per unit with @IsUnity), with
 -- quantities, average price, discount, extra, VAT and total; exported bills only with @IsShowIntegratedBills, offline
 -- ones only with @IsOffline; filtered by group (with sub-groups), material, waiter (host), user, editor, table, state
--- (-1 all), part, bill type (0 all, n: type n-1), payment (0 all, n: pay type n-1) and POS pattern sources.
+-- (-1 all), part, bill type (0 all, n: type n-1), payment (0 all, n: pay type n-1) and POS pattern sources; a return's
+-- lines (pattern of TypeMerge 1) count against them.
 if exists (select * from sysobjects where id = object_id('proPartsReport')) drop procedure proPartsReport
 GO
 CREATE PROCEDURE proPartsReport
@@ -54,6 +55,7 @@ BEGIN
     AND (@TypeBill = 0 OR ps.TypeBill = @TypeBill - 1)
     AND (@Payment = 0 OR ps.PayType = @Payment - 1)
     AND CHARINDEX(UPPER(CAST(ps.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0
+  UPDATE #Lines SET Qty = -Qty, BonusQty = -BonusQty, Disc = -Disc, Extra = -Extra, VAT = -VAT WHERE ParentGUID IN (SELECT GUID FROM Pos WHERE PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1))
   SELECT ISNULL(MIN(CASE WHEN @IsLatin = 1 AND g.LatinName <> '' THEN g.LatinName ELSE g.Name END), '') AS GroupName,
     ISNULL(MIN(CASE WHEN @IsLatin = 1 AND pt.LatinName <> '' THEN pt.LatinName ELSE pt.Name END), '') AS PartName,
     MIN(l.PosDate) AS Date,

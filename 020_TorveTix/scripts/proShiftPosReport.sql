@@ -4,7 +4,8 @@
 -- shift (a shift and day with @IsShowDetail): discount, extra, tax, the net split by payment into box (cash), futures,
 -- bank and card, the cash and bank payments, the quantity, the gift quantity (with @IsShowGift) and the total amounts.
 -- Exported bills only with @IsShowIntegrated; filtered by group (with sub-groups) and material of the lines, waiter
--- (host), user, editor, state (-1 all) and the POS patterns in @Sources. Results: the rows, their totals.
+-- (host), user, editor, state (-1 all) and the POS patterns in @Sources; a return (pattern of TypeMerge 1) counts
+-- against them. Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proShiftPosReport')) drop procedure proShiftPosReport
 GO
 CREATE PROCEDURE proShiftPosReport
@@ -52,6 +53,7 @@ BEGIN
   SET @T4 = DATEDIFF(second, CAST(@ToShift4 AS date), @ToShift4);
   WITH grp AS (SELECT GUID FROM Groups WHERE GUID = @GroupGUID UNION ALL SELECT g.GUID FROM Groups g INNER JOIN grp ON g.ParentGUID = grp.GUID),
   bil AS (SELECT p.*, DATEDIFF(second, CAST(p.DateTime AS date), p.DateTime) AS Sec,
+      CASE WHEN p.PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1) THEN -1 ELSE 1 END AS Sign,
       ISNULL((SELECT SUM(i.Qty) FROM PosItems i WHERE i.ParentGUID = p.GUID AND i.IsRecycleBin = 0), 0.0) AS ItemsQty,
       ISNULL((SELECT SUM(i.BonusQty) FROM PosItems i WHERE i.ParentGUID = p.GUID AND i.IsRecycleBin = 0), 0.0) AS ItemsGift
     FROM Pos p
@@ -71,11 +73,11 @@ BEGIN
       WHEN b.Sec BETWEEN @F3 AND @T3 OR (@F3 > @T3 AND (b.Sec >= @F3 OR b.Sec <= @T3)) THEN 3
       WHEN b.Sec BETWEEN @F4 AND @T4 OR (@F4 > @T4 AND (b.Sec >= @F4 OR b.Sec <= @T4)) THEN 4 ELSE 0 END AS Shift FROM bil b)
   SELECT Shift, CASE WHEN @IsShowDetail = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END AS DayKey, MIN(Date) AS Date,
-    SUM(Disc) AS Disc, SUM(Extra) AS Extra, SUM(Tax) AS Tax,
-    SUM(CASE WHEN PayType = 0 THEN TotalNet ELSE 0.0 END) AS Box, SUM(CASE WHEN PayType = 1 THEN TotalNet ELSE 0.0 END) AS Futures,
-    SUM(CASE WHEN PayType = 2 THEN TotalNet ELSE 0.0 END) AS Bank, SUM(CASE WHEN PayType >= 3 THEN TotalNet ELSE 0.0 END) AS Card,
-    SUM(PayCash) AS PayCash, SUM(PayBank) AS PayBank, SUM(ItemsQty) AS Qty, CASE WHEN @IsShowGift = 1 THEN SUM(ItemsGift) ELSE 0.0 END AS QtyGift,
-    SUM(TotalNet + PayCash + PayBank) AS TotalAmounts
+    SUM(Disc * Sign) AS Disc, SUM(Extra * Sign) AS Extra, SUM(Tax * Sign) AS Tax,
+    SUM(CASE WHEN PayType = 0 THEN TotalNet * Sign ELSE 0.0 END) AS Box, SUM(CASE WHEN PayType = 1 THEN TotalNet * Sign ELSE 0.0 END) AS Futures,
+    SUM(CASE WHEN PayType = 2 THEN TotalNet * Sign ELSE 0.0 END) AS Bank, SUM(CASE WHEN PayType >= 3 THEN TotalNet * Sign ELSE 0.0 END) AS Card,
+    SUM(PayCash * Sign) AS PayCash, SUM(PayBank * Sign) AS PayBank, SUM(ItemsQty * Sign) AS Qty, CASE WHEN @IsShowGift = 1 THEN SUM(ItemsGift * Sign) ELSE 0.0 END AS QtyGift,
+    SUM((TotalNet + PayCash + PayBank) * Sign) AS TotalAmounts
   INTO #Rows
   FROM sft WHERE Shift > 0
   GROUP BY Shift, CASE WHEN @IsShowDetail = 1 THEN CAST(CAST(Date AS date) AS nvarchar(30)) ELSE '' END

@@ -2,7 +2,8 @@
 -- @GeneralName): discount, extra, tax, the final amount split by payment into box (cash), futures, bank and card, the
 -- cash and bank payments and the total amounts (final + payments). Tables without bills are listed with
 -- @IsEmptyBalances. Exported bills only with @IsShowIntegrated; filtered by group (with sub-groups) and material of
--- the lines, table, user, editor and state (-1 all). Results: the rows, their totals.
+-- the lines, table, user, editor and state (-1 all). A return (pattern of TypeMerge 1) counts against them. Results:
+-- the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proTablesReport')) drop procedure proTablesReport
 GO
 CREATE PROCEDURE proTablesReport
@@ -25,12 +26,12 @@ BEGIN
   DECLARE @ZeroGUID uniqueidentifier
   SET @ZeroGUID = '00000000-0000-0000-0000-000000000000';
   WITH grp AS (SELECT GUID FROM Groups WHERE GUID = @GroupGUID UNION ALL SELECT g.GUID FROM Groups g INNER JOIN grp ON g.ParentGUID = grp.GUID)
-  SELECT p.TableGUID, SUM(p.Disc) AS Disc, SUM(p.Extra) AS Extra, SUM(p.Tax) AS Tax,
-    SUM(CASE WHEN p.PayType = 0 THEN p.TotalNet ELSE 0.0 END) AS Box, SUM(CASE WHEN p.PayType = 1 THEN p.TotalNet ELSE 0.0 END) AS Futures,
-    SUM(CASE WHEN p.PayType = 2 THEN p.TotalNet ELSE 0.0 END) AS Bank, SUM(CASE WHEN p.PayType >= 3 THEN p.TotalNet ELSE 0.0 END) AS Card,
-    SUM(p.PayCash) AS PayCash, SUM(p.PayBank) AS PayBank, SUM(p.TotalNet + p.PayCash + p.PayBank) AS TotalAmounts
+  SELECT p.TableGUID, SUM(p.Disc * p.Sign) AS Disc, SUM(p.Extra * p.Sign) AS Extra, SUM(p.Tax * p.Sign) AS Tax,
+    SUM(CASE WHEN p.PayType = 0 THEN p.TotalNet * p.Sign ELSE 0.0 END) AS Box, SUM(CASE WHEN p.PayType = 1 THEN p.TotalNet * p.Sign ELSE 0.0 END) AS Futures,
+    SUM(CASE WHEN p.PayType = 2 THEN p.TotalNet * p.Sign ELSE 0.0 END) AS Bank, SUM(CASE WHEN p.PayType >= 3 THEN p.TotalNet * p.Sign ELSE 0.0 END) AS Card,
+    SUM(p.PayCash * p.Sign) AS PayCash, SUM(p.PayBank * p.Sign) AS PayBank, SUM((p.TotalNet + p.PayCash + p.PayBank) * p.Sign) AS TotalAmounts
   INTO #Rows
-  FROM Pos p
+  FROM (SELECT *, CASE WHEN PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1) THEN -1 ELSE 1 END AS Sign FROM Pos) p
   WHERE p.IsRecycleBin = 0 AND p.DateTime BETWEEN @DateBegin AND @DateEnd
     AND (@IsShowIntegrated = 1 OR p.IsExport = 0)
     AND (@IsOffline = 0 OR p.IsOffline = 1)

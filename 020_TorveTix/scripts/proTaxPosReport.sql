@@ -4,7 +4,8 @@
 -- @IsMatNotVAT), the lines count, quantity and weight; state, payment and type carry the captions passed in, TypeBill
 -- the merged bill. Filtered by customer, table, waiter, state, type and payment (0 all, else the value plus one),
 -- user, number (0 all), first user and the POS patterns in @Sources; merged bills only with @IsShowIntegrated, deleted
--- bills instead of live ones when @IsNotRecycleBin is 0. Results: the rows, their totals.
+-- bills instead of live ones when @IsNotRecycleBin is 0. A return (pattern of TypeMerge 1) counts against them, its
+-- amounts and quantities negative. Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proTaxPosReport')) drop procedure proTaxPosReport
 GO
 CREATE PROCEDURE proTaxPosReport
@@ -90,6 +91,9 @@ BEGIN
     AND (@UserCreateGUID = @ZeroGUID OR p.UserCreateGUID = @UserCreateGUID)
     AND (@Number = 0 OR p.Number = @Number)
     AND CHARINDEX(UPPER(CAST(p.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0
+  UPDATE #Rows SET TotalMats = -TotalMats, ItemsDisc = -ItemsDisc, ItemsExtra = -ItemsExtra, VAT = -VAT, Total = -Total, Disc = -Disc, Extra = -Extra,
+    Tax = -Tax, TotalFinal = -TotalFinal, PayCash = -PayCash, PayBank = -PayBank, TotalNet = -TotalNet, BeforeVAT = -BeforeVAT, TotalVAT = -TotalVAT,
+    AfterVAT = -AfterVAT, NotVAT = -NotVAT, Qty = -Qty, Weigh = -Weigh WHERE PosGUID IN (SELECT GUID FROM Pos WHERE PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1))
   IF @IsDaily = 1
   BEGIN
     SELECT @ZeroGUID AS PosGUID, @ZeroGUID AS BillGUID, @ZeroGUID AS CustomerGUID, '' AS Number, '' AS NumberDay, '' AS TypePos, MIN(Date) AS Date, MIN(DateTime) AS DateTime,

@@ -3,7 +3,7 @@
 -- totals, the cash and bank parts paid, quantities (gift lines as QtyGift; with @IsShowGiftMaterial gifts also count
 -- in Qty) and the total amount, between two date-times; filtered by exported bills (@IsShowIntegratedBills off: not
 -- exported only), group, material, host, user, editor, table, state (-1 all, 0 open, 1 hold, 2 close) and POS
--- pattern sources; @IsEmptyBalances keeps users without bills.
+-- pattern sources, a return (pattern of TypeMerge 1) counting against them; @IsEmptyBalances keeps users without bills.
 if exists (select * from sysobjects where id = object_id('proUsersReport')) drop procedure proUsersReport
 GO
 CREATE PROCEDURE proUsersReport
@@ -30,7 +30,7 @@ BEGIN
   DECLARE @ZeroGUID uniqueidentifier
   SET @ZeroGUID = '00000000-0000-0000-0000-000000000000';
   WITH grp AS (SELECT GUID FROM Groups WHERE GUID = @GroupGUID UNION ALL SELECT g.GUID FROM Groups g INNER JOIN grp ON g.ParentGUID = grp.GUID),
-  pb AS (SELECT p.*,
+  pb AS (SELECT p.*, CASE WHEN p.PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1) THEN -1 ELSE 1 END AS Sign,
       CASE WHEN @IsShowDetail = 1 THEN CAST(CONVERT(nvarchar(10), p.Date, 120) AS datetime) ELSE NULL END AS Day,
       ISNULL((SELECT SUM(i.Qty) FROM PosItems i INNER JOIN Materials m ON m.GUID = i.MaterialGUID WHERE i.ParentGUID = p.GUID AND i.IsRecycleBin = 0
         AND (@IsShowGiftMaterial = 1 OR i.Price <> 0)
@@ -50,13 +50,13 @@ BEGIN
         WHERE i.ParentGUID = p.GUID AND i.IsRecycleBin = 0 AND (@GroupGUID = @ZeroGUID OR m.GroupGUID IN (SELECT GUID FROM grp)) AND (@MatGUID = @ZeroGUID OR i.MaterialGUID = @MatGUID)))
       AND CHARINDEX(UPPER(CAST(p.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0)
   SELECT CASE WHEN @IsLatin = 1 AND u.LatinName <> '' THEN u.LatinName ELSE u.Name END AS Name, p.Day AS Date,
-    ISNULL(SUM(p.Disc), 0.0) AS Disc, ISNULL(SUM(p.Extra), 0.0) AS Extra, ISNULL(SUM(p.Tax), 0.0) AS Tax,
-    ISNULL(SUM(CASE WHEN p.PayType = 0 THEN p.TotalNet ELSE 0.0 END), 0.0) AS Box,
-    ISNULL(SUM(CASE WHEN p.PayType = 1 THEN p.TotalNet ELSE 0.0 END), 0.0) AS Futures,
-    ISNULL(SUM(CASE WHEN p.PayType = 2 THEN p.TotalNet ELSE 0.0 END), 0.0) AS Bank,
-    ISNULL(SUM(CASE WHEN p.PayType = 3 THEN p.TotalNet ELSE 0.0 END), 0.0) AS Card,
-    ISNULL(SUM(p.PayCash), 0.0) AS PayCash, ISNULL(SUM(p.PayBank), 0.0) AS PayBank,
-    ISNULL(SUM(p.Qty), 0.0) AS Qty, ISNULL(SUM(p.QtyGift), 0.0) AS QtyGift, ISNULL(SUM(p.TotalNet), 0.0) AS TotalAmounts,
+    ISNULL(SUM(p.Disc * p.Sign), 0.0) AS Disc, ISNULL(SUM(p.Extra * p.Sign), 0.0) AS Extra, ISNULL(SUM(p.Tax * p.Sign), 0.0) AS Tax,
+    ISNULL(SUM(CASE WHEN p.PayType = 0 THEN p.TotalNet * p.Sign ELSE 0.0 END), 0.0) AS Box,
+    ISNULL(SUM(CASE WHEN p.PayType = 1 THEN p.TotalNet * p.Sign ELSE 0.0 END), 0.0) AS Futures,
+    ISNULL(SUM(CASE WHEN p.PayType = 2 THEN p.TotalNet * p.Sign ELSE 0.0 END), 0.0) AS Bank,
+    ISNULL(SUM(CASE WHEN p.PayType = 3 THEN p.TotalNet * p.Sign ELSE 0.0 END), 0.0) AS Card,
+    ISNULL(SUM(p.PayCash * p.Sign), 0.0) AS PayCash, ISNULL(SUM(p.PayBank * p.Sign), 0.0) AS PayBank,
+    ISNULL(SUM(p.Qty * p.Sign), 0.0) AS Qty, ISNULL(SUM(p.QtyGift * p.Sign), 0.0) AS QtyGift, ISNULL(SUM(p.TotalNet * p.Sign), 0.0) AS TotalAmounts,
     u.GUID AS UserGUID
   INTO #Result
   FROM Users u LEFT JOIN pb p ON (@IsUserCreate = 1 AND p.UserCreateGUID = u.GUID) OR (@IsUserCreate = 0 AND p.UserGUID = u.GUID)

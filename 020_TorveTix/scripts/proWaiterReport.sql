@@ -3,7 +3,8 @@
 -- table, discount, extra, tax, net, the cash and bank payments, the final amount split by payment into box (cash),
 -- futures, bank and card, the amount (final + payments), the waiter's commission rate and commission on the amount.
 -- Waiters without bills are listed with @IsEmptyBalances. Exported bills only with @IsShowIntegrated; filtered by
--- group (with sub-groups) and material of the lines, waiter and state (-1 all). Results: the rows, their totals.
+-- group (with sub-groups) and material of the lines, waiter and state (-1 all). A return (pattern of TypeMerge 1)
+-- counts against them, its amounts negative. Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proWaiterReport')) drop procedure proWaiterReport
 GO
 CREATE PROCEDURE proWaiterReport
@@ -49,6 +50,8 @@ BEGIN
     AND (@UserGUID = @ZeroGUID OR p.UserGUID = @UserGUID)
     AND (@EditorGUID = @ZeroGUID OR p.EditorGUID = @EditorGUID)
     AND (@State = -1 OR p.StateBill = @State)
+  UPDATE #Bills SET Disc = -Disc, Extra = -Extra, Tax = -Tax, TotalFinal = -TotalFinal, PayCash = -PayCash, PayBank = -PayBank, TotalNet = -TotalNet,
+    Box = -Box, Futures = -Futures, Bank = -Bank, Card = -Card, Amount = -Amount WHERE PosGUID IN (SELECT GUID FROM Pos WHERE PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1))
   IF @IsDetailsBill = 0
   BEGIN
     SELECT HostGUID, '' AS Number, '' AS NumberDay, MIN(Date) AS Date, MIN(DateTime) AS DateTime, '' AS CustomerName, '' AS CustomerAddress,

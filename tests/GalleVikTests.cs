@@ -392,6 +392,34 @@ namespace Tests
             Assert.True(new[] { "Receipt Voucher|Cash|40" }.SequenceEqual(ProgramDb.Rows(grid, 5, 7, 8)), ProgramDb.Dump(grid));
         }
 
+        // libraries.md G16 (issue 49 item 1): Bill processing > Export PDF, a path in the save dialog: each listed bill is
+        // rendered to a page image in the temp folder and the pages are joined into one PDF, under Mono too.
+        [Fact]
+        public void BillProcessingExportPdfJoinsThePagesOfTheBills()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "PD1", "Pdf Mat");
+            Form bills = ProgramDb.Menu("bill_processing");
+            ProgramDb.Bill((ArbDbForm)bills, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5));
+            ProgramDb.Bill((ArbDbForm)bills, con, ProgramDb.Sales, ProgramDb.Item(m1, 3, 15));
+            ProgramDb.Click(bills, "buttonRefresh");
+            ProgramDb.Filled(ProgramDb.Get<DataGridView>(bills, "gridBills"));
+            string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".pdf"), text = "";
+            ProgramSession.DialogName = "DialogForm";
+            ProgramSession.Dialog = d =>
+            {
+                object owner = ProgramSession.Field(d, "owner");
+                ((ComboBox)ProgramSession.Field(owner, "fileNameComboBox")).Text = pdf;
+                ((Button)ProgramSession.Field(owner, "openSaveButton")).PerformClick();
+            };
+            ProgramSession.Answer = "No";
+            ProgramSession.Messages.Clear();
+            ProgramSession.Click(bills, "buttonExportPDF");
+            ProgramSession.Pump(() => ProgramSession.Messages.Count > 0, 60000);
+            if (System.IO.File.Exists(pdf)) { text = System.IO.File.ReadAllText(pdf); System.IO.File.Delete(pdf); }
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"/Type\s*/Page[^s]").Count);
+        }
+
         [Fact]
         public void ImportBillReadsOnlyTheFirstBillOfTheCurrentVersion()
         {

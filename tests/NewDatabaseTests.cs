@@ -30,5 +30,16 @@ namespace Tests
             Assert.Equal(1, user.getCountRow());
             Assert.True(user.getBool("IsAdmin"));
         }
+
+        // libraries.md G15 (issue 49 item 2): on a new database the company the code names by default is the seeded branch,
+        // so its name prints (frmMain.reloadCompanyInfo, as at login).
+        [Fact]
+        public void NewDatabaseHasTheDefaultCompany()
+        {
+            ArbGlobal.stateApp.isLogin = false;
+            ProgramSession.Start().reloadCompanyInfo();
+            ProgramSession.Stop();
+            Assert.Equal("Main Branch", ArbGlobal.companyInfo.Name);
+        }
     }
 }

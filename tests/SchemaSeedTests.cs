@@ -145,7 +145,7 @@ namespace Tests
         {
             var con = Company("account_def.sql");
             Assert.True(con.execute("insert into Parts (GUID, Code, Name, Type, ClientIP, BranchGUID, IsOrderScreen, IsMaster, IsWithoutPrint)"
-                + " values (newid(), '1', N'Kitchen', 1, '127.0.0.1', 'B0000000-0000-0000-0000-000000000001', 1, 1, 0)"));
+                + " values (newid(), '1', N'Kitchen', 1, '127.0.0.1', '8A17E273-2DB1-44A6-BEB7-66318D4F9A39', 1, 1, 0)"));
             Assert.True(con.execute("insert into BondsPatterns (GUID, Code, Name, Type, IsFieldAccount, PrintInfo) values (newid(), '20', N'Salaries', 3, 1, N'line')"));
             Assert.True(con.execute("insert into TransferOperation (GUID, BillOutGUID, BillInGUID, DateTime, TransferPatternsGUID)"
                 + " values (newid(), newid(), newid(), getdate(), 'F2000000-0000-0000-0000-000000000001')"));
@@ -190,12 +190,12 @@ namespace Tests
             Assert.NotEqual("", con.rawQuery(" select * from viewRoleSystem order by Number ").getStr("Color"));
 
             string addy = ArbDBGlobal.newGuid();
-            con.execute("insert into Addy (GUID, Number, Code, Name, BranchGUID) values ('" + addy + "', 1, '1', N'North', 'B0000000-0000-0000-0000-000000000001')");
+            con.execute("insert into Addy (GUID, Number, Code, Name, BranchGUID) values ('" + addy + "', 1, '1', N'North', '8A17E273-2DB1-44A6-BEB7-66318D4F9A39')");
             con.execute("update Customers set AddyGUID = '" + addy + "', Address = N'Street 5', City = N'Riyadh'");
             var cc = con.rawQuery("select * from viewCallCentre where GUID = 'CC000000-0000-0000-0000-000000000001'");
             Assert.Equal("North", cc.getStr("Region"));
             Assert.Equal("", cc.getStr("Region2"));
-            Assert.Equal("B0000000-0000-0000-0000-000000000001", cc.getStr("BranchGUID"));
+            Assert.Equal("8A17E273-2DB1-44A6-BEB7-66318D4F9A39", cc.getStr("BranchGUID"));
             Assert.Equal(Zero, cc.getGuid("Addy2GUID"), ignoreCase: true);
             Assert.Equal("Street 5", cc.getStr("Address"));
         }

@@ -74,5 +74,20 @@ namespace Tests
             Assert.Equal("2.5", calc.getResult("(7+3)/4"));
             Assert.StartsWith("Error", calc.getResult("2+"));
         }
+
+        // libraries.md G14 (issue 49 item 1): the company's picture, saved under its GUID as the Branchs card saves it, is
+        // the logo the prints and the report designer draw (ArbDBGlobal.reloadInfoCompany opens it with GDI+), under Mono too.
+        [Fact]
+        public void CompanyPictureIsTheLogoOfThePrints()
+        {
+            ArbClass.BranchInfo company = ArbGlobal.companyInfo;
+            ArbGlobal.companyInfo = new ArbClass.BranchInfo { GUID = Guid.NewGuid().ToString().ToUpper() };
+            string file = ArbFiles.getFileImagePath(ArbGlobal.companyInfo.GUID);
+            ArbImage.saveImageJpg(new System.Drawing.Bitmap(30, 20), file);
+            System.Drawing.Bitmap logo = QuasaLin.ArbDBGlobal.reloadInfoCompany();
+            System.IO.File.Delete(file);
+            ArbGlobal.companyInfo = company;
+            Assert.Equal(30, logo?.Width);
+        }
     }
 }

@@ -22,17 +22,17 @@ namespace SolveRix{
                     string path = ArbSetting.pathFolderApp.Trim();
                     if (path == "")
                     {
-                        res = Application.StartupPath + "\\";
+                        res = Application.StartupPath + Path.DirectorySeparatorChar;
                     }
                     else
                     {
-                        if (path.Substring(path.Length - 1, 1) != "\\")
+                        if (path.Substring(path.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                         {
-                            path = path + "\\";
+                            path = path + Path.DirectorySeparatorChar;
                         }
                         if (!Directory.Exists(path))
                         {
-                            path = Application.StartupPath + "\\";
+                            path = Application.StartupPath + Path.DirectorySeparatorChar;
                         }
                         res = path;
                     }
@@ -41,7 +41,7 @@ namespace SolveRix{
                 catch (Exception ex)
                 {
                     ArbGlobal.addError("SolveRix2164", ex);
-                    return Application.StartupPath + "\\";
+                    return Application.StartupPath + Path.DirectorySeparatorChar;
                 }
 
             }
@@ -140,7 +140,7 @@ namespace SolveRix{
         {
             get
             {
-                string res = DefPath + "images\\";
+                string res = DefPath + "images" + Path.DirectorySeparatorChar;
                 if(!Directory.Exists(res))
                 {
                     Directory .CreateDirectory(res);
@@ -246,7 +246,7 @@ namespace SolveRix{
         {
             get
             {
-                string res = DefPath + "logo\\";
+                string res = DefPath + "logo" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(res))
                 {
                     Directory.CreateDirectory(res);
@@ -270,7 +270,7 @@ namespace SolveRix{
         {
             get
             {
-                string res = DefPath + "temp\\";
+                string res = DefPath + "temp" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(res))
                 {
                     Directory.CreateDirectory(res);
@@ -345,9 +345,9 @@ namespace SolveRix{
                     }
                     else
                     {
-                        if (path.Substring(path.Length - 1, 1) != "\\")
+                        if (path.Substring(path.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                         {
-                            path = path + "\\";
+                            path = path + Path.DirectorySeparatorChar;
                         }
                         if (!Directory.Exists(path))
                         {
@@ -396,7 +396,7 @@ namespace SolveRix{
             }
             else
             {
-                string defPath = Application.StartupPath + "\\images\\" + guid;
+                string defPath = Path.Combine(Application.StartupPath, "images", guid);
                 if (File.Exists(defPath))
                 {
                     return defPath;

@@ -171,6 +171,52 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The e-invoice XML the signing hands to the fatoora tool for one bill, after a signing call made under the
+        /// company's tax system "Saudi system - Second phase" (Branchs card), whose QR the invoice carries.
+        /// </summary>
+        private static string signed(string guid, Action sign)
+        {
+            string xml = ArbFiles.DefEInvoice + guid.ToUpper() + ".xml";
+            if (File.Exists(xml)) File.Delete(xml);
+            ProgramSession.Messages.Clear();
+            int taxSystem = ArbGlobal.companyInfo.TaxSystem;
+            ArbGlobal.companyInfo.TaxSystem = 2;
+            try { sign(); }
+            finally { ArbGlobal.companyInfo.TaxSystem = taxSystem; }
+            return File.Exists(xml) ? File.ReadAllText(xml) : "";
+        }
+
+        // ZATCA signing of a saved bill (libraries.md, Round 5 extra): proBillPrint gives every field the export reads, so
+        // the invoice XML is written and handed to the tool; with no tool set the host's own message ends it.
+        [Fact]
+        public void SavedBillSigningReachesTheInvoiceCheck()
+        {
+            ProgramSession.Start();
+            string bill = Guid.NewGuid().ToString();
+            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, Total, TotalFinal, TotalNet) values ('"
+                + bill + "', 7, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 115, 115, 115)"));
+            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, VAT, VATCelsius, TotalFinal) values (1, '"
+                + bill + "', 4, 25, 15, 15, 115)"));
+            ProgramSession.Answer = "Yes";
+            string xml = signed(bill, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, bill));
+            Assert.Contains("Invoice verification failed", ProgramSession.Messages);
+            Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">4.000000</cbc:InvoicedQuantity>", xml);
+        }
+
+        // ZATCA signing of a POS bill: proPosPrint gives the same fields; the XML is written for the tool, silently.
+        [Fact]
+        public void PosBillSigningReachesTheInvoiceCheck()
+        {
+            ProgramSession.Start();
+            string pos = Guid.NewGuid().ToString();
+            Assert.True(ProgramSession.Con.execute("insert into Pos (GUID, Number, PosPatternsGUID, CustomerGUID, StateBill, Total, TotalFinal) values ('"
+                + pos + "', 8, '8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2', 'CC000000-0000-0000-0000-000000000001', 2, 24, 24)"));
+            Assert.True(ProgramSession.Con.execute("insert into PosItems (Number, ParentGUID, Qty, Price, TotalFinal) values (1, '" + pos + "', 2, 12, 24)"));
+            string xml = signed(pos, () => Assert.False(DorleVel.ArbPluginPrinter.signaturesPosNew(ProgramSession.Main, ProgramSession.Con, new[] { pos })));
+            Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">2.000000</cbc:InvoicedQuantity>", xml);
+        }
+
         // QR and barcodes (libraries.md): a bill number is printed padded to nine digits as a QR code and as a Code 128
         // barcode that read back to it; an empty text prints nothing.
         [Fact]

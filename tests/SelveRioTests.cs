@@ -259,7 +259,8 @@ namespace Tests
         public void ReportDesignerOpensALayoutAndSavesACopy()
         {
             ProgramSession.Start();
-            string savedLast = ArbReg.lastDesignFile;
+            string savedLast = ArbReg.lastDesignFile, savedSql = ArbReg.lastDesignSQL;
+            ArbReg.lastDesignSQL = ""; // the designer skips a script it ran last, in whatever database that was
             frmDesign form = openTool<frmDesign>("menuReportDesignEditor_Click");
             string copy = Path.Combine(Path.GetTempPath(), "h9-bill-" + Guid.NewGuid().ToString("N") + ".rpg");
             try
@@ -278,6 +279,7 @@ namespace Tests
                 form.Close();
                 File.Delete(copy);
                 ArbReg.lastDesignFile = savedLast;
+                ArbReg.lastDesignSQL = savedSql;
             }
         }
 

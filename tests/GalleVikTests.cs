@@ -57,9 +57,10 @@ namespace Tests
             ProgramSession.Start();
             ArbConnection con = ProgramSession.Con;
             const string sales = "A0000000-0000-0000-0000-000000000108";
-            var voucher = (frmSmartBonds)ProgramSession.Open("F4000000-0000-0000-0000-000000000004", "frmSmartBonds");
+            // the program's own form, not cast: GalleVik may stand twice, once loaded by the tests, once by the program
+            Form voucher = ProgramSession.Open("F4000000-0000-0000-0000-000000000004", "frmSmartBonds");
             int bonds = con.getCount("Bonds", "");
-            voucher.editAmount.Text = "41.5";
+            ((Control)ProgramSession.Field(voucher, "editAmount")).Text = "41.5";
             ProgramDb.Click(voucher, "butSave");
             Assert.Equal(bonds, con.getCount("Bonds", ""));
 

@@ -217,6 +217,30 @@ namespace Tests
             Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">2.000000</cbc:InvoicedQuantity>", xml);
         }
 
+        // ZATCA totals of a bill of 60 on credit with no tax (issue 53.4): the bill's own discount 6, alone or with a line
+        // discount 3, comes off once; the untaxed line's discount is one document allowance.
+        [Fact]
+        public void SignedBillTotalsTakeEveryDiscountOffOnce()
+        {
+            ProgramSession.Start();
+            XElement total(int lineDisc, int allowances)
+            {
+                string bill = Guid.NewGuid().ToString();
+                Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, PayType, TotalMats, Total, Disc, TotalFinal, TotalNet) values ('"
+                    + bill + "', 9, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 1, 60, " + (60 - lineDisc) + ", 6, 0, " + (54 - lineDisc) + ")"));
+                Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, Disc, TotalFinal) values (1, '"
+                    + bill + "', 2, 15, " + lineDisc + ", " + (30 - lineDisc) + "), (2, '" + bill + "', 1, 30, 0, 30)"));
+                ProgramSession.Answer = "Yes";
+                XElement inv = XDocument.Parse(signed(bill, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, bill))).Root;
+                Assert.Equal(allowances, inv.Elements(cac + "AllowanceCharge").Count());
+                return inv.Element(cac + "LegalMonetaryTotal");
+            }
+            XElement t = total(0, 0);
+            Assert.Equal(new[] { 54m, 54m, 6m, 54m }, new[] { "TaxExclusiveAmount", "TaxInclusiveAmount", "AllowanceTotalAmount", "PayableAmount" }.Select(n => Amount(t, "cbc:" + n)));
+            t = total(3, 1);
+            Assert.Equal(new[] { 51m, 51m, 9m, 51m }, new[] { "TaxExclusiveAmount", "TaxInclusiveAmount", "AllowanceTotalAmount", "PayableAmount" }.Select(n => Amount(t, "cbc:" + n)));
+        }
+
         // QR and barcodes (libraries.md): a bill number is printed padded to nine digits as a QR code and as a Code 128
         // barcode that read back to it; an empty text prints nothing.
         [Fact]

@@ -135,14 +135,16 @@ internal class ZatcaExport {
           Items[i].UnityName = "PCE";
         }
       }
-      // Adds each item's discount and extra into the tax slot with the same name; items with no
-      // matching slot are not counted anywhere.
+      // Adds each item's discount and extra into the first tax slot with the same name (an untaxed
+      // item's empty name goes to the first unused slot); items with no matching slot are not
+      // counted anywhere.
       for (int i = 0; i < Items.Length; i++) {
         if (Items[i].Extra > 0 || Items[i].Disc > 0) {
           for (int j = 0; j < VATs.Length; j++) {
             if (VATs[j] != null && VATs[j].Name.Equals(Items[i].TaxName)) {
               VATs[j].Extra += Items[i].Extra;
               VATs[j].Disc += Items[i].Disc;
+              break;
             }
           }
         }

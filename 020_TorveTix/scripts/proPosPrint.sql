@@ -3,8 +3,8 @@
 -- pattern, customer, table, waiter, type, state, payment, user) and totals; cancelled lines are left out. With
 -- @IsAccumulation the lines of one material, unit, price and tax are summed into one row. Type, state and payment carry
 -- the captions passed in. ArbSignaturesXML.signaturesPos and ZatcaExport.createBill (e-invoice signing) read the same
--- rows: the customer's address, the sums of the lines, the bill's taxes in three slots (tx) and each line's unit
--- factor, discount and tax.
+-- rows: the customer's address, the sums of the lines before their discounts and extras, the whole discount and extra
+-- (lines and bill), the bill's taxes in three slots (tx) and each line's unit factor, discount and tax.
 if exists (select * from sysobjects where id = object_id('proPosPrint')) drop procedure proPosPrint
 GO
 CREATE PROCEDURE proPosPrint
@@ -75,9 +75,9 @@ BEGIN
     ISNULL(c.StreetName, '') AS CustomerStreetName, ISNULL(c.BuildingNumber, '') AS CustomerBuildingNumber,
     ISNULL(c.PlotIdentification, '') AS CustomerPlotIdentification, ISNULL(a.Name, '') AS CustomerRegion, ISNULL(c.City, '') AS CustomerCity,
     ISNULL(c.Postbox, '') AS CustomerPostbox, ISNULL(c.CountryCode, '') AS CustomerCountryCode,
-    p.TotalMats AS TotalExcludingVAT, SUM(i.Disc) OVER () AS DiscItemsTotal, SUM(i.Extra) OVER () AS ExtraItemsTotal,
+    p.TotalMats AS TotalExcludingVAT, SUM(i.Disc) OVER () + p.Disc AS DiscItemsTotal, SUM(i.Extra) OVER () + p.Extra AS ExtraItemsTotal,
     SUM(i.Qty * i.Price) OVER () AS TotalItemsBeforeVATTotal, SUM(i.VAT) OVER () AS VATValueItemsTotal,
-    SUM(i.TotalFinal) OVER () AS TotalItemsAfterVATTotal, p.TotalNet AS TotalDue,
+    SUM(i.TotalFinal + i.Disc - i.Extra) OVER () AS TotalItemsAfterVATTotal, p.TotalNet AS TotalDue,
     ISNULL(t1.Name, '') AS TaxName1, ISNULL(t1.Rate, 0) AS TaxRate1, ISNULL(t1.Vat, 0) AS TaxVat1, ISNULL(t1.Net, 0) AS TaxNet1, ISNULL(t1.Total, 0) AS TaxTotal1,
     ISNULL(t2.Name, '') AS TaxName2, ISNULL(t2.Rate, 0) AS TaxRate2, ISNULL(t2.Vat, 0) AS TaxVat2, ISNULL(t2.Net, 0) AS TaxNet2, ISNULL(t2.Total, 0) AS TaxTotal2,
     ISNULL(t3.Name, '') AS TaxName3, ISNULL(t3.Rate, 0) AS TaxRate3, ISNULL(t3.Vat, 0) AS TaxVat3, ISNULL(t3.Net, 0) AS TaxNet3, ISNULL(t3.Total, 0) AS TaxTotal3,

@@ -260,7 +260,7 @@ namespace Tests
         {
             ProgramSession.Start();
             string savedLast = ArbReg.lastDesignFile, savedSql = ArbReg.lastDesignSQL;
-            ArbReg.lastDesignSQL = ""; // the designer skips a script it ran last, in whatever database that was
+            ArbReg.lastDesignSQL = ""; // the designer skips the script it ran last in the open database
             frmDesign form = openTool<frmDesign>("menuReportDesignEditor_Click");
             string copy = Path.Combine(Path.GetTempPath(), "h9-bill-" + Guid.NewGuid().ToString("N") + ".rpg");
             try
@@ -287,6 +287,53 @@ namespace Tests
         {
             typeof(frmDesign).GetField("fileReport", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(form, file);
             PluginDb.Answer(() => typeof(frmDesign).GetMethod("loadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+        }
+
+        // tools.md G8 (issue 53 item 2): the designer runs a layout's field script (Bill_Z.sql makes vieBill) once in each
+        // database, so after a switch to a second database Bill.rpg lists its fields there too.
+        [Fact]
+        public void ReportDesignerListsTheFieldsInASecondDatabase()
+        {
+            string keyPath = ArbReg.keyPath, savedLast = ArbReg.lastDesignFile, key = "Software\\BelviTro\\Accounting\\h62-";
+            var counts = new List<int>();
+            try
+            {
+                // As the program's start and each database's opening set the keys (frmMain.StartSetting, Global.OpenConnection).
+                ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+                for (int i = 0; i < 2; i++)
+                {
+                    ArbReg.reloadSettingDB(key + PluginDb.Open().Database.DBName);
+                    frmDesign form = openTool<frmDesign>("menuReportDesignEditor_Click");
+                    load(form, Path.Combine(Application.StartupPath, "reports", "Bill.rpg"));
+                    counts.Add(PluginDb.Get<TreeView>(form, "treeFieldExplorer").Nodes.Count);
+                    form.Close();
+                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(ArbReg.registryDB.KeyPath, false);
+                }
+                Assert.True(counts[0] > 0);
+                Assert.Equal(counts[0], counts[1]);
+            }
+            finally
+            {
+                ArbReg.reloadSettingDB("");
+                ArbReg.lastDesignFile = savedLast;
+                ArbReg.reloadSetting(keyPath);
+            }
+        }
+
+        // libraries.md G17 note (issue 53 item 3): the designer's bill view gives QtyItems as the bill print gives it, each
+        // line's quantity.
+        [Fact]
+        public void BillViewGivesTheQuantitiesOfThePrint()
+        {
+            ArbConnection con = PluginDb.Open();
+            string bill = Guid.NewGuid().ToString();
+            con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, Total, TotalFinal, TotalNet, QtyItems) values ('" + bill + "', 9, '" + PluginDb.Sales + "', 50, 50, 50, 5)");
+            con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, TotalFinal) values (1, '" + bill + "', 2, 10, 20)");
+            con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, TotalFinal) values (2, '" + bill + "', 3, 10, 30)");
+            Assert.True(con.executeFile(ArbFiles.PathDefReports + "Bill_Z.sql"));
+            Func<string, string> qty = sql => string.Join(" ", con.rawQuery(sql).getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["QtyItems"])));
+            Assert.Equal("2 3", qty("exec proBillPrint '" + bill + "'"));
+            Assert.Equal("2 3", qty("select QtyItems from vieBill where GUID = '" + bill + "' order by NumberItems"));
         }
 
         // S7 + S8: Tools > Recycle balances closes each account's balance at the closing date and opens it again the next

@@ -89,5 +89,28 @@ namespace Tests
             ArbGlobal.companyInfo = company;
             Assert.Equal(30, logo?.Width);
         }
+
+        // program.md G14 (issue 53 item 1): a data folder set in Options ends in '\' after each login (Global.setDefPath);
+        // the data folder built from it still ends in the system's one separator.
+        [Fact]
+        public void DataFolderSettingEndingInEitherSeparatorGivesOneSeparator()
+        {
+            string saved = ArbSetting.pathFolderApp;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h62-data-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            try
+            {
+                foreach (string end in new[] { "\\", "/" })
+                {
+                    ArbSetting.pathFolderApp = folder + end;
+                    Assert.Equal(folder + System.IO.Path.DirectorySeparatorChar, ArbFiles.DefPath);
+                }
+            }
+            finally
+            {
+                ArbSetting.pathFolderApp = saved;
+                System.IO.Directory.Delete(folder);
+            }
+        }
     }
 }

@@ -417,10 +417,10 @@ namespace ZenteRex
 			string filex = ArbFiles.PathDefReports + tableName + "_Z.sql";
 			if (File.Exists(filex))
 			{
-				// The script runs only when it differs from the last one run, recorded in
-				// ArbReg.lastDesignSQL, so reopening reports on the same table does not rerun
-				// it. The name is recorded only after executeFile returns, so a script that throws
-				// will be tried again next time.
+				// The script runs only when it differs from the last one run in the open database,
+				// recorded in ArbReg.lastDesignSQL under its key, so reopening reports on the same
+				// table does not rerun it. The name is recorded only after executeFile returns, so a
+				// script that throws will be tried again next time.
 				if (!ArbReg.lastDesignSQL.Equals(filex))
 				{
 					this.conSync().executeFile(filex);

@@ -45,10 +45,11 @@ namespace SolveRix
             set { registry.WriteStr("lastDesignFile", value); }
         }
 
+        // Kept under the open database's key: the designer's field script makes its view in that database.
         public static string lastDesignSQL
         {
-            get { return registry.ReadStr("lastDesignSQL", ""); }
-            set { registry.WriteStr("lastDesignSQL", value); }
+            get { return registryDB.ReadStr("lastDesignSQL", ""); }
+            set { registryDB.WriteStr("lastDesignSQL", value); }
         }
 
         public static string pathDataFingerprint

@@ -26,10 +26,8 @@ namespace SolveRix{
                     }
                     else
                     {
-                        if (path.Substring(path.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
-                        {
-                            path = path + Path.DirectorySeparatorChar;
-                        }
+                        // The setting may end in '\' (Global.setDefPath adds it) or '/': one system separator either way.
+                        path = path.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                         if (!Directory.Exists(path))
                         {
                             path = Application.StartupPath + Path.DirectorySeparatorChar;

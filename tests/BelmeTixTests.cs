@@ -310,18 +310,27 @@ namespace Tests
             Assert.Equal(28, cur.getDouble("Box"));
         }
 
-        // G1: a closed cash return at the till (1 x One = 10, "POS Return" pattern) counts against the day's 28 sold: 18.
-        [Fact]
-        public void SalesReportsCountATillReturnAgainstTheSales()
+        private static readonly string sources = "N'" + Const.posSalesDefGUID + "," + Const.posReturnDefGUID + "'";
+
+        /// <summary>The POS database with a closed cash return at the till (bill 5, 1 x One = 10, "POS Return" pattern).</summary>
+        private static PosDatabase WithTillReturn()
         {
             PosDatabase d = new PosDatabase();
-            string z = PosDatabase.Zero, z2 = z + ", " + z, back = "b1000000-0000-0000-0000-000000000005", user = "'e0000000-0000-0000-0000-000000000001'";
-            string sources = "N'" + Const.posSalesDefGUID + "," + Const.posReturnDefGUID + "'";
+            string z2 = PosDatabase.Zero + ", " + PosDatabase.Zero, back = "b1000000-0000-0000-0000-000000000005", user = "'e0000000-0000-0000-0000-000000000001'";
             Assert.True(d.con.execute("insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, TableGUID, HostGUID, Total, TotalMats, "
                 + "TotalFinal, TotalNet, QtyItems, UserGUID, UserCreateGUID) values ('" + back + "', 5, '2026-12-13 12:30:00', '2026-12-13 12:30:00', "
                 + "'cc000000-0000-0000-0000-000000000001', '" + Const.posReturnDefGUID + "', 2, 0, " + z2 + ", 10, 10, 10, 10, 1, " + user + ", " + user + ")"));
             Assert.True(d.con.execute("insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal) values (newid(), 1, '" + back
                 + "', 'a1000000-0000-0000-0000-000000000001', 1, 10, 10)"));
+            return d;
+        }
+
+        // G1: a closed cash return at the till (1 x One = 10, "POS Return" pattern) counts against the day's 28 sold: 18.
+        [Fact]
+        public void SalesReportsCountATillReturnAgainstTheSales()
+        {
+            PosDatabase d = WithTillReturn();
+            string z = PosDatabase.Zero, z2 = z + ", " + z;
             Assert.Equal(18, PosDatabase.total(d.report("EXECUTE proShiftPosReport " + Day + ", 0, 0, 0, " + z2 + ", " + z2 + ", " + z2 + ", -1, 0, 0, 0, " + sources
                 + ", '2026-12-13 08:00:00', '2026-12-13 10:30:59', '2026-12-13 10:31:00', '2026-12-13 16:00:59', '2026-12-13 16:01:00', '2026-12-13 23:59:59', "
                 + "'2026-12-13 00:00:00', '2026-12-13 07:59:59', N'Shift 1', N'Shift 2', N'Shift 3', N'Shift 4'"), "BoxAll"));
@@ -346,6 +355,26 @@ namespace Tests
             Assert.Equal(24, cur.getDouble("Cash"));
             Assert.Equal(-15, cur.getDouble("BondPOS"));
             Assert.Equal(9, cur.getDouble("TotalAmount"));
+        }
+
+        // Issue 52: the sales report (and the deleted bills one, the same call) counts the till return against the sales
+        // (-10 under Cash), returns its totals (18) and, with Show daily, one row for the day.
+        [Fact]
+        public void SalesReportCountsTheTillReturnWithTotalsAndDays()
+        {
+            PosDatabase d = WithTillReturn();
+            string z = PosDatabase.Zero;
+            string sql = "EXECUTE proSalesPosReport " + Day + " ,1 ,{0} ,1 ," + z + " ," + z + " ," + z + ", 0, 0, 0, " + z + ", " + z + ", 0, " + z + ", " + z
+                + ", N'Cash', N'Futures', N'Bank', N'Internal', N'External', N'Hospitality', N'Delivery', N'Open', N'Hold', N'Close', N'Delete', 0 ,0 ,0, " + z + ", "
+                + sources + " ,0, N'Credit Card', 0 ,0, -1, 0, 0, N'Medium', N'High', N'Low', N'Gift Card', N'Paypal'";
+            ArbDbCursor cur = d.report(string.Format(sql, 0));
+            var cash = new List<double>();
+            for (; !cur.isAfterLast(); cur.moveToNext())
+                cash.Add(cur.getDouble("Cash"));
+            Assert.Equal(new[] { 24.0, 4, -10 }, cash);
+            Assert.Equal(18, PosDatabase.total(cur, "CashAll"));
+            cur = d.report(string.Format(sql, 1));
+            Assert.Equal("1|18", cur.getCountRow() + "|" + cur.getDouble("TotalNet"));
         }
 
         // J16-26 merge and close the fund: the expected cash is the closed bill 24 less the paid voucher 15, not the deleted receipt.

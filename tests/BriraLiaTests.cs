@@ -186,6 +186,20 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
+        // Issue 52: a sales return (1 x Mat One sold at 8) dated after the last purchase is no purchase: the periodic chart's
+        // closing stock keeps Mat One at its purchase price, 7 x 5 + 15 x 3 = 80 (not 7 x 8 + 45 = 101), so the gross profit
+        // is 62 - 8 - 110 + 80 = 24.
+        [Fact]
+        public void FinalAccountsPriceTheClosingStockAtThePurchaseNotAReturn()
+        {
+            var con = ReportData();
+            postBill(con, ArbDBGlobal.newGuid(), "F1000000-0000-0000-0000-000000000004", DateTime.Now.AddDays(1), item(M1, 1, 8));
+            var stock = rows(con, "EXECUTE proFinalAccounts '2000-01-01', '2100-01-01', '" + ArbPluginConst.accTrading + "', '" + ArbPluginSetting.accEndPeriodInventory
+                + "', '" + ArbPluginSetting.accLastTimeGoods + "', '" + Zero + "', 0, 2, '" + Zero + "', '" + Currency + "', 0, 0, 0, 3, 0, 0, 1, 1, "
+                + "'Total', 'Net loss', 'Net profit', 'Gross loss', 'Gross profit', 'Grand Total'");
+            Assert.Equal("24", stock.Single(r => r["AccName"] == "Gross profit")["Debit"]);
+        }
+
         // J17-18 Statistical report, merged as the form sends it by default: the Total row comes after the lines.
         [Fact]
         public void J17_18_StatisticalReportPutsTheTotalLast()

@@ -125,6 +125,21 @@ namespace Tests
                 want.Sort(string.CompareOrdinal);
             Assert.True(want.SequenceEqual(rows), dump);
         }
+
+        // Issue 52: with the policy "Last purchase" a sales return (1 x Mat One sold at 8) after the purchase is no
+        // purchase: Mat One stays at 5 (7 x 5 = 35), not at the return's 8.
+        [Fact]
+        public void MaterialsInventoryTakesTheLastPurchaseNotAReturn()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "101", "Mat One");
+            Form report = ProgramDb.Menu("materials_inventory_report");
+            ProgramDb.Bill((ArbDbForm)report, con, ProgramDb.Purchases, ProgramDb.Item(m1, 10, 5));
+            ProgramDb.Bill((ArbDbForm)report, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8));
+            Assert.True(con.execute("update Bills set Date = " + ArbDBConvert.quotedDate(DateTime.Today.AddDays(-1))));
+            ProgramDb.Bill((ArbDbForm)report, con, "F1000000-0000-0000-0000-000000000004", ProgramDb.Item(m1, 1, 8));
+            Assert.Equal(new[] { "Mat One|7|5|35" }, ProgramDb.Rows(ProgramDb.Preview(report), "Name", "Qty", "Price", "Total"));
+        }
     }
     /// <summary>
     /// Materials jobs in the signed-in program (ProgramSession): the cards and reports are opened from their menu

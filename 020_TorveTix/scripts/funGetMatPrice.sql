@@ -34,20 +34,20 @@ BEGIN
   IF @Type = 9
     SET @Price = (SELECT TOP 1 bi.Price * b.CurrencyVal / CAST(CASE bi.Unity WHEN 1 THEN m.Unit2Fact WHEN 2 THEN m.Unit3Fact WHEN 3 THEN m.Unit4Fact WHEN 4 THEN m.Unit5Fact ELSE 1 END AS float)
       FROM BillItems bi INNER JOIN Bills b ON b.GUID = bi.ParentGUID INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID INNER JOIN Materials m ON m.GUID = bi.MaterialGUID
-      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
+      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND p.BillType <> 3 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
         AND (@IsCostByWarehouse = 0 OR @StoreGUID = '00000000-0000-0000-0000-000000000000' OR bi.StoreGUID = @StoreGUID)
         AND (@IsCostByCostCenter = 0 OR @CostGUID = '00000000-0000-0000-0000-000000000000' OR b.CostGUID = @CostGUID)
       ORDER BY b.Date DESC, b.Number DESC)
   ELSE IF @Type = 10
     SET @Price = (SELECT MAX(bi.Price * b.CurrencyVal / CAST(CASE bi.Unity WHEN 1 THEN m.Unit2Fact WHEN 2 THEN m.Unit3Fact WHEN 3 THEN m.Unit4Fact WHEN 4 THEN m.Unit5Fact ELSE 1 END AS float))
       FROM BillItems bi INNER JOIN Bills b ON b.GUID = bi.ParentGUID INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID INNER JOIN Materials m ON m.GUID = bi.MaterialGUID
-      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
+      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND p.BillType <> 3 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
         AND (@IsCostByWarehouse = 0 OR @StoreGUID = '00000000-0000-0000-0000-000000000000' OR bi.StoreGUID = @StoreGUID)
         AND (@IsCostByCostCenter = 0 OR @CostGUID = '00000000-0000-0000-0000-000000000000' OR b.CostGUID = @CostGUID))
   ELSE
     SET @Price = (SELECT CASE WHEN SUM(bi.Qty) = 0 THEN 0 ELSE SUM(bi.Qty * bi.Price * b.CurrencyVal / CAST(CASE bi.Unity WHEN 1 THEN m.Unit2Fact WHEN 2 THEN m.Unit3Fact WHEN 3 THEN m.Unit4Fact WHEN 4 THEN m.Unit5Fact ELSE 1 END AS float)) / SUM(bi.Qty) END
       FROM BillItems bi INNER JOIN Bills b ON b.GUID = bi.ParentGUID INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID INNER JOIN Materials m ON m.GUID = bi.MaterialGUID
-      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
+      WHERE bi.MaterialGUID = @MatGUID AND p.IsInput = 1 AND p.BillType <> 3 AND bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date >= @DateFrom AND b.Date <= @DateTo AND bi.Qty <> 0
         AND (@IsCostByWarehouse = 0 OR @StoreGUID = '00000000-0000-0000-0000-000000000000' OR bi.StoreGUID = @StoreGUID)
         AND (@IsCostByCostCenter = 0 OR @CostGUID = '00000000-0000-0000-0000-000000000000' OR b.CostGUID = @CostGUID))
   RETURN ISNULL(@Price, 0) * @Fact / CASE WHEN ISNULL(@CurrencyVal, 0) <= 0 THEN 1 ELSE @CurrencyVal END

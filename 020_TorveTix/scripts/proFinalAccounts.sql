@@ -85,7 +85,7 @@ BEGIN
     FROM (SELECT bi.MaterialGUID, SUM(CASE WHEN p.IsInput = 1 THEN bi.Qty + bi.BonusQty ELSE -(bi.Qty + bi.BonusQty) END) AS Qty,
         SUM(CASE WHEN p.IsInput = 1 AND p.BillType = 0 THEN bi.Qty * bi.Price ELSE 0.0 END) / NULLIF(SUM(CASE WHEN p.IsInput = 1 AND p.BillType = 0 THEN bi.Qty ELSE 0.0 END), 0) AS AvgPrice,
         (SELECT TOP 1 y.Price FROM BillItems y INNER JOIN Bills yb ON yb.GUID = y.ParentGUID INNER JOIN BillsPatterns yp ON yp.GUID = yb.BillsPatternsGUID
-          WHERE y.MaterialGUID = bi.MaterialGUID AND yp.IsInput = 1 AND y.IsRecycleBin = 0 AND yb.IsRecycleBin = 0 AND yb.Date <= @DateEnd ORDER BY yb.Date DESC) AS LastPrice
+          WHERE y.MaterialGUID = bi.MaterialGUID AND yp.IsInput = 1 AND yp.BillType <> 3 AND y.IsRecycleBin = 0 AND yb.IsRecycleBin = 0 AND yb.Date <= @DateEnd ORDER BY yb.Date DESC) AS LastPrice
       FROM BillItems bi INNER JOIN Bills b ON b.GUID = bi.ParentGUID INNER JOIN BillsPatterns p ON p.GUID = b.BillsPatternsGUID
       WHERE bi.IsRecycleBin = 0 AND b.IsRecycleBin = 0 AND b.Date <= @DateEnd AND (@StoreGUID = @ZeroGUID OR bi.StoreGUID = @StoreGUID)
       GROUP BY bi.MaterialGUID) x

@@ -2,7 +2,9 @@
 -- table, host, state, type, payment (0 all, else the value plus one), user, editor, first editor, number or GUID and
 -- the POS patterns listed in @Sources; merged bills only with @IsShowIntegrated, deleted bills when @IsNotRecycleBin is
 -- 0. The net is split by payment into cash, futures, bank, credit card, gift card and PayPal; the lines give the
--- quantity, weight, item discount, extra and VAT; state, type and payment carry the captions passed in.
+-- quantity, weight, item discount, extra and VAT; state, type and payment carry the captions passed in. One row a day
+-- with @IsDaily. A return (pattern of TypeMerge 1) counts against them, its amounts and quantities negative. Results:
+-- the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proSalesPosReport')) drop procedure proSalesPosReport
 GO
 CREATE PROCEDURE proSalesPosReport
@@ -69,6 +71,7 @@ BEGIN
     CASE p.TypeBill WHEN 0 THEN @Type0Name WHEN 1 THEN @Type1Name WHEN 2 THEN @Type2Name WHEN 3 THEN @Type3Name ELSE '' END AS TypeBill,
     ISNULL(pp.Name, '') AS TypePos, CASE WHEN b.GUID IS NULL THEN '' ELSE ISNULL(bp.Name, '') + ': ' + CAST(b.Number AS nvarchar(20)) END AS TypeExportName, 0 AS Persons, '' AS Confidentiality, p.CloseType,
     ISNULL(u.Name, '') AS UserName, ISNULL(e.Name, '') AS EditorName, ISNULL(uc.Name, '') AS UserCreateName, p.TaxID, 0 AS PosLocation, 0 AS Color
+  INTO #Rows
   FROM Pos p
     LEFT JOIN Customers c ON c.GUID = p.CustomerGUID
     LEFT JOIN Tables t ON t.GUID = p.TableGUID
@@ -96,6 +99,30 @@ BEGIN
     AND (@Number = 0 OR p.Number = @Number)
     AND (@GUID = @ZeroGUID OR p.GUID = @GUID)
     AND (ISNULL(@Sources, '') = '' OR CHARINDEX(UPPER(CAST(p.PosPatternsGUID AS nvarchar(50))), UPPER(@Sources)) > 0)
-  ORDER BY p.DateTime, p.Number
+  UPDATE #Rows SET TotalMats = -TotalMats, ItemsDisc = -ItemsDisc, ItemsExtra = -ItemsExtra, VAT = -VAT, Total = -Total, Disc = -Disc, Extra = -Extra, Tax = -Tax,
+    TotalFinal = -TotalFinal, PayCash = -PayCash, PayBank = -PayBank, PayPoints = -PayPoints, TotalNet = -TotalNet, Cash = -Cash, Futures = -Futures, Bank = -Bank,
+    CreditCard = -CreditCard, GiftCard = -GiftCard, Paypal = -Paypal, Paid = -Paid, TotalAmounts = -TotalAmounts, Qty = -Qty, Weigh = -Weigh, BillQty = -BillQty
+    WHERE PosGUID IN (SELECT GUID FROM Pos WHERE PosPatternsGUID IN (SELECT GUID FROM PosPatterns WHERE TypeMerge = 1))
+  IF @IsDaily = 1
+  BEGIN
+    SELECT @ZeroGUID AS PosGUID, @ZeroGUID AS RecycleBinGUID, @ZeroGUID AS BillGUID, @ZeroGUID AS CustomerGUID, 0 AS Number, '' AS NumberDay, '' AS NumRegester,
+      MIN(Date) AS Date, MIN(DateTime) AS DateTime, '' AS CustomerName, '' AS TableName, '' AS HostName, SUM(TotalMats) AS TotalMats, SUM(ItemsDisc) AS ItemsDisc,
+      SUM(ItemsExtra) AS ItemsExtra, SUM(VAT) AS VAT, SUM(Total) AS Total, SUM(Disc) AS Disc, SUM(Extra) AS Extra, SUM(Tax) AS Tax, SUM(TotalFinal) AS TotalFinal,
+      SUM(PayCash) AS PayCash, SUM(PayBank) AS PayBank, SUM(PayPoints) AS PayPoints, SUM(TotalNet) AS TotalNet, SUM(Cash) AS Cash, SUM(Futures) AS Futures,
+      SUM(Bank) AS Bank, SUM(CreditCard) AS CreditCard, SUM(GiftCard) AS GiftCard, SUM(Paypal) AS Paypal, SUM(Paid) AS Paid, SUM(TotalAmounts) AS TotalAmounts,
+      SUM(Qty) AS Qty, SUM(Weigh) AS Weigh, SUM(BillQty) AS BillQty, '' AS Notes, '' AS StateBill, '' AS PayType, '' AS TypeBill, '' AS TypePos, '' AS TypeExportName,
+      0 AS Persons, '' AS Confidentiality, '' AS CloseType, '' AS UserName, '' AS EditorName, '' AS UserCreateName, 0 AS TaxID, 0 AS PosLocation, 0 AS Color
+    INTO #Daily FROM #Rows GROUP BY CAST(Date AS date)
+    SELECT * FROM #Daily ORDER BY Date
+    DROP TABLE #Daily
+  END
+  ELSE
+    SELECT * FROM #Rows ORDER BY DateTime, Number
+  SELECT SUM(TotalMats) AS TotalMatsAll, SUM(ItemsDisc) AS ItemsDiscAll, SUM(ItemsExtra) AS ItemsExtraAll, SUM(VAT) AS VatAll, SUM(Total) AS TotalAll,
+    SUM(Disc) AS DiscAll, SUM(Extra) AS ExtraAll, SUM(Tax) AS TaxAll, SUM(TotalFinal) AS TotalFinalAll, SUM(PayCash) AS PayCashAll, SUM(PayBank) AS PayBankAll,
+    SUM(PayPoints) AS PayPointsAll, SUM(TotalNet) AS TotalNetAll, SUM(Cash) AS CashAll, SUM(Futures) AS FuturesAll, SUM(Bank) AS BankAll,
+    SUM(CreditCard) AS CreditCardAll, SUM(GiftCard) AS GiftCardAll, SUM(Paypal) AS PaypalAll, SUM(TotalAmounts) AS TotalAmountsAll, SUM(Qty) AS QtyAll,
+    SUM(Weigh) AS WeighAll, SUM(Persons) AS PersonsAll FROM #Rows
+  DROP TABLE #Rows
 END
 GO

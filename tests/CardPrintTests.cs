@@ -4,6 +4,7 @@ using DorleVel;
 using QuasaLin;
 using SolveRix;
 using Xunit;
+using ZenteRex;
 
 namespace Tests
 {
@@ -48,6 +49,63 @@ namespace Tests
                 con.execute("delete from Customers where GUID = '" + customer + "'");
                 con.execute("delete from Accounts where GUID = '" + account + "'");
             }
+        }
+        // Issue 54, record prints: a subscription bond (SubscriptionBondList) and an account's balance reconciliation
+        // (BalanceReconciliation) print through their layouts to a PDF; the layouts' text export reads back the figures.
+        [Fact]
+        public void SubscriptionBondAndBalanceReconciliationPrintTheirFiguresToPdf()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string cust = ArbDBGlobal.newGuid(), sub = ArbDBGlobal.newGuid(), bond = ArbDBGlobal.newGuid(), acc = ArbDBGlobal.newGuid(), entry = ArbDBGlobal.newGuid();
+            con.execute("insert into Customers (GUID, Number, Code, Name, Mobile) values ('" + cust + "', 902, 'SB1', N'Sub Member', N'0554444444')");
+            con.execute("insert into Subscriptions (GUID, Code, Name) values ('" + sub + "', 'GYM', N'Gym Month')");
+            con.execute("insert into SubscriptionBonds (GUID, Number, CustomerGUID, Date, Total, TotalNet) values ('" + bond + "', 7, '" + cust + "', '2026-03-01', 75, 70)");
+            con.execute("insert into SubscriptionBondItems (ParentGUID, Number, SubscriptionGUID, Qty, Price, Disc, TotalFinal) values ('" + bond + "', 1, '" + sub + "', 3, 25, 5, 70)");
+            con.execute("insert into Accounts (GUID, Number, Code, Name) values ('" + acc + "', 902, '123902', N'Recon Print')");
+            con.execute("insert into EntryBonds (GUID) values ('" + entry + "')");
+            con.execute("insert into EntryBondsItems (ParentGUID, AccountGUID, Debit) values ('" + entry + "', '" + acc + "', 45)");
+            string recon = ArbDBGlobal.newGuid();
+            con.execute("insert into BalanceReconciliation (GUID, Number, AccountGUID, Date, Debit, Notes) values ('" + recon + "', 1, '" + acc + "', '2026-03-02', 45, N'Checked')");
+            try
+            {
+                string bondText = Printed(con, bond, "SubscriptionBondList", "exec proSubscriptionPrint '" + bond + "', 0",
+                    act => ArbPluginPrinter.printSubscriptionBond(act, con, bond, false, new ArbDBClass.PrintOption { isSavePDF = true, isThread = false }));
+                Assert.Contains("Sub Member", bondText);
+                Assert.Contains("Gym Month", bondText);
+                Assert.Contains("75", bondText);
+                Assert.Contains("70", bondText);
+                string reconText = Printed(con, recon, "BalanceReconciliation", "exec proBalanceReconciliationPrint '" + acc + "', 0, 1, N'Debit', N'Credit'",
+                    act => ArbPluginPrinter.printBalanceReconciliation(act, con, acc, "00000000-0000-0000-0000-000000000000", new ArbDBClass.PrintOption { isSavePDF = true, isThread = false }));
+                Assert.Contains("Recon Print", reconText);
+                Assert.Contains("45", reconText);
+                Assert.Contains("Checked", reconText);
+            }
+            finally
+            {
+                foreach (string t in new[] { "SubscriptionBondItems where ParentGUID", "SubscriptionBonds where GUID" }) con.execute("delete from " + t + " = '" + bond + "'");
+                con.execute("delete from EntryBondsItems where ParentGUID = '" + entry + "'");
+                con.execute("delete from EntryBonds where GUID = '" + entry + "'");
+                con.execute("delete from BalanceReconciliation where GUID = '" + recon + "'");
+                con.execute("delete from Accounts where GUID = '" + acc + "'");
+                con.execute("delete from Subscriptions where GUID = '" + sub + "'");
+                con.execute("delete from Customers where GUID = '" + cust + "'");
+            }
+        }
+
+        /// <summary>Runs a print and asserts it wrote the PDF named by the record's GUID; returns the text the layout draws.</summary>
+        private static string Printed(ArbConnection con, string guid, string layout, string sql, System.Action<ArbFormGeneral> print)
+        {
+            string pdf = ArbFiles.PathFiles + guid.ToUpper() + ".pdf", csv = Path.GetTempFileName();
+            File.Delete(pdf);
+            print(ProgramSession.Main);
+            Assert.True(File.Exists(pdf) && new FileInfo(pdf).Length > 1000, layout + ": no PDF");
+            File.Delete(pdf);
+            string file = QuasaLin.MiderexDBPrinter.getFileReport(layout, "", false, false, ArbDBClass.TPrintTemplates.None);
+            new SmartPrint(ProgramSession.Main, con.rawQuery(sql), "", file).ExportCSV(ProgramSession.Main, csv);
+            string text = File.ReadAllText(csv);
+            File.Delete(csv);
+            return text;
         }
     }
 }

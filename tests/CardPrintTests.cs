@@ -93,6 +93,43 @@ namespace Tests
             }
         }
 
+        // Issue 54: Export PDF on the visits list (and the reconciliation, salary statement, subscription voucher and
+        // warehouse list, whose handlers build their options alike) hands isExportPDF on: a PDF, not a print.
+        [Fact]
+        public void VisitsListExportPdfWritesAPdf()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string cust = ArbDBGlobal.newGuid(), admin = "E0000000-0000-0000-0000-000000000001";
+            con.execute("insert into Customers (GUID, Number, Code, Name) values ('" + cust + "', 903, 'VL1', N'Visit Shop')");
+            // The representative is a user marked as distributor (users card).
+            con.execute("update Users set IsDistribution = 1 where GUID = '" + admin + "'");
+            con.execute("insert into VisitsList (Number, Date, CustomerGUID, UserGUID) values (1, " + ArbDBConvert.quotedDate(System.DateTime.Today) + ", '" + cust + "', '" + admin + "')");
+            string[] before = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf"), written = new string[0];
+            bool auto = ArbDBSetting.isAutoSaveExportPDF;
+            try
+            {
+                using (System.Windows.Forms.Form form = ProgramSession.Open("visited_list", "frmVisitedList"))
+                {
+                    ProgramSession.Set(ProgramSession.Field(form, "editEditor"), "GuidValue", admin);
+                    ((System.Windows.Forms.DateTimePicker)ProgramSession.Field(form, "pickerDate")).Value = System.DateTime.Today;
+                    ArbDBSetting.isAutoSaveExportPDF = true;
+                    ProgramSession.Messages.Clear();
+                    ProgramSession.Invoke(ProgramSession.Field(form, "butPrint"), "menuExportPdf_Click", null, System.EventArgs.Empty);
+                    // The print runs on its own thread: the export's file, then its copy under the layout's name.
+                    ProgramSession.Pump(() => (written = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray()).Length > 1);
+                }
+                Assert.True(written.Any(f => File.ReadAllText(f).StartsWith("%PDF")), string.Join(" / ", ProgramSession.Messages));
+            }
+            finally
+            {
+                ArbDBSetting.isAutoSaveExportPDF = auto;
+                foreach (string f in written) File.Delete(f);
+                con.execute("delete from VisitsList where CustomerGUID = '" + cust + "'");
+                con.execute("delete from Customers where GUID = '" + cust + "'");
+            }
+        }
+
         /// <summary>Runs a print and asserts it wrote the PDF named by the record's GUID; returns the text the layout draws.</summary>
         private static string Printed(ArbConnection con, string guid, string layout, string sql, System.Action<ArbFormGeneral> print)
         {

@@ -338,6 +338,7 @@ namespace EvviLix
                 DBClass.PrintOption printOp2 = new DBClass.PrintOption();
                 printOp2.printerName = res.printerName;
                 printOp2.isPreview = printState.isPreview;
+                printOp2.isExportPDF = printState.isExportPDF;
                 printOp2.isLatin = printState.isLatin;
                 printOp2.isSendEmail = printState.isSendEmail;
                 printOp2.isMes = true;

@@ -153,6 +153,7 @@ namespace ElreVik
                 PrintOption option = new PrintOption();
                 option.printerName = printerItem.printerName;
                 option.isPreview = printState.isPreview;
+                option.isExportPDF = printState.isExportPDF;
                 option.isLatin = printState.isLatin;
                 option.isSendEmail = printState.isSendEmail;
                 option.isMes = true;

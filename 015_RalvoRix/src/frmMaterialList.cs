@@ -410,6 +410,7 @@ namespace RalvoRix
                     state.printerName = printRow.printerName;
                     state.fileName = "ListMaterials";
                     state.isPreview = printState.isPreview;
+                    state.isExportPDF = printState.isExportPDF;
                     state.isLatin = printState.isLatin;
                     state.isSendEmail = printState.isSendEmail;
                     state.isMes = true;

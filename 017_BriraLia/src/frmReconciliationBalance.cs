@@ -242,6 +242,7 @@ namespace BriraLia
 				opt.printerGUID = prn.printerGUID;
 				opt.printerName = prn.printerName;
 				opt.isPreview = printState.isPreview;
+				opt.isExportPDF = printState.isExportPDF;
 				opt.isLatin = printState.isLatin;
 				opt.isSendEmail = printState.isSendEmail;
 				opt.isMes = true;

@@ -849,6 +849,7 @@ namespace FensaNo {
                     printOption.printerGUID = printerResult.printerGUID;
                     printOption.printerName = printerResult.printerName;
                     printOption.isPreview = printState.isPreview;
+                    printOption.isExportPDF = printState.isExportPDF;
                     printOption.isLatin = printState.isLatin;
                     printOption.isSendEmail = printState.isSendEmail;
                     printOption.isMes = true;
@@ -870,6 +871,7 @@ namespace FensaNo {
                         printOption.printerGUID = printerResult.printerGUID;
                         printOption.printerName = printerResult.printerName;
                         printOption.isPreview = printState.isPreview;
+                        printOption.isExportPDF = printState.isExportPDF;
                         printOption.isLatin = printState.isLatin;
                         printOption.isSendEmail = printState.isSendEmail;
                         printOption.isMes = true;

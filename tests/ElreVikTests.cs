@@ -1,9 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ElreVik;
+using SolveRix;
 using Xunit;
 
 namespace Tests
@@ -261,6 +264,37 @@ namespace Tests
                 DataGridView rows = ProgramSession.Preview(report);
                 string all = string.Join("\n", rows.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))));
                 Assert.Contains(all.Split('\n'), l => l.Contains(s[2].Substring(2)) && l.Contains("Emp0") && l.Contains("3000"));
+            }
+        }
+
+        // 013-16 (issue 54): the salary report's preview exports a PDF through its layout, reports\SalaryHrReport.rpg.
+        // The PDF's page is a picture of the preview's rows, so another basic salary on the screen gives another picture.
+        [Fact]
+        public void SalaryReportPreviewExportsAPdfOfItsRows()
+        {
+            string[] s = staff();
+            string first = salaryReportPdfPage();
+            Assert.NotEmpty(first);
+            ProgramSession.Con.execute("update Employees set BasicSalary = 3500 where GUID = '" + s[0] + "'");
+            Assert.NotEqual(first, salaryReportPdfPage());
+        }
+
+        private static string salaryReportPdfPage()
+        {
+            using (Form report = ProgramSession.Open("salary_report", "frmSalaryCalculationReport"))
+            {
+                range(report, DateTime.Today.AddDays(-5), DateTime.Today);
+                ProgramSession.Preview(report);
+                string[] before = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf");
+                QuasaLin.ArbDBSetting.isAutoSaveExportPDF = true;
+                try { ProgramSession.Click(ProgramSession.LastPreview, "buttonExportPDF"); }
+                finally { QuasaLin.ArbDBSetting.isAutoSaveExportPDF = false; ProgramSession.LastPreview.Close(); }
+                string[] written = Directory.GetFiles(ArbFiles.PathFiles, "print_*.pdf").Except(before).ToArray();
+                Assert.NotEmpty(written);
+                string pdf = File.ReadAllText(written[0], System.Text.Encoding.GetEncoding(28591));
+                foreach (string f in written) File.Delete(f);
+                // The page's picture is the PDF's one image stream.
+                return Regex.Match(pdf, @"/Subtype\s*/Image.*?stream\r?\n(.*?)endstream", RegexOptions.Singleline).Groups[1].Value;
             }
         }
 

@@ -93,6 +93,36 @@ namespace Tests
             }
         }
 
+        // Issue 57: the reconciliation print shows the screen's rows: each saved row's own balance (debit - credit), and
+        // debit, credit and balance in the chosen currency (here rate 2), not a running sum of the saved balances.
+        [Fact]
+        public void BalanceReconciliationPrintShowsEachRowsBalanceInTheCurrency()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string acc = ArbDBGlobal.newGuid(), cur = ArbDBGlobal.newGuid(), first = ArbDBGlobal.newGuid();
+            con.execute("insert into Accounts (GUID, Number, Code, Name) values ('" + acc + "', 904, '123904', N'Recon Rate')");
+            con.execute("insert into Currency (GUID, Number, Code, Name, CurrencyVal) values ('" + cur + "', 904, 'TWO', N'Two', 2)");
+            con.execute("insert into BalanceReconciliation (GUID, AccountGUID, Date, Debit) values ('" + first + "', '" + acc + "', '2026-12-13', 50)");
+            con.execute("insert into BalanceReconciliation (AccountGUID, Date, Debit) values ('" + acc + "', '2026-12-14', 237.5)");
+            try
+            {
+                string text = Printed(con, first, "BalanceReconciliation", "exec proBalanceReconciliationPrint '" + acc + "', 0, 1, N'Debit', N'Credit', '" + cur + "'",
+                    act => ArbPluginPrinter.printBalanceReconciliation(act, con, acc, cur, new ArbDBClass.PrintOption { isSavePDF = true, isThread = false }));
+                string[] rows = text.Split('\n').Where(l => l.Contains("/12/2026;")).ToArray();
+                Assert.Equal(2, rows.Length);
+                Assert.Equal(2, rows[0].Split(';').Count(f => f == "25"));
+                Assert.Equal(2, rows[1].Split(';').Count(f => f == "118.75"));
+                Assert.DoesNotContain("Number", text);
+            }
+            finally
+            {
+                con.execute("delete from BalanceReconciliation where AccountGUID = '" + acc + "'");
+                con.execute("delete from Currency where GUID = '" + cur + "'");
+                con.execute("delete from Accounts where GUID = '" + acc + "'");
+            }
+        }
+
         // Issue 54: Export PDF on the visits list (and the reconciliation, salary statement, subscription voucher and
         // warehouse list, whose handlers build their options alike) hands isExportPDF on: a PDF, not a print.
         [Fact]

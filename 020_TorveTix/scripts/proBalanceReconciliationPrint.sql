@@ -1,8 +1,8 @@
 -- Balance reconciliation for printing (ArbPluginPrinter.printBalanceReconciliation, layout BalanceReconciliation): for
 -- one account (with its sub-accounts when @IsChildAccounts), its balance from the entry lines in the chosen currency,
 -- as Amount (rendered in words) with the caption @DebitName or @CreditName (BalanceType), and one row a reconciliation
--- record of the account (date, debit, credit, running balance, notes, user); one row with the balance alone when
--- there are none.
+-- record of the account as the screen shows it (date, debit, credit, its own balance debit - credit, all in the chosen
+-- currency, notes, user); one row with the balance alone when there are none.
 if exists (select * from sysobjects where id = object_id('proBalanceReconciliationPrint')) drop procedure proBalanceReconciliationPrint
 GO
 CREATE PROCEDURE proBalanceReconciliationPrint
@@ -26,8 +26,8 @@ BEGIN
     CASE WHEN @IsLatin = 1 AND a.LatinName <> '' THEN a.LatinName ELSE a.Name END AS AccountName,
     ISNULL(cu.Code, '') AS CurrencyCode, ISNULL(CASE WHEN @IsLatin = 1 AND cu.LatinName <> '' THEN cu.LatinName ELSE cu.Name END, '') AS CurrencyName,
     @Balance AS Balance, ABS(@Balance) AS Amount, CASE WHEN @Balance < 0 THEN @CreditName ELSE @DebitName END AS BalanceType,
-    r.GUID, r.Number, r.Date, ISNULL(r.Debit, 0.0) AS Debit, ISNULL(r.Credit, 0.0) AS Credit,
-    ISNULL(SUM(r.Debit - r.Credit) OVER (ORDER BY r.Date, r.Number ROWS UNBOUNDED PRECEDING), 0.0) AS BalanceItems,
+    r.GUID, r.Number, r.Date, ISNULL(r.Debit, 0.0) / @Rate AS Debit, ISNULL(r.Credit, 0.0) / @Rate AS Credit,
+    ISNULL(r.Debit - r.Credit, 0.0) / @Rate AS BalanceItems,
     ISNULL(r.Notes, '') AS Notes,
     ISNULL(CASE WHEN @IsLatin = 1 AND u.LatinName <> '' THEN u.LatinName ELSE u.Name END, '') AS UserName
   FROM Accounts a

@@ -241,6 +241,31 @@ namespace Tests
             Assert.Equal(new[] { 51m, 51m, 9m, 51m }, new[] { "TaxExclusiveAmount", "TaxInclusiveAmount", "AllowanceTotalAmount", "PayableAmount" }.Select(n => Amount(t, "cbc:" + n)));
         }
 
+        // libraries.md G19 (issue 57 item 2): the sales bill's layout prints a bill of 2 x 15 less 3 and 1 x 30, VAT 15 % on
+        // its lines and a bill discount 6 as its screen shows it: each line's discount and VAT, and the bill's VAT 8.55.
+        [Fact]
+        public void PrintedBillShowsTheLinesDiscountAndVat()
+        {
+            ProgramSession.Start();
+            string bill = Guid.NewGuid().ToString(), csv = Path.GetTempFileName();
+            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, TotalMats, Total, Disc, TotalFinal, TotalNet) values ('"
+                + bill + "', 10, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 60, 65.55, 6, 59.55, 59.55)"));
+            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, Disc, VAT, VATCelsius, TotalFinal) values (1, '"
+                + bill + "', 2, 15, 3, 4.05, 15, 31.05), (2, '" + bill + "', 1, 30, 0, 4.5, 15, 34.5)"));
+            foreach (string layout in new[] { "Bill", "Bill_return" })
+            {
+                string file = QuasaLin.MiderexDBPrinter.getFileReport(layout, "", false, false, QuasaLin.ArbDBClass.TPrintTemplates.None);
+                new SmartPrint(ProgramSession.Main, ProgramSession.Con.rawQuery("exec proBillPrint '" + bill + "'"), "", file).ExportCSV(ProgramSession.Main, csv);
+                string[] rows = File.ReadAllLines(csv);
+                // Right to left: a line's total (after its discount and VAT), VAT, discount, price, unit, quantity; the two make the Total.
+                Assert.Contains("31.05;4.05;3;15;;2;;", rows);
+                Assert.Contains("34.5;4.5;0;30;;1;;", rows);
+                Assert.Contains("65.55;Total;Notes;", rows);
+                Assert.Contains("8.55;VAT;", rows);
+            }
+            File.Delete(csv);
+        }
+
         // QR and barcodes (libraries.md): a bill number is printed padded to nine digits as a QR code and as a Code 128
         // barcode that read back to it; an empty text prints nothing.
         [Fact]

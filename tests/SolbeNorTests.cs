@@ -305,6 +305,21 @@ namespace Tests
                 report("manufacture_bills_deviation", "frmManufactureBillsDeviation", name, "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
 
+        // 014-6 (hr.md N6): the bills deviation's totals row sums its operations' standard, actual cost and difference.
+        [Fact]
+        public void BillsDeviationTotalsItsOperations()
+        {
+            cakeRun(Guid.NewGuid().ToString("N").Substring(0, 6));
+            cakeRun(Guid.NewGuid().ToString("N").Substring(0, 6));
+            using (Form form = ProgramSession.Open("manufacture_bills_deviation", "frmManufactureBillsDeviation"))
+            {
+                DataGridView rows = ProgramSession.Preview(form);
+                var total = (DataGridView)ProgramSession.Field(ProgramSession.LastPreview, "gridTotal");
+                foreach (string c in new[] { "QtyStandard", "QtyActual", "QtyDifference" })
+                    Assert.Equal(ProgramSession.Column(rows, c).Sum(v => double.Parse(v)), double.Parse(ProgramSession.Column(total, c + "All").Single()));
+            }
+        }
+
         // 014-7 (hr.md): Materials deviation compares each raw material's standard quantity with the bill's.
         [Fact]
         public void MaterialsDeviationComparesStandardAndActualQuantity()

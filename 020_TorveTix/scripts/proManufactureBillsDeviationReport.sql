@@ -2,6 +2,7 @@
 -- the chosen form, and charged to the chosen cost center with its sub-centers), comparing the standard cost (the form's
 -- total cost times the count of forms) with the actual cost (the total of the operation's raw-materials bill),
 -- in the chosen currency. Deviation = actual - standard; UnitCost is the actual cost of one form.
+-- Results: the rows, their totals.
 if exists (select * from sysobjects where id = object_id('proManufactureBillsDeviationReport')) drop procedure proManufactureBillsDeviationReport
 GO
 CREATE PROCEDURE proManufactureBillsDeviationReport
@@ -29,7 +30,10 @@ BEGIN
   SELECT Number, Date, CountForms, FormName, QtyStandard, QtyActual, QtyActual - QtyStandard AS QtyDifference,
     CASE WHEN CountForms = 0 THEN QtyActual ELSE QtyActual / CountForms END AS UnitCost, QtyActual AS TotalCost, QtyActual - QtyStandard AS Deviation,
     ManufactFormsGUID AS ManufactFormGUID, GUID AS ManufactOperationGUID
+  INTO #Result
   FROM op
-  ORDER BY Date, Number
+  SELECT * FROM #Result ORDER BY Date, Number
+  SELECT SUM(QtyStandard) AS QtyStandardAll, SUM(QtyActual) AS QtyActualAll, SUM(QtyDifference) AS QtyDifferenceAll FROM #Result
+  DROP TABLE #Result
 END
 GO

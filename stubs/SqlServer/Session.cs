@@ -373,6 +373,24 @@ public partial class Session : IDisposable
             + "; drop table " + Tx.Q(table) + "; alter table " + tmp + " rename to " + Tx.Q(table));
     }
 
+    /// <summary>Gives TypeOf the T-SQL types of the columns of a statement's CTEs, named by the CTE's column list or the select
+    /// list (a UNION, recursive or not, takes its first query's), as SQL Server types them.</summary>
+    Tx Ctes(Tx tx, SelectStatement s, Frame f)
+    {
+        tx.Ctes.Clear();
+        foreach (var cte in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? Enumerable.Empty<CommonTableExpression>())
+        {
+            var q = cte.QueryExpression;
+            while (q is BinaryQueryExpression or QueryParenthesisExpression) q = q is BinaryQueryExpression bq ? bq.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
+            if (q is not QuerySpecification qs) continue;
+            for (int i = 0; i < qs.SelectElements.Count; i++)
+                if (qs.SelectElements[i] is SelectScalarExpression e && tx.TypeOf(e.Expression, f.Types) is string t && (cte.Columns.Count == 0 ? e.ColumnName?.Value ??
+                    (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value : cte.Columns.Count == qs.SelectElements.Count ? cte.Columns[i].Value : null) is string n)
+                    tx.Ctes[n] = t;
+        }
+        return tx;
+    }
+
     IList<string> Types(Tx tx, QueryExpression q, Frame f)
     {
         while (q is BinaryQueryExpression or QueryParenthesisExpression) q = q is BinaryQueryExpression bq ? bq.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
@@ -407,9 +425,9 @@ public partial class Session : IDisposable
                 var into = s.Into.BaseIdentifier.Value;
                 Query((into.StartsWith("#") ? "create temp table " : "create table ") + Tx.Q(into) + " as " + tx.E(s), tx, f, null, false);
                 int made = Convert.ToInt32(Run("select changes()"));
-                Retype(into, Types(tx, s.QueryExpression, f));
+                Retype(into, Types(Ctes(tx, s, f), s.QueryExpression, f));
                 Done(made, true); colTypes = null; break;
-            case SelectStatement s: Query(tx.E(s), tx, f, Types(tx, s.QueryExpression, f)); break;
+            case SelectStatement s: Query(tx.E(s), tx, f, Types(Ctes(tx, s, f), s.QueryExpression, f)); break;
             case CreateTableStatement c: CreateTable(c.SchemaObjectName.BaseIdentifier.Value, c.Definition, tx, c.SchemaObjectName.BaseIdentifier.Value.StartsWith("#")); break;
             case DeclareTableVariableStatement dt: DeclareTable(dt.Body, tx, f); break;
             case AlterTableAddTableElementStatement a:

@@ -14,6 +14,7 @@ public class Tx : TSqlFragmentVisitor
     readonly Session ses;
     public HashSet<string> Vars = new();
     public Dictionary<string, string> Subst;
+    public Dictionary<string, string> Ctes = new(StringComparer.OrdinalIgnoreCase);
     public string Prefix = "";
 
     public Tx(TSqlFragment root, Session s) { ses = s; toks = root.ScriptTokenStream; root.Accept(this); }
@@ -215,7 +216,7 @@ public class Tx : TSqlFragmentVisitor
     {
         switch (e)
         {
-            case ColumnReferenceExpression c: return c.MultiPartIdentifier == null ? null : ses.ColumnType(c.MultiPartIdentifier.Identifiers.Last().Value);
+            case ColumnReferenceExpression c: return c.MultiPartIdentifier?.Identifiers.Last().Value is not string n ? null : Ctes.TryGetValue(n, out var ct) ? ct : ses.ColumnType(n);
             case ConvertCall c: return TypeName(c.DataType);
             case CastCall c: return TypeName(c.DataType);
             case TryConvertCall c: return TypeName(c.DataType);

@@ -341,6 +341,22 @@ namespace Tests
                 .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
         }
 
+        // J17-01 Account statement (issue 60 item 4): a receipt of 10 from the customer; the screen's Date reads the day as
+        // the other reports show it (14/12/2026), not the datetime the procedure returns.
+        [Fact]
+        public void J17_01_AccountStatementShowsTheDayAsTheOtherReports()
+        {
+            ProgramSession.Start();
+            string[] cust = customer("Statement " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            receipt(new ArbPluginClass.BondItems { accGUID = cust[1], credit = 10 });
+            using (Form report = ProgramSession.Open("account_statement", "frmCustomerAccountStatement"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editAccounts"), "GuidValue", cust[1]);
+                Assert.Equal(new[] { DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|10" },
+                    grid(ProgramSession.Preview(report), "Date", "Credit"));
+            }
+        }
+
         // J17-13 Points report: a sale of 3 of a material whose points card gives 2 a unit, its points added as the
         // bill form adds them on saving (proAddPoints); the report for the customer shows the 6 points.
         [Fact]

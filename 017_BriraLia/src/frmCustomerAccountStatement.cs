@@ -76,7 +76,7 @@ namespace BriraLia
 
             listView.startColBody();
             listView.addColumnColor();
-            listView.addColumnStr(2.5, "Date", "Date");
+            listView.addColumnDate(2.5, "Date", "Date");
             listView.addColumnTime(1, "DateTime", "Time").isView = false;
             listView.addColumnGuid("Number");
             listView.addColumnGuid("BillsPatternsGUID");

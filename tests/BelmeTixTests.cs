@@ -537,6 +537,34 @@ namespace Tests
             Assert.Equal(24, cur.getDouble("TotalFinal"));
         }
 
+        // J16-01 receipt of a till bill with VAT on its lines (issue 60.1): each receipt layout prints a line's discount, extra
+        // and VAT and its total after them, so the lines make the Total; the VAT row is the lines' VAT (inside the Total) and
+        // the bill's own tax has its own row: Total - Discount + Tax = Net.
+        [Fact]
+        public void PosReceiptShowsTheLinesDiscountExtraAndVat()
+        {
+            ProgramSession.Start();
+            string bill = Guid.NewGuid().ToString(), csv = Path.GetTempFileName();
+            Assert.True(ProgramSession.Con.execute("insert into Pos (GUID, Number, PosPatternsGUID, TotalMats, Total, Disc, Tax, TotalFinal, TotalNet) values ('"
+                + bill + "', 90, '8dc9ce8c-1236-5cd9-b2dd-89fd4d713cf2', 40, 44.85, 3, 2, 43.85, 43.85)"));
+            Assert.True(ProgramSession.Con.execute("insert into PosItems (GUID, Number, ParentGUID, Qty, Price, Disc, Extra, VAT, VATCelsius, TotalFinal) values (newid(), 1, '"
+                + bill + "', 2, 10, 2, 0, 2.7, 15, 20.7), (newid(), 2, '" + bill + "', 1, 20, 0, 1, 3.15, 15, 24.15)"));
+            foreach (string layout in new[] { "Pos", "Pos_sales", "Pos_return", "Pos_delivery" })
+            {
+                string file = MiderexDBPrinter.getFileReport(layout, "", false, false, ArbDBClass.TPrintTemplates.None);
+                new ZenteRex.SmartPrint(ProgramSession.Main, ProgramSession.Con.rawQuery("exec proPosPrint '" + bill + "'"), "", file).ExportCSV(ProgramSession.Main, csv);
+                string[] rows = File.ReadAllLines(csv);
+                // Right to left: a line's total (after its discount, extra and VAT), VAT, extra, discount, price, unit, quantity.
+                Assert.Contains("20.7;2.7;0;2;10;;2;;", rows);
+                Assert.Contains("24.15;3.15;1;0;20;;1;;", rows);
+                Assert.Contains("5.85;VAT;Notes;", rows);
+                Assert.Contains("44.85;Total;", rows);
+                Assert.Contains("2;Tax;", rows);
+                Assert.Contains("43.85;Net;", rows);
+            }
+            File.Delete(csv);
+        }
+
         // J16-02 POS voucher print.
         [Fact]
         public void PosVoucherPrintsThroughItsLayoutToPdf()

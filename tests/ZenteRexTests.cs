@@ -241,27 +241,39 @@ namespace Tests
             Assert.Equal(new[] { 51m, 51m, 9m, 51m }, new[] { "TaxExclusiveAmount", "TaxInclusiveAmount", "AllowanceTotalAmount", "PayableAmount" }.Select(n => Amount(t, "cbc:" + n)));
         }
 
-        // libraries.md G19 (issue 57 item 2): the sales bill's layout prints a bill of 2 x 15 less 3 and 1 x 30, VAT 15 % on
-        // its lines and a bill discount 6 as its screen shows it: each line's discount and VAT, and the bill's VAT 8.55.
+        // libraries.md G19 (issue 57 item 2) and bills.md gap 6 (issue 60 item 2): the sales bill's layout prints a bill of
+        // 2 x 15 less 3 and 1 x 30, VAT 15 % on both, 1 x 30 untaxed with a line extra 2, a bill discount 6 and the bill's own
+        // tax 5 as its screen shows it: each line's discount, extra and VAT, the lines' VAT 8.55 (inside Total) and the tax 5.
+        // The designer's field view vieBill (issue 60 item 3) holds every field the layouts print.
         [Fact]
         public void PrintedBillShowsTheLinesDiscountAndVat()
         {
             ProgramSession.Start();
             string bill = Guid.NewGuid().ToString(), csv = Path.GetTempFileName();
-            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, TotalMats, Total, Disc, TotalFinal, TotalNet) values ('"
-                + bill + "', 10, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 60, 65.55, 6, 59.55, 59.55)"));
-            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, Disc, VAT, VATCelsius, TotalFinal) values (1, '"
-                + bill + "', 2, 15, 3, 4.05, 15, 31.05), (2, '" + bill + "', 1, 30, 0, 4.5, 15, 34.5)"));
+            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, TotalMats, Total, Disc, Tax, TotalFinal, TotalNet) values ('"
+                + bill + "', 10, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 90, 97.55, 6, 5, 96.55, 96.55)"));
+            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, Disc, Extra, VAT, VATCelsius, TotalFinal) values (1, '"
+                + bill + "', 2, 15, 3, 0, 4.05, 15, 31.05), (2, '" + bill + "', 1, 30, 0, 0, 4.5, 15, 34.5), (3, '" + bill + "', 1, 30, 0, 2, 0, 0, 32)"));
+            Assert.True(ProgramSession.Con.executeFile(ArbFiles.PathDefReports + "Bill_Z.sql"));
+            System.Data.DataTable view = ProgramSession.Con.rawQuery("select * from vieBill where GUID = '" + bill + "'").getDataTable();
+            Assert.Equal(8.55, Convert.ToDouble(view.Rows[0]["VATValueItemsTotal"]), 2);
             foreach (string layout in new[] { "Bill", "Bill_return" })
             {
                 string file = QuasaLin.MiderexDBPrinter.getFileReport(layout, "", false, false, QuasaLin.ArbDBClass.TPrintTemplates.None);
                 new SmartPrint(ProgramSession.Main, ProgramSession.Con.rawQuery("exec proBillPrint '" + bill + "'"), "", file).ExportCSV(ProgramSession.Main, csv);
                 string[] rows = File.ReadAllLines(csv);
-                // Right to left: a line's total (after its discount and VAT), VAT, discount, price, unit, quantity; the two make the Total.
-                Assert.Contains("31.05;4.05;3;15;;2;;", rows);
-                Assert.Contains("34.5;4.5;0;30;;1;;", rows);
-                Assert.Contains("65.55;Total;Notes;", rows);
-                Assert.Contains("8.55;VAT;", rows);
+                // Right to left: a line's total (after its discount, extra and VAT), VAT, extra, discount, price, unit, quantity;
+                // the three make the Total, and Total - Discount + Extra + Tax is Net.
+                Assert.Contains("31.05;4.05;0;3;15;;2;;", rows);
+                Assert.Contains("34.5;4.5;0;0;30;;1;;", rows);
+                Assert.Contains("32;0;2;0;30;;1;;", rows);
+                Assert.Contains("8.55;VAT;Notes;", rows);
+                Assert.Contains("97.55;Total;", rows);
+                Assert.Contains("6;Discount;", rows);
+                Assert.Contains("0;Extra;", rows);
+                Assert.Contains("5;Tax;", rows);
+                Assert.Contains("96.55;Net;", rows);
+                Assert.Empty(XDocument.Load(file).Root.Elements().Select(e => (string)e.Attribute("FieldName")).Where(f => f != null && !view.Columns.Contains(f)));
             }
             File.Delete(csv);
         }

@@ -1,6 +1,6 @@
 -- One bill for printing (ArbPluginPrinter.printBillNew, layouts reports\Bill.rpg and Bill_return.rpg): one row a
 -- line, in line order, each carrying the bill's header (number, date, pattern, customer, store, pay type) and totals
--- (VATTotal: the lines' VAT and the bill's own tax, as the layouts' VAT row prints it).
+-- (VATValueItemsTotal: the lines' VAT, inside Total; TaxValue: the bill's own tax, on top of it).
 -- ArbSignaturesXML.signaturesBills and ZatcaExport.createBill (e-invoice signing) read the same rows: the customer's
 -- address, the sums of the lines before their discounts and extras, the whole discount and extra (lines and bill), the
 -- bill's taxes in three slots (tx) and each line's unit factor, discount and tax.
@@ -54,7 +54,7 @@ BEGIN
     ISNULL(c.PlotIdentification, '') AS CustomerPlotIdentification, ISNULL(a.Name, '') AS CustomerRegion, ISNULL(c.City, '') AS CustomerCity,
     ISNULL(c.Postbox, '') AS CustomerPostbox, ISNULL(c.CountryCode, '') AS CustomerCountryCode,
     b.TotalMats AS TotalExcludingVAT, SUM(i.Disc) OVER () + b.Disc AS DiscItemsTotal, SUM(i.Extra) OVER () + b.Extra AS ExtraItemsTotal,
-    SUM(i.Qty / i.Fact * i.Price) OVER () AS TotalItemsBeforeVATTotal, SUM(i.VAT) OVER () AS VATValueItemsTotal, SUM(i.VAT) OVER () + b.Tax AS VATTotal,
+    SUM(i.Qty / i.Fact * i.Price) OVER () AS TotalItemsBeforeVATTotal, SUM(i.VAT) OVER () AS VATValueItemsTotal,
     SUM(i.TotalFinal + i.Disc - i.Extra) OVER () AS TotalItemsAfterVATTotal, b.TotalNet AS TotalDue,
     ISNULL(t1.Name, '') AS TaxName1, ISNULL(t1.Rate, 0) AS TaxRate1, ISNULL(t1.Vat, 0) AS TaxVat1, ISNULL(t1.Net, 0) AS TaxNet1, ISNULL(t1.Total, 0) AS TaxTotal1,
     ISNULL(t2.Name, '') AS TaxName2, ISNULL(t2.Rate, 0) AS TaxRate2, ISNULL(t2.Vat, 0) AS TaxVat2, ISNULL(t2.Net, 0) AS TaxNet2, ISNULL(t2.Total, 0) AS TaxTotal2,

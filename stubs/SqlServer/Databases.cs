@@ -49,14 +49,16 @@ public partial class Session
         }
     }
 
-    /// <summary>Declared T-SQL type of a column name in any table of the current database (for computed columns).</summary>
+    /// <summary>Declared T-SQL type of a column name in any table of the current database, or else of the session's temp tables
+    /// (declared or given by Retype), for computed columns.</summary>
     public string ColumnType(string col)
     {
         if (colTypes == null)
         {
             colTypes = new(StringComparer.OrdinalIgnoreCase);
             using var cmd = Con.CreateCommand();
-            cmd.CommandText = "select p.name, p.type from sqlite_master m join pragma_table_info(m.name) p where m.type = 'table'";
+            cmd.CommandText = "select p.name, p.type from sqlite_master m join pragma_table_info(m.name) p where m.type = 'table'"
+                + " union all select p.name, p.type from sqlite_temp_master m join pragma_table_info(m.name, 'temp') p where m.type = 'table' and p.type glob '*[a-z]*'";
             using var r = cmd.ExecuteReader();
             while (r.Read()) colTypes.TryAdd(r.GetString(0), r.GetString(1).ToLowerInvariant());
         }

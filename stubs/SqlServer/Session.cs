@@ -359,13 +359,7 @@ public partial class Session : IDisposable
     void Retype(string table, IList<string> types)
     {
         if (types == null || types.All(t => t == null)) return;
-        var cols = new List<(string Name, string Type)>();
-        using (var cmd = Cmd("select name, type from pragma_table_info(@t)"))
-        {
-            cmd.Parameters.AddWithValue("@t", table);
-            using var r = cmd.ExecuteReader();
-            while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
-        }
+        var cols = Columns(table);
         if (cols.Count != types.Count) return;
         var defs = cols.Select((c, i) => Tx.Q(c.Name) + " " + (types[i] ?? c.Type) + (types[i] != null && V.TypeOf(types[i]).Type is "nvarchar" or "uniqueidentifier" ? " collate nocase" : ""));
         string tmp = Tx.Q(table + "__typed");
@@ -373,13 +367,26 @@ public partial class Session : IDisposable
             + "; drop table " + Tx.Q(table) + "; alter table " + tmp + " rename to " + Tx.Q(table));
     }
 
+    /// <summary>A table's columns and their declared types (SQLite's own where a SELECT INTO made them).</summary>
+    List<(string Name, string Type)> Columns(string table)
+    {
+        var cols = new List<(string Name, string Type)>();
+        using var cmd = Cmd("select name, type from pragma_table_info(@t)");
+        cmd.Parameters.AddWithValue("@t", table);
+        using var r = cmd.ExecuteReader();
+        while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
+        return cols;
+    }
+
     /// <summary>Gives TypeOf the T-SQL types of the columns of a statement's CTEs, named by the CTE's column list or the select
-    /// list (a UNION, recursive or not, takes its first query's), as SQL Server types them.</summary>
+    /// list (a UNION, recursive or not, takes its first query's), as SQL Server types them; and Types each CTE's types in order,
+    /// for a `*` that stands for its columns.</summary>
     Tx Ctes(Tx tx, SelectStatement s, Frame f)
     {
-        tx.Ctes.Clear();
+        tx.Ctes.Clear(); tx.CteTypes.Clear();
         foreach (var cte in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? Enumerable.Empty<CommonTableExpression>())
         {
+            tx.CteTypes[cte.ExpressionName.Value] = Types(tx, cte.QueryExpression, f);
             var q = cte.QueryExpression;
             while (q is BinaryQueryExpression or QueryParenthesisExpression) q = q is BinaryQueryExpression bq ? bq.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
             if (q is not QuerySpecification qs) continue;
@@ -397,8 +404,34 @@ public partial class Session : IDisposable
         if (q is QuerySpecification { SelectElements: [SelectStarExpression], FromClause.TableReferences: [SchemaObjectFunctionTableReference ft] } && Function(ft.SchemaObject.BaseIdentifier.Value) is var (fn, ftx))
             return fn.ReturnType is TableValuedFunctionReturnType tv ? tv.DeclareTableVariableBody.Definition.ColumnDefinitions.Select(c => Tx.TypeName(c.DataType)).ToList() :
                 fn.ReturnType is SelectFunctionReturnType sr ? Types(ftx, sr.SelectStatement.QueryExpression, new Frame { Types = fn.Parameters.ToDictionary(p => p.VariableName.Value.ToLowerInvariant(), p => Tx.TypeName(p.DataType)) }) : null;
-        if (q is not QuerySpecification qs || qs.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
-        return qs.SelectElements.Select(e => tx.TypeOf(((SelectScalarExpression)e).Expression, f.Types)).ToList();
+        if (q is not QuerySpecification qs) return null;
+        var types = new List<string>();
+        foreach (var e in qs.SelectElements)
+            if (e is SelectScalarExpression x) types.Add(tx.TypeOf(x.Expression, f.Types));
+            else if (e is SelectStarExpression st && Star(tx, st, qs, f) is IList<string> ts) types.AddRange(ts);
+            else return null;
+        return types;
+    }
+
+    /// <summary>The T-SQL types of the columns a `*` or `alias.*` stands for, in order: a CTE's (as Types gives them), a derived
+    /// table's, a table's or temp table's declared ones (null for a type SQLite gave a SELECT INTO column Retype could not type);
+    /// null when a source is none of these.</summary>
+    IList<string> Star(Tx tx, SelectStarExpression st, QuerySpecification qs, Frame f)
+    {
+        static IEnumerable<TableReference> Sources(TableReference t) => t is JoinTableReference j ? Sources(j.FirstTableReference).Concat(Sources(j.SecondTableReference)) :
+            t is JoinParenthesisTableReference p ? Sources(p.Join) : new[] { t };
+        var alias = st.Qualifier?.Identifiers.Last().Value;
+        var types = new List<string>();
+        foreach (var t in qs.FromClause?.TableReferences.SelectMany(Sources) ?? Enumerable.Empty<TableReference>())
+        {
+            var name = (t as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            if (alias != null && !alias.Equals((t as TableReferenceWithAlias)?.Alias?.Value ?? name, StringComparison.OrdinalIgnoreCase)) continue;
+            var ts = t is QueryDerivedTable d ? Types(tx, d.QueryExpression, f) : name == null ? null : tx.CteTypes.TryGetValue(name, out var ct) ? ct :
+                Columns(name).Select(c => c.Type.Any(char.IsLower) ? c.Type : null).ToList();
+            if (ts == null || ts.Count == 0) return null;
+            types.AddRange(ts);
+        }
+        return types.Count > 0 ? types : null;
     }
 
     /// <summary>Runs one statement. A write that finds the database held by another session's open transaction waits for its

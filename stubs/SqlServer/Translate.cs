@@ -15,6 +15,7 @@ public class Tx : TSqlFragmentVisitor
     public HashSet<string> Vars = new();
     public Dictionary<string, string> Subst;
     public Dictionary<string, string> Ctes = new(StringComparer.OrdinalIgnoreCase);
+    public Dictionary<string, IList<string>> CteTypes = new(StringComparer.OrdinalIgnoreCase);
     public string Prefix = "";
 
     public Tx(TSqlFragment root, Session s) { ses = s; toks = root.ScriptTokenStream; root.Accept(this); }

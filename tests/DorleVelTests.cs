@@ -121,6 +121,35 @@ namespace Tests
             }
         }
 
+        // Issue 63: the account search lists' Balance (BalanceAcc, the default search setting) is the account's balance in its own
+        // currency: 200 in $ and 37.5 entered at 3.75 give 237.5 for a $ account (210 before, each line by its own rate), and
+        // 110 + 75 give 185 / 3.75 for an account in the second currency.
+        [Fact]
+        public void AccountSearchBalanceIsInTheAccountsOwnCurrency()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string cur = ArbDBGlobal.newGuid(), dollar = ArbDBGlobal.newGuid(), other = ArbDBGlobal.newGuid();
+            con.transactionBegin();
+            try
+            {
+                con.execute("insert into Currency (GUID, Number, Code, Name, CurrencyVal) values ('" + cur + "', 963, 'TCA', N'TCurrency A', 3.75)");
+                con.execute("insert into Accounts (GUID, Number, Code, Name) values ('" + dollar + "', 963, '123963', N'Search Dollar')");
+                con.execute("insert into Accounts (GUID, Number, Code, Name, CurrencyGUID) values ('" + other + "', 964, '123964', N'Search Other', '" + cur + "')");
+                con.execute("insert into Customers (GUID, Number, Code, Name, AccountGUID) values ('" + ArbDBGlobal.newGuid() + "', 963, 'SC963', N'Search Customer', '" + dollar + "')");
+                foreach (string line in new[] { dollar + "', 200, 1", dollar + "', 37.5, 3.75", other + "', 110, 1", other + "', 75, 3.75" })
+                    con.execute("insert into EntryBondsItems (GUID, AccountGUID, Debit, CurrencyVal) values ('" + ArbDBGlobal.newGuid() + "', '" + line + ")");
+                string balance = "select BalanceAcc from {0} where GUID = '{1}'";
+                Assert.Equal(237.5, con.getValueDouble(string.Format(balance, "viewSearchAccounts", dollar), "BalanceAcc"));
+                Assert.Equal(237.5, con.getValueDouble(string.Format(balance, "viewSearchCustomers", dollar), "BalanceAcc"));
+                Assert.Equal(49.33, Math.Round(con.getValueDouble(string.Format(balance, "viewSearchAccounts", other), "BalanceAcc"), 2));
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
+        }
+
         // Issue 44 item 1: on the perpetual-inventory chart (new database, chart 8) a purchase of 10 x 5 + 20 x 3 = 110 goes to
         // inventory, and a sale of 4 x 8 + 5 x 6 = 62 moves its cost 4 x 5 + 5 x 3 = 35 from inventory to the cost of goods
         // sold: inventory 75, trading (sales less cost) 27.

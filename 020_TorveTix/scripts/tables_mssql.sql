@@ -2557,19 +2557,6 @@ CREATE TABLE [VisitsList] (
 )
 GO
 -- Views the program selects from.
-CREATE VIEW [viewSearchAccounts] AS
-SELECT a.*, ISNULL(c.Code, '') AS CurrencyCode,
-  ISNULL((SELECT SUM(i.Debit - i.Credit) FROM EntryBondsItems i WHERE i.AccountGUID = a.GUID), 0) AS BalanceDef,
-  ISNULL((SELECT SUM((i.Debit - i.Credit) / i.CurrencyVal) FROM EntryBondsItems i WHERE i.AccountGUID = a.GUID AND i.CurrencyVal <> 0), 0) AS BalanceAcc
-FROM Accounts a LEFT JOIN Currency c ON c.GUID = a.CurrencyGUID
-GO
-CREATE VIEW [viewSearchCustomers] AS
-SELECT a.GUID, a.Number, a.Code, cu.Name, cu.LatinName, a.CurrencyGUID, ISNULL(c.Code, '') AS CurrencyCode, a.GUID AS AccountGUID,
-  cu.GUID AS CustomerGUID, cu.Phone, cu.Mobile, cu.CostGUID, cu.IsView, a.ParentGUID, a.Type,
-  ISNULL((SELECT SUM(i.Debit - i.Credit) FROM EntryBondsItems i WHERE i.AccountGUID = a.GUID), 0) AS BalanceDef,
-  ISNULL((SELECT SUM((i.Debit - i.Credit) / i.CurrencyVal) FROM EntryBondsItems i WHERE i.AccountGUID = a.GUID AND i.CurrencyVal <> 0), 0) AS BalanceAcc
-FROM Customers cu INNER JOIN Accounts a ON a.GUID = cu.AccountGUID LEFT JOIN Currency c ON c.GUID = a.CurrencyGUID
-GO
 CREATE VIEW [viewBillsPatterns] AS
 -- Each pattern with, for every default account, its GUID, type, whether it forces a cost center and that cost center
 -- (Acc<Name>GUID, Acc<Name>Type, Acc<Name>IsForce, Acc<Name>CostGUID), as the bill entries read them.

@@ -380,8 +380,8 @@ namespace Tests
         }
 
         // J17-14 Deleted bills, J17-26 Deleted vouchers: a sale and a receipt voucher of the customer sent to the recycle
-        // bin as the bill and voucher forms delete them; the bills report lists the sale, the vouchers report the lines
-        // of both entries on the customer's account.
+        // bin as the bill and voucher forms delete them; the vouchers report lists the lines of both entries on the
+        // customer's account, the bills report the sale; each recovered from its report counts again (issue 66).
         [Fact]
         public void J17_14_J17_26_RecycleBinReportsListTheDeletedSaleAndVoucher()
         {
@@ -396,17 +396,30 @@ namespace Tests
             ProgramSession.Con.execSQL("execute proSendBillRecycleBin " + ArbDBConvert.quotedGuid(bill) + "," + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + "," + ArbDBConvert.quotedInt32(1));
             ProgramSession.Con.execSQL("execute proSendBondRecycleBin " + ArbDBConvert.quotedGuid(bond) + "," + ArbDBConvert.quotedGuid(ArbDBUser.GuidValue) + "," + ArbDBConvert.quotedInt32(1));
 
+            using (Form report = ProgramSession.Open("menuDeletedBondReport", "frmDeletedBond"))
+            {
+                ProgramSession.Set(ProgramSession.Field(report, "editAccounts"), "GuidValue", cust[1]);
+                Assert.Equal(new[] { "Delete Receipt Voucher||10", "Delete Sales|24|" }, grid(ProgramSession.Preview(report), "TypeBond", "Debit", "Credit").OrderBy(x => x));
+                recover(report, "FormBonds", ProgramSession.Con.getValueGuid("Bonds", "EntryGUID", "GUID = " + ArbDBConvert.quotedGuid(bond)));
+            }
             using (Form report = ProgramSession.Open("menuDeletedSalesBillReport", "frmSalesBills"))
             {
                 ProgramSession.Set(ProgramSession.Field(report, "editCustomers"), "GuidValue", cust[0]);
                 ((PostBox)ProgramSession.Field(report, "editPost")).setNumber(0);
                 Assert.Equal(new[] { "24" }, ProgramSession.Column(ProgramSession.Preview(report), "TotalFinal"));
+                recover(report, "frmBills", bill);
             }
-            using (Form report = ProgramSession.Open("menuDeletedBondReport", "frmDeletedBond"))
-            {
-                ProgramSession.Set(ProgramSession.Field(report, "editAccounts"), "GuidValue", cust[1]);
-                Assert.Equal(new[] { "Delete Receipt Voucher||10", "Delete Sales|24|" }, grid(ProgramSession.Preview(report), "TypeBond", "Debit", "Credit").OrderBy(x => x));
-            }
+            // Recovered, both count again in the customer's balance: 24 - 10.
+            Assert.Equal(14, ProgramSession.Con.getValueDouble("select BalanceDef from viewSearchAccounts where GUID = '" + cust[1] + "'", "BalanceDef"));
+        }
+
+        // The report's recover (Yes), which then shows the recovered bill or voucher; that form is closed.
+        private static void recover(Form report, string form, string guid)
+        {
+            ProgramSession.Answer = "Yes";
+            ProgramSession.DialogName = form;
+            ProgramSession.Dialog = f => f.Close();
+            ProgramSession.Invoke(report, "showFieldCustomize", guid);
         }
 
         // J17-24 Bond VAT report: a receipt of 100 from the customer with 15 VAT on its line.

@@ -123,7 +123,7 @@ namespace Tests
 
         // Issue 63: the account search lists' Balance (BalanceAcc, the default search setting) is the account's balance in its own
         // currency: 200 in $ and 37.5 entered at 3.75 give 237.5 for a $ account (210 before, each line by its own rate), and
-        // 110 + 75 give 185 / 3.75 for an account in the second currency.
+        // 110 + 75 give 185 / 3.75 for an account in the second currency. Issue 66: a voucher in the recycle bin is left out.
         [Fact]
         public void AccountSearchBalanceIsInTheAccountsOwnCurrency()
         {
@@ -137,8 +137,13 @@ namespace Tests
                 con.execute("insert into Accounts (GUID, Number, Code, Name) values ('" + dollar + "', 963, '123963', N'Search Dollar')");
                 con.execute("insert into Accounts (GUID, Number, Code, Name, CurrencyGUID) values ('" + other + "', 964, '123964', N'Search Other', '" + cur + "')");
                 con.execute("insert into Customers (GUID, Number, Code, Name, AccountGUID) values ('" + ArbDBGlobal.newGuid() + "', 963, 'SC963', N'Search Customer', '" + dollar + "')");
+                string entry = ArbDBGlobal.newGuid(), recycled = ArbDBGlobal.newGuid();
+                con.execute("insert into EntryBonds (GUID, Number) values ('" + entry + "', 963)");
+                con.execute("insert into EntryBonds (GUID, Number, IsRecycleBin) values ('" + recycled + "', 964, 1)");
                 foreach (string line in new[] { dollar + "', 200, 1", dollar + "', 37.5, 3.75", other + "', 110, 1", other + "', 75, 3.75" })
-                    con.execute("insert into EntryBondsItems (GUID, AccountGUID, Debit, CurrencyVal) values ('" + ArbDBGlobal.newGuid() + "', '" + line + ")");
+                    con.execute("insert into EntryBondsItems (GUID, ParentGUID, AccountGUID, Debit, CurrencyVal) values ('" + ArbDBGlobal.newGuid() + "', '" + entry + "', '" + line + ")");
+                // A voucher sent to the recycle bin (its entry and its line) no longer counts.
+                con.execute("insert into EntryBondsItems (GUID, ParentGUID, AccountGUID, Debit, IsRecycleBin) values ('" + ArbDBGlobal.newGuid() + "', '" + recycled + "', '" + dollar + "', 40, 1)");
                 string balance = "select BalanceAcc from {0} where GUID = '{1}'";
                 Assert.Equal(237.5, con.getValueDouble(string.Format(balance, "viewSearchAccounts", dollar), "BalanceAcc"));
                 Assert.Equal(237.5, con.getValueDouble(string.Format(balance, "viewSearchCustomers", dollar), "BalanceAcc"));

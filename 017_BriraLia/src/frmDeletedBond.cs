@@ -154,7 +154,8 @@ namespace BriraLia
                             DeviceSave = @DeviceSave, 
                             ModifiedDate = @ModifiedDate,
                             UserGUID = @UserGUID
-                            where GUID = @GUID ";
+                            where GUID = @GUID;
+                            update BillItems set IsRecycleBin = @IsRecycleBin where ParentGUID = @GUID ";
                         ArbDbStatement stat = con.compileStatement(tsql);
                         stat.bindBool("@IsRecycleBin", false);
                         stat.bindInt("@DeviceSave", 1);
@@ -165,13 +166,14 @@ namespace BriraLia
                         stat.executeUpdate();
                     }
 
-                    // The entry itself is restored even when no Bonds or Bills row was found,
-                    // keyed directly by the GUID passed in.
+                    // The entry itself is restored, with its lines, even when no Bonds or Bills row was
+                    // found, keyed directly by the GUID passed in.
                     tsql = @" update EntryBonds set 
                         IsRecycleBin = @IsRecycleBin, 
                         ModifiedDate = @ModifiedDate,
                         UserGUID = @UserGUID
-                        where GUID = @GUID ";
+                        where GUID = @GUID;
+                        update EntryBondsItems set IsRecycleBin = @IsRecycleBin where ParentGUID = @GUID ";
                     ArbDbStatement stat1 = con.compileStatement(tsql);
                     stat1.bindBool("@IsRecycleBin", false);
                     stat1.bindDateTime("@ModifiedDate", DateTime.Now);

@@ -429,7 +429,7 @@ namespace BriraLia
 		}
 
 		/// <summary>
-		/// Restores one bill and its entry bond. Returns false and leaves billsPatternsGUID
+		/// Restores one bill and its entry bond, with their lines. Returns false and leaves billsPatternsGUID
 		/// untouched when no Bills row has this GUID; the entry bond update then never runs.
 		/// </summary>
 		private bool recoverBill(string billGUID, ref string billsPatternsGUID)
@@ -448,7 +448,8 @@ namespace BriraLia
 				+ "                        DeviceSave = @DeviceSave, \r\n"
 				+ "                        ModifiedDate = @ModifiedDate,\r\n"
 				+ "                        UserGUID = @UserGUID\r\n"
-				+ "                        where GUID = @GUID ";
+				+ "                        where GUID = @GUID;\r\n"
+				+ "                        update BillItems set IsRecycleBin = @IsRecycleBin where ParentGUID = @GUID ";
 				ArbDbStatement statement = con.compileStatement(sql);
 				statement.bindBool("@IsRecycleBin", false);
 				// DeviceSave is set to 1 on every recovered bill.
@@ -462,7 +463,8 @@ namespace BriraLia
 				+ "                        IsRecycleBin = @IsRecycleBin, \r\n"
 				+ "                        ModifiedDate = @ModifiedDate,\r\n"
 				+ "                        UserGUID = @UserGUID\r\n"
-				+ "                        where GUID = @GUID ";
+				+ "                        where GUID = @GUID;\r\n"
+				+ "                        update EntryBondsItems set IsRecycleBin = @IsRecycleBin where ParentGUID = @GUID ";
 				statement = con.compileStatement(sql);
 				statement.bindBool("@IsRecycleBin", false);
 				statement.bindDateTime("@ModifiedDate", DateTime.Now);

@@ -274,7 +274,8 @@ namespace Tests
             Assert.Equal(1, db.report(sql + "1" + tail).getCountRow());
         }
 
-        // J16-06 sales report, J16-23 deleted POS bills (the same call for the recycled bills).
+        // J16-06 sales report, J16-23 deleted POS bills (the same call for the recycled bills); bill 4, deleted as the till
+        // deletes it (its line too), is recovered from the deleted bills report with the line the till loads (issue 69).
         [Fact]
         public void SalesReportListsLiveBillsAndDeletedBillsApart()
         {
@@ -290,6 +291,24 @@ namespace Tests
             Assert.Equal(1, cur.getCountRow());
             Assert.Equal(4, cur.getInt("Number"));
             Assert.Equal("Delete", cur.getStr("StateBill"));
+
+            string bill4 = "'b1000000-0000-0000-0000-000000000004'", delete = "execute proSendPosRecycleBin " + bill4 + ", 'e0000000-0000-0000-0000-000000000001', 1";
+            Assert.True(db.con.execute(delete));
+            Form report = ProgramSession.Open("menuDeletedSalesPosReport", "FormSalesReport");
+            try
+            {
+                report.GetType().GetField("con").SetValue(report, db.con);
+                ProgramSession.Answer = "Yes";
+                ProgramSession.DialogName = "FormTouchBase";
+                ProgramSession.Dialog = f => f.Close();
+                ProgramSession.Invoke(report, "showFieldCustomize", "b1000000-0000-0000-0000-000000000004");
+                Assert.Equal(1, db.report("exec proReloadDetailsPos " + bill4 + ", " + PosDatabase.Zero + ", 0, 0").getCountRow());
+            }
+            finally
+            {
+                ProgramSession.Stop();
+                Assert.True(db.con.execute(delete));
+            }
         }
 
         // J16-07 horizontal sales, J16-13 parts report, J16-16 users report: the day's 28 sold.

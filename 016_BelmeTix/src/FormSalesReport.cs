@@ -340,15 +340,16 @@ namespace BelmeTix
                 if (!cursor.isAfterLast())
                 {
                     PosPatternsGUID = cursor.getGuid("PosPatternsGUID");
-                    // Restoring clears the recycle-bin flag and sets the state to 0, stamps the
-                    // current time and user, and sets DeviceSave to 1 for the row.
+                    // Restoring clears the recycle-bin flag of the bill and its lines, sets the state to 0,
+                    // stamps the current time and user, and sets DeviceSave to 1 for the row.
                     sql = " update Pos set \r\n" +
                         "                            IsRecycleBin = @IsRecycleBin, \r\n" +
                         "                            StateBill = @StateBill,\r\n" +
                         "                            DeviceSave = @DeviceSave, \r\n" +
                         "                            ModifiedDate = @ModifiedDate,\r\n" +
                         "                            UserGUID = @UserGUID\r\n" +
-                        "                            where GUID = @GUID ";
+                        "                            where GUID = @GUID;\r\n" +
+                        "                            update PosItems set IsRecycleBin = @IsRecycleBin where ParentGUID = @GUID ";
                     ArbDbStatement update = con.compileStatement(sql);
                     update.bindBool("@IsRecycleBin", false);
                     update.bindInt("@StateBill", 0);

@@ -1202,11 +1202,9 @@ namespace QuasaLin
 
                 var h = new ArbDbCursor[ds.Tables.Count];
                 
-                var i =-1;
                 for (var j =0; j <ds.Tables.Count; j++) {
                     if (ds.Tables[j] != null && ds.Tables[j].Rows.Count > 0) {
-                        i++;
-                        h[i] = new ArbDbCursor(ds.Tables[j]);
+                        h[j] = new ArbDbCursor(ds.Tables[j]);
                     }
                 }
                 

@@ -277,10 +277,11 @@ namespace QuasaLin
         /// </summary>
         void drawText(Graphics g, Rectangle rect, String s, Color c, bool isBold)
         {
-            SolidBrush bs = new SolidBrush(c);
-            g.FillRectangle(bs, rect);
+            using (SolidBrush bs = new SolidBrush(c))
+                g.FillRectangle(bs, rect);
 
-            StringFormat stringFormat = new StringFormat();
+            using (StringFormat stringFormat = new StringFormat())
+            {
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
 
@@ -288,28 +289,35 @@ namespace QuasaLin
             {
                 // Bold text uses a fixed blue colour instead of ForeColor, so the code stands out
                 // from the other bands.
-                Font fbold = new Font(this.Font, FontStyle.Bold);
+                using (Font fbold = new Font(this.Font, FontStyle.Bold))
+                {
                 Color cc = ArbConvert.HexToColor("1d1db7");
 
                 if (this.Enabled)
                 {
-                    g.DrawString(s, fbold, new SolidBrush(cc), rect, stringFormat);
+                    using (SolidBrush bt = new SolidBrush(cc))
+                        g.DrawString(s, fbold, bt, rect, stringFormat);
                 }
                 else
                 {
-                    g.DrawString(s, fbold, new SolidBrush(Color.Silver), rect, stringFormat);
+                    using (SolidBrush bt = new SolidBrush(Color.Silver))
+                        g.DrawString(s, fbold, bt, rect, stringFormat);
+                }
                 }
             }
             else
             {
                 if (this.Enabled)
                 {
-                    g.DrawString(s, this.Font, new SolidBrush(this.ForeColor), rect, stringFormat);
+                    using (SolidBrush bt = new SolidBrush(this.ForeColor))
+                        g.DrawString(s, this.Font, bt, rect, stringFormat);
                 }
                 else
                 {
-                    g.DrawString(s, this.Font, new SolidBrush(Color.Silver), rect, stringFormat);
+                    using (SolidBrush bt = new SolidBrush(Color.Silver))
+                        g.DrawString(s, this.Font, bt, rect, stringFormat);
                 }
+            }
             }
         }
 

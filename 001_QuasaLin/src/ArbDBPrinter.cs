@@ -335,13 +335,13 @@ namespace QuasaLin
 
                     //Remove print language file
                     string fileName = getFileNamePrinter(fileName2, specialGUID, false, isPrintA4, templates);
-                    string fullFile = ArbFiles.PathReports + fileName + getTypeFile(isPrintA4);
+                    string fullFile = ArbFiles.PathReports + fileName + (specialGUID.Equals("") ? "" : "_" + specialGUID) + getTemplatesName(templates) + getTypeFile(isPrintA4);
                     if (File.Exists(fullFile))
                         File.Delete(fullFile);
 
                     //Remove Latin File
                     fileName = getFileNamePrinter(fileName2, specialGUID, true, isPrintA4, templates);
-                    fullFile = ArbFiles.PathReports + fileName + getTypeFile(isPrintA4);
+                    fullFile = ArbFiles.PathReports + fileName + (specialGUID.Equals("") ? "" : "_" + specialGUID) + getTemplatesName(templates) + getTypeFile(isPrintA4);
                     if (File.Exists(fullFile))
                         File.Delete(fullFile);
                 }

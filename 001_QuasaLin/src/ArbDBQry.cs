@@ -977,7 +977,7 @@ namespace QuasaLin
                             if (group != "")
                                 group += " or ";
                             group += "[" + ck.FieldData + "]";
-                            group += ArbDBConvert.quotedBool(ck.Checked);
+                            group += " = " + ArbDBConvert.quotedBool(ck.Checked);
                         }
                     }
                 }
@@ -2420,8 +2420,8 @@ namespace QuasaLin
                     // add.
                     if (newId != nextNum && nextNum > 0)
                     {
-                        // When str is empty, this condition begins with " and ".
-                        var countNum = getCon().getCount(TableName, str + " and Number = " + ArbDBConvert.quotedInt32(nextNum));
+                        // When str is empty, only the number is checked.
+                        var countNum = getCon().getCount(TableName, (str.Equals("") ? "" : str + " and ") + "Number = " + ArbDBConvert.quotedInt32(nextNum));
                         if (countNum != 0)
                         {
                             ((SolveRix.MiderexFormMes)ParentForm).showWarning(nextNum.ToString(), "Bill number already exists");

@@ -389,6 +389,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
+                EndUpdate();
                 ArbGlobal.addError("QuasaLin1184", e);
                 return false;
             }

@@ -83,6 +83,8 @@ namespace QuasaLin
                 if (f_IsConnection)
                 {
                     openConnection();
+                    if (con == null && ArbGlobal.stateApp.isRunApp == true && ArbDBGlobal.databaseMain.IsOpen == true)
+                        showErrorProcessClose();
                 }
             }
             catch (Exception e)
@@ -137,6 +139,7 @@ namespace QuasaLin
             }
             catch (Exception e)
             {
+                con = null;
                 ArbGlobal.addError("QuasaLin1087", e);
             }
         }

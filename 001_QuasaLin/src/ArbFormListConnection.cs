@@ -44,6 +44,8 @@ namespace QuasaLin {
         private ToolStripMenuItem menuHelp;
         private ToolStripMenuItem menuDeveloper1;
         private bool realS = false;
+        private string hiddenGUID = "";
+        private string hiddenTitle = "";
         private IContainer components = null;
 
         public void StartSetting() {
@@ -134,6 +136,7 @@ namespace QuasaLin {
                 ArbGlobal.infoDB.isConOffline1 = false;
                 timerStart.Enabled = false;
                 OpenDB();
+                Enabled = true;
             }
             catch (Exception ex) {
                 ArbGlobal.addError("QuasaLin1278", ex);
@@ -210,6 +213,8 @@ namespace QuasaLin {
                 var list1 = ArbDBReg.ListConnectionGUID;
                 var isList = false;
                 listDatabase.Items.Clear();
+                hiddenGUID = "";
+                hiddenTitle = "";
                 while (!(list1.IndexOf(";") < 0)) {
                     var sData = list1.Substring(0, list1.IndexOf(";"));
                     list1 = list1.Substring(list1.IndexOf(";") + 1, list1.Length - (list1.IndexOf(";") + 1));
@@ -243,6 +248,8 @@ namespace QuasaLin {
                         // next title paired with the right row. For example, with titles
                         // "x;LACX1;y;", "y" still lands on the GUID that was third.
                         if (sData.ToUpper().Contains("LACX") && !realS) {
+                            hiddenGUID = hiddenGUID + ((ListDatabaseRow) listDatabase.Items[index]).guid + ";";
+                            hiddenTitle = hiddenTitle + sData + ";";
                             listDatabase.Items.RemoveAt(index);
                             listDatabase.Update();
                             index--;
@@ -283,8 +290,8 @@ namespace QuasaLin {
                     list2 = list2 + t1.title + ";";
                 }
 
-                ArbDBReg.ListConnectionGUID = list1;
-                ArbDBReg.ListConnectionTitle = list2;
+                ArbDBReg.ListConnectionGUID = list1 + hiddenGUID;
+                ArbDBReg.ListConnectionTitle = list2 + hiddenTitle;
             }
             catch (Exception ex) {
                 ArbGlobal.addError("QuasaLin1071", ex);

@@ -701,7 +701,7 @@ namespace QuasaLin
                                 }
                                 if (!this.FieldNotes.Equals(""))
                                 {
-                                    this.gridSearch[9, ii].Value = cSeacrhResult.getStr(this.FieldNotes);
+                                    this.gridSearch[9, ii].Value = cSeacrhResult.getStr("Notes");
                                 }
                                 if (!this.FieldTotal.Equals(""))
                                 {

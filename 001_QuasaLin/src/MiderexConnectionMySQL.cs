@@ -194,7 +194,8 @@ namespace QuasaLin
 
             if (!isOk(res))
             {
-                res = sendClient(socketExecSQL, sql);
+                if (res.Equals(socketError))
+                    res = sendClient(socketExecSQL, sql);
                 if (!isOk(res))
                 {
                     addMes("------------Error016");

@@ -153,6 +153,7 @@ namespace QuasaLin
         {
             h = h.Replace("\r\n", "");
             h = h.Replace(Environment.NewLine, "");  // لإزالة هذا الحرف Char 10 في اللغة العربية الذي ترونه كمربع
+            h = h.Replace("\n", "");
             h = h.Replace(" ", "");
             h = h.Trim();
             return h;

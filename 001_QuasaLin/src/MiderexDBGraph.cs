@@ -490,7 +490,7 @@ namespace QuasaLin
                 double maxAmount = getMaxAmount();
                 // This is the amount per pixel. With maxAmount 3500 and horzLine 350, max is 10,
                 // so a value of 3500 reaches the top of the plot. When every amount is 0, max is 0
-                // and amount / max is NaN.
+                // and every point is drawn on the X axis.
                 double max = maxAmount / horzLine;
                 ArbGlobal.addMes("----------count: " + count.ToString());
                 ArbGlobal.addMes("maxAmount: " + maxAmount.ToString());
@@ -600,7 +600,7 @@ namespace QuasaLin
                         p.Width = 10;
                         // Y grows downward, so the value's pixel height is subtracted from the X
                         // axis line.
-                        float yy = (float)(y - amount / max);
+                        float yy = max > 0 ? (float)(y - amount / max) : y;
                         x += vert;
                         drawPoint(canvas, x, yy, p);
 

@@ -321,9 +321,9 @@ namespace QuasaLin
         public double GetCellTagDouble(int uCol, int uRow, double uDefault)
         {
             string vResult = this.GetCellTagStr(uCol, uRow, "");
-            // The text is read from the Tag, but on failure the default is written to the cell's
-            // Value.
-            if (vResult != "") try { return Convert.ToDouble(vResult); } catch { this[uCol, uRow].Value = uDefault; return uDefault; }
+            // The text is read from the Tag, and on failure the default is written to the cell's
+            // Tag.
+            if (vResult != "") try { return Convert.ToDouble(vResult); } catch { this[uCol, uRow].Tag = uDefault; return uDefault; }
             else return uDefault;
         }
         public double GetCellDouble(string uCol, int uRow)
@@ -929,7 +929,7 @@ namespace QuasaLin
             vSearch.Where = w;
             vSearch.con = con;
             vSearch.editSearch.Text = search;
-            vSearch.isMultiSelect = true;
+            vSearch.isMultiSelect = isMultiSelect;
             vSearch.FunctionSearch = functionSearch;
             if (isNewCard)
                 vSearch.OnEventCardNew += new ArbDBClass.EventField(this.newCard_Click);
@@ -1078,6 +1078,7 @@ namespace QuasaLin
                 // The cast throws for editing controls that are not text boxes, such as combo or
                 // check cells. The exception is caught, and those cells get no hotkeys.
                 DataGridViewTextBoxEditingControl gridItemsTextBox = (DataGridViewTextBoxEditingControl)e.Control;
+                gridItemsTextBox.KeyDown -= new KeyEventHandler(this.gridItemsTextBox_KeyDown);
                 gridItemsTextBox.KeyDown += new KeyEventHandler(this.gridItemsTextBox_KeyDown);
             }
             catch (Exception sErr) { ArbGlobal.addError("QuasaLin1118", sErr); }
@@ -1086,9 +1087,8 @@ namespace QuasaLin
         Keys holdKeysTextBox = Keys.None;
         private void gridItemsTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            // A key event identical to the previous one is ignored. The stored key is only
-            // replaced when a different key arrives, so pressing the same hotkey twice in a row
-            // fires it only once.
+            // A key event identical to the one being handled is ignored. The stored key is
+            // cleared once handling ends, so the same hotkey can be pressed again.
             if (holdKeysTextBox == e.KeyData) return;//no more process
             holdKeysTextBox = e.KeyData;
             if (e.KeyData == ArbShortcuts.getSearch())
@@ -1103,6 +1103,7 @@ namespace QuasaLin
             {
                 clickControl(sender);
             }
+            holdKeysTextBox = Keys.None;
         }
         private void clickControl(object sender)
         {

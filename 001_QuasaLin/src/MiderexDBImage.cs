@@ -112,7 +112,7 @@ namespace QuasaLin
 
         /// <summary>
         /// Replaces the stored image for guid: the delete runs first, so one GUID keeps at most one
-        /// row. A null bitmap writes nothing, and any failure is swallowed without logging.
+        /// row. A null bitmap writes nothing, and any failure is passed on to the caller.
         /// </summary>
         public static void saveImageSQL(ArbConnection co, string guid, Bitmap bmp)
         {
@@ -136,6 +136,7 @@ namespace QuasaLin
             }
             catch
             {
+                throw;
             }
         }
 

@@ -1483,9 +1483,9 @@ namespace QuasaLin
             typeDeleteMaster = ArbDBUser.getTypeDelete(id);
             typeBrowseMaster = ArbDBUser.getTypeBrowse(id);
             typeBrowseNew = ArbDBUser.getTypeNew(id);
-            if ((typeAddMaster != TypeFieldUser.Allow) || (typeModifiedMaster > TypeFieldUser.Allow))
+            if ((typeAddMaster == TypeFieldUser.Block) && (typeModifiedMaster == TypeFieldUser.Block))
             {
-                typeSaveMaster = TypeFieldUser.Allow;
+                typeSaveMaster = TypeFieldUser.Block;
             }
             // A read-only database blocks add, modify, delete and save whatever the user's rights
             // are. Browse is kept, so records can still be viewed.

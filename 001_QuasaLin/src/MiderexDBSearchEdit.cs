@@ -1293,7 +1293,7 @@ namespace QuasaLin
                 {
                     setStartBuffers();
                 }
-                return true;
+                return rowBuffers != null;
             }
         }
         /// <summary>

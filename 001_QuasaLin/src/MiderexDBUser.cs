@@ -318,6 +318,8 @@ namespace QuasaLin {
 
                 isShowAccountOnly = true;
                 maxDiscRate = 100;
+                isAdmin = false;
+                userPower = new UserPower[0];
 
                 guidValue = g;
                 string sql = "select * from Users where GUID = '" + escapeSql(guidValue) + "'";

@@ -219,7 +219,7 @@ namespace QuasaLin
             }
             if (isFieldExtra() && c >= fieldInfo.Length)
             {
-                return this.dataExtra[indexRow, c - fieldInfo.Length].text;
+                return this.dataExtra[indexRow, c - fieldInfo.Length].text ?? "";
             }
             else
             {
@@ -240,7 +240,7 @@ namespace QuasaLin
             }
             if (isFieldExtra() && num >= fieldInfo.Length)
             {
-                return this.dataExtra[indexRow, num - fieldInfo.Length].text;
+                return this.dataExtra[indexRow, num - fieldInfo.Length].text ?? "";
             }
             else
             {
@@ -280,6 +280,7 @@ namespace QuasaLin
             // as long as the image is used.
             MemoryStream ms = new MemoryStream();
             ms.Write(data, 0, data.Length);
+            ms.Position = 0;
             return new System.Drawing.Bitmap(ms);
         }
 

@@ -66,7 +66,7 @@ namespace QuasaLin
                 int i = s.IndexOf("@");
                 s = s.Substring(i, s.Length - i);
 
-                i = s.IndexOf(",");
+                i = s.IndexOfAny(new char[] { ',', ')', ' ', '\t', '\r', '\n' });
                 if (i <= 0)
                 {
                     i = s.IndexOf(")");
@@ -112,7 +112,7 @@ namespace QuasaLin
         {
             reload();
             setHoldSQL(index, s);
-            cmd.Parameters.AddWithValue(index, s);
+            cmd.Parameters.AddWithValue(index, (object)s ?? DBNull.Value);
         }
 
         public void bindStr(int index, string g)
@@ -283,8 +283,9 @@ namespace QuasaLin
             }//try
             catch (Exception e)
             {
-                // Includes the raw SQL and the copy with values pasted in. isStart stays false on
-                // failure, so the next bind adds to the same command.
+                // Includes the raw SQL and the copy with values pasted in. isStart is reset on
+                // failure, so the next bind starts a fresh command.
+                isStart = true;
                 throw new Exception("Error: " + e.Message + ": " + sqlMain + ": " + sqlHold);
             }//catch
             isStart = true;
@@ -298,6 +299,7 @@ namespace QuasaLin
             }//try
             catch (Exception e)
             {
+                isStart = true;
                 throw new Exception("Error: " + e.Message + ": " + sqlMain + ": " + sqlHold);
             }//catch
             isStart = true;

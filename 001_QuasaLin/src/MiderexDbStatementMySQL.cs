@@ -72,9 +72,9 @@ namespace QuasaLin
 
         public void bindDouble(int index, double value)
         {
-            // value.ToString() follows the current culture, so the decimal separator depends on
-            // the machine's settings.
-            send = send + index.ToString() + ",2," + value.ToString() + ",;";
+            // value is written with the invariant culture, so the decimal separator does not
+            // depend on the machine's settings.
+            send = send + index.ToString() + ",2," + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",;";
         }
 
         public void bindBool(int index, bool b)

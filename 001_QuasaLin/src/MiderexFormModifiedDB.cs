@@ -79,6 +79,7 @@ namespace QuasaLin
                     this.editUsername.Text = registry.Username;
                     this.editPassword.Text = registry.Password;
                     this.editPort.setInt(registry.Port);
+                    this.editUserTable.Text = registry.PermissionsUser;
                     // Both radio buttons are set explicitly so that WindowsRadio_CheckedChanged
                     // runs and the login, password, port and permissions fields are enabled to
                     // match.

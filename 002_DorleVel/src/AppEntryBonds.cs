@@ -102,13 +102,18 @@ namespace DorleVel
             con.execSQL(sql);
 
             // The array is sized three times rowCount but only the first rowCount slots are
-            // filled. Every bondItems entry below rowCount must be non-null, or this throws.
+            // filled. Empty (null) bondItems entries below rowCount are skipped.
             ArbPluginClass.EntryItems[] entryItems = new ArbPluginClass.EntryItems[rowCount1 * 3];
 
             int ir = -1;
 
             for (int i = 0; i < rowCount1; i++)
             {
+                if (bondItems[i] == null)
+                {
+                    continue;
+                }
+
                 ir++;
 
                 entryItems[ir] = new ArbPluginClass.EntryItems();

@@ -123,14 +123,14 @@ namespace DorleVel.AppLibrary
                                         double priceMat = getPriceMaterial(
                                             con,
                                             cur.getGuid("MatGuid"),
-                                            fact,
+                                            fact == 0 ? 1 : fact,
                                             defCostPrice,
                                             date,
-                                            defStoreOut,
+                                            storeGUID,
                                             costOut);
                                         
-                                        // A zero unit factor becomes 1 here, after the price has
-                                        // already been taken with the raw factor.
+                                        // A zero unit factor becomes 1 here, as it already did
+                                        // for the price.
                                         if (fact == 0)
                                         {
                                             fact = 1;

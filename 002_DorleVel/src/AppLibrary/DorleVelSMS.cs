@@ -57,9 +57,9 @@ namespace DorleVel.AppLibrary
 
                     string messageNewPos = ArbPluginSetting.messageNewPosSMS;
 
-                    // Placeholders are only filled when "@" appears after the first character and
+                    // Placeholders are only filled when "@" appears in the template and
                     // the guid is not the empty GUID; otherwise the raw template is appended.
-                    if (messageNewPos.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    if (messageNewPos.IndexOf("@") >= 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
                     {
                         string q = @"select Customers.Name, Customers.Address, Customers.Address2, Pos.Date, Pos.DeliveryDate, 
                                 IsNull(Hosts.Name, '') as HostName, IsNull(Hosts.Phone, '') as HostPhone 
@@ -113,7 +113,7 @@ namespace DorleVel.AppLibrary
 
                     string messageSendPos = ArbPluginSetting.messageSendPosSMS;
 
-                    if (messageSendPos.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    if (messageSendPos.IndexOf("@") >= 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
                     {
                         string q = @"select Customers.Name, Customers.Address, Customers.Address2, Pos.Date, Pos.DeliveryDate, 
                                 IsNull(Hosts.Name, '') as HostName, IsNull(Hosts.Phone, '') as HostPhone 
@@ -160,10 +160,10 @@ namespace DorleVel.AppLibrary
 
                     string messageNewCustomer = ArbPluginSetting.messageNewCustomerSMS;
 
-                    // Unlike the other types, a template without placeholders or an empty guid
-                    // stops the whole send here.
-                    if (messageNewCustomer.IndexOf("@") <= 0 || guid.Equals("00000000-0000-0000-0000-000000000000"))
-                        return;
+                    // As with the other types, placeholders are only filled when the template has
+                    // "@" and the guid is not the empty GUID.
+                    if (messageNewCustomer.IndexOf("@") >= 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    {
                     
                     string q = @"select Customers.Name, Customers.Address, Customers.Address2 from Customers
                                 where Customers.GUID = '" + Guid.Parse(guid).ToString() + @"'";
@@ -184,6 +184,7 @@ namespace DorleVel.AppLibrary
                         messageNewCustomer = messageNewCustomer.Replace("@address1", address);
                         messageNewCustomer = messageNewCustomer.Replace("@address2", address2);
                     }
+                    }
 
                     mes += messageNewCustomer;
                 }
@@ -199,7 +200,7 @@ namespace DorleVel.AppLibrary
 
                     string messageSendBond = ArbPluginSetting.messageSendBondSMS;
 
-                    if (messageSendBond.IndexOf("@") > 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
+                    if (messageSendBond.IndexOf("@") >= 0 && !guid.Equals("00000000-0000-0000-0000-000000000000"))
                     {
                         string q = @"select Customers.Name, Customers.Address, Customers.Address2, Bonds.Date, EntryBondsItems.Debit, EntryBondsItems.Credit from Bonds
                                 inner join EntryBondsItems on EntryBondsItems.ParentGUID = Bonds.EntryGUID and Bonds.AccountGUID <> EntryBondsItems.AccountGUID

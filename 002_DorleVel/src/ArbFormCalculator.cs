@@ -551,6 +551,12 @@ namespace DorleVel
                 double total = editTotal.getDouble();
                 double cash = editCash.getDouble();
                 double bank = editBank.getDouble();
+                if (isCurrency)
+                {
+                    int currIndex = (int)buttonCurrency.Tag;
+                    cash = cash * currencyHold[currIndex].val;
+                    bank = bank * currencyHold[currIndex].val;
+                }
                 // Remaining here is what is still owed, so points cover the lesser of the balance
                 // and that amount. Example: total 100, cash 60, balance 50 gives 40. When cash and
                 // bank already exceed the total this value is negative, and clickEnter then
@@ -605,24 +611,25 @@ namespace DorleVel
                 amountCash = editCash.getDouble();
                 amountBank = editBank.getDouble();
                 amountPoints = getPayPoints();
+                double rate = isCurrency ? currencyHold[(int)buttonCurrency.Tag].val : 1;
                 if (isShowPaymentBank && isTypeBank)
                 {
                     // The first OK or Enter with the active box empty only fills it with what is
                     // still owed, then returns without closing. A second press runs the checks
                     // below. Example: total 100, cash 30, no points, bank empty gives bank 70.
-                    double x = editTotal.getDouble() - amountCash - amountPoints;
+                    double x = editTotal.getDouble() - amountCash * rate - amountPoints;
                     if (amountBank == 0 && x != 0)
                     {
-                        editBank.setPrice(x);
+                        editBank.setPrice(x / rate);
                         return;
                     }
                 }
                 else
                 {
-                    double x = editTotal.getDouble() - amountBank - amountPoints;
+                    double x = editTotal.getDouble() - amountBank * rate - amountPoints;
                     if (amountCash == 0 && x != 0)
                     {
-                        editCash.setPrice(x);
+                        editCash.setPrice(x / rate);
                         return;
                     }
                 }

@@ -164,7 +164,7 @@ namespace DorleVel
                 payment.days = cur.getInt("Days");
                 payment.accountGUID = cur.getGuid("AccountGUID");
                 payment.refGUID = cur.getGuid("RefGUID");
-                payment.date = ArbConvert.strToDate(cur.getDate("Date",false));
+                payment.date = ArbConvert.strToDate(cur.getDate("Date",false)).AddDays(-payment.days);
             }
             return payment;
         }

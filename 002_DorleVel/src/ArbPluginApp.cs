@@ -487,15 +487,11 @@ namespace DorleVel
 								{
 									isSepartor = true;
 								}
-								if (isExist)
-								{
-									existMenu = true;
-								}
 								// isVisible keeps its value from the last ArbPluginMenu child
 								// seen, so it can also affect plain-tag children that follow.
-								if (!isVisible)
+								if (isExist && isVisible)
 								{
-									existMenu = false;
+									existMenu = true;
 								}
 							}
 						}
@@ -606,11 +602,11 @@ namespace DorleVel
 						}
 						if (item.DropDownItems.Count > 0)
 						{
-							// On a match deeper down, this returns the child that contains the
-							// match, not the matching item itself.
-							if (getMenuItem(item, parent) != null)
+							// On a match deeper down, this returns the matching item itself.
+							ToolStripMenuItem itemChild = getMenuItem(item, parent);
+							if (itemChild != null)
 							{
-								return item;
+								return itemChild;
 							}
 						}
 					}

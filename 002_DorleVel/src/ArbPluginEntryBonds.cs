@@ -212,8 +212,8 @@ namespace DorleVel
             {
                 return holdItems;
             }
-            // Room for ten sub-centres per line on average. A line that expands into more than
-            // that overall can overrun this array.
+            // Room for ten sub-centres per line on average. The array is enlarged when the
+            // expanded lines need more room.
             EntryItems[] holdItems2 = new EntryItems[(indexItems + 1) * 10];
             int indexItems2 = -1;
             for (int j = 0; j <= indexItems; j++)
@@ -229,6 +229,7 @@ namespace DorleVel
                         if (holdItems2[i].orginalGUID.ToUpper().Equals(holdItems[j].parentVatGUID.ToUpper()))
                         {
                             indexItems2++;
+                            if (indexItems2 >= holdItems2.Length) Array.Resize(ref holdItems2, holdItems2.Length * 2);
                             holdItems2[indexItems2] = new EntryItems();
                             if (i == 0)
                             {
@@ -264,6 +265,7 @@ namespace DorleVel
                     for (int i = 0; i < costs.Length; i++)
                     {
                         indexItems2++;
+                        if (indexItems2 >= holdItems2.Length) Array.Resize(ref holdItems2, holdItems2.Length * 2);
                         holdItems2[indexItems2] = new EntryItems();
                         if (i == 0)
                         {

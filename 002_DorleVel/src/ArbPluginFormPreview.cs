@@ -1600,7 +1600,12 @@ namespace DorleVel
             }
          }
 
-         ArbClass.FieldExcel[,] f = new ArbClass.FieldExcel[5, columnCount];
+         int rowCount = (isUseParentTitle ? 4 : 2);
+         if (!reportInfo.CurrencyName.Equals("")) rowCount++;
+         if (!reportInfo.CostCenterName.Equals("")) rowCount++;
+         if (!reportInfo.TitleSearch.Equals("")) rowCount++;
+
+         ArbClass.FieldExcel[,] f = new ArbClass.FieldExcel[Math.Max(5, rowCount), columnCount];
          for (int i = 0; i < f.GetLength(0); i++)
          {
             for (int j = 0; j < f.GetLength(1); j++)

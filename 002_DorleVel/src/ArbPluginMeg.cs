@@ -111,7 +111,7 @@ namespace DorleVel
 
         public const string Error052 = "ArbPlugin052";
 
-        public const string Error053 = "ArbPlugin052";
+        public const string Error053 = "ArbPlugin053";
 
         public const string Error054 = "ArbPlugin054";
 

@@ -1398,16 +1398,21 @@ namespace DorleVel
                             +" left join Addy as Addy2 on Customers.Addy2GUID = Addy2.GUID "
                             +" where Pos.GUID = '" + (billGUID ?? "").Replace("'", "''") + "' ";
                         string guid = con.getValueSQL(sqlBranchGUID, "BranchGUID", "00000000-0000-0000-0000-000000000000");
+                        if((! guid.Equals("00000000-0000-0000-0000-000000000000")))
+                        {
+                            branchGUIDAuto = guid;
+                        }
                     }
                 }
                 
                 // Key, bill and printer GUID are quote-escaped because they are concatenated into
-                // the SQL text. The BranchGUID column always receives the current branch's GUID.
+                // the SQL text. The BranchGUID column receives the customer's branch when one was
+                // found above, otherwise the current branch's GUID.
                 string sql  = " insert into Network " 
                             +" (GUID, KeyName, Name, PrintGUID, PrinterGUID, BranchGUID, IsLatin, IsEnable, ModifiedDate) " 
                             +" values " 
                             +" ('" + ArbDBGlobal.newGuid() + "', '" + (key ?? "").Replace("'", "''") + "', '', '"
-                            + (billGUID ?? "").Replace("'", "''") + "', '" + (printerGUID ?? "").Replace("'", "''") + "','"+ArbGlobal.branchInfo.GUID+"', " + ArbDBConvert.quotedBool(isLatin) + ", 1, "
+                            + (billGUID ?? "").Replace("'", "''") + "', '" + (printerGUID ?? "").Replace("'", "''") + "','"+branchGUIDAuto+"', " + ArbDBConvert.quotedBool(isLatin) + ", 1, "
                             + ArbDBConvert.quotedDateNow() + ") ";
                 con.execSQL(sql);
                 ArbGlobal.addProcess((ArbGlobal.getLang("Print via server") + (": " + ArbGlobal.getLang(key))));

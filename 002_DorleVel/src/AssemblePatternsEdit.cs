@@ -35,6 +35,10 @@ namespace DorleVel
             {
                 Where = " (IsView = 1) ";
             }
+            else
+            {
+                Where += " and (IsView = 1) ";
+            }
 
             // Type 2 lists disassembly templates and Type 1 lists assembly templates.
             if (isDisassembly)

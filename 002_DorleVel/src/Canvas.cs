@@ -133,10 +133,8 @@ namespace DorleVel
         public void drawOval(RectangleF fillRect, Color c)
         {
             SolidBrush sb = new SolidBrush(c);
-            // Fills the whole rectangle as a region, so the result is a filled rectangle rather
-            // than an ellipse.
-            Region region = new Region(fillRect);
-            canvas.FillRegion(sb, region);
+            // Fills the ellipse inscribed in the rectangle.
+            canvas.FillEllipse(sb, fillRect);
         }
 
         /// <summary>

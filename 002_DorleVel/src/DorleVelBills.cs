@@ -114,9 +114,9 @@ namespace DorleVel
             total1 -= disc;
             total1 += extra;
             total1 += tax;
-            // Example: total1 100, payCash 30, payBank 20 and payPoints 0 give totalNet 100 - 30 +
-            // 20 + 0 = 90.
-            double totalNet = total1 - payCash + payBank + payPoints;
+            // Example: total1 100, payCash 30, payBank 20 and payPoints 0 give totalNet 100 - 30 -
+            // 20 - 0 = 50.
+            double totalNet = total1 - payCash - payBank - payPoints;
 
             // Argument order matters here. vatInclusive goes in as totalMats, allTotal as total1,
             // and total1 as totalFinal. The Celsius values are 0, and the currency is the database

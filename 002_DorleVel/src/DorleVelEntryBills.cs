@@ -758,7 +758,7 @@ namespace DorleVel
                         currGUID = ArbPluginAccounts.getCostAccount(con, accGUID);
 
                     // The bill cost centre overrides even a cost centre set on the extra row.
-                    if (isCostBelongsAccTotal)
+                    if (isCostBelongsAccTotal && !costBillMainGUID.Equals(ArbGlobal.nullGUID))
                         currGUID = costBillMainGUID;
                     
                     if (disc != 0)

@@ -74,9 +74,9 @@ namespace DorleVel
             // Bill-level discount is subtracted, and bill-level extra and tax are added, after the
             // line totals are summed.
             totalFinal = totalFinal - disc + extra + tax;
-            // Cash is subtracted but bank is added, so the net is not simply the final total minus
+            // Cash and bank are both subtracted, so the net is the final total minus
             // everything paid.
-            totalNet = totalFinal - payCash + payBank;
+            totalNet = totalFinal - payCash - payBank;
 
             createPos(form, con, posGUID, patternsGUID, date, datetime, notesBill, payType, custGUID, tableGUID,
                 total1, total, totalFinal, totalNet, disc, discCelsius, extra, extraCelsius, tax, taxCelsius, payCash, payBank, false,

@@ -1017,7 +1017,7 @@ namespace DorleVel
 
                     if (dbColFieldStr.Field.Equals(f))
                     {
-                        return isViewBody(i);
+                        return isViewBody(Array.IndexOf(colBody, dbColFieldStr));
                     }
                 }
             }

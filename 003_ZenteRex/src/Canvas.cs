@@ -143,8 +143,7 @@ namespace ZenteRex
         public void drawOval(System.Drawing.RectangleF fillRect, System.Drawing.Color c)
         {
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(c);
-            System.Drawing.Region region = new System.Drawing.Region(fillRect);
-            this.canvas.FillRegion(brush, region);
+            this.canvas.FillEllipse(brush, fillRect);
         }
 
         /// <summary>

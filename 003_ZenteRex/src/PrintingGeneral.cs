@@ -207,7 +207,7 @@ namespace ZenteRex
                     int maxDetails = this.getMaxDetails(i + 1, this.infoPage.Length + 1);
                     // Whole rows only. Example: 780 / 20 gives 39 rows.
                     int countDetails = maxDetails / this.detailsPageHeight;
-                    if ((countDetails + beginDetailsPage) > this.cursorMain.rowCount)
+                    if ((countDetails + beginDetailsPage) >= this.cursorMain.rowCount)
                     {
                         countDetails = this.cursorMain.rowCount - beginDetailsPage;
                         isEnd = true;
@@ -232,7 +232,7 @@ namespace ZenteRex
                         }
                         if (pageHeight > this.getPageHeight(true))
                         {
-                            int countOver = (((pageHeight - this.getPageHeight(true)) - this.reportFooterHeight) / this.detailsPageHeight) + 1;
+                            int countOver = (((pageHeight - this.getPageHeight(true)) - 1) / this.detailsPageHeight) + 1;
                             if ((countOver == 0) && (this.infoPage[i].CountDetails > 1))
                             {
                                 countOver = 1;

@@ -487,8 +487,8 @@ namespace ZenteRex
         /// </summary>
         private String getInvoiceTypeCode()
         {
-            return typeBill == ZatcaClass.TypeBill.TaxInvoice ? "01" :
-                typeBill == ZatcaClass.TypeBill.SimplifiedTaxInvoice ? "02" :
+            return typeBill == ZatcaClass.TypeBill.TaxInvoice ? "388" :
+                typeBill == ZatcaClass.TypeBill.SimplifiedTaxInvoice ? "388" :
                 typeBill == ZatcaClass.TypeBill.TaxInvoiceDebitNote ? "383" :
                 typeBill == ZatcaClass.TypeBill.SimplifiedDebitNote ? "383" :
                 typeBill == ZatcaClass.TypeBill.TaxInvoiceCreditNote ? "381" :
@@ -515,7 +515,7 @@ namespace ZenteRex
         /// and returns the signature string from getSignatures; an empty string means validation,
         /// signing or server export failed. createInvoiceType must have run first, or invoiceType
         /// is null. frm is cast to MiderexFormMes for messages, so when isMes is true it must be
-        /// that type; the open-file branch casts it regardless of isMes.
+        /// that type; the open-file branch opens the file only when frm is that type.
         /// </summary>
         public String signatureFile(ArbFormGeneral frm, String guid, bool isMes)
         {
@@ -568,7 +568,7 @@ namespace ZenteRex
                         }
                         else
                         {
-                            ((MiderexFormMes)frm).openFileAfterSave(path);
+                            if (frm is MiderexFormMes) ((MiderexFormMes)frm).openFileAfterSave(path);
                         }
 
 

@@ -461,17 +461,17 @@ namespace ZenteRex
 
 				if (sql.Equals(""))
 				{
+					sql = executeFile("VisitedListReport");
+				}
+
+				if (sql.Equals(""))
+				{
 					sql = executeFile("VisitedList");
 				}
 
 				if (sql.Equals(""))
 				{
 					sql = executeFile("DistributorLogReport");
-				}
-
-				if (sql.Equals(""))
-				{
-					sql = executeFile("VisitedListReport");
 				}
 
 				if (sql.Equals(""))
@@ -791,6 +791,11 @@ namespace ZenteRex
 
 				if (sql.Equals(""))
 				{
+					sql = executeFile("BillGeneral");
+				}
+
+				if (sql.Equals(""))
+				{
 					sql = executeFile("Bill");
 				}
 
@@ -822,11 +827,6 @@ namespace ZenteRex
 				if (sql.Equals(""))
 				{
 					sql = executeFile("ReportGeneral");
-				}
-
-				if (sql.Equals(""))
-				{
-					sql = executeFile("BillGeneral");
 				}
 
 				if (sql.Equals(""))

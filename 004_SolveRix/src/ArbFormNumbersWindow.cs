@@ -335,58 +335,48 @@ namespace SolveRix {
 		private void ArbFormNumbersWindow_OnEventProcessDialogKey(object sender, Keys keyData)
 		{
 			try {
-				// Each digit key appends its digit here and also calls clickEvent on the matching
-				// on-screen button.
+				// Each digit key calls clickEvent on the matching on-screen button, whose handler
+				// appends the digit.
 				if (keyData == Keys.NumPad0 || (keyData == Keys.D0)) {
-					addNumber("0");
 					butNumZero.clickEvent();
 				}
 				if (keyData == Keys.NumPad1 || (keyData == Keys.D1)) {
-					addNumber("1");
 					butNumOne.clickEvent();
 				}
 				if (keyData == Keys.NumPad2 || (keyData == Keys.D2)) {
-					addNumber("2");
 					butNumTwo.clickEvent();
 				}
 				if (keyData == Keys.NumPad3 || (keyData == Keys.D3)) {
-					addNumber("3");
 					butNumThree.clickEvent();
 				}
 				if (keyData == Keys.NumPad4 || (keyData == Keys.D4)) {
-					addNumber("4");
 					butNumFour.clickEvent();
 				}
 				if (keyData == Keys.NumPad5 || (keyData == Keys.D5)) {
-					addNumber("5");
 					butNumFive.clickEvent();
 				}
 				if (keyData == Keys.NumPad6 || (keyData == Keys.D6)) {
-					addNumber("6");
 					butNumSix.clickEvent();
 				}
 				if (keyData == Keys.NumPad7 || (keyData == Keys.D7)) {
-					addNumber("7");
 					butNumSeven.clickEvent();
 				}
 				if (keyData == Keys.NumPad8 || (keyData == Keys.D8)) {
-					addNumber("8");
 					butNumEight.clickEvent();
 				}
 				if (keyData == Keys.NumPad9 || (keyData == Keys.D9)) {
-					addNumber("9");
 					butNumNine.clickEvent();
 				}
 				if (keyData == Keys.Decimal) {
-					addNumber(".");
-					butDecimal.clickEvent();
+					if (butDecimal.Enabled) {
+						butDecimal.clickEvent();
+					}
 				}
 				// Enter goes only through butEnter.clickEvent, with no direct call to clickEnter.
 				if (keyData == Keys.Enter) {
 					butEnter.clickEvent();
 				}
 				if (keyData == Keys.Back) {
-					clickBackspace();
 					butBackspace.clickEvent();
 				}
 			} catch (Exception ex) {

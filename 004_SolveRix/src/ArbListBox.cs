@@ -40,9 +40,9 @@ namespace SolveRix
                 Items.Clear();
                 if (File.Exists(file))
                 {
-                    // The encoding argument is not passed to the reader, so the reader's default
-                    // encoding detection applies.
-                    using (StreamReader rs = new StreamReader(file))
+                    // The encoding argument is passed to the reader, which still honours a byte
+                    // order mark if one is present.
+                    using (StreamReader rs = new StreamReader(file, encoding))
                     {
                         String s;
 

@@ -64,9 +64,8 @@ namespace SolveRix
                     // last, top to bottom.
                     listPanel[i].SendToBack();
                 }
-                // Starts at ln + 1, so the panel at index ln keeps its earlier visibility, which
-                // is visible for new panels.
-                for (int i = ln + 1; i < listPanel.Length; i++)
+                // Every panel from index ln onward is hidden.
+                for (int i = ln; i < listPanel.Length; i++)
                 {
                     listPanel[i].Visible = false;
                 }

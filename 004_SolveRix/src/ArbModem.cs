@@ -281,7 +281,7 @@ namespace SolveRix
                 }
                 // f_HoldCallerID stays set until an OK or ERROR reply arrives, so the caller-ID
                 // reply may come in a later read.
-                if (CommandCallerID != "" && holdSend == CommandCallerID) f_HoldCallerID = true;
+                else if (CommandCallerID != "" && holdSend == CommandCallerID) f_HoldCallerID = true;
                 if (CommandCallerID != "" && f_HoldCallerID)
                 {
                     if (sInput.IndexOf("OK") >= 0)

@@ -199,13 +199,12 @@ namespace SolveRix
         }
 
         /// <summary>
-        /// Returns the child index of the control found by key. A missing key gives a null control,
-        /// and GetChildIndex then throws.
+        /// Returns the child index of the page whose name is key, or -1 when no page has it. The
+        /// key indexer calls IndexOfKey, so the lookup is left to the base collection.
         /// </summary>
         public override int IndexOfKey(string key)
         {
-            Control p = this[key];
-            return GetChildIndex(p);
+            return base.IndexOfKey(key);
         }
 
     }

@@ -242,7 +242,7 @@ namespace SolveRix
             Keys encode = Keys.None;
             // The input is upper-cased first so that the checks below only need to handle the
             // upper-case forms.
-            guid = guid.Trim().ToUpper();
+            guid = guid.Trim().ToUpperInvariant();
 
             // Each modifier prefix is removed before the key name is compared, so "CTRL+SHIFT+D"
             // is left as "D". Replace removes every occurrence, and a modifier can appear anywhere

@@ -110,7 +110,7 @@ namespace SolveRix
                 StreamReader reader = new StreamReader(file, Encoding.UTF8);
                 string fileText = reader.ReadToEnd();
                 reader.Close();
-                fileText = Decrypt(fileText, password);
+                fileText = Encoding.UTF8.GetString(Decrypt(Convert.FromBase64String(fileText), GetRijndaelManaged(password)));
 
                 StreamWriter writer = new StreamWriter(file, false, Encoding.UTF8);
                 writer.WriteLine(fileText);

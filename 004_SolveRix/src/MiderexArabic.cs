@@ -39,7 +39,7 @@ namespace SolveRix
              {
                  int i1 = -1;
                  int i2 = -1;
-                 for (int i = 1; i < s.Length; i++)
+                 for (int i = 0; i < s.Length; i++)
                  {
                      String s2 = s.Substring(i, 1);
                      bool is2 = false; for (int j = 0; j < 10; j++) if (s2.Equals(j.ToString())) is2 = true;

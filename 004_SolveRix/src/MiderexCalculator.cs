@@ -255,7 +255,7 @@ namespace SolveRix
 				result=checkStringStart(result,"CTan","C");
 				result=checkStringStart(result,"Sqrt");
 				result=checkStringStart(result,"Ln");
-				result=checkStringStart(result,"(");
+				result=checkStringStart(result,"(","T");
 				result=checkStringEnd(result,")");
 				result=checkStringEnd(result,")");
 				//Wstawienie np.: "x(" na "x*(" , ")y" na ")*y" dla zapisu matematycznego
@@ -299,10 +299,11 @@ namespace SolveRix
 
 				//Wykonanie operacje, bez nawiasy
 				result=executeNumber(result);
-				answer=result;
+				if(!isError)answer=result;
 			}
 			catch(Exception e)
 			{
+				isError=true;
 				error(Error000,e);
 			}
 			return result;
@@ -754,7 +755,7 @@ namespace SolveRix
 
 		/// <summary>
 		/// A "-" is treated as subtraction and rewritten to "_" unless it stands at position 0 or
-		/// follows T, O, N, "^", "+", "_", "*" or "/". In those places it is a sign. "5-3" becomes
+		/// follows T, O, N, E, "^", "+", "_", "*" or "/". In those places it is a sign. "5-3" becomes
 		/// "5_3"; "2*-3" and "SIN-30" keep their "-".
 		/// </summary>
 		private string checkMinus(string res)
@@ -769,6 +770,7 @@ namespace SolveRix
 
 							if(!s2.Equals("T") &
 							   !s2.Equals("O") &
+							   !s2.Equals("E") &
 							   !s2.Equals("N") &
 							   !s2.Equals("^") &
 							   !s2.Equals("+") &
@@ -911,6 +913,7 @@ namespace SolveRix
 			{
 				// Any parse failure returns an empty string.
 				res="";
+				isError=true;
 				addMes(e.Message);
 			}
 			return res;
@@ -1238,11 +1241,7 @@ namespace SolveRix
 					//Wykonanie operacje
 					n1=Math.Sinh(n1);
 
-					// In DEG and GRAD mode the function result is multiplied by 360/2π or 400/2π.
-					if(angleType==AngleType.DEG)
-						n1=n1*360/radians_const;
-					if(angleType==AngleType.GRAD)
-						n1=n1*400/radians_const;
+					// The function result is used as it is in every angle mode.
 
 					//Dodawanie na procesie przetwarzania
 					res=res.Substring(0,index)+n1.ToString()+res.Substring(end,res.Length-end);
@@ -1328,11 +1327,6 @@ namespace SolveRix
 					//Wykonanie operacje
 					n1=Math.Cosh(n1);
 
-					if(angleType==AngleType.DEG)
-						n1=n1*360/radians_const;
-					if(angleType==AngleType.GRAD)
-						n1=n1*400/radians_const;
-
 					//Dodawanie na procesie przetwarzania
 					res=res.Substring(0,index)+n1.ToString()+res.Substring(end,res.Length-end);
 
@@ -1375,11 +1369,6 @@ namespace SolveRix
 					//Wykonanie operacje
 					n1=1/Math.Tanh(n1);
 
-					if(angleType==AngleType.DEG)
-						n1=n1*360/radians_const;
-					if(angleType==AngleType.GRAD)
-						n1=n1*400/radians_const;
-
 					//Dodawanie na procesie przetwarzania
 					res=res.Substring(0,index)+n1.ToString()+res.Substring(end,res.Length-end);
 
@@ -1421,11 +1410,6 @@ namespace SolveRix
 
 					//Wykonanie operacje
 					n1=Math.Tanh(n1);
-
-					if(angleType==AngleType.DEG)
-						n1=n1*360/radians_const;
-					if(angleType==AngleType.GRAD)
-						n1=n1*400/radians_const;
 
 					//Dodawanie na procesie przetwarzania
 					res=res.Substring(0,index)+n1.ToString()+res.Substring(end,res.Length-end);
@@ -1632,8 +1616,8 @@ namespace SolveRix
 		{
 			try
 			{
-				// Only negative arguments are rejected here. The value written back is Log1p of
-				// the argument.
+				// Only negative arguments are rejected here. The value written back is the natural
+				// logarithm of the argument.
 				while(res.IndexOf("LN")>=0)
 				{
 					string old=res;
@@ -1650,7 +1634,7 @@ namespace SolveRix
 						addMes(ErrorShow06);
 						return ErrorShow06;
 					}
-					n1=Log1p(n1);
+					n1=Math.Log(n1);
 
 					//Dodawanie na procesie przetwarzania
 					res=res.Substring(0,index)+n1.ToString()+res.Substring(end,res.Length-end);

@@ -139,9 +139,9 @@ namespace DemoAcc
         {
             try
             {
-                // With no customer hold value there is nothing to post against, so the account is
-                // left as it is, even for cash or bank payment.
-                if (editCustomers.getHold() == "") return;
+                // With no customer hold value there is nothing to post against on credit, so the
+                // account is left as it is for credit payment.
+                if (comboPayment.getNumber() == 1 && editCustomers.getHold() == "") return;
 				     
                 // Payment 0 posts to the pattern's default cash account, 1 to the customer's own
                 // account (the customer's hold value is its AccountGUID), 2 to the pattern's

@@ -38,7 +38,8 @@ namespace DemoAcc
         {
             try
             {
-                if (editAccounts1.GuidValue.Equals("00000000-0000-0000-0000-000000000000"))
+                if (editAccounts1.GuidValue.Equals("00000000-0000-0000-0000-000000000000")
+                    || editAccounts2.GuidValue.Equals("00000000-0000-0000-0000-000000000000"))
                 {
                     showMes("Please make sure the account");
                     return;

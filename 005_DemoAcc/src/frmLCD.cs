@@ -66,12 +66,16 @@ namespace DemoAcc {
             try {
                 // view LCD
                 Bitmap bData = new Bitmap(pictureLCD.Width, pictureLCD.Height);
-                Canvas dc = new Canvas(bData);
+                Graphics graphics = Graphics.FromImage(bData);
+                Canvas dc = new Canvas(graphics, bData.Width, bData.Height);
 
                 // LCD
                 lcd.drawLED(dc);
+                graphics.Dispose();
 
+                Image oldImage = pictureLCD.Image;
                 pictureLCD.Image = bData;
+                if (oldImage != null) oldImage.Dispose();
 
 
             }

@@ -201,9 +201,9 @@ namespace DemoAcc
                     if (index == 4) { res.totalFinalHex = hHex; res.totalFinal = ArbConvert.StrToDouble(txt); }
                     if (index == 5) { res.totalVatHex = hHex; res.totalVat = ArbConvert.StrToDouble(txt); }
                     if (index == 6) { res.hashHex = hHex; res.hash = txt; }
-                    if (index == 7) { res.signatureHex = hHex; res.signature = txt; }
-                    if (index == 8) { res.keyHex = hHex; res.key = txt; }
-                    if (index == 9) { res.zatcaHex = hHex; res.zatca = txt; }
+                    if (index == 7) { res.signatureHex = hHex; res.signature = hVal; }
+                    if (index == 8) { res.keyHex = hHex; res.key = hVal; }
+                    if (index == 9) { res.zatcaHex = hHex; res.zatca = hVal; }
 
                     // Every record is consumed, including unknown tags, so a zero-length value
                     // still moves forward by its 4 header characters.

@@ -139,13 +139,13 @@ namespace Extra
         {
             StreamWriter sw = new StreamWriter(PathData + getStartFile() + code + ".txt", false, Encoding.UTF8);
             // RowCount - 1 skips the trailing new-row placeholder. Rows whose cell Value is null
-            // are skipped, which shifts every later line of that language up by one against the
-            // other files.
+            // are written as empty lines, so every later line stays aligned with the other files.
             for (int j = 0; j < gridView.RowCount - 1; j++)
                 if (gridView[col, j].Value != null)
                 {
                     sw.WriteLine(CorrectWord(gridView.GetCellStr(col, j, "")));                             
                 }
+                else sw.WriteLine("");
             sw.Close();
         }
 

@@ -81,7 +81,7 @@ namespace GalleVik
         /// enumerates them.
         /// </summary>
         public const string Error052 = "GalleVik052";
-        public const string Error053 = "GalleVik052";
+        public const string Error053 = "GalleVik053";
         public const string Error054 = "GalleVik054";
         public const string Error055 = "GalleVik055";
         public const string Error056 = "GalleVik056";

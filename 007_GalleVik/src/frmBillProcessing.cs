@@ -455,8 +455,9 @@ namespace GalleVik
             }
             catch (Exception ex)
             {
-                // On failure the error is only logged. cursorHold keeps whatever value it had
-                // before.
+                // On failure the error is logged and cursorHold is cleared, so no earlier result
+                // is shown for the new filter.
+                this.cursorHold = (ArbDbCursor)null;
                 ArbGlobal.addError("GalleVik860", ex);
             }
         }
@@ -471,6 +472,11 @@ namespace GalleVik
             {
                 int index = -1;
                 ArbDbCursor cursorHold = this.cursorHold;
+                if (cursorHold == null)
+                {
+                    this.gridBills.RowCount = 0;
+                    return;
+                }
                 // RowCount is set before the loop so every row index used below already exists.
                 // index starts at -1 and is raised before first use, so the first row is 0.
                 this.gridBills.RowCount = cursorHold.getCountRow();

@@ -493,6 +493,7 @@ namespace GalleVik
             }
             catch (Exception exception)
             {
+                this.cursorHold = null;
                 ArbGlobal.addError("GalleVik860", exception);
             }
         }
@@ -510,6 +511,11 @@ namespace GalleVik
                 {
                     int num = -1;
                     ArbDbCursor cursorHold = this.cursorHold;
+                    if (cursorHold == null)
+                    {
+                        this.gridBonds.RowCount = 0;
+                        return;
+                    }
                     // The row count is set before any cell is written, so indexing by num stays in
                     // range. With zero records, the grid is emptied and the loop body never runs.
                     this.gridBonds.RowCount = cursorHold.getCountRow();

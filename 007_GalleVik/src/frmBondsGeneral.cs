@@ -37,7 +37,7 @@ namespace GalleVik
             {
                 if (bondsPatterns.isFieldBalance && (row != -1))
                 {
-                    ArbPluginClass.CustomerInfo accountInfo = ArbPluginAccounts.funGetAccountInfo(this, con, guidAccHold, currencyGUID
+                    ArbPluginClass.CustomerInfo accountInfo = ArbPluginAccounts.funGetAccountInfo(this, con, accGUID, currencyGUID
                         , qry.GuidValue, "00000000-0000-0000-0000-000000000000", false);
 
                     if (row != -1)
@@ -61,7 +61,7 @@ namespace GalleVik
                 isReloadBalance = false;
                 try
                 {
-                    // Remembered so that calls made with the panel hidden query this same account.
+                    // Remembered as the account last shown in the panel.
                     guidAccHold = accGUID;
                     ArbPluginClass.CustomerInfo accountInfo = ArbPluginAccounts.funGetAccountInfo(this, con, guidAccHold, currencyGUID
                         , qry.GuidValue, "00000000-0000-0000-0000-000000000000", false);
@@ -366,6 +366,8 @@ namespace GalleVik
                             if (dbCursor.getBool("IsForceCostCenter") && costItem.Equals("00000000-0000-0000-0000-000000000000"))
                                 costItem = dbCursor.getGuid("CostGUID");
 
+                            if (idx + 3 >= entryItems.Length)
+                                Array.Resize(ref entryItems, entryItems.Length + 10);
                             idx++;
 
                             entryItems[idx] = new ArbPluginClass.EntryItems();
@@ -438,6 +440,8 @@ namespace GalleVik
                         // and a later reload can match it.
                         if (accItems.guid.Equals("00000000-0000-0000-0000-000000000000"))
                             accItems.guid = ArbDBGlobal.newGuid();
+                        if (idx + 3 >= entryItems.Length)
+                            Array.Resize(ref entryItems, entryItems.Length + 10);
                         ++idx;
                         entryItems[idx] = new ArbPluginClass.EntryItems();
                         entryItems[idx].guid = accItems.guid;

@@ -126,9 +126,9 @@ namespace GalleVik
                         GUID = row.GuidValue;
                     }
 
-                    // The raw row rate is used here with no fallback to the bond rate. A row with
-                    // a rate of 0 is therefore compared against the account rate as 0.
-                    double val = getTieGrid(i);
+                    // The effective row rate is used here, so a row with a rate of 0 is compared
+                    // against the account rate using the bond rate.
+                    double val = getColTie(i);
 
                     ArbPluginClass.BondItems bondItems = getAccGrid(i);
                     string GUIDAcc = bondItems.currencyAccGUID;

@@ -516,8 +516,8 @@ namespace GalleVik
                     data.entryGUID = "00000000-0000-0000-0000-000000000000";
                     data.guid = cursor.getGuid("GUID");
                     data.accGUID = cursor.getGuid("GUID");
-                    data.accCode = cursor.getGuid("Code");
-                    data.accName = cursor.getGuid("Name");
+                    data.accCode = cursor.getStr("Code");
+                    data.accName = cursor.getStr("Name");
                     data.isChange = true;
                     if (gridItems[IndexColGUID, row].Value != null)
                     {

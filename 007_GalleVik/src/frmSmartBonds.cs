@@ -165,7 +165,7 @@ namespace GalleVik
                     editAccFace.execute(con);
                 }
 
-                if (bondsPatterns.isParentAcc && !bondsPatterns.defAccGUID.Equals(DEF_GUID))
+                if (bondsPatterns.isParentAcc && !bondsPatterns.defAccFaceGUID.Equals(DEF_GUID))
                 {
                     // Appends to any existing filter with "and" rather than replacing it, so the
                     // default " IsView = 1 " filter stays in force.

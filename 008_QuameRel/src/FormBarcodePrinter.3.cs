@@ -356,6 +356,10 @@ namespace QuameRel {
                 isLogoPrinting = checkBarcodeLogoPrinting.Checked;
                 int countCol;
                 countCol = editColCountStickers.getInt();
+                // The table has columns for slots 1 to 5 only, so a row never holds more than five.
+                if ((countCol > 5)) {
+                    countCol = 5;
+                }
                 // Nothing is printed when there are no columns per row, no price list number, or
                 // one grid row or fewer.
                 if ((countCol <= 0)) {

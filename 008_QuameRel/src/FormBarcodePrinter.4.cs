@@ -121,7 +121,9 @@ namespace QuameRel
 
                     gridMaterials.setValue(5, row + i, notes);
 
-                    matPrice = fullUnity(cur.getGuid("GUID"), unityID, row + i, getPriceField());
+                    double unityPrice = fullUnity(cur.getGuid("GUID"), unityID, row + i, getPriceField());
+                    if (billGUID.Equals("00000000-0000-0000-0000-000000000000") || !checkUseBillPrice.isChecked())
+                        matPrice = unityPrice;
 
                     gridMaterials.setPrice(3, row + i, matPrice);
 
@@ -387,6 +389,7 @@ namespace QuameRel
                     printRow["MaterialLatinName"] = cur.getStr("LatinName");
                     printRow["MaterialWeigh"] = cur.getStr("Weigh");
                     printRow["MaterialSize"] = cur.getStr("Size");
+                    printRow["MaterialForm"] = cur.getStr("Form");
                     printRow["MaterialNotes"] = cur.getStr("Notes");
 
                     printRow["GroupName"] = cur.getStr("GroupName");

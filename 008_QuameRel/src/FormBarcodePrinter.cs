@@ -339,7 +339,8 @@ namespace QuameRel
         {
             // Blank text is reported as "null". The width and both colours are logged before the
             // barcode is redrawn.
-            int? barWidth = (textBoxBarWidth.Text.Trim().Length >= 1 ? (int?)Convert.ToInt32(textBoxBarWidth.Text.Trim()) : (int?)null);
+            int parsedBarWidth;
+            int? barWidth = (int.TryParse(textBoxBarWidth.Text.Trim(), out parsedBarWidth) ? (int?)parsedBarWidth : (int?)null);
             if (!barWidth.HasValue)
                 ArbGlobal.addMes("null");
             else ArbGlobal.addMes(barWidth.ToString());
@@ -382,9 +383,6 @@ namespace QuameRel
         {
             bool result = false;
             errorProvider1.Clear();
-
-            int barHeight = Convert.ToInt32(this.txtWidth.Text.Trim());
-            int barWidth  = Convert.ToInt32(this.txtHeight.Text.Trim());
 
             barcodeEncoder.Alignment = AlignmentPositions.CENTER;
 
@@ -497,6 +495,9 @@ namespace QuameRel
 
             try
             {
+                int barHeight = Convert.ToInt32(this.txtWidth.Text.Trim());
+                int barWidth  = Convert.ToInt32(this.txtHeight.Text.Trim());
+
                 if (type != TYPE.UNSPECIFIED)
                 {
                     try

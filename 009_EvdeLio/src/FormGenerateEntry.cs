@@ -78,6 +78,7 @@ namespace EvdeLio
                 if (cur.getCountRow() == 0)
                 {
                     showWarning("There are no details");
+                    con.transactionRollback();
                     return;
                 }
                 ArbPluginClass.BondItems[] items = new ArbPluginClass.BondItems[(cur.getCountRow()) * 2];

@@ -79,7 +79,7 @@ namespace EvdeLio
         public const string Error049 = "EvdeLio049"; //GC_LIST のUpdate失敗
         public const string Error050 = "EvdeLio050";
         public const string Error052 = "EvdeLio052";
-        public const string Error053 = "EvdeLio052";
+        public const string Error053 = "EvdeLio053";
         public const string Error054 = "EvdeLio054";
         public const string Error055 = "EvdeLio055";
         public const string Error056 = "EvdeLio056";

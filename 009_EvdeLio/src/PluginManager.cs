@@ -234,7 +234,7 @@ namespace EvdeLio
             }
 
             ArbPluginMenu menuExchangeRatesDifference = new ArbPluginMenu();
-            menuExchangeRatesDifference.Name = "menuExchangeRatesBulletin";
+            menuExchangeRatesDifference.Name = "menuExchangeRatesDifference";
             menuExchangeRatesDifference.Tag = "exchange_rates_difference";
             menuExchangeRatesDifference.Text = "Exchange rates difference";
             menuExchangeRatesDifference.Parent = "menuCurrenciesMenu";

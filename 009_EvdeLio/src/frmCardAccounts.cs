@@ -255,9 +255,9 @@ namespace EvdeLio
                 }
             }
 
-            // Exact equality on summed doubles: shares such as 33.3 + 33.3 + 33.4 may not add up
-            // to exactly 100, and the save is then rejected even though the shares look right.
-            return rate == 100;
+            // Summed doubles such as 33.3 + 33.3 + 33.4 may not add up to exactly 100, so the
+            // total is compared within a tiny tolerance.
+            return Math.Abs(rate - 100) < 0.000001;
         }
 
         private void FormCardAccounts_Shown(object sender, EventArgs e)

@@ -84,8 +84,9 @@ namespace EvdeLio
                     double valMoney = editCurrencyVal.getDouble();
                     double valLastMoney = editLastCurrencyVal.getDouble();
                     // A stored rate of 0 is read as 1, so the rescale below never starts from
-                    // zero. The last-price rate gets no such guard.
+                    // zero. The last-price rate gets the same guard.
                     if (valMoney == 0) valMoney = 1;
+                    if (valLastMoney == 0) valLastMoney = 1;
                     if (!editCurrency.getHoldBool())
                     {
                         string sql2 = " select dbo.funGetCurrencyVal(GUID, " + ArbDBConvert.quotedDate(DateTime.Now) + ") as CurrencyVal from Currency where GUID = " + ArbDBConvert.quotedGuid(editCurrency.getGUID());

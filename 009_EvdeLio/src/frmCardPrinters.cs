@@ -253,12 +253,12 @@ namespace EvdeLio
         }
 
         /// <summary>
-        /// After a row loads, the model combo is set to the stored Server text so the saved printer
-        /// shows even if the list was rebuilt by the company change.
+        /// After a row loads for a "General" printer, the model combo is set to the stored Server text
+        /// so the saved printer shows even if the list was rebuilt by the company change.
         /// </summary>
         void qry_OnEventAfterGetRow(object sender, EventArgs e, QryRow qryRow)
         {
-            if (editModel.getText() != editServer.getText())
+            if (editCompany.getNumber() == 0 && editModel.getText() != editServer.getText())
                 editModel.setText(editServer.getText());
         }
 

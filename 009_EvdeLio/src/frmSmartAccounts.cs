@@ -238,7 +238,7 @@ namespace EvdeLio
         }
 
         /// <summary>
-        /// Hides each customer, and its account, when no activity is found before the chosen date.
+        /// Hides each customer, and its account, when no activity is found on or after the chosen date.
         /// </summary>
         private void butHideCustomers_Click(object sender, EventArgs e)
         {
@@ -253,12 +253,12 @@ namespace EvdeLio
 
                     int i = 0;
                     // Customer number 1 is never hidden. A customer is kept if it has a POS sale,
-                    // a bill or a POS bond dated before the chosen date. Any entry bond line on
+                    // a bill or a POS bond dated on or after the chosen date. Any entry bond line on
                     // its account also keeps it, whatever that line's date.
                     string sql = @" select GUID, AccountGUID, Name from Customers where Number <> 1 
-                    and GUID not in (select CustomerGUID from Pos where Date < " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
-                    and GUID not in (select CustGUID from Bills where Date < " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
-                    and AccountGUID not in (select AccountGUID from PosBonds where Date < " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
+                    and GUID not in (select CustomerGUID from Pos where Date >= " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
+                    and GUID not in (select CustGUID from Bills where Date >= " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
+                    and AccountGUID not in (select AccountGUID from PosBonds where Date >= " + ArbDBConvert.quotedDate(pickerDateHide.Value) + @")
                     and AccountGUID not in (select AccountGUID from EntryBondsItems) ";
                     ArbDbCursor _dt = con.rawQuery(sql);
                     _dt.moveToFirst();

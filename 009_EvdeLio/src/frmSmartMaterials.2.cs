@@ -894,24 +894,21 @@ namespace EvdeLio
                     {
                         string groupCode = rec.getStr("Code");
                         string groupGuid1 = rec.getGuid("GUID");
-                        // The group code is parsed as a number, which drops leading zeros. It is
-                        // then padded with zeros to the suffix width and ends in 1. For example,
-                        // group "012" with width 5 gives 12000 + "1" = 120001, then 120002 and so
-                        // on, in Number order.
-                        string max1 = ArbConvert.StrToInt64(groupCode).ToString();
-                        while (max1.Length < max) max1 += "0";
-                        max1 += "1";
+                        // The group code is used as the prefix, followed by a running number
+                        // zero-padded to the suffix width. For example, group "012" with width 5
+                        // gives 01200001, then 01200002 and so on, in Number order.
+                        string max1 = groupCode;
 
                         Application.DoEvents();
 
-                        Int64 code = ArbConvert.StrToInt64(max1);
+                        Int64 code = 1;
 
                         ArbDbCursor rec1 = con.rawQuery("select GUID from Materials where GroupGUID = '" + groupGuid1 + "' order by Number");
                         rec1.moveToFirst();
                         while (!rec1.isAfterLast())
                         {
                             groupGuid1 = rec1.getGuid("GUID");
-                            con.execSQL("update Materials set Code = " + code.ToString() + " where GUID = '" + groupGuid1 + "'");
+                            con.execSQL("update Materials set Code = " + ArbDBConvert.quotedStr(max1 + code.ToString().PadLeft(max, '0')) + " where GUID = '" + groupGuid1 + "'");
                             Application.DoEvents();
                             code++;
 

@@ -103,11 +103,12 @@ namespace EvviLix
             try
             {
                 string parameter = "";
-                // Points run from dateFun onward with no upper bound, ordered by ModifiedDate so
+                // Points run from dateFun to the end of that day, ordered by ModifiedDate so
                 // the route follows the order travelled.
                 string cmd = "select Latitude, Longitude from LocationUser " +
                 "                        where UserGUID = " + ArbDBConvert.quotedGuid(distributionGUID) + " " +
                 "                        and ModifiedDate >= " + ArbDBConvert.quotedDate(this.dateFun) + " " +
+                "                        and ModifiedDate < " + ArbDBConvert.quotedDate(this.dateFun.Date.AddDays(1)) + " " +
                 "                        order by ModifiedDate ";
 
                 ArbDbCursor region = con.rawQuery(cmd);

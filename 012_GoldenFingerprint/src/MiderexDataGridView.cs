@@ -36,7 +36,8 @@ namespace GoldenFingerprint
         private void menuBillExport_Click(object sender, EventArgs e)
         {
             // The timestamp becomes the suggested file name, e.g. 2024_03_05_14_07_09.csv.
-            export(DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss"));
+            if (!export(DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss")))
+                MessageBox.Show("Export failed.", "Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public string currectStringFile(string n)
@@ -82,10 +83,9 @@ namespace GoldenFingerprint
                     }
                 }
                 strCollecAllLine = new System.Collections.Specialized.StringCollection();
-                // Rows.Count - 2 leaves out the last row, which is the new-row placeholder when
-                // AllowUserToAddRows is on; if that option is off, the last real row is dropped
-                // too.
-                for (int j = 0, loopTo = Rows.Count - 2; j <= loopTo; j++)
+                // The last row is left out only when it is the new-row placeholder, that is when
+                // AllowUserToAddRows is on.
+                for (int j = 0, loopTo = Rows.Count - (AllowUserToAddRows ? 2 : 1); j <= loopTo; j++)
                 {
                     string strLine = "";
                     for (i = 0; i <= Columns.Count - 1; i++)

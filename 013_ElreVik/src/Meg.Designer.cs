@@ -262,7 +262,7 @@ namespace ElreVik {
 		public const string Error049 = "ElreVik049";
 		public const string Error050 = "ElreVik050";
 		public const string Error052 = "ElreVik052";
-		public const string Error053 = "ElreVik052";
+		public const string Error053 = "ElreVik053";
 		public const string Error054 = "ElreVik054";
 		public const string Error055 = "ElreVik055";
 		public const string Error056 = "ElreVik056";

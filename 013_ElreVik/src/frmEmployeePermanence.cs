@@ -630,14 +630,10 @@ namespace ElreVik {
                 // An empty name would give a blank account and card, so the fingerprint code is
                 // used as the name.
                 if (name.Equals("")) name = fingerprintCode;
-                string accountGUID = DorleVel.ArbPluginAccounts.getAccountNew(con, DorleVel.ArbPluginSetting.parentEmployeeDef, name, name, 0);
                 string salarySystem = getSalarySystemsDef();
                 string hrPart = getHrPartDef();
                 string job = getJobDef();
                 string shift = getShiftDef();
-                if (accountGUID.Equals("00000000-0000-0000-0000-000000000000")) {
-                    return false;
-                }
                 if (hrPart.Equals("00000000-0000-0000-0000-000000000000") == true ||
                    salarySystem.Equals("00000000-0000-0000-0000-000000000000") == true ||
                    job.Equals("00000000-0000-0000-0000-000000000000") == true ||
@@ -648,6 +644,10 @@ namespace ElreVik {
                         isStartMesSetting = false;
                         showWarning("Please make sure the default HR cards");
                     }
+                    return false;
+                }
+                string accountGUID = DorleVel.ArbPluginAccounts.getAccountNew(con, DorleVel.ArbPluginSetting.parentEmployeeDef, name, name, 0);
+                if (accountGUID.Equals("00000000-0000-0000-0000-000000000000")) {
                     return false;
                 }
                 string code = QuasaLin.ArbDBGlobal.getCode(con, "Employees", "Code", "", true);
@@ -730,7 +730,7 @@ namespace ElreVik {
                 sql += " order by Permanences.DateTime DESC ";
                 QuasaLin.ArbDbCursor c = con.rawQuery(sql);
                 // The array is sized from the row count before reading. When the query throws,
-                // permanence keeps its earlier value.
+                // permanence is left empty.
                 permanence = new Permanence[c.getCountRow()];
                 long i = -1;
                 c.moveToFirst();
@@ -749,6 +749,7 @@ namespace ElreVik {
                     c.moveToNext();
                 }
             } catch (System.Exception ex) {
+                permanence = new Permanence[0];
                 SolveRix.ArbGlobal.addError("ElreVik090", ex);
             }
         }

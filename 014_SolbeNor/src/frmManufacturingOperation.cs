@@ -63,6 +63,7 @@ namespace SolbeNor
 
             this.editManufacturing.execute(this.con);
 
+            this.editStoresOut.execute(this.con);
             this.editCostOut.execute(con);
             this.editAccountOut.execute(con);
             this.editAccountMeOut.execute(con);

@@ -247,8 +247,8 @@ namespace RalvoRix
                 mR1.Click += new ArbPluginMenu.ArEventPlugin(menuDailyStoreReport_Click);
                 if (isAccounted) addMenu(mR1);
 
-                // Parent of the two detail reports below. Only this parent depends on accounting
-                // mode; its two children are added in both modes.
+                // Parent of the two detail reports below. Its two children are gated by the same
+                // isAccounted flag, so neither is added without this parent.
                 ArbPluginMenu mMaterialsDetails = new ArbPluginMenu()
                 {
                     Name = "menuMaterialDetailsReport",
@@ -267,7 +267,7 @@ namespace RalvoRix
                 };
                 mMaterialDetails2.Click += new ArbPluginMenu.ArEventPlugin(menuMaterialDetailsReport_Click);
                 mMaterialDetails2.Image = ArbResources.getButReport04();
-                addMenu(mMaterialDetails2);
+                if (isAccounted) addMenu(mMaterialDetails2);
                 ArbPluginMenu mNotIncludeTax = new ArbPluginMenu()
                 {
                     Name = "menuMaterialsNotIncludeTaxReportAcc",
@@ -277,7 +277,7 @@ namespace RalvoRix
                 };
                 mNotIncludeTax.Click += new ArbPluginMenu.ArEventPlugin(menuMaterialsNotIncludeTaxReportAcc_Click);
                 mNotIncludeTax.Image = ArbResources.getButReport04();
-                addMenu(mNotIncludeTax);
+                if (isAccounted) addMenu(mNotIncludeTax);
 
                 ArbPluginMenu mMaterialSerial = new ArbPluginMenu()
                 {

@@ -78,7 +78,7 @@ namespace RalvoRix
                     billLast[i].indexItemsIn = -1;
                     billLast[i].guidBillsIn = QuasaLin.ArbDBGlobal.newGuid();
                     billLast[i].billsIn = new ArbPluginBills();
-                    // Each document holds at most 1000 lines per store.
+                    // Each document starts with room for 1000 lines per store.
                     billLast[i].billItemsIn = new ArbPluginClass.BillItems[1000];
                     for (int j = 0; j < billLast[i].billItemsIn.Length; j++)
                         billLast[i].billItemsIn[j] = null;
@@ -164,6 +164,8 @@ namespace RalvoRix
                         balance *= (-1);
 
                         bLast.indexItemsIn++;
+                        if (bLast.indexItemsIn >= bLast.billItemsIn.Length)
+                            Array.Resize(ref bLast.billItemsIn, bLast.billItemsIn.Length * 2);
                         bLast.billItemsIn[bLast.indexItemsIn] = new ArbPluginClass.BillItems();
                         bLast.billItemsIn[bLast.indexItemsIn].matGUID = matGUID;
                         bLast.billItemsIn[bLast.indexItemsIn].price = 0;
@@ -177,6 +179,8 @@ namespace RalvoRix
                     {
                         patternsGUID = Setting.patternsStoreOut;
                         bLast.indexItemsOut++;
+                        if (bLast.indexItemsOut >= bLast.billItemsOut.Length)
+                            Array.Resize(ref bLast.billItemsOut, bLast.billItemsOut.Length * 2);
                         bLast.billItemsOut[bLast.indexItemsOut] = new ArbPluginClass.BillItems();
                         bLast.billItemsOut[bLast.indexItemsOut].matGUID = matGUID;
                         bLast.billItemsOut[bLast.indexItemsOut].price = 0;

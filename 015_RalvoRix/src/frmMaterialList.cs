@@ -126,6 +126,7 @@ namespace RalvoRix
             catch (Exception ex)
             {
                 ArbGlobal.addError("RalvoRix223", ex);
+                throw;
             }
         }
         private void gridItems_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -487,7 +488,7 @@ namespace RalvoRix
                             // name columns and the native names into the Latin columns.
                             if (isLatin)
                             {
-                                row["MaterialName"] = matRow.NameValue;
+                                row["MaterialName"] = matRow.LatinNameValue;
                                 row["MaterialLatinName"] = matRow.NameValue;
                                 row["GroupName"] = groupRow.LatinNameValue;
                                 row["GroupLatinName"] = groupRow.NameValue;
@@ -753,7 +754,10 @@ namespace RalvoRix
                                     // same convention the warehouse reset uses when it passes the
                                     // full Qty. Example: Qty 10 and manual 7 pass 3, and a manual
                                     // count of 0 passes 10, exactly as a reset would.
-                                    setBalanceNew(storeRow.GuidValue, qtychng, row, unityID, fact);
+                                    string storeGUID = storeRow.GuidValue;
+                                    if (storeGUID.Equals(ArbGlobal.nullGUID))
+                                        storeGUID = editStoresList.getReportGUID();
+                                    setBalanceNew(storeGUID, qtychng, row, unityID, fact);
 
                                     this.IncProgress();
                                     // DoEvents lets the progress bar repaint during the loop on

@@ -399,8 +399,8 @@ namespace RalvoRix
 
         double fct = curs.getDouble("Fact");
           // A negative factor is replaced by 1, so the quantity never shows with a flipped sign. A
-          // factor of 0 is not replaced here and would give an infinite or NaN quantity.
-          if (fct < 0)
+          // factor of 0 is also replaced by 1, matching how the save treats it.
+          if (fct <= 0)
           {
             fct = 1;
           }

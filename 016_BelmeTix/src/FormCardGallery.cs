@@ -36,6 +36,7 @@ namespace BelmeTix
             // last.
             base.loadForm();
             editMaterials.execute(con);
+            editGroups.execute(con);
             openQry("card_gallery");
         }
 

@@ -149,7 +149,8 @@ namespace BelmeTix
                     if (tFullQR != null && ArbDBGlobal.isValueGUID(tFullQR.billGUID))
                     {
                         string sql = " select GUID, CustomerGUID, Pos.Date from Pos " +
-                             " where GUID = " + ArbDBConvert.quotedGuid(tFullQR.billGUID);
+                             " where GUID = " + ArbDBConvert.quotedGuid(tFullQR.billGUID) +
+                             " and (IsRecycleBin = 0) ";
                         ArbDbCursor dBCursor = this.con.rawQuery(sql);
                         dBCursor.moveToFirst();
                         if (!dBCursor.isAfterLast())

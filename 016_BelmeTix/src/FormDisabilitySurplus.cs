@@ -226,6 +226,7 @@ namespace BelmeTix
             catch (Exception ex)
             {
                 ArbGlobal.addError("BelmeTix200", ex);
+                throw;
             }
         }
 

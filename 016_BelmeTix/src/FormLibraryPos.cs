@@ -2343,12 +2343,14 @@ namespace BelmeTix
 
                                         double oldQty = billItems.qty;
                                         billItems.qty = q;
+                                        setQtyGrid(row, q);
 
                                         if (isCheckWarehouse)
                                         {
                                             if (!checkWarehouse(row))
                                             {
                                                 billItems.qty = oldQty;
+                                                setQtyGrid(row, qty);
                                                 setMatGrid(row, billItems);
                                                 return;
                                             }

@@ -26,9 +26,10 @@ namespace BelmeTix
             }
             catch (Exception ex)
             {
-                // The save error is logged here, but RunWorkerCompleted still runs afterwards and
-                // reports success or closes the form.
+                // The save error is logged here and passed on to RunWorkerCompleted as e.Error, so
+                // it neither reports success nor closes the form.
                 ArbGlobal.addError("BelmeTix728", ex);
+                throw;
             }
         }
 
@@ -41,6 +42,8 @@ namespace BelmeTix
             try
             {
                 closeDialogWaiting1();
+
+                if (e.Error != null) return;
 
                 // isCloseSave picks what follows a save: true closes the form, false keeps it open
                 // and confirms.

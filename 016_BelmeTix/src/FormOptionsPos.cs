@@ -284,6 +284,7 @@ namespace BelmeTix
                 this.checkActivatingBalance.Checked = Setting.isActivatingWeight;
                 this.checkMultiWeightBalance.Checked = Setting.isMultiWeightBalance;
 
+                this.editTypeModem.Text = Setting.typeModem;
                 this.editPortModem1.Text = Setting.portModem1;
                 this.editPortModem2.Text = Setting.portModem2;
                 this.editBaudRateModem.Text = Setting.baudRateModem;

@@ -907,7 +907,7 @@ namespace BelmeTix
                             //شحن
                             if (Setting.shippingAmountShop != 0)
                             {
-                                editBottomExtra.setPrice(Setting.shippingAmountShop);
+                                this.Invoke((MethodInvoker)delegate { editBottomExtra.setPrice(Setting.shippingAmountShop); });
                             }
 
                             number++;
@@ -1030,7 +1030,8 @@ namespace BelmeTix
                 if (posPatterns.isCalVAT)
                 {
                     //ضريبة القيمة المضافة
-                    string sql2 = "select Taxes.GUID as TaxGUID, Taxes.Price as TaxPrice, Taxes.Type as TaxType from Materials " +
+                    string sql2 = "select Taxes.GUID as TaxGUID, Taxes.Price as TaxPrice, Taxes.Type as TaxType " +
+                                ", Materials.Unit2Fact, Materials.Unit3Fact, Materials.Unit4Fact, Materials.Unit5Fact from Materials " +
                                 "inner join Taxes on Taxes.GUID = Materials.TaxGUID " +
                                 "where Materials.GUID = " + ArbDBConvert.quotedGuid(matGUID);
                     ArbDbCursor cur2 = conSync().rawQuery(sql2);
@@ -1051,6 +1052,11 @@ namespace BelmeTix
                         {
                             vatCel = taxPrice;
                         }
+                        // Unit 0 keeps factor 1. Units 1 to 4 read Unit2Fact to Unit5Fact.
+                        double fact = 1;
+                        if (unity >= 1 && unity <= 4)
+                            fact = cur2.getDouble("Unit" + (unity + 1) + "Fact");
+                        vat = ArbPluginGlobal.getCalcVAT(this, (price * qty) / fact, vatCel);
 
 
                         //Calc VAT

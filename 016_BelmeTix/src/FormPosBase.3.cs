@@ -533,12 +533,11 @@ namespace BelmeTix
         {
             try
             {
-                // The bill is saved and cleared only when reloadTotal returns true. The drawer
-                // opens either way.
+                // The bill is saved and cleared only when reloadTotal returns true and the payment
+                // check passes. The drawer opens either way.
                 if (reloadTotal())
                 {
-                    setCloseState(true);
-                    if (qry.Save())
+                    if (setCloseState(true) && qry.Save())
                     {
                         qry.clearRow();
                     }

@@ -58,13 +58,14 @@ namespace BelmeTix
                         }
                         else
                         {
-                            // Only rows with a material and a quantity above zero are counted.
-                            // With none, the method ends silently without a warning.
+                            // Only rows with a material and a quantity above zero or a nonzero
+                            // bonus are counted. With none, the method ends silently without a
+                            // warning.
                             int itemsCount = 0;
                             for (int i = 0; i < gridItems.RowCount; i++)
                             {
                                 double qty = getQtyGrid(i);
-                                if (getMatGrid(i) != null && qty > 0)
+                                if (getMatGrid(i) != null && (qty > 0 || getBonusQtyGrid(i) != 0))
                                     itemsCount++;
                             }
 
@@ -174,7 +175,7 @@ namespace BelmeTix
                                                     {
                                                         // rowCount starts at -1, so the first kept row lands
                                                         // at index 0. The array was sized from the rows with
-                                                        // a material and a quantity above zero. Rows whose
+                                                        // a material and a quantity above zero or a bonus. Rows whose
                                                         // quantity and bonus both come to zero after the
                                                         // unit factor are skipped and take no slot.
                                                         rowCount += 1;

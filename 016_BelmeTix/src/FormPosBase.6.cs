@@ -222,6 +222,8 @@ namespace BelmeTix
                     // Only the first row's QtyMain is read, and it is the threshold for every
                     // bonus row returned.
                     if (qty < ofq) return;
+                    mult = SolveRix.ArbConvert.doubleToInt64(qty / ofq);
+                    if (mult == 0) mult = 1;
                 }
 
                 // A single bonus item with the picker window turned off is added automatically;
@@ -892,7 +894,7 @@ namespace BelmeTix
             {
                 // A line set by value always becomes a new row and is never merged into an
                 // existing one.
-                if (totalMain != 0) isNew = false;
+                if (totalMain != 0) isNew = true;
 
                 if (unityID == -1)
                 {

@@ -53,7 +53,7 @@ namespace BelmeTix
                                 matGrid.qty = qtyGrid + qtyAdd;
                                 if (!matGrid.checkWarehouse(this, false))
                                 {
-                                    matGrid.qty = qtyGrid - qtyAdd;
+                                    matGrid.qty = qtyGrid;
                                     bool result = false;
                                     return result;
                                 }
@@ -577,9 +577,12 @@ namespace BelmeTix
                             {
                                 System.Threading.Thread.Sleep(1);
                             }
-                            this.getEditCustomers().GuidValue = guid;
-                            this.editAddressID.setInt(id);
-                            this.setAddressCustomerText();
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                this.getEditCustomers().GuidValue = guid;
+                                this.editAddressID.setInt(id);
+                                this.setAddressCustomerText();
+                            });
                         }
                         catch (Exception ex)
                         {

@@ -431,6 +431,8 @@ namespace BelmeTix
 					printOption2.isPrintA4 = printState.isPrintA4;
 					printOption2.templates = printState.templates;
 					printOption2.isExportPDF = printState.isExportPDF;
+					printOption2.specialGUID = printState.specialGUID;
+					printOption2.isSpecialPrinting = printState.isSpecialPrinting;
 					printOption2.isThread = true;
 					if (printOption2.isSendEmail)
 					{

@@ -500,6 +500,7 @@ namespace BelmeTix
                 // They are reset first, so only type 3 ends up with a rate extra.
                 if (Setting.deliveryRatioPos != 0)
                 {
+                    bool wasRateExtra = posPatterns.isRateExtraSetting && (posPatterns.extraDefSetting != 0);
                     posPatterns.isRateExtraSetting = false;
                     posPatterns.extraDefSetting = 0;
 
@@ -514,7 +515,7 @@ namespace BelmeTix
                         }
                         else
                         {
-                            if (posPatterns.isRateExtraSetting && (posPatterns.extraDefSetting != 0))
+                            if (wasRateExtra)
                             {
                                 editBottomExtra.setText("");
                             }

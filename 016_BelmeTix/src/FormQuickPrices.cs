@@ -256,6 +256,24 @@ namespace BelmeTix
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
+        private void butPrice12_Click(object sender, EventArgs e)
+        {
+            this.selectPrice = this.price12;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+
+        private void butPrice13_Click(object sender, EventArgs e)
+        {
+            this.selectPrice = this.price13;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+
+        private void butPrice14_Click(object sender, EventArgs e)
+        {
+            this.selectPrice = this.price14;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+
         //load language
         protected override void reloadLangBefore(ArbClass.LanguageType defType)
         {
@@ -495,6 +513,7 @@ namespace BelmeTix
             this.butPrice12.TabIndex = 144;
             this.butPrice12.Text = "12";
             this.butPrice12.UseVisualStyleBackColor = true;
+            this.butPrice12.Click += new System.EventHandler(this.butPrice12_Click);
             // butPrice13
             this.butPrice13.ColorGradationTopForm = System.Drawing.Color.White;
             this.butPrice13.ColorGradationTopTo = System.Drawing.Color.White;
@@ -506,6 +525,7 @@ namespace BelmeTix
             this.butPrice13.TabIndex = 145;
             this.butPrice13.Text = "13";
             this.butPrice13.UseVisualStyleBackColor = true;
+            this.butPrice13.Click += new System.EventHandler(this.butPrice13_Click);
             // butPrice14
             this.butPrice14.ColorGradationTopForm = System.Drawing.Color.White;
             this.butPrice14.ColorGradationTopTo = System.Drawing.Color.White;
@@ -517,6 +537,7 @@ namespace BelmeTix
             this.butPrice14.TabIndex = 146;
             this.butPrice14.Text = "14";
             this.butPrice14.UseVisualStyleBackColor = true;
+            this.butPrice14.Click += new System.EventHandler(this.butPrice14_Click);
             //
             //FormQuickPrices
             //

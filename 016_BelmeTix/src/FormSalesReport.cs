@@ -70,8 +70,9 @@ namespace BelmeTix
             if (isRecycleBin)   
             {
                 setText(getLang("Deleted bills report"));
-                // Deleted bills are never grouped by day here, so the checkbox is locked at
-                // whatever value it has now.
+                // Deleted bills are never grouped by day here, so the checkbox is cleared and
+                // locked.
+                checkShowDaily.Checked = false;
                 checkShowDaily.Enabled = false;
             }
             // Runs once on load so the enabled columns match the saved state of the daily checkbox

@@ -139,7 +139,8 @@ namespace BelmeTix
                             // calls this method until the quantity reaches zero.
                             if (num > 0.0)
                             {
-                                this.gridItems[2, row2].Value = num - 1.0;
+                                double step = Math.Min(1.0, num);
+                                this.gridItems[2, row2].Value = num - step;
                                 BillItems billItems = (BillItems)this.gridItems[0, row2].Value;
                                 int id = this.gridItems.getUnityItems(1, row2, billItems.matName, false).id;
                                 int num2 = 0;
@@ -162,8 +163,8 @@ namespace BelmeTix
                                                 // Writes the new quantity into the BillItems object
                                                 // as well as the cell, so the object stored in
                                                 // column 0 and the Qty cell stay in step.
-                                                billItems2.qty = num + 1.0;
-                                                this.gridPrint[2, i].Value = ArbFormat.qty(num + 1.0);
+                                                billItems2.qty = num + step;
+                                                this.gridPrint[2, i].Value = ArbFormat.qty(num + step);
                                                 this.gridPrint[0, i].Value = billItems2;
                                                 this.gridPrint.selectGridRow(i);
                                                 // Returning here skips the add-a-new-row branch
@@ -175,7 +176,7 @@ namespace BelmeTix
                                     }
                                 }
                                 // First unit of this item and unit: copies every column from the
-                                // bill row, then sets Qty to 1. Price and Total come from the
+                                // bill row, then sets Qty to the moved amount. Price and Total come from the
                                 // source row, and Total is recomputed by reloadTotal.
                                 this.gridPrint.Rows.Add();
                                 int count = this.gridPrint.Rows.Count;
@@ -183,7 +184,7 @@ namespace BelmeTix
                                 {
                                     this.gridPrint[j, count - 1].Value = this.gridItems[j, row2].Value;
                                 }
-                                this.gridPrint[2, count - 1].Value = 1;
+                                this.gridPrint[2, count - 1].Value = step;
                                 this.gridPrint.selectGridRow(count - 1);
                                 this.gridPrint.Rows[count - 1].Height += this.gridPrint.Rows[count - 1].Height / 2;
                             }

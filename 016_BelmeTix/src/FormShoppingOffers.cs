@@ -131,10 +131,11 @@ namespace BelmeTix {
       // Reached only when every insert succeeded.
       con.transactionSuccess();
     } catch(Exception ex) {
-     // The error is logged here and not rethrown, so buttonOK_Click closes the window even when
+     // The error is logged here and rethrown, so buttonOK_Click keeps the window open when
      // the save failed.
      ArbGlobal.addError("BelmeTix682", ex);
     con.transactionRollback();
+    throw;
    }
   }
 

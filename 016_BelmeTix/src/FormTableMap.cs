@@ -316,6 +316,10 @@ namespace BelmeTix
             {
                 textShowTotal . setText ( ArbFormat . price ( totalNetHold ) ) ;
                 buttonTables . ExecuteFull ( );
+                if ( ! showroomsGUIDHold . Equals ( lastGUID ) )
+                {
+                    reloadTable ( showroomsGUIDHold ) ;
+                }
             }
             catch ( Exception ex )
             {

@@ -238,7 +238,7 @@ namespace BelmeTix {
                 + ", " + ArbDBConvert.quotedGuid(this.editUsers.GuidValue)
                 + ", " + ArbDBConvert.quotedInt32(kind)
                 + ", " + ArbDBConvert.quotedGuid(this.editUsersFirst.GuidValue)
-                + ", " + ArbDBConvert.quotedGuid("00000000-0000-0000-0000-000000000000")
+                + ", " + ArbDBConvert.quotedGuid(this.editEditor.GuidValue)
                 + ", " + ArbDBConvert.quotedStr(this.getLangReport("Cash"))
                 + ", " + ArbDBConvert.quotedStr(this.getLangReport("Futures"))
                 + ", " + ArbDBConvert.quotedStr(this.getLangReport("Bank"))

@@ -501,10 +501,9 @@ namespace BelmeTix
                     {
                         reloadNotes("00000000-0000-0000-0000-000000000000");
                     }
-                    // This writes the style value taken from the newly created form into the
-                    // registry before the dialog is shown. If the dialog is cancelled, that
-                    // written value stays.
-                    this.stylePOS = form.stylePOS;
+                    // The form starts with the style currently in use; the registry is written
+                    // only when the dialog is confirmed.
+                    form.stylePOS = posPatterns.posType;
                     form.isRightStylePOS = this.isRightStylePOS;
                     form.isShowDetailQuick = this.isShowDetailQuick;
                     if (form.ShowDialogLang(this) == DialogResult.OK)

@@ -182,6 +182,8 @@ namespace BelmeTix
         {
             if (panelGrid.MyRightToLeftLayout)
                 edit.Left = left2;
+            else
+                edit.Left = w;
 
             edit.Width = width - (w * 2);
         }

@@ -570,6 +570,8 @@ namespace BelmeTix
                 // the bill with no delivery extra.
                 if (Setting.deliveryRatioPos != 0)
                 {
+                    bool wasRateExtraSetting = posPatterns.isRateExtraSetting;
+                    var oldExtraDefSetting = posPatterns.extraDefSetting;
                     posPatterns.isRateExtraSetting = false;
                     posPatterns.extraDefSetting = 0;
                     if (!isGetRow)
@@ -584,11 +586,10 @@ namespace BelmeTix
                         }
                         else
                         {
-                            // This flag was cleared a few lines above, so the test can only pass
-                            // if it is set again in between. The typed extra is blanked only when
-                            // a delivery rate was in force, so a manual extra on a non-delivery
-                            // bill is kept.
-                            if (posPatterns.isRateExtraSetting && !posPatterns.extraDefSetting.Equals(0))
+                            // The test uses the values held before the reset above. The typed
+                            // extra is blanked only when a delivery rate was in force, so a manual
+                            // extra on a non-delivery bill is kept.
+                            if (wasRateExtraSetting && !oldExtraDefSetting.Equals(0))
                             {
                                 editBottomExtra.setText("");
                             }

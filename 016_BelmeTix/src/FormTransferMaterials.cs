@@ -145,7 +145,7 @@ namespace BelmeTix
 		}
 
 		/// <summary>
-		/// Moves one unit of the clicked source row to the target grid. Repeated clicks of the same
+		/// Moves one unit, or a smaller remainder, of the clicked source row to the target grid. Repeated clicks of the same
 		/// material and unit add to one target row instead of adding new rows.
 		/// </summary>
 		private void transferMaterial(int rowFrom)
@@ -170,7 +170,8 @@ namespace BelmeTix
 					// zero.
 					if (!(qty <= 0.0))
 					{
-						this.gridFrom[2, rowFrom].Value = qty - 1.0;
+						double step = Math.Min(qty, 1.0);
+						this.gridFrom[2, rowFrom].Value = qty - step;
 						ArbPluginClass.BillItems billItems = (ArbPluginClass.BillItems)this.gridFrom[0, rowFrom].Value;
 						// The unit id is part of the match key. The same material in a different
 						// unit gets its own target row.
@@ -189,8 +190,8 @@ namespace BelmeTix
 								// two sides may format them differently.
 								if (targetItem.matGUID.ToUpper() == billItems.matGUID.ToUpper() && id == targetUnityId)
 								{
-									targetItem.qty = qty + 1.0;
-									this.gridTo[2, i].Value = ArbFormat.qty(qty + 1.0);
+									targetItem.qty = qty + step;
+									this.gridTo[2, i].Value = ArbFormat.qty(qty + step);
 									this.gridTo[0, i].Value = targetItem;
 									gridTo.selectGridRow(i);
 									return;
@@ -198,14 +199,14 @@ namespace BelmeTix
 							}
 						}
 						// No matching row was found, so a new row copies every column from the
-						// source (material, unit, price) and then has its quantity set to 1.
+						// source (material, unit, price) and then has its quantity set to the moved amount.
 						this.gridTo.Rows.Add();
 						int newRow = this.gridTo.Rows.Count - 1;
 						for (int j = 0; j < this.gridFrom.ColumnCount; j++)
 						{
 							this.gridTo[j, newRow].Value = this.gridFrom[j, rowFrom].Value;
 						}
-						this.gridTo[2, newRow].Value = 1;
+						this.gridTo[2, newRow].Value = step;
 						this.gridTo[0, newRow].Tag = true;
 						gridTo.setColorRow(newRow, Color.Green);
 						gridTo.selectGridRow(newRow);
@@ -221,7 +222,7 @@ namespace BelmeTix
 		}
 
 		/// <summary>
-		/// Clicking a transferred row gives back one unit to the first source row with the same
+		/// Clicking a transferred row gives back one unit, or a smaller remainder, to the first source row with the same
 		/// material and unit. Rows from the target's own bill (Tag false) cannot be given back.
 		/// </summary>
 		private void gridTo_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -235,7 +236,8 @@ namespace BelmeTix
 					// A row at zero stays in the grid. checkSave and saveBill skip it.
 					if (!(qty == 0.0))
 					{
-						this.gridTo[2, rowSelect].Value = qty - 1.0;
+						double step = Math.Min(qty, 1.0);
+						this.gridTo[2, rowSelect].Value = qty - step;
 						ArbPluginClass.BillItems billItems = (ArbPluginClass.BillItems)this.gridTo[0, rowSelect].Value;
 						int id = gridTo.getUnityItems(1, rowSelect, billItems.matName, false).id;
 						for (int i = 0; i < this.gridFrom.RowCount; i++)
@@ -247,8 +249,8 @@ namespace BelmeTix
 								qty = ArbConvert.StrToDouble(this.gridFrom[2, i].Value);
 								if (sourceItem.matGUID.ToUpper() == billItems.matGUID.ToUpper() && sourceUnityId == id)
 								{
-									sourceItem.qty = qty + 1.0;
-									this.gridFrom[2, i].Value = ArbFormat.qty(qty + 1.0);
+									sourceItem.qty = qty + step;
+									this.gridFrom[2, i].Value = ArbFormat.qty(qty + step);
 									this.gridFrom[0, i].Value = sourceItem;
 									gridFrom.selectGridRow(i);
 									break;
@@ -271,7 +273,7 @@ namespace BelmeTix
 
 		/// <summary>
 		/// Empties every source row one unit at a time. Each transferMaterial call lowers the
-		/// quantity by one, which is what ends the while loop.
+		/// quantity by up to one, which is what ends the while loop.
 		/// </summary>
 		private void transferAll()
 		{

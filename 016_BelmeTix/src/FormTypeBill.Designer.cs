@@ -64,7 +64,7 @@ namespace BelmeTix {
       // FormTypeBill
       // 
       this.AutoScaleDimensions = new SizeF(6F, 13F);
-      this.ClientSize = new Size(433, 177);
+      this.ClientSize = new Size(433, 266);
       this.Controls.Add(this.butExternal);
       this.Controls.Add(this.butInternal);
       this.Controls.Add(this.butDelivery);

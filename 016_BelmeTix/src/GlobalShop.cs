@@ -38,9 +38,12 @@ namespace BelmeTix
                 ArbGlobal.addProcess(ArbGlobal.getLang("There was an error opening the database") + ": " + ArbGlobal.getLang("Shopping"), Color.Red);
 
 
-                // form is null when called from openConnectionShop, so this path depends on how
-                // showMes handles a null form.
-                form.showMes("There was an error opening the database");
+                // form is null when called from openConnectionShop, so the message is shown only
+                // when a form is given.
+                if (form != null)
+                {
+                    form.showMes("There was an error opening the database");
+                }
                 ArbGlobal.addMes("ExportWeb: false");
             }
 

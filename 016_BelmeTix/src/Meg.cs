@@ -77,7 +77,7 @@ namespace BelmeTix
         /// Code that receives only the key cannot tell which name produced it.
         /// </summary>
         public const string Error052 = "BelmeTix052";
-        public const string Error053 = "BelmeTix052";
+        public const string Error053 = "BelmeTix053";
         public const string Error054 = "BelmeTix054";
         public const string Error055 = "BelmeTix055";
         public const string Error056 = "BelmeTix056";

@@ -305,7 +305,7 @@ namespace BelmeTix
             barcodeCode = 0;
             barcodeQty = 0;
             barcodePrice = 0;
-            barcodeQtyDivision = 1;
+            barcodeQtyDivision = 1000;
             barcodePriceDivision = 100;
             timeDelayMaps = 5;
             isBarcodeTotal = true;

@@ -332,6 +332,7 @@ namespace BelmeTix
                             string tempFile = ArbFiles.getFileShoppingPath(itemGUID);
 
                             System.Drawing.Bitmap image = new System.Drawing.Bitmap(fileName);
+                            System.Drawing.Bitmap sourceImage = image;
 
                             if (image != null)
                             {
@@ -346,6 +347,9 @@ namespace BelmeTix
                             if (File.Exists(tempFile) == true)
                                 File.Delete(tempFile);
                             ArbImage.saveImageJpg(image, tempFile);
+                            if (image != null && image != sourceImage)
+                                image.Dispose();
+                            sourceImage.Dispose();
 
 							if (File.Exists(tempFile) == true)
 							{

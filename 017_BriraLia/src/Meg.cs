@@ -294,7 +294,7 @@ namespace BriraLia
         /// reads only the value.
         /// </summary>
         public const string Error052 = "BriraLia052";
-        public const string Error053 = "BriraLia052";
+        public const string Error053 = "BriraLia053";
         public const string Error054 = "BriraLia054";
         public const string Error055 = "BriraLia055";
         public const string Error056 = "BriraLia056";

@@ -84,7 +84,7 @@ namespace BriraLia
             // Totals follow the column definitions; each total names the data column it sums, such
             // as "TotalFinal" for TotalFinalAll.
             listView.startColTotal();
-            listView.addTotalPrice(1, "TotalMatsAll", "Total", "Total");
+            listView.addTotalPrice(1, "TotalMatsAll", "TotalMats", "Total material");
             listView.addTotalPrice(1, "VatAll", "VAT", "VAT");
             listView.addTotalPrice(1, "TotalAll", "Total", "Total");
             listView.addTotalPrice(1, "DiscAll", "Disc", "Discount");

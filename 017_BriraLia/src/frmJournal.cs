@@ -108,9 +108,9 @@ namespace BriraLia
 				Sql += ", " + ArbDBConvert.quotedStr(getLangReport("Entry Bond"));
 				Sql += ", " + ArbDBConvert.quotedBool(checkMovementCurrency.Checked);
 				// The seven trailing arguments are appended only when the report differs from the
-				// default: details shown, no daily basis, order by date and no "Balance" column.
+				// default: details shown, no daily basis, order by date and no "AccountBalance" column.
 				// Otherwise the call ends after the movement-currency flag.
-				bool isReportDetails = (!checkBondsDetails.Checked || checkDailyBasis.Checked || editOrder.getNumber() > 0) || listView.checkItems("Balance");
+				bool isReportDetails = (!checkBondsDetails.Checked || checkDailyBasis.Checked || editOrder.getNumber() > 0) || listView.checkItems("AccountBalance");
 				if (isReportDetails) 
 				{
 					Sql += ", " + ArbDBConvert.quotedBool(checkBondsDetails.Checked);

@@ -291,6 +291,7 @@ namespace FensaNo
             catch (Exception ex)
             {
                 ArbGlobal.addError(Meg.Error024, ex);
+                permanence = new AppClass.Permanence[0];
             }
         }
 

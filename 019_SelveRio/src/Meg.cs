@@ -109,7 +109,7 @@ namespace SelveRio
 
         public const string Error052 = "SelveRio052";
 
-        public const string Error053 = "SelveRio052";
+        public const string Error053 = "SelveRio053";
 
         public const string Error054 = "SelveRio054";
 

@@ -140,9 +140,9 @@ namespace SelveRio
             //ถ้าให้แสดงผล
             if (BbResult == false)
             {
-                // The first operator has nothing pending to apply, so the displayed number just
-                // becomes the running total.
-                if (BsArithmetics == "") //ถ้าเป็นการเริ่มต้นให้เก็บตัวเลขไว้
+                // The first operator, or one after equals, has nothing pending to apply, so the
+                // displayed number just becomes the running total.
+                if ((BsArithmetics == "") || (BsArithmetics == "=")) //ถ้าเป็นการเริ่มต้นให้เก็บตัวเลขไว้
                 {
                     BsArithmetics = VoMath;
                     BfResult = editBoxResult.getDouble();

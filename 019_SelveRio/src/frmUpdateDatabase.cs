@@ -129,15 +129,18 @@ namespace SelveRio
             catch (Exception ex)
             {
                 // Errors are logged, not rethrown, so RunWorkerCompleted still runs, closes the
-                // waiting dialog and shows the success message if updating was checked.
+                // waiting dialog and reports the error passed in the result.
                 ArbGlobal.addError("SelveRio015", ex);
+                e.Result = ex;
             }
         }
 
         private void workerRefresh_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.closeDialogWaiting1();
-            if (checkUpdateDatabase.Checked) { this.showMes("Database updated successfully"); }
+            Exception refreshError = e.Error ?? (e.Result as Exception);
+            if (refreshError != null) { this.showWarning(refreshError.Message); }
+            else if (checkUpdateDatabase.Checked) { this.showMes("Database updated successfully"); }
 
             // The gallery is refreshed after the worker finishes, on the UI thread.
             ArbGlobal.frmMain.updateGallary();

@@ -466,6 +466,8 @@ namespace TorveTix
                 // Per-user options load before the company-wide ones below. pathFolderApp is
                 // resolved inside reloadSettingUser from the reset value, because the per-machine
                 // "pathFolderApp" read happens later in this method.
+                // The printer flag is read first, because reloadSettingUser uses it to pick printers.
+                isUsePrinterSystem = QuasaLin.ArbDBSetting.getBool("isUsePrinterSystem", isUsePrinterSystem, "00000000-0000-0000-0000-000000000000");
                 reloadSettingUser();
 
                 // The start counter falls back to a literal 0, not to the current field. A missing
@@ -481,9 +483,9 @@ namespace TorveTix
                 SolveRix.ArbSetting.isDeveloperApp = QuasaLin.ArbDBSetting.getBool("isDeveloperApp2", SolveRix.ArbSetting.isDeveloperApp, "00000000-0000-0000-0000-000000000000");
                 if (SolveRix.ArbSetting.isDeveloperApp) SolveRix.ArbGlobal.addProcess("isDeveloperApp: True");
 
-                // This must be read before reloadSettingUser uses it to pick printers. Since
-                // reloadSettingUser runs earlier, the printer reads there see the reset value
-                // false, not this stored one.
+                // This must be read before reloadSettingUser uses it to pick printers. It is also
+                // read before reloadSettingUser runs, so the printer reads there see this stored
+                // value.
                 isUsePrinterSystem = QuasaLin.ArbDBSetting.getBool("isUsePrinterSystem", isUsePrinterSystem, "00000000-0000-0000-0000-000000000000");
 
                 SolveRix.ArbSetting.decimalNumberPrice = QuasaLin.ArbDBSetting.getInt("decimalNumberPrice", SolveRix.ArbSetting.decimalNumberPrice, "00000000-0000-0000-0000-000000000000");
@@ -509,9 +511,8 @@ namespace TorveTix
                 DorleVel.ArbPluginSetting.backupTime03 = QuasaLin.ArbDBSetting.getStr("backupTime03", DorleVel.ArbPluginSetting.backupTime03, "00000000-0000-0000-0000-000000000000");
                 DorleVel.ArbPluginSetting.backupTime04 = QuasaLin.ArbDBSetting.getStr("backupTime04", DorleVel.ArbPluginSetting.backupTime04, "00000000-0000-0000-0000-000000000000");
 
-                // The read key is "isIncludeQtySearchPOS", while the save uses
-                // "isIncludeQtyBalancePOS".
-                DorleVel.ArbPluginSetting.isIncludeQtyBalancePOS = QuasaLin.ArbDBSetting.getBool("isIncludeQtySearchPOS", DorleVel.ArbPluginSetting.isIncludeQtyBalancePOS, "00000000-0000-0000-0000-000000000000");
+                // The read key is "isIncludeQtyBalancePOS", the same key the save uses.
+                DorleVel.ArbPluginSetting.isIncludeQtyBalancePOS = QuasaLin.ArbDBSetting.getBool("isIncludeQtyBalancePOS", DorleVel.ArbPluginSetting.isIncludeQtyBalancePOS, "00000000-0000-0000-0000-000000000000");
                 DorleVel.ArbPluginSetting.isIncludeAccBalancePOS = QuasaLin.ArbDBSetting.getBool("isIncludeAccBalancePOS", DorleVel.ArbPluginSetting.isIncludeAccBalancePOS, "00000000-0000-0000-0000-000000000000");
 
                 
@@ -1164,8 +1165,7 @@ namespace TorveTix
             QuasaLin.ArbDBSetting.setInt("indexLangPrinter", QuasaLin.ArbDBSetting.indexLangPrintLatin, "00000000-0000-0000-0000-000000000000");
 
 
-            // This writes "isIncludeQtyBalancePOS", but reloadSetting reads
-            // "isIncludeQtySearchPOS".
+            // This writes "isIncludeQtyBalancePOS", the same key reloadSetting reads.
             QuasaLin.ArbDBSetting.setBool("isIncludeQtyBalancePOS", DorleVel.ArbPluginSetting.isIncludeQtyBalancePOS, "00000000-0000-0000-0000-000000000000");
             QuasaLin.ArbDBSetting.setBool("isIncludeAccBalancePOS", DorleVel.ArbPluginSetting.isIncludeAccBalancePOS, "00000000-0000-0000-0000-000000000000");
             QuasaLin.ArbDBSetting.setBool("isZipBackupWin", QuasaLin.ArbDBSetting.isZipBackup, "00000000-0000-0000-0000-000000000000");

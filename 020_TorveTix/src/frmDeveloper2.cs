@@ -660,7 +660,7 @@ namespace TorveTix {
                 #region Save Ara
                 System.IO.StreamWriter fileA = new System.IO.StreamWriter(pathAra, false, Encoding.UTF8);
                 for (int i = 0; i <= n; i++) {
-                    fileA.WriteLine(arrAra[i].Trim());
+                    fileA.WriteLine((arrAra[i] ?? "").Trim());
                 }
                 fileA.Close();
                 #endregion

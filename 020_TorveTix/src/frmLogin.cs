@@ -537,7 +537,7 @@ namespace TorveTix
             {
                 bool isGood = true;
                 int uType = userCr.getInt("Type");
-                if (uType == 3 && (ArbGlobal.stateApp.typeShow != TypeShowApp.traderFactory))
+                if (uType == 3 && (ArbGlobal.stateApp.typeShow != TypeShowApp.traderFactory) && (ArbGlobal.stateApp.typeShow != TypeShowApp.factoryTrader))
                 {
                     isGood = false;
                 }

@@ -151,7 +151,11 @@ namespace TorveTix
                             insert.executeInsert();
 
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            MiderexMessageBox.showInfo(new ArbFormLang(), "Sync", ex.Message);
+                            return false;
+                        }
 
                     }
 

@@ -797,8 +797,8 @@ namespace TorveTix
                     textPrintCount.Text = printText + ": " + MiderexDBPrinter.countPrintAll.ToString();
                 }
                 
-                progressBarMain.Maximum = ArbGlobal.valueProgressHold;
-                progressBarMain.Value = ArbGlobal.maxProgressHold;
+                progressBarMain.Maximum = ArbGlobal.maxProgressHold;
+                progressBarMain.Value = ArbGlobal.valueProgressHold;
                 progressBarMain.Visible = ArbGlobal.maxProgressHold != 0;
             }
             catch (Exception ex)

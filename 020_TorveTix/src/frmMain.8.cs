@@ -33,6 +33,19 @@ namespace TorveTix {
             return value == null ? null : value.Replace("'", "''");
         }
 
+        private static async Task WriteFalseReply(HttpListenerResponse response)
+        {
+            var by = Encoding.UTF8.GetBytes("false");
+            response.ContentLength64 = by.Length;
+            response.ContentType = "application/json";
+            response.ContentEncoding = Encoding.UTF8;
+            using (System.IO.Stream output = response.OutputStream)
+            {
+                await output.WriteAsync(by, 0, by.Length);
+            }
+            response.Close();
+        }
+
         private async Task HandlePosRequest(HttpListenerRequest request, HttpListenerResponse response, dynamic bt)
         {
             if (request.QueryString["service"] == "sync")
@@ -419,6 +432,11 @@ namespace TorveTix {
                         catch (Exception ex)
                         {
                         }
+                        if (pdbs == null)
+                        {
+                            await WriteFalseReply(response);
+                            return;
+                        }
                         ArbDBGlobal.conMain.transactionBegin();
 
 
@@ -646,10 +664,9 @@ namespace TorveTix {
                                 double t = 0;
                                 pdbs.BillItems.ForEach(delegate (BillItems _item)
                                 {
-
-                                    F = dbs[0].getGuid("CashAccGUID").ToString();
-                                    t = _item.TotalFinal;
-                                });
+                                    if (_item.ParentGUID != pdbs.Bills[i].GUID) return;
+                                    F = _item.MaterialGUID;
+                                    t = _item.Qty;
 
 
 
@@ -704,6 +721,7 @@ namespace TorveTix {
                                         addSuccess = false;
                                     }
                                 }
+                                });
 
                             }
                             else if (pdbs.Bills[i].BillsPatternsGUID == "8DC7CE8C-5271-5CD9-B2DD-89FD4D713CF2")
@@ -712,10 +730,9 @@ namespace TorveTix {
                                 double t = 0;
                                 pdbs.BillItems.ForEach(delegate (BillItems _item)
                                 {
-
-                                    F = dbs[0].getGuid("CashAccGUID").ToString();
-                                    t = _item.TotalFinal;
-                                });
+                                    if (_item.ParentGUID != pdbs.Bills[i].GUID) return;
+                                    F = _item.MaterialGUID;
+                                    t = _item.Qty;
 
                                 sql = "update Materials " + " set " + " Qty = Qty + @Qty" + " where GUID = '" + SqlText(F) + "' ";
                                 ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
@@ -767,6 +784,7 @@ namespace TorveTix {
                                         addSuccess = false;
                                     }
                                 }
+                                });
 
                             }
 
@@ -905,11 +923,11 @@ namespace TorveTix {
                                 double t = 0;
                                 pdbs.EntryBondsItems.ForEach(delegate (EntryBondsItems _item)
                                 {
+                                    if (_item.ParentGUID != pdbs.Bonds[i].EntryGUID) return;
 
                                     F = _item.AccountGUID;   // Debit 
                                     C = _item.ContraAccGUID; // Credit
                                     t = _item.Debit;
-                                });
 
 
                                 sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + SqlText(F) + "' ";
@@ -937,6 +955,7 @@ namespace TorveTix {
                                 {
                                     addSuccess = false;
                                 }
+                                });
 
                             }
                             else if (pdbs.Bonds[i].BondsPatternsGUID == "8DD7CE8C-6272-6CD1-B2DD-89FD4D713CF2")
@@ -946,11 +965,11 @@ namespace TorveTix {
                                 double t = 0;
                                 pdbs.EntryBondsItems.ForEach(delegate (EntryBondsItems _item)
                                 {
+                                    if (_item.ParentGUID != pdbs.Bonds[i].EntryGUID) return;
 
                                     F = _item.AccountGUID;   // Debit 
                                     C = _item.ContraAccGUID; // Credit
                                     t = _item.Debit;
-                                });
 
 
                                 sql = "update Accounts set " + " Debit = Debit + @Debit" + " where GUID = '" + SqlText(C) + "' ";
@@ -979,6 +998,7 @@ namespace TorveTix {
                                     addSuccess = false;
                                 }
 
+                                });
                             }
                         }
 

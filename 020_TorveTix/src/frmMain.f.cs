@@ -68,12 +68,12 @@ namespace TorveTix
                     {
                         await output.WriteAsync(buffer, 0, buffer.Length);
                     }
-                    if (request.QueryString[0] == "logoutx")
+                    if (request.IsLocal && request.QueryString[0] == "logoutx")
                     {
                         realS = false;
                         showListDatabase();
                     }
-                    else if (request.QueryString[0] == "loginx")
+                    else if (request.IsLocal && request.QueryString[0] == "loginx")
                     {
                         realS = true;
                         showListDatabase();

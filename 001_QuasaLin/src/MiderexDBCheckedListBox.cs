@@ -681,8 +681,8 @@ namespace QuasaLin
                     {
                         base.OnDrawItem(e);
                         // Draws a separator line above the row after the normal drawing.
-                        Pen thin_pen = new Pen(Color.DarkGray, 1);
-                        e.Graphics.DrawLine(thin_pen, e.Bounds.Left, e.Bounds.Top, e.Bounds.Right, e.Bounds.Top);
+                        using (Pen thin_pen = new Pen(Color.DarkGray, 1))
+                            e.Graphics.DrawLine(thin_pen, e.Bounds.Left, e.Bounds.Top, e.Bounds.Right, e.Bounds.Top);
                     }
                     else
                        base.OnDrawItem(e);

@@ -145,6 +145,61 @@ namespace Tests
             }
         }
 
+        // A user GUID with no row in Users (the user was deleted) leaves no administrator rights behind.
+        [Fact]
+        public void UnknownUserGetsNoAdministratorRights()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            try
+            {
+                ArbDBUser.isAdmin = true;
+                ArbDBUser.setGuidValue(con, ArbDBGlobal.newGuid(), new ToolStripStatusLabel());
+                Assert.False(ArbDBUser.isAdmin);
+            }
+            finally
+            {
+                ArbDBUser.setGuidValue(con, con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"), new ToolStripStatusLabel());
+                ArbDBUser.isAdmin = true;
+            }
+        }
+
+        // Statements bound by position (ArbDbStatement): the parameter after the last set value, in the where clause, is
+        // reached, and a null text is stored as NULL.
+        [Fact]
+        public void PositionalBindsReachTheWhereClauseAndStoreNull()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string store = ArbDBGlobal.newGuid();
+            con.execute("insert into Stores (GUID, Number, Code, Name) values ('" + store + "', 991, 'TB8', N'TStore Bind')");
+            try
+            {
+                var st = con.compileStatement("update Stores set Name = @name, Notes = @notes where GUID = @guid");
+                st.bindStr(1, "TStore Bound");
+                st.bindStr(2, null);
+                st.bindGuid(3, store);
+                st.executeUpdate();
+                Assert.Equal(1, con.getCount("Stores", "GUID = '" + store + "' and Name = N'TStore Bound' and Notes is null"));
+            }
+            finally
+            {
+                con.execute("delete from Stores where GUID = '" + store + "'");
+            }
+        }
+
+        // A query of several result sets (ArbConnection.getArrayCursor): each cursor keeps its result set's place, and an
+        // empty result set gives none.
+        [Fact]
+        public void ArrayCursorKeepsEachResultSetInItsPlace()
+        {
+            ProgramSession.Start();
+            var cursors = ProgramSession.Con.getArrayCursor("select Name from Stores where 1 = 0; select count(*) as N from Stores");
+            Assert.Equal(2, cursors.Length);
+            Assert.Null(cursors[0]);
+            Assert.NotNull(cursors[1]);
+        }
+
         // Connection list (libraries.md, the database list screen): Add puts the program's database on
         // the list under a title after "Connection successfully", Modified renames the entry, and
         // Delete takes it off after its question; the list is kept in the registry.
@@ -156,6 +211,10 @@ namespace Tests
             // The program's registry key, as frmMain.StartSetting sets it.
             string key = SolveRix.ArbReg.keyPath;
             SolveRix.ArbReg.reloadSetting("Software\\BelviTro\\Accounting\\");
+            // An entry whose title holds LACX is not shown to this user, and stays on the stored list.
+            string hidden = ArbDBGlobal.newGuid();
+            ArbDBReg.ListConnectionGUID = ArbDBReg.ListConnectionGUID + hidden + ";";
+            ArbDBReg.ListConnectionTitle = ArbDBReg.ListConnectionTitle + "TEntry LACX;";
             using (var list = new ArbFormListConnection())
             try
             {
@@ -203,11 +262,15 @@ namespace Tests
                 ProgramSession.Invoke(list, "menuDelete_Click", null, EventArgs.Empty);
                 Assert.Equal(count, items.Items.Count);
                 Assert.DoesNotContain(entry.guid, ArbDBReg.ListConnectionGUID);
+                Assert.Contains(hidden + ";", ArbDBReg.ListConnectionGUID);
+                Assert.Contains("TEntry LACX;", ArbDBReg.ListConnectionTitle);
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(SolveRix.ArbReg.keyPath + entry.guid, false);
                 dialogs.ForEach(f => f.Dispose());
             }
             finally
             {
+                ArbDBReg.ListConnectionGUID = ArbDBReg.ListConnectionGUID.Replace(hidden + ";", "");
+                ArbDBReg.ListConnectionTitle = ArbDBReg.ListConnectionTitle.Replace("TEntry LACX;", "");
                 SolveRix.ArbReg.reloadSetting(key);
             }
         }

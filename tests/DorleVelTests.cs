@@ -96,6 +96,27 @@ namespace Tests
             Assert.Equal("30", days);
         }
 
+        // D9: terms of 30 days from 1 March, read back and saved again (as the customer card saves them), keep 1 March as
+        // their base date and 31 March as the due date stored.
+        [Fact]
+        public void D9_PaymentTermsSavedAgainKeepTheirDate()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string refGUID = ArbDBGlobal.newGuid();
+            con.transactionBegin();
+            try
+            {
+                ArbFormPaymentTerms.savePaymentTerms1(con, new ArbPluginClass.PaymentTerms { type = 4, days = 30, refGUID = refGUID, date = new DateTime(2026, 3, 1) });
+                ArbFormPaymentTerms.savePaymentTerms1(con, ArbFormPaymentTerms.reloadPaymentTerms(con, refGUID));
+                Assert.Equal(new DateTime(2026, 3, 1), ArbFormPaymentTerms.reloadPaymentTerms(con, refGUID).date.Date);
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
+        }
+
         // Issue 37 item 4: a voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
         // amount in Bonds.Total, so its print (proBondPrint) shows it: the larger of its lines' debits and credits, as
         // the voucher form saves it (issue 44 item 4), so 30 paid with 12.5 kept back is 30. Rolled back after.
@@ -181,6 +202,27 @@ namespace Tests
             ProgramDb.Bill(null, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8));
             ProgramDb.Bill(null, con, "F1000000-0000-0000-0000-000000000004", ProgramDb.Item(m1, 1, 8));
             Assert.Equal(35, con.getValueDouble("select sum(Debit - Credit) as B from EntryBondsItems where AccountGUID = 'A0000000-0000-0000-0000-000000000104'", "B"), 6);
+        }
+
+        // A sale of 100 paid 30 in cash and 20 by bank keeps 50 as its net, what is still owed, as the bill form saves it.
+        [Fact]
+        public void BillPaidByCashAndBankKeepsWhatIsStillOwed()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string guid = ArbDBGlobal.newGuid(), now = DateTime.Now.ToString();
+            con.transactionBegin();
+            try
+            {
+                string m = ProgramDb.Material(con, "NB1", "Net Mat");
+                new ArbPluginBills().createBill(null, con, guid, ProgramDb.Sales, now, now, "", 0, ArbGlobal.nullGUID, ProgramDb.Cash, ProgramDb.Store,
+                    0, 0, 0, 30, 20, 0, ArbDBGlobal.userGUID, ArbDBGlobal.userGUID, "", new[] { ProgramDb.Item(m, 10, 10) });
+                Assert.Equal(50, con.getValueDouble("Bills", "TotalNet", "GUID = '" + guid + "'", -1));
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
         }
 
         [Fact]

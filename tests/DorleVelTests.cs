@@ -73,6 +73,41 @@ namespace Tests
             Assert.Equal(50, ProgramDb.Get<QuasaLin.ArbDBTextBox>(bill, "editPaidBottom").getDouble());
         }
 
+        // D8: with the calculator's currencies shown and a currency at 3.75 chosen, OK on the empty cash box fills it with
+        // what is owed in that currency: 45 / 3.75 = 12.
+        [Fact]
+        public void D8_CalculatorFillsWhatIsOwedInTheChosenCurrency()
+        {
+            ProgramSession.Start();
+            ProgramDb.Material(ProgramSession.Con, "D8C", "D8 Currency Mat");
+            string cur = ArbDBGlobal.newGuid();
+            ProgramSession.Con.execute("insert into Currency (GUID, Number, Code, Name, CurrencyVal) values ('" + cur + "', 965, 'TCC', N'TCurrency C', 3.75)");
+            bool shown = ArbPluginSetting.isShowCurrencyCalc;
+            ArbPluginSetting.isShowCurrencyCalc = true;
+            try
+            {
+                Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
+                ProgramDb.BillRow(bill, 0, "D8C", 3, 15);
+                double cash = -1;
+                ProgramSession.DialogName = "ArbFormCalculator";
+                ProgramSession.Dialog = calc =>
+                {
+                    var hold = (ArbPluginClass.CurrencyCalculator[])ProgramSession.Field(calc, "currencyHold");
+                    ProgramSession.Invoke(calc, "setCurrency", Array.FindIndex(hold, c => c.guid.ToUpper() == cur.ToUpper()));
+                    ProgramSession.Invoke(calc, "clickEnter");
+                    cash = ProgramDb.Get<QuasaLin.ArbDBTextBox>(calc, "editCash").getDouble();
+                    calc.Close();
+                };
+                ProgramSession.Invoke(bill, "showPaymentCalculator");
+                Assert.Equal(12, cash, 6);
+            }
+            finally
+            {
+                ArbPluginSetting.isShowCurrencyCalc = shown;
+                ProgramSession.Con.execute("delete from Currency where GUID = '" + cur + "'");
+            }
+        }
+
         // D9: a bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
         [Fact]
         public void D9_PaymentTermsKeepTheDaysChosen()

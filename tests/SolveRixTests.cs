@@ -65,6 +65,36 @@ namespace Tests
             }
         }
 
+        // Number pad typed on the keyboard: each key enters its digit once, a second "." is refused and Backspace takes one off.
+        [Fact]
+        public void NumberPadKeyboardEntersEachKeyOnce()
+        {
+            var pad = new ArbFormNumbersWindow { codeCurrncy = "USD" };
+            pad.Show();
+            try
+            {
+                MethodInfo key = pad.GetType().GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (Keys k in new[] { Keys.D1, Keys.NumPad2, Keys.Decimal, Keys.Decimal, Keys.D5, Keys.D7, Keys.Back })
+                    key.Invoke(pad, new object[] { k });
+                Assert.Equal("12.5", pad.editNumber.Text);
+            }
+            finally
+            {
+                pad.Dispose();
+            }
+        }
+
+        // Calculator functions: an operand in brackets, the natural logarithm and the hyperbolic functions in the default
+        // degree mode.
+        [Fact]
+        public void CalculatorFunctionsGiveTheirValues()
+        {
+            var calc = new MiderexCalculator();
+            Assert.Equal("4", calc.getResult("SQRT(16)"));
+            Assert.Equal("0", calc.getResult("LN(1)"));
+            Assert.Equal("1", calc.getResult("COSH(0)"));
+        }
+
         // Calculator (libraries.md; its keys and precedence are tested with the 019 form): the formula service works
         // brackets first and names a dangling operator.
         [Fact]

@@ -44,6 +44,8 @@ namespace Tests
             Assert.Equal(1150.5, q.totalFinal);
             Assert.Equal(150.07, q.totalVat);
             Assert.Equal("07023056", q.signatureHex);
+            // Tags 7 to 9 come back as the hex the encoder reads from their boxes.
+            Assert.Equal("3056", q.signature);
 
             // A payload whose first record is not tag 01 is not an invoice QR.
             q = form.getQrBill2(SolveRix.ArbConvert.Base64Encode_Hex(form.StrToHexBill(2, "300000000000003") + form.StrToHexBill(1, "Shop")));
@@ -226,6 +228,8 @@ namespace Tests
             using (Form form = open("menuBills", "frmBills"))
             {
                 ProgramSession.Set(ProgramSession.Field(form, "editPatterns"), "GuidValue", PluginDb.Sales);
+                // Cash payment with no customer yet: the account is the pattern's cash account.
+                Assert.Equal("E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", ((AccountsEdit)ProgramSession.Field(form, "editAccounts")).GuidValue.ToUpper());
                 ProgramSession.Set(ProgramSession.Field(form, "editStores"), "GuidValue", "D0000000-0000-0000-0000-000000000001");
                 ProgramSession.Set(ProgramSession.Field(form, "editCustomers"), "GuidValue", PluginDb.CashCustomer);
                 ProgramSession.Set(ProgramSession.Field(form, "editAccounts"), "GuidValue", PluginDb.Furniture);
@@ -250,8 +254,10 @@ namespace Tests
             {
                 Assert.Equal(new[] { "Please make sure the account" }, click(form, "butAdd"));
                 ProgramSession.Set(ProgramSession.Field(form, "editAccounts1"), "GuidValue", accounts[0]);
-                ProgramSession.Set(ProgramSession.Field(form, "editAccounts2"), "GuidValue", accounts[1]);
                 ProgramSession.Text(form, "editDebit", "150");
+                // Without the second (contra) account the entry would have a line with no account.
+                Assert.Equal(new[] { "Please make sure the account" }, click(form, "butAdd"));
+                ProgramSession.Set(ProgramSession.Field(form, "editAccounts2"), "GuidValue", accounts[1]);
                 Assert.Equal(new[] { "Added successfully" }, click(form, "butAdd"));
             }
             Assert.Equal(150, ProgramSession.Con.getValueDouble("EntryBondsItems", "Debit", "AccountGUID = '" + accounts[0] + "'", 0));

@@ -93,6 +93,27 @@ namespace Tests
             Assert.Equal(40, ProgramSession.Con.getValueDouble("select Total from Bonds where EntryGUID = '" + entry + "'", "Total"));
         }
 
+        // G7: a line on a shared account is saved as one line per member account (by its rate) against cash, also
+        // when the members need more entry lines than the voucher's rows.
+        [Fact]
+        public void G7_ReceiptVoucherSplitsASharedAccountOverItsMembers()
+        {
+            ProgramSession.Start();
+            string shared = ArbDBGlobal.newGuid(), code = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            ProgramSession.Con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + shared + "', 4, '" + code + "', N'" + code + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
+            for (int i = 0; i < 20; i++)
+            {
+                string member = ArbDBGlobal.newGuid();
+                ProgramSession.Con.execute("insert into Accounts (GUID, Type, Code, Name, ParentGUID) values ('" + member + "', 1, '" + code + i + "', N'" + code + i + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
+                ProgramSession.Con.execute("insert into AccountItems (GUID, Number, ParentGUID, AccountGUID, Rate) values (newid(), " + i + ", '" + shared + "', '" + member + "', 5)");
+            }
+            Form voucher = ProgramSession.Open("F4000000-0000-0000-0000-000000000001", "FormBonds");
+            BondRow(voucher, "gridItems_CellEndEdit_1", 0, code, 2, 100);
+            ProgramDb.Click(voucher, "butSave");
+
+            Assert.Equal(20, ProgramSession.Count("EntryBondsItems", "Credit = 5 and AccountGUID in (select AccountGUID from AccountItems where ParentGUID = '" + shared + "')"));
+        }
+
         // G5, D18: a journal entry (Entry Bonds menu) typed as Dr Cost of Goods Sold / Cr Cash is saved as typed.
         [Fact]
         public void G5_JournalEntryIsSavedAsTyped()

@@ -825,7 +825,7 @@ namespace EvviLix {
 		public const string Error052 = "EvviLix052";
 
 		/// <summary>指定した給与締処理格納先がありません。</summary>
-		public const string Error053 = "EvviLix052";
+		public const string Error053 = "EvviLix053";
 
 		/// <summary>指定した給与支給処理格納先がありません。</summary>
 		public const string Error054 = "EvviLix054";

@@ -207,7 +207,7 @@ namespace ElreVik
 
 
                 var salaryCalculationReport = new ArbPluginMenu();
-                salaryCalculationReport.Name = "menuSalaryCalculationReport";
+                salaryCalculationReport.Name = "menuWorkHourSalaryCalculationReport";
                 salaryCalculationReport.Tag = "salary_calculation_report";
                 salaryCalculationReport.Text = "Work hour salary calculator";
                 salaryCalculationReport.Parent = "humanresources_main";
@@ -216,8 +216,6 @@ namespace ElreVik
                 addMenu(salaryCalculationReport);
 
                 var salaryReport = new ArbPluginMenu();
-                // This entry has the same Name as the work hour salary calculator above; the two
-                // differ in Tag, text and handler.
                 salaryReport.Name = "menuSalaryCalculationReport";
                 salaryReport.Tag = "salary_report";
                 salaryReport.Text = "Salary calculation";

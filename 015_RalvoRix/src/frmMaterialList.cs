@@ -830,7 +830,10 @@ namespace RalvoRix
 
                             // Passing the full Qty is the reset case of the manual-count rule, Qty
                             // minus a target count of 0. A row at -4 therefore passes -4.
-                            setBalanceNew(storeRow.GuidValue, qty, row, unityID, fact);
+                            string storeGUID = storeRow.GuidValue;
+                            if (storeGUID.Equals(ArbGlobal.nullGUID))
+                                storeGUID = editStoresList.getReportGUID();
+                            setBalanceNew(storeGUID, qty, row, unityID, fact);
 
                             this.IncProgress();
                             System.Windows.Forms.Application.DoEvents();

@@ -53,6 +53,11 @@ namespace Tests
             Assert.Equal(0, store.indexItemsOut);
             Assert.Equal("M2", store.billItemsOut[0].matGUID);
             Assert.Equal(2, store.billItemsOut[0].qty);
+            // More differing items than the document first has room for: every line is kept.
+            for (int row = 0; row < 6; row++)
+                form.setBalanceNew(false, "2024-03-07", "S1", 1, 4 + row, "N" + row, 0, 1);
+            Assert.Equal(6, store.indexItemsOut);
+            Assert.Equal("N5", store.billItemsOut[6].matGUID);
         }
     
         // J15-19: warehouse settlement (list_materials). The input tab loads the store's balances with their

@@ -455,6 +455,76 @@ namespace Tests
             }
         }
 
+        // E21: "Hide unused customers" hides a customer whose last bill is older than the chosen date
+        // (a year ago) and keeps one billed since.
+        [Fact]
+        public void SmartAccountsHidesTheCustomersUnusedSinceTheDate()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string shown = string.Join(",", con.rawQuery("select GUID from Customers where IsView = 1").getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => "'" + r[0] + "'"));
+            string shownAccounts = string.Join(",", con.rawQuery("select GUID from Accounts where IsView = 1 and GUID in (select AccountGUID from Customers)").getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => "'" + r[0] + "'"));
+            string idle = ArbDBGlobal.newGuid(), active = ArbDBGlobal.newGuid();
+            foreach (var c in new[] { Tuple.Create(idle, 903, -2), Tuple.Create(active, 904, 0) })
+            {
+                con.execute("insert into Customers (GUID, Number, Name, AccountGUID) values ('" + c.Item1 + "', " + c.Item2 + ", N'TCustomers H" + c.Item2 + "', '" + ArbDBGlobal.newGuid() + "')");
+                con.execute("insert into Bills (GUID, CustGUID, Date) values ('" + ArbDBGlobal.newGuid() + "', '" + c.Item1 + "', " + ArbDBConvert.quotedDate(DateTime.Today.AddYears(c.Item3)) + ")");
+            }
+            try
+            {
+                using (var form = CardsDb.Show(new frmSmartAccounts()))
+                    ProgramSession.Invoke(form, "butHideCustomers_Click", null, EventArgs.Empty);
+                Assert.Equal(0, con.getCount("Customers", "GUID = '" + idle + "' and IsView = 1"));
+                Assert.Equal(1, con.getCount("Customers", "GUID = '" + active + "' and IsView = 1"));
+            }
+            finally
+            {
+                // The customers the run hid are shown again, as the other tests find them.
+                con.execute("update Customers set IsView = 1 where GUID in (" + shown + ")");
+                con.execute("update Accounts set IsView = 1 where GUID in (" + shownAccounts + ")");
+                con.execute("delete from Bills where CustGUID in ('" + idle + "', '" + active + "')");
+                con.execute("delete from Customers where GUID in ('" + idle + "', '" + active + "')");
+            }
+        }
+
+        // E20: regenerating the codes of a group numbers its materials after the group's code and
+        // those of its sub-group after the sub-group's, so groups 71 and 710 give distinct codes.
+        [Fact]
+        public void SmartMaterialsRegeneratesDistinctCodesForAGroupAndItsSubGroup()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string g1 = ArbDBGlobal.newGuid(), g2 = ArbDBGlobal.newGuid(), m1 = ArbDBGlobal.newGuid(), m2 = ArbDBGlobal.newGuid();
+            con.execute("insert into Groups (GUID, Number, Code, Name, ParentGUID) values ('" + g1 + "', 971, '71', N'TGroup 71', '" + CardsDb.MainGroup + "')");
+            con.execute("insert into Groups (GUID, Number, Code, Name, ParentGUID) values ('" + g2 + "', 972, '710', N'TGroup 710', '" + g1 + "')");
+            con.execute("insert into Materials (GUID, Number, Code, Name, GroupGUID) values ('" + m1 + "', 971, 'RG1', N'TRegen 1', '" + g1 + "')");
+            con.execute("insert into Materials (GUID, Number, Code, Name, GroupGUID) values ('" + m2 + "', 972, 'RG2', N'TRegen 2', '" + g2 + "')");
+            using (var form = CardsDb.Show(new frmSmartMaterials()))
+            {
+                CardsDb.Pick(form, "editToolsGroup", g1);
+                ProgramSession.Invoke(form, "buttonRegenerateMaterialCode_Click", null, EventArgs.Empty);
+            }
+            string code1 = con.getValueStr("Materials", "Code", "GUID = '" + m1 + "'", ""), code2 = con.getValueStr("Materials", "Code", "GUID = '" + m2 + "'", "");
+            Assert.True(code1.StartsWith("71") && code2.StartsWith("710") && code1 != code2, code1 + " / " + code2 + " | " + string.Join(" | ", ProgramSession.Messages));
+        }
+
+        // E17: generating the entry when the difference lists nothing says "There are no details"
+        // and leaves no transaction open on the connection.
+        [Fact]
+        public void GenerateEntryWithoutDetailsLeavesNoTransactionOpen()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            using (var form = CardsDb.Show(new FormGenerateEntry { con = con, sqlMain = "select 1 as X where 1 = 0" }))
+            {
+                CardsDb.Pick(form, "editProfitAccount", CardsDb.Account("41"));
+                CardsDb.Pick(form, "editLossAccount", CardsDb.Account("121"));
+                ProgramSession.Invoke(form, "buttonOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("There are no details", string.Join(" | ", ProgramSession.Messages));
+            Assert.Null(ProgramSession.Field(con, "f_Transaction"));
+        }
+
         // E16: the exchange rates bulletin lists the currencies that are not the default one; a
         // rate typed there is saved for the day.
         [Fact]

@@ -95,6 +95,32 @@ namespace Tests
             Assert.Equal(m1 + "=1", lines("8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2"));
         }
     
+        // J15-19, list tab: a material with no movement lists without a store; its manual count saved while the
+        // filter names the store goes to that store's stock-in bill.
+        [Fact]
+        public void J15_19_ManualCountOfAMaterialWithoutMovementGoesToTheFilterStore()
+        {
+            ArbConnection con = ProgramDb.Open();
+            string m1 = ProgramDb.Material(con, "101", "Mat One");
+            frmManualInventory form = ProgramDb.Show(new frmManualInventory());
+            form.checkShowManualInventory.Checked = true;
+            ProgramDb.Get<CheckBox>(form, "checkUnusedMaterials").Checked = true;
+            ProgramDb.Get<StoresEdit>(form, "editStoresList").GuidValue = ProgramDb.Store;
+            ProgramSession.Click(form, "butRefreshList");
+            MaterialGrid grid = ProgramDb.Get<MaterialGrid>(form, "gridList");
+            ProgramSession.Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[1].Value is ArbDBClass.DBRow));
+            DataGridViewRow line = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[1].Value is ArbDBClass.DBRow && ((ArbDBClass.DBRow)r.Cells[1].Value).GuidValue.Equals(m1, StringComparison.OrdinalIgnoreCase));
+            Assert.True(line != null, ProgramDb.Dump(grid));
+            int row = line.Index;
+            grid[4, row].Value = "3";
+            ProgramSession.Messages.Clear();
+            ProgramSession.Click(form, "buttonSaveManualList");
+            form.Close();
+
+            Assert.True(1 == con.getCount("BillItems", "MaterialGUID = '" + m1 + "' and Qty = 3 and ParentGUID in (select GUID from Bills where BillsPatternsGUID = '8DC7CE8C-5277-5CD9-B2DD-89FD4D713CF2' and StoreGUID = '" + ProgramDb.Store + "')"),
+                string.Join(" | ", ProgramSession.Messages));
+        }
+
         // J15-02..J15-18: the materials reports, each opened from its menu entry and previewed with its defaults,
         // over a cash purchase (Mat One 10 x 5, Mat Two 20 x 3) and a cash sale (4 x 8, 5 x 6) of the main store.
         [Theory]

@@ -102,12 +102,11 @@ namespace BelmeTix
             try
             {
                 // With close-after-drawer on, the order is closed and saved before the drawer
-                // opens, but only if the totals reload succeeds. The drawer opens either way, even
-                // when the save fails.
+                // opens, but only if the totals reload succeeds and the close check passes. The
+                // drawer opens either way, even when the save fails.
                 if (Setting.isCloseAfterDrawer && reloadTotal())
                 {
-                    setCloseState(true);
-                    if (qry.Save())
+                    if (setCloseState(true) && qry.Save())
                     {
                         // The form is cleared only after a successful save, so a failed save
                         // leaves the order on screen.

@@ -212,7 +212,8 @@ namespace BelmeTix
                             double num = ArbConvert.StrToDouble(this.gridPrint[2, rowSelect].Value);
                             if (num > 0.0)
                             {
-                                this.gridPrint[2, rowSelect].Value = num - 1.0;
+                                double step = Math.Min(1.0, num);
+                                this.gridPrint[2, rowSelect].Value = num - step;
                                 BillItems billItems = (BillItems)this.gridPrint[0, rowSelect].Value;
                                 int id = this.gridPrint.getUnityItems(1, rowSelect, billItems.matName, false).id;
                                 int num2 = 0;
@@ -229,11 +230,11 @@ namespace BelmeTix
                                             // The matching row is looked up the same way as in
                                             // gridItemsCellClick. If no row in gridItems matches,
                                             // the unit taken from the print grid is not added back
-                                            // anywhere and the bill quantity shrinks by one.
+                                            // anywhere and the bill quantity shrinks by the moved amount.
                                             if (billItems2.guid.ToUpper() == billItems.guid.ToUpper() && id == id2)
                                             {
-                                                billItems2.qty = num + 1.0;
-                                                this.gridItems[2, i].Value = ArbFormat.qty(num + 1.0);
+                                                billItems2.qty = num + step;
+                                                this.gridItems[2, i].Value = ArbFormat.qty(num + step);
                                                 this.gridItems[0, i].Value = billItems2;
                                                 this.gridItems.selectGridRow(i);
                                                 break;

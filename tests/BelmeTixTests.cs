@@ -718,9 +718,16 @@ namespace Tests
         {
             double ratio = Setting.deliveryRatioPos;
             bool deficit = Setting.isShowDeficitSurplusMerge;
+            Type setting = null;
+            object modem = null;
             try
             {
                 Form form = ProgramSession.Open("pos_options", "FormOptionsPos");
+                // A stored modem type, untouched on the form, is saved again as it was.
+                setting = form.GetType().Assembly.GetType("BelmeTix.Setting");
+                modem = setting.GetField("typeModem").GetValue(null);
+                setting.GetField("typeModem").SetValue(null, "Conexant");
+                ProgramSession.Invoke(form, "reloadSetting");
                 ProgramSession.Text(form, "editDeliveryRatioPos", "7.5");
                 ((CheckBox)ProgramSession.Field(form, "checkShowDeficitSurplusMerge")).Checked = !deficit;
                 ProgramSession.Click(form, "buttonApply");
@@ -729,12 +736,18 @@ namespace Tests
                 Func<string, string> option = key => ProgramSession.Con.getValueStr("select Name from Options where KeyName = '" + key + "'", "Name");
                 Assert.Equal(7.5, ArbConvert.StrToDouble(option("deliveryRatioPos")));
                 Assert.Equal(deficit ? "0" : "1", option("isShowDeficitSurplusMerge"));
+                Assert.Equal("Conexant", option("typeModem"));
             }
             finally
             {
                 Setting.deliveryRatioPos = ratio;
                 Setting.isShowDeficitSurplusMerge = deficit;
                 Setting.savePOS();
+                if (setting != null)
+                {
+                    setting.GetField("typeModem").SetValue(null, modem);
+                    setting.GetMethod("savePOS").Invoke(null, null);
+                }
             }
         }
 

@@ -824,6 +824,23 @@ namespace Tests
             Assert.True((bool)ProgramSession.Invoke(back, "isReturnedSale"));
         }
 
+        // J16-01 POS sale: F8 on a cash bill whose cash payment box holds an amount warns and leaves the bill unsaved.
+        [Fact]
+        public void TillF8KeepsABillThePaymentCheckRefuses()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), material = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values ('" + material + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'F8" + tag + "', N'Close " + tag + "', N'Close " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)"));
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            int bills = ProgramSession.Count("Pos", "");
+            till.GetType().GetMethod("addMaterials", new[] { typeof(string) }).Invoke(till, new object[] { material });
+            ProgramSession.Text(till, "editBottomFirstPaymentCash", "5");
+            ProgramSession.Invoke(till, "cloaseBillF8");
+            Assert.Contains("There is an error in the cash payment", ProgramSession.Messages);
+            Assert.Equal(bills, ProgramSession.Count("Pos", ""));
+        }
+
         // J16-04 customer screen: between sales it shows a till material with its price.
         [Fact]
         public void CustomerScreenShowsATillMaterialWithItsPrice()

@@ -841,6 +841,27 @@ namespace Tests
             Assert.Equal(bills, ProgramSession.Count("Pos", ""));
         }
 
+        // J16-01 POS sale, separate printing: a weighed line of 2.5 moved unit by unit leaves 0 on the bill and 2.5 to print.
+        [Fact]
+        public void SeparatePrintingMovesAWeighedLineWhole()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), material = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values ('" + material + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'SP" + tag + "', N'Split " + tag + "', N'Split " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)"));
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            till.GetType().GetMethod("addMaterials", new[] { typeof(string) }).Invoke(till, new object[] { material });
+            ProgramSession.Invoke(till, "setGridQty", 2.5);
+            using (Form split = (Form)Activator.CreateInstance(till.GetType().Assembly.GetType("BelmeTix.FormSeparatePrinting")))
+            {
+                split.GetType().GetField("from").SetValue(split, till);
+                ProgramSession.Invoke(split, "reloadGrid");
+                for (int i = 0; i < 4; i++) ProgramSession.Invoke(split, "gridItemsCellClick", 0);
+                Assert.Equal(0, ArbConvert.StrToDouble(((DataGridView)ProgramSession.Field(split, "gridItems"))[2, 0].Value));
+                Assert.Equal(2.5, ArbConvert.StrToDouble(((DataGridView)ProgramSession.Field(split, "gridPrint"))[2, 0].Value));
+            }
+        }
+
         // J16-04 customer screen: between sales it shows a till material with its price.
         [Fact]
         public void CustomerScreenShowsATillMaterialWithItsPrice()

@@ -56,6 +56,18 @@ namespace Tests
             }
         }
 
+        // The simple calculator: after 5 + 3 = 8, a number typed before the next operator starts the next sum: 7 + 2 = 9.
+        [Fact]
+        public void CalculatorStartsTheNextSumFromTheNumberTypedAfterEquals()
+        {
+            using (frmCalculator form = new frmCalculator())
+            {
+                foreach (string key in new[] { "butNumFive", "butPlus", "butNumThree", "butEnter", "butNumSeven", "butPlus", "butNumTwo", "butEnter" })
+                    typeof(frmCalculator).GetMethod(key + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("9", ((Control)field(form, "editBoxResult")).Text);
+            }
+        }
+
         // S9: Tools > Rename saves one Translation row a renamed word; a row without a new name and a repeat of an
         // earlier word (in any case) are skipped.
         [Fact]

@@ -306,6 +306,45 @@ namespace Tests
             Assert.True(sync.Available && lms.Available);
         }
 
+        // T25 the POS server's upload (ssync): a sale of two materials lowers each by its own quantity, and each of two
+        // vouchers posts its own entry line.
+        [Fact]
+        public void PosUploadTakesEachBillItemAndEachVoucherLine()
+        {
+            frmMain main = ProgramSession.Start();
+            string zero = ArbGlobal.nullGUID, now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), bill = ArbDBGlobal.newGuid();
+            string m1 = ArbDBGlobal.newGuid(), m2 = ArbDBGlobal.newGuid(), e1 = ArbDBGlobal.newGuid(), e2 = ArbDBGlobal.newGuid();
+            string capital = "A0000000-0000-0000-0000-000000000107", sales = "A0000000-0000-0000-0000-000000000108", returns = "A0000000-0000-0000-0000-000000000109";
+            foreach (string m in new[] { m1, m2 })
+                Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, Qty) values ('" + m + "', 0, 'U', N'Upload', 0)"));
+            Func<string, string, string, double> figure = (table, field, guid) => ProgramSession.Con.getValueDouble(table, field, "GUID = '" + guid + "'", 0);
+            double capitalDebit = figure("Accounts", "Debit", capital), returnsDebit = figure("Accounts", "Debit", returns);
+
+            Func<string, string> g = s => "\"" + s + "\"";
+            string dates = "\"Date\":" + g(now) + ",\"DateTime\":" + g(now) + ",\"ModifiedDate\":" + g(now) + ",\"UserGUID\":" + g(zero);
+            Func<string, string, string> item = (mat, qty) => "{\"GUID\":" + g(ArbDBGlobal.newGuid()) + ",\"MaterialGUID\":" + g(mat) + ",\"Qty\":" + qty
+                + ",\"TotalFinal\":100,\"VatGUID\":" + g(zero) + ",\"CostGUID\":" + g(zero) + ",\"StoreGUID\":" + g(zero) + ",\"ParentGUID\":" + g(bill)
+                + ",\"ExpireDate\":" + g(now) + ",\"ModifiedDate\":" + g(now) + ",\"UserGUID\":" + g(zero) + "}";
+            Func<string, string> bond = entry => "{\"GUID\":" + g(ArbDBGlobal.newGuid()) + ",\"BondsPatternsGUID\":\"8DD7CE8C-6271-6CD1-B2DD-89FD4D713CF2\",\"AccountGUID\":"
+                + g(zero) + ",\"CurrencyGUID\":" + g(zero) + ",\"EntryGUID\":" + g(entry) + "," + dates + "}";
+            Func<string, string, string, string> line = (entry, acc, debit) => "{\"GUID\":" + g(ArbDBGlobal.newGuid()) + ",\"AccountGUID\":" + g(acc) + ",\"ContraAccGUID\":"
+                + g(sales) + ",\"Debit\":" + debit + ",\"ParentVatGUID\":" + g(zero) + ",\"CostGUID\":" + g(zero) + ",\"CurrencyGUID\":" + g(zero) + ",\"ParentGUID\":" + g(entry)
+                + ",\"ModifiedDate\":" + g(now) + ",\"UserGUID\":" + g(zero) + "}";
+            string body = "{\"Bills\":[{\"GUID\":" + g(bill) + ",\"BillsPatternsGUID\":\"8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2\",\"PayType\":0,\"TotalFinal\":200"
+                + ",\"CustGUID\":" + g(zero) + ",\"CustAccGUID\":" + g(zero) + ",\"StoreGUID\":" + g(zero) + ",\"CostGUID\":" + g(zero) + ",\"CurrencyGUID\":" + g(zero)
+                + ",\"ReferenceGUID\":" + g(zero) + ",\"EntryGUID\":" + g(zero) + ",\"EditorGUID\":" + g(zero) + ",\"SupplyDate\":" + g(now) + "," + dates + "}]"
+                + ",\"BillItems\":[" + item(m1, "2") + "," + item(m2, "3") + "],\"Bonds\":[" + bond(e1) + "," + bond(e2) + "],\"EntryBonds\":[]"
+                + ",\"EntryBondsItems\":[" + line(e1, capital, "10") + "," + line(e2, returns, "20") + "]}";
+
+            ProgramSession.Invoke(main, "StartServerAsyncMan");
+            var task = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().UploadString("http://127.0.0.1:8080/?service=ssync&username=Admin&password=", body));
+            ProgramSession.Pump(() => task.IsCompleted, 20000);
+            Assert.Equal("true", task.Result);
+
+            Assert.Equal(new double[] { -2, -3 }, new[] { figure("Materials", "Qty", m1), figure("Materials", "Qty", m2) });
+            Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
+        }
+
         // T7 Logout: the logout is logged, and the administrator is signed in again.
         [Fact]
         public void LogoutIsLoggedAndTheAdministratorSignsInAgain()
@@ -542,6 +581,34 @@ namespace Tests
 
             double[] shown = (double[])ProgramSession.Field(gallery, "balances");
             Assert.Equal(expected, shown);
+        }
+
+        // Settings saved and loaded again: the POS quantity option keeps the value saved, and with the system printers on
+        // the bill printer is read where it was saved.
+        [Fact]
+        public void ReloadedSettingsKeepThePosQtyOptionAndTheSystemPrinter()
+        {
+            ProgramSession.Start();
+            string printer = ArbPluginSetting.printerBillsDef, chosen = "B0000000-0000-0000-0000-000000000001";
+            try
+            {
+                ArbPluginSetting.isIncludeQtyBalancePOS = false;
+                Setting.writeSettingGeneral();
+                Setting.isUsePrinterSystem = true;
+                ArbPluginSetting.printerBillsDef = chosen;
+                Setting.writeSettingDesktop();
+                Setting.reloadSetting();
+                Assert.False(ArbPluginSetting.isIncludeQtyBalancePOS);
+                Assert.Equal(chosen, ArbPluginSetting.printerBillsDef);
+            }
+            finally
+            {
+                ArbPluginSetting.isIncludeQtyBalancePOS = true;
+                Setting.isUsePrinterSystem = false;
+                ArbPluginSetting.printerBillsDef = printer;
+                Setting.writeSettingGeneral();
+                Setting.writeSettingDesktop();
+            }
         }
 
         // T17 the toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.

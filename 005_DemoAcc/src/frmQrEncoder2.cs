@@ -73,6 +73,7 @@ namespace DemoAcc
             // box, so only hex digits remain.
             h = h.Replace("\r\n", "");
             h = h.Replace(Environment.NewLine, "");
+            h = h.Replace("\n", "");
             h = h.Replace(" ", "");
             h = h.Trim();
             return h;

@@ -234,8 +234,10 @@ namespace BelmeTix
                         bmpLCD = new Bitmap(pictureLCD.Width, pictureLCD.Height);
                         viewLCD1.restart();
                     }
-                    DorleVel.Canvas c = new DorleVel.Canvas(bmpLCD);
+                    Graphics graphics = Graphics.FromImage(bmpLCD);
+                    DorleVel.Canvas c = new DorleVel.Canvas(graphics, bmpLCD.Width, bmpLCD.Height);
                     viewLCD1.drawLED(c);
+                    graphics.Dispose();
                     pictureLCD.Image = bmpLCD;
                     
                 }

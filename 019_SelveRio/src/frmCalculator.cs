@@ -359,73 +359,61 @@ namespace SelveRio
 
                 if ((keyData == Keys.NumPad0) || (keyData == Keys.D0))
                 {
-                    this.clickNumber("0");
                     this.butNumZero.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad1) || (keyData == Keys.D1))
                 {
-                    this.clickNumber("1");
                     this.butNumOne.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad2) || (keyData == Keys.D2))
                 {
-                    this.clickNumber("2");
                     this.butNumTwo.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad3) || (keyData == Keys.D3))
                 {
-                    this.clickNumber("3");
                     this.butNumThree.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad4) || (keyData == Keys.D4))
                 {
-                    this.clickNumber("4");
                     this.butNumFour.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad5) || (keyData == Keys.D5))
                 {
-                    this.clickNumber("5");
                     this.butNumFive.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad6) || (keyData == Keys.D6))
                 {
-                    this.clickNumber("6");
                     this.butNumSix.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad7) || (keyData == Keys.D7))
                 {
-                    this.clickNumber("7");
                     this.butNumSeven.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad8) || (keyData == Keys.D8))
                 {
-                    this.clickNumber("8");
                     this.butNumEight.clickEvent();
                 }
 
                 if ((keyData == Keys.NumPad9) || (keyData == Keys.D9))
                 {
-                    this.clickNumber("9");
                     this.butNumNine.clickEvent();
                 }
 
                 if ((keyData == Keys.OemMinus) || (keyData == Keys.Subtract))
                 {
-                    this.clickMath("-");
                     this.butMinus.clickEvent();
                 }
 
                 if ((keyData == Keys.Oemplus) || (keyData == Keys.Add))
                 {
-                    this.clickMath("+"); //Plus
                     this.butPlus.clickEvent();
                 }
 
@@ -438,7 +426,6 @@ namespace SelveRio
                 //shift+5
                 if (keyData == (Keys.Shift | Keys.D5))
                 {
-                    this.clickMath("%");
                     this.butPercent.clickEvent();
                 }
 
@@ -453,13 +440,11 @@ namespace SelveRio
 
                 if (keyData == Keys.Decimal)
                 {
-                    this.clickNumber(".");
                     this.butDecimal.clickEvent();
                 }
 
                 if (keyData == Keys.Return)
                 {
-                    this.clickMath("=");
                     this.butEnter.clickEvent();
                 }
 

@@ -217,101 +217,84 @@ namespace SelveRio
                 //NUMBER 0
                 if (keyData == Keys.NumPad0 || keyData == Keys.D0)
                 {
-                    clickNumber("0");
                     butNumZero.clickEvent();
                 }
                 //NUMBER 1
                 if (keyData == Keys.NumPad1 || keyData == Keys.D1)
                 {
-                    clickNumber("1");
                     butNumOne.clickEvent();
                 }
                 //NUMBER 2
                 if (keyData == Keys.NumPad2 || keyData == Keys.D2)
                 {
-                    clickNumber("2");
                     butNumTwo.clickEvent();
                 }
                 //NUMBER 3
                 if (keyData == Keys.NumPad3 || keyData == Keys.D3)
                 {
-                    clickNumber("3");
                     butNumThree.clickEvent();
                 }
                 //NUMBER 4
                 if (keyData == Keys.NumPad4 || keyData == Keys.D4)
                 {
-                    clickNumber("4");
                     butNumFour.clickEvent();
                 }
                 //NUMBER 5
                 if (keyData == Keys.NumPad5 || keyData == Keys.D5)
                 {
-                    clickNumber("5");
                     butNumFive.clickEvent();
                 }
                 //NUMBER 6
                 if (keyData == Keys.NumPad6 || keyData == Keys.D6)
                 {
-                    clickNumber("6");
                     butNumSix.clickEvent();
                 }
                 //NUMBER 7
                 if (keyData == Keys.NumPad7 || keyData == Keys.D7)
                 {
-                    clickNumber("7");
                     butNumSeven.clickEvent();
                 }
                 //NUMBER 8
                 if (keyData == Keys.NumPad8 || keyData == Keys.D8)
                 {
-                    clickNumber("8");
                     butNumEight.clickEvent();
                 }
                 //NUMBER 9
                 if (keyData == Keys.NumPad9 || keyData == Keys.D9)
                 {
-                    clickNumber("9");
                     butNumNine.clickEvent();
                 }
                 //MINUS
                 if (keyData == Keys.Subtract || keyData == Keys.OemMinus)
                 {
-                    clickNumber("-");
                     butMinus.clickEvent();
                 }
                 //PLUS
                 if (keyData == Keys.Add || keyData == Keys.Oemplus)
                 {
-                    clickNumber("+");
                     butPlus.clickEvent();
                 }
                 if (keyData == Keys.Divide || keyData == Keys.OemQuestion)
                 {
-                    clickNumber("/");
                     butDivide.clickEvent();
                 }
                 //PERCENT
                 if (keyData == (Keys.Shift | Keys.D5))
                 {
-                    clickNumber("%");
                     butPercent.clickEvent();
                 }
                 //MULTIPLY
                 if ((keyData == (Keys.Shift | Keys.D8)) || keyData == Keys.Multiply)
                 {
-                    clickNumber("*");
                     butMultiply.clickEvent();
                 }
                 if (keyData == Keys.Decimal)
                 {
-                    clickNumber(".");
                     butDecimal.clickEvent();
                 }
                 //ARCH LEFT
                 if (keyData == (Keys.Shift | Keys.D9))
                 {
-                    clickNumber("(");
                     butArchLeft.clickEvent();
                 }
                 //ARCH RIGHT
@@ -322,7 +305,6 @@ namespace SelveRio
                 }
                 if (keyData == Keys.Enter)
                 {
-                    clickEnter();
                     butEnter.clickEvent();
                 }
                 if (keyData == Keys.Back)

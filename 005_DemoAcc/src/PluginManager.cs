@@ -77,10 +77,8 @@ namespace DemoAcc
 			m2.Click += menuQrEncoder_Click;
 			addMenu(m2);
 
-			// This entry reuses the Name "menuQrEncoder" from the entry above; the two are told
-			// apart only by Tag and click handler.
 			ArbPluginMenu m22 = new ArbPluginMenu();
-			m22.Name = "menuQrEncoder";
+			m22.Name = "menuQrEncoder2";
 			m22.Parent = parentID;
 			m22.Tag = "qr_encoder_second";
 			m22.Text = "Second Stage QR";
@@ -170,10 +168,8 @@ namespace DemoAcc
 			addMenu(m13);
 
 			addSeparator(parentID);
-			// Shares the Name "menuHelloWorld" with the first child entry; the Tag "message_id"
-			// and the handler keep it distinct.
 			ArbPluginMenu m12 = new ArbPluginMenu();
-			m12.Name = "menuHelloWorld";
+			m12.Name = "menuTestMessage";
 			m12.Parent = parentID;
 			m12.Tag = "message_id";
 			m12.Text = "Message";

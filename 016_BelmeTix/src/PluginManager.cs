@@ -312,7 +312,7 @@ namespace BelmeTix
             menuAdd.Image = ArbResources.getButReport01();
             addMenu(menuAdd);
             // Report of returned items for sending
-            menuAdd = new ArbPluginMenu { Name = "menuMaterialsGiftReport", Parent = "materials_report", Tag = "menuMaterialsSafeReport",
+            menuAdd = new ArbPluginMenu { Name = "menuMaterialsSafeReport", Parent = "materials_report", Tag = "menuMaterialsSafeReport",
                 Text = "Report of the returned materials" };
             menuAdd.Click += new ArbPluginMenu.ArEventPlugin(menuMaterialsSafeReport_Click);
             menuAdd.Image = ArbResources.getButReport01();
@@ -580,7 +580,7 @@ namespace BelmeTix
             menuNotesWeb.Click += new ArbPluginMenu.ArEventPlugin(menuNotesWeb_Click);
             addMenu(menuNotesWeb);
 
-            ArbPluginMenu menuNotesWebD = new ArbPluginMenu { Name = "menuNotesWeb", 
+            ArbPluginMenu menuNotesWebD = new ArbPluginMenu { Name = "menuShoppingOffers", 
                 Parent = "shopping_main", Tag = "shopping_offers", 
                 Text = "Shopping Offers" };
             menuNotesWebD.Click += new ArbPluginMenu.ArEventPlugin(menuShoppingOffers_Click);

@@ -718,9 +718,16 @@ namespace Tests
         {
             double ratio = Setting.deliveryRatioPos;
             bool deficit = Setting.isShowDeficitSurplusMerge;
+            Type setting = null;
+            object modem = null;
             try
             {
                 Form form = ProgramSession.Open("pos_options", "FormOptionsPos");
+                // A stored modem type, untouched on the form, is saved again as it was.
+                setting = form.GetType().Assembly.GetType("BelmeTix.Setting");
+                modem = setting.GetField("typeModem").GetValue(null);
+                setting.GetField("typeModem").SetValue(null, "Conexant");
+                ProgramSession.Invoke(form, "reloadSetting");
                 ProgramSession.Text(form, "editDeliveryRatioPos", "7.5");
                 ((CheckBox)ProgramSession.Field(form, "checkShowDeficitSurplusMerge")).Checked = !deficit;
                 ProgramSession.Click(form, "buttonApply");
@@ -729,12 +736,18 @@ namespace Tests
                 Func<string, string> option = key => ProgramSession.Con.getValueStr("select Name from Options where KeyName = '" + key + "'", "Name");
                 Assert.Equal(7.5, ArbConvert.StrToDouble(option("deliveryRatioPos")));
                 Assert.Equal(deficit ? "0" : "1", option("isShowDeficitSurplusMerge"));
+                Assert.Equal("Conexant", option("typeModem"));
             }
             finally
             {
                 Setting.deliveryRatioPos = ratio;
                 Setting.isShowDeficitSurplusMerge = deficit;
                 Setting.savePOS();
+                if (setting != null)
+                {
+                    setting.GetField("typeModem").SetValue(null, modem);
+                    setting.GetMethod("savePOS").Invoke(null, null);
+                }
             }
         }
 
@@ -809,6 +822,44 @@ namespace Tests
             Assert.NotNull(back);
             Assert.Equal(Const.posReturnDefGUID, (string)ProgramSession.Field(back, "patternsGUID"), ignoreCase: true);
             Assert.True((bool)ProgramSession.Invoke(back, "isReturnedSale"));
+        }
+
+        // J16-01 POS sale: F8 on a cash bill whose cash payment box holds an amount warns and leaves the bill unsaved.
+        [Fact]
+        public void TillF8KeepsABillThePaymentCheckRefuses()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), material = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values ('" + material + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'F8" + tag + "', N'Close " + tag + "', N'Close " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)"));
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            int bills = ProgramSession.Count("Pos", "");
+            till.GetType().GetMethod("addMaterials", new[] { typeof(string) }).Invoke(till, new object[] { material });
+            ProgramSession.Text(till, "editBottomFirstPaymentCash", "5");
+            ProgramSession.Invoke(till, "cloaseBillF8");
+            Assert.Contains("There is an error in the cash payment", ProgramSession.Messages);
+            Assert.Equal(bills, ProgramSession.Count("Pos", ""));
+        }
+
+        // J16-01 POS sale, separate printing: a weighed line of 2.5 moved unit by unit leaves 0 on the bill and 2.5 to print.
+        [Fact]
+        public void SeparatePrintingMovesAWeighedLineWhole()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), material = ArbDBGlobal.newGuid();
+            Assert.True(ProgramSession.Con.execute("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, Consumer, IsView, IsViewPos) values ('" + material + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'SP" + tag + "', N'Split " + tag + "', N'Split " + tag + "', 'D1000000-0000-0000-0000-000000000001', 10, 1, 1)"));
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            till.GetType().GetMethod("addMaterials", new[] { typeof(string) }).Invoke(till, new object[] { material });
+            ProgramSession.Invoke(till, "setGridQty", 2.5);
+            using (Form split = (Form)Activator.CreateInstance(till.GetType().Assembly.GetType("BelmeTix.FormSeparatePrinting")))
+            {
+                split.GetType().GetField("from").SetValue(split, till);
+                ProgramSession.Invoke(split, "reloadGrid");
+                for (int i = 0; i < 4; i++) ProgramSession.Invoke(split, "gridItemsCellClick", 0);
+                Assert.Equal(0, ArbConvert.StrToDouble(((DataGridView)ProgramSession.Field(split, "gridItems"))[2, 0].Value));
+                Assert.Equal(2.5, ArbConvert.StrToDouble(((DataGridView)ProgramSession.Field(split, "gridPrint"))[2, 0].Value));
+            }
         }
 
         // J16-04 customer screen: between sales it shows a till material with its price.

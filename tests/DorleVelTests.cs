@@ -73,6 +73,41 @@ namespace Tests
             Assert.Equal(50, ProgramDb.Get<QuasaLin.ArbDBTextBox>(bill, "editPaidBottom").getDouble());
         }
 
+        // D8: with the calculator's currencies shown and a currency at 3.75 chosen, OK on the empty cash box fills it with
+        // what is owed in that currency: 45 / 3.75 = 12.
+        [Fact]
+        public void D8_CalculatorFillsWhatIsOwedInTheChosenCurrency()
+        {
+            ProgramSession.Start();
+            ProgramDb.Material(ProgramSession.Con, "D8C", "D8 Currency Mat");
+            string cur = ArbDBGlobal.newGuid();
+            ProgramSession.Con.execute("insert into Currency (GUID, Number, Code, Name, CurrencyVal) values ('" + cur + "', 965, 'TCC', N'TCurrency C', 3.75)");
+            bool shown = ArbPluginSetting.isShowCurrencyCalc;
+            ArbPluginSetting.isShowCurrencyCalc = true;
+            try
+            {
+                Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
+                ProgramDb.BillRow(bill, 0, "D8C", 3, 15);
+                double cash = -1;
+                ProgramSession.DialogName = "ArbFormCalculator";
+                ProgramSession.Dialog = calc =>
+                {
+                    var hold = (ArbPluginClass.CurrencyCalculator[])ProgramSession.Field(calc, "currencyHold");
+                    ProgramSession.Invoke(calc, "setCurrency", Array.FindIndex(hold, c => c.guid.ToUpper() == cur.ToUpper()));
+                    ProgramSession.Invoke(calc, "clickEnter");
+                    cash = ProgramDb.Get<QuasaLin.ArbDBTextBox>(calc, "editCash").getDouble();
+                    calc.Close();
+                };
+                ProgramSession.Invoke(bill, "showPaymentCalculator");
+                Assert.Equal(12, cash, 6);
+            }
+            finally
+            {
+                ArbPluginSetting.isShowCurrencyCalc = shown;
+                ProgramSession.Con.execute("delete from Currency where GUID = '" + cur + "'");
+            }
+        }
+
         // D9: a bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
         [Fact]
         public void D9_PaymentTermsKeepTheDaysChosen()
@@ -94,6 +129,27 @@ namespace Tests
             };
             ProgramSession.Invoke(bill, "menuPayment_Click", bill, EventArgs.Empty);
             Assert.Equal("30", days);
+        }
+
+        // D9: terms of 30 days from 1 March, read back and saved again (as the customer card saves them), keep 1 March as
+        // their base date and 31 March as the due date stored.
+        [Fact]
+        public void D9_PaymentTermsSavedAgainKeepTheirDate()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string refGUID = ArbDBGlobal.newGuid();
+            con.transactionBegin();
+            try
+            {
+                ArbFormPaymentTerms.savePaymentTerms1(con, new ArbPluginClass.PaymentTerms { type = 4, days = 30, refGUID = refGUID, date = new DateTime(2026, 3, 1) });
+                ArbFormPaymentTerms.savePaymentTerms1(con, ArbFormPaymentTerms.reloadPaymentTerms(con, refGUID));
+                Assert.Equal(new DateTime(2026, 3, 1), ArbFormPaymentTerms.reloadPaymentTerms(con, refGUID).date.Date);
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
         }
 
         // Issue 37 item 4: a voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
@@ -181,6 +237,27 @@ namespace Tests
             ProgramDb.Bill(null, con, ProgramDb.Sales, ProgramDb.Item(m1, 4, 8));
             ProgramDb.Bill(null, con, "F1000000-0000-0000-0000-000000000004", ProgramDb.Item(m1, 1, 8));
             Assert.Equal(35, con.getValueDouble("select sum(Debit - Credit) as B from EntryBondsItems where AccountGUID = 'A0000000-0000-0000-0000-000000000104'", "B"), 6);
+        }
+
+        // A sale of 100 paid 30 in cash and 20 by bank keeps 50 as its net, what is still owed, as the bill form saves it.
+        [Fact]
+        public void BillPaidByCashAndBankKeepsWhatIsStillOwed()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string guid = ArbDBGlobal.newGuid(), now = DateTime.Now.ToString();
+            con.transactionBegin();
+            try
+            {
+                string m = ProgramDb.Material(con, "NB1", "Net Mat");
+                new ArbPluginBills().createBill(null, con, guid, ProgramDb.Sales, now, now, "", 0, ArbGlobal.nullGUID, ProgramDb.Cash, ProgramDb.Store,
+                    0, 0, 0, 30, 20, 0, ArbDBGlobal.userGUID, ArbDBGlobal.userGUID, "", new[] { ProgramDb.Item(m, 10, 10) });
+                Assert.Equal(50, con.getValueDouble("Bills", "TotalNet", "GUID = '" + guid + "'", -1));
+            }
+            finally
+            {
+                con.transactionRollback();
+            }
         }
 
         [Fact]

@@ -358,9 +358,9 @@ namespace QuasaLin
                 if (isTime)
                 {
                     if (time.Equals(""))
-                        fileName = "auto_" + co.Database.geyBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm");
+                        fileName = "auto_" + co.Database.getBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm");
                     else
-                        fileName = "auto_" + co.Database.geyBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd") + "_" + time;
+                        fileName = "auto_" + co.Database.getBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd") + "_" + time;
                     
                     string p = ArbFiles.DefPathBackupTime;
                     pathBackup = p + fileName + "\\";
@@ -376,7 +376,7 @@ namespace QuasaLin
                 else
                 {
                     string p = ArbFiles.DefPathBackupDate;
-                    fileName = "auto_" + co.Database.geyBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd");
+                    fileName = "auto_" + co.Database.getBackupName() + "_" + DateTime.Now.ToString("yyyy_MM_dd");
                     pathBackup = p + fileName + "\\";
                     pathFileName = pathBackup + fileName + ".bakw";
                     pathFileZip = p + fileName + ".zip";

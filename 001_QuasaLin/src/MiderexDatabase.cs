@@ -229,7 +229,7 @@ namespace QuasaLin
             f_IsOpen = false;
         }
 
-        public string geyBackupName()
+        public string getBackupName()
         {
             return ArbFiles.correctFileTitle(DBName).Replace(" ","");
         }

@@ -665,77 +665,77 @@ namespace QuasaLin
                                 sql = sql + " order by " + this.FieldNumber;
                             }
                         }
-                        ArbDbCursor cSeacrhResult = conSync().rawQuery(sql);
+                        ArbDbCursor cSearchResult = conSync().rawQuery(sql);
 
-                        int num = cSeacrhResult.getCountRow();
+                        int num = cSearchResult.getCountRow();
                         if (num > 0)
                         {
                             // The grid row count is set first and rows are filled by index. The
                             // literal column numbers follow the col_ constants.
                             gridSearch.RowCount = num;
-                            cSeacrhResult.moveToFirst();
+                            cSearchResult.moveToFirst();
                             int ii = -1;
-                            while (!cSeacrhResult.isAfterLast())
+                            while (!cSearchResult.isAfterLast())
                             {
                                 ii = ii + 1;
-                                this.gridSearch[0, ii].Value = cSeacrhResult.getGuid("GUID");
-                                this.gridSearch[1, ii].Value = cSeacrhResult.getStr("Code");
+                                this.gridSearch[0, ii].Value = cSearchResult.getGuid("GUID");
+                                this.gridSearch[1, ii].Value = cSearchResult.getStr("Code");
                                 if (FieldName.Equals("Date"))
                                 {
-                                    this.gridSearch[2, ii].Value = cSeacrhResult.getDate(this.FieldName, false);
+                                    this.gridSearch[2, ii].Value = cSearchResult.getDate(this.FieldName, false);
                                 }
                                 else if (FieldName.Equals("DateTime"))
                                 {
-                                    this.gridSearch[2, ii].Value = cSeacrhResult.getDateTime(this.FieldName);
+                                    this.gridSearch[2, ii].Value = cSearchResult.getDateTime(this.FieldName);
                                 }
                                 else
                                 {
-                                    this.gridSearch[2, ii].Value = cSeacrhResult.getStr(this.FieldName);
+                                    this.gridSearch[2, ii].Value = cSearchResult.getStr(this.FieldName);
                                 }
 
                                 // When FieldLatinName equals FieldName, the query has no separate
                                 // latin column, so this reads the name column again.
                                 if (!this.FieldLatinName.Equals("") && ArbDBSetting.isShowLatinNameSearch)
                                 {
-                                    this.gridSearch[3, ii].Value = cSeacrhResult.getStr(this.FieldLatinName);
+                                    this.gridSearch[3, ii].Value = cSearchResult.getStr(this.FieldLatinName);
                                 }
                                 if (!this.FieldNotes.Equals(""))
                                 {
-                                    this.gridSearch[9, ii].Value = cSeacrhResult.getStr("Notes");
+                                    this.gridSearch[9, ii].Value = cSearchResult.getStr("Notes");
                                 }
                                 if (!this.FieldTotal.Equals(""))
                                 {
-                                    this.gridSearch[8, ii].Value = cSeacrhResult.getPrice(this.FieldTotal);
+                                    this.gridSearch[8, ii].Value = cSearchResult.getPrice(this.FieldTotal);
                                 }
                                 // When both FieldTotal and FieldSearchTotal are set, Total2
                                 // overwrites the total in column 8.
                                 if (!this.FieldSearchTotal.Equals(""))
                                 {
-                                    this.gridSearch[8, ii].Value = cSeacrhResult.getPrice("Total2");
+                                    this.gridSearch[8, ii].Value = cSearchResult.getPrice("Total2");
                                 }
                                 if (!this.FieldQty.Equals(""))
                                 {
-                                    this.gridSearch[6, ii].Value = cSeacrhResult.getQty("Qty");
+                                    this.gridSearch[6, ii].Value = cSearchResult.getQty("Qty");
                                 }
                                 if (!this.FieldCurrency.Equals(""))
                                 {
-                                    this.gridSearch[5, ii].Value = cSeacrhResult.getStr(this.FieldCurrency);
+                                    this.gridSearch[5, ii].Value = cSearchResult.getStr(this.FieldCurrency);
                                 }
                                 if (!this.FieldPrice.Equals(""))
                                 {
-                                    this.gridSearch[7, ii].Value = cSeacrhResult.getPrice("Price");
+                                    this.gridSearch[7, ii].Value = cSearchResult.getPrice("Price");
                                 }
                                 if (!this.FieldDate.Equals(""))
                                 {
-                                    this.gridSearch[4, ii].Value = cSeacrhResult.getDate("Date", false);
+                                    this.gridSearch[4, ii].Value = cSearchResult.getDate("Date", false);
                                 }
                                 // The hold value is kept in the Tag of the hidden GUID cell, and
                                 // GetSelectGrid reads it back from there.
                                 if (!this.FieldHold.Equals(""))
                                 {
-                                    this.gridSearch[0, ii].Tag = cSeacrhResult.getStr(this.FieldHold);
+                                    this.gridSearch[0, ii].Tag = cSearchResult.getStr(this.FieldHold);
                                 }
-                                cSeacrhResult.moveToNext();
+                                cSearchResult.moveToNext();
                             }
                             if (isLatin)
                             {

@@ -274,7 +274,7 @@ namespace QuasaLin
         //أمر برمجي ليس له مجموعة سجلات
         public void execSQL(string sql)
         {
-            sql = currectSQL(sql);
+            sql = correctSQL(sql);
             indexProcessorTotalLocal++;
             indexProcessorTotal++;
             indexProcessorExecute++;
@@ -311,7 +311,7 @@ namespace QuasaLin
                 }
             }
         }
-        private string currectSQL(string sql)
+        private string correctSQL(string sql)
         {
             string vPerUser = getPerUser().Trim();
 
@@ -337,7 +337,7 @@ namespace QuasaLin
             SqlCommand Qry = null;
             SqlConnection Conn = null;
             try {
-                sql = currectSQL(sql);
+                sql = correctSQL(sql);
                 indexProcessorTotalLocal++;
                 indexProcessorTotal++;
                 indexProcessorExecute++;
@@ -522,7 +522,7 @@ namespace QuasaLin
             indexProcessorTotal++;
             indexProcessorSelect++;
             indexProcessorQuery++;      
-            sql = currectSQL(sql);
+            sql = correctSQL(sql);
             sqlLastHold = sql;
             return new ArbDbCursor(this, sql);
         }
@@ -1089,7 +1089,7 @@ namespace QuasaLin
         {
             indexProcessorStatement++;
 
-            sql = currectSQL(sql);
+            sql = correctSQL(sql);
             indexProcessorTotalLocal++;
             indexProcessorTotal++;
             sqlLastHold = sql;
@@ -1175,7 +1175,7 @@ namespace QuasaLin
         }
         public ArbDbCursor[] getArrayCursor(string sql) {
             SqlCommand Qry = null ;
-            sql = currectSQL(sql);
+            sql = correctSQL(sql);
             indexProcessorTotalLocal++;
             indexProcessorTotal++;
             indexProcessorSelect++;

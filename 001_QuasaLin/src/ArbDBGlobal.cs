@@ -446,7 +446,7 @@ namespace QuasaLin
         /// separators. Blank input is returned unchanged, and on error the original text is
         /// returned.
         /// </summary>
-        public static string currectString64(string n)
+        public static string correctString64(string n)
         {
             string r = "";
             try

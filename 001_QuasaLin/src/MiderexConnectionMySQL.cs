@@ -91,7 +91,7 @@ namespace QuasaLin
                 else
                     serverName = "";
                 databaseName = db;
-                postUser = "username_admin=" + user + "&password_admin=" + ArbDBGlobal.currectString64(pass) + "&database_admin=" + db;
+                postUser = "username_admin=" + user + "&password_admin=" + ArbDBGlobal.correctString64(pass) + "&database_admin=" + db;
 
                 if (isSSL)
                 {
@@ -367,7 +367,7 @@ namespace QuasaLin
                 string txt = socketStart + data + socketEnd;
                 txt += "\n";
 
-                string res = getURL(serverName, txt, "main_sql=" + ArbDBGlobal.currectString64(txt), false);
+                string res = getURL(serverName, txt, "main_sql=" + ArbDBGlobal.correctString64(txt), false);
                 int start = res.IndexOf(socketStart);
                 int end = res.IndexOf(socketEnd);
                 if ((start >= 0) && (end > 0))

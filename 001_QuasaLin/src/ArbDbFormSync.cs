@@ -14,7 +14,7 @@ namespace QuasaLin
         string f_FileTable = "";
         string f_FileAccountDef = "";
         string f_FileMaterialDef = "";
-        string f_FileStartSettig = "";
+        string f_FileStartSetting = "";
         string f_FileProcedure = "";
         public string f_PathScript = "";
         string f_FileArabic = "";
@@ -37,7 +37,7 @@ namespace QuasaLin
                     f_FileArabic = (f_PathScript + "arabic.sql");
                     f_FileAccountDef = (f_PathScript + "account_def.sql");
                     f_FileMaterialDef = (f_PathScript + "materials_def.sql");
-                    f_FileStartSettig = (f_PathScript + "start_setting.sql");
+                    f_FileStartSetting = (f_PathScript + "start_setting.sql");
                     f_FileProcedure = (f_PathScript + "procedure.ini");
                 }
             }

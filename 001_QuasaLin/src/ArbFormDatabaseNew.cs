@@ -31,7 +31,7 @@ namespace QuasaLin
         private string f_FileAccountDef = "";
         private string f_FileCustomerDef = "";
         private string f_FileMaterialDef = "";
-        private string f_FileStartSettig = "";
+        private string f_FileStartSetting = "";
         private string f_FileExtraDef = "";
         private string f_FileProcedure = "";
         public string f_PathScript = "";
@@ -51,7 +51,7 @@ namespace QuasaLin
                     f_FileAccountDef = f_PathScript + "account_def.sql";
                     f_FileCustomerDef = f_PathScript + "customer_def.sql";
                     f_FileMaterialDef = f_PathScript + "materials_def.sql";
-                    f_FileStartSettig = f_PathScript + "start_setting.sql";
+                    f_FileStartSetting = f_PathScript + "start_setting.sql";
                     f_FileProcedure = f_PathScript + "procedure.ini";
                 }
             }
@@ -362,7 +362,7 @@ namespace QuasaLin
                             // of the seed scripts after it are not checked.
                             if (connection.executeFile(file))
                             {
-                                connection.executeFile(f_FileStartSettig);
+                                connection.executeFile(f_FileStartSetting);
                                 connection.executeFile(f_FileMaterialDef);
                                 connection.executeFile(f_FileAccountDef);
                                 connection.executeFile(f_FileCustomerDef);

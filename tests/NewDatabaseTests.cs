@@ -31,7 +31,7 @@ namespace Tests
             Assert.True(user.getBool("IsAdmin"));
         }
 
-        // libraries.md G15 (issue 49 item 2): on a new database the company the code names by default is the seeded branch,
+        // On a new database the company the code names by default is the seeded branch,
         // so its name prints (frmMain.reloadCompanyInfo, as at login).
         [Fact]
         public void NewDatabaseHasTheDefaultCompany()

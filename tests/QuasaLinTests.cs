@@ -60,7 +60,7 @@ namespace Tests
             Assert.Equal("-42", ArbDBConvert.quotedInt32(-42));
         }
 
-        // Smart (bulk) input, issue 29 item 8: the card's system menu opens ArbFormSmartInput
+        // Smart (bulk) input: the card's system menu opens ArbFormSmartInput
         // modally over the hidden card (ArbDBQry.SmartInput); "Add all records" saves each grid row
         // through the card's boxes, under Mono too, where the modal window disables the card.
         [Fact]
@@ -360,7 +360,7 @@ namespace Tests
             }
         }
 
-        // Issue 45: a card's picture, saved as the card saves it (ArbDBPictureBox.saveImageGUID: ArbDBImage.copyCard
+        // A card's picture, saved as the card saves it (ArbDBPictureBox.saveImageGUID: ArbDBImage.copyCard
         // to getFileImagePath), is found again by the card (getFileImage) and drawn on the till's buttons
         // (MiderexDBGroupButton: resizeImage, or loadImage as the label printer opens its pictures), under Mono too.
         [Fact]

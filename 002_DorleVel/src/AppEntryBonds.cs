@@ -88,26 +88,26 @@ namespace DorleVel
         public void execute(
            ArbDbForm form,
            ArbConnection con,
-           string entryGUID1,
+           string entryGUID,
            ArbPluginClass.BondItems[] bondItems,
-           int rowCount1,
-           string currencyGUID_1,
-           double currencyVal_1)
+           int rowCount,
+           string currencyGUID,
+           double currencyVal)
         {
             // Existing lines of the entry are deleted first, so re-running this rebuilds the lines
             // instead of adding to them.
             string sql = "delete from EntryBondsItems where "
-                + "ParentGUID = " + ArbDBConvert.quotedGuid(entryGUID1);
+                + "ParentGUID = " + ArbDBConvert.quotedGuid(entryGUID);
 
             con.execSQL(sql);
 
             // The array is sized three times rowCount but only the first rowCount slots are
             // filled. Empty (null) bondItems entries below rowCount are skipped.
-            ArbPluginClass.EntryItems[] entryItems = new ArbPluginClass.EntryItems[rowCount1 * 3];
+            ArbPluginClass.EntryItems[] entryItems = new ArbPluginClass.EntryItems[rowCount * 3];
 
             int ir = -1;
 
-            for (int i = 0; i < rowCount1; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 if (bondItems[i] == null)
                 {
@@ -142,8 +142,8 @@ namespace DorleVel
                 // Lines with no currency of their own inherit the entry's currency and rate.
                 if (bondItems[i].currencyAccGUID.Equals(ArbGlobal.nullGUID))
                 {
-                    entryItems[ir].currencyGUID = currencyGUID_1;
-                    entryItems[ir].currencyVal = currencyVal_1;
+                    entryItems[ir].currencyGUID = currencyGUID;
+                    entryItems[ir].currencyVal = currencyVal;
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace DorleVel
                 con,
                 entryItems,
                 ir,
-                entryGUID1,
+                entryGUID,
                 ArbDBUser.GuidValue,
                 false,
                 false);

@@ -15,7 +15,7 @@ namespace DorleVel
         public double amountCash = 0;
         public double amountBank = 0;
         public double amountPoints = 0;
-        public double pointsBlance = 0;
+        public double pointsBalance = 0;
         CurrencyCalculator[] currencyHold;
         public CurrencyCalculator currncyValue = new CurrencyCalculator();
         public string codeCurrncy = "";
@@ -150,8 +150,8 @@ namespace DorleVel
                     // The stored points balance is divided by the points tie setting, then by
                     // defCurrencyVal. Example: 1000 points with a tie of 10 and a currency value
                     // of 1 give 100.
-                    pointsBlance = con.getValueDoubleE("select dbo.funGetBalancePoints(" + ArbDBConvert.quotedGuid(customerGUID) + ") as Points", "Points") / ArbPluginSetting.pointsTie;
-                    pointsBlance /= defCurrencyVal;
+                    pointsBalance = con.getValueDoubleE("select dbo.funGetBalancePoints(" + ArbDBConvert.quotedGuid(customerGUID) + ") as Points", "Points") / ArbPluginSetting.pointsTie;
+                    pointsBalance /= defCurrencyVal;
                     reloadPoints();
                 }
 
@@ -172,7 +172,7 @@ namespace DorleVel
 
         void reloadPoints()
         {
-            checkAvailablePoints.Text = getLang("Available points") + " : " + ArbFormat.price(pointsBlance, true) + " " + codeCurrncy;
+            checkAvailablePoints.Text = getLang("Available points") + " : " + ArbFormat.price(pointsBalance, true) + " " + codeCurrncy;
         }
 
         void reloadCurrency()
@@ -513,7 +513,7 @@ namespace DorleVel
             }
         }
 
-        private void buttonNumRRR_Click(object sender, EventArgs e)
+        private void buttonCurrency_Click(object sender, EventArgs e)
         {
             try
             {
@@ -562,13 +562,13 @@ namespace DorleVel
                 // bank already exceed the total this value is negative, and clickEnter then
                 // rejects it.
                 double remaining = (cash + bank - total) * -1;
-                if (pointsBlance > remaining)
+                if (pointsBalance > remaining)
                 {
                     payPoints = remaining;
                 }
                 else
                 {
-                    payPoints = pointsBlance;
+                    payPoints = pointsBalance;
                 }
             }
             return payPoints;

@@ -100,7 +100,7 @@ namespace DorleVel
             this.buttonCurrency.TabIndex = 12;
             this.buttonCurrency.Text = "00";
             this.buttonCurrency.UseVisualStyleBackColor = true;
-            this.buttonCurrency.Click += new System.EventHandler(this.buttonNumRRR_Click);
+            this.buttonCurrency.Click += new System.EventHandler(this.buttonCurrency_Click);
             // 
             // buttonNum0
             // 

@@ -237,7 +237,7 @@ namespace DorleVel
 						{
 							// Entries the current user may not view are dropped here. They never
 							// reach pluginMenu, so runMenu cannot find them either.
-							if ((int)plMenu.type == (int)MenuType.Text && ArbDBUser.isView(plMenu.Tag))
+							if (plMenu.type == MenuType.Text && ArbDBUser.isView(plMenu.Tag))
 							{
 								ToolStripMenuItem item = getMenuItem(plMenu.Tag);
 								if (item == null)
@@ -312,7 +312,7 @@ namespace DorleVel
 									}
 									isSeparator = true;
 								}
-								else if ((int)plMenu.type == (int)MenuType.Text && ArbDBUser.isView(plMenu.Tag))
+								else if (plMenu.type == MenuType.Text && ArbDBUser.isView(plMenu.Tag))
 								{
 									ToolStripMenuItem newMenu = new ToolStripMenuItem();
 									if (plMenu.isTranslate)
@@ -440,9 +440,9 @@ namespace DorleVel
 			{
 				for (int i = 0; i < menuStrip.Items.Count; i++)
 				{
-					ToolStripMenuItem itemParrent = (ToolStripMenuItem)menuStrip.Items[i];
-					bool visibleParrent = userMenu(itemParrent);
-					itemParrent.Visible = visibleParrent;
+					ToolStripMenuItem itemParent = (ToolStripMenuItem)menuStrip.Items[i];
+					bool visibleParent = userMenu(itemParent);
+					itemParent.Visible = visibleParent;
 				}
 			}
 			catch (Exception ex)
@@ -459,7 +459,7 @@ namespace DorleVel
 		{
 			try
 			{
-				bool isSepartor = false, existMenu = false;
+				bool isSeparator = false, existMenu = false;
 				bool isVisible  = true;
 				for (int i = 0; i < menuItem.DropDownItems.Count; i++)
 				{
@@ -485,7 +485,7 @@ namespace DorleVel
 								item.Visible = isExist;
 								if (!isExist)
 								{
-									isSepartor = true;
+									isSeparator = true;
 								}
 								// isVisible keeps its value from the last ArbPluginMenu child
 								// seen, so it can also affect plain-tag children that follow.
@@ -513,11 +513,11 @@ namespace DorleVel
 					else if (menuItem.DropDownItems[i].GetType() == typeof(ToolStripSeparator))
 					{
 						ToolStripSeparator itemSeparator = (ToolStripSeparator)menuItem.DropDownItems[i];
-						if (isSepartor)
+						if (isSeparator)
 						{
 							itemSeparator.Visible = false;
 						}
-						isSepartor = false;
+						isSeparator = false;
 					}
 				}
 				return existMenu;

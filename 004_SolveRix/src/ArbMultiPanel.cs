@@ -178,7 +178,7 @@ namespace SolveRix
             // Each new page is sent to the back before it is added, which gives it the first
             // z-order position among the existing pages.
             page.SendToBack();
-            base.Add((System.Windows.Forms.Control)page);
+            base.Add(page);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace SolveRix
         {
             foreach (ArbMultiPanelPage page in controls)
             {
-                Add((System.Windows.Forms.Control)page);
+                Add(page);
             }
         }
 

@@ -237,186 +237,186 @@ namespace SolveRix
         /// recognised key name returns only the modifier flags found, or Keys.None. For example,
         /// "Alt+Add" gives Keys.Alt | Keys.Add.
         /// </summary>
-        public static Keys getShortcuts(string guid)
+        public static Keys getShortcuts(string shortcut)
         {
             Keys encode = Keys.None;
             // The input is upper-cased first so that the checks below only need to handle the
             // upper-case forms.
-            guid = guid.Trim().ToUpperInvariant();
+            shortcut = shortcut.Trim().ToUpperInvariant();
 
             // Each modifier prefix is removed before the key name is compared, so "CTRL+SHIFT+D"
             // is left as "D". Replace removes every occurrence, and a modifier can appear anywhere
             // in the text.
-            if (guid.IndexOf("CTRL+") >= 0)
+            if (shortcut.IndexOf("CTRL+") >= 0)
             {
-                guid = guid.Replace("CTRL+", "");
+                shortcut = shortcut.Replace("CTRL+", "");
                 encode |= Keys.Control;
             }
-            if (guid.IndexOf("SHIFT+") >= 0)
+            if (shortcut.IndexOf("SHIFT+") >= 0)
             {
-                guid = guid.Replace("SHIFT+", "");
+                shortcut = shortcut.Replace("SHIFT+", "");
                 encode |= Keys.Shift;
             }
-            if (guid.IndexOf("ALT+") >= 0)
+            if (shortcut.IndexOf("ALT+") >= 0)
             {
-                guid = guid.Replace("ALT+", "");
+                shortcut = shortcut.Replace("ALT+", "");
                 encode |= Keys.Alt;
             }
 
             // The remainder must equal one name exactly. Anything else, such as leftover text or
             // an unknown name, adds no key code. Digits map to the top-row keys D0 to D9, and
             // "NUMPADn" maps to the keypad keys.
-            if (guid.Equals("F1"))
+            if (shortcut.Equals("F1"))
                 encode |= Keys.F1;
-            else if (guid.Equals("F2"))
+            else if (shortcut.Equals("F2"))
                 encode |= Keys.F2;
-            else if (guid.Equals("F3"))
+            else if (shortcut.Equals("F3"))
                 encode |= Keys.F3;
-            else if (guid.Equals("F4"))
+            else if (shortcut.Equals("F4"))
                 encode |= Keys.F4;
-            else if (guid.Equals("F5"))
+            else if (shortcut.Equals("F5"))
                 encode |= Keys.F5;
-            else if (guid.Equals("F6"))
+            else if (shortcut.Equals("F6"))
                 encode |= Keys.F6;
-            else if (guid.Equals("F7"))
+            else if (shortcut.Equals("F7"))
                 encode |= Keys.F7;
-            else if (guid.Equals("F8"))
+            else if (shortcut.Equals("F8"))
                 encode |= Keys.F8;
-            else if (guid.Equals("F9"))
+            else if (shortcut.Equals("F9"))
                 encode |= Keys.F9;
-            else if (guid.Equals("F10"))
+            else if (shortcut.Equals("F10"))
                 encode |= Keys.F10;
-            else if (guid.Equals("F11"))
+            else if (shortcut.Equals("F11"))
                 encode |= Keys.F11;
-            else if (guid.Equals("F12"))
+            else if (shortcut.Equals("F12"))
                 encode |= Keys.F12;
-            else if (guid.Equals("F13"))
+            else if (shortcut.Equals("F13"))
                 encode |= Keys.F13;
-            else if (guid.Equals("F14"))
+            else if (shortcut.Equals("F14"))
                 encode |= Keys.F14;
-            else if (guid.Equals("F15"))
+            else if (shortcut.Equals("F15"))
                 encode |= Keys.F15;
-            else if (guid.Equals("F16"))
+            else if (shortcut.Equals("F16"))
                 encode |= Keys.F16;
-            else if (guid.Equals("F17"))
+            else if (shortcut.Equals("F17"))
                 encode |= Keys.F17;
-            else if (guid.Equals("F18"))
+            else if (shortcut.Equals("F18"))
                 encode |= Keys.F18;
-            else if (guid.Equals("F19"))
+            else if (shortcut.Equals("F19"))
                 encode |= Keys.F19;
-            else if (guid.Equals("F20"))
+            else if (shortcut.Equals("F20"))
                 encode |= Keys.F20;
-            else if (guid.Equals("F21"))
+            else if (shortcut.Equals("F21"))
                 encode |= Keys.F21;
-            else if (guid.Equals("F22"))
+            else if (shortcut.Equals("F22"))
                 encode |= Keys.F22;
-            else if (guid.Equals("F23"))
+            else if (shortcut.Equals("F23"))
                 encode |= Keys.F23;
-            else if (guid.Equals("F24"))
+            else if (shortcut.Equals("F24"))
                 encode |= Keys.F24;
-            else if (guid.Equals("A"))
+            else if (shortcut.Equals("A"))
                 encode |= Keys.A;
-            else if (guid.Equals("B"))
+            else if (shortcut.Equals("B"))
                 encode |= Keys.B;
-            else if (guid.Equals("C"))
+            else if (shortcut.Equals("C"))
                 encode |= Keys.C;
-            else if (guid.Equals("D"))
+            else if (shortcut.Equals("D"))
                 encode |= Keys.D;
-            else if (guid.Equals("E"))
+            else if (shortcut.Equals("E"))
                 encode |= Keys.E;
-            else if (guid.Equals("F"))
+            else if (shortcut.Equals("F"))
                 encode |= Keys.F;
-            else if (guid.Equals("G"))
+            else if (shortcut.Equals("G"))
                 encode |= Keys.G;
-            else if (guid.Equals("H"))
+            else if (shortcut.Equals("H"))
                 encode |= Keys.H;
-            else if (guid.Equals("I"))
+            else if (shortcut.Equals("I"))
                 encode |= Keys.I;
-            else if (guid.Equals("J"))
+            else if (shortcut.Equals("J"))
                 encode |= Keys.J;
-            else if (guid.Equals("K"))
+            else if (shortcut.Equals("K"))
                 encode |= Keys.K;
-            else if (guid.Equals("L"))
+            else if (shortcut.Equals("L"))
                 encode |= Keys.L;
-            else if (guid.Equals("M"))
+            else if (shortcut.Equals("M"))
                 encode |= Keys.M;
-            else if (guid.Equals("N"))
+            else if (shortcut.Equals("N"))
                 encode |= Keys.N;
-            else if (guid.Equals("O"))
+            else if (shortcut.Equals("O"))
                 encode |= Keys.O;
-            else if (guid.Equals("P"))
+            else if (shortcut.Equals("P"))
                 encode |= Keys.P;
-            else if (guid.Equals("Q"))
+            else if (shortcut.Equals("Q"))
                 encode |= Keys.Q;
-            else if (guid.Equals("R"))
+            else if (shortcut.Equals("R"))
                 encode |= Keys.R;
-            else if (guid.Equals("S"))
+            else if (shortcut.Equals("S"))
                 encode |= Keys.S;
-            else if (guid.Equals("T"))
+            else if (shortcut.Equals("T"))
                 encode |= Keys.T;
-            else if (guid.Equals("U"))
+            else if (shortcut.Equals("U"))
                 encode |= Keys.U;
-            else if (guid.Equals("V"))
+            else if (shortcut.Equals("V"))
                 encode |= Keys.V;
-            else if (guid.Equals("W"))
+            else if (shortcut.Equals("W"))
                 encode |= Keys.W;
-            else if (guid.Equals("X"))
+            else if (shortcut.Equals("X"))
                 encode |= Keys.X;
-            else if (guid.Equals("Y"))
+            else if (shortcut.Equals("Y"))
                 encode |= Keys.Y;
-            else if (guid.Equals("Z"))
+            else if (shortcut.Equals("Z"))
                 encode |= Keys.Z;
-            else if (guid.Equals("NUMPAD0"))
+            else if (shortcut.Equals("NUMPAD0"))
                 encode |= Keys.NumPad0;
-            else if (guid.Equals("NUMPAD1"))
+            else if (shortcut.Equals("NUMPAD1"))
                 encode |= Keys.NumPad1;
-            else if (guid.Equals("NUMPAD2"))
+            else if (shortcut.Equals("NUMPAD2"))
                 encode |= Keys.NumPad2;
-            else if (guid.Equals("NUMPAD3"))
+            else if (shortcut.Equals("NUMPAD3"))
                 encode |= Keys.NumPad3;
-            else if (guid.Equals("NUMPAD4"))
+            else if (shortcut.Equals("NUMPAD4"))
                 encode |= Keys.NumPad4;
-            else if (guid.Equals("NUMPAD5"))
+            else if (shortcut.Equals("NUMPAD5"))
                 encode |= Keys.NumPad5;
-            else if (guid.Equals("NUMPAD6"))
+            else if (shortcut.Equals("NUMPAD6"))
                 encode |= Keys.NumPad6;
-            else if (guid.Equals("NUMPAD7"))
+            else if (shortcut.Equals("NUMPAD7"))
                 encode |= Keys.NumPad7;
-            else if (guid.Equals("NUMPAD8"))
+            else if (shortcut.Equals("NUMPAD8"))
                 encode |= Keys.NumPad8;
-            else if (guid.Equals("NUMPAD9"))
+            else if (shortcut.Equals("NUMPAD9"))
                 encode |= Keys.NumPad9;
-            else if (guid.Equals("0"))
+            else if (shortcut.Equals("0"))
                 encode |= Keys.D0;
-            else if (guid.Equals("1"))
+            else if (shortcut.Equals("1"))
                 encode |= Keys.D1;
-            else if (guid.Equals("2"))
+            else if (shortcut.Equals("2"))
                 encode |= Keys.D2;
-            else if (guid.Equals("3"))
+            else if (shortcut.Equals("3"))
                 encode |= Keys.D3;
-            else if (guid.Equals("4"))
+            else if (shortcut.Equals("4"))
                 encode |= Keys.D4;
-            else if (guid.Equals("5"))
+            else if (shortcut.Equals("5"))
                 encode |= Keys.D5;
-            else if (guid == "6")
+            else if (shortcut == "6")
                 encode |= Keys.D6;
-            else if (guid.Equals("7"))
+            else if (shortcut.Equals("7"))
                 encode |= Keys.D7;
-            else if (guid.Equals("8"))
+            else if (shortcut.Equals("8"))
                 encode |= Keys.D8;
-            else if (guid.Equals("9"))
+            else if (shortcut.Equals("9"))
                 encode |= Keys.D9;
-            else if (guid.Equals("DELETE"))
+            else if (shortcut.Equals("DELETE"))
                 encode |= Keys.Delete;
-            else if (guid.Equals("ADD"))
+            else if (shortcut.Equals("ADD"))
                 encode |= Keys.Add;
-            else if (guid.Equals("SUBTRACT"))
+            else if (shortcut.Equals("SUBTRACT"))
                 encode |= Keys.Subtract;
-            else if (guid.Equals("MULTIPLY"))
+            else if (shortcut.Equals("MULTIPLY"))
                 encode |= Keys.Multiply;
-            else if (guid.Equals("DIVIDE"))
+            else if (shortcut.Equals("DIVIDE"))
                 encode |= Keys.Divide;
-            else if (guid.Equals("TAB"))
+            else if (shortcut.Equals("TAB"))
                 encode |= Keys.Tab;
 
 

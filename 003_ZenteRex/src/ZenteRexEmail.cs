@@ -38,10 +38,8 @@ namespace ZenteRex
                     }
                     //---------------------------------------
                     ArbDBClass.TFileNamePrinter r = ZenteRexGlobal.getFileName(fileName1, isDeleteEmail);
-                    // TFileNamePrinter is assigned here, so if it is a struct f is a separate copy
-                    // and the timestamp is added only to f's subject, not to the r.subjectText
-                    // used below.
-                    ArbDBClass.TFileNamePrinter f = r; f.subjectText += ":" + r.dateText + " " + r.timeText;
+                    // The timestamp is added to the subject used below.
+                    r.subjectText += ":" + r.dateText + " " + r.timeText;
                     string htmlBody = "<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>";
                     htmlBody += "<html xmlns='http://www.w3.org/1999/xhtml'>";
                     htmlBody += "<head>";

@@ -657,12 +657,12 @@ namespace GalleVik
 
                 if (printState.isNotModified || qry.IsPrintNotSave())
                 {
-                    ArbDBClass.PrinterResult psatrr = ArbPluginPrinter.getPrinterBondDef(con, printState.isLatin, printState.isPrintA4);
+                    ArbDBClass.PrinterResult printerResult = ArbPluginPrinter.getPrinterBondDef(con, printState.isLatin, printState.isPrintA4);
 
                     ArbDBClass.PrintOption option = new ArbDBClass.PrintOption();
 
-                    option.printerGUID = psatrr.printerGUID;
-                    option.printerName = psatrr.printerName;
+                    option.printerGUID = printerResult.printerGUID;
+                    option.printerName = printerResult.printerName;
                     option.isPreview = printState.isPreview;
                     option.isLatin = printState.isLatin;
                     option.isSendEmail = printState.isSendEmail;
@@ -695,12 +695,12 @@ namespace GalleVik
                         // afterwards.
                         string entryGUID = qry.GuidValue;
 
-                        ArbDBClass.PrinterResult psatrr = ArbPluginPrinter.getPrinterBondDef(con, printState.isLatin, printState.isPrintA4);
+                        ArbDBClass.PrinterResult printerResult = ArbPluginPrinter.getPrinterBondDef(con, printState.isLatin, printState.isPrintA4);
 
                         ArbDBClass.PrintOption printOption = new ArbDBClass.PrintOption();
 
-                        printOption.printerGUID = psatrr.printerGUID;
-                        printOption.printerName = psatrr.printerName;
+                        printOption.printerGUID = printerResult.printerGUID;
+                        printOption.printerName = printerResult.printerName;
                         printOption.isPreview = printState.isPreview;
                         printOption.isLatin = printState.isLatin;
                         printOption.isSendEmail = printState.isSendEmail;

@@ -294,7 +294,7 @@ namespace GalleVik
                     gridExtra.changeColumnAccounts(conSync(), row, IndexColeAccount);
                 if (col == IndexColeContraAccount)
                     gridExtra.changeColumnAccounts(conSync(), row, IndexColeContraAccount);
-                // Typing an amount drops the row's percentage, so getGirdExtraTotal does not
+                // Typing an amount drops the row's percentage, so getGridExtraTotal does not
                 // overwrite the amount.
                 if (col == IndexColeDisc)
                     setDiscCelsiusGridE(row, 0);
@@ -650,7 +650,7 @@ namespace GalleVik
         /// amount first, and that amount is written into the row, so this call also changes the
         /// grid.
         /// </summary>
-        protected override double getGirdExtraTotal()
+        protected override double getGridExtraTotal()
         {
             double total = 0;
             for (int i = 0; i < gridExtra.getRowsCount(); i++)

@@ -55,7 +55,7 @@ namespace GalleVik {
                 }
 
                 // الثانوية
-                double extraTotal = getGirdExtraTotal();
+                double extraTotal = getGridExtraTotal();
                 
                 // The secondary extras join the total before the discount, so a rate discount also
                 // applies to them. They are taken out again for the net total.
@@ -147,7 +147,7 @@ namespace GalleVik {
         /// <summary>
         /// Hook for a subclass to add secondary extras. Here it adds nothing.
         /// </summary>
-        protected virtual double getGirdExtraTotal()
+        protected virtual double getGridExtraTotal()
         {
             return 0;
         }

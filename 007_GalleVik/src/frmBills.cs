@@ -123,9 +123,9 @@ namespace GalleVik
         /// Fills the grid from the second table of the cursor. With no saved rows, the grid falls
         /// back to the default accounts of the pattern.
         /// </summary>
-        public override void rloadGridExtra(QuasaLin.ArbDbCursor c)
+        public override void reloadGridExtra(QuasaLin.ArbDbCursor c)
         {
-            base.rloadGridExtra(c);
+            base.reloadGridExtra(c);
 
             if (qry.IsThread)
                 gridExtra.setBeginUpdate();
@@ -220,7 +220,7 @@ namespace GalleVik
                         if(contraAccBilsItems != null)
                             contraAcc = contraAccBilsItems.GuidValue;
                         // A row with no contra account is saved against the bill's main account.
-                        // rloadGridExtra leaves the contra cell empty when it equals that account,
+                        // reloadGridExtra leaves the contra cell empty when it equals that account,
                         // so the round trip shows it blank again.
                         if (contraAcc.Equals(GuidDefault))
                             contraAcc = getEditAccountsMain().getGUID();
@@ -234,7 +234,7 @@ namespace GalleVik
 
                         st.bindGuid("@AccountGUID", account.GuidValue);
 
-                        // Amounts are stored multiplied by the row rate, and rloadGridExtra
+                        // Amounts are stored multiplied by the row rate, and reloadGridExtra
                         // divides by CurrencyVal on load. For example, 25 at rate 2 is stored as
                         // 50 and reads back as 25.
                         st.bindDouble("@Disc", disc * tie);

@@ -467,7 +467,7 @@ namespace GalleVik {
 
                     // Hook for subclasses, called after the loop while the cursor is already past
                     // its last row.
-                    rloadGridExtra(c);
+                    reloadGridExtra(c);
                 }
                 if (billsPatterns.isShowDiscTable) {
                     setDiscTable();
@@ -497,7 +497,7 @@ namespace GalleVik {
         /// <summary>
         /// Empty by default; overriding forms read any extra result data here.
         /// </summary>
-        public virtual void rloadGridExtra(ArbDbCursor c) { }
+        public virtual void reloadGridExtra(ArbDbCursor c) { }
 
         /// <summary>
         /// Reads the new unit from the grid, then reloads that unit's barcode, factor and price.

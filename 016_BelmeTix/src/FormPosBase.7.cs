@@ -721,7 +721,7 @@ namespace BelmeTix
                 // The flag is set before the thread starts, so a tick during a running check does
                 // not start a second one.
                 this.isRunOrderWeb = true;
-                new System.Threading.Thread(new System.Threading.ThreadStart(this.m)).Start();
+                new System.Threading.Thread(new System.Threading.ThreadStart(this.runCheckOrderWeb)).Start();
             }
         }
         private void checkOrderWeb2()

@@ -14,7 +14,7 @@ using DorleVel;
 namespace BelmeTix {
     public partial class FormPosBase : FormLibraryPos {
 
-        private void m() {
+        private void runCheckOrderWeb() {
             try {
                 Thread.CurrentThread.IsBackground = true;
                 checkOrderWeb2();

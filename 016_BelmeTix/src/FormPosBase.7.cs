@@ -54,8 +54,7 @@ namespace BelmeTix
                                 if (!matGrid.checkWarehouse(this, false))
                                 {
                                     matGrid.qty = qtyGrid;
-                                    bool result = false;
-                                    return result;
+                                    return false;
                                 }
                                 // The grid is only written after the stock check passes, so a
                                 // refused add leaves the visible quantity unchanged.
@@ -68,14 +67,12 @@ namespace BelmeTix
                                 this.setOffersMaterialsAll();
                                 this.reloadTotal();
                                 this.sendCustomer();
-                                bool result2 = true;
-                                return result2;
+                                return true;
                             }
                         }
                     }
                     // False here means no row matched, not that anything failed.
-                    bool result3 = false;
-                    return result3;
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -95,25 +92,21 @@ namespace BelmeTix
             {
                 if (row == -1)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 BillItems matGrid = this.getMatGrid(row);
                 if (matGrid == null)
                 {
-                    bool result2 = false;
-                    return result2;
+                    return false;
                 }
                 // Rows without a material, such as those with the empty GUID, get no note.
                 if (matGrid.matGUID.Equals("00000000-0000-0000-0000-000000000000"))
                 {
-                    bool result3 = false;
-                    return result3;
+                    return false;
                 }
                 if (this.conSync().getCountE("NotesCancel", "IsView = 1") == 0)
                 {
-                    bool result4 = false;
-                    return result4;
+                    return false;
                 }
                 bool flag = false;
                 // If any visible note is tied to this material or its group, only those notes are
@@ -158,8 +151,7 @@ namespace BelmeTix
                 // The chosen filter can still match nothing even when other visible notes exist.
                 if (this.conSync().getCountE("NotesCancel", text) == 0)
                 {
-                    bool result5 = false;
-                    return result5;
+                    return false;
                 }
                 ArbFormSearchBox arbFormSearchBox = new ArbFormSearchBox();
                 arbFormSearchBox.buttonBox.reloadProperties("penel_NotesCancel_pos_base_search");
@@ -184,8 +176,7 @@ namespace BelmeTix
                 if (arbFormSearchBox.ShowDialog(this) == DialogResult.OK)
                 {
                     this.setNoteGrid(row, arbFormSearchBox.NameSelect);
-                    bool result6 = true;
-                    return result6;
+                    return true;
                 }
             }
             catch (Exception ex)
@@ -303,8 +294,7 @@ namespace BelmeTix
                 if (this.searchBarcodePlus(barcode))
                 {
                     this.clearBarcode();
-                    bool result = true;
-                    return result;
+                    return true;
                 }
                 barcode = barcode.Trim();
                 if (barcode != "")
@@ -373,20 +363,17 @@ namespace BelmeTix
                             this.clearBarcode();
                         }
                         // Delete mode also reports success once the material was found.
-                        bool result2 = true;
-                        return result2;
+                        return true;
                     }
                     if (this.searchCompositeBarcode(barcode))
                     {
                         this.clearBarcode();
-                        bool result3 = true;
-                        return result3;
+                        return true;
                     }
                     if (Setting.isSearchCustBarcode && this.searchBarcodeCust(barcode))
                     {
                         this.clearBarcode();
-                        bool result4 = true;
-                        return result4;
+                        return true;
                     }
                     // On no match the text is selected, so the next scan replaces it. An input
                     // that is empty after trimming returns false without this.
@@ -409,8 +396,7 @@ namespace BelmeTix
         {
             if (barcode.IndexOf("+") != 0 && barcode.IndexOf("-") != 0)
             {
-                bool result = false;
-                return result;
+                return false;
             }
             bool result2;
             try

@@ -70,8 +70,7 @@ namespace BriraLia
             listView.addColumnGuid("IsInput").isView = false;
             listView.addColumnStr(1, "UserName", "User").isView = false;
             // The same EditorName column gets a different caption when distribution is active.
-            bool a = ArbGlobal.frmMain.isActiveDistribution();
-            if (a)
+            if (ArbGlobal.frmMain.isActiveDistribution())
             {
                 listView.addColumnStr(1, "EditorName", "Distributor").isView = false;
             }

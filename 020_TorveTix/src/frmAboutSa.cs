@@ -89,8 +89,7 @@ namespace TorveTix
         {
             // Dispose is only forwarded to the designer container when disposing is true and the
             // container exists; on the finalizer path (disposing false) only the base class runs.
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -86,9 +86,7 @@ namespace TorveTix
         {
             // components is only created when the designer adds non-control components; null here
             // means nothing extra to dispose, so the check is required.
-            bool flag = disposing && this.components != null;
-            bool flag1 = flag;
-            if (flag1)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -235,8 +235,7 @@ namespace TorveTix {
                         item += ArbDBConvert.quotedGuid(cursor.getStr("LatinName"));
 
                     item += " , ";
-                    bool is2 = cursor.getStr("LatinName").Equals("");
-                    if (is2)
+                    if (cursor.getStr("LatinName").Equals(""))
                         item += ArbDBConvert.quotedGuid(cursor.getStr("Name"));
                     else
                         item += ArbDBConvert.quotedGuid(cursor.getStr("LatinName"));
@@ -620,14 +619,12 @@ namespace TorveTix {
                             // is appended to both lists at the same index, which keeps them
                             // aligned.
                             for (int b = 0; b <= n; b++) {
-                                bool is111 = arrEng[b].ToUpper().Trim().Equals(word.ToUpper().Trim());
-                                if (is111) {
+                                if (arrEng[b].ToUpper().Trim().Equals(word.ToUpper().Trim())) {
                                     index++;
                                     isAdd = false;
                                 }
                             }
-                            bool isAdd11 = isAdd;
-                            if (isAdd11) {
+                            if (isAdd) {
                                 n++;
                                 arrEng[n] = word.Trim();
                                 arrAra[n] = word11.Trim();
@@ -683,10 +680,8 @@ namespace TorveTix {
                     string pic1 = path11 + fInfo.Name;
                     string pic2 = path1 + fInfo.Name;
 
-                    bool isE1 = File.Exists(pic1);
-                    if (isE1) {
-                        bool isE2 = File.Exists(pic2);
-                        if (isE2) {
+                    if (File.Exists(pic1)) {
+                        if (File.Exists(pic2)) {
                             File.Delete(pic2);
                         }
 

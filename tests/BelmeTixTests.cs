@@ -139,7 +139,7 @@ namespace Tests
             this.db = db;
         }
 
-        // J16-08..12: materials report, canceled, gift, returned (same call, return patterns) and without tax.
+        // Materials report, canceled, gift, returned (same call, return patterns) and without tax.
         [Fact]
         public void MaterialsReportsSumLinesPerMaterialAndPickCanceledOrGiftLines()
         {
@@ -162,7 +162,7 @@ namespace Tests
             Assert.Equal(0, db.report(head + "0, 0, 1" + tail).getCountRow());
         }
 
-        // J16-15 shifts report.
+        // Shifts report.
         [Fact]
         public void ShiftsReportPutsEachBillInTheShiftOfItsTime()
         {
@@ -186,7 +186,7 @@ namespace Tests
             Assert.Equal(24, cur.getDouble("Box"));
         }
 
-        // J16-17 waiters report, J16-18 delivery report (the same call under another title).
+        // Waiters report, delivery report (the same call under another title).
         [Fact]
         public void WaitersReportGivesTheWaitersAmountAndCommission()
         {
@@ -204,7 +204,7 @@ namespace Tests
             Assert.Equal(28, PosDatabase.total(cur, "AmountAll"));
         }
 
-        // J16-19 tables report.
+        // Tables report.
         [Fact]
         public void TablesReportSumsBillsPerTableAndListsIdleTables()
         {
@@ -220,7 +220,7 @@ namespace Tests
             Assert.Equal(0, cur.getDouble("TotalAmounts"));
         }
 
-        // J16-20 POS vouchers report: FormBondReport's call with @IsPos 0 and the voucher patterns.
+        // POS vouchers report: FormBondReport's call with @IsPos 0 and the voucher patterns.
         [Fact]
         public void VouchersReportListsThePosVoucherOnItsAccount()
         {
@@ -235,7 +235,7 @@ namespace Tests
             Assert.Equal(-15, cur.getDouble("Balance"));
         }
 
-        // J16-21 voucher movement, J16-24 deleted POS vouchers.
+        // Voucher movement, deleted POS vouchers.
         [Fact]
         public void VoucherMovementShowsBothSidesAndDeletedVouchersApart()
         {
@@ -256,7 +256,7 @@ namespace Tests
             Assert.Equal(cur.getGuid("BondGUID"), cur.getGuid("RecycleBinGUID"));
         }
 
-        // J16-22 VAT report (POS).
+        // VAT report (POS).
         [Fact]
         public void VatReportGivesEachBillBeforeAndAfterTax()
         {
@@ -274,8 +274,8 @@ namespace Tests
             Assert.Equal(1, db.report(sql + "1" + tail).getCountRow());
         }
 
-        // J16-06 sales report, J16-23 deleted POS bills (the same call for the recycled bills); bill 4, deleted as the till
-        // deletes it (its line too), is recovered from the deleted bills report with the line the till loads (issue 69).
+        // Sales report, deleted POS bills (the same call for the recycled bills); bill 4, deleted as the till
+        // deletes it (its line too), is recovered from the deleted bills report with the line the till loads.
         [Fact]
         public void SalesReportListsLiveBillsAndDeletedBillsApart()
         {
@@ -311,7 +311,7 @@ namespace Tests
             }
         }
 
-        // J16-07 horizontal sales, J16-13 parts report, J16-16 users report: the day's 28 sold.
+        // Horizontal sales, parts report, users report: the day's 28 sold.
         [Fact]
         public void HorizontalPartsAndUsersReportsTotalTheDaysSales()
         {
@@ -344,7 +344,7 @@ namespace Tests
             return d;
         }
 
-        // G1: a closed cash return at the till (1 x One = 10, "POS Return" pattern) counts against the day's 28 sold: 18.
+        // A closed cash return at the till (1 x One = 10, "POS Return" pattern) counts against the day's 28 sold: 18.
         [Fact]
         public void SalesReportsCountATillReturnAgainstTheSales()
         {
@@ -365,7 +365,7 @@ namespace Tests
             Assert.Equal(3, PosDatabase.total(cur, "QtyAll"));
         }
 
-        // J16-14 merge report: the day's closed bill less the paid voucher; the open bill 2 is no cash.
+        // Merge report: the day's closed bill less the paid voucher; the open bill 2 is no cash.
         [Fact]
         public void MergeReportTakesThePaidVoucherFromTheCash()
         {
@@ -376,7 +376,7 @@ namespace Tests
             Assert.Equal(9, cur.getDouble("TotalAmount"));
         }
 
-        // Issue 52: the sales report (and the deleted bills one, the same call) counts the till return against the sales
+        // The sales report (and the deleted bills one, the same call) counts the till return against the sales
         // (-10 under Cash), returns its totals (18) and, with Show daily, one row for the day.
         [Fact]
         public void SalesReportCountsTheTillReturnWithTotalsAndDays()
@@ -396,7 +396,7 @@ namespace Tests
             Assert.Equal("1|18", cur.getCountRow() + "|" + cur.getDouble("TotalNet"));
         }
 
-        // J16-26 merge and close the fund: the expected cash is the closed bill 24 less the paid voucher 15, not the deleted receipt.
+        // Merge and close the fund: the expected cash is the closed bill 24 less the paid voucher 15, not the deleted receipt.
         [Fact]
         public void MergeExpectedCashLeavesTheDeletedVoucherOut()
         {
@@ -420,7 +420,7 @@ namespace Tests
             Assert.Equal(9, expected);
         }
 
-        // J16-26 merge and close the fund on a new database: a sale of 24 and a return of 10 at the till give an expected
+        // Merge and close the fund on a new database: a sale of 24 and a return of 10 at the till give an expected
         // cash of 14, a Sales bill of 24 and a Sales Returns bill of 10 with the returned line.
         [Fact]
         public void MergeCountsTheReturnAgainstTheCashAndMakesASalesReturnBill()
@@ -463,7 +463,7 @@ namespace Tests
             Assert.Equal("Cash|14", print.getStr("Name") + "|" + print.getDouble("Total"));
         }
 
-        // J16-27 tables map on a new database: a free table's till opens with the default POS pattern, as the map builds it.
+        // Tables map on a new database: a free table's till opens with the default POS pattern, as the map builds it.
         [Fact]
         public void TablesMapTillFindsTheDefaultPosPattern()
         {
@@ -486,7 +486,7 @@ namespace Tests
             Assert.DoesNotContain("Please select the point of sale default", ProgramSession.Messages.Skip(boxes));
         }
 
-        // J16-27 tables map: the worker fetches the tables of the showroom and the completion draws a button each.
+        // Tables map: the worker fetches the tables of the showroom and the completion draws a button each.
         [Fact]
         public void TablesMapDrawsAButtonPerTable()
         {
@@ -539,7 +539,7 @@ namespace Tests
             return new ArbDBClass.PrintOption { isSavePDF = true, countPrint = 1 };
         }
 
-        // J16-01 POS bill print: the till's print picks the receipt layout and the receipt reaches a PDF.
+        // POS bill print: the till's print picks the receipt layout and the receipt reaches a PDF.
         [Fact]
         public void PosReceiptPrintsThroughItsLayoutToPdf()
         {
@@ -556,7 +556,7 @@ namespace Tests
             Assert.Equal(24, cur.getDouble("TotalFinal"));
         }
 
-        // J16-01 receipt of a till bill with VAT on its lines (issue 60.1): each receipt layout prints a line's discount, extra
+        // Receipt of a till bill with VAT on its lines: each receipt layout prints a line's discount, extra
         // and VAT and its total after them, so the lines make the Total; the VAT row is the lines' VAT (inside the Total) and
         // the bill's own tax has its own row: Total - Discount + Tax = Net.
         [Fact]
@@ -584,7 +584,7 @@ namespace Tests
             File.Delete(csv);
         }
 
-        // J16-02 POS voucher print.
+        // POS voucher print.
         [Fact]
         public void PosVoucherPrintsThroughItsLayoutToPdf()
         {
@@ -597,7 +597,7 @@ namespace Tests
             Assert.Equal(15, cur.getDouble("TotalBalance"));
         }
 
-        // J16-26 merge and close the fund, with Print ticked: the merge print.
+        // Merge and close the fund, with Print ticked: the merge print.
         [Fact]
         public void MergePrintSumsTheMergedBillsToPdf()
         {
@@ -613,7 +613,7 @@ namespace Tests
             Assert.Equal("Pos Mat Two", cur.getStr("Name"));
         }
 
-        // J16-05 search window (price checker): the cost list it reads for a scanned material.
+        // Search window (price checker): the cost list it reads for a scanned material.
         [Fact]
         public void SearchWindowCostListCarriesNameNotesAndPrice()
         {
@@ -656,7 +656,7 @@ namespace Tests
             }
         }
 
-        // J16-30 prices, J16-31 tables, J16-32 showrooms, J16-33 notes, J16-34 notes cancel: each card saves its row, the
+        // Prices, tables, showrooms, notes, notes cancel: each card saves its row, the
         // table in its showroom; a note without a code is refused.
         [Fact]
         public void PosCardsSaveTheirRowsAndANoteNeedsACode()
@@ -679,7 +679,7 @@ namespace Tests
             Assert.Contains(ProgramSession.Messages, m => m.Contains("Please confirm the record"));
         }
 
-        // J16-29 table reservations: tapping a table opens its card; OK without a customer is refused, then the
+        // Table reservations: tapping a table opens its card; OK without a customer is refused, then the
         // reservation is saved for that table and day.
         [Fact]
         public void ReservationOfATappedTableNeedsACustomerAndIsSaved()
@@ -712,7 +712,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("Reservations", "TableGUID = '" + table + "' and Amount = 50 and Notes = 'birthday' and State = 0"));
         }
 
-        // J16-25 POS settings: Apply stores the delivery ratio and the deficit and surplus choice and says so.
+        // POS settings: Apply stores the delivery ratio and the deficit and surplus choice and says so.
         [Fact]
         public void PosSettingsApplyStoresDeliveryRatioAndDeficitChoice()
         {
@@ -788,7 +788,7 @@ namespace Tests
             }
         }
 
-        // J16-11 returned materials: a return is a bill of a return POS pattern (TypeMerge 1); the report lists its line, not the sale.
+        // Returned materials: a return is a bill of a return POS pattern (TypeMerge 1); the report lists its line, not the sale.
         [Fact]
         public void ReturnedMaterialsReportListsTheReturnedLinesOnly()
         {
@@ -799,7 +799,7 @@ namespace Tests
             });
         }
 
-        // J16-08 materials report: the returned line is not counted as sold.
+        // Materials report: the returned line is not counted as sold.
         [Fact]
         public void MaterialsReportLeavesTheReturnedLinesOut()
         {
@@ -810,7 +810,7 @@ namespace Tests
             });
         }
 
-        // J16-11 on a new database: the till's Return opens the seeded POS return till (TypeMerge 1), the pattern whose
+        // On a new database: the till's Return opens the seeded POS return till (TypeMerge 1), the pattern whose
         // bills the returned-materials report lists.
         [Fact]
         public void TillReturnOpensTheSeededPosReturnTill()
@@ -824,7 +824,7 @@ namespace Tests
             Assert.True((bool)ProgramSession.Invoke(back, "isReturnedSale"));
         }
 
-        // J16-01 POS sale: F8 on a cash bill whose cash payment box holds an amount warns and leaves the bill unsaved.
+        // POS sale: F8 on a cash bill whose cash payment box holds an amount warns and leaves the bill unsaved.
         [Fact]
         public void TillF8KeepsABillThePaymentCheckRefuses()
         {
@@ -841,7 +841,7 @@ namespace Tests
             Assert.Equal(bills, ProgramSession.Count("Pos", ""));
         }
 
-        // J16-01 POS sale, separate printing: a weighed line of 2.5 moved unit by unit leaves 0 on the bill and 2.5 to print.
+        // POS sale, separate printing: a weighed line of 2.5 moved unit by unit leaves 0 on the bill and 2.5 to print.
         [Fact]
         public void SeparatePrintingMovesAWeighedLineWhole()
         {
@@ -862,7 +862,7 @@ namespace Tests
             }
         }
 
-        // J16-04 customer screen: between sales it shows a till material with its price.
+        // Customer screen: between sales it shows a till material with its price.
         [Fact]
         public void CustomerScreenShowsATillMaterialWithItsPrice()
         {

@@ -55,7 +55,7 @@ namespace Tests
             Assert.Equal(3, on.Count(m => m.Parent == "analytical_reports_Customers"));
         }
 
-        // ---- report data: as in reports.md, posted by ArbPluginBills.createBill and ArbPluginBonds.createBonds ----
+        // ---- report data: posted by ArbPluginBills.createBill and ArbPluginBonds.createBonds ----
         public const string Zero = "00000000-0000-0000-0000-000000000000", Admin = "E0000000-0000-0000-0000-000000000001",
             Store = "D0000000-0000-0000-0000-000000000001", Cust = "CC000000-0000-0000-0000-000000000001", CustAcc = "CA000000-0000-0000-0000-000000000001",
             Cash = "E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C", M1 = "D2000000-0000-0000-0000-000000000001", M2 = "D2000000-0000-0000-0000-000000000002",
@@ -130,8 +130,8 @@ namespace Tests
                 .ToDictionary(c => c.ColumnName, c => Convert.ToString(r[c], System.Globalization.CultureInfo.InvariantCulture))).ToList();
         }
 
-        // J17-01 Account statement, J17-02 Customer balances, J17-03 Customers list, J17-04/J17-05 Most active and new
-        // customers (one procedure, the order flag apart), J17-12 Address report: the customer bought 62, sold 110, paid 40.
+        // Account statement, Customer balances, Customers list, Most active and new
+        // customers (one procedure, the order flag apart), Address report: the customer bought 62, sold 110, paid 40.
         [Fact]
         public void CustomerReportsShowTheCustomersTradeAndBalance()
         {
@@ -149,8 +149,8 @@ namespace Tests
             Assert.Equal("-88", rows(con, "EXECUTE proAddressReport '"+Begin+"', '"+End+"', '"+Zero+"', 1, 0, '"+Currency+"', '"+Zero+"', 0, '"+Zero+"', 0, 1").Single()["CurrentBalance"]);
         }
 
-        // J17-06 Bills report (J17-08 Paid bills is the same procedure with the paid filter), J17-07 Horizontal bills,
-        // J17-09 Bills VAT, J17-10 Due bills, J17-11 Bills profits, J17-25 Tax summary.
+        // Bills report (Paid bills is the same procedure with the paid filter), Horizontal bills,
+        // Bills VAT, Due bills, Bills profits, Tax summary.
         [Fact]
         public void BillReportsShowThePurchaseAndTheSale()
         {
@@ -166,8 +166,8 @@ namespace Tests
             Assert.Equal(new[] { "Purchase", "110", "Sales", "62" }, new[] { summary["InputName"], summary["InputTotal"], summary["OutputName"], summary["OutputTotal"] });
         }
 
-        // J17-15 Ledger, J17-16 Detailed ledger, J17-17 Journal, J17-18 Statistical report, J17-19 Bond movement,
-        // J17-20 Trial balance: the three entries balance at 212 and leave the customer at -88.
+        // Ledger, Detailed ledger, Journal, Statistical report, Bond movement,
+        // Trial balance: the three entries balance at 212 and leave the customer at -88.
         [Fact]
         public void AccountReportsBalanceThePostedEntries()
         {
@@ -186,7 +186,7 @@ namespace Tests
             Assert.Equal(new[] { "212", "212" }, new[] { trialTotal["DebitAll"], trialTotal["CreditAll"] });
         }
 
-        // Issue 52: a sales return (1 x Mat One sold at 8) dated after the last purchase is no purchase: the periodic chart's
+        // A sales return (1 x Mat One sold at 8) dated after the last purchase is no purchase: the periodic chart's
         // closing stock keeps Mat One at its purchase price, 7 x 5 + 15 x 3 = 80 (not 7 x 8 + 45 = 101), so the gross profit
         // is 62 - 8 - 110 + 80 = 24.
         [Fact]
@@ -200,7 +200,7 @@ namespace Tests
             Assert.Equal("24", stock.Single(r => r["AccName"] == "Gross profit")["Debit"]);
         }
 
-        // J17-18 Statistical report, merged as the form sends it by default: the Total row comes after the lines.
+        // Statistical report, merged as the form sends it by default: the Total row comes after the lines.
         [Fact]
         public void J17_18_StatisticalReportPutsTheTotalLast()
         {
@@ -208,7 +208,7 @@ namespace Tests
             Assert.Equal(new[] { "0", "0", "0", "1" }, lines.Select(r => r["TypeRow"]));
         }
 
-        // J17-23 Balance reconciliation: in a signed-in program, the dialog records the account's balance on the day
+        // Balance reconciliation: in a signed-in program, the dialog records the account's balance on the day
         // (the customer bought 8 on credit) and the reconciliation list reads it back with its balance.
         [Fact]
         public void BalanceReconciliationRecordsTheAccountBalance()
@@ -235,7 +235,7 @@ namespace Tests
             Assert.Equal(new[] { "8", "0", "8" }, new[] { saved["Debit"], saved["Credit"], saved["Balance"] });
         }
 
-        // J17-22 Graph report: the cash-box series sums what a receipt voucher brought into the chosen box account.
+        // Graph report: the cash-box series sums what a receipt voucher brought into the chosen box account.
         [Fact]
         public void GraphReportTotalsTheCashBox()
         {
@@ -256,7 +256,7 @@ namespace Tests
             }
         }
 
-        // J17-27 Record usage status, J17-28 User activity log: opened from their menu entries in a signed-in program.
+        // Record usage status, User activity log: opened from their menu entries in a signed-in program.
         // The sale, made two minutes ago, is saved again now (the edit keeps the time the bill carries); the login is
         // the session's own.
         [Fact]
@@ -341,7 +341,7 @@ namespace Tests
                 .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
         }
 
-        // J17-01 Account statement (issue 60 item 4): a receipt of 10 from the customer; the screen's Date reads the day as
+        // Account statement: a receipt of 10 from the customer; the screen's Date reads the day as
         // the other reports show it (14/12/2026), not the datetime the procedure returns.
         [Fact]
         public void J17_01_AccountStatementShowsTheDayAsTheOtherReports()
@@ -357,7 +357,7 @@ namespace Tests
             }
         }
 
-        // J17-13 Points report: a sale of 3 of a material whose points card gives 2 a unit, its points added as the
+        // Points report: a sale of 3 of a material whose points card gives 2 a unit, its points added as the
         // bill form adds them on saving (proAddPoints); the report for the customer shows the 6 points.
         [Fact]
         public void J17_13_PointsReportShowsTheSalesPoints()
@@ -379,9 +379,9 @@ namespace Tests
             }
         }
 
-        // J17-14 Deleted bills, J17-26 Deleted vouchers: a sale and a receipt voucher of the customer sent to the recycle
+        // Deleted bills, Deleted vouchers: a sale and a receipt voucher of the customer sent to the recycle
         // bin as the bill and voucher forms delete them; the vouchers report lists the lines of both entries on the
-        // customer's account, the bills report the sale; each recovered from its report counts again (issue 66).
+        // customer's account, the bills report the sale; each recovered from its report counts again.
         [Fact]
         public void J17_14_J17_26_RecycleBinReportsListTheDeletedSaleAndVoucher()
         {
@@ -422,7 +422,7 @@ namespace Tests
             ProgramSession.Invoke(report, "showFieldCustomize", guid);
         }
 
-        // J17-24 Bond VAT report: a receipt of 100 from the customer with 15 VAT on its line.
+        // Bond VAT report: a receipt of 100 from the customer with 15 VAT on its line.
         [Fact]
         public void J17_24_BondVatReportShowsTheVoucherLineWithItsTax()
         {

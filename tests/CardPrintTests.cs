@@ -10,7 +10,7 @@ namespace Tests
 {
     /// <summary>
     /// The card print button (ArbPluginPrinter.printCardNew) runs proCard&lt;Table&gt;Print with the card's GUID and
-    /// the Latin flag and prints the row through the layout Card&lt;Table&gt; (libraries G1, issue 26/28).
+    /// the Latin flag and prints the row through the layout Card&lt;Table&gt;.
     /// </summary>
     public class CardPrintTests : System.IDisposable
     {
@@ -50,7 +50,7 @@ namespace Tests
                 con.execute("delete from Accounts where GUID = '" + account + "'");
             }
         }
-        // Issue 54, record prints: a subscription bond (SubscriptionBondList) and an account's balance reconciliation
+        // Record prints: a subscription bond (SubscriptionBondList) and an account's balance reconciliation
         // (BalanceReconciliation) print through their layouts to a PDF; the layouts' text export reads back the figures.
         [Fact]
         public void SubscriptionBondAndBalanceReconciliationPrintTheirFiguresToPdf()
@@ -93,7 +93,7 @@ namespace Tests
             }
         }
 
-        // Issue 57: the reconciliation print shows the screen's rows: each saved row's own balance (debit - credit), and
+        // The reconciliation print shows the screen's rows: each saved row's own balance (debit - credit), and
         // debit, credit and balance in the chosen currency (here rate 2), not a running sum of the saved balances.
         [Fact]
         public void BalanceReconciliationPrintShowsEachRowsBalanceInTheCurrency()
@@ -123,7 +123,7 @@ namespace Tests
             }
         }
 
-        // Issue 54: Export PDF on the visits list (and the reconciliation, salary statement, subscription voucher and
+        // Export PDF on the visits list (and the reconciliation, salary statement, subscription voucher and
         // warehouse list, whose handlers build their options alike) hands isExportPDF on: a PDF, not a print.
         [Fact]
         public void VisitsListExportPdfWritesAPdf()

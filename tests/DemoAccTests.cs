@@ -23,7 +23,7 @@ namespace Tests
             ProgramSession.Stop();
         }
 
-        // D3 (tools.md): the second-stage QR records read back; a payload not led by tag 01 is refused.
+        // The second-stage QR records read back; a payload not led by tag 01 is refused.
         [Fact]
         public void InvoiceQrRecordsReadBackAndForeignInputIsRefused()
         {
@@ -55,7 +55,7 @@ namespace Tests
 
         /// <summary>
         /// Runs the Test menu's entry of that tag as ArbPluginApp.Menu_Click runs a loaded entry (the plug-in's menus
-        /// stay off behind the licence, tools.md G2) and gives back the window of that name once shown.
+        /// stay off behind the licence) and gives back the window of that name once shown.
         /// </summary>
         private static Form open(string tag, string formName)
         {
@@ -111,7 +111,7 @@ namespace Tests
             return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        // D1 (tools.md G3): Test > Hello world > Execute writes the next row of table Demo.
+        // Test > Hello world > Execute writes the next row of table Demo.
         [Fact]
         public void HelloWorldExecuteWritesADemoRow()
         {
@@ -126,7 +126,7 @@ namespace Tests
             Assert.Equal("اختبار" + n, ProgramSession.Con.getValueStr("Demo", "Name", "Number = " + n));
         }
 
-        // D5 (tools.md G3): Test > Test card, a name and code, Add: the card saves its row in table Demo.
+        // Test > Test card, a name and code, Add: the card saves its row in table Demo.
         [Fact]
         public void TestCardAddsItsRow()
         {
@@ -140,7 +140,7 @@ namespace Tests
             Assert.Equal("C" + t, ProgramSession.Con.getValueStr("Demo", "Code", "Name = 'Card " + t + "'"));
         }
 
-        // D6 (tools.md G3): Test > Test report, Preview: proTestReport lists the bills' material lines in the
+        // Test > Test report, Preview: proTestReport lists the bills' material lines in the
         // preview with the layout 1-Developer\TestReport.rpg.
         [Fact]
         public void TestReportPreviewsTheBillLines()
@@ -160,7 +160,7 @@ namespace Tests
             }
         }
 
-        // D2 (tools.md): QR Encoder: seller, VAT number, time, total and VAT to tag-length-value hex, Base64 and the QR
+        // QR Encoder: seller, VAT number, time, total and VAT to tag-length-value hex, Base64 and the QR
         // image; Decode gives the fields back from the Base64 text.
         [Fact]
         public void QrEncoderEncodesTheInvoiceAndDecodesItBack()
@@ -185,7 +185,7 @@ namespace Tests
             }
         }
 
-        // D9 (tools.md): Reservation: without a table it is refused; with customer and table a Reservations row.
+        // Reservation: without a table it is refused; with customer and table a Reservations row.
         [Fact]
         public void ReservationNeedsATableAndIsSaved()
         {
@@ -203,7 +203,7 @@ namespace Tests
             Assert.Equal(25, ProgramSession.Con.getValueDouble("Reservations", "Amount", "TableGUID = '" + table + "' and CustomerGUID = '" + PluginDb.CashCustomer + "'", 0));
         }
 
-        // D10 (tools.md): Model POS: a POS bill of the POS pattern with its line, then the POS screen opens.
+        // Model POS: a POS bill of the POS pattern with its line, then the POS screen opens.
         [Fact]
         public void ModelPosWritesThePosBill()
         {
@@ -220,7 +220,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("PosItems", "MaterialGUID = '" + tea + "' and Qty = 2 and Price = 10 and ParentGUID in (select GUID from Pos where PosPatternsGUID = '8DC9CE8C-1236-5CD9-B2DD-89FD4D713CF2')"));
         }
 
-        // D11 (tools.md): Model Bills: a sales bill of one line with its entry (account Dr, sales Cr).
+        // Model Bills: a sales bill of one line with its entry (account Dr, sales Cr).
         [Fact]
         public void ModelBillWritesTheBillAndItsEntry()
         {
@@ -242,7 +242,7 @@ namespace Tests
             Assert.Equal(21, ProgramSession.Con.getValueDouble("EntryBondsItems", "Debit", "ParentGUID = '" + entry + "' and AccountGUID = '" + PluginDb.Furniture + "'", 0));
         }
 
-        // D12 (tools.md): Model Bonds: an entry of two balanced lines; no account is refused.
+        // Model Bonds: an entry of two balanced lines; no account is refused.
         [Fact]
         public void ModelBondWritesABalancedEntry()
         {
@@ -264,7 +264,7 @@ namespace Tests
             Assert.Equal(150, ProgramSession.Con.getValueDouble("EntryBondsItems", "Credit", "AccountGUID = '" + accounts[1] + "'", 0));
         }
 
-        // D14 (tools.md): Test > Message shows "Hello world" twice (plain and through the window's language).
+        // Test > Message shows "Hello world" twice (plain and through the window's language).
         [Fact]
         public void MessageShowsHelloWorldTwice()
         {
@@ -275,7 +275,7 @@ namespace Tests
             Assert.Equal(new[] { "Hello world", "Hello world" }, ProgramSession.Messages);
         }
 
-        // D15 (tools.md): LCD: the message runs as a lit sign on the form's timer.
+        // LCD: the message runs as a lit sign on the form's timer.
         [Fact]
         public void LcdDrawsTheMessage()
         {

@@ -21,7 +21,7 @@ namespace Tests
             ProgramSession.Stop();
         }
 
-        // D3: the card base (DorleVelFormCard), here the materials card from its menu entry, refuses a material
+        // The card base (DorleVelFormCard), here the materials card from its menu entry, refuses a material
         // without a name or a group and saves a complete one.
         [Fact]
         public void D3_CardRefusesAnIncompleteMaterialAndSavesAComplete()
@@ -37,7 +37,7 @@ namespace Tests
             Assert.True(ProgramSession.Count("Materials", "Code = 'MC3' and Name = 'Mat Gamma'") == 1, string.Join(" / ", refused) + " // " + string.Join(" / ", saved));
         }
 
-        // D7: the bill notes option list (its menu tag) saves a typed option, and opens again with it.
+        // The bill notes option list (its menu tag) saves a typed option, and opens again with it.
         [Fact]
         public void D7_OptionListSavesItsLines()
         {
@@ -51,7 +51,7 @@ namespace Tests
             Assert.Contains("Deliver by noon", ProgramSession.Column(ProgramDb.Get<DataGridView>(list, "gridItems"), "clmName"));
         }
 
-        // D8: a bill's payment calculator shows the bill's total; paying 50 in cash on 45 leaves 5 change,
+        // A bill's payment calculator shows the bill's total; paying 50 in cash on 45 leaves 5 change,
         // and OK puts the 50 into the bill's paid box.
         [Fact]
         public void D8_CalculatorTakesTheCashPaidOnTheBill()
@@ -73,7 +73,7 @@ namespace Tests
             Assert.Equal(50, ProgramDb.Get<QuasaLin.ArbDBTextBox>(bill, "editPaidBottom").getDouble());
         }
 
-        // D8: with the calculator's currencies shown and a currency at 3.75 chosen, OK on the empty cash box fills it with
+        // With the calculator's currencies shown and a currency at 3.75 chosen, OK on the empty cash box fills it with
         // what is owed in that currency: 45 / 3.75 = 12.
         [Fact]
         public void D8_CalculatorFillsWhatIsOwedInTheChosenCurrency()
@@ -108,7 +108,7 @@ namespace Tests
             }
         }
 
-        // D9: a bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
+        // A bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
         [Fact]
         public void D9_PaymentTermsKeepTheDaysChosen()
         {
@@ -131,7 +131,7 @@ namespace Tests
             Assert.Equal("30", days);
         }
 
-        // D9: terms of 30 days from 1 March, read back and saved again (as the customer card saves them), keep 1 March as
+        // Terms of 30 days from 1 March, read back and saved again (as the customer card saves them), keep 1 March as
         // their base date and 31 March as the due date stored.
         [Fact]
         public void D9_PaymentTermsSavedAgainKeepTheirDate()
@@ -152,9 +152,9 @@ namespace Tests
             }
         }
 
-        // Issue 37 item 4: a voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
+        // A voucher made by ArbPluginBonds.createBonds (salary posting, generated entries) keeps its
         // amount in Bonds.Total, so its print (proBondPrint) shows it: the larger of its lines' debits and credits, as
-        // the voucher form saves it (issue 44 item 4), so 30 paid with 12.5 kept back is 30. Rolled back after.
+        // the voucher form saves it, so 30 paid with 12.5 kept back is 30. Rolled back after.
         [Fact]
         public void CreatedVoucherPrintsItsAmount()
         {
@@ -177,9 +177,9 @@ namespace Tests
             }
         }
 
-        // Issue 63: the account search lists' Balance (BalanceAcc, the default search setting) is the account's balance in its own
+        // The account search lists' Balance (BalanceAcc, the default search setting) is the account's balance in its own
         // currency: 200 in $ and 37.5 entered at 3.75 give 237.5 for a $ account (210 before, each line by its own rate), and
-        // 110 + 75 give 185 / 3.75 for an account in the second currency. Issue 66: a voucher in the recycle bin is left out.
+        // 110 + 75 give 185 / 3.75 for an account in the second currency. A voucher in the recycle bin is left out.
         [Fact]
         public void AccountSearchBalanceIsInTheAccountsOwnCurrency()
         {
@@ -211,7 +211,7 @@ namespace Tests
             }
         }
 
-        // Issue 44 item 1: on the perpetual-inventory chart (new database, chart 8) a purchase of 10 x 5 + 20 x 3 = 110 goes to
+        // On the perpetual-inventory chart (new database, chart 8) a purchase of 10 x 5 + 20 x 3 = 110 goes to
         // inventory, and a sale of 4 x 8 + 5 x 6 = 62 moves its cost 4 x 5 + 5 x 3 = 35 from inventory to the cost of goods
         // sold: inventory 75, trading (sales less cost) 27.
         [Fact]
@@ -226,7 +226,7 @@ namespace Tests
             Assert.Equal(-27, con.getValueDouble(balance + "a.FinalGUID = '" + ArbPluginConst.accTrading + "'", "B"));
         }
 
-        // Issue 48 item 2: on chart 8 a sales return of 1 (sold at 8, bought at 5) brings its cost 5 back into inventory, not the
+        // On chart 8 a sales return of 1 (sold at 8, bought at 5) brings its cost 5 back into inventory, not the
         // average of the purchase and its own selling price: inventory 50 - 4 x 5 + 5 = 35.
         [Fact]
         public void PerpetualSalesReturnPostsItsCost()

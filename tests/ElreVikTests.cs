@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs of the human resources plug-in (013, hr.md 013-x) as the menu opens them in a
+    /// Jobs of the human resources plug-in (013) as the menu opens them in a
     /// signed-in program (ProgramSession); and the permanence import's separator rule.
     /// </summary>
     public class ElreVikTests : IDisposable
@@ -78,7 +78,7 @@ namespace Tests
             ProgramSession.Click(card, "buttonAdd");
         }
 
-        // 013-6 salary systems, 013-7 work shifts, 013-8 HR departments, 013-9 jobs: each card
+        // Salary systems, work shifts, HR departments, jobs: each card
         // saves its row; a job without a name is refused.
         [Fact]
         public void HrCardsSaveTheirRowsAndAJobNeedsAName()
@@ -109,7 +109,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("Shifts", "Name = 'Shifts" + tag + "' and IsActiveShifts1 = 1"));
         }
 
-        // 013-5 Employees card: the employee gets an account of his name under the chosen parent;
+        // Employees card: the employee gets an account of his name under the chosen parent;
         // without a parent or an account the card is refused.
         [Fact]
         public void EmployeeCardMakesTheEmployeesAccount()
@@ -148,7 +148,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("Accounts", "Name = 'Ali " + tag + "' and ParentGUID = '" + parent + "' and GUID = (select AccountGUID from Employees where Name = 'Ali " + tag + "')"));
         }
 
-        // 013-1 Attendance capture: a scanned barcode writes the employee's attendance; an unknown one is refused.
+        // Attendance capture: a scanned barcode writes the employee's attendance; an unknown one is refused.
         [Fact]
         public void ScannedBarcodeRecordsAttendance()
         {
@@ -166,7 +166,7 @@ namespace Tests
             Assert.Contains("Was not found on barcode", ProgramSession.Messages);
         }
 
-        // 013-2 Attendance registration: refused without an employee, then the chosen one is recorded.
+        // Attendance registration: refused without an employee, then the chosen one is recorded.
         [Fact]
         public void RegistrationRecordsTheChosenEmployee()
         {
@@ -182,7 +182,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("Permanences", "EmployeeGUID = '" + s[1] + "'"));
         }
 
-        // 013-3 Attendance record card: entries at the given times; the same minute again is refused.
+        // Attendance record card: entries at the given times; the same minute again is refused.
         [Fact]
         public void RecordCardRefusesTheSameMinuteTwice()
         {
@@ -215,7 +215,7 @@ namespace Tests
             ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = end;
         }
 
-        // 013-11 Attendance report: 08:30 to 17:00 on an 08:00-16:00 shift is a 08:30 work day.
+        // Attendance report: 08:30 to 17:00 on an 08:00-16:00 shift is a 08:30 work day.
         [Fact]
         public void AttendanceReportShowsTheWorkedDay()
         {
@@ -233,7 +233,7 @@ namespace Tests
             }
         }
 
-        // 013-12 Work-hour salary: an hour over and half an hour late on basic 3000 gives 3015; a
+        // Work-hour salary: an hour over and half an hour late on basic 3000 gives 3015; a
         // day away on basic 2500 gives 2400.
         [Fact]
         public void WorkHourSalaryCountsOvertimeLatenessAndAbsence()
@@ -253,7 +253,7 @@ namespace Tests
             }
         }
 
-        // 013-13 Salary report: each employee with his basic salary.
+        // Salary report: each employee with his basic salary.
         [Fact]
         public void SalaryReportListsBasicSalaries()
         {
@@ -267,7 +267,7 @@ namespace Tests
             }
         }
 
-        // 013-16 (issue 54): the salary report's preview exports a PDF through its layout, reports\SalaryHrReport.rpg.
+        // The salary report's preview exports a PDF through its layout, reports\SalaryHrReport.rpg.
         // The PDF's page is a picture of the preview's rows, so another basic salary on the screen gives another picture.
         [Fact]
         public void SalaryReportPreviewExportsAPdfOfItsRows()
@@ -298,8 +298,8 @@ namespace Tests
             }
         }
 
-        // 013-12 Salary generation posts the employee's salary lines on the seeded salary pattern,
-        // and 013-14 the salary statement shows them.
+        // Salary generation posts the employee's salary lines on the seeded salary pattern,
+        // and the salary statement shows them.
         [Fact]
         public void SalaryGenerationPostsTheLinesTheStatementShows()
         {
@@ -336,7 +336,7 @@ namespace Tests
             }
         }
 
-        // 013-4 Departments chart: the department with its employees under it.
+        // Departments chart: the department with its employees under it.
         [Fact]
         public void DepartmentsChartShowsTheEmployeesUnderTheirDepartment()
         {
@@ -360,7 +360,7 @@ namespace Tests
             return list.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
         }
 
-        // 013-10 HR vouchers: the HR menu entry of the seeded "Incentives" pattern opens the voucher;
+        // HR vouchers: the HR menu entry of the seeded "Incentives" pattern opens the voucher;
         // 200 to the employee is saved with its entry (employee debit, the pattern's cash credit).
         [Fact]
         public void IncentivesVoucherPostsTheEmployeesLine()

@@ -113,7 +113,7 @@ namespace Tests
             Assert.Equal(" execute proTreeAcc ''", chart.getProcedure(null));
         }
 
-        // E4 and issue 29 item 9: the first Add after the Materials card opens keeps the typed code
+        // The first Add after the Materials card opens keeps the typed code
         // although the group is picked after it; a group picked on a blank card proposes a code.
         [Fact]
         public void MaterialsCardKeepsTheTypedCodeAndProposesOneFromTheGroup()
@@ -134,7 +134,7 @@ namespace Tests
             }
         }
 
-        // E2 E5 E7 E8 E9 E11 E12 E14: the plain cards add, rename and delete their rows.
+        // The plain cards add, rename and delete their rows.
         [Theory]
         [InlineData(typeof(frmCardAccounts), "Accounts")]
         [InlineData(typeof(frmCardGroups), "Groups")]
@@ -167,7 +167,7 @@ namespace Tests
             }
         }
 
-        // E6 and issue 29 item 2: a part with a sub-part is kept with "The card can not delete
+        // A part with a sub-part is kept with "The card can not delete
         // because it used"; the sub-part, then the part, delete.
         [Fact]
         public void PartWithSubPartIsKeptUntilTheSubPartGoes()
@@ -198,7 +198,7 @@ namespace Tests
             }
         }
 
-        // E20 and issue 29 item 3: smart input adds both grid rows under their typed codes, so
+        // Smart input adds both grid rows under their typed codes, so
         // "Modify all records" then finds the first by its code.
         [Fact]
         public void SmartMaterialsAddAndModifyRowsByTheirCodes()
@@ -223,7 +223,7 @@ namespace Tests
             }
         }
 
-        // E3: a customer made with "create account branch" under 123 Customers gets its linked
+        // A customer made with "create account branch" under 123 Customers gets its linked
         // account there, renamed with the card; deleting the card asks to delete that account too.
         [Fact]
         public void CustomerCardKeepsItsLinkedAccount()
@@ -253,7 +253,7 @@ namespace Tests
             }
         }
 
-        // E10: a waiter needs a POS pattern ("Please confirm the record Pos patterns"); with one
+        // A waiter needs a POS pattern ("Please confirm the record Pos patterns"); with one
         // and a user it is saved, renamed and deleted.
         [Fact]
         public void WaiterNeedsAPosPattern()
@@ -274,7 +274,7 @@ namespace Tests
             }
         }
 
-        // E13: a property is saved with its items; without items: "There are no details".
+        // A property is saved with its items; without items: "There are no details".
         [Fact]
         public void PropertySavesItsItems()
         {
@@ -294,7 +294,7 @@ namespace Tests
             }
         }
 
-        // E15: a currency needs its code ("Please confirm the record Code") and a rate other than 0
+        // A currency needs its code ("Please confirm the record Code") and a rate other than 0
         // ("Please make sure the Tie"); then it is saved, renamed and deleted.
         [Fact]
         public void CurrencyNeedsCodeAndRate()
@@ -321,7 +321,7 @@ namespace Tests
             }
         }
 
-        // E18: a user is saved with its password (stored encrypted) and a row of rights per screen.
+        // A user is saved with its password (stored encrypted) and a row of rights per screen.
         [Fact]
         public void UserIsSavedWithItsRights()
         {
@@ -343,7 +343,7 @@ namespace Tests
             }
         }
 
-        // E19: a bill pattern needs its materials account ("Please make sure the Materials
+        // A bill pattern needs its materials account ("Please make sure the Materials
         // account"); with the sales, cash and VAT accounts it is saved, renamed and deleted; a
         // voucher pattern (Bonds button) likewise with its default and VAT accounts.
         [Fact]
@@ -371,7 +371,7 @@ namespace Tests
                 });
         }
 
-        // E19 (cards.md G-A): a POS pattern, whose insert runs over 4000 characters, is saved,
+        // A POS pattern, whose insert runs over 4000 characters, is saved,
         // renamed and deleted with its bill pattern and store.
         [Fact]
         public void PosPatternIsSavedWithItsBillPatternAndStore()
@@ -385,7 +385,7 @@ namespace Tests
                 });
         }
 
-        // E19 (cards.md G-B): a POS voucher pattern is saved with the account field, close-after-save
+        // A POS voucher pattern is saved with the account field, close-after-save
         // and print info its card writes.
         [Fact]
         public void PosVoucherPatternIsSavedWithItsAccounts()
@@ -399,7 +399,7 @@ namespace Tests
                 });
         }
 
-        // E1: the materials chart shows the groups with their materials under them, the accounts
+        // The materials chart shows the groups with their materials under them, the accounts
         // chart the accounts (the tree the chart's procedure returns).
         [Fact]
         public void ChartsShowTheCardsTree()
@@ -425,7 +425,7 @@ namespace Tests
             return all;
         }
 
-        // E21: smart input for accounts moves every entry line of one account to another, after
+        // Smart input for accounts moves every entry line of one account to another, after
         // "Do you want to continue the process?".
         [Fact]
         public void SmartAccountsMovesTheEntryLines()
@@ -455,7 +455,7 @@ namespace Tests
             }
         }
 
-        // E21: "Hide unused customers" hides a customer whose last bill is older than the chosen date
+        // "Hide unused customers" hides a customer whose last bill is older than the chosen date
         // (a year ago) and keeps one billed since.
         [Fact]
         public void SmartAccountsHidesTheCustomersUnusedSinceTheDate()
@@ -487,7 +487,7 @@ namespace Tests
             }
         }
 
-        // E20: regenerating the codes of a group numbers its materials after the group's code and
+        // Regenerating the codes of a group numbers its materials after the group's code and
         // those of its sub-group after the sub-group's, so groups 71 and 710 give distinct codes.
         [Fact]
         public void SmartMaterialsRegeneratesDistinctCodesForAGroupAndItsSubGroup()
@@ -508,7 +508,7 @@ namespace Tests
             Assert.True(code1.StartsWith("71") && code2.StartsWith("710") && code1 != code2, code1 + " / " + code2 + " | " + string.Join(" | ", ProgramSession.Messages));
         }
 
-        // E17: generating the entry when the difference lists nothing says "There are no details"
+        // Generating the entry when the difference lists nothing says "There are no details"
         // and leaves no transaction open on the connection.
         [Fact]
         public void GenerateEntryWithoutDetailsLeavesNoTransactionOpen()
@@ -525,7 +525,7 @@ namespace Tests
             Assert.Null(ProgramSession.Field(con, "f_Transaction"));
         }
 
-        // E16: the exchange rates bulletin lists the currencies that are not the default one; a
+        // The exchange rates bulletin lists the currencies that are not the default one; a
         // rate typed there is saved for the day.
         [Fact]
         public void BulletinSavesTheRateOfTheDay()
@@ -545,7 +545,7 @@ namespace Tests
             }
         }
 
-        // E17: the exchange rates difference values a line of 75 booked in a currency at 3.75 at the
+        // The exchange rates difference values a line of 75 booked in a currency at 3.75 at the
         // bulletin's rate of the day, 2.5: 75 / 3.75 * 2.5 - 75 = -25.
         [Fact]
         public void ExchangeRatesDifferenceValuesTheLineAtTheBulletinRate()
@@ -566,7 +566,7 @@ namespace Tests
             con.execute("delete from Currency where GUID = '" + currency + "'");
         }
 
-        // E22: an option list opened as its box's "new" button opens it (notes of the card input,
+        // An option list opened as its box's "new" button opens it (notes of the card input,
         // default units) saves its grid rows under its type: "Save successfully".
         [Fact]
         public void OptionListsSaveTheirRows()

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The distribution plug-in (011, hr.md 011-x): its menu entries, and its jobs as the menu
+    /// The distribution plug-in (011): its menu entries, and its jobs as the menu
     /// opens them in a signed-in program (ProgramSession).
     /// </summary>
     public class EvviLixTests : IDisposable
@@ -92,7 +92,7 @@ namespace Tests
             ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = DateTime.Today;
         }
 
-        // 011-1 Visit planning: refused without a representative; the add dialog brings the
+        // Visit planning: refused without a representative; the add dialog brings the
         // customers under the chosen account, and saving plans their visits.
         [Fact]
         public void VisitPlanHoldsTheCustomersOfTheChosenAccount()
@@ -121,7 +121,7 @@ namespace Tests
             Assert.Equal(2, ProgramSession.Count("VisitsList", "UserGUID = '" + Admin + "' and IsConform = 0 and CustomerGUID in ('" + g[1] + "', '" + g[2] + "')"));
         }
 
-        // 011-2 Distributors status: a user marked as distributor has his button.
+        // Distributors status: a user marked as distributor has his button.
         [Fact]
         public void StatusShowsEachDistributor()
         {
@@ -136,7 +136,7 @@ namespace Tests
             }
         }
 
-        // 011-3 Visits report lists the planned visits; 011-4 the distributor log only the confirmed ones.
+        // Visits report lists the planned visits; the distributor log only the confirmed ones.
         [Fact]
         public void VisitsReportListsPlannedVisitsAndTheLogOnlyConfirmedOnes()
         {
@@ -154,7 +154,7 @@ namespace Tests
                 }
         }
 
-        // Issue 44 item 3 (hr.md N4): the vouchers of a user working from a store count by their direction: a receipt of 40
+        // The vouchers of a user working from a store count by their direction: a receipt of 40
         // in, a payment of 10 out, cash in hand 30.
         [Fact]
         public void WarehouseMovementCountsVouchersByTheirDirection()
@@ -180,7 +180,7 @@ namespace Tests
             }
         }
 
-        // 011-5 Warehouse movement: with "Show standard invoices" a store's sales bill gives its
+        // Warehouse movement: with "Show standard invoices" a store's sales bill gives its
         // cash, total cash and the quantity out; without it the store has no row.
         [Fact]
         public void WarehouseMovementShowsTheStoresBills()
@@ -205,7 +205,7 @@ namespace Tests
                 }
         }
 
-        // Issue 48 item 3: a cash Goods Issued bill of 5 gives its store a row but moves no money: Monetary and Total cash 0 (shown blank).
+        // A cash Goods Issued bill of 5 gives its store a row but moves no money: Monetary and Total cash 0 (shown blank).
         [Fact]
         public void WarehouseMovementCountsNoCashForGoodsIssued()
         {

@@ -38,7 +38,7 @@ namespace Tests
             Assert.Equal("No change here", correct("No change here"));
         }
 
-        // E3 QR generator (Extra > QR generator): the picture follows the typed text as a QR code.
+        // QR generator (Extra > QR generator): the picture follows the typed text as a QR code.
         [Fact]
         public void QrGeneratorDrawsTheTypedText()
         {
@@ -58,7 +58,7 @@ namespace Tests
             }
         }
 
-        // E2 Hardware information (Extra): the list shows this computer's name in its first row; the rows read through
+        // Hardware information (Extra): the list shows this computer's name in its first row; the rows read through
         // WMI stay empty here (no WMI under Mono: host).
         [Fact]
         public void HardwareInformationNamesThisComputer()

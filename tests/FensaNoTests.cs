@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs of the subscriptions plug-in (018, hr.md 018-x) as the menu opens them in a signed-in
+    /// Jobs of the subscriptions plug-in (018) as the menu opens them in a signed-in
     /// program (ProgramSession), on rows the test writes.
     /// </summary>
     public class FensaNoTests : IDisposable
@@ -69,7 +69,7 @@ namespace Tests
             ((DateTimePicker)ProgramSession.Field(report, "pickerEnd")).Value = DateTime.Today.AddDays(40);
         }
 
-        // 018-3 Subscriptions report: the subscription chosen in its box keeps only the bonds holding it.
+        // Subscriptions report: the subscription chosen in its box keeps only the bonds holding it.
         [Fact]
         public void SubscriptionsReportListsTheBondsOfTheChosenSubscription()
         {
@@ -85,7 +85,7 @@ namespace Tests
             }
         }
 
-        // 018-4 Subscription status report: the member of the chosen subscription with its period.
+        // Subscription status report: the member of the chosen subscription with its period.
         [Fact]
         public void SubscriptionStatusReportShowsTheMemberOfTheChosenSubscription()
         {
@@ -105,7 +105,7 @@ namespace Tests
             return "'" + DateTime.Today.AddDays(days).ToString("yyyy-MM-dd") + "'";
         }
 
-        // 018-1 Check-in: a member's card with a current subscription logs a visit; a card with
+        // Check-in: a member's card with a current subscription logs a visit; a card with
         // none, or an unknown card, is refused.
         [Fact]
         public void CheckInLogsAVisitOnlyForACurrentSubscription()
@@ -134,7 +134,7 @@ namespace Tests
             Assert.Equal(new[] { "There is no current subscription", "Was not found on barcode" }, ProgramSession.Messages.ToArray());
         }
 
-        // 018-5 Subscription card: the subscription type is saved with its price.
+        // Subscription card: the subscription type is saved with its price.
         [Fact]
         public void SubscriptionCardSavesTheSubscription()
         {
@@ -150,7 +150,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("Subscriptions", "Name = 'Gym " + tag + "' and Price = 50 and Type = 1"));
         }
 
-        // 018-6 Subscription patterns: the pattern is saved with its cash account and gives a
+        // Subscription patterns: the pattern is saved with its cash account and gives a
         // voucher entry in the subscriptions menu at the next login.
         [Fact]
         public void SubscriptionPatternGivesAVoucherEntryAtLogin()
@@ -169,7 +169,7 @@ namespace Tests
             Assert.True(DorleVel.ArbPluginGlobal.pluginApp.isCheckMenu(pattern.ToUpper()) || DorleVel.ArbPluginGlobal.pluginApp.isCheckMenu(pattern));
         }
 
-        // 018-7 Subscription settings: the alert option is stored and read back.
+        // Subscription settings: the alert option is stored and read back.
         [Fact]
         public void SettingsStoreTheAlertOption()
         {
@@ -186,7 +186,7 @@ namespace Tests
             }
         }
 
-        // 018-8 Merging: the user's cash subscriptions become one entry (cash debit, member credit)
+        // Merging: the user's cash subscriptions become one entry (cash debit, member credit)
         // and are marked exported; without a printer the merge is refused.
         [Fact]
         public void MergePostsTheUsersCashSubscriptions()
@@ -225,7 +225,7 @@ namespace Tests
             Assert.Equal(50, con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38'", "C"));
         }
 
-        // 018-2 Subscription voucher: the entry of a subscription pattern takes the subscription's
+        // Subscription voucher: the entry of a subscription pattern takes the subscription's
         // price and a month's period for a monthly one, and saves the voucher.
         [Fact]
         public void SubscriptionVoucherTakesThePriceAndPeriod()

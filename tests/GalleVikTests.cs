@@ -24,7 +24,7 @@ namespace Tests
             ProgramDb.Close();
         }
 
-        // G1, D17 (issue 27 item 4): a cash purchase bill typed into the Purchases form and saved is posted
+        // A cash purchase bill typed into the Purchases form and saved is posted
         // with its entry, so the cash account's ledger shows it under its default Post filter ("Deported").
         [Fact]
         public void G1_SavedPurchaseBillIsPostedAndShowsInTheLedgerByDefault()
@@ -48,7 +48,7 @@ namespace Tests
             ledger.Close();
         }
 
-        // G8 (issue 27 item 5): the Revenue menu's smart voucher. Without the other account it is refused;
+        // The Revenue menu's smart voucher. Without the other account it is refused;
         // with it, the amount reaches Bonds.Total and the voucher's print (proBondPrint), and its entry moves
         // the cash account against the other one.
         [Fact]
@@ -77,7 +77,7 @@ namespace Tests
             Assert.Equal(41.5, con.getValueDouble("select sum(Debit) as Debit from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = '" + ProgramDb.Cash + "'", "Debit"));
         }
 
-        // G7: the Receipt Voucher menu's standard voucher (FormBonds), two credit lines typed by account code:
+        // The Receipt Voucher menu's standard voucher (FormBonds), two credit lines typed by account code:
         // the entry debits the cash account by each line, and Bonds.Total holds the voucher's amount.
         [Fact]
         public void G7_ReceiptVoucherPostsItsLinesAgainstCashAndKeepsItsTotal()
@@ -93,7 +93,7 @@ namespace Tests
             Assert.Equal(40, ProgramSession.Con.getValueDouble("select Total from Bonds where EntryGUID = '" + entry + "'", "Total"));
         }
 
-        // G7: a line on a shared account is saved as one line per member account (by its rate) against cash, also
+        // A line on a shared account is saved as one line per member account (by its rate) against cash, also
         // when the members need more entry lines than the voucher's rows.
         [Fact]
         public void G7_ReceiptVoucherSplitsASharedAccountOverItsMembers()
@@ -114,7 +114,7 @@ namespace Tests
             Assert.Equal(20, ProgramSession.Count("EntryBondsItems", "Credit = 5 and AccountGUID in (select AccountGUID from AccountItems where ParentGUID = '" + shared + "')"));
         }
 
-        // G5, D18: a journal entry (Entry Bonds menu) typed as Dr Cost of Goods Sold / Cr Cash is saved as typed.
+        // A journal entry (Entry Bonds menu) typed as Dr Cost of Goods Sold / Cr Cash is saved as typed.
         [Fact]
         public void G5_JournalEntryIsSavedAsTyped()
         {
@@ -129,7 +129,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("EntryBonds", "IsEntryStart = 0 and IsPosted = 1 and GUID = '" + entry + "'"));
         }
 
-        // G9: the Fund Movement menu lists the cash account's day; a line typed there (Other Revenues 30) is
+        // The Fund Movement menu lists the cash account's day; a line typed there (Other Revenues 30) is
         // saved as its own entry against cash and listed after the previous balance.
         [Fact]
         public void G9_FundMovementSavesATypedLineAgainstTheCashAccount()
@@ -147,7 +147,7 @@ namespace Tests
             Assert.Equal(new[] { "44-Other Revenues|30" }, ProgramDb.Rows(grid, 1, 3).Skip(1).Where(r => r != "|").ToArray());
         }
 
-        // G9 (issue 37 item 2): the fund movement saves its entry posted, as its pattern (IsAutoPostingAccounts) says,
+        // The fund movement saves its entry posted, as its pattern (IsAutoPostingAccounts) says,
         // so the cash account's ledger shows it under its default Post filter ("Deported").
         [Fact]
         public void G9_FundMovementEntryIsPostedAndShowsInTheLedgerByDefault()
@@ -162,7 +162,7 @@ namespace Tests
             ledger.Close();
         }
 
-        // Issue 37 item 3: the balance refresh (proUpdateQuickBalance, as at login) keeps each store's quantity of each
+        // The balance refresh (proUpdateQuickBalance, as at login) keeps each store's quantity of each
         // material (StoresInventory) from the bills: a purchase of 10, a sale of 3, a transfer of 2 (its out and in bills)
         // and a stock-count deficit of 1 leave 4 in the main store and 2 in the other, on the materials card's Stores
         // Quantity tab (proQuickMaterials) and in the material's quantity.
@@ -188,7 +188,7 @@ namespace Tests
             Assert.Equal(6, con.getValueDouble("select Qty from Materials where GUID = '" + mat + "'", "Qty"));
         }
 
-        // G3: a transfer between stores writes its out bill on the main store and its in bill on the other.
+        // A transfer between stores writes its out bill on the main store and its in bill on the other.
         [Fact]
         public void G3_TransferMovesTheItemsFromOneStoreToTheOther()
         {
@@ -209,7 +209,7 @@ namespace Tests
             Assert.Equal(store.ToUpper() + "=2", Items(con, "BillInGUID", "TransferOperation", "G3A", "b.StoreGUID"));
         }
 
-        // G2, D19: assembling a kit issues its components and receives the kit, quantity for quantity.
+        // Assembling a kit issues its components and receives the kit, quantity for quantity.
         [Fact]
         public void G2_AssemblyIssuesTheComponentsAndReceivesTheKit()
         {
@@ -233,7 +233,7 @@ namespace Tests
             Assert.Equal("G2K=2", Items(con, "BillInGUID", "AssembleOperation", "G2", "m.Code"));
         }
 
-        // G3, G5, G9 prints (issue 37 item 1): a transfer, a journal entry and the fund movement sheet print through
+        // Prints: a transfer, a journal entry and the fund movement sheet print through
         // their layouts (reports\TransferOperation.rpg, EntryBonds.rpg, MovementFund.rpg) into a PDF.
         [Fact]
         public void G3_G5_G9_PrintsReachAPdfThroughTheirLayouts()
@@ -271,7 +271,7 @@ namespace Tests
             Assert.Contains("print_MovementFund.pdf", written.Select(System.IO.Path.GetFileName));
         }
 
-        // bills.md gap 3 (issue 45 item 2): the smart voucher's print menu, Export PDF (auto-save on), writes the voucher's
+        // The smart voucher's print menu, Export PDF (auto-save on), writes the voucher's
         // PDF rather than printing it. The journal entry, transfer and fund movement forms hand the option on the same way.
         [Fact]
         public void SmartVoucherExportPdfWritesAPdf()
@@ -291,7 +291,7 @@ namespace Tests
             Assert.True(pdf, string.Join(" / ", ProgramSession.Messages));
         }
 
-        // bills.md gap 2 (issue 45 item 3): a saved sales bill's Operations > Linked payments > Link payments > New payment
+        // A saved sales bill's Operations > Linked payments > Link payments > New payment
         // writes a receipt of 30 on the bill's customer, links it to the bill and shows it paid.
         [Fact]
         public void LinkedPaymentsOfASavedBillWriteTheReceiptAndLinkIt()
@@ -331,7 +331,7 @@ namespace Tests
             Assert.Equal("30/75", paid);
         }
 
-        // libraries.md G9 (issue 45 item 4): with the journal entry's print size set to thermal (Properties > Thermal), its
+        // With the journal entry's print size set to thermal (Properties > Thermal), its
         // default layouts gallery shows the picture of its shipped layout (reports\EntryBonds.rpg, view\EntryBonds.jpg).
         [Fact]
         public void JournalEntryGalleryShowsItsLayout()
@@ -390,7 +390,7 @@ namespace Tests
                 .getDataTable().Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString().ToUpper() + "=" + Convert.ToDouble(r[1])));
         }
 
-        // G4, G10: bill processing and bond processing list what was posted, with its type, amount and state.
+        // Bill processing and bond processing list what was posted, with its type, amount and state.
         [Fact]
         public void G4_G10_ProcessingListsShowThePostedBillsAndVouchers()
         {
@@ -414,7 +414,7 @@ namespace Tests
             Assert.True(new[] { "Receipt Voucher|Cash|40" }.SequenceEqual(ProgramDb.Rows(grid, 5, 7, 8)), ProgramDb.Dump(grid));
         }
 
-        // libraries.md G16 (issue 49 item 1): Bill processing > Export PDF, a path in the save dialog: each listed bill is
+        // Bill processing > Export PDF, a path in the save dialog: each listed bill is
         // rendered to a page image in the temp folder and the pages are joined into one PDF, under Mono too.
         [Fact]
         public void BillProcessingExportPdfJoinsThePagesOfTheBills()

@@ -26,7 +26,7 @@ namespace Tests
             return con.getValueStr("select " + column + " from " + table + " where GUID = '" + guid + "'", column);
         }
 
-        // T19 (program.md G4): Help > Language > Arabic, then the menus of the main window read Arabic.
+        // Help > Language > Arabic, then the menus of the main window read Arabic.
         [Fact]
         public void HelpLanguageArabicTurnsTheMenusArabic()
         {
@@ -56,7 +56,7 @@ namespace Tests
             }
         }
 
-        // libraries.md G3: the new-database screen gives the seeded names the chosen language (acc_ files): the
+        // The new-database screen gives the seeded names the chosen language (acc_ files): the
         // Arabic names go to Name, another language's to LatinName.
         [Fact]
         public void NewDatabaseInArabicHasArabicSeedNames()

@@ -62,7 +62,7 @@ namespace Tests
             Assert.Equal(0, dark(page, 80, 80, 40, 40));
         }
 
-        // 008 template print (issue 28): the label the form builds for a chosen material prints through the sticker
+        // 008 template print: the label the form builds for a chosen material prints through the sticker
         // layout reports\Barcode.rpg, which draws the encoded barcode image in its middle band.
         [Fact]
         public void MaterialLabelPrintsThroughTheBarcodeLayout()
@@ -107,7 +107,7 @@ namespace Tests
             }
         }
 
-        // tools.md "008 label Export PDF" (issue 38): the label's print button, menu Export PDF, writes the label's PDF
+        // 008 label Export PDF: the label's print button, menu Export PDF, writes the label's PDF
         // (auto-save on) rather than sending it to the printer.
         [Fact]
         public void LabelExportPdfWritesAPdf()

@@ -200,7 +200,7 @@ namespace Tests
             Assert.NotNull(cursors[1]);
         }
 
-        // Connection list (libraries.md, the database list screen): Add puts the program's database on
+        // Connection list (the database list screen): Add puts the program's database on
         // the list under a title after "Connection successfully", Modified renames the entry, and
         // Delete takes it off after its question; the list is kept in the registry.
         [Fact]
@@ -275,7 +275,7 @@ namespace Tests
             }
         }
 
-        // Backup and restore (libraries.md): File > Backup now, on a computer used as the server
+        // Backup and restore: File > Backup now, on a computer used as the server
         // (the desktop option), writes the zipped backup of the database; the restore the program
         // runs at its next start (Global.ResortsFile, after Restore from the hard drive) brings back
         // a row changed after the backup.
@@ -322,7 +322,7 @@ namespace Tests
             }
         }
 
-        // libraries.md G9: the trial balance's Default opens the gallery of its default layouts with the picture of
+        // The trial balance's Default opens the gallery of its default layouts with the picture of
         // TrialBalance (view\TrialBalance.jpg); picking it, OK and Yes copies reports\TrialBalance.rpg into the company's
         // reports folder (one of the test's own).
         [Fact]

@@ -21,7 +21,7 @@ namespace Tests
             ProgramSession.Stop();
         }
 
-        // R1: the cost center card adds, renames and deletes a center.
+        // The cost center card adds, renames and deletes a center.
         [Fact]
         public void CostCenterCardAddsRenamesAndDeletes()
         {
@@ -29,7 +29,7 @@ namespace Tests
                 CardsDb.AddRenameDelete(card, "Cost");
         }
 
-        // R2 R3 R4: a journal voucher of 70 on Sales with a cost center (posted through
+        // A journal voucher of 70 on Sales with a cost center (posted through
         // ArbPluginBonds.createBonds, as the voucher screens post) shows in the cost chart, in the
         // cost center ledger and in the cost center balance.
         [Fact]

@@ -60,7 +60,7 @@ namespace Tests
             Assert.Equal("N5", store.billItemsOut[6].matGUID);
         }
     
-        // J15-19: warehouse settlement (list_materials). The input tab loads the store's balances with their
+        // Warehouse settlement (list_materials). The input tab loads the store's balances with their
         // counts, the user types the counted quantities and saves: the surplus goes to a stock-in bill and the
         // shortage to a stock-out bill of the settlement patterns, a row counted as booked adds nothing.
         [Fact]
@@ -95,7 +95,7 @@ namespace Tests
             Assert.Equal(m1 + "=1", lines("8DC7CE8C-5278-5CD9-B2DD-89FD4D713CF2"));
         }
     
-        // J15-19, list tab: a material with no movement lists without a store; its manual count saved while the
+        // List tab: a material with no movement lists without a store; its manual count saved while the
         // filter names the store goes to that store's stock-in bill.
         [Fact]
         public void J15_19_ManualCountOfAMaterialWithoutMovementGoesToTheFilterStore()
@@ -121,7 +121,7 @@ namespace Tests
                 string.Join(" | ", ProgramSession.Messages));
         }
 
-        // J15-02..J15-18: the materials reports, each opened from its menu entry and previewed with its defaults,
+        // The materials reports, each opened from its menu entry and previewed with its defaults,
         // over a cash purchase (Mat One 10 x 5, Mat Two 20 x 3) and a cash sale (4 x 8, 5 x 6) of the main store.
         [Theory]
         [InlineData("J15-02", "daily_movement_report", "MaterialName,Qty,Total", "Mat One|10|50;Mat One|4|32;Mat Two|20|60;Mat Two|5|30")]
@@ -157,7 +157,7 @@ namespace Tests
             Assert.True(want.SequenceEqual(rows), dump);
         }
 
-        // Issue 52: with the policy "Last purchase" a sales return (1 x Mat One sold at 8) after the purchase is no
+        // With the policy "Last purchase" a sales return (1 x Mat One sold at 8) after the purchase is no
         // purchase: Mat One stays at 5 (7 x 5 = 35), not at the return's 8.
         [Fact]
         public void MaterialsInventoryTakesTheLastPurchaseNotAReturn()
@@ -224,7 +224,7 @@ namespace Tests
                 .Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
         }
 
-        // J15-01 Material account groups: a group without a name is refused, a named one is saved.
+        // Material account groups: a group without a name is refused, a named one is saved.
         [Fact]
         public void J15_01_AccountGroupCardSavesANamedGroup()
         {
@@ -244,7 +244,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("MaterialAccountGroups", "Name = N'" + name + "'"));
         }
 
-        // J15-10 Inactive material (sold less than the form's "less than 3"), J15-12 Finished materials (stock run out),
+        // Inactive material (sold less than the form's "less than 3"), Finished materials (stock run out),
         // over one group: Slow sold 2 of 10, Gone sold 5 of 5, Busy sold 6 of 10.
         [Fact]
         public void J15_10_J15_12_InactiveAndFinishedMaterialsOfTheGroup()
@@ -267,7 +267,7 @@ namespace Tests
             }
         }
 
-        // J15-16 Serial numbers, J15-17 Expiration dates: a purchase of 10 expiring in a month, one line's serial number
+        // Serial numbers, Expiration dates: a purchase of 10 expiring in a month, one line's serial number
         // as the bill grid stores it, then a sale of 4 of the same expiry.
         [Fact]
         public void J15_16_J15_17_SerialAndExpiryOfTheBillLines()
@@ -296,7 +296,7 @@ namespace Tests
             }
         }
 
-        // J15-20 Offers: the bill source list holds the sales patterns only; the offer is saved with its checked source.
+        // Offers: the bill source list holds the sales patterns only; the offer is saved with its checked source.
         [Fact]
         public void J15_20_OfferIsSavedWithItsSalesSource()
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The tables, views and seeds of a new company database (issues 25 and 27): made by the scripts in the new-database
+    /// The tables, views and seeds of a new company database: made by the scripts in the new-database
     /// screen's order (ArbFormDatabaseNew) for each chart it offers, then used through the program's own posting code, the
     /// SQL its screens run and the report procedures through ArbConnection.
     /// </summary>
@@ -27,7 +27,7 @@ namespace Tests
 
         static string Dt() { return ArbDBConvert.quotedDate(DateTime.Now).Trim('\''); }
 
-        // Issue 27 items 1-3 on every chart: the accounts, bill patterns and voucher patterns the code names by GUID or type.
+        // On every chart: the accounts, bill patterns and voucher patterns the code names by GUID or type.
         [Theory]
         [InlineData("account_def.sql", ""), InlineData("account_sa.sql", ""), InlineData("account_sy.sql", ""),
          InlineData("account_iq.sql", ""), InlineData("account_iq_simple.sql", ""), InlineData("account_lb.sql", ""),
@@ -66,7 +66,7 @@ namespace Tests
             Assert.Equal(1, con.getCount("BondsPatterns", "Type = 3 and BondType = 1"));
         }
 
-        // J17-21 Final accounts (reports.md G3): purchases 110, sales 62, stock left worth 75 at the last purchase price: profit 27.
+        // Final accounts: purchases 110, sales 62, stock left worth 75 at the last purchase price: profit 27.
         static ArbConnection ClosingStockCompany()
         {
             var con = Company("account_def.sql");
@@ -97,7 +97,7 @@ namespace Tests
             return rows.ToArray();
         }
 
-        // Issue 35: profit and loss takes the gross profit of Trading once, though Sales and Purchases sit under Revenues
+        // Profit and loss takes the gross profit of Trading once, though Sales and Purchases sit under Revenues
         // and Expenses, which stay under profit and loss, and details none of Trading's accounts.
         [Fact]
         public void ProfitAndLossCreditsTheClosingStock()
@@ -106,7 +106,7 @@ namespace Tests
                 FinalAccount(ClosingStockCompany(), ArbPluginConst.accProfit, 2, 1));
         }
 
-        // Issue 35: on a new database Trading holds the purchases, the sales and the closing stock: gross profit 27.
+        // On a new database Trading holds the purchases, the sales and the closing stock: gross profit 27.
         [Fact]
         public void TradingShowsTheGrossProfit()
         {
@@ -114,7 +114,7 @@ namespace Tests
                 FinalAccount(ClosingStockCompany(), ArbPluginConst.accTrading, 3));
         }
 
-        // J17-21 Budget (issue 27 item 1): the closing stock is an asset of 75 and profit and loss shows the profit of 27
+        // Budget: the closing stock is an asset of 75 and profit and loss shows the profit of 27
         // against the assets of -48 (owed to the customer), so the balance sheet balances.
         [Fact]
         public void BudgetShowsTheClosingStockAndTheProfit()
@@ -123,7 +123,7 @@ namespace Tests
                 FinalAccount(ClosingStockCompany(), ArbPluginConst.accBudget));
         }
 
-        // Tools G1: a customer made with its own account (ArbPluginCustomers, as POS registration and sync do) gets an account
+        // A customer made with its own account (ArbPluginCustomers, as POS registration and sync do) gets an account
         // under the customers' parent, with the parent's code and final account.
         [Fact]
         public void NewCustomerGetsItsAccountUnderTheCustomersParent()
@@ -138,8 +138,8 @@ namespace Tests
             Assert.Equal(ArbPluginConst.accBudget, acc.getGuid("FinalGUID"), ignoreCase: true);
         }
 
-        // Issue 25: the columns the screens write and read, in the SQL those screens run (E6 parts card, E19 bond patterns,
-        // G3 transfer, 018-1 check-in, J16-28 role press, bills gap 2 material search list).
+        // The columns the screens write and read, in the SQL those screens run (parts card, bond patterns,
+        // transfer, check-in, role press, material search list).
         [Fact]
         public void ScreensFindTheirColumns()
         {
@@ -159,7 +159,7 @@ namespace Tests
             Assert.Equal(0, mat.getDouble("Price"));
         }
 
-        // J16-27 tables map, J16-28 role board, J16-03 call centre: the views give what the buttons and the address boxes read.
+        // Tables map, role board, call centre: the views give what the buttons and the address boxes read.
         [Fact]
         public void PosViewsGiveTheBusyTableTheDaysBillsAndTheAddresses()
         {
@@ -200,7 +200,7 @@ namespace Tests
             Assert.Equal("Street 5", cc.getStr("Address"));
         }
 
-        // J15-20 Offers: the bill source list of frmOffersMaterials (SourcePatternsList with "IsSales = 1") lists the sales
+        // Offers: the bill source list of frmOffersMaterials (SourcePatternsList with "IsSales = 1") lists the sales
         // bill pattern and the point-of-sale pattern only.
         [Fact]
         public void OffersSourceListHoldsTheSalesPatterns()
@@ -211,7 +211,7 @@ namespace Tests
             Assert.Equal(0, con.getCountE("BillsPatterns", "BillType = 1 and GUID not in (select GUID from dbo.funSourceReport (0, 1, 0, 0, 1, 0, N'E', N'E') where IsSales = 1)"));
         }
 
-        // J08 Printing stickers (008 FormBarcodePrinter, Print stickers): the sheet reads the material from viewMaterials under
+        // Printing stickers (008 FormBarcodePrinter, Print stickers): the sheet reads the material from viewMaterials under
         // its own names, and the unit prices of the "none" and "last sale to customer" choices (P, P2..P5) from Materials.
         [Fact]
         public void StickerSheetFindsTheMaterialAndItsPrices()
@@ -230,7 +230,7 @@ namespace Tests
                     + " from Materials where GUID = " + ArbDBConvert.quotedGuid(mat) + " ").getCountRow());
         }
 
-        // G8 / issue 27 item 4: the Receipt Voucher of a new database's menu, saved, gives a posted entry (the ledger's
+        // The Receipt Voucher of a new database's menu, saved, gives a posted entry (the ledger's
         // default filter shows it).
         [Fact]
         public void SeededVoucherGivesAPostedEntry()

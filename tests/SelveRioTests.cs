@@ -17,9 +17,9 @@ using ZenteRex;
 namespace Tests
 {
     /// <summary>
-    /// Tools (019): recycling balances moves the fiscal period on (S7); SMS to customers sends to the customers whose
-    /// accounts stand under the chosen account (S10); the recycle bin's deleted bonds and bills entries open the
-    /// report plug-in's forms (issue 29).
+    /// Tools (019): recycling balances moves the fiscal period on; SMS to customers sends to the customers whose
+    /// accounts stand under the chosen account; the recycle bin's deleted bonds and bills entries open the
+    /// report plug-in's forms.
     /// </summary>
     public class SelveRioTests : IDisposable
     {
@@ -42,7 +42,7 @@ namespace Tests
             Assert.Equal(new DateTime(2025, 2, 28), close);
         }
 
-        // S5: the scientific calculator (Tools > Calculator) keeps operator precedence: 12 + 30 x 2 = 72, and the
+        // The scientific calculator (Tools > Calculator) keeps operator precedence: 12 + 30 x 2 = 72, and the
         // expression goes to the history.
         [Fact]
         public void CalculatorKeysGiveTheResultWithPrecedence()
@@ -68,7 +68,7 @@ namespace Tests
             }
         }
 
-        // S9: Tools > Rename saves one Translation row a renamed word; a row without a new name and a repeat of an
+        // Tools > Rename saves one Translation row a renamed word; a row without a new name and a repeat of an
         // earlier word (in any case) are skipped.
         [Fact]
         public void RenameSavesOneTranslationAWordAndSkipsEmptyAndRepeated()
@@ -92,7 +92,7 @@ namespace Tests
             Assert.Equal("Factures", rows.getStr("Value"));
         }
 
-        // S10: the SMS gateway is a listener on this machine; the first request it gets is the one the form sends.
+        // The SMS gateway is a listener on this machine; the first request it gets is the one the form sends.
         [Fact]
         public void SmsToCustomersReachesTheCustomersUnderTheChosenAccount()
         {
@@ -137,7 +137,7 @@ namespace Tests
             }
         }
 
-        // Issue 29: each deleted-items report entry under Tools > Recycle bin names, as its parent, the entry under which
+        // Each deleted-items report entry under Tools > Recycle bin names, as its parent, the entry under which
         // the report plug-in (017) registered the report's handler.
         [Fact]
         public void RecycleBinReportsLeadToTheReportPluginsHandlers()
@@ -153,7 +153,7 @@ namespace Tests
             Assert.True(ArbPluginGlobal.pluginApp.isCheckMenu("menuDeletedSalesBillReport_parent"));
         }
 
-        // S4 + S1: Tools > Update the database is refused until Tools > Options names the data folder; then its worker
+        // Tools > Update the database is refused until Tools > Options names the data folder; then its worker
         // recomputes a damaged card balance from the entries and reports it.
         [Fact]
         public void UpdateDatabaseNeedsTheDataFolderAndRecomputesCardBalances()
@@ -194,7 +194,7 @@ namespace Tests
             }
         }
 
-        // S2: Tools > Settings: the SMS test reaches the gateway typed in (leading 0 dropped, country code put first);
+        // Tools > Settings: the SMS test reaches the gateway typed in (leading 0 dropped, country code put first);
         // the e-mail test reaches the SMTP server typed in (the stand-in offers no TLS, which the program requires, so it
         // ends in "Error sending report"); Apply stores the SMS and e-mail settings in Options and says so.
         [Fact]
@@ -265,7 +265,7 @@ namespace Tests
             }
         }
 
-        // S3: Tools > Report designer opens a layout (as Open does after its file dialog) and writes it out again under
+        // Tools > Report designer opens a layout (as Open does after its file dialog) and writes it out again under
         // another name (as Save As does); the copy opens with the same fields.
         [Fact]
         public void ReportDesignerOpensALayoutAndSavesACopy()
@@ -301,7 +301,7 @@ namespace Tests
             PluginDb.Answer(() => typeof(frmDesign).GetMethod("loadFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
         }
 
-        // tools.md G8 (issue 53 item 2): the designer runs a layout's field script (Bill_Z.sql makes vieBill) once in each
+        // The designer runs a layout's field script (Bill_Z.sql makes vieBill) once in each
         // database, so after a switch to a second database Bill.rpg lists its fields there too.
         [Fact]
         public void ReportDesignerListsTheFieldsInASecondDatabase()
@@ -332,7 +332,7 @@ namespace Tests
             }
         }
 
-        // libraries.md G17 note (issue 53 item 3): the designer's bill view gives QtyItems as the bill print gives it, each
+        // The designer's bill view gives QtyItems as the bill print gives it, each
         // line's quantity.
         [Fact]
         public void BillViewGivesTheQuantitiesOfThePrint()
@@ -348,7 +348,7 @@ namespace Tests
             Assert.Equal("2 3", qty("select QtyItems from vieBill where GUID = '" + bill + "' order by NumberItems"));
         }
 
-        // S7 + S8: Tools > Recycle balances closes each account's balance at the closing date and opens it again the next
+        // Tools > Recycle balances closes each account's balance at the closing date and opens it again the next
         // day; Tools > Rebuild database recomputes a damaged card balance from the entries.
         [Fact]
         public void RecycleWritesClosingAndOpeningEntriesAndRebuildRecomputesBalances()
@@ -383,7 +383,7 @@ namespace Tests
             }
         }
 
-        // S12: Help > What's new shows the shipped notes.
+        // Help > What's new shows the shipped notes.
         [Fact]
         public void WhatsNewShowsTheShippedNotes()
         {

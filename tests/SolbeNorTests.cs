@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The manufacturing plug-in (014, hr.md 014-x), its jobs as the menu opens them in a signed-in program
+    /// The manufacturing plug-in (014), its jobs as the menu opens them in a signed-in program
     /// (ProgramSession). A manufacturing run prices its manufactured materials with a share of the run's cost (raw
     /// materials and expenses): by quantity when "Division factor computed by Quantity" is checked, else by each
     /// line's ratio. The settings screen keeps the default patterns and converts the rows of the old manufacturing
@@ -46,7 +46,7 @@ namespace Tests
             return PluginDb.Show(new frmManufacturingSettings());
         }
 
-        // hr.md G6: Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
+        // Manufacturing settings, "convert manufacture to assemble": the old operation becomes an assembly
         // operation of pattern 9DC8CE8C-9277 (goods received in, goods issued out) and the old tables are emptied.
         [Fact]
         public void ConvertToAssembleMakesTheOldOperationsAssembly()
@@ -62,7 +62,7 @@ namespace Tests
             Assert.Equal(0, con.getCount("ManufactureForm", "") + con.getCount("ManufactureOperation", ""));
         }
 
-        // hr.md G6: Manufacturing settings, "upgrade": the old form and operation become a manufacturing form and
+        // Manufacturing settings, "upgrade": the old form and operation become a manufacturing form and
         // operation of the plug-in, and the old tables are emptied.
         [Fact]
         public void UpgradeMakesTheOldRowsManufacturingFormsAndOperations()
@@ -77,7 +77,7 @@ namespace Tests
             Assert.Equal(0, con.getCount("ManufactureForm", "") + con.getCount("ManufactureOperation", ""));
         }
 
-        // 014-8 (hr.md): Manufacturing settings, goods received in and goods issued out, OK: the Options rows the
+        // Manufacturing settings, goods received in and goods issued out, OK: the Options rows the
         // manufacturing operation reads.
         [Fact]
         public void SettingsKeepTheDefaultPatterns()
@@ -142,7 +142,7 @@ namespace Tests
                 }
         }
 
-        // 014-2 Manufacturing form: 2 of flour at 2 and 1 of sugar at 3 make one cake costing 7; a form without raw
+        // Manufacturing form: 2 of flour at 2 and 1 of sugar at 3 make one cake costing 7; a form without raw
         // materials is refused.
         [Fact]
         public void ManufacturingFormCostsTheProductByItsRawMaterials()
@@ -174,7 +174,7 @@ namespace Tests
             Assert.Equal(1, ProgramSession.Count("ManufactFormItems", "ParentGUID = '" + recipe + "' and Type = 1 and MaterialGUID = '" + cake + "' and Qty = 1 and Price = 7"));
         }
 
-        // 014-1 Manufacture chart: the manufacturing forms in a tree.
+        // Manufacture chart: the manufacturing forms in a tree.
         [Fact]
         public void ChartShowsTheManufacturingForms()
         {
@@ -188,7 +188,7 @@ namespace Tests
             }
         }
 
-        // 014-3 Manufacturing operation: the form made 3 times with its own prices (price policy "none") issues 6 of
+        // Manufacturing operation: the form made 3 times with its own prices (price policy "none") issues 6 of
         // flour and 3 of sugar (21) and receives 3 cakes at 7 by the patterns of the settings.
         [Fact]
         public void OperationIssuesTheRawMaterialsAndReceivesTheProduct()
@@ -223,7 +223,7 @@ namespace Tests
             }
         }
 
-        // 014-3 and 014-5 (hr.md N1): a form with an expense line (Salaries 4 a form) made 3 times saves its run; the
+        // A form with an expense line (Salaries 4 a form) made 3 times saves its run; the
         // raw-materials bill carries the expense (TotalMats 21 + 12), and the cost deviation report shows it.
         [Fact]
         public void OperationWithAnExpenseIsSavedAndShownInTheCostDeviation()
@@ -238,7 +238,7 @@ namespace Tests
                 report("manufacture_cost_deviation", "frmManufactureCostDeviation", "Cake " + tag, "CountForms", "FormName", "AccountName", "QtyStandard", "QtyActual"));
         }
 
-        // Issue 44 item 2 (hr.md N3): with "Generate bond entry automatically" on the raw-materials pattern, a run whose
+        // With "Generate bond entry automatically" on the raw-materials pattern, a run whose
         // raw-materials Account is Cost of Goods Sold credits its materials (6 x 2 + 3 x 3 = 21) to that account, not to the
         // pattern's Inventory.
         [Fact]
@@ -286,7 +286,7 @@ namespace Tests
             }
         }
 
-        // 014-4 (hr.md): Manufacturing activities lists each operation with its form, count, unit and total cost and the
+        // Manufacturing activities lists each operation with its form, count, unit and total cost and the
         // deviation from the form's standard cost.
         [Fact]
         public void ActivitiesListTheOperationsWithTheirCost()
@@ -296,7 +296,7 @@ namespace Tests
                 report("manufacture_activities", "frmManufacturingActivities", name, "Number", "FormName", "CountForms", "UnitCost", "TotalCost", "Deviation"));
         }
 
-        // 014-6 (hr.md): Bills deviation compares the standard cost of the operation with its raw-materials bill.
+        // Bills deviation compares the standard cost of the operation with its raw-materials bill.
         [Fact]
         public void BillsDeviationComparesStandardAndActualCost()
         {
@@ -305,7 +305,7 @@ namespace Tests
                 report("manufacture_bills_deviation", "frmManufactureBillsDeviation", name, "Number", "FormName", "QtyStandard", "QtyActual", "QtyDifference"));
         }
 
-        // 014-6 (hr.md N6): the bills deviation's totals row sums its operations' standard, actual cost and difference.
+        // The bills deviation's totals row sums its operations' standard, actual cost and difference.
         [Fact]
         public void BillsDeviationTotalsItsOperations()
         {
@@ -320,7 +320,7 @@ namespace Tests
             }
         }
 
-        // 014-7 (hr.md): Materials deviation compares each raw material's standard quantity with the bill's.
+        // Materials deviation compares each raw material's standard quantity with the bill's.
         [Fact]
         public void MaterialsDeviationComparesStandardAndActualQuantity()
         {

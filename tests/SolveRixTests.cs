@@ -39,7 +39,7 @@ namespace Tests
             Assert.Equal("SAR", new MiderexNumberToWord().getCurrenciesBill("ر.س"));
         }
 
-        // Number pad (libraries.md): keys 1 2 . 5, then the 10 note, then Enter hand 22.5 back to the caller.
+        // Number pad: keys 1 2 . 5, then the 10 note, then Enter hand 22.5 back to the caller.
         [Fact]
         public void NumberPadAddsKeysAndNotesAndHandsTheAmountBack()
         {
@@ -95,7 +95,7 @@ namespace Tests
             Assert.Equal("1", calc.getResult("COSH(0)"));
         }
 
-        // Calculator (libraries.md; its keys and precedence are tested with the 019 form): the formula service works
+        // Calculator (its keys and precedence are tested with the 019 form): the formula service works
         // brackets first and names a dangling operator.
         [Fact]
         public void CalculatorWorksBracketsAndReportsABrokenFormula()
@@ -105,7 +105,7 @@ namespace Tests
             Assert.StartsWith("Error", calc.getResult("2+"));
         }
 
-        // libraries.md G14 (issue 49 item 1): the company's picture, saved under its GUID as the Branchs card saves it, is
+        // The company's picture, saved under its GUID as the Branchs card saves it, is
         // the logo the prints and the report designer draw (ArbDBGlobal.reloadInfoCompany opens it with GDI+), under Mono too.
         [Fact]
         public void CompanyPictureIsTheLogoOfThePrints()
@@ -120,7 +120,7 @@ namespace Tests
             Assert.Equal(30, logo?.Width);
         }
 
-        // program.md G14 (issue 53 item 1): a data folder set in Options ends in '\' after each login (Global.setDefPath);
+        // A data folder set in Options ends in '\' after each login (Global.setDefPath);
         // the data folder built from it still ends in the system's one separator.
         [Fact]
         public void DataFolderSettingEndingInEitherSeparatorGivesOneSeparator()

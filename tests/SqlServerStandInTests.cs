@@ -53,7 +53,7 @@ namespace Tests
             return con;
         }
 
-        // reports.md G7: a bill whose sum check fails is rolled back with its entry.
+        // A bill whose sum check fails is rolled back with its entry.
         [Fact]
         public void RolledBackBillLeavesNoBillOrEntry()
         {
@@ -69,7 +69,7 @@ namespace Tests
             Assert.Equal(0, con.getCount("EntryBonds", ""));
         }
 
-        // reports.md G-E: a write on a second connection waits for the first one's transaction, and neither stalls.
+        // A write on a second connection waits for the first one's transaction, and neither stalls.
         [Fact]
         public void WriteOnSecondConnectionWaitsForTheOpenTransaction()
         {

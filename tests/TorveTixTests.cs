@@ -277,7 +277,7 @@ namespace Tests
             return task.Result;
         }
 
-        // G7, T22/T23: the LMS listeners answer; a login sent to 8090 sets the LMS mode, opens the
+        // The LMS listeners answer; a login sent to 8090 sets the LMS mode, opens the
         // database list, and the login that follows shows Help > Sync LMS and LMS.
         [Fact]
         public void LmsListenersAnswerAndTheirLoginShowsTheLmsMenus()
@@ -306,7 +306,7 @@ namespace Tests
             Assert.True(sync.Available && lms.Available);
         }
 
-        // T25 the POS server's upload (ssync): a sale of two materials lowers each by its own quantity, and each of two
+        // The POS server's upload (ssync): a sale of two materials lowers each by its own quantity, and each of two
         // vouchers posts its own entry line.
         [Fact]
         public void PosUploadTakesEachBillItemAndEachVoucherLine()
@@ -345,7 +345,7 @@ namespace Tests
             Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
         }
 
-        // T7 Logout: the logout is logged, and the administrator is signed in again.
+        // Logout: the logout is logged, and the administrator is signed in again.
         [Fact]
         public void LogoutIsLoggedAndTheAdministratorSignsInAgain()
         {
@@ -355,7 +355,7 @@ namespace Tests
             Assert.Equal(logouts + 1, ProgramSession.Count("UsersLog", "State = 1"));
         }
 
-        // T9 Close all windows: every open window of the plug-ins is closed.
+        // Close all windows: every open window of the plug-ins is closed.
         [Fact]
         public void CloseAllClosesThePluginWindows()
         {
@@ -385,7 +385,7 @@ namespace Tests
             ProgramSession.Click(f, "buttonOk");
         }
 
-        // T5 login with a password (wrong password, user without powers, then the administrator) and T6 password
+        // Login with a password (wrong password, user without powers, then the administrator) and password
         // recovery from the login screen's menu bar: its QR carries the first user's name, AES-encrypted.
         [Fact]
         public void LoginScreenRefusesWrongPasswordAndUserWithoutPowersAndShowsTheRecoveryCode()
@@ -427,7 +427,7 @@ namespace Tests
             }
         }
 
-        // T5 card login: Tools > Options > Computer "Sign in with an NFC card" and "RFID card"; the login screen then
+        // Card login: Tools > Options > Computer "Sign in with an NFC card" and "RFID card"; the login screen then
         // reads the card number as the password: an unknown card is refused, the user's card signs him in. The NFC
         // reader is absent here (host), so the title says so.
         [Fact]
@@ -470,7 +470,7 @@ namespace Tests
             }
         }
 
-        // T8 File > Screen's lock, and the automatic lock after the idle minutes of the options: the login screen
+        // File > Screen's lock, and the automatic lock after the idle minutes of the options: the login screen
         // comes with the user field locked, and the password unlocks.
         [Fact]
         public void ScreenLockByMenuAndByIdleTimeIsOpenedByThePassword()
@@ -507,7 +507,7 @@ namespace Tests
             Assert.True(ArbGlobal.stateApp.isLogin);
         }
 
-        // T10 File > Exit: the "End the program" question keeps the program on Cancel; on OK the logout is logged
+        // File > Exit: the "End the program" question keeps the program on Cancel; on OK the logout is logged
         // and the window closes.
         [Fact]
         public void ExitAsksAndLogsTheLogout()
@@ -531,7 +531,7 @@ namespace Tests
             Assert.True(main.IsDisposed);
         }
 
-        // T16 Tools > Options sets the desktop's accounts and the auto-lock minutes (stored in Options); T18 a receipt
+        // Tools > Options sets the desktop's accounts and the auto-lock minutes (stored in Options); a receipt
         // voucher, then the toolbar's Update: the desktop's four figures are the accounts' balances.
         [Fact]
         public void DesktopOptionsChooseTheDashboardAccountsAndUpdateShowsTheirBalances()
@@ -611,7 +611,7 @@ namespace Tests
             }
         }
 
-        // T17 the toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.
+        // The toolbar's Quick buttons: two ticked entries, text shown, become toolbar buttons.
         [Fact]
         public void QuickButtonsPutTheTickedEntriesOnTheToolbar()
         {
@@ -653,7 +653,7 @@ namespace Tests
             }
         }
 
-        // T21 Help > About shows the version of the program's release.
+        // Help > About shows the version of the program's release.
         [Fact]
         public void AboutShowsTheVersion()
         {
@@ -665,7 +665,7 @@ namespace Tests
             Assert.Equal("24.0.0.0", version);
         }
 
-        // T30 Help > Developer opens the developer tools on the open database, and the messages window shows the
+        // Help > Developer opens the developer tools on the open database, and the messages window shows the
         // program's log with the connection counters.
         [Fact]
         public void DeveloperWindowsOpenWithTheLogAndCounters()
@@ -683,7 +683,7 @@ namespace Tests
             Assert.Contains("countSql: ", log);
         }
 
-        // T31 Help > Developer2 "Test printer" queues print jobs for this branch; T24 with "Printers run on server"
+        // Help > Developer2 "Test printer" queues print jobs for this branch; with "Printers run on server"
         // the print server takes the queued jobs of the branch (the drawer itself needs the Windows spooler: host).
         [Fact]
         public void TestPrinterQueuesJobsAndThePrintServerTakesThem()
@@ -717,7 +717,7 @@ namespace Tests
             }
         }
 
-        // T32 the status bar: the IP label tells this computer's address, the print counter reads "Current printing: 0".
+        // The status bar: the IP label tells this computer's address, the print counter reads "Current printing: 0".
         [Fact]
         public void StatusBarTellsTheAddressAndThePrintCounter()
         {
@@ -729,8 +729,8 @@ namespace Tests
             Assert.Matches(@"^\d+\.\d+\.\d+\.\d+$", ProgramSession.Messages.Single());
         }
 
-        // T4 File > Databases management > New: the wizard refuses a wrong sa password and makes the company database;
-        // T3 choosing it in the list opens it and signs the administrator in; T12 a restore stored for the database (as
+        // File > Databases management > New: the wizard refuses a wrong sa password and makes the company database;
+        // choosing it in the list opens it and signs the administrator in; a restore stored for the database (as
         // Backup & Restore > Restore stores it before it restarts the program) is applied when it is opened again.
         [Fact]
         public void NewDatabaseFromTheListOpensAndGetsItsBackupBackWhenOpenedAgain()
@@ -790,7 +790,7 @@ namespace Tests
                 Assert.Equal("DB: T4 company", ((ToolStripItem)ProgramSession.Field(main, "textDBName")).Text);
                 Assert.True(ArbDBGlobal.conMain.getCount("Accounts", "") > 10);
 
-                // Backups of a database reached with a SQL login need "Use a computer as a server" (program.md G3).
+                // Backups of a database reached with a SQL login need "Use a computer as a server".
                 ArbReg.isManualServerPC = true;
                 Assert.True(ArbDBGlobal.conMain.backupFile(file));
                 int stores = ArbDBGlobal.conMain.getCount("Stores", "");
@@ -818,7 +818,7 @@ namespace Tests
             }
         }
 
-        // T3/T12 (program.md G12): a database opened by the program keeps its connection on disk beside its settings, as
+        // A database opened by the program keeps its connection on disk beside its settings, as
         // the Restore menu stores its backup there before it restarts the program, so the next start finds both.
         [Fact]
         public void OpenedDatabaseKeepsItsConnectionOnDiskBesideItsSettings()

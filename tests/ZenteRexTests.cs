@@ -30,7 +30,7 @@ namespace Tests
             return ProgramSession.LastPreview;
         }
 
-        // Preview and export to PDF (libraries.md): the report window's Preview opens the preview
+        // Preview and export to PDF: the report window's Preview opens the preview
         // window on the report's layout; Export PDF, with auto-save on, writes the PDF under the files folder.
         [Fact]
         public void ReportWindowPreviewsItsPagesAndExportsAPdf()
@@ -60,7 +60,7 @@ namespace Tests
             foreach (string f in written) File.Delete(f);
         }
 
-        // Report template management (libraries.md): Designer opens the report's layout in the
+        // Report template management: Designer opens the report's layout in the
         // designer; Default opens the gallery of the report's default layouts.
         [Fact]
         public void ReportWindowOpensItsLayoutAndTheDefaultLayouts()
@@ -187,7 +187,7 @@ namespace Tests
             return File.Exists(xml) ? File.ReadAllText(xml) : "";
         }
 
-        // ZATCA signing of a saved bill (libraries.md, Round 5 extra): proBillPrint gives every field the export reads, so
+        // ZATCA signing of a saved bill: proBillPrint gives every field the export reads, so
         // the invoice XML is written and handed to the tool; with no tool set the host's own message ends it.
         [Fact]
         public void SavedBillSigningReachesTheInvoiceCheck()
@@ -217,7 +217,7 @@ namespace Tests
             Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">2.000000</cbc:InvoicedQuantity>", xml);
         }
 
-        // ZATCA totals of a bill of 60 on credit with no tax (issue 53.4): the bill's own discount 6, alone or with a line
+        // ZATCA totals of a bill of 60 on credit with no tax: the bill's own discount 6, alone or with a line
         // discount 3, comes off once; the untaxed line's discount is one document allowance.
         [Fact]
         public void SignedBillTotalsTakeEveryDiscountOffOnce()
@@ -241,10 +241,10 @@ namespace Tests
             Assert.Equal(new[] { 51m, 51m, 9m, 51m }, new[] { "TaxExclusiveAmount", "TaxInclusiveAmount", "AllowanceTotalAmount", "PayableAmount" }.Select(n => Amount(t, "cbc:" + n)));
         }
 
-        // libraries.md G19 (issue 57 item 2) and bills.md gap 6 (issue 60 item 2): the sales bill's layout prints a bill of
+        // The sales bill's layout prints a bill of
         // 2 x 15 less 3 and 1 x 30, VAT 15 % on both, 1 x 30 untaxed with a line extra 2, a bill discount 6 and the bill's own
         // tax 5 as its screen shows it: each line's discount, extra and VAT, the lines' VAT 8.55 (inside Total) and the tax 5.
-        // The designer's field view vieBill (issue 60 item 3) holds every field the layouts print.
+        // The designer's field view vieBill holds every field the layouts print.
         [Fact]
         public void PrintedBillShowsTheLinesDiscountAndVat()
         {
@@ -278,7 +278,7 @@ namespace Tests
             File.Delete(csv);
         }
 
-        // QR and barcodes (libraries.md): a bill number is printed padded to nine digits as a QR code and as a Code 128
+        // QR and barcodes: a bill number is printed padded to nine digits as a QR code and as a Code 128
         // barcode that read back to it; an empty text prints nothing.
         [Fact]
         public void BillNumberQrAndBarcodeReadBack()

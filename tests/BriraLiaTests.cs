@@ -202,7 +202,7 @@ namespace Tests
 
         // Statistical report, merged as the form sends it by default: the Total row comes after the lines.
         [Fact]
-        public void J17_18_StatisticalReportPutsTheTotalLast()
+        public void StatisticalReportPutsTheTotalLast()
         {
             var lines = rows(ReportData(), "EXECUTE proDailyRestrictionsReport '"+Begin+"', '"+End+"', 0, 0, 0, N'Purchase', N'Sales', N'Restrictions', N'Cash/Bank', N'Total', '"+Zero+"', 0, '"+Currency+"', '"+Zero+"', '"+Zero+"', 1, "+Sources);
             Assert.Equal(new[] { "0", "0", "0", "1" }, lines.Select(r => r["TypeRow"]));
@@ -344,7 +344,7 @@ namespace Tests
         // Account statement: a receipt of 10 from the customer; the screen's Date reads the day as
         // the other reports show it (14/12/2026), not the datetime the procedure returns.
         [Fact]
-        public void J17_01_AccountStatementShowsTheDayAsTheOtherReports()
+        public void AccountStatementShowsTheDayAsTheOtherReports()
         {
             ProgramSession.Start();
             string[] cust = customer("Statement " + Guid.NewGuid().ToString("N").Substring(0, 6));
@@ -360,7 +360,7 @@ namespace Tests
         // Points report: a sale of 3 of a material whose points card gives 2 a unit, its points added as the
         // bill form adds them on saving (proAddPoints); the report for the customer shows the 6 points.
         [Fact]
-        public void J17_13_PointsReportShowsTheSalesPoints()
+        public void PointsReportShowsTheSalesPoints()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6), points = ArbDBGlobal.newGuid(), mat = ArbDBGlobal.newGuid();
             ProgramSession.Start();
@@ -383,7 +383,7 @@ namespace Tests
         // bin as the bill and voucher forms delete them; the vouchers report lists the lines of both entries on the
         // customer's account, the bills report the sale; each recovered from its report counts again.
         [Fact]
-        public void J17_14_J17_26_RecycleBinReportsListTheDeletedSaleAndVoucher()
+        public void RecycleBinReportsListTheDeletedSaleAndVoucher()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             ProgramSession.Start();
@@ -424,7 +424,7 @@ namespace Tests
 
         // Bond VAT report: a receipt of 100 from the customer with 15 VAT on its line.
         [Fact]
-        public void J17_24_BondVatReportShowsTheVoucherLineWithItsTax()
+        public void BondVatReportShowsTheVoucherLineWithItsTax()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6), line = ArbDBGlobal.newGuid();
             ProgramSession.Start();

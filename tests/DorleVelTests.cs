@@ -24,7 +24,7 @@ namespace Tests
         // The card base (DorleVelFormCard), here the materials card from its menu entry, refuses a material
         // without a name or a group and saves a complete one.
         [Fact]
-        public void D3_CardRefusesAnIncompleteMaterialAndSavesAComplete()
+        public void CardRefusesAnIncompleteMaterialAndSavesAComplete()
         {
             ProgramSession.Start();
             Form card = ProgramSession.Open("card_materials", "frmCardMaterials");
@@ -39,7 +39,7 @@ namespace Tests
 
         // The bill notes option list (its menu tag) saves a typed option, and opens again with it.
         [Fact]
-        public void D7_OptionListSavesItsLines()
+        public void OptionListSavesItsLines()
         {
             Form list = ProgramSession.Open("notes_bills_options", "ArbPluginFormListOptions");
             DataGridView grid = ProgramDb.Get<DataGridView>(list, "gridItems");
@@ -54,7 +54,7 @@ namespace Tests
         // A bill's payment calculator shows the bill's total; paying 50 in cash on 45 leaves 5 change,
         // and OK puts the 50 into the bill's paid box.
         [Fact]
-        public void D8_CalculatorTakesTheCashPaidOnTheBill()
+        public void CalculatorTakesTheCashPaidOnTheBill()
         {
             ProgramSession.Start();
             ProgramDb.Material(ProgramSession.Con, "D8A", "D8 Mat");
@@ -76,7 +76,7 @@ namespace Tests
         // With the calculator's currencies shown and a currency at 3.75 chosen, OK on the empty cash box fills it with
         // what is owed in that currency: 45 / 3.75 = 12.
         [Fact]
-        public void D8_CalculatorFillsWhatIsOwedInTheChosenCurrency()
+        public void CalculatorFillsWhatIsOwedInTheChosenCurrency()
         {
             ProgramSession.Start();
             ProgramDb.Material(ProgramSession.Con, "D8C", "D8 Currency Mat");
@@ -110,7 +110,7 @@ namespace Tests
 
         // A bill's payment terms dialog keeps the terms chosen: 30 days, shown when it opens again.
         [Fact]
-        public void D9_PaymentTermsKeepTheDaysChosen()
+        public void PaymentTermsKeepTheDaysChosen()
         {
             Form bill = ProgramSession.Open(ProgramDb.Sales, "frmBills");
             string days = null;
@@ -134,7 +134,7 @@ namespace Tests
         // Terms of 30 days from 1 March, read back and saved again (as the customer card saves them), keep 1 March as
         // their base date and 31 March as the due date stored.
         [Fact]
-        public void D9_PaymentTermsSavedAgainKeepTheirDate()
+        public void PaymentTermsSavedAgainKeepTheirDate()
         {
             ProgramSession.Start();
             ArbConnection con = ProgramSession.Con;

@@ -27,7 +27,7 @@ namespace Tests
         // A cash purchase bill typed into the Purchases form and saved is posted
         // with its entry, so the cash account's ledger shows it under its default Post filter ("Deported").
         [Fact]
-        public void G1_SavedPurchaseBillIsPostedAndShowsInTheLedgerByDefault()
+        public void SavedPurchaseBillIsPostedAndShowsInTheLedgerByDefault()
         {
             ArbConnection con = ProgramDb.Open();
             ProgramDb.Material(con, "MA1", "Mat Alpha");
@@ -52,7 +52,7 @@ namespace Tests
         // with it, the amount reaches Bonds.Total and the voucher's print (proBondPrint), and its entry moves
         // the cash account against the other one.
         [Fact]
-        public void G8_SmartReceiptVoucherKeepsItsAmountForThePrint()
+        public void SmartReceiptVoucherKeepsItsAmountForThePrint()
         {
             ProgramSession.Start();
             ArbConnection con = ProgramSession.Con;
@@ -80,7 +80,7 @@ namespace Tests
         // The Receipt Voucher menu's standard voucher (FormBonds), two credit lines typed by account code:
         // the entry debits the cash account by each line, and Bonds.Total holds the voucher's amount.
         [Fact]
-        public void G7_ReceiptVoucherPostsItsLinesAgainstCashAndKeepsItsTotal()
+        public void ReceiptVoucherPostsItsLinesAgainstCashAndKeepsItsTotal()
         {
             ProgramSession.Start();
             Form voucher = ProgramSession.Open("F4000000-0000-0000-0000-000000000001", "FormBonds");
@@ -96,7 +96,7 @@ namespace Tests
         // A line on a shared account is saved as one line per member account (by its rate) against cash, also
         // when the members need more entry lines than the voucher's rows.
         [Fact]
-        public void G7_ReceiptVoucherSplitsASharedAccountOverItsMembers()
+        public void ReceiptVoucherSplitsASharedAccountOverItsMembers()
         {
             ProgramSession.Start();
             string shared = ArbDBGlobal.newGuid(), code = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -116,7 +116,7 @@ namespace Tests
 
         // A journal entry (Entry Bonds menu) typed as Dr Cost of Goods Sold / Cr Cash is saved as typed.
         [Fact]
-        public void G5_JournalEntryIsSavedAsTyped()
+        public void JournalEntryIsSavedAsTyped()
         {
             ProgramSession.Start();
             Form form = ProgramSession.Open("entry_bonds", "frmEntryBonds");
@@ -132,7 +132,7 @@ namespace Tests
         // The Fund Movement menu lists the cash account's day; a line typed there (Other Revenues 30) is
         // saved as its own entry against cash and listed after the previous balance.
         [Fact]
-        public void G9_FundMovementSavesATypedLineAgainstTheCashAccount()
+        public void FundMovementSavesATypedLineAgainstTheCashAccount()
         {
             ProgramSession.Start();
             Form form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
@@ -150,7 +150,7 @@ namespace Tests
         // The fund movement saves its entry posted, as its pattern (IsAutoPostingAccounts) says,
         // so the cash account's ledger shows it under its default Post filter ("Deported").
         [Fact]
-        public void G9_FundMovementEntryIsPostedAndShowsInTheLedgerByDefault()
+        public void FundMovementEntryIsPostedAndShowsInTheLedgerByDefault()
         {
             ProgramDb.Open();
             Form form = ProgramSession.Open("F4000000-0000-0000-0000-000000000006", "frmMovementFund");
@@ -190,7 +190,7 @@ namespace Tests
 
         // A transfer between stores writes its out bill on the main store and its in bill on the other.
         [Fact]
-        public void G3_TransferMovesTheItemsFromOneStoreToTheOther()
+        public void TransferMovesTheItemsFromOneStoreToTheOther()
         {
             ProgramSession.Start();
             ArbConnection con = ProgramSession.Con;
@@ -211,7 +211,7 @@ namespace Tests
 
         // Assembling a kit issues its components and receives the kit, quantity for quantity.
         [Fact]
-        public void G2_AssemblyIssuesTheComponentsAndReceivesTheKit()
+        public void AssemblyIssuesTheComponentsAndReceivesTheKit()
         {
             ProgramSession.Start();
             ArbConnection con = ProgramSession.Con;
@@ -236,7 +236,7 @@ namespace Tests
         // Prints: a transfer, a journal entry and the fund movement sheet print through
         // their layouts (reports\TransferOperation.rpg, EntryBonds.rpg, MovementFund.rpg) into a PDF.
         [Fact]
-        public void G3_G5_G9_PrintsReachAPdfThroughTheirLayouts()
+        public void PrintsReachAPdfThroughTheirLayouts()
         {
             ArbConnection con = ProgramDb.Open();
             ProgramDb.Material(con, "P3A", "P3 Mat");
@@ -392,7 +392,7 @@ namespace Tests
 
         // Bill processing and bond processing list what was posted, with its type, amount and state.
         [Fact]
-        public void G4_G10_ProcessingListsShowThePostedBillsAndVouchers()
+        public void ProcessingListsShowThePostedBillsAndVouchers()
         {
             ArbConnection con = ProgramDb.Open();
             string m1 = ProgramDb.Material(con, "MA1", "Mat Alpha");

@@ -64,7 +64,7 @@ namespace Tests
         // counts, the user types the counted quantities and saves: the surplus goes to a stock-in bill and the
         // shortage to a stock-out bill of the settlement patterns, a row counted as booked adds nothing.
         [Fact]
-        public void J15_19_SettlementPostsTheCountedDifferences()
+        public void SettlementPostsTheCountedDifferences()
         {
             ArbConnection con = ProgramDb.Open();
             string m1 = ProgramDb.Material(con, "101", "Mat One"), m2 = ProgramDb.Material(con, "102", "Mat Two"), m3 = ProgramDb.Material(con, "103", "Mat Three");
@@ -98,7 +98,7 @@ namespace Tests
         // List tab: a material with no movement lists without a store; its manual count saved while the
         // filter names the store goes to that store's stock-in bill.
         [Fact]
-        public void J15_19_ManualCountOfAMaterialWithoutMovementGoesToTheFilterStore()
+        public void ManualCountOfAMaterialWithoutMovementGoesToTheFilterStore()
         {
             ArbConnection con = ProgramDb.Open();
             string m1 = ProgramDb.Material(con, "101", "Mat One");
@@ -226,7 +226,7 @@ namespace Tests
 
         // Material account groups: a group without a name is refused, a named one is saved.
         [Fact]
-        public void J15_01_AccountGroupCardSavesANamedGroup()
+        public void AccountGroupCardSavesANamedGroup()
         {
             string name = "Acc Group " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (Form card = ProgramSession.Open("material_account_groups", "frmAccountGroups"))
@@ -247,7 +247,7 @@ namespace Tests
         // Inactive material (sold less than the form's "less than 3"), Finished materials (stock run out),
         // over one group: Slow sold 2 of 10, Gone sold 5 of 5, Busy sold 6 of 10.
         [Fact]
-        public void J15_10_J15_12_InactiveAndFinishedMaterialsOfTheGroup()
+        public void InactiveAndFinishedMaterialsOfTheGroup()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             ProgramSession.Start();
@@ -270,7 +270,7 @@ namespace Tests
         // Serial numbers, Expiration dates: a purchase of 10 expiring in a month, one line's serial number
         // as the bill grid stores it, then a sale of 4 of the same expiry.
         [Fact]
-        public void J15_16_J15_17_SerialAndExpiryOfTheBillLines()
+        public void SerialAndExpiryOfTheBillLines()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             ProgramSession.Start();
@@ -298,7 +298,7 @@ namespace Tests
 
         // Offers: the bill source list holds the sales patterns only; the offer is saved with its checked source.
         [Fact]
-        public void J15_20_OfferIsSavedWithItsSalesSource()
+        public void OfferIsSavedWithItsSalesSource()
         {
             string name = "Offer " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (Form card = ProgramSession.Open("offers_materials", "frmOffersMaterials"))

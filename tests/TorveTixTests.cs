@@ -235,7 +235,7 @@ namespace Tests
     /// ArbPluginGlobal.createPluginApp and ArbPluginApp.Execute: a DLL there with the program's
     /// AssemblyVersion whose plug-in is built in hangs its entries under the main menu item whose
     /// tag they name. The test starts behind the licence check: it builds frmMain itself, as
-    /// Program.Main would after a valid serial. It needs the built tools plug-in (019_SelveRio,
+    /// Program.Main would after a valid serial. It needs the built tools plug-in (SelveRio,
     /// SelveRio.dll) in the program's folder (Application.StartupPath) and an X display.
     /// </summary>
     public class TorveTixTests : IDisposable

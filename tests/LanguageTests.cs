@@ -47,6 +47,9 @@ namespace Tests
                 Assert.Equal("البطاقات", ((ToolStripMenuItem)Field(main, "menuCards")).Text);
                 Assert.Equal("النسخ الاحتياطي والاستعادة", ((ToolStripMenuItem)Field(main, "menuManBackup")).Text);
                 Assert.Equal(RightToLeft.Yes, main.RightToLeft);
+                // A form not yet given its own language translates with the program's.
+                using (var form = new ArbFormLang())
+                    Assert.Equal("ملف", form.getLang("File"));
             }
             finally
             {

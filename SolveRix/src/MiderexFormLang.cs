@@ -158,8 +158,7 @@ namespace SolveRix
             {
                 if (lang == null)
                 {
-                    ArbGlobal.getLang(s);
-                    return s;
+                    return ArbGlobal.getLang(s);
                 }
                 return lang.LangToLang(s);
             }

@@ -71,6 +71,14 @@ namespace Tests
             Assert.NotNull(design);
             Assert.EndsWith("TrialBalance.rpg", (string)ProgramSession.Field(design, "fileReport"));
             Assert.Contains("TrialBalance", design.Text);
+            // A copied object pasted outside every section is refused and adds nothing to the layout.
+            DesignManager layout = (DesignManager)ProgramSession.Field(design, "designManager");
+            Func<int> objects = () => layout.fieldObject.Count(o => o.Type != ZenteRexClass.TObjectType.None);
+            int count = objects();
+            layout.setSelectStart(Array.FindIndex(layout.fieldObject, o => o.Type == ZenteRexClass.TObjectType.SpecialObject));
+            layout.copyObject();
+            Assert.False(layout.pasteObject(-100, -100));
+            Assert.Equal(count, objects());
 
             Form gallery = null;
             ProgramSession.DialogName = "ArbDbFormDefDesign";

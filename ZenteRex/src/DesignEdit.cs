@@ -44,17 +44,14 @@ namespace ZenteRex
                 if (str.Equals(""))
                     return false;
                 ZenteRexXML tool = new ZenteRexXML();
+                TObjectType objectParent = getParentObject(x, y);
+                // A paste outside any section returns false before anything is added to fieldObject.
+                if (objectParent == TObjectType.Page || objectParent == TObjectType.None)
+                    return false;
                 // fieldObject is passed by ref because the pasted objects are appended to it. The
                 // returned entries are their new indices, with -1 for items that were skipped.
                 int[] listObject = tool.pasteStream(str, ref fieldObject);
                 if (listObject == null)
-                    return false;
-
-                TObjectType objectParent = getParentObject(x, y);
-                // The objects have already been added to fieldObject at this point, so a paste
-                // outside any section returns false but leaves them in the array without a parent
-                // being set.
-                if (objectParent == TObjectType.Page || objectParent == TObjectType.None)
                     return false;
                 //***
                 int countCopy = 0;

@@ -520,11 +520,11 @@ namespace ZenteRex
 										{
 											if (data[num2, i].LineStyle == TLineStyle.DottedDashed)
 											{
-												((dynamic)borders).LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
+												((dynamic)borders).LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlDashDot;
 											}
 											else
 											{
-												((dynamic)borders).LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlDashDot;
+												((dynamic)borders).LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
 											}
 										}
 									}

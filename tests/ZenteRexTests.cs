@@ -283,6 +283,13 @@ namespace Tests
                 Assert.Contains("96.55;Net;", rows);
                 Assert.Empty(XDocument.Load(file).Root.Elements().Select(e => (string)e.Attribute("FieldName")).Where(f => f != null && !view.Columns.Contains(f)));
             }
+            // Two PDFs of the bill exported (for e-mail or export) within the same second each get their own file.
+            SmartPrint job = new SmartPrint(ProgramSession.Main, ProgramSession.Con.rawQuery("exec proBillPrint '" + bill + "'"), "", QuasaLin.MiderexDBPrinter.getFileReport("Bill", "", false, false, QuasaLin.ArbDBClass.TPrintTemplates.None));
+            while (DateTime.Now.Millisecond > 50) System.Threading.Thread.Sleep(5);
+            string[] pdfs = { ArbBasePrinter.getFileReport(job), ArbBasePrinter.getFileReport(job) };
+            Assert.NotEqual(pdfs[0], pdfs[1]);
+            Assert.All(pdfs, f => Assert.StartsWith("%PDF", File.ReadAllText(f)));
+            foreach (string f in pdfs) File.Delete(f);
             File.Delete(csv);
         }
 

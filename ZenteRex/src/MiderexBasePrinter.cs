@@ -249,16 +249,16 @@ namespace ZenteRex
         }
 
         /// <summary>
-        /// Exports the report to a PDF named by the current time to the second, for example
-        /// print_2024_01_31_09_05_07.pdf. Two exports within the same second share a name. Returns
-        /// null when smartPrint is null.
+        /// Exports the report to a PDF named by the current time to the second and a new GUID, for
+        /// example print_2024_01_31_09_05_07_&lt;guid&gt;.pdf, so two exports within the same second
+        /// get their own files. Returns null when smartPrint is null.
         /// </summary>
         public static string getFileReport(SmartPrint smartPrint)
         {
             if (smartPrint == null)
                 return null;
 
-            string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
+            string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + "_" + Guid.NewGuid().ToString("N");
             string filePDF = ArbFiles.PathFiles + @"print_" + dt + ".pdf";
 
             smartPrint.ExportPDF(filePDF);
@@ -270,7 +270,7 @@ namespace ZenteRex
         {
             if (reportDocument1 != null)
             {
-                string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
+                string dt = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + "_" + Guid.NewGuid().ToString("N");
                 string filePDF = ArbFiles.PathFiles + @"print_" + dt + ".pdf";
                 reportDocument1.ExportToDisk(ExportFormatType.PortableDocFormat, filePDF);
                 return filePDF;

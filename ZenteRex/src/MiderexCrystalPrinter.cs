@@ -295,9 +295,9 @@ namespace ZenteRex
             else
             {
                 string uFilePath = "";
-                // The file name has one-second resolution. Two exports in the same second write to
-                // the same path.
-                string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
+                // The time has one-second resolution, so a new GUID keeps two exports in the same
+                // second apart.
+                string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + "_" + Guid.NewGuid().ToString("N");
                 uFilePath = ArbFiles.PathFiles + "print_" + uFile + ".pdf";
                 smartPrint.ExportPDF(uFilePath);
                 return uFilePath;
@@ -312,7 +312,7 @@ namespace ZenteRex
         {
             if (reportDocument1 != null)
             {
-                string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss");
+                string uFile = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + "_" + Guid.NewGuid().ToString("N");
                 string uFilePath = ArbFiles.PathFiles + "print_" + uFile + ".pdf";
                 reportDocument1.ExportToDisk(ExportFormatType.PortableDocFormat, uFilePath);
                 return uFilePath;

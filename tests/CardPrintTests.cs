@@ -36,6 +36,12 @@ namespace Tests
                 Assert.Equal("123901", row.getStr("AccountCode"));
                 Assert.Equal(110.0, row.getDouble("Balance"));
                 Assert.Equal("0553333333", row.getStr("Mobile"));
+                // The old (Crystal) print fills the branch table's columns on the row, the building number too.
+                string building = ArbGlobal.branchInfo.BuildingNumber;
+                ArbGlobal.branchInfo.BuildingNumber = "7421";
+                MiderexCrystalPrinter.printTable(ProgramSession.Main, con, row, new ArbDBClass.PrintOption { isThread = false, fileName = "CardCustomers" }, null, null);
+                ArbGlobal.branchInfo.BuildingNumber = building;
+                Assert.Equal("7421", row.getStr("BranchBuildingNo"));
 
                 ArbPluginPrinter.printCardNew(ProgramSession.Main, con, "Customers", customer, new ArbDBClass.PrintOption { isSavePDF = true });
                 string written = Directory.GetFiles(ArbFiles.PathFiles, "*.pdf").FirstOrDefault(p => Path.GetFileName(p).ToUpper() == customer.ToUpper() + ".PDF");

@@ -923,6 +923,7 @@ namespace ZenteRex
                         setStr(cursor, "BranchCompanyInfo", ArbGlobal.branchInfo.CompanyInfo);
                         setStr(cursor, "BranchPrintInfo", ArbGlobal.branchInfo.PrintInfo);
 
+                        setStr(cursor, "BranchBuildingNo", ArbGlobal.branchInfo.BuildingNumber);
                         setStr(cursor, "BranchDistrict", ArbGlobal.branchInfo.Region);
                         setStr(cursor, "BranchCity", ArbGlobal.branchInfo.City);
                         setStr(cursor, "BranchCountry", ArbGlobal.branchInfo.Country);

@@ -142,5 +142,23 @@ namespace Tests
                 System.IO.Directory.Delete(folder);
             }
         }
+
+        // Scale frames (net, net1, net2, net3): the net moves far while net1 moves a step within the tolerance,
+        // and the new net is still reported as steady.
+        [Fact]
+        public void ScaleReportsAFarMoveBesideAStepWithinTheTolerance()
+        {
+            var scale = new ArbScales();
+            var receive = (double[])typeof(ArbScales).GetField("receive", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(scale);
+            MethodInfo received = typeof(ArbScales).GetMethod("DoDataReceived", BindingFlags.Instance | BindingFlags.NonPublic);
+            scale.Clear();
+            foreach (double[] frame in new[] { new[] { 10, 1, 1, 1.0 }, new[] { 20, 1.002, 1, 1.0 } })
+            {
+                frame.CopyTo(receive, 0);
+                for (int i = 0; i < 6; i++) // the change, then CheckNumber + 2 unchanged frames
+                    received.Invoke(scale, null);
+                Assert.Equal(frame[0], scale.LastNet);
+            }
+        }
     }
 }

@@ -122,8 +122,10 @@ namespace SolveRix
                                 // from the last steady one is ignored.
                                 if (lineRatio != 0)
                                 {
+                                    isNew = false;
                                     for (int i = 0; i < receive.Length; i++)
                                     {
+                                        bool isNewItem = holdNet[i] != receive[i];
                                         // Doubles are compared as strings because j accumulates
                                         // rounding error, so exact equality would seldom hold. A
                                         // difference smaller than 0.001 or not on the 0.001 grid
@@ -132,11 +134,12 @@ namespace SolveRix
                                         {
                                             double val = receive[i] + j;
                                             if (textBox != null) { }
-                                            if (Convert.ToString(holdNet[i]) == Convert.ToString(val)) { isNew = false; }
+                                            if (Convert.ToString(holdNet[i]) == Convert.ToString(val)) { isNewItem = false; }
                                             val = receive[i] - j;
                                             if (textBox != null) { }
-                                            if (Convert.ToString(holdNet[i]) == Convert.ToString(val)) { isNew = false; }
+                                            if (Convert.ToString(holdNet[i]) == Convert.ToString(val)) { isNewItem = false; }
                                         }
+                                        if (isNewItem) { isNew = true; }
                                     }
                                 }
                                 if (isNew)

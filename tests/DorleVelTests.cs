@@ -260,6 +260,43 @@ namespace Tests
             }
         }
 
+        // Runs act signed in as a user limited to his own accounts and to the store given, without the view rights named.
+        static void AsUser(string store, string[] blocked, Action act)
+        {
+            ArbConnection con = ProgramSession.Con;
+            string user = ArbDBGlobal.newGuid();
+            con.execute("insert into Users (GUID, Number, Name, IsAdmin, IsShowAccountOnly, StoreGUID) values ('" + user + "', 990, N'Limited', 0, 1, '" + store + "')");
+            foreach (string key in blocked)
+                con.execute("insert into UserPower (ParentGUID, KeyName, ViewID) values ('" + user + "', '" + key + "', 0)");
+            try
+            {
+                ArbDBUser.setGuidValue(con, user, new ToolStripStatusLabel());
+                act();
+            }
+            finally
+            {
+                ArbDBUser.setGuidValue(con, con.getValueGuid("select GUID from Users where Name = N'Admin'", "GUID"), new ToolStripStatusLabel());
+                ArbDBUser.isAdmin = true;
+                con.execute("delete from UserPower where ParentGUID = '" + user + "'");
+                con.execute("delete from Users where GUID = '" + user + "'");
+            }
+        }
+
+        // A user who may view the printers but not the prices is offered no new price in the price lookup.
+        [Fact]
+        public void PriceLookupOffersNoNewPriceWithoutThePricesRight()
+        {
+            ProgramSession.Start();
+            bool offered = true;
+            AsUser(ArbGlobal.nullGUID, new[] { "card_prices" }, () =>
+            {
+                var prices = new PricesEdit();
+                prices.execute(ProgramSession.Con);
+                offered = prices.IsNewCard;
+            });
+            Assert.False(offered);
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

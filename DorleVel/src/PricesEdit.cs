@@ -31,9 +31,8 @@ namespace DorleVel
             // is taken into account.
             this.FieldName = ArbDBGlobal.getFieldName();
             this.Connection = con;
-            // The new-card option is checked against card_printers, while the dialog opens
-            // card_prices.
-            this.IsNewCard = ArbDBUser.isView("card_printers");
+            // The new-card option is offered only when the user may view card_prices.
+            this.IsNewCard = ArbDBUser.isView("card_prices");
             this.execute();
         }
         //===============================================================================

@@ -297,6 +297,28 @@ namespace Tests
             Assert.False(offered);
         }
 
+        // A unit's price filled in the default currency takes the default currency's rounding: 10.12 to the half is 10.
+        [Fact]
+        public void UnitPriceInTheDefaultCurrencyTakesItsRounding()
+        {
+            ProgramSession.Start();
+            string m = ProgramDb.Material(ProgramSession.Con, "RU6", "Round Mat");
+            ProgramSession.Con.execute("update Materials set Consumer = 10.12, CurrencyVal = 1, CurrencyGUID = '" + ArbPluginConst.currencyDefGUID + "' where GUID = '" + m + "'");
+            double step = ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos;
+            ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos = 0.5;
+            try
+            {
+                var grid = new MaterialGrid();
+                grid.Columns.Add("clmUnity", "Unity");
+                grid.Rows.Add();
+                Assert.Equal(10, grid.fullUnity(m, 0, 0, ProgramSession.Con, 0, "Consumer").price, 6);
+            }
+            finally
+            {
+                ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos = step;
+            }
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

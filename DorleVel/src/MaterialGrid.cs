@@ -432,12 +432,12 @@ namespace DorleVel
 
                     // Price rounding depends on whether the row's currency is the default
                     // currency. A setting of 0 skips rounding for that case.
-                    if (ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos != 0 && !ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
+                    if (ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos != 0 && ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
                     {
                         price = ArbConvert.round(price, ArbPluginSetting.roundPriceMaterialDefaultCurrencyPos);
 
                     }
-                    else if (ArbPluginSetting.roundPriceMaterialOtherCurrencyPos != 0 && ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
+                    else if (ArbPluginSetting.roundPriceMaterialOtherCurrencyPos != 0 && !ArbPluginGlobal.isCurrencyDef(ds.getGuid("CurrencyGUID")))
                     {
                         price = ArbConvert.round(price, ArbPluginSetting.roundPriceMaterialOtherCurrencyPos);
                     }

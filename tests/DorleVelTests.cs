@@ -319,6 +319,17 @@ namespace Tests
             }
         }
 
+        // The usage status report's operation box holds every operation, Print last.
+        [Fact]
+        public void OperationBoxHoldsEveryOperation()
+        {
+            ProgramSession.Start();
+            var box = new OperationBox();
+            box.execute();
+            Assert.Equal(ArbPluginConst.itemsOperation.Length, box.Items.Count);
+            Assert.Equal(ArbGlobal.lang.getLang("Print"), box.Items[box.Items.Count - 1].ToString());
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

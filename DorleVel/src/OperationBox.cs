@@ -13,7 +13,7 @@ namespace DorleVel
         /// </summary>
         public void execute()
         {
-            for (int i = 0; i < ArbPluginConst.itemsState.Length; i++)
+            for (int i = 0; i < ArbPluginConst.itemsOperation.Length; i++)
             {
                 DBRow row = new DBRow();
                 row.NameValue = ArbGlobal.lang.getLang(ArbPluginConst.itemsOperation[i]);

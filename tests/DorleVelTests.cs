@@ -330,6 +330,34 @@ namespace Tests
             Assert.Equal(ArbGlobal.lang.getLang("Print"), box.Items[box.Items.Count - 1].ToString());
         }
 
+        // With the search memory on, a user limited to his own store finds no other store by its code in the store lookup.
+        [Fact]
+        public void StoreLookupOffersOnlyTheUsersStores()
+        {
+            ProgramSession.Start();
+            ArbConnection con = ProgramSession.Con;
+            string other = ArbDBGlobal.newGuid(), found = null;
+            con.execute("insert into Stores (GUID, Number, Code, Name) values ('" + other + "', 990, 'ST990', N'Other Store')");
+            bool buffers = ArbDBSetting.isUseBuffersSerach;
+            ArbDBSetting.isUseBuffersSerach = true;
+            try
+            {
+                AsUser(ProgramDb.Store, new string[0], () =>
+                {
+                    var stores = new StoresEdit { IsUseBuffersSerach = true };
+                    stores.execute(con);
+                    stores.setCode("ST990");
+                    found = stores.getGUID();
+                });
+            }
+            finally
+            {
+                ArbDBSetting.isUseBuffersSerach = buffers;
+                con.execute("delete from Stores where GUID = '" + other + "'");
+            }
+            Assert.Equal(ArbGlobal.nullGUID, found);
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

@@ -136,11 +136,11 @@ namespace DorleVel
 
             TableName = "viewSearchAccounts";
 
-            base.execute();
-
-            // Must run after base.execute, because it appends the user's account restriction to
-            // the Where that execute set.
+            // Must run after Where is set and before base.execute, because it appends the user's
+            // account restriction to that Where, which base.execute fills the list from.
             setDefaultAccount();
+
+            base.execute();
         }
 
         public void executeEmployee(ArbConnection con)

@@ -30,10 +30,9 @@ namespace DorleVel
             restartFieldCard(true);
             Connection = con;
             IsNewCard = ArbDBUser.isView(ArbPluginConst.cardCostCenterID);
-            execute();
-            // Runs after execute, so any user filter added here applies to later searches rather
-            // than the first load.
+            // Runs before execute, so the user filter added here applies to the first load too.
             setDefaultCost();
+            execute();
         }
 
         protected override void clickNewCard(string name)

@@ -58,8 +58,8 @@ namespace DorleVel
                 IsShowCode = false;
             }
 
-            execute();
             setDefaultCustomer();
+            execute();
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace DorleVel
 
         /// <summary>
         /// Rebinds the field to the given connection and fills it; the store restriction is added
-        /// after the base fill.
+        /// before the base fill.
         /// </summary>
         public void execute(ArbConnection con)
         {
@@ -41,8 +41,8 @@ namespace DorleVel
             // The new-card entry is offered only when the user has view rights on the store card.
             IsNewCard = ArbDBUser.isView("card_stores");
                                     
-            base.execute();
             this.setDefaultStore();
+            base.execute();
         }
 
         protected override void clickNewCard(string name)

@@ -358,6 +358,34 @@ namespace Tests
             Assert.Equal(ArbGlobal.nullGUID, found);
         }
 
+        // The offline copy takes the shared manufacturing form items of the forms on main only: an item of a form that is
+        // not there stays behind.
+        [Fact]
+        public void OfflineCopyTakesItemsOfFormsOnly()
+        {
+            ProgramSession.Start();
+            ArbConnection main = ProgramSession.Con, offline = SqlServerStandInTests.NewDatabase();
+            Assert.True(offline.execute("create table ManufactFormItems (GUID uniqueidentifier primary key, ParentGUID uniqueidentifier, UserGUID uniqueidentifier)"));
+            string form = ArbDBGlobal.newGuid(), item = ArbDBGlobal.newGuid(), orphan = ArbDBGlobal.newGuid();
+            main.execute("insert into ManufactForms (GUID) values ('" + form + "')");
+            main.execute("insert into ManufactFormItems (GUID, ParentGUID) values ('" + item + "', '" + form + "')");
+            main.execute("insert into ManufactFormItems (GUID, ParentGUID) values ('" + orphan + "', '" + ArbDBGlobal.newGuid() + "')");
+            try
+            {
+                var sync = new MiderexDbSyncOffline();
+                foreach (var con in new[] { Tuple.Create("conMain", main), Tuple.Create("conOffline", offline) })
+                    typeof(MiderexDbSyncOffline).GetField(con.Item1, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(sync, con.Item2);
+                sync.importTable("ManufactFormItems", true, false, null, " and ParentGUID in (select GUID from ManufactForms) ");
+                Assert.Equal(1, offline.getCount("ManufactFormItems", "GUID = '" + item + "'"));
+                Assert.Equal(0, offline.getCount("ManufactFormItems", "GUID = '" + orphan + "'"));
+            }
+            finally
+            {
+                main.execute("delete from ManufactFormItems where GUID in ('" + item + "', '" + orphan + "')");
+                main.execute("delete from ManufactForms where GUID = '" + form + "'");
+            }
+        }
+
         [Fact]
         public void VatIsAddedOrTakenOutByTaxType()
         {

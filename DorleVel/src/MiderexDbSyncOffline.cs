@@ -722,7 +722,7 @@ namespace DorleVel
             {
                // Shared option rows have an all-zero UserGUID and are kept together with the
                // current user's own rows, unless every user's data is synced.
-               selectSql += " and (UserGUID = '00000000-0000-0000-0000-000000000000') or (UserGUID = " + ArbDBConvert.quotedGuid(ArbDBGlobal.userGUID) + ")";
+               selectSql += " and ((UserGUID = '00000000-0000-0000-0000-000000000000') or (UserGUID = " + ArbDBConvert.quotedGuid(ArbDBGlobal.userGUID) + "))";
             }
 
             if (isUser && !ArbDBReg.isSyncAllUsers)

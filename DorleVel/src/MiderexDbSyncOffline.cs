@@ -1372,10 +1372,10 @@ namespace DorleVel
                }
             }
 
-            // The local commit comes first. If the main commit then failed, the uploaded documents
-            // would be gone locally but missing on main.
-            conOffline.transactionSuccess();
+            // The main commit comes first. If it fails, the local deletes are rolled back and the
+            // documents stay local for the next upload.
             conMain.transactionSuccess();
+            conOffline.transactionSuccess();
          }
          catch (Exception myErr)
          {

@@ -360,6 +360,32 @@ namespace Tests
             }
         }
 
+        // The group button (the till's groups): loaded again with a query that finds no row, its full-load
+        // event reports the all-zero GUID, not the first record of the load before.
+        [Fact]
+        public void GroupButtonReportsNoRecordAfterAnEmptyReload()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string store = ArbDBGlobal.newGuid();
+            con.execute("insert into Stores (GUID, Number, Code, Name) values ('" + store + "', 992, 'TG5', N'TStore Group')");
+            try
+            {
+                var buttons = new ArbDBGroupButton { Connection = con, TableName = "Stores", FieldName = "Name", FieldGUID = "GUID", Where = "GUID = '" + store + "'" };
+                string full = null;
+                buttons.OnEventAfterExecuteFull += (sender, e, guid) => full = guid;
+                buttons.Execute();
+                Assert.Equal(store, full, true);
+                buttons.Where = "1 = 0";
+                buttons.Execute();
+                Assert.Equal("00000000-0000-0000-0000-000000000000", full);
+            }
+            finally
+            {
+                con.execute("delete from Stores where GUID = '" + store + "'");
+            }
+        }
+
         // A card's picture, saved as the card saves it (ArbDBPictureBox.saveImageGUID: ArbDBImage.copyCard
         // to getFileImagePath), is found again by the card (getFileImage) and drawn on the till's buttons
         // (MiderexDBGroupButton: resizeImage, or loadImage as the label printer opens its pictures), under Mono too.

@@ -551,6 +551,7 @@ namespace QuasaLin
 						}
 						else
 						{
+							f_DBButton = null;
 							vResult = false;
 						}
 					}

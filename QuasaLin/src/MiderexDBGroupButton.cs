@@ -1103,7 +1103,7 @@ namespace QuasaLin
 			return vResult;
 		}
 		//=========================
-		[DefaultValue(5)]
+		[DefaultValue(4)]
 		public int ColCount
 		{
 			get { return f_ColCount; }
@@ -1385,7 +1385,7 @@ namespace QuasaLin
 			set { f_RoundPrice = value; }
 		}
 		//----------------
-		[DefaultValue(4)]
+		[DefaultValue(5)]
 		public int RowCount
 		{
 			get { return f_RowCount; }

@@ -862,6 +862,23 @@ namespace Tests
             }
         }
 
+        // Touch till, Display format: a middle-column picture confirmed in the zoom dialog picks the right-hand layout.
+        [Fact]
+        public void TouchStyleMiddlePictureChoosesTheRightLayout()
+        {
+            ProgramSession.Start();
+            using (FormStylePosTouch form = new FormStylePosTouch())
+            {
+                ProgramSession.Invoke(form, "loadForm");
+                ProgramSession.DialogName = "ArbDbFormZoom";
+                ProgramSession.Dialog = f => ProgramSession.Click(f, "buttonOK");
+                ProgramSession.Invoke(form, "pictureQuick01_Click", ProgramSession.Field(form, "pictureQuick01"), EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(form.isRightStylePOS);
+                Assert.Equal(0, form.stylePOS);
+            }
+        }
+
         // Customer screen: between sales it shows a till material with its price.
         [Fact]
         public void CustomerScreenShowsATillMaterialWithItsPrice()

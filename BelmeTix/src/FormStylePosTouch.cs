@@ -78,7 +78,7 @@ namespace BelmeTix
 
                 if (dialog.ShowDialogLang(this) == DialogResult.OK)
                 {
-                    this.isRightStylePOS = false;
+                    this.isRightStylePOS = isRight;
                     this.stylePOS = type;
                     this.isShowDetailQuick = isQuick;
 

@@ -879,6 +879,41 @@ namespace Tests
             }
         }
 
+        // Table transfer: when the target table's bill refuses its save (its reference number is already used), the
+        // unit taken off the source table's bill goes back to it.
+        [Fact]
+        public void TableTransferGivesBackTheUnitWhenTheTargetRefuses()
+        {
+            ProgramSession.Start();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 6), mat = ArbDBGlobal.newGuid(), a = ArbDBGlobal.newGuid(), b = ArbDBGlobal.newGuid();
+            Func<string, bool> exec = sql => ProgramSession.Con.execute(sql);
+            Assert.True(exec("insert into Materials (GUID, Number, Code, Name, LatinName, GroupGUID, IsView, IsViewPos) values ('" + mat + "', "
+                + (ProgramSession.Count("Materials", "") + 1) + ", 'TT" + tag + "', N'Free " + tag + "', N'Free " + tag + "', 'D1000000-0000-0000-0000-000000000001', 1, 1)"));
+            foreach (string[] t in new[] { new[] { a, "A", "" }, new[] { b, "B", "R" + tag }, new[] { "00000000-0000-0000-0000-000000000000", "C", "R" + tag } })
+            {
+                string bill = ArbDBGlobal.newGuid();
+                Assert.True(exec("insert into Tables (GUID, Number, Code, Name, LatinName, ShowroomGUID, IsView) values ('" + (t[1] == "C" ? ArbDBGlobal.newGuid() : t[0]) + "', "
+                    + (ProgramSession.Count("Tables", "") + 1) + ", '" + t[1] + tag + "', N'Table " + t[1] + tag + "', N'Table " + t[1] + tag + "', '00000000-0000-0000-0000-000000000000', 1)"));
+                Assert.True(exec("insert into Pos (GUID, Number, Date, DateTime, CustomerGUID, PosPatternsGUID, StateBill, PayType, TypeBill, TableGUID, NumberRegester, QtyItems) values ('"
+                    + bill + "', " + (ProgramSession.Count("Pos", "") + 1) + ", getdate(), getdate(), 'CC000000-0000-0000-0000-000000000001', '" + Const.posSalesDefGUID + "', "
+                    + (t[1] == "C" ? 2 : 0) + ", 0, 0, '" + t[0] + "', '" + t[2] + "', 2)"));
+                Assert.True(exec("insert into PosItems (GUID, Number, ParentGUID, MaterialGUID, Qty, Price, TotalFinal, IsRecycleBin) values (newid(), 1, '" + bill + "', '" + mat + "', 2, 0, 0, 0)"));
+            }
+            Form till = ProgramSession.Open(Const.posSalesDefGUID, "FormTouchBase");
+            using (Form form = (Form)Activator.CreateInstance(till.GetType().Assembly.GetType("BelmeTix.FormTransferMaterials")))
+            {
+                form.GetType().GetField("con").SetValue(form, ProgramSession.Con);
+                form.GetType().GetField("from").SetValue(form, till);
+                ProgramSession.Invoke(form, "reloadGrid");
+                ProgramSession.Set(ProgramSession.Field(form, "editTablesFrom"), "GuidValue", a);
+                ProgramSession.Set(ProgramSession.Field(form, "editTablesTo"), "GuidValue", b);
+                ProgramSession.Invoke(form, "transferMaterial", 0);
+                ProgramSession.Invoke(form, "saveBill", false, false);
+            }
+            Assert.Contains("The reference number already exists", ProgramSession.Messages);
+            Assert.Equal(2, ArbConvert.StrToDouble(ProgramSession.Con.getValueStr("select sum(i.Qty) as Qty from PosItems i join Pos p on p.GUID = i.ParentGUID where p.TableGUID = '" + a + "' and i.IsRecycleBin = 0", "Qty")));
+        }
+
         // Customer screen: between sales it shows a till material with its price.
         [Fact]
         public void CustomerScreenShowsATillMaterialWithItsPrice()

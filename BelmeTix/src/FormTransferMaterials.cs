@@ -397,7 +397,8 @@ namespace BelmeTix
 
 		/// <summary>
 		/// Writes the transfer as two saves on the shared query. First, negative lines go on the
-		/// source bill. Then, only if that save succeeds, positive lines go on the target bill.
+		/// source bill. Then, only if that save succeeds, positive lines go on the target bill; if
+		/// the target save fails, the moved units are saved back on the source bill.
 		/// </summary>
 		private void saveBill(bool isClose, bool isPrint)
 		{
@@ -426,6 +427,7 @@ namespace BelmeTix
 					// are not saved with the transfer.
 					from.qry.setChangeFalse();
 					from.qry.getRowGUID(fromBillGUID);
+					int stateFrom = from.getStateBill();
 					bool isValid = true;
 					string fromName = editTablesFrom.getNameValue();
 					string toName = editTablesTo.getNameValue();
@@ -503,7 +505,31 @@ namespace BelmeTix
 									// the dialog closes with OK.
 									from.qry.getRowGUID(toBillGUID);
 									base.DialogResult = DialogResult.OK;
+									return;
 								}
+								// The target save failed after the source save: the target's changes
+								// are dropped and the moved units go back on the source bill.
+								from.qry.setChangeFalse();
+								from.qry.getRowGUID(fromBillGUID);
+								from.setStateBill(stateFrom);
+								for (int k = 0; k < this.gridTo.RowCount; k++)
+								{
+									if (this.gridTo[0, k].Value != null && this.gridTo[0, k].Value is ArbPluginClass.BillItems && (bool)this.gridTo[0, k].Tag)
+									{
+										double qtyBack = ArbConvert.StrToDouble(this.gridTo[2, k].Value);
+										if (!(qtyBack <= 0.0))
+										{
+											ArbPluginClass.BillItems itemBack = (ArbPluginClass.BillItems)this.gridTo[0, k].Value;
+											int rowBack = from.addMaterial(itemBack.matGUID, gridTo.getUnityItems(1, k, itemBack.matName, false).id, qtyBack);
+											from.setPriceGrid(rowBack, ArbConvert.StrToDouble(this.gridTo[3, k].Value));
+											if (!isPrint)
+											{
+												from.setPrintGrid(rowBack);
+											}
+										}
+									}
+								}
+								from.qry.Save();
 								return;
 							}
 							from.qry.setChangeFalse();

@@ -566,6 +566,24 @@ namespace Tests
             con.execute("delete from Currency where GUID = '" + currency + "'");
         }
 
+        // Saving the barcode alternatives deletes the stored codes and writes the grid back as one:
+        // a row whose insert fails (the price "NaN", which SQL Server refuses) keeps the stored code.
+        [Fact]
+        public void BarcodeAlternativesKeepTheStoredCodesWhenARowFails()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string mat = ArbDBGlobal.newGuid();
+            con.execute("insert into BarcodeMat (GUID, MaterialGUID, DefUnit, Barcode, Price) values ('" + ArbDBGlobal.newGuid() + "', '" + mat + "', 0, 'TBA-1', 5)");
+            using (var form = CardsDb.Show(new frmBarcodeAlternatives { IsConnection = false, con = con, materialGUID = mat }))
+            {
+                form.gridItems.Rows.Insert(0, "TBA-0", "NaN");
+                ProgramSession.Invoke(form, "buttonOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(1, con.getCount("BarcodeMat", "MaterialGUID = '" + mat + "' and Barcode = 'TBA-1' and Price = 5"));
+            con.execute("delete from BarcodeMat where MaterialGUID = '" + mat + "'");
+        }
+
         // An option list opened as its box's "new" button opens it (notes of the card input,
         // default units) saves its grid rows under its type: "Save successfully".
         [Fact]

@@ -103,6 +103,7 @@ namespace EvdeLio
                     " and DefUnit = " + ArbDBConvert.quotedInt32(defUnit);
                 // Every stored code for this item and unit is deleted before the grid is written
                 // back. A row rejected below is therefore lost from the table, not kept.
+                con.transactionBegin();
                 con.execSQL(delSQL);
                 //Nu läggs de till på nytt.
 
@@ -145,10 +146,12 @@ namespace EvdeLio
                 }
                 // Set even when rows were skipped, so the caller sees OK after a partial save. It
                 // is not reached if an exception is caught.
+                con.transactionSuccess();
                 DialogResult = DialogResult.OK;
             }
             catch (Exception error)
             {
+                con.transactionRollback();
                 ArbGlobal.addError("EvdeLio683", error);
             }
         }

@@ -584,6 +584,24 @@ namespace Tests
             con.execute("delete from BarcodeMat where MaterialGUID = '" + mat + "'");
         }
 
+        // The branch prices are written back the same way: a stored row whose edited price fails
+        // to insert keeps its stored prices.
+        [Fact]
+        public void PriceBranchKeepsTheStoredPricesWhenARowFails()
+        {
+            ProgramSession.Start();
+            var con = ProgramSession.Con;
+            string mat = ArbDBGlobal.newGuid();
+            con.execute("insert into PriceBranch (GUID, MaterialGUID, BranchGUID, PriceID, PriceUnit1) values ('" + ArbDBGlobal.newGuid() + "', '" + mat + "', '8A17E273-2DB1-44A6-BEB7-66318D4F9A39', 1, 7)");
+            using (var form = CardsDb.Show(new frmPriceBranch { IsConnection = false, con = con, materialGUID = mat, priceID = 1 }))
+            {
+                form.gridItems[form.ColUnit2, 0].Value = "NaN";
+                ProgramSession.Invoke(form, "buttonOK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(1, con.getCount("PriceBranch", "MaterialGUID = '" + mat + "' and PriceUnit1 = 7"));
+            con.execute("delete from PriceBranch where MaterialGUID = '" + mat + "'");
+        }
+
         // An option list opened as its box's "new" button opens it (notes of the card input,
         // default units) saves its grid rows under its type: "Save successfully".
         [Fact]

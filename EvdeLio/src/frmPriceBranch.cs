@@ -120,8 +120,9 @@ namespace EvdeLio
             {
                 // All saved prices for this item and category are deleted before the grid is
                 // written back. Any row the grid leaves out is gone after OK, and a failure
-                // partway through the inserts leaves only the rows written so far.
+                // partway through the inserts rolls the delete back with them.
                 string sql = " delete from PriceBranch where MaterialGUID = " + ArbDBConvert.quotedGuid(materialGUID) + " and PriceID = " + ArbDBConvert.quotedInt32(priceID);
+                con.transactionBegin();
                 con.execute(sql);
 
                 // Rows with an empty branch cell, a value that is not a DBRow, or the all-zero
@@ -173,10 +174,12 @@ namespace EvdeLio
                 }
                 // DialogResult is set only after every insert succeeds. On an exception the error
                 // is logged and the dialog stays open.
+                con.transactionSuccess();
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
+                con.transactionRollback();
                 ArbGlobal.addError("EvdeLio683", ex);
             }
 

@@ -187,7 +187,8 @@ namespace Tests
         }
 
         // Merging: the user's cash subscriptions become one entry (cash debit, member credit)
-        // and are marked exported; without a printer the merge is refused.
+        // and are marked exported, exclusive VAT credited to the VAT account; without a printer
+        // the merge is refused.
         [Fact]
         public void MergePostsTheUsersCashSubscriptions()
         {
@@ -195,13 +196,19 @@ namespace Tests
             var con = ProgramSession.Con;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string pattern = Guid.NewGuid().ToString(), member = Guid.NewGuid().ToString(), bond = Guid.NewGuid().ToString(), printer = Guid.NewGuid().ToString();
-            // Only this bond waits for the merge.
+            // Only these bonds wait for the merge.
             con.execute("update SubscriptionBonds set IsExport = 1");
             con.execute("insert into SubscriptionsPatterns (GUID, Name, DefCashAccGUID) values ('" + pattern + "', 'P " + tag + "', 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C')");
             con.execute("insert into Customers (GUID, Name, AccountGUID) values ('" + member + "', 'Mem " + tag + "', 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38')");
             con.execute("insert into SubscriptionBonds (GUID, Number, CustomerGUID, Date, Total, TotalNet, PayType, SubscriptionsPatternsGUID, UserGUID) values ('"
                 + bond + "', 90, '" + member + "', " + ArbDBConvert.quotedDate(DateTime.Today) + ", 50, 50, 0, '" + pattern + "', 'E0000000-0000-0000-0000-000000000001')");
             con.execute("insert into SubscriptionBondItems (ParentGUID, Qty, Price, TotalFinal) values ('" + bond + "', 1, 50, 50)");
+            // Yesterday's bond (its own entry) carries 1.5 exclusive VAT on 10.
+            string vatBond = Guid.NewGuid().ToString(), vat = "81B2F7D7-938C-4D10-93D9-32B35C188057";
+            con.execute("update SubscriptionsPatterns set DefVatAccGUID = '" + vat + "' where GUID = '" + pattern + "'");
+            con.execute("insert into SubscriptionBonds (GUID, Number, CustomerGUID, Date, Total, TotalNet, PayType, SubscriptionsPatternsGUID, UserGUID) values ('"
+                + vatBond + "', 91, '" + member + "', " + ArbDBConvert.quotedDate(DateTime.Today.AddDays(-1)) + ", 10, 11.5, 0, '" + pattern + "', 'E0000000-0000-0000-0000-000000000001')");
+            con.execute("insert into SubscriptionBondItems (ParentGUID, Qty, Price, VAT, VATExclusive, TotalFinal) values ('" + vatBond + "', 1, 10, 1.5, 1.5, 11.5)");
             con.execute("insert into Printers (GUID, Name, Server) values ('" + printer + "', 'Desk " + tag + "', 'Desk')");
             using (Form form = ProgramSession.Open("migrate_subscriptions", "frmMigrateSubscriptions"))
             {
@@ -223,6 +230,9 @@ namespace Tests
             Assert.True(1 == ProgramSession.Count("EntryBonds", "GUID = '" + entry + "'"), string.Join(" / ", ProgramSession.Messages) + string.Join("\n", SolveRix.ArbGlobal.messageApp.Split('\n').Where(l => l.Contains("Error") || l.Contains("rror"))));
             Assert.Equal(50, con.getValueDouble("select sum(Debit) as D from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "D"));
             Assert.Equal(50, con.getValueDouble("select sum(Credit) as C from EntryBondsItems where ParentGUID = '" + entry + "' and AccountGUID = 'EFBA0AFC-7FAC-43DA-8AEC-3A2FD1419C38'", "C"));
+            string vatEntry = con.getValueGuid("select ExportGUID from SubscriptionBonds where GUID = '" + vatBond + "' and IsExport = 1", "ExportGUID");
+            Assert.Equal(1.5, con.getValueDouble("select sum(Credit - Debit) as V from EntryBondsItems where ParentGUID = '" + vatEntry + "' and AccountGUID = '" + vat + "'", "V"));
+            Assert.Equal(11.5, con.getValueDouble("select sum(Debit - Credit) as D from EntryBondsItems where ParentGUID = '" + vatEntry + "' and AccountGUID = 'E6A29055-00C0-4095-BB6E-F2EAD2DA1C6C'", "D"));
         }
 
         // Subscription voucher: the entry of a subscription pattern takes the subscription's

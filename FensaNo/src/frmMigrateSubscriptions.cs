@@ -299,10 +299,10 @@ namespace FensaNo
                 string notes = "";
                 string accGUID = cur.getGuid("AccountGUID");
 
-                // The customer lines carry the amount net of inclusive VAT, and the VAT is posted
-                // on its own pair of lines. For example, a TotalFinal of 115 with VATInclusive 15
+                // The customer lines carry the amount net of inclusive and exclusive VAT, and the VAT
+                // is posted on its own pair of lines. For example, a TotalFinal of 115 with VATInclusive 15
                 // posts 100 against the customer account and 15 against the VAT account.
-                totalFinal -= vatInclusive;
+                totalFinal -= vatInclusive + vatExclusive;
 
                 index++;
                 bondItems[index] = new DorleVel.ArbPluginClass.BondItems();
@@ -377,7 +377,7 @@ namespace FensaNo
                     {
                         bondItems[index].contraGUID = defBankAccGUID;
                     }
-                    bondItems[index].debit = vatExclusive;
+                    bondItems[index].credit = vatExclusive;
                     
                     index++;
                     bondItems[index] = new DorleVel.ArbPluginClass.BondItems();
@@ -391,7 +391,7 @@ namespace FensaNo
                     {
                         bondItems[index].accGUID = defBankAccGUID;
                     }
-                    bondItems[index].credit = vatExclusive;
+                    bondItems[index].debit = vatExclusive;
                 }
 
                 count++;

@@ -230,6 +230,21 @@ namespace Tests
                 Assert.Equal(8, ArbConvert.StrToDouble(dialog.editBalance.Text));
                 ((ArbButton)dialog.Controls.Find("buttonOk", true)[0]).clickEvent();
             }
+            // OK again while the balance query fails: the saved row is kept and the dialog stays open.
+            using (var dialog = new frmReconciliationNew { con = con, accGuid = acc, currencyGUID = Currency, dateMain = DateTime.Today })
+            {
+                dialog.Show();
+                try
+                {
+                    con.execute("drop function funGetBalanceAccount");
+                    ((ArbButton)dialog.Controls.Find("buttonOk", true)[0]).clickEvent();
+                }
+                finally
+                {
+                    Assert.True(con.executeFile(ArbFiles.PathScripts + "funGetBalanceAccount.sql"));
+                }
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+            }
             var saved = rows(con, " execute proBalanceReconciliation " + ArbDBConvert.quotedDate(DateTime.Today) + ", " + ArbDBConvert.quotedGuid(acc)
                 + ", " + ArbDBConvert.quotedGuid(Zero) + ", " + ArbDBConvert.quotedGuid(Currency) + ", " + ArbDBConvert.quotedBool(false)).Single();
             Assert.Equal(new[] { "8", "0", "8" }, new[] { saved["Debit"], saved["Credit"], saved["Balance"] });

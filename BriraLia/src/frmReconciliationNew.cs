@@ -54,7 +54,7 @@ namespace BriraLia
             }
         }
 
-        private void reloadBalance()
+        private bool reloadBalance()
         {
             try
             {
@@ -99,7 +99,9 @@ namespace BriraLia
             catch (Exception ex)
             {
                 ArbGlobal.addError("BriraLia401", ex);
+                return false;
             }
+            return true;
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -110,8 +112,11 @@ namespace BriraLia
                 if (!accGuid.Equals(ArbGlobal.nullGUID))
                 {
                     // Recomputed here so the stored amounts match the date in the picker at the
-                    // moment OK is pressed, not an earlier load.
-                    reloadBalance();
+                    // moment OK is pressed, not an earlier load; if that fails nothing is stored.
+                    if (!reloadBalance())
+                    {
+                        return;
+                    }
 
                     string parentGUID = ArbGlobal.nullGUID;
 

@@ -306,6 +306,29 @@ namespace Tests
             Assert.True(sync.Available && lms.Available);
         }
 
+        // LMS sync's employee, in a company without the HR cards (department, job, shift, salary system): it is not
+        // created and leaves no account under the employees' parent account (here Salaries).
+        [Fact]
+        public void LmsEmployeeWithoutHrCardsLeavesNoAccount()
+        {
+            ProgramSession.Start();
+            ArbConnection main = ArbDBGlobal.conMain, company = ProgramSession.Database();
+            string parent = ArbPluginSetting.parentEmployeeDef;
+            ArbDBGlobal.conMain = company;
+            ArbPluginSetting.parentEmployeeDef = "C5FC8F65-4017-485F-844F-7EF1517702D7";
+            try
+            {
+                MethodInfo create = typeof(frmMain).GetMethod("createEmployees", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.False((bool)create.Invoke(null, new object[] { "", "Teacher One", "331", "332", "Street 3", "EM-1", "t1@example.com", "JO", "Amman" }));
+                Assert.Equal(0, company.getCount("Accounts", "Name = 'Teacher One'"));
+            }
+            finally
+            {
+                ArbDBGlobal.conMain = main;
+                ArbPluginSetting.parentEmployeeDef = parent;
+            }
+        }
+
         // The POS server's upload (ssync): a sale of two materials lowers each by its own quantity, and each of two
         // vouchers posts its own entry line.
         [Fact]

@@ -265,18 +265,18 @@ namespace TorveTix
                 // always get a non-empty name.
                 if (name.Equals(""))
                     name = fingerprintCode;
-                // The account is created before the defaults are checked. If a default is missing,
-                // the method returns false after this account already exists.
-                string AccountGUID = ArbPluginAccounts.getAccountNew(ArbDBGlobal.conMain, ArbPluginSetting.parentEmployeeDef, name, name, 0);
                 string SalarySystemGUID = getSalarySystemsDef();
                 string HrPartGUID = getHrPartDef();
                 string JobGUID = getJobDef();
                 string ShiftGUID = getShiftDef();
-                if (AccountGUID.Equals(ArbGlobal.nullGUID))
+                if (HrPartGUID.Equals(ArbGlobal.nullGUID) || SalarySystemGUID.Equals(ArbGlobal.nullGUID) || JobGUID.Equals(ArbGlobal.nullGUID) || ShiftGUID.Equals(ArbGlobal.nullGUID))
                 {
                     return false;
                 }
-                if (HrPartGUID.Equals(ArbGlobal.nullGUID) || SalarySystemGUID.Equals(ArbGlobal.nullGUID) || JobGUID.Equals(ArbGlobal.nullGUID) || ShiftGUID.Equals(ArbGlobal.nullGUID))
+                // The account is created only after every default is found, so a missing default
+                // leaves no account behind.
+                string AccountGUID = ArbPluginAccounts.getAccountNew(ArbDBGlobal.conMain, ArbPluginSetting.parentEmployeeDef, name, name, 0);
+                if (AccountGUID.Equals(ArbGlobal.nullGUID))
                 {
                     return false;
                 }

@@ -366,6 +366,14 @@ namespace Tests
 
             Assert.Equal(new double[] { -2, -3 }, new[] { figure("Materials", "Qty", m1), figure("Materials", "Qty", m2) });
             Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
+
+            // A wrong password is answered "false" by each service.
+            foreach (string service in new[] { "balance", "jard", "ssync" })
+            {
+                var refused = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().UploadString("http://127.0.0.1:8080/?service=" + service + "&username=Admin&password=wrong&GUID=" + capital, ""));
+                ProgramSession.Pump(() => refused.IsCompleted, 20000);
+                Assert.True(refused.IsCompleted && refused.Result == "false", service);
+            }
         }
 
         // Logout: the logout is logged, and the administrator is signed in again.

@@ -349,7 +349,10 @@ namespace TorveTix {
                         }
                         response.Close();
                     }
-                    
+                    else
+                    {
+                        await WriteFalseReply(response);
+                    }
 
                 }
             }
@@ -391,7 +394,10 @@ namespace TorveTix {
                         }
                         response.Close();
                     }
-
+                    else
+                    {
+                        await WriteFalseReply(response);
+                    }
 
                 }
             }
@@ -1110,6 +1116,10 @@ namespace TorveTix {
                             await output.WriteAsync(by, 0, by.Length);
                         }
                         response.Close();
+                    }
+                    else
+                    {
+                        await WriteFalseReply(response);
                     }
 
                 }

@@ -374,6 +374,10 @@ namespace Tests
                 ProgramSession.Pump(() => refused.IsCompleted, 20000);
                 Assert.True(refused.IsCompleted && refused.Result == "false", service);
             }
+            // A material the server no longer has is answered with stock 0.
+            var unknown = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().DownloadString("http://127.0.0.1:8080/?service=jard&username=Admin&password=&GUID=" + ArbDBGlobal.newGuid()));
+            ProgramSession.Pump(() => unknown.IsCompleted, 20000);
+            Assert.True(unknown.IsCompleted && unknown.Result == "[{\"balance\":0.0}]");
         }
 
         // Logout: the logout is logged, and the administrator is signed in again.

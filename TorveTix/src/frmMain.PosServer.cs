@@ -60,7 +60,7 @@ namespace TorveTix {
                         var rows2 = ArbDBGlobal.conMain.getArrayCursor("select * from Customers");
                         List<JCustomers> Customers = new List<JCustomers>();
 
-                        for (int i = 0; i <= rows2[0].rowCount - 1; i++)
+                        for (int i = 0; rows2[0] != null && i <= rows2[0].rowCount - 1; i++)
                         {
                             var y = 0;
                             Customers.Add(new JCustomers()
@@ -137,7 +137,7 @@ namespace TorveTix {
                         var row4 = ArbDBGlobal.conMain.getArrayCursor("select * from Groups");
                         List<JGroups> jGroups = new List<JGroups>();
 
-                        for (int i = 0; i <= row4[0].rowCount - 1; i++)
+                        for (int i = 0; row4[0] != null && i <= row4[0].rowCount - 1; i++)
                         {
                             var x = 0;
                             jGroups.Add(new JGroups()
@@ -160,7 +160,7 @@ namespace TorveTix {
                         var row5 = ArbDBGlobal.conMain.getArrayCursor("select * from Materials");
                         List<JMaterials> Materials = new List<JMaterials>();
                         double Qty = 0;                        
-                        for (int i = 0; i <= row5[0].rowCount - 1; i++)
+                        for (int i = 0; row5[0] != null && i <= row5[0].rowCount - 1; i++)
                         {
                             var x = 0;
                             var row6 = ArbDBGlobal.conMain.getArrayCursor("select * from StoresInventory where StoreGUID='" + dbs[0].getStr("StoreGUID") + "' and MaterialGUID='"+ row5[x].getStr("GUID") + "'");
@@ -327,7 +327,7 @@ namespace TorveTix {
                         var rows2 = ArbDBGlobal.conMain.getArrayCursor("select (Debit - Credit ) as balance from Accounts where GUID='" + SqlText(request.QueryString["GUID"]) + "'");
                         List<JCustomers> Customers = new List<JCustomers>();
 
-                        for (int i = 0; i <= rows2[0].rowCount - 1; i++)
+                        for (int i = 0; rows2[0] != null && i <= rows2[0].rowCount - 1; i++)
                         {
                             balance = rows2[i].getDouble("balance");
                         }
@@ -372,7 +372,7 @@ namespace TorveTix {
                         var rows2 = ArbDBGlobal.conMain.getArrayCursor("select (Qty + QtyPos ) as balance from Materials where GUID='" + SqlText(request.QueryString["GUID"]) + "'");
                         List<JCustomers> Customers = new List<JCustomers>();
 
-                        for (int i = 0; i <= rows2[0].rowCount - 1; i++)
+                        for (int i = 0; rows2[0] != null && i <= rows2[0].rowCount - 1; i++)
                         {
                             balance = rows2[i].getDouble("balance");
                         }

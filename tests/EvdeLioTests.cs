@@ -569,7 +569,7 @@ namespace Tests
         // Saving the barcode alternatives deletes the stored codes and writes the grid back as one:
         // a row whose insert fails (the price "NaN", which SQL Server refuses) keeps the stored code.
         [Fact]
-        public void BarcodeAlternativesKeepTheStoredCodesWhenARowFails()
+        public void BarcodeAlternativesAndBranchPricesKeepTheStoredRowsWhenARowFails()
         {
             ProgramSession.Start();
             var con = ProgramSession.Con;
@@ -582,16 +582,9 @@ namespace Tests
             }
             Assert.Equal(1, con.getCount("BarcodeMat", "MaterialGUID = '" + mat + "' and Barcode = 'TBA-1' and Price = 5"));
             con.execute("delete from BarcodeMat where MaterialGUID = '" + mat + "'");
-        }
 
-        // The branch prices are written back the same way: a stored row whose edited price fails
-        // to insert keeps its stored prices.
-        [Fact]
-        public void PriceBranchKeepsTheStoredPricesWhenARowFails()
-        {
-            ProgramSession.Start();
-            var con = ProgramSession.Con;
-            string mat = ArbDBGlobal.newGuid();
+            // The branch prices are written back the same way: a stored row whose edited price
+            // fails to insert keeps its stored prices.
             con.execute("insert into PriceBranch (GUID, MaterialGUID, BranchGUID, PriceID, PriceUnit1) values ('" + ArbDBGlobal.newGuid() + "', '" + mat + "', '8A17E273-2DB1-44A6-BEB7-66318D4F9A39', 1, 7)");
             using (var form = CardsDb.Show(new frmPriceBranch { IsConnection = false, con = con, materialGUID = mat, priceID = 1 }))
             {

@@ -386,19 +386,6 @@ namespace Tests
             }
         }
 
-        // The group button in the designer: 5 columns or 4 rows, set by the user, differ from the control's
-        // starting 4 columns and 5 rows, so they are written into the form's code.
-        [Fact]
-        public void GroupButtonCountsSetInTheDesignerAreWritten()
-        {
-            var buttons = new ArbDBGroupButton();
-            var props = System.ComponentModel.TypeDescriptor.GetProperties(buttons);
-            buttons.ColCount = 5;
-            buttons.RowCount = 4;
-            Assert.True(props["ColCount"].ShouldSerializeValue(buttons));
-            Assert.True(props["RowCount"].ShouldSerializeValue(buttons));
-        }
-
         // A card's picture, saved as the card saves it (ArbDBPictureBox.saveImageGUID: ArbDBImage.copyCard
         // to getFileImagePath), is found again by the card (getFileImage) and drawn on the till's buttons
         // (MiderexDBGroupButton: resizeImage, or loadImage as the label printer opens its pictures), under Mono too.

@@ -862,20 +862,32 @@ namespace Tests
             }
         }
 
-        // Touch till, Display format: a middle-column picture confirmed in the zoom dialog picks the right-hand layout.
+        // Touch till, Display format: a middle-column picture confirmed in the zoom dialog picks the right-hand layout and
+        // keeps the stored sizes, which the boxes show even when the layout pictures cannot be loaded.
         [Fact]
         public void TouchStyleMiddlePictureChoosesTheRightLayout()
         {
             ProgramSession.Start();
-            using (FormStylePosTouch form = new FormStylePosTouch())
+            int rows = Setting.groupRowsWin, height = Setting.groupHeightWin, details = Setting.detailsWidthWin, notes = Setting.notesWidthWin;
+            try
             {
-                ProgramSession.Invoke(form, "loadForm");
-                ProgramSession.DialogName = "ArbDbFormZoom";
-                ProgramSession.Dialog = f => ProgramSession.Click(f, "buttonOK");
-                ProgramSession.Invoke(form, "pictureQuick01_Click", ProgramSession.Field(form, "pictureQuick01"), EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.True(form.isRightStylePOS);
-                Assert.Equal(0, form.stylePOS);
+                Setting.groupRowsWin = 3; Setting.groupHeightWin = 80; Setting.detailsWidthWin = 300; Setting.notesWidthWin = 200;
+                using (FormStylePosTouch form = new FormStylePosTouch())
+                {
+                    ProgramSession.Invoke(form, "loadForm");
+                    ProgramSession.DialogName = "ArbDbFormZoom";
+                    ProgramSession.Dialog = f => ProgramSession.Click(f, "buttonOK");
+                    ProgramSession.Invoke(form, "pictureQuick01_Click", ProgramSession.Field(form, "pictureQuick01"), EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.True(form.isRightStylePOS);
+                    Assert.Equal(0, form.stylePOS);
+                }
+                Assert.Equal(new[] { 3, 80, 300, 200 }, new[] { Setting.groupRowsWin, Setting.groupHeightWin, Setting.detailsWidthWin, Setting.notesWidthWin });
+            }
+            finally
+            {
+                Setting.groupRowsWin = rows; Setting.groupHeightWin = height; Setting.detailsWidthWin = details; Setting.notesWidthWin = notes;
+                Setting.saveStylePOS();
             }
         }
 

@@ -28,9 +28,14 @@ namespace BelmeTix
 
             try
             {
+                // Boxes start from the current Setting values, so pressing OK without edits saves
+                // the same sizes back.
+                this.editGroupRowsWin.Text = Setting.groupRowsWin.ToString();
+                this.editGroupHeightWin.Text = Setting.groupHeightWin.ToString();
+                this.editDetailsWidthWin.Text = Setting.detailsWidthWin.ToString();
+                this.editNotesWidthWin.Text = Setting.notesWidthWin.ToString();
                 // Images are chosen by language. If any file fails to load, the exception skips
-                // the remaining loads and the text box filling below, leaving those boxes at their
-                // designer value "0".
+                // the remaining loads; the boxes above are already filled.
                 if (base.Lang.defType == ArbClass.LanguageType.EngToArb)
                 {
                     pictureTouch00.Load(ArbFiles.PathIcon + "pos_touch_ar_00.jpg");
@@ -49,12 +54,6 @@ namespace BelmeTix
                     pictureQuick01.Load(ArbFiles.PathIcon + "pos_quick_01.jpg");
                     pictureQuick02.Load(ArbFiles.PathIcon + "pos_quick_02.jpg");
                 }
-                // Boxes start from the current Setting values, so pressing OK without edits saves
-                // the same sizes back.
-                this.editGroupRowsWin.Text = Setting.groupRowsWin.ToString();
-                this.editGroupHeightWin.Text = Setting.groupHeightWin.ToString();
-                this.editDetailsWidthWin.Text = Setting.detailsWidthWin.ToString();
-                this.editNotesWidthWin.Text = Setting.notesWidthWin.ToString();
             }
             catch (Exception exception)
             {

@@ -891,6 +891,30 @@ namespace Tests
             }
         }
 
+        // Sales screen, Display format: OK keeps the stored widths, which the boxes show even when the layout pictures
+        // cannot be loaded.
+        [Fact]
+        public void SalesStyleOkKeepsTheStoredWidths()
+        {
+            ProgramSession.Start();
+            int details = Setting.detailsWidthWin, weight = Setting.weightMaterialsWidth;
+            try
+            {
+                Setting.detailsWidthWin = 300; Setting.weightMaterialsWidth = 250;
+                using (FormStylePosSales form = new FormStylePosSales())
+                {
+                    ProgramSession.Invoke(form, "loadForm");
+                    ProgramSession.Click(form, "buttonOK");
+                }
+                Assert.Equal(new[] { 300, 250 }, new[] { Setting.detailsWidthWin, Setting.weightMaterialsWidth });
+            }
+            finally
+            {
+                Setting.detailsWidthWin = details; Setting.weightMaterialsWidth = weight;
+                Setting.saveStylePOS();
+            }
+        }
+
         // Table transfer: when the target table's bill refuses its save (its reference number is already used), the
         // unit taken off the source table's bill goes back to it.
         [Fact]

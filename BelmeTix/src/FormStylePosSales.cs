@@ -33,6 +33,10 @@ namespace BelmeTix {
         protected override void loadForm() {
             base.loadForm();
             try {
+                // Fills the width boxes from the current settings so unchanged values are written
+                // back as they were.
+                editDetailsWidthWin   .Text = Setting.detailsWidthWin   .ToString();
+                editWeightMaterialsWidth.Text = Setting.weightMaterialsWidth.ToString();
                 if (Lang.defType == ArbClass.LanguageType.EngToLat) {
                     picturePos00.Load(ArbFiles.PathIcon + "pos_salse_00.jpg");
                     picturePos01.Load(ArbFiles.PathIcon + "pos_salse_01.jpg");
@@ -45,11 +49,6 @@ namespace BelmeTix {
                     picturePos02.Load(ArbFiles.PathIcon + "pos_salse_02.jpg");
                     picturePos03.Load(ArbFiles.PathIcon + "pos_salse_03.jpg");        
                 }
-
-                // Fills the width boxes from the current settings so unchanged values are written
-                // back as they were.
-                editDetailsWidthWin   .Text = Setting.detailsWidthWin   .ToString();
-                editWeightMaterialsWidth.Text = Setting.weightMaterialsWidth.ToString();
 
             } catch (Exception ex) {
                 ArbGlobal.addError("BelmeTix827", ex);

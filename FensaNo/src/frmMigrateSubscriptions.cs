@@ -103,7 +103,7 @@ namespace FensaNo
                     from SubscriptionBonds
                     inner join Users on Users.GUID = SubscriptionBonds.UserGUID
                     where SubscriptionBonds.IsExport = 0
-                    group by Users.Number, Users.Name, Users.GUID 
+                    group by Users.Number, Users."+ArbDBGlobal.getFieldName()+ @", Users.GUID 
                     order by Users.Number";
 
                 double totalAll = 0;

@@ -116,14 +116,15 @@ namespace Tests
                     form.con = con;
                     typeof(frmSMS).GetMethod("loadForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                     ((MiderexDBSearchEdit)field(form, "editAccounts")).GuidValue = customers;
-                    ((Control)field(form, "editMessageSMS")).Text = "Sale";
+                    // A text with spaces, an "&" and a line break reaches the gateway whole, in the text field.
+                    ((Control)field(form, "editMessageSMS")).Text = "Tea & Sugar\nDoor 5";
                     typeof(frmSMS).GetMethod("buttonSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 
                     Assert.True(gateway.Server.Poll(15000000, SelectMode.SelectRead), "no request reached the SMS gateway");
                     using (TcpClient client = gateway.AcceptTcpClient())
                     {
                         string line = new StreamReader(client.GetStream()).ReadLine();
-                        Assert.Contains("/sms?text=Sale&to=966553333333", line);
+                        Assert.Contains("/sms?text=Tea%20%26%20Sugar%0ADoor%205&to=966553333333", line);
                     }
                     // The supplier's customer is not sent to.
                     Assert.False(gateway.Server.Poll(3000000, SelectMode.SelectRead));

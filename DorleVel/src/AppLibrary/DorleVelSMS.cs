@@ -244,9 +244,10 @@ namespace DorleVel.AppLibrary
                 ArbGlobal.addMes(mes);
 
                 // The phone is inserted before the text, so a "%@1" appearing inside the message
-                // is not replaced again; the text itself is inserted without URL encoding.
+                // is not replaced again; the text is URL-encoded, so spaces, "&" and line breaks
+                // reach the gateway as part of it.
                 url_web = url_web.Replace("%@2", phone2.Trim());
-                url_web = url_web.Replace("%@1", mes.Trim());
+                url_web = url_web.Replace("%@1", Uri.EscapeDataString(mes.Trim()));
 
                 // The post runs on a background thread so the caller is not blocked and the
                 // process can exit while it is pending.

@@ -210,6 +210,15 @@ namespace Tests
             string xml = signed(bill, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, bill));
             Assert.Contains("Invoice verification failed", ProgramSession.Messages);
             Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">4.000000</cbc:InvoicedQuantity>", xml);
+            // A Sales Returns bill lowers the amount owed: it is a credit note (381), not a debit note (383).
+            string returned = Guid.NewGuid().ToString();
+            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, Total, TotalFinal, TotalNet) values ('"
+                + returned + "', 8, 'F1000000-0000-0000-0000-000000000004', 'CC000000-0000-0000-0000-000000000001', 115, 115, 115)"));
+            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, VAT, VATCelsius, TotalFinal) values (1, '"
+                + returned + "', 4, 25, 15, 15, 115)"));
+            ProgramSession.Answer = "Yes";
+            xml = signed(returned, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, returned));
+            Assert.Equal("381", XDocument.Parse(xml).Root.Element(cbc + "InvoiceTypeCode").Value);
         }
 
         // ZATCA signing of a POS bill: proPosPrint gives the same fields; the XML is written for the tool, silently.
@@ -223,6 +232,13 @@ namespace Tests
             Assert.True(ProgramSession.Con.execute("insert into PosItems (Number, ParentGUID, Qty, Price, TotalFinal) values (1, '" + pos + "', 2, 12, 24)"));
             string xml = signed(pos, () => Assert.False(DorleVel.ArbPluginPrinter.signaturesPosNew(ProgramSession.Main, ProgramSession.Con, new[] { pos })));
             Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">2.000000</cbc:InvoicedQuantity>", xml);
+            // A POS return is a simplified credit note.
+            string returned = Guid.NewGuid().ToString();
+            Assert.True(ProgramSession.Con.execute("insert into Pos (GUID, Number, PosPatternsGUID, CustomerGUID, StateBill, Total, TotalFinal) values ('"
+                + returned + "', 9, '8DC4CE8C-1236-5CD9-B2DD-89FD4D713CF4', 'CC000000-0000-0000-0000-000000000001', 2, 12, 12)"));
+            Assert.True(ProgramSession.Con.execute("insert into PosItems (Number, ParentGUID, Qty, Price, TotalFinal) values (1, '" + returned + "', 1, 12, 12)"));
+            XElement code = XDocument.Parse(signed(returned, () => Assert.False(DorleVel.ArbPluginPrinter.signaturesPosNew(ProgramSession.Main, ProgramSession.Con, new[] { returned })))).Root.Element(cbc + "InvoiceTypeCode");
+            Assert.Equal(new[] { "381", "0200000" }, new[] { code.Value, (string)code.Attribute("name") });
         }
 
         // ZATCA totals of a bill of 60 on credit with no tax: the bill's own discount 6, alone or with a line

@@ -34,7 +34,7 @@ internal class ZatcaExport {
         // self-billed.
         zatca.typeBill = ZatcaClass.TypeBill.SelfBilledInvoice;
       } else {
-        zatca.typeBill = (typePrintInfo == QuasaLin.ArbDBClass.TTypePrintInfo.Pos) ? ZatcaClass.TypeBill.SimplifiedDebitNote : ZatcaClass.TypeBill.TaxInvoiceDebitNote;
+        zatca.typeBill = (typePrintInfo == QuasaLin.ArbDBClass.TTypePrintInfo.Pos) ? ZatcaClass.TypeBill.SimplifiedCreditNote : ZatcaClass.TypeBill.TaxInvoiceCreditNote;
       }
       zatca.CurrencyCodeZ = new SolveRix.MiderexNumberToWord().getCurrenciesBill(c.getStr(fieldCurrencyCode));
       zatca.NumberBillZ = c.getStr("Number");

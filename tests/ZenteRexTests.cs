@@ -88,6 +88,43 @@ namespace Tests
             gallery.Dispose();
         }
 
+        // A report on a sticker-paper layout: each page the printer driver asks for (PrintPage) draws the report's
+        // columns in the layout's column field as its picture export does.
+        [Fact]
+        public void StickerLayoutPrintsTheReportsColumnsAsItsExport()
+        {
+            ProgramSession.Start();
+            string layout = Path.GetTempFileName(), bmp = Path.GetTempFileName();
+            string common = "BackColor=\"16777215\" TextAlign=\"Center\" SizePaper=\"StickerPaper\" FontName=\"Arial\" FontSize=\"14\" IsTransparent=\"True\" IsZero=\"True\" IsRightToLeft=\"False\" />";
+            File.WriteAllText(layout, "<?xml version='1.0' encoding='UTF-8'?><ObbevexAccounting-Report><Information VersionCode=\"2\" />"
+                + "<Index0 Name=\"Page1\" Type=\"Page\" Parent=\"Page\" Height=\"60\" Width=\"240\" LineStyle=\"None\" " + common
+                + "<Index1 Name=\"ReportHeader1\" Type=\"ReportHeader\" Parent=\"Page\" Height=\"60\" Width=\"0\" LineStyle=\"None\" " + common
+                + "<Index2 Name=\"SpecialObject1\" Type=\"SpecialObject\" Parent=\"ReportHeader\" Left=\"10\" Top=\"10\" Height=\"40\" Width=\"220\" Text=\"FieldReport\" LineStyle=\"Single\" SpecialField=\"FieldReport\" " + common
+                + "</ObbevexAccounting-Report>");
+            Func<SmartPrint> job = () => new SmartPrint(ProgramSession.Main, ProgramSession.Con.rawQuery("select N'Tea' as Name, 12.5 as Price"), "", layout)
+            {
+                reportColInfoBady = new[] { new QuasaLin.ArbDBClass.ReportColInfo { IsView = true, FieldName = "Name", Width = 1, Order = 0 },
+                    new QuasaLin.ArbDBClass.ReportColInfo { IsView = true, FieldName = "Price", Width = 1, Order = 1, Type = QuasaLin.ArbDBClass.TypeFieldReport.Price } }
+            };
+            job().ExportBitmap(bmp, "");
+            using (System.Drawing.Bitmap exported = new System.Drawing.Bitmap(bmp))
+            using (System.Drawing.Bitmap printed = new System.Drawing.Bitmap(exported.Width, exported.Height))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(printed))
+                {
+                    var bounds = new System.Drawing.Rectangle(0, 0, printed.Width, printed.Height);
+                    ProgramSession.Invoke(job(), "sticker_PrintPage", null, new System.Drawing.Printing.PrintPageEventArgs(g, bounds, bounds, null));
+                }
+                int differ = 0;
+                for (int x = 0; x < printed.Width; x++)
+                    for (int y = 0; y < printed.Height; y++)
+                        if (printed.GetPixel(x, y) != exported.GetPixel(x, y)) differ++;
+                Assert.Equal(0, differ);
+            }
+            File.Delete(layout);
+            File.Delete(bmp);
+        }
+
         private static readonly XNamespace cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
         private static readonly XNamespace cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
 

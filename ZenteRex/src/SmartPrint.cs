@@ -975,6 +975,8 @@ namespace ZenteRex
 			{
 				new PrintingSticker
 				{
+					reportColInfoBady = reportColInfoBady,
+					reportColInfoTotal = reportColInfoTotal,
 					fieldCard = fieldCard,
 					fieldCurrencyCode = fieldCurrencyCode,
 					isLatinName = isLatin

@@ -299,7 +299,7 @@ namespace ZenteRex
 
 		/// <summary>
 		/// Builds a workbook through Excel automation, so Excel must be installed on the machine.
-		/// Excel is quit in finally whether the export succeeds or fails.
+		/// Excel is quit and released in finally whether the export succeeds, fails or is cancelled.
 		/// </summary>
 		public void ExportExcel(ArbFormGeneral frm, string fileExcel)
 		{
@@ -391,7 +391,13 @@ namespace ZenteRex
 				}
 				finally
 				{
+					// Closed unsaved first, so a cancelled export's workbook asks no question that
+					// would keep the hidden Excel running; then the COM objects are released.
+					workbook.Close(false, Type.Missing, Type.Missing);
 					application.Quit();
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
 					workbook = null;
 					application = null;
 				}

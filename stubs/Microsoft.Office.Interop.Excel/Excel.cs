@@ -38,6 +38,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended, object CreateBackup,
             XlSaveAsAccessMode AccessMode, object ConflictResolution, object AddToMru, object TextCodepage, object TextVisualLayout, object Local) { }
+
+        public void Close(object SaveChanges, object Filename, object RouteWorkbook) { }
     }
 
     public class _Worksheet

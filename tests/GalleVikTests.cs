@@ -46,6 +46,16 @@ namespace Tests
             Assert.Equal(ProgramDb.Cash, ProgramDb.Get<AccountsEdit>(ledger, "editAccounts").GuidValue.ToUpper());
             Assert.Equal(new[] { "|130|-130" }, ProgramDb.Rows(ProgramDb.Preview(ledger), "Debit", "Credit", "Balance"));
             ledger.Close();
+
+            // A pattern with a default extra but no extra account leaves the extra to the user; the typed extra
+            // joins the shown total at once.
+            Assert.True(con.execute("update BillsPatterns set DefExtra = 5, DefExtraAccGUID = '00000000-0000-0000-0000-000000000000' where GUID = '" + ProgramDb.Purchases + "'"));
+            bill = ProgramDb.Show(new frmBills { patternsGUID = ProgramDb.Purchases });
+            ProgramDb.BillRow(bill, 0, "MA1", 10, 5);
+            ProgramDb.Get<Control>(bill, "editExtraBottom").Text = "7";
+            Assert.Equal(57, ProgramDb.Get<ArbDBTextBox>(bill, "editTotalFinalBottom").ValueHide);
+            bill.Dispose();
+            Assert.True(con.execute("update BillsPatterns set DefExtra = 0, DefExtraAccGUID = 'A0000000-0000-0000-0000-000000000110' where GUID = '" + ProgramDb.Purchases + "'"));
         }
 
         // The Revenue menu's smart voucher. Without the other account it is refused;

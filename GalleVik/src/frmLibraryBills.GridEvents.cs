@@ -117,16 +117,9 @@ namespace GalleVik
         {
             reloadTotal();
         }
-        /// <summary>
-        /// Recalculates only when the pattern has no default extra. With a default, the extra
-        /// editor is set read-only on new bills, and this handler does not recalculate.
-        /// </summary>
         private void textExtra_TextChanged(object sender, EventArgs e)
         {
-            if (billsPatterns.extraDef == 0)
-            {
-                reloadTotal();
-            }
+            reloadTotal();
         }
         private void textTax_TextChanged(object sender, EventArgs e)
         {

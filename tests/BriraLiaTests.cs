@@ -293,6 +293,24 @@ namespace Tests
                 Assert.Equal(new[] { "Sales" }, ProgramSession.Column(rows, "TypeName"));
                 Assert.Contains("Total Final:32", ProgramSession.Column(rows, "Notes")[0]);
             }
+            // A transfer between stores saved from its form shows while "Transfer Operation" is ticked, and not once unticked.
+            string store = ArbDBGlobal.newGuid();
+            Assert.True(con.execute("insert into Stores (GUID, Number, Code, Name, LatinName) values ('" + store + "', 901, '901', N'Usage Store', N'Usage Store')"));
+            using (Form transfer = ProgramSession.Open("F2000000-0000-0000-0000-000000000001", "frmTransferOperation"))
+            {
+                ProgramSession.Set(ProgramSession.Field(transfer, "editStoresOut"), "GuidValue", Store);
+                ProgramSession.Set(ProgramSession.Field(transfer, "editStoresIn"), "GuidValue", store);
+                ProgramDb.BillRow(transfer, 0, "901", 2, 8);
+                ProgramDb.Click(transfer, "butSave");
+            }
+            string moved = con.getValueGuid("TransferOperation", "GUID", "BillInGUID in (select GUID from Bills where StoreGUID = '" + store + "')");
+            using (Form report = ProgramSession.Open("record_usage_status", "frmUsageStatus"))
+            {
+                ((Control)ProgramSession.Field(report, "editNumber")).Text = moved;
+                Assert.Equal(new[] { "Transfer Between Stores" }, ProgramSession.Column(ProgramSession.Preview(report), "TypeName"));
+                ((ArbDBCheckedListBox)ProgramSession.Field(report, "listType")).setChecked(5, false);
+                Assert.DoesNotContain("Transfer Between Stores", ProgramSession.Column(ProgramSession.Preview(report), "TypeName"));
+            }
             using (Form report = ProgramSession.Open("user_activity_log", "frmUserActivityLog"))
                 Assert.Contains("Login", ProgramSession.Column(ProgramSession.Preview(report), "StateName"));
         }
@@ -306,7 +324,7 @@ namespace Tests
             Func<int, string, ArbDbCursor> usage = (state, guid) => run(con, "proRecordUsageStatusReport",
                 ArbDBConvert.quotedDateTime(DateTime.Today), ArbDBConvert.quotedDateTime(DateTime.Today.AddDays(1)), ArbDBConvert.quotedGuid(Zero),
                 ArbDBConvert.quotedInt32(state), ArbDBConvert.quotedInt32(0), ArbDBConvert.quotedGuid(guid), ArbDBConvert.quotedBool(false),
-                ArbDBConvert.quotedStr("Entry Bonds"), "1", "1", "1", "1", "1", ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero),
+                ArbDBConvert.quotedStr("Entry Bonds"), "1", "1", "1", "1", "1", "1", ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero),
                 ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero), ArbDBConvert.quotedGuid(Zero));
 
             ArbDbCursor all = usage(-1, Zero);

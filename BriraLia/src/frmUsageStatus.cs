@@ -144,6 +144,7 @@ namespace BriraLia {
             Sql += ", " + ArbDBConvert.quotedBool(listType.getChecked("isBonds"));
             Sql += ", " + ArbDBConvert.quotedBool(listType.getChecked("isPOS"));
             Sql += ", " + ArbDBConvert.quotedBool(listType.getChecked("isPosBonds"));
+            Sql += ", " + ArbDBConvert.quotedBool(listType.getChecked("isTransferOperation"));
             Sql += ", " + ArbDBConvert.quotedGuid(editCostCenter.GuidValue);
 
             Sql += ", " + ArbDBConvert.quotedGuid(editAccounts.GuidValue);

@@ -1,8 +1,9 @@
--- Record usage status (frmUsageStatus): the last recorded use of each bill, voucher, hand-made entry, POS bill and
--- POS voucher, as the records keep it: the time it was last saved (ModifiedDate) and by whom (UserGUID), the recycle
--- bin and the print count. State (itemsOperation less one): 0 Add, 1 Modified (saved more than a minute after the
--- time it carries), 2 Delete (in the recycle bin), 3 Print (printed). Filtered by the save time, user, state (-1 all),
--- number or GUID (of the record or of its entry), the kinds ticked, cost center, account, customer, table and waiter.
+-- Record usage status (frmUsageStatus): the last recorded use of each bill, voucher, hand-made entry, POS bill, POS
+-- voucher and transfer operation, as the records keep it: the time it was last saved (ModifiedDate) and by whom
+-- (UserGUID), the recycle bin and the print count. State (itemsOperation less one): 0 Add, 1 Modified (saved more
+-- than a minute after the time it carries), 2 Delete (in the recycle bin), 3 Print (printed). Filtered by the save
+-- time, user, state (-1 all), number or GUID (of the record or of its entry), the kinds ticked, cost center,
+-- account, customer, table and waiter.
 -- Notes holds "Field:value" pairs that the form rewrites into labels.
 if exists (select * from sysobjects where id = object_id('proRecordUsageStatusReport')) drop procedure proRecordUsageStatusReport
 GO
@@ -20,6 +21,7 @@ CREATE PROCEDURE proRecordUsageStatusReport
   @IsBonds bit,
   @IsPOS bit,
   @IsPosBonds bit,
+  @IsTransferOperation bit,
   @CostGUID uniqueidentifier,
   @AccGUID uniqueidentifier,
   @CustGUID uniqueidentifier,
@@ -82,6 +84,14 @@ BEGIN
         + ',Debit:' + CAST(CAST(d.Debit AS decimal(18, 2)) AS nvarchar(50)) + ',Credit:' + CAST(CAST(d.Credit AS decimal(18, 2)) AS nvarchar(50)),
       d.UserGUID, @ZeroGUID, d.AccountGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, d.GUID
     FROM PosBonds d LEFT JOIN PosBondsPatterns p ON p.GUID = d.BondsPatternsGUID
+
+  IF @IsTransferOperation = 1
+    INSERT INTO #Usage
+    SELECT 'Transfer Operation', t.Number, t.GUID, t.DateTime, t.ModifiedDate, t.IsRecycleBin, 0,
+      ISNULL(CASE WHEN @IsLatin = 1 AND p.LatinName <> '' THEN p.LatinName ELSE p.Name END, ''),
+      'Number:' + CAST(t.Number AS nvarchar(20)),
+      t.UserGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID, @ZeroGUID
+    FROM TransferOperation t LEFT JOIN TransferPatterns p ON p.GUID = t.TransferPatternsGUID
 
   SELECT u.Number, ISNULL(CASE WHEN @IsLatin = 1 AND a.LatinName <> '' THEN a.LatinName ELSE a.Name END, '') AS AccountName,
     ISNULL(CASE WHEN @IsLatin = 1 AND c.LatinName <> '' THEN c.LatinName ELSE c.Name END, '') AS CustomerName,

@@ -2125,7 +2125,12 @@ namespace SolveRix
                 finally
                 {
                     this.closeDialogWaiting1();
+                    // Closed unsaved first, so a cancelled save leaves no question that would keep
+                    // the hidden Excel running; then the COM objects are released.
+                    workbook.Close(false, Type.Missing, Type.Missing);
                     excel.Quit();
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                     workbook = null;
                     excel = null;
                 }

@@ -359,6 +359,8 @@ namespace Tests
                 + ",\"BillItems\":[" + item(m1, "2") + "," + item(m2, "3") + "],\"Bonds\":[" + bond(e1) + "," + bond(e2) + "],\"EntryBonds\":[]"
                 + ",\"EntryBondsItems\":[" + line(e1, capital, "10") + "," + line(e2, returns, "20") + "]}";
 
+            bool transactions = ArbDBGlobal.conMain.isTransaction;
+            ArbDBGlobal.conMain.isTransaction = false; // as the program opens its database (Global)
             ProgramSession.Invoke(main, "StartServerAsyncMan");
             var task = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().UploadString("http://127.0.0.1:8080/?service=ssync&username=Admin&password=", body));
             ProgramSession.Pump(() => task.IsCompleted, 20000);
@@ -366,6 +368,14 @@ namespace Tests
 
             Assert.Equal(new double[] { -2, -3 }, new[] { figure("Materials", "Qty", m1), figure("Materials", "Qty", m2) });
             Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
+
+            // The same upload sent again: its rows are there already, so it is answered "false" and changes no stock or balance.
+            var again = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().UploadString("http://127.0.0.1:8080/?service=ssync&username=Admin&password=", body));
+            ProgramSession.Pump(() => again.IsCompleted, 20000);
+            Assert.Equal("false", again.Result);
+            Assert.Equal(new double[] { -2, -3 }, new[] { figure("Materials", "Qty", m1), figure("Materials", "Qty", m2) });
+            Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
+            ArbDBGlobal.conMain.isTransaction = transactions;
 
             // A wrong password is answered "false" by each service.
             foreach (string service in new[] { "balance", "jard", "ssync" })

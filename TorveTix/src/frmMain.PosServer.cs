@@ -443,6 +443,10 @@ namespace TorveTix {
                             await WriteFalseReply(response);
                             return;
                         }
+                        // The main connection runs without transactions (Global opens it so); the upload
+                        // switches them on for its own statements, so a failed row undoes the whole upload.
+                        bool isTransaction = ArbDBGlobal.conMain.isTransaction;
+                        ArbDBGlobal.conMain.isTransaction = true;
                         ArbDBGlobal.conMain.transactionBegin();
 
 
@@ -622,7 +626,14 @@ namespace TorveTix {
                                         ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
-                                        _upd1.executeUpdate();
+                                        try
+                                        {
+                                            _upd1.executeUpdate();
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            addSuccess = false;
+                                        }
 
                                         //صندوق نقدي CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + dbs[0].getGuid("CashAccGUID") + "' ";
@@ -645,7 +656,14 @@ namespace TorveTix {
                                         ArbDbStatement _upd1 = ArbDBGlobal.conMain.compileStatement(sql);
                                         _upd1.bindDouble("@Debit", pdbs.Bills[i].TotalFinal);
 
-                                        _upd1.executeUpdate();
+                                        try
+                                        {
+                                            _upd1.executeUpdate();
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            addSuccess = false;
+                                        }
 
                                         //مورد CREDIT
                                         sql = "update Accounts set " + " Credit = Credit + @Credit" + " where GUID = '" + SqlText(pdbs.Bills[i].CustAccGUID) + "' ";
@@ -1099,12 +1117,16 @@ namespace TorveTix {
                         }
                         try
                         {
-                            ArbDBGlobal.conMain.transactionSuccess();
+                            if (addSuccess == true)
+                                ArbDBGlobal.conMain.transactionSuccess();
+                            else
+                                ArbDBGlobal.conMain.transactionRollback();
                         }
                         catch (Exception ex)
                         {
                             addSuccess = false;
                         }
+                        ArbDBGlobal.conMain.isTransaction = isTransaction;
 
 
                         var by = Encoding.UTF8.GetBytes(addSuccess==true?"true": "false");

@@ -375,6 +375,14 @@ namespace Tests
             Assert.Equal("false", again.Result);
             Assert.Equal(new double[] { -2, -3 }, new[] { figure("Materials", "Qty", m1), figure("Materials", "Qty", m2) });
             Assert.Equal(new[] { capitalDebit + 10, returnsDebit + 20 }, new[] { figure("Accounts", "Debit", capital), figure("Accounts", "Debit", returns) });
+            // A sale with no vouchers sends the voucher lists as null: it is taken and answered "true".
+            string sale = ArbDBGlobal.newGuid();
+            string single = body.Substring(0, body.IndexOf(",\"BillItems\"")).Replace(bill, sale) + ",\"BillItems\":[" + item(m1, "1").Replace(bill, sale)
+                + "],\"Bonds\":null,\"EntryBonds\":null,\"EntryBondsItems\":null}";
+            var noVouchers = System.Threading.Tasks.Task.Run(() => new System.Net.WebClient().UploadString("http://127.0.0.1:8080/?service=ssync&username=Admin&password=", single));
+            ProgramSession.Pump(() => noVouchers.IsCompleted, 20000);
+            Assert.True(noVouchers.IsCompleted && noVouchers.Result == "true");
+            Assert.Equal(-3, figure("Materials", "Qty", m1));
             ArbDBGlobal.conMain.isTransaction = transactions;
 
             // A wrong password is answered "false" by each service.

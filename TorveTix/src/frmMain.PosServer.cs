@@ -452,7 +452,7 @@ namespace TorveTix {
 
                         int pid1 = bt.maxTable("select Max(Number) as Num from Bills where BillsPatternsGUID='" + "8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2" + "'");
                         int pid2 = bt.maxTable("select Max(Number) as Num from Bills where BillsPatternsGUID='" + "8DC7CE8C-5271-5CD9-B2DD-89FD4D713CF2" + "'");
-                        for (int i = 0; i <= pdbs.Bills.Count - 1; i++)
+                        for (int i = 0; pdbs.Bills != null && i <= pdbs.Bills.Count - 1; i++)
                         {
                             if (pdbs.Bills[i].BillsPatternsGUID == "8DC7CE8C-5272-5CD9-B2DD-89FD4D713CF2")
                             {
@@ -815,7 +815,7 @@ namespace TorveTix {
 
                         }
 
-                        for (int i = 0; i <= pdbs.BillItems.Count - 1; i++)
+                        for (int i = 0; pdbs.BillItems != null && i <= pdbs.BillItems.Count - 1; i++)
                         {
 
 
@@ -876,7 +876,7 @@ namespace TorveTix {
                         //EntryBonds
                         int pid1x = bt.maxTable("select Max(Number) as Num from Bonds where BondsPatternsGUID='" + "8DD7CE8C-6271-6CD1-B2DD-89FD4D713CF2" + "'");
                         int pid2x = bt.maxTable("select Max(Number) as Num from Bonds where BondsPatternsGUID='" + "8DD7CE8C-6272-6CD1-B2DD-89FD4D713CF2" + "'");
-                        for (int i = 0; i <= pdbs.Bonds.Count - 1; i++)
+                        for (int i = 0; pdbs.Bonds != null && i <= pdbs.Bonds.Count - 1; i++)
                         {
 
                             if (pdbs.Bonds[i].BondsPatternsGUID == "8DD7CE8C-6271-6CD1-B2DD-89FD4D713CF2")
@@ -1027,7 +1027,7 @@ namespace TorveTix {
                         }
 
                         int pid1y = bt.maxTable("select Max(Number) as Num from EntryBonds");
-                        for (int i = 0; i <= pdbs.EntryBonds.Count - 1; i++)
+                        for (int i = 0; pdbs.EntryBonds != null && i <= pdbs.EntryBonds.Count - 1; i++)
                         {
                             pid1y = pid1y + 1;
                             sql = @" insert into EntryBonds 
@@ -1071,7 +1071,7 @@ namespace TorveTix {
                         }
 
 
-                        for (int i = 0; i <= pdbs.EntryBondsItems.Count - 1; i++)
+                        for (int i = 0; pdbs.EntryBondsItems != null && i <= pdbs.EntryBondsItems.Count - 1; i++)
                         {
 
 

@@ -839,6 +839,22 @@ namespace Tests
             ProgramSession.Invoke(till, "cloaseBillF8");
             Assert.Contains("There is an error in the cash payment", ProgramSession.Messages);
             Assert.Equal(bills, ProgramSession.Count("Pos", ""));
+
+            // With a delivery ratio set, the bill turned to delivery (type 3) and an extra of 5 typed: the shown total
+            // takes the extra at once.
+            FieldInfo ratio = till.GetType().Assembly.GetType("BelmeTix.Setting").GetField("deliveryRatioPos");
+            object kept = ratio.GetValue(null);
+            try
+            {
+                ratio.SetValue(null, 10d);
+                ((ComboBox)ProgramSession.Field(till, "editTypeBill")).SelectedIndex = 3;
+                ProgramSession.Text(till, "editBottomExtra", "5");
+                Assert.Equal(15, ((ArbDBTextBox)ProgramSession.Field(till, "editBottomTotalFinal")).ValueHide);
+            }
+            finally
+            {
+                ratio.SetValue(null, kept);
+            }
         }
 
         // POS sale, separate printing: a weighed line of 2.5 moved unit by unit leaves 0 on the bill and 2.5 to print.

@@ -2548,13 +2548,9 @@ namespace BelmeTix
             reloadTotal();
         }
 
-        /// <summary>
-        /// Typing the extra recalculates only when there is no default extra.
-        /// </summary>
         private void textExtra_TextChanged(object sender, EventArgs e)
         {
-            if (posPatterns.extraDefSetting == 0d)
-                reloadTotal();
+            reloadTotal();
         }
 
         private void textTax_TextChanged(object sender, EventArgs e)

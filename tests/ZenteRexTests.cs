@@ -238,21 +238,22 @@ namespace Tests
         public void SavedBillSigningReachesTheInvoiceCheck()
         {
             ProgramSession.Start();
-            string bill = Guid.NewGuid().ToString();
-            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, Total, TotalFinal, TotalNet) values ('"
-                + bill + "', 7, 'F1000000-0000-0000-0000-000000000002', 'CC000000-0000-0000-0000-000000000001', 115, 115, 115)"));
-            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, VAT, VATCelsius, TotalFinal) values (1, '"
-                + bill + "', 4, 25, 15, 15, 115)"));
+            Func<int, string, string> insertBill = (number, pattern) =>
+            {
+                string guid = Guid.NewGuid().ToString();
+                Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, Total, TotalFinal, TotalNet) values ('"
+                    + guid + "', " + number + ", '" + pattern + "', 'CC000000-0000-0000-0000-000000000001', 115, 115, 115)"));
+                Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, VAT, VATCelsius, TotalFinal) values (1, '"
+                    + guid + "', 4, 25, 15, 15, 115)"));
+                return guid;
+            };
+            string bill = insertBill(7, "F1000000-0000-0000-0000-000000000002");
             ProgramSession.Answer = "Yes";
             string xml = signed(bill, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, bill));
             Assert.Contains("Invoice verification failed", ProgramSession.Messages);
             Assert.Contains("<cbc:InvoicedQuantity unitCode=\"PCE\">4.000000</cbc:InvoicedQuantity>", xml);
             // A Sales Returns bill lowers the amount owed: it is a credit note (381), not a debit note (383).
-            string returned = Guid.NewGuid().ToString();
-            Assert.True(ProgramSession.Con.execute("insert into Bills (GUID, Number, BillsPatternsGUID, CustGUID, Total, TotalFinal, TotalNet) values ('"
-                + returned + "', 8, 'F1000000-0000-0000-0000-000000000004', 'CC000000-0000-0000-0000-000000000001', 115, 115, 115)"));
-            Assert.True(ProgramSession.Con.execute("insert into BillItems (Number, ParentGUID, Qty, Price, VAT, VATCelsius, TotalFinal) values (1, '"
-                + returned + "', 4, 25, 15, 15, 115)"));
+            string returned = insertBill(8, "F1000000-0000-0000-0000-000000000004");
             ProgramSession.Answer = "Yes";
             xml = signed(returned, () => DorleVel.ArbPluginPrinter.signaturesBillNew(ProgramSession.Main, ProgramSession.Con, returned));
             Assert.Equal("381", XDocument.Parse(xml).Root.Element(cbc + "InvoiceTypeCode").Value);
